@@ -1,0 +1,20 @@
+using System.Collections;
+
+namespace SelsaRo.U8.MPS.UIP
+{
+    /// <summary>
+    /// 执行计划项目参数校验接口
+    /// </summary>
+    interface IEntryProjectParasCheck
+    {
+        /// <summary>
+        /// This checks the plan project parameters passed in the table.
+        /// </summary>
+        bool CheckPlanProjectParas(Hashtable Paras);
+    }
+
+    interface IEntrySchPartQueryCheck
+    {
+        bool CheckSchPartQueryParas(Hashtable Paras);
+    }
+}

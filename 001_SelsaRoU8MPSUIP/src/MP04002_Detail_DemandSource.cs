@@ -1,0 +1,44 @@
+using System.Resources;
+using SelsaRo.U8.Framework.Exceptions;
+using SelsaRo.U8.Framework.ContextSrv;
+using SelsaRo.U8.Framework.BE;
+using SelsaRo.U8.Framework.UIP;
+using SelsaRo.U8.Framework.Resource;
+using SelsaRo.U8.WELNOREN;
+using SelsaRo.U8.WELNOREN.AOP.UIBase;
+using SelsaRo.U8.WELNOREN.BE;
+using SelsaRo.U8.WELNOREN.DP;
+using SelsaRo.U8.WELNOREN.DP.DPDataSet;
+using SelsaRo.U8.WELNOREN.DP.DPObject;
+using SelsaRo.U8.WELNOREN.BR;
+using SelsaRo.U8.WELNOREN.UIP.PropertyProxy;
+using SelsaRo.U8.WELNOREN.AOP;
+using SelsaRo.U8.WELNOREN.Common;
+using SelsaRo.U8.WELNOREN.Exceptions;
+using SelsaRo.U8.WELNOREN.Interfaces;
+using SelsaRo.U8.WELNOREN.UIP;
+using SelsaRo.U8.WELNOREN.DOSchema.Basic.BReport;
+using SelsaRo.U8.WELNOREN.DOSchema.BR.Data.BReport;
+using SelsaRo.U8.WELNOREN.DOSchema.Basic.ReportTool;
+using SelsaRo.U8.WELNOREN.DOSchema.Basic.EXCEL;
+using SelsaRo.U8.WELNOREN.DOSchema.MPS;
+using SelsaRo.U8.WELNOREN.DOSchema.BR;
+using SelsaRo.U8.BAS.BE;
+using SelsaRo.U8.MPS.UIP.ScheduleQuery.ParaSchema;
+using SelsaRo.U8.MPS.BE;
+using SelsaRo.U8.WELNOREN.Common.Queries;
+using SelsaRo.U8.WELNOREN.BFDispatcher;
+
+
+namespace SelsaRo.U8.MPS.UIP
+{
+    /// <summary>
+    /// 供需查询—单据部分—表体，对应需求来源 (MP04002)
+    /// </summary>
+	public class MP04002_Detail_DemandSource : SelsaRo.U8.MPS.UIP.ScheduleQuery.Schedule_DetailPartDemandSource
+	{
+		public MP04002_Detail_DemandSource()
+		{
+		}
+	}
+}

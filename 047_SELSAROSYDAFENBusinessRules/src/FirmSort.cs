@@ -1,0 +1,60 @@
+using System;
+using System.Data;
+using System.Resources; 
+using System.Collections.Specialized;
+using SELSARO.SYDAFEN.Common.Data;
+using SELSARO.SYDAFEN.Common.Util;
+using SELSARO.SYDAFEN.Common.Resources;
+using SELSARO.SYDAFEN.Common.Transaction;
+using SELSARO.SYDAFEN.SystemFramework;
+using SELSARO.SYDAFEN.SystemFramework.UserException;
+
+namespace SELSARO.SYDAFEN.BusinessRules
+{
+	/// <summary>
+	/// FirmSort the abstract of 。
+	/// </summary>
+	public class FirmSort : RuleBase
+	{
+		ResourceManager resMgr = SYDAFENResources.SYDAFENRes().SYDAFENResMgr;
+		#region 构造函数
+		public FirmSort(string AccConnStr):base(AccConnStr)
+		{}
+
+		#endregion
+
+		#region 公共方法
+		/// <summary>
+		/// 根据单位集合过滤单位结构树,将存在于单位树结构而不存在于单位集合的节点移除
+		/// </summary>
+		/// <param name="fsData"></param>
+		/// <param name="firmData"></param>
+		/// <param name="strFirmCodeColumn"></param>
+		/// <returns></returns>
+		public FirmSortData GetNodeInList(FirmSortData fsData,DataSet firmData,string strFirmCodeColumn)
+		{
+			// Filters the table in place, so the caller's FirmSortData is changed and returned
+			// itself.
+			int rowLength=((DataSet)fsData).Tables[0].Rows.Count;
+			int firmLength=firmData.Tables[0].Rows.Count;
+			StringCollection firmList=new StringCollection();
+			for(int i=0;i<firmLength;i++)
+			{
+				// Codes are lower-cased on both sides so the match ignores case, e.g. "A01" keeps
+				// node "a01".
+				firmList.Add(firmData.Tables[0].Rows[i][strFirmCodeColumn].ToString().ToLower());
+			}
+
+			/// 把不存在于集合中的单位移除结构树
+			for(int i=rowLength-1;i>=0;i--)
+			{
+				// Rows are walked from the end so RemoveAt does not shift rows still to be
+				// visited. An empty firm list removes every node.
+				if(!firmList.Contains(((DataSet)fsData).Tables[0].Rows[i]["NodeCode"].ToString().ToLower()))((DataSet)fsData).Tables[0].Rows.RemoveAt(i);
+			}
+			return fsData;
+		}
+ 
+		#endregion
+	}
+}

@@ -1,0 +1,12 @@
+namespace SELSARO.U8.Budget.Common.Data
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class ForeignCurrencyData
+    {
+        public ForeignCurrencyData()
+        {
+        }
+    }
+}

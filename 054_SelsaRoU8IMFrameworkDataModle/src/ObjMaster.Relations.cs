@@ -1,0 +1,2 @@
+namespace SelsaRo.U8.IM.Framework.DataModle {
+}

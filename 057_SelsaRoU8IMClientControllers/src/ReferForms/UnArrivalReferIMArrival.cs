@@ -1,0 +1,52 @@
+using SelsaRo.U8.Framework.BizBase;
+using SelsaRo.U8.Framework.UIProcess;
+using SelsaRo.U8.EX.Framework.ExceptionProNet;
+using SelsaRo.U8.IM.Server.BusinessFacade;
+using SelsaRo.U8.IM.Server.BusinessFacade.Service;
+using SelsaRo.U8.IM.Common;
+using SelsaRo.U8.IM.Common.OperationType;
+using SelsaRo.U8.IM.Common.Interface;
+using SelsaRo.U8.IM.Client.ProductContext;
+using System;
+using System.Data;
+namespace SelsaRo.U8.IM.Client.Controllers.ReferForms
+{
+    public class UnArrivalReferIMArrival : ReferBase
+    {
+        private const string mckey = "im_arrivaltounarrival";
+        private INoTransArrivalBF NoTransBF
+        {
+            get
+            {
+                INoTransArrivalBF nt = new NoTransUnArrivalBF();
+                LoginProductContext.SetContext(nt as IContextContainer);
+                return nt;
+            }
+        }
+        public UnArrivalReferIMArrival()
+        {
+        }
+
+        protected override string getMckey()
+        {
+            return mckey;
+        }
+
+        protected override DataSet GetSourceData(string filterString, bool showStyle)
+        {
+            return this.NoTransBF.GetReferSourceData(mckey, filterString, showStyle);
+        }
+
+        [TaskAttribute("Generate")]
+        public override string Generate()
+        {
+            string mckey = task.GetProperty("MCKEY").ToString();
+            int intidproperty = ((Int32)Task.GetProperty("ID"));
+            string autoid = Task.GetProperty("AUTOIDS").ToString();
+            DataRow[] selectedSourceData = this.data.Tables[0].Select("autoid in " + autoid);
+            this.TaskResult.Add("SOURCEDATA", selectedSourceData);
+            this.TaskResult.Add("MCKEY", mckey);
+            return "OK";
+        }
+    }
+}

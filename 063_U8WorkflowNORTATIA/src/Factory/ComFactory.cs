@@ -1,0 +1,12 @@
+using System;
+
+namespace U8Workflow.NORTATIA.Factory
+{
+    class ComFactory : AbstractFactory
+    {
+        public override string CreateAdapter(string xml)
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+    }
+}

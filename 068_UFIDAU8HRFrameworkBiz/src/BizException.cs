@@ -1,0 +1,11 @@
+using System;
+
+namespace UFIDA.U8.HR.Framework.Biz
+{
+	public class BizException:System.ApplicationException
+	{
+		public BizException(string message):base(message)
+		{
+		}
+	}
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Collections;
+
+namespace UFIDA.U8.HR.Framework.Biz
+{
+    public class MemoryCache : ICache
+    {
+        private static MemoryCache cache;
+        private static Hashtable hash = new Hashtable();
+
+        public MemoryCache()
+        {
+            
+        }
+
+        public static MemoryCache Instance()
+        {
+            if (cache == null)
+            {
+                cache = new MemoryCache();
+            }
+
+            return cache;
+        }
+
+        #region ICache
+
+        public void Add(string key, object value)
+        {
+            hash.Add(key, value);
+        }
+
+        public void Update(string key, object value)
+        {
+            hash[key] = value;
+        }
+
+        public void Remove(string key)
+        {
+            hash.Remove(key);
+        }
+
+        public object GetValue(string key)
+        {
+            return hash[key];
+        }
+
+        public bool Contains(string key)
+        {
+            return hash.Contains(key);
+        }
+
+        public void Clear()
+        {
+            hash.Clear();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+using SelsaRo.U8.Framework.DataModel;
+
+namespace SelsaRo.U8.EX.Client.Controller
+{
+    /// <summary>
+    /// 处理“预测外汇编码”改变发生的事件
+    /// </summary>
+    /// <param name="sender"></param>
+    /// <param name="e"></param>
+    internal delegate void ForeignProfitExchCodeChangedEventHandler(Object sender, UFDataColumnChangeEventArgs e);
+}

@@ -1,0 +1,34 @@
+using System;
+using SelsaRo.U8.Framework.UIProcess;
+
+namespace SelsaRo.U8.EX.Client.Flow
+{
+    /// <summary>
+    /// Always moves to the Load state; menuname is passed on lowered when given.
+    /// </summary>
+    public class ProcessDefineFlow : IFlow
+    {
+        /// <summary>
+        /// 任务流开始
+        /// </summary>
+        /// <param name="task">初始参数任务实体</param>
+        public TaskResult Start(Task task)
+        {
+            TaskResult result = new TaskResult();
+            if (task.Contains("menuname"))
+            {
+                result.Add("menuname", task.GetProperty("menuname").ToString().ToLower());
+            }
+            result.State = "Load";
+            return result;
+        }
+
+        /// <summary>
+        /// 任务流结束
+        /// </summary>
+        public void End()
+        {
+            FlowBase.RemoveOption();
+        }
+    }
+}

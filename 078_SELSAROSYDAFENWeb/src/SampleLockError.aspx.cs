@@ -1,0 +1,47 @@
+namespace SELSARO.SYDAFEN.Web 
+{
+	using System;
+	using System.Web;
+	using System.Web.UI.WebControls;
+	using System.Web.UI.HtmlControls;
+	using System.Resources ;
+		
+	 
+	/// <summary>
+	/// SampleLockError 的摘要说明。
+	/// </summary>
+	public class SampleLockError : System.Web.UI.Page
+	{
+		protected System.Web.UI.HtmlControls.HtmlForm Form1;
+		protected System.Web.UI.WebControls.Label LabCause;
+	
+		//**************页面初始化事件************
+		protected void Page_Load(object sender, System.EventArgs e)
+		{
+			if(Request.QueryString["ErrorCause"] != null)
+			{
+				LabCause.Text = HttpUtility.HtmlEncode(Request.QueryString["ErrorCause"].ToString()) ;
+			}
+		}
+
+		#region Web 窗体设计器生成的代码
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: 该调用是 ASP.NET Web 窗体设计器所必需的。
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		/// 设计器支持所需的方法 - 不要使用代码编辑器修改
+		/// 此方法的内容。
+		/// </summary>
+		private void InitializeComponent()
+		{    
+
+		}
+		#endregion
+	}
+}

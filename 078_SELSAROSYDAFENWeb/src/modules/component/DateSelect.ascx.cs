@@ -1,0 +1,45 @@
+using System;
+using System.Web;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+using SELSARO.SYDAFEN.Web.common;
+
+namespace SELSARO.SYDAFEN.Web.modules.component
+{
+	/// <summary>
+	///		DateSelect 的摘要说明。
+	/// </summary>
+	public class DateSelect : ModuleBase
+	{
+
+		protected void Page_Load(object sender, System.EventArgs e)
+		{
+			// 在此处放置用户代码以初始化页面
+		}
+
+		#region 提供属性控制子Web控件
+
+		#endregion
+
+		#region Web 窗体设计器生成的代码
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: 该调用是 ASP.NET Web 窗体设计器所必需的。
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		/// 设计器支持所需的方法 - 不要使用代码编辑器修改
+		/// 此方法的内容。
+		/// </summary>
+		private void InitializeComponent()
+		{		
+		}
+		#endregion
+
+		
+	}
+}

@@ -1,0 +1,11 @@
+namespace SelsaRo.U8.Business.Interface
+{
+	public class MyInvoker
+	{
+		public MyInvoker()
+		{
+		}
+	   
+		
+	}
+}

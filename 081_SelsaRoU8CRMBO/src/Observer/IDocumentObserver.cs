@@ -1,0 +1,15 @@
+// 功能描述：在CRM基础工作的BO中对观察者消息类型描述
+
+namespace SelsaRo.U8.CRM.BO.Observer
+{
+    /// <summary>
+    /// 文档附件扩展观察者接口
+    /// </summary>
+    public interface IDocumentObserver
+    {
+        /// <summary>
+        /// 发送消息
+        /// </summary>
+        void SendMessage(DocumentMessageEventArgs e);
+    }
+}

@@ -1,0 +1,15 @@
+// 功能描述：在CRM基础工作的BO中对观察者消息类型描述
+
+namespace SelsaRo.U8.CRM.BO.Observer
+{
+    /// <summary>
+    /// 机会评估扩展观察者接口
+    /// </summary>
+    public interface IOpptEvaluationObserver
+    {
+        /// <summary>
+        /// 发送消息
+        /// </summary>
+        void SendMessage(OpptEvaluationMessageEventArgs e);
+    }
+}

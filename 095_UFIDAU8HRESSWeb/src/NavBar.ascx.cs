@@ -1,0 +1,39 @@
+namespace UFIDA.U8.HR.ESS.Web
+{
+	using System;
+	using System.Web;
+	using System.Web.UI.WebControls;
+	using System.Web.UI.HtmlControls;
+	using Infragistics.WebUI.UltraWebNavigator;
+				
+	/// <summary>
+	///		NavBar 的摘要说明。
+	/// </summary>
+	public class NavBar : System.Web.UI.UserControl
+	{
+		#region Web 窗体设计器生成的代码
+		protected Infragistics.WebUI.UltraWebListbar.UltraWebListbar UltraWebListbar1;
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: 该调用是 ASP.NET Web 窗体设计器所必需的。
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		///		设计器支持所需的方法 - 不要使用代码编辑器修改
+		///		此方法的内容。
+		/// </summary>
+		private void InitializeComponent()
+		{    
+
+		}
+		#endregion
+
+		protected void Page_Load(object sender, System.EventArgs e)
+		{
+		}
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Collections;
+using SELSARO.U8.Budget.SystemFramework;
+using SELSARO.U8.Budget.SystemData;
+
+
+namespace SELSARO.U8.Budget.BO.BudgetControl
+{
+	[Serializable()]
+	public class OverBudgetAuditEntityCollection:DictionaryBase
+	{
+		private ArrayList mValues;
+		public OverBudgetAuditEntityCollection()
+		{
+		}
+
+		public void Add(OverBudgetAuditEntity obj)
+		{
+			// A duplicate cFOBAID throws before the list is touched.
+			Dictionary.Add(obj.cFOBAID,obj);
+			Values.Add(obj);
+		}
+ 
+		public ArrayList Values
+		{
+			get
+			{
+				if(mValues == null)
+				{
+					mValues = new ArrayList();
+				} 
+				return mValues;
+			}
+		}
+
+		public ICollection Keys
+		{
+			get{return   Dictionary.Keys; }
+		}
+
+		public void Remove(string accountid)
+		{
+			Values.Remove((OverBudgetAuditEntity)Dictionary[accountid]);
+			Dictionary.Remove(accountid);
+		}
+
+		public void Clear()
+		{
+			Dictionary.Clear();
+			Values.Clear();
+		}
+
+		public bool Contains(string accountid)
+		{ 
+			return Dictionary.Contains(accountid);
+		}
+
+		public OverBudgetAuditEntity this[string accountid]
+		{
+			get{return (OverBudgetAuditEntity)Dictionary[accountid];}
+			// The setter updates only the dictionary; enumeration still returns the old entity.
+			set{Dictionary[accountid] = value;}
+		}
+
+
+		public int Count
+		{
+			get{return Dictionary.Count;}
+		}
+
+		public IEnumerator GetEnumerator()
+		{
+			return Values.GetEnumerator();
+		}
+	}
+}

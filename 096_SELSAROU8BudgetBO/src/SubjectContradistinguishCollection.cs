@@ -1,0 +1,238 @@
+using System;using System.Collections;using System.Xml;
+
+namespace SELSARO.U8.Budget.BO
+{
+	/// <summary>
+    /// SubjectContradistinguishCollection
+	/// </summary>
+	public class SubjectContradistinguishCollection:DictionaryBase,IXmlSerialization
+	{
+		private ArrayList mValues;
+		public SubjectContradistinguishCollection()
+		{			
+		}
+
+		/// <summary>
+		/// A duplicate or null ID throws before Values is changed.
+		/// </summary>
+		public void Add(SubjectContradistinguish obj)
+		{
+			this.Dictionary.Add(obj.ID, obj);
+			this.Values.Add(obj);
+		}
+		public ArrayList Values
+		{
+			get
+			{
+				if(this.mValues==null)
+				{
+					this.mValues=new ArrayList();
+				}
+				return this.mValues;
+			}
+		}
+		public ICollection Keys
+		{
+			get 
+			{ 
+				return this.Dictionary.Keys;
+			}
+		}
+		/// <summary>
+		/// An absent ID removes nothing from either store.
+		/// </summary>
+		public void Remove(string ID)
+		{
+			this.Values.Remove((SubjectContradistinguish_Master)this.Dictionary[ID]);
+			this.Dictionary.Remove(ID);
+		}
+		public void Clear()
+		{
+			this.Dictionary.Clear();
+			this.Values.Clear();
+		}
+		public bool Contains(string ID)
+		{
+			return this.Dictionary.Contains(ID);
+		}
+		/// <summary>
+		/// Set writes only the dictionary, so Values and enumeration are not updated.
+		/// </summary>
+		public SubjectContradistinguish_Master this[string ID]
+		{
+			get
+			{
+				return (SubjectContradistinguish_Master)this.Dictionary[ID];
+			}
+			set
+			{
+				this.Dictionary[ID]= value;
+			}
+		}			
+		public int Count
+		{
+			get
+			{
+				return this.Dictionary.Count;
+			}
+		}
+		public IEnumerator GetEnumerator()
+		{
+			return this.Values.GetEnumerator();
+		}
+
+		#region IXmlSerialization 成员 	
+		/// <summary>
+		/// Each child element needs every element read below. A missing one throws
+		/// NullReferenceException, and entries already read stay added.
+		/// </summary>
+		public void ReadXml(string strXml)
+		{
+			XmlDocument xmlDoc= new XmlDocument();
+			xmlDoc.XmlResolver = null;
+			xmlDoc.LoadXml(strXml);
+			XmlElement ele=xmlDoc.DocumentElement;
+						
+			SubjectContradistinguish obj;
+			foreach(XmlNode childNode in ele.ChildNodes)
+			{
+				// The name fields (SubjectName, CaliberName1..3) are not read here, so they keep
+				// their default values on load.
+				obj = new SubjectContradistinguish();
+				obj.AccountID = System.Convert.ToString(childNode.SelectSingleNode("AccountID").InnerText);
+                obj.ItemCode = System.Convert.ToString(childNode.SelectSingleNode("ItemCode").InnerText);
+                obj.ID = System.Convert.ToString(childNode.SelectSingleNode("ID").InnerText);
+				obj.SubjectCode = System.Convert.ToString(childNode.SelectSingleNode("SubjectCode").InnerText);
+				obj.CaliberType1 = System.Convert.ToString(childNode.SelectSingleNode("CaliberType1").InnerText);
+				obj.CaliberCode1 = System.Convert.ToString(childNode.SelectSingleNode("CaliberCode1").InnerText);
+				obj.CaliberType2 = System.Convert.ToString(childNode.SelectSingleNode("CaliberType2").InnerText);
+				obj.CaliberCode2 = System.Convert.ToString(childNode.SelectSingleNode("CaliberCode2").InnerText);
+				obj.CaliberType3 = System.Convert.ToString(childNode.SelectSingleNode("CaliberType3").InnerText);
+				obj.CaliberCode3 = System.Convert.ToString(childNode.SelectSingleNode("CaliberCode3").InnerText);
+                obj.CtrlDirection = System.Convert.ToString(childNode.SelectSingleNode("CtrlDirection").InnerText);
+                obj.CtrlDataType = System.Convert.ToString(childNode.SelectSingleNode("CtrlDataType").InnerText);
+                obj.CalcOperator = System.Convert.ToString(childNode.SelectSingleNode("CalcOperator").InnerText);
+                obj.Explain = System.Convert.ToString(childNode.SelectSingleNode("Explain").InnerText);
+				obj.Stamp = System.Convert.ToString(childNode.SelectSingleNode("Stamp").InnerText);
+				this.Add(obj);
+				obj=null;
+			}
+		}
+		/// <summary>
+		/// Writes in Values order. Every string property, including the name fields, must be
+		/// non-null or ToString throws.
+		/// </summary>
+		public string GetXml()
+		{
+			XmlDocument xmlDoc= new XmlDocument();
+			xmlDoc.LoadXml("<SubjectContradistinguishs></SubjectContradistinguishs>");
+			XmlElement root = xmlDoc.DocumentElement;
+            XmlElement SubjectContradistinguishXmlElement;
+			XmlNode nd;
+			foreach(SubjectContradistinguish obj in this.Values)
+			{
+                SubjectContradistinguishXmlElement = xmlDoc.CreateElement("SubjectContradistinguish");
+				
+				nd = xmlDoc.CreateElement("AccountID");
+				nd.InnerText= obj.AccountID.ToString();
+				SubjectContradistinguishXmlElement.AppendChild(nd);
+				nd = null;
+
+                nd = xmlDoc.CreateElement("ItemCode");
+                nd.InnerText = obj.ItemCode.ToString();
+                SubjectContradistinguishXmlElement.AppendChild(nd);
+                nd = null;
+
+                nd = xmlDoc.CreateElement("ID");
+                nd.InnerText = obj.ID.ToString();
+                SubjectContradistinguishXmlElement.AppendChild(nd);
+                nd = null;
+				
+				nd = xmlDoc.CreateElement("SubjectCode");
+				nd.InnerText= obj.SubjectCode.ToString();
+				SubjectContradistinguishXmlElement.AppendChild(nd);
+				nd = null;
+
+                nd = xmlDoc.CreateElement("SubjectName");
+                nd.InnerText = obj.SubjectName.ToString();
+                SubjectContradistinguishXmlElement.AppendChild(nd);
+                nd = null;
+				
+				nd = xmlDoc.CreateElement("CaliberType1");
+				nd.InnerText= obj.CaliberType1.ToString();
+				SubjectContradistinguishXmlElement.AppendChild(nd);
+				nd = null;
+				
+				nd = xmlDoc.CreateElement("CaliberCode1");
+				nd.InnerText= obj.CaliberCode1.ToString();
+				SubjectContradistinguishXmlElement.AppendChild(nd);
+				nd = null;
+
+                nd = xmlDoc.CreateElement("CaliberName1");
+                nd.InnerText = obj.CaliberName1.ToString();
+                SubjectContradistinguishXmlElement.AppendChild(nd);
+                nd = null;
+				
+				nd = xmlDoc.CreateElement("CaliberType2");
+				nd.InnerText= obj.CaliberType2.ToString();
+				SubjectContradistinguishXmlElement.AppendChild(nd);
+				nd = null;
+				
+				nd = xmlDoc.CreateElement("CaliberCode2");
+				nd.InnerText= obj.CaliberCode2.ToString();
+				SubjectContradistinguishXmlElement.AppendChild(nd);
+				nd = null;
+
+                nd = xmlDoc.CreateElement("CaliberName2");
+                nd.InnerText = obj.CaliberName2.ToString();
+                SubjectContradistinguishXmlElement.AppendChild(nd);
+                nd = null;
+				
+				nd = xmlDoc.CreateElement("CaliberType3");
+				nd.InnerText= obj.CaliberType3.ToString();
+				SubjectContradistinguishXmlElement.AppendChild(nd);
+				nd = null;
+				
+				nd = xmlDoc.CreateElement("CaliberCode3");
+				nd.InnerText= obj.CaliberCode3.ToString();
+				SubjectContradistinguishXmlElement.AppendChild(nd);
+				nd = null;
+
+                nd = xmlDoc.CreateElement("CaliberName3");
+                nd.InnerText = obj.CaliberName3.ToString();
+                SubjectContradistinguishXmlElement.AppendChild(nd);
+                nd = null;
+				
+				nd = xmlDoc.CreateElement("CtrlDirection");
+				nd.InnerText= obj.CtrlDirection.ToString();
+				SubjectContradistinguishXmlElement.AppendChild(nd);
+				nd = null;
+				
+				nd = xmlDoc.CreateElement("Explain");
+				nd.InnerText= obj.Explain.ToString();
+				SubjectContradistinguishXmlElement.AppendChild(nd);
+				nd = null;
+				
+				nd = xmlDoc.CreateElement("CalcOperator");
+				nd.InnerText= obj.CalcOperator.ToString();
+				SubjectContradistinguishXmlElement.AppendChild(nd);
+				nd = null;
+
+                nd = xmlDoc.CreateElement("CtrlDataType");
+                nd.InnerText = obj.CtrlDataType.ToString();
+                SubjectContradistinguishXmlElement.AppendChild(nd);
+                nd = null;
+				
+				nd = xmlDoc.CreateElement("Stamp");
+				nd.InnerText= obj.Stamp.ToString();
+				SubjectContradistinguishXmlElement.AppendChild(nd);
+				nd = null;
+				
+				root.AppendChild(SubjectContradistinguishXmlElement);
+				SubjectContradistinguishXmlElement = null;
+			}
+			return xmlDoc.InnerXml;
+		}
+		#endregion 
+	}
+}

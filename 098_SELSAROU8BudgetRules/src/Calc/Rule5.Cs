@@ -1,0 +1,47 @@
+using System;
+using SELSARO.U8.Budget.BO;
+
+namespace SELSARO.U8.Budget.Rules.Calc
+{
+    public class Rule5:RuleBase
+    {
+        public Rule5()
+            : base()
+        {
+        }
+
+        public override bool IsTargetFormula(string targetCode, int period)
+        {
+            string relationType = "";
+
+            relationType = BudgetTarget.GetTarget3(targetCode);
+            switch (relationType)
+            {
+                    case "1":
+                        return false;
+                    case "2":
+                        return true;
+                    case "3":
+                        return true;
+                    case "4":
+                        return true;
+ 
+            }
+            return base.IsTargetFormula(targetCode, period);
+        }
+
+        public override void ProcessByRule(CalcNodeCollection nodes, int valueindex)
+        {
+            base.ProcessByRule(nodes, valueindex);
+            for (int i = 1; i <= MaxPeriod; i++)
+            {
+                curNodes[QMCode].CalcNodes[Convert.ToString(i)].Value[valueindex] = XQC(i);
+                curNodes[QMCode].CalcNodes[Convert.ToString(i)].IsCalced = true;
+                curNodes[FSCode].CalcNodes[Convert.ToString(i)].Value[valueindex] = BQMsubBQC(i);
+                curNodes[FSCode].CalcNodes[Convert.ToString(i)].IsCalced = true;
+                curNodes[LJFSCode].CalcNodes[Convert.ToString(i)].Value[valueindex] = AllSQFS(i);
+                curNodes[LJFSCode].CalcNodes[Convert.ToString(i)].IsCalced = true;
+            }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using SelsaRo.U8.Framework.UIProcess;
+namespace SelsaRo.U8.CRM.UIP.Flow
+{
+    public class ReportFlow : IFlow
+    {
+        #region IFlow 成员
+
+        public TaskResult Start(Task task)
+        {
+            // The view name is the task ID, so each report task needs a view with the same name.
+            return new TaskResult(task.ID);
+        }
+
+        public void End()
+        {
+            
+        }
+        #endregion
+
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+using System.Collections;
+using SelsaRo.U8.Framework.NEP;
+
+
+namespace SelsaRo.U8.Framework.NEP.Functions.DataAnalysis{
+	/// <summary>
+	/// VarP 函数作用是对条件内的数据进行总体方差计算 
+    /// 如果栈中数据参数个数不符合要求，则抛出异常		
+	/// </summary>
+    internal class VarPFunction : AbstractPostfixMathCommand, IPostfixMathCommand {
+		#region Constructor
+		///<summary>
+		///构造函数
+		///</summary>
+		public VarPFunction()
+		{
+			//对ParameterCount属性赋值
+			
+			m_parametercount = -1;
+		}
+	    #endregion
+		#region  基类方法重载
+		///<paramref name="inStack" cref="System.Collections.Stack"></paramref>
+		public void Run( Stack inStack ){
+            // Population variance with n² in the divisor. The result stays decimal.
+            CheckStack(inStack);
+            object param1 = null;
+            //记录参数的个数
+            int count = inStack.Count;
+
+            // Exactly one value is rejected here. An empty stack fails inside the try block on
+            // division by zero.
+            if (count == 1)
+            {
+                throw new ParseException(@"函数 VarP 至少需要 2 个参数 .");
+            }
+
+            decimal x_i_sum = 0;
+            decimal x_i_sum_pow = 0;
+            
+            // Example: for 1, 2, 3 the result is (42 − 36) / 9 ≈ 0.667.
+            try
+            {
+                //取出栈中的数值，并进行方差处理
+                while (inStack.Count != 0)
+                {
+                    param1 = inStack.Pop();
+                    decimal param1_value = Convert.ToDecimal(param1);
+                    x_i_sum += param1_value;
+                    x_i_sum_pow += (param1_value * param1_value);
+                }
+                //进行方差运算                
+                decimal var = (count * x_i_sum_pow - x_i_sum * x_i_sum) / (count * count);
+                // A decimal is pushed and no square root is taken.
+                inStack.Push( var); // 结果入栈
+            }
+            catch (System.Exception e)
+            {
+                throw new ParseException("参数转换为内部数值类型发生异常.");
+            }
+		}
+	    #endregion
+	}
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Collections;
+using SelsaRo.U8.Framework.NEP;
+
+
+namespace SelsaRo.U8.Framework.NEP.Functions.Trigonometric{
+	/// <summary>
+	/// 返回一个角度的余弦值。
+	/// </summary>
+    internal class Cosine : AbstractPostfixMathCommand, IPostfixMathCommand {
+		#region Constructor
+		///<summary>
+		///构造函数
+		///</summary>
+		public Cosine()
+		{
+			//对ParameterCount属性赋值
+			
+			m_parametercount = 1;
+		}
+	    #endregion
+		#region  基类方法重载
+		///<paramref name="inStack" cref="System.Collections.Stack"></paramref>
+		public void Run( Stack inStack ){
+
+		    // The argument is in radians, not degrees.
+		    CheckStack(inStack);
+            object param1;
+            param1 = inStack.Pop();
+            inStack.Push(Evaluate(Convert.ToDouble(param1)));
+
+		}
+	    #endregion
+        public object Evaluate( double param ) {
+            return Math.Cos(param);
+	    }
+
+	}
+}

@@ -1,0 +1,9 @@
+namespace SelsaRo.U8.MPS.BE.Internalclass
+{
+    /// <summary>
+    /// 上下文 业务实体类。
+    /// </summary>
+    class ContextBE : Framework.BE.BusinessItem
+    {
+    }
+}
