@@ -70,7 +70,7 @@ namespace SelsaRo.U8.Framework.Resource
 		/// </summary>
 		/// <param name="id"></param>
 		/// <param name="args"></param>
-		public CResource(string id,object[] args) 
+		public CResource(string id,params object[] args) 
 		{
 			this.Id=id;
 			// A null or empty argument array is normalised to a null Arguments, so callers only

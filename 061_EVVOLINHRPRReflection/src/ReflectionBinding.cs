@@ -245,6 +245,11 @@ namespace EVVOLIN.HR.PR.Reflection
             }
         }
 
+        public object GetProperty(String propertyName)
+        {
+            return GetProperty(propertyName, (object[])null);
+        }
+
         public object GetProperty(String propertyName, object param)
         {
             try
