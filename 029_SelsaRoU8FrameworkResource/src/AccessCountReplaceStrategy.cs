@@ -17,10 +17,8 @@ namespace SelsaRo.U8.Framework.Resource
 		#region IReplaceStrategy Members
 
 		/// <summary>
-		/// Evicts the package with the lowest access count. The search starts at 0 and uses &lt;=,
-		/// so only packages with an access count of 0 or less can be chosen, and among ties the
-		/// last one in the list wins. When nothing qualifies, or the cache is empty, the new
-		/// package is not added.
+		/// Evicts the package with the lowest access count; among ties the last one in the list
+		/// wins. When the cache is empty the new package is not added.
 		/// </summary>
 		public void ResPkgReplace(ref IList resCache, ResourcePackage newResPkg)
 		{
@@ -35,7 +33,7 @@ namespace SelsaRo.U8.Framework.Resource
 					int iCnt=resCache.Count;
 					if(iCnt>0) 
 					{
-						long accessCount=0;
+						long accessCount=long.MaxValue;
 						ResourcePackage findResPkg=null;
 						int findIdx=-1;
 						for(int i=0;i<iCnt;i++) 

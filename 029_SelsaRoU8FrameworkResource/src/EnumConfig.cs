@@ -232,7 +232,7 @@ namespace SelsaRo.U8.Framework.Resource
 								else
 								{
 									item.RsId=rsId;
-									item.ResString = ResourceHelper.GetString(rsId);
+									item.ResString = ResourceHelper.GetString(rsId, localId);
 								}
 
 								// A duplicate Index within one DisplayType silently replaces the

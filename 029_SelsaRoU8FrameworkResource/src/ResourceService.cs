@@ -44,6 +44,8 @@ namespace SelsaRo.U8.Framework.Resource
 		public ResourceService()
 		{
 			ResSrvCommon.Init();
+			_resourceCache = new ResourceCache();
+			_garbagesCollector = new GarbagesCollector(_resourceCache.ResourcePackages);
 		}
 
 		/// <summary>
@@ -184,7 +186,7 @@ namespace SelsaRo.U8.Framework.Resource
 				{
 					if (node.NodeType == XmlNodeType.Element && node.LocalName == "ResNameSpace")
 					{
-						rns = new ResourceNameSpace();
+						rns = new ResourceNameSpace(_resourceCache.ResourcePackages);
 						rns.ResFileDir = this._sResFileDir;
 						rns.CreateResourceDir(node);
 						if (rns.NameSpace != null && rns.NameSpace.Length > 0)
@@ -213,7 +215,7 @@ namespace SelsaRo.U8.Framework.Resource
 				{
 					if (node.NodeType == XmlNodeType.Element && node.LocalName == "ResNameSpace")
 					{
-						rns = new ResourceNameSpace();
+						rns = new ResourceNameSpace(_resourceCache.ResourcePackages);
 						rns.ResFileDir = _sResFileDir;
 						rns.CreateResourceDir(node);
 						if (rns.NameSpace != null && rns.NameSpace.Length > 0)
@@ -291,6 +293,8 @@ namespace SelsaRo.U8.Framework.Resource
 			string resValue = __GetString(resId, cultureName);
 			if (resValue != null)
 			{
+				if(bReplaceTradeVar && TradeInfoService.CheckTradeResource(resValue))
+					resValue = new TradeVariableFormatter().Format(resValue, null, cultureName);
 				if(bReplaceSymbol)
 				{
 					return ResSrvCommon.ReplaceSymbol(resValue);
@@ -316,6 +320,8 @@ namespace SelsaRo.U8.Framework.Resource
 			string resValue = __GetString(resId, cultureName);
 			if (resValue != null)
 			{
+				if(bReplaceTradeVar && TradeInfoService.CheckTradeResource(resValue))
+					resValue = new TradeVariableFormatter().Format(resValue, null, cultureName);
 				return ResSrvCommon.ReplaceSymbolForSQLScript(resValue);
 			} else
 			{
