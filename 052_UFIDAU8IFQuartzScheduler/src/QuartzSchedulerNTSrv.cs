@@ -22,9 +22,10 @@ namespace UFIDA.U8.IF.QuartzScheduler
 
         public QuartzSchedulerNTSrv()
         {
-            // Resolved from the running executable rather than the working directory, because a
-            // service starts with the system folder as its working directory.
-            this.ConfigurationFileDir = (new FileInfo(Process.GetCurrentProcess().MainModule.FileName)).DirectoryName;
+            // Resolved from the service's executable rather than the working directory, because a
+            // service starts with the system folder as its working directory (and under Mono the
+            // process's main module is the runtime, not this program).
+            this.ConfigurationFileDir = (new FileInfo(GetType().Assembly.Location)).DirectoryName;
             // This call is required by the Designer.
             InitializeComponent();
         }

@@ -7,7 +7,7 @@ namespace UFIDA.U8.IF.QuartzScheduler
 {
     public class ScheduledTask : IScheduledTask
     {
-       private TaskRunState  _taskRunState = TaskRunState.Sleep;
+       private TaskRunState  _taskRunState = TaskRunState.Stopped;
 
         private XmlNode _taskConfigurationNode;  
         private string _taskName;
@@ -287,9 +287,9 @@ namespace UFIDA.U8.IF.QuartzScheduler
             }
             finally
             {
-                // Always returns to Sleep, whatever the outcome, so the scheduler can start this
+                // Always returns to Stopped, whatever the outcome, so the scheduler can start this
                 // task again.
-                this.TaskRunState  = TaskRunState.Sleep;
+                this.TaskRunState  = TaskRunState.Stopped;
             }
 
         }

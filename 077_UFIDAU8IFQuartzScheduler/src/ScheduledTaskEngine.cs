@@ -420,7 +420,7 @@ namespace UFIDA.U8.IF.QuartzScheduler
                 oneScheduledTask.CurrentDateTime = currentDateTime;
 
                 //只有满足任务调度条件的任务才提交 执行
-                if (oneScheduledTask.TaskRunState == TaskRunState.Stop
+                if (oneScheduledTask.TaskRunState == TaskRunState.Stopped
                     && !oneScheduledTask.IsOvertime
                     && oneScheduledTask.NeedImmediatelyExecute)
                 {
