@@ -43,7 +43,7 @@ namespace SelsaRo.U8.Framework.Resource
 		/// <param name="rsId"></param>
 		/// <param name="args"></param>
 		/// <returns></returns>
-		public static CResource CreateResource(string rsId,object[] args) 
+		public static CResource CreateResource(string rsId,params object[] args) 
 		{
 			return new CResource(rsId,args);
 		}

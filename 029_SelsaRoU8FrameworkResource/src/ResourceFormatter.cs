@@ -273,7 +273,7 @@ namespace SelsaRo.U8.Framework.Resource
 		/// <param name="key">资源键</param>
 		/// <param name="args">参数</param>
 		/// <returns>格式化后的字符串</returns>
-		public static string GetString(string key, object[] args)
+		public static string GetString(string key, params object[] args)
 		{
 			return GetString(key, args, ResourceHelper.DefaultCultureName);
 		}

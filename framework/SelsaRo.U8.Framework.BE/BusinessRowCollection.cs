@@ -1,0 +1,226 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Reflection;
+
+namespace SelsaRo.U8.Framework.BE
+{
+    /// <summary>
+    /// The rows of a DataView as business items. The item type is the return type of the
+    /// collection's own int indexer, built from its DataRow. Insert adds a row, filled by
+    /// _SetDefaultValue; Remove deletes one after the [EventHandler(ElementRemoving)] handlers
+    /// have run. An item's event E reaches __CheckElement_Factor_E(item, args), and what that
+    /// returns goes on to the collection's owner.
+    /// </summary>
+    public class BusinessRowCollection : IBusinessRowItemContainer, IEnumerable, IDisposable
+    {
+        private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        private readonly object _name;
+        private DataView _view;
+        private object _owner;
+        private readonly Hashtable _items = new Hashtable();
+
+        public BusinessRowCollection(object name, DataView data)
+        {
+            _name = name;
+            _view = data;
+        }
+
+        public string Name
+        {
+            get { return _name == null ? null : _name.ToString(); }
+        }
+
+        public object Owner
+        {
+            get { return _owner; }
+            set { _owner = value; }
+        }
+
+        public DataView DataView
+        {
+            get { return _view; }
+        }
+
+        public int Count
+        {
+            get { return _view.Count; }
+        }
+
+        private BusinessRowItem ItemOf(DataRow row)
+        {
+            BusinessRowItem item = (BusinessRowItem)_items[row];
+            if (item == null)
+            {
+                item = (BusinessRowItem)Activator.CreateInstance(ItemType(), Members, null, new object[] { row }, null);
+                item.Owner = this;
+                _items[row] = item;
+            }
+            return item;
+        }
+
+        private Type ItemType()
+        {
+            for (Type t = GetType(); t != null && t != typeof(BusinessRowCollection); t = t.BaseType)
+            {
+                foreach (PropertyInfo p in t.GetProperties(Members | BindingFlags.DeclaredOnly))
+                {
+                    ParameterInfo[] index = p.GetIndexParameters();
+                    if (index.Length == 1 && index[0].ParameterType == typeof(int) && typeof(BusinessRowItem).IsAssignableFrom(p.PropertyType))
+                    {
+                        return p.PropertyType;
+                    }
+                }
+            }
+            throw new MissingMemberException(GetType().FullName, "this[int]");
+        }
+
+        BusinessRowItem IBusinessRowItemContainer.this[int index]
+        {
+            get { return ItemOf(_view[index].Row); }
+        }
+
+        /// <summary>The item whose row has this key in its first primary key column.</summary>
+        BusinessRowItem IBusinessRowItemContainer.this[Guid id]
+        {
+            get
+            {
+                DataColumn[] key = _view.Table.PrimaryKey;
+                foreach (DataRowView rv in _view)
+                {
+                    if (key.Length > 0 && id.Equals(rv.Row[key[0]]))
+                    {
+                        return ItemOf(rv.Row);
+                    }
+                }
+                return null;
+            }
+        }
+
+        BusinessRowItem IBusinessRowItemContainer.Insert(int index)
+        {
+            return Insert(index);
+        }
+
+        /// <summary>Adds a new row at the position, filled by _SetDefaultValue, and returns its item.</summary>
+        public BusinessRowItem Insert(int index)
+        {
+            DataRow row = _view.Table.NewRow();
+            _SetDefaultValue(row);
+            _view.Table.Rows.InsertAt(row, index);
+            return ItemOf(row);
+        }
+
+        void IBusinessRowItemContainer.Remove(BusinessRowItem item)
+        {
+            ItemChangeEventArgs args = new ItemChangeEventArgs(item.Name);
+            foreach (MethodInfo handler in Handlers(ItemChangeEventArgs.EventTypes.ElementRemoving))
+            {
+                Invoke(handler, item, args);
+            }
+            _items.Remove(item.DataRow);
+            item.Delete();
+        }
+
+        private ArrayList Handlers(ItemChangeEventArgs.EventTypes type)
+        {
+            ArrayList found = new ArrayList();
+            foreach (MethodInfo m in GetType().GetMethods(Members))
+            {
+                foreach (EventHandlerAttribute a in m.GetCustomAttributes(typeof(EventHandlerAttribute), true))
+                {
+                    if (a.EventType == type)
+                    {
+                        found.Add(m);
+                    }
+                }
+            }
+            return found;
+        }
+
+        /// <summary>Fills a new row before it joins the collection; nothing by default.</summary>
+        protected virtual void _SetDefaultValue(DataRow newRow)
+        {
+        }
+
+        internal void OnElementEvent(BusinessItem item, ItemChangeEventArgs args)
+        {
+            MethodInfo handler = null;
+            for (Type t = GetType(); t != null && handler == null; t = t.BaseType)
+            {
+                handler = t.GetMethod("__CheckElement_Factor_" + args.Name, Members | BindingFlags.DeclaredOnly);
+            }
+            if (handler == null)
+            {
+                return;
+            }
+            ItemChangeEventArgs result = Invoke(handler, item, args) as ItemChangeEventArgs;
+            if (result != null && _owner is BusinessItem)
+            {
+                ((BusinessItem)_owner).OnChildEvent(result);
+            }
+        }
+
+        private object Invoke(MethodInfo method, params object[] args)
+        {
+            try
+            {
+                return method.Invoke(this, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                if (e.InnerException != null)
+                {
+                    throw e.InnerException;
+                }
+                throw;
+            }
+        }
+
+        public virtual IEnumerator GetEnumerator()
+        {
+            return new BusinessRowCollectionEnumerator(this);
+        }
+
+        /// <summary>Checks each item's structure; failures are gathered into one exception.</summary>
+        public virtual void CheckStructureIntegrity()
+        {
+            ArrayList invalid = new ArrayList();
+            for (int i = 0; i < Count; i++)
+            {
+                try
+                {
+                    ((IBusinessRowItemContainer)this)[i].CheckStructureIntegrity();
+                }
+                catch (Exceptions.StructureIntegrityException e)
+                {
+                    invalid.Add(e);
+                }
+            }
+            if (invalid.Count > 0)
+            {
+                throw new Exceptions.CollectionStructureIntegrityException(this, (Exceptions.StructureIntegrityException[])invalid.ToArray(typeof(Exceptions.StructureIntegrityException)));
+            }
+        }
+
+        /// <summary>Checks each item's data, then the collection's own rules.</summary>
+        public virtual void CheckDataIntegrity()
+        {
+            for (int i = 0; i < Count; i++)
+            {
+                ((IBusinessRowItemContainer)this)[i].CheckDataIntegrity();
+            }
+            _CheckCoherence();
+        }
+
+        protected virtual void _CheckCoherence()
+        {
+        }
+
+        public virtual void Dispose()
+        {
+            _items.Clear();
+            _view = null;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace SelsaRo.U8.Framework.Common
+{
+    [Serializable]
+    public class QueryParameterBase : U8NameValueCollection, IQueryParameterBase
+    {
+    }
+}

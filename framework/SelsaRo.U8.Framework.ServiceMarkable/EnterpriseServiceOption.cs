@@ -1,0 +1,43 @@
+namespace SelsaRo.U8.Framework.ServiceMarkable
+{
+    /// <summary>How a service (or a call to it) runs: its transaction mode and other run options.</summary>
+    public enum EnterpriseServiceOption
+    {
+        None,
+        AutoComplete,
+        Available,
+        BFProhibitIdempotence,
+        BFProhibitTransaction,
+        Client,
+        DataNotNeed,
+        Disable,
+        Disabled,
+        Enable,
+        EntCommonQuery,
+        EntMainOper,
+        Functionality,
+        GLBussinessObjectTransaction,
+        IsolationReadCommited,
+        Local,
+        NoTrackability,
+        NoTransaction,
+        NotRequired,
+        NotSupported,
+        Query,
+        Read,
+        Required,
+        required,
+        RequiredNew,
+        RequiresNew,
+        RequiresTransaction,
+        Security,
+        Supported,
+        Terminator,
+        TransQuery,
+        TransSave,
+        Transaction,
+        TransactionRequired,
+        UseServicedComponentInJ2EE,
+        Vote,
+    }
+}

@@ -1,0 +1,9 @@
+namespace selsaro.VariousTech.securityAndCreditIdentity
+{
+    public enum HashProvider
+    {
+        MD5,
+        SHA1,
+        RipeMD160,
+    }
+}
