@@ -19,12 +19,12 @@ namespace SelsaRo.U8.U8VBInterface {
             oPuInspect = null;
        }
 
-        public bool ProduceVoucher(string sType, DataSet rsHeadBody, out string sMessage) {
+        public bool ProduceVoucher(string sType, DataSet rsHeadBody, ref string sMessage) {
             string sErr = string.Empty;
             string sResult = string.Empty;
             bool result = false;
-            // sMessage is assigned first because an out parameter must be set before return,
-            // including when rsHeadBody is null.
+            // sMessage is set to the empty result first, so a null rsHeadBody returns an empty
+            // message.
             sMessage = sResult;
             if (rsHeadBody != null) {
 

@@ -12,6 +12,11 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection
     /// </summary>
     class CommonCMDParameters
     {
+        /// <summary>
+        /// The table hint that the reads put after a table alias, as the other texts write it inline.
+        /// </summary>
+        public const string WithNoLock1 = "with(nolock)";
+
         #region 给SQLCommand添加Bom替代项信息的参数
 
 

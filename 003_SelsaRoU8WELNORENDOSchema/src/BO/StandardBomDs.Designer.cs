@@ -479,8 +479,6 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.BO {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class StandardBomRow : global::System.Data.DataRow {
             
-            private StandardBomDataTable tableStandardBom;
-            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             internal StandardBomRow(global::System.Data.DataRowBuilder rb) : 
                     base(rb) {

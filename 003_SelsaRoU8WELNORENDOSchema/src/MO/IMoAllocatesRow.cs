@@ -3,8 +3,6 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
     using System.Data;
     using System.Xml.Serialization;
     using SelsaRo.DSerialization.V1;
-    using SelsaRo.DSerialization.V1.Design;
-    using SelsaRo.DSerialization.V1.Serialization;
 
 
     /// <summary>

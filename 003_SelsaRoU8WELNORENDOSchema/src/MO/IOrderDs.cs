@@ -2,8 +2,6 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
     using System.Data;
     using System.Xml.Serialization;
     using SelsaRo.DSerialization.V1;
-    using SelsaRo.DSerialization.V1.Design;
-    using SelsaRo.DSerialization.V1.Serialization;
     
     
     /// <summary>

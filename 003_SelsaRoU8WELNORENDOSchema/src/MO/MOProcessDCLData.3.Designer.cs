@@ -356,8 +356,8 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.MODCLDataRowChanged != null)) {
-                    this.MODCLDataRowChanged(this, new MODCLDataRowChangeEvent(((MODCLDataRow)(e.Row)), e.Action));
+                if ((this.qh != null)) {
+                    this.qh(this, new MODCLDataRowChangeEvent(((MODCLDataRow)(e.Row)), e.Action));
                 }
             }
             
@@ -365,8 +365,8 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.MODCLDataRowChanging != null)) {
-                    this.MODCLDataRowChanging(this, new MODCLDataRowChangeEvent(((MODCLDataRow)(e.Row)), e.Action));
+                if ((this.qg != null)) {
+                    this.qg(this, new MODCLDataRowChangeEvent(((MODCLDataRow)(e.Row)), e.Action));
                 }
             }
             
@@ -374,8 +374,8 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.MODCLDataRowDeleted != null)) {
-                    this.MODCLDataRowDeleted(this, new MODCLDataRowChangeEvent(((MODCLDataRow)(e.Row)), e.Action));
+                if ((this.qj != null)) {
+                    this.qj(this, new MODCLDataRowChangeEvent(((MODCLDataRow)(e.Row)), e.Action));
                 }
             }
             
@@ -383,8 +383,8 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.MODCLDataRowDeleting != null)) {
-                    this.MODCLDataRowDeleting(this, new MODCLDataRowChangeEvent(((MODCLDataRow)(e.Row)), e.Action));
+                if ((this.qi != null)) {
+                    this.qi(this, new MODCLDataRowChangeEvent(((MODCLDataRow)(e.Row)), e.Action));
                 }
             }
 

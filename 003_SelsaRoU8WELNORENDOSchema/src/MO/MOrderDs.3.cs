@@ -766,13 +766,13 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             /// The IDataRow members below are explicit implementations. Inside them, this.X binds
             /// to the public DataRow member, not back to the interface, so none of them recurse.
             /// </summary>
-            global::System.Data.DataRowState SelsaRo.U8.WELNOREN.DOSchema.MO.IDataRow.RowState {
+            global::System.Data.DataRowState IDataRow.RowState {
                 get {
                     return this.RowState;
                 }
             }
             
-            global::System.Data.DataTable SelsaRo.U8.WELNOREN.DOSchema.MO.IDataRow.Table {
+            global::System.Data.DataTable IDataRow.Table {
                 get {
                     return this.Table;
                 }
@@ -783,7 +783,7 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             /// exceed the column count, and each element must be convertible to its column type, or
             /// the set throws.
             /// </summary>
-            object[] SelsaRo.U8.WELNOREN.DOSchema.MO.IDataRow.ItemArray {
+            object[] IDataRow.ItemArray {
                 get {
                     return this.ItemArray;
                 }
@@ -796,7 +796,7 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             /// AcceptChanges commits the current values as original and removes rows marked Deleted
             /// from their table.
             /// </summary>
-            void SelsaRo.U8.WELNOREN.DOSchema.MO.IDataRow.AcceptChanges() {
+            void IDataRow.AcceptChanges() {
                 this.AcceptChanges();
             }
             
@@ -804,34 +804,34 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             /// Delete only marks a row Deleted if it has been saved before. A row in the Added
             /// state is removed from the table at once.
             /// </summary>
-            void SelsaRo.U8.WELNOREN.DOSchema.MO.IDataRow.Delete() {
+            void IDataRow.Delete() {
                 this.Delete();
             }
             
-            bool SelsaRo.U8.WELNOREN.DOSchema.MO.IDataRow.HasVersion(global::System.Data.DataRowVersion e) {
+            bool IDataRow.HasVersion(global::System.Data.DataRowVersion e) {
                 return this.HasVersion(e);
             }
             
-            bool SelsaRo.U8.WELNOREN.DOSchema.MO.IDataRow.IsNull(global::System.Data.DataColumn e, global::System.Data.DataRowVersion @as) {
+            bool IDataRow.IsNull(global::System.Data.DataColumn e, global::System.Data.DataRowVersion @as) {
                 return this.IsNull(e, @as);
             }
             
-            bool SelsaRo.U8.WELNOREN.DOSchema.MO.IDataRow.IsNull(string e) {
+            bool IDataRow.IsNull(string e) {
                 return this.IsNull(e);
             }
             
-            bool SelsaRo.U8.WELNOREN.DOSchema.MO.IDataRow.IsNull(global::System.Data.DataColumn e) {
+            bool IDataRow.IsNull(global::System.Data.DataColumn e) {
                 return this.IsNull(e);
             }
             
-            bool SelsaRo.U8.WELNOREN.DOSchema.MO.IDataRow.IsNull(int e) {
+            bool IDataRow.IsNull(int e) {
                 return this.IsNull(e);
             }
             
             /// <summary>
             /// RejectChanges restores the original values. An Added row is removed from its table.
             /// </summary>
-            void SelsaRo.U8.WELNOREN.DOSchema.MO.IDataRow.RejectChanges() {
+            void IDataRow.RejectChanges() {
                 this.RejectChanges();
             }
             
@@ -839,11 +839,11 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             /// SetAdded and SetModified are only valid on an Unchanged row. In any other state they
             /// throw InvalidOperationException.
             /// </summary>
-            void SelsaRo.U8.WELNOREN.DOSchema.MO.IDataRow.SetAdded() {
+            void IDataRow.SetAdded() {
                 this.SetAdded();
             }
             
-            void SelsaRo.U8.WELNOREN.DOSchema.MO.IDataRow.SetModified() {
+            void IDataRow.SetModified() {
                 this.SetModified();
             }
             
@@ -851,19 +851,19 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             /// Asking for a version the row does not have, such as Original on an Added row,
             /// throws. HasVersion can be checked first.
             /// </summary>
-            object SelsaRo.U8.WELNOREN.DOSchema.MO.IDataRow.this[global::System.Data.DataColumn e, global::System.Data.DataRowVersion @as] {
+            object IDataRow.this[global::System.Data.DataColumn e, global::System.Data.DataRowVersion @as] {
                 get {
                     return this[e, @as];
                 }
             }
             
-            object SelsaRo.U8.WELNOREN.DOSchema.MO.IDataRow.this[int e, global::System.Data.DataRowVersion @as] {
+            object IDataRow.this[int e, global::System.Data.DataRowVersion @as] {
                 get {
                     return this[e, @as];
                 }
             }
             
-            object SelsaRo.U8.WELNOREN.DOSchema.MO.IDataRow.this[string e] {
+            object IDataRow.this[string e] {
                 get {
                     return this[e];
                 }
@@ -872,13 +872,13 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
                 }
             }
             
-            object SelsaRo.U8.WELNOREN.DOSchema.MO.IDataRow.this[string e, global::System.Data.DataRowVersion @as] {
+            object IDataRow.this[string e, global::System.Data.DataRowVersion @as] {
                 get {
                     return this[e, @as];
                 }
             }
             
-            object SelsaRo.U8.WELNOREN.DOSchema.MO.IDataRow.this[int e] {
+            object IDataRow.this[int e] {
                 get {
                     return this[e];
                 }
@@ -887,7 +887,7 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
                 }
             }
             
-            object SelsaRo.U8.WELNOREN.DOSchema.MO.IDataRow.this[global::System.Data.DataColumn e] {
+            object IDataRow.this[global::System.Data.DataColumn e] {
                 get {
                     return this[e];
                 }

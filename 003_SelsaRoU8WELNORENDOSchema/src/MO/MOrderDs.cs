@@ -12,65 +12,6 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
         ///</summary>
         public partial class MOrderDetailsDataTable : global::System.Data.DataTable, IOrderDetailsDataTable, IDataTable, System.Collections.IEnumerable {
             
-            /// <summary>
-            /// Raised before a line changes. The add and remove accessors are synchronized so that
-            /// handlers registered from different threads do not overwrite each other.
-            /// </summary>
-            public event MOrderDetailsRowChangeEventHandler MOrderDetailsRowChanging {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add {
-                    this.rd += value;
-                }
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove {
-                    this.rd -= value;
-                }
-            }
-            
-            /// <summary>
-            /// Raised after a line has changed; handlers are added and removed under the same lock
-            /// as the other row events.
-            /// </summary>
-            public event MOrderDetailsRowChangeEventHandler MOrderDetailsRowChanged {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add {
-                    this.re += value;
-                }
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove {
-                    this.re -= value;
-                }
-            }
-            
-            /// <summary>
-            /// Raised before a line is deleted, while its values can still be read.
-            /// </summary>
-            public event MOrderDetailsRowChangeEventHandler MOrderDetailsRowDeleting {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add {
-                    this.rf += value;
-                }
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove {
-                    this.rf -= value;
-                }
-            }
-            
-            /// <summary>
-            /// Raised after a line is deleted; handlers are added and removed under the same lock
-            /// as the other row events.
-            /// </summary>
-            public event MOrderDetailsRowChangeEventHandler MOrderDetailsRowDeleted {
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add {
-                    this.rg += value;
-                }
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove {
-                    this.rg -= value;
-                }
-            }
-            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn IsWFControlledColumn {
                 get {

@@ -4,20 +4,11 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("RemOrderDs")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     public partial class RemOrderDs : System.Data.DataSet, IOrderDs {
         /// <summary>
         ///Represents strongly named DataRow class.
         ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class RemOrderDetailsRow : System.Data.DataRow, IOrderDetailsRow, IDataRow {
-            private RemOrderDetailsDataTable tableRemOrderDetails;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.DateTime Define36 {

@@ -383,14 +383,6 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
                 }
             }
             
-            public event MoAllocatesRowChangeEventHandler MoAllocatesRowChanging;
-            
-            public event MoAllocatesRowChangeEventHandler MoAllocatesRowChanged;
-            
-            public event MoAllocatesRowChangeEventHandler MoAllocatesRowDeleting;
-            
-            public event MoAllocatesRowChangeEventHandler MoAllocatesRowDeleted;
-            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void AddMoAllocatesRow(MoAllocatesRow row) {
                 this.Rows.Add(row);

@@ -21,7 +21,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		/// <summary>
 		/// 得到当前存量档案集
 		/// </summary>
-		protected override SqlCommand _newGetCurrentStockDs()
+		protected SqlCommand _newGetCurrentStockDs()
 		{
 			// Stock per line is iquantity + finquantity - foutquantity + ftransinquantity -
 			// ftransoutquantity, with each null read as 0. For example, 10 + 5 - 3 + 2 - 1 gives
@@ -37,7 +37,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		/// <summary>
 		/// 新建一个零件档案查询对象(默认命令)。
 		/// </summary>
-		protected override SqlCommand _newDefaultSelectInventory()
+		protected SqlCommand _newDefaultSelectInventory()
 		{
 			// with(nolock) lets this read see uncommitted changes to Inventory rows.
 			SqlCommand command = new SqlCommand ("SELECT Inventory.cInvCode as InvCode, Inventory.cInvAddCode as InvAddCode,Inventory.cInvName as InvName,Inventory.cInvStd as InvStd ,Inventory.dEDate as EndDate,Inventory.bFree1 as Free1,Inventory.bFree2 as Free2,Inventory.bFree3 as Free3,Inventory.bFree4 as Free4,Inventory.bFree5 as Free5,Inventory.bFree6 as Free6,Inventory.bFree7 as Free7,Inventory.bFree8 as Free8,Inventory.bFree9 as Free9,Inventory.bFree10 as Free10,Inventory.bConfigFree1 as StrFree1,Inventory.bConfigFree2 as StrFree2,Inventory.bConfigFree3 as StrFree3,Inventory.bConfigFree4 as StrFree4,Inventory.bConfigFree5 as StrFree5,Inventory.bConfigFree6 as StrFree6,Inventory.bConfigFree7 as StrFree7,Inventory.bConfigFree8 as StrFree8,Inventory.bConfigFree9 as StrFree9,Inventory.bConfigFree10 as StrFree10,Inventory.cMassUnit as MassUnit,Inventory.iMassDate as MassDate,Inventory.cInvDefine1 as Define1,Inventory.cInvDefine2 as Define2,Inventory.cInvDefine3 as Define3,Inventory.cInvDefine4 as Define4,Inventory.cInvDefine5 as Define5,Inventory.cInvDefine6 as Define6,Inventory.cInvDefine7 as Define7,Inventory.cInvDefine8 as Define8,Inventory.cInvDefine9 as Define9,Inventory.cInvDefine10 as Define10,Inventory.cInvDefine11 as Define11,Inventory.cInvDefine12 as Define12,Inventory.cInvDefine13 as Define13,Inventory.cInvDefine14 as Define14,Inventory.cInvDefine15 as Define15,Inventory.cInvDefine16 as Define16,Inventory.iGroupType as GroupType,Inventory.cGroupCode as GroupCode,Inventory.cComUnitCode as ComUnitCode,Inventory.cSAComUnitCode as SAComUnitCode,Inventory.cPUComUnitCode as PUComUnitCode,Inventory.cSTComUnitCode as STComUnitCode,Inventory.cProductUnit as MOComUnitCode,Inventory.bPropertyCheck as Qcflag,Inventory.cDefWareHouse as WhCode ,Inventory.cInvDepCode as MDept ,Inventory.iInvAdvance as LeadTime ,Inventory.bCutMantissa as RoundFlag ,case Inventory.iSupplyType when 0 then 3 when 3 then 4 else Inventory.iSupplyType end as WIPType ,Inventory.bMPS as MpsFlag ,Inventory.cMassUnit as MassUnit ,Inventory.iMassDate as MassDate ,Inventory.bInvQuality as InvQuality,Inventory.cSRPolicy as Policy , Inventory.bInvQuality as IsInvQuality, Inventory.bPurchase as IsPur ,Inventory.bSelf as IsMom ,Inventory.bProxyForeign as IsSub ,Inventory.bATOModel as IsAto ,Inventory.bPTOModel as IsPto ,Inventory.bCheckItem as IsOptionClass ,Inventory.bPlanInv as IsPlan ,Inventory.bRePlan as IsReM ,Inventory.bInTotalCost as IsAcuCost ,Inventory.bInvBatch as IsLot ,Inventory.bTrack as IsTrack,Inventory.iAlterAdvance as VLeadTime ,Inventory.fAlterBaseNum as VBase,Inventory.pubufts as Ufts,Inventory.iAdvanceDate as AccuLeadTime,Inventory.dReplaceDate as SubDate,Inventory.bInvModel as IsModel,Inventory.bForeExpland as IsForecastExpand, Inventory.bBOMMain as BeBomParent,Inventory.bBOMSub as BeBomComponent,Inventory.bProductBill as BeMOrder,Inventory.iCheckATP as ATPCheckable,Inventory.iInvATPId as ATPId,Inventory.iPlanTfDay as PTF,Inventory.iOverlapDay as OverDays,Inventory.cInvPersonCode as PersonCode,Inventory.bInTotalCost as BInTotalCost FROM Inventory with(nolock) where cInvCode = @InvCode "); 
@@ -47,7 +47,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		/// <summary>
 		/// 新建通过助记符查询数据的命令对象。
 		/// </summary>
-		protected override SqlCommand _newRetrieveByAddCode()
+		protected SqlCommand _newRetrieveByAddCode()
 		{
 			// Several items can share one mnemonic. With TOP 1 and no ORDER BY, which of them
 			// returns is not fixed.
@@ -58,7 +58,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		/// <summary>
 		/// 新建通过Inventory code集合的查询命令对象。
 		/// </summary>
-		protected override SqlCommand _newRetrieveByInvCodes(Hashtable param)
+		protected SqlCommand _newRetrieveByInvCodes(Hashtable param)
 		{
 			// The literal @@InvCodes is a text placeholder replaced below; it is not a SqlClient
 			// parameter. This command carries no parameters.
@@ -85,7 +85,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		/// <summary>
 		/// 新建通过Part id集合的查询命令对象。
 		/// </summary>
-		protected override SqlCommand _newRetrieveByPartIds(Hashtable param)
+		protected SqlCommand _newRetrieveByPartIds(Hashtable param)
 		{
 
 			string strsql = "SELECT Inventory.cInvCode as InvCode, Inventory.cInvAddCode as InvAddCode,Inventory.cInvName as InvName,Inventory.cInvStd as InvStd ,Inventory.dEDate as EndDate,Inventory.bFree1 as Free1,Inventory.bFree2 as Free2,Inventory.bFree3 as Free3,Inventory.bFree4 as Free4,Inventory.bFree5 as Free5,Inventory.bFree6 as Free6,Inventory.bFree7 as Free7,Inventory.bFree8 as Free8,Inventory.bFree9 as Free9,Inventory.bFree10 as Free10,Inventory.bConfigFree1 as StrFree1,Inventory.bConfigFree2 as StrFree2,Inventory.bConfigFree3 as StrFree3,Inventory.bConfigFree4 as StrFree4,Inventory.bConfigFree5 as StrFree5,Inventory.bConfigFree6 as StrFree6,Inventory.bConfigFree7 as StrFree7,Inventory.bConfigFree8 as StrFree8,Inventory.bConfigFree9 as StrFree9,Inventory.bConfigFree10 as StrFree10,Inventory.cMassUnit as MassUnit,Inventory.iMassDate as MassDate,Inventory.cInvDefine1 as Define1,Inventory.cInvDefine2 as Define2,Inventory.cInvDefine3 as Define3,Inventory.cInvDefine4 as Define4,Inventory.cInvDefine5 as Define5,Inventory.cInvDefine6 as Define6,Inventory.cInvDefine7 as Define7,Inventory.cInvDefine8 as Define8,Inventory.cInvDefine9 as Define9,Inventory.cInvDefine10 as Define10,Inventory.cInvDefine11 as Define11,Inventory.cInvDefine12 as Define12,Inventory.cInvDefine13 as Define13,Inventory.cInvDefine14 as Define14,Inventory.cInvDefine15 as Define15,Inventory.cInvDefine16 as Define16,Inventory.iGroupType as GroupType,Inventory.cGroupCode as GroupCode,Inventory.cComUnitCode as ComUnitCode,Inventory.cSAComUnitCode as SAComUnitCode,Inventory.cPUComUnitCode as PUComUnitCode,Inventory.cSTComUnitCode as STComUnitCode,Inventory.cProductUnit as MOComUnitCode,Inventory.bPropertyCheck as Qcflag,Inventory.cDefWareHouse as WhCode ,Inventory.cInvDepCode as MDept ,Inventory.iInvAdvance as LeadTime ,Inventory.bCutMantissa as RoundFlag ,case Inventory.iSupplyType when 0 then 3 when 3 then 4 else Inventory.iSupplyType end as WIPType ,Inventory.bMPS as MpsFlag ,Inventory.cMassUnit as MassUnit ,Inventory.iMassDate as MassDate ,Inventory.bInvQuality as InvQuality,Inventory.cSRPolicy as Policy , Inventory.bInvQuality as IsInvQuality, Inventory.bPurchase as IsPur ,Inventory.bSelf as IsMom ,Inventory.bProxyForeign as IsSub ,Inventory.bATOModel as IsAto ,Inventory.bPTOModel as IsPto ,Inventory.bCheckItem as IsOptionClass ,Inventory.bPlanInv as IsPlan ,Inventory.bRePlan as IsReM ,Inventory.bInTotalCost as IsAcuCost ,Inventory.bInvBatch as IsLot ,Inventory.bTrack as IsTrack,Inventory.iAlterAdvance as VLeadTime ,Inventory.fAlterBaseNum as VBase,Inventory.pubufts as Ufts,Inventory.iAdvanceDate as AccuLeadTime,Inventory.dReplaceDate as SubDate,Inventory.bInvModel as IsModel,Inventory.bForeExpland as IsForecastExpand, Inventory.bBOMMain as BeBomParent,Inventory.bBOMSub as BeBomComponent,Inventory.bProductBill as BeMOrder,Inventory.iCheckATP as ATPCheckable,Inventory.iInvATPId as ATPId,Inventory.iPlanTfDay as PTF,Inventory.iOverlapDay as OverDays,Inventory.cInvPersonCode as PersonCode,Inventory.bInTotalCost as BInTotalCost  FROM Inventory, bas_part where Inventory.cInvCode = bas_part.InvCode and bas_part.PartId IN ( @@PartIds ) ";
@@ -111,7 +111,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		/// 实际BOM
 		/// </summary>
 
-		protected override SqlCommand _newRetrieveParentByBomId()
+		protected SqlCommand _newRetrieveParentByBomId()
 		{
 			// DISTINCT collapses the repeated item rows that arise when the joins match a part
 			// more than once.
@@ -124,7 +124,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		/// 实际BOM
 		/// </summary>
 
-		protected override SqlCommand _newRetrieveComponentByBomId()
+		protected SqlCommand _newRetrieveComponentByBomId()
 		{
 			// Components come from bom_opcomponent.ComponentId. Substitutes are read separately by
 			// the next command.
@@ -137,7 +137,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		/// 实际BOM
 		/// </summary>
 
-		protected override SqlCommand _newRetrieveComponentSubByBomId()
+		protected SqlCommand _newRetrieveComponentSubByBomId()
 		{
 			// This reaches substitutes through their owning component line. A substitute whose
 			// OpComponentId has no row in bom_OpComponent is not returned.
@@ -150,7 +150,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		/// Ecn BOM
 		/// </summary>
 
-		protected override SqlCommand _newRetrieveEcnParentByBomId()
+		protected SqlCommand _newRetrieveEcnParentByBomId()
 		{
 			// The ECN tables key on eBomId. @BomId is matched against that column, not against
 			// bom_parent.
@@ -163,7 +163,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		/// Ecn BOM
 		/// </summary>
 
-		protected override SqlCommand _newRetrieveEcnComponentByBomId()
+		protected SqlCommand _newRetrieveEcnComponentByBomId()
 		{
 			SqlCommand command = new SqlCommand ("SELECT DISTINCT Inventory.cInvCode as InvCode, Inventory.cInvAddCode as InvAddCode,Inventory.cInvName as InvName,Inventory.cInvStd as InvStd ,Inventory.dEDate as EndDate,Inventory.bFree1 as Free1,Inventory.bFree2 as Free2,Inventory.bFree3 as Free3,Inventory.bFree4 as Free4,Inventory.bFree5 as Free5,Inventory.bFree6 as Free6,Inventory.bFree7 as Free7,Inventory.bFree8 as Free8,Inventory.bFree9 as Free9,Inventory.bFree10 as Free10,Inventory.bConfigFree1 as StrFree1,Inventory.bConfigFree2 as StrFree2,Inventory.bConfigFree3 as StrFree3,Inventory.bConfigFree4 as StrFree4,Inventory.bConfigFree5 as StrFree5,Inventory.bConfigFree6 as StrFree6,Inventory.bConfigFree7 as StrFree7,Inventory.bConfigFree8 as StrFree8,Inventory.bConfigFree9 as StrFree9,Inventory.bConfigFree10 as StrFree10,Inventory.cMassUnit as MassUnit,Inventory.iMassDate as MassDate,Inventory.cInvDefine1 as Define1,Inventory.cInvDefine2 as Define2,Inventory.cInvDefine3 as Define3,Inventory.cInvDefine4 as Define4,Inventory.cInvDefine5 as Define5,Inventory.cInvDefine6 as Define6,Inventory.cInvDefine7 as Define7,Inventory.cInvDefine8 as Define8,Inventory.cInvDefine9 as Define9,Inventory.cInvDefine10 as Define10,Inventory.cInvDefine11 as Define11,Inventory.cInvDefine12 as Define12,Inventory.cInvDefine13 as Define13,Inventory.cInvDefine14 as Define14,Inventory.cInvDefine15 as Define15,Inventory.cInvDefine16 as Define16,Inventory.iGroupType as GroupType,Inventory.cGroupCode as GroupCode,Inventory.cComUnitCode as ComUnitCode,Inventory.cSAComUnitCode as SAComUnitCode,Inventory.cPUComUnitCode as PUComUnitCode,Inventory.cSTComUnitCode as STComUnitCode,Inventory.cProductUnit as MOComUnitCode,Inventory.bPropertyCheck as Qcflag,Inventory.cDefWareHouse as WhCode ,Inventory.cInvDepCode as MDept ,Inventory.iInvAdvance as LeadTime ,Inventory.bCutMantissa as RoundFlag ,case Inventory.iSupplyType when 0 then 3 when 3 then 4 else Inventory.iSupplyType end as WIPType ,Inventory.bMPS as MpsFlag ,Inventory.cMassUnit as MassUnit ,Inventory.iMassDate as MassDate ,Inventory.bInvQuality as InvQuality,Inventory.cSRPolicy as Policy , Inventory.bInvQuality as IsInvQuality, Inventory.bPurchase as IsPur ,Inventory.bSelf as IsMom ,Inventory.bProxyForeign as IsSub ,Inventory.bATOModel as IsAto ,Inventory.bPTOModel as IsPto ,Inventory.bCheckItem as IsOptionClass ,Inventory.bPlanInv as IsPlan ,Inventory.bRePlan as IsReM ,Inventory.bInTotalCost as IsAcuCost ,Inventory.bInvBatch as IsLot ,Inventory.bTrack as IsTrack,Inventory.iAlterAdvance as VLeadTime ,Inventory.fAlterBaseNum as VBase,Inventory.pubufts as Ufts,Inventory.iAdvanceDate as AccuLeadTime,Inventory.dReplaceDate as SubDate,Inventory.bInvModel as IsModel,Inventory.bForeExpland as IsForecastExpand, Inventory.bBOMMain as BeBomParent,Inventory.bBOMSub as BeBomComponent,Inventory.bProductBill as BeMOrder,Inventory.iCheckATP as ATPCheckable,Inventory.iInvATPId as ATPId,Inventory.iPlanTfDay as PTF,Inventory.iOverlapDay as OverDays,Inventory.cInvPersonCode as PersonCode,Inventory.bInTotalCost as BInTotalCost FROM Inventory, bas_part,ecn_opcomponent where Inventory.cInvCode = bas_part.InvCode and bas_part.PartId =ecn_opcomponent.ComponentId and ecn_opcomponent.eBomId = @BomId ");
 			command.Parameters.Add(new SqlParameter("@BomId", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, ((System.Byte)(10)), ((System.Byte)(0)), "BomId", System.Data.DataRowVersion.Original, null));
@@ -174,7 +174,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		/// Ecn BOM
 		/// </summary>
 
-		protected override SqlCommand _newRetrieveEcnComponentSubByBomId()
+		protected SqlCommand _newRetrieveEcnComponentSubByBomId()
 		{
 			// This uses the same two-step join as the real-BOM substitute query, but over the ecn_
 			// tables.
@@ -187,7 +187,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		/// 代用BOM
 		/// </summary>
 
-		protected override SqlCommand _newRetrieveByMoId()
+		protected SqlCommand _newRetrieveByMoId()
 		{
 			// This returns the items on the order's detail lines (mom_orderdetail.PartId) for one
 			// MoId.
@@ -200,7 +200,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		/// 代用BOM
 		/// </summary>
 
-		protected override SqlCommand _newRetrieveByMoDId()
+		protected SqlCommand _newRetrieveByMoDId()
 		{
 			// This returns the allocated components (mom_moallocate.ComponentId) of one order
 			// detail line.
@@ -214,7 +214,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		/// 是否MPS件
 		/// </summary>
 
-		protected override SqlCommand _newIsMpsItem()
+		protected SqlCommand _newIsMpsItem()
 		{
 			// The scalar is 0 when the item is missing or bMps is not 1. A count above 0 means it
 			// is an MPS item.
@@ -226,7 +226,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		/// 获取最大或最小TL物料代码
 		/// </summary>
 		/// <returns>最大或最小TL物料代码</returns>
-		protected override SqlCommand _newGetInvCodeByMaxLT()
+		protected SqlCommand _newGetInvCodeByMaxLT()
 		{
 			// 注意 当@flag = 1 时是MPS件(bMps)
 			// 查询结果为LT中最大的物料代码 
@@ -240,7 +240,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 			return command;
 		}
 
-		     protected override SqlCommand _newGetUserDefineById()
+		     protected SqlCommand _newGetUserDefineById()
         {
         	string strsql = "SELECT cID AS ID,cValue AS Value,cAlias AS Alias,cBarCode AS BarCode, pubufts AS Ufts FROM UserDefine WHERE cID = @ID " ;
             SqlCommand command = new SqlCommand(strsql) ;
@@ -250,7 +250,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
               return command;
         }
         
-        protected override SqlCommand _newGetUserDefineByIdAndValueOrAlias()
+        protected SqlCommand _newGetUserDefineByIdAndValueOrAlias()
         {
         	// One @Value is tested against both cValue and cAlias, so either form finds the row.
         	// If the two match different rows, both return.
@@ -265,7 +265,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
         }
         
         
-        protected override SqlCommand _newGetAllUserDefine()
+        protected SqlCommand _newGetAllUserDefine()
         {
         	// There is no filter, so every UserDefine row for every cID is returned.
         	string strsql = "SELECT cID AS ID,cValue AS Value,cAlias AS Alias,cBarCode AS BarCode, pubufts AS Ufts FROM UserDefine " ;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Collections;
 using SelsaRo.U8.WELNOREN.DAC;
-using SelsaRo.U8.WELNOREN.DataAccess;
 
 namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BO
 {

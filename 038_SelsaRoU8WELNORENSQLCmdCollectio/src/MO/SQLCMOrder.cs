@@ -9,7 +9,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
     {
         #region U8Orders
         //取得单据体(自动)
-        protected override SqlCommand _newDefaultSelectMOrderDetails()
+        protected SqlCommand _newDefaultSelectMOrderDetails()
         {
             // Reads every line of one order, in SortSeq order, joined to its mom_morder row on
             // MoDId. A line with no mom_morder row is left out, because the join is an inner join.
@@ -21,7 +21,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
             return sqlCmd;
         }
         //取得单条单据体(自动)
-        protected override SqlCommand _newSelectMOrderDetail()
+        protected SqlCommand _newSelectMOrderDetail()
         {
             // Same column list as the all-lines query, but filtered to one MoDId. Keep the two
             // lists in step, because both feed the same row shape.
@@ -33,7 +33,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
             return sqlCmd ;
         }
 		//单据体新增(自动)
-		protected override SqlCommand _newDefaultInsertMOrderDetails()
+		protected SqlCommand _newDefaultInsertMOrderDetails()
 		{
 			// One batch writes the line and then its mom_morder row under the same MoDId and MoId.
 			// The caller must supply MoDId, since neither insert generates it.
@@ -123,7 +123,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
 
 
 		//单据体修改(自动)
-		protected override SqlCommand _newDefaultUpdateMOrderDetails()
+		protected SqlCommand _newDefaultUpdateMOrderDetails()
 		{
 			// Optimistic concurrency: each UPDATE matches only if that table's Ufts still equals
 			// the value read, Ufts1 for the line and Ufts2 for mom_morder. A row changed by
@@ -226,7 +226,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
 
 
 		//单据体删除(自动)
-		protected override SqlCommand _newDefaultDeleteMOrderDetails()
+		protected SqlCommand _newDefaultDeleteMOrderDetails()
 		{
 			// First records the deleted MoDId in mps_lstdeldata with BusType 1, then deletes
 			// mom_morder, then deletes the line. Each delete is gated by its own stamp.
@@ -248,7 +248,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
 #region U8Free
 
 		//取得第一条记录的Id(自动)
-		protected override SqlCommand _newFirstMoId()
+		protected SqlCommand _newFirstMoId()
 		{
 			// Lowest MoId among orders that have at least one line with a mom_morder row. Orders
 			// without lines are skipped by the joins.
@@ -256,7 +256,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
 		}
 
 		//取得上一条记录的Id(自动)
-		protected override SqlCommand _newPrevMoId()
+		protected SqlCommand _newPrevMoId()
 		{
 			// Largest MoId below @CurrentId. d.MoId equals h.MoId through the join, so filtering
 			// on either gives the same set. NULL when the current order is already the first.
@@ -268,7 +268,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
 		}
 
 		//取得下一条记录的Id(自动)
-		protected override SqlCommand _newNextMoId()
+		protected SqlCommand _newNextMoId()
 		{
 			// Smallest MoId above @CurrentId. NULL when the current order is already the last.
 			SqlCommand sqlCmd =
@@ -279,14 +279,14 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
 		}
 
 		//取得最后一条记录的Id(自动)
-		protected override SqlCommand _newLastMoId()
+		protected SqlCommand _newLastMoId()
 		{
 			// Highest MoId among orders that have lines. NULL when the tables are empty.
 			return new SqlCommand("SELECT max(h.MoId) FROM mom_order h,mom_orderdetail d,mom_morder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId");
 		}
 
 		//取得第一条已审核记录的Id(自动)
-		protected override SqlCommand _newAuditFirstMoId()
+		protected SqlCommand _newAuditFirstMoId()
 		{
 			// The status-3 queries keep an order when any one of its lines has status 3, not when
 			// all of them do.
@@ -294,7 +294,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
 		}
 
 		//取得上一条已审核记录的Id(自动)
-		protected override SqlCommand _newAuditPrevMoId()
+		protected SqlCommand _newAuditPrevMoId()
 		{
 			// Previous order with a status-3 line, below @CurrentId. NULL when none exists.
 			SqlCommand sqlCmd =
@@ -305,7 +305,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
 		}
 
 		//取得下一条已审核记录的Id(自动)
-		protected override SqlCommand _newAuditNextMoId()
+		protected SqlCommand _newAuditNextMoId()
 		{
 			// Next order with a status-3 line, above @CurrentId. NULL when none exists.
 			SqlCommand sqlCmd =
@@ -316,14 +316,14 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
 		}
 
 		//取得最后一条已审核记录的Id(自动)
-		protected override SqlCommand _newAuditLastMoId()
+		protected SqlCommand _newAuditLastMoId()
 		{
 			// Last order with a status-3 line. NULL when none exists.
 			return new SqlCommand("SELECT max(h.MoId) FROM mom_order h,mom_orderdetail d,mom_morder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId and d.status = 3");
 		}
 
 
-        protected override SqlCommand _newGetMoId(Hashtable controlParams)
+        protected SqlCommand _newGetMoId(Hashtable controlParams)
         {
             // Looks up an id through a stored procedure. The filter values are ord type, a status
             // string of up to 2 characters and a selection type, and the helper adds @v_str1 and
@@ -338,7 +338,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
             return sqlCmd;
         }
 
-        protected override SqlCommand _newGetMoIdByMoCode(Hashtable controlParams)
+        protected SqlCommand _newGetMoIdByMoCode(Hashtable controlParams)
         {
             // Same lookup keyed by order code, up to 30 characters.
             SqlCommand sqlCmd =
@@ -351,14 +351,14 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
             return sqlCmd;
         }
 
-        protected override SqlCommand _newFirstMoIdByMoCode()
+        protected SqlCommand _newFirstMoIdByMoCode()
         {
             // Unlike the MIN and MAX queries, TOP 1 returns no row at all when nothing matches.
             // Callers must handle an empty result here, not DBNull.
             return new SqlCommand("SELECT top 1 h.MoId FROM mom_order h,mom_orderdetail d,mom_morder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId order by h.MoCode ASC");
         }
 
-        protected override SqlCommand _newPrevMoIdByMoCode()
+        protected SqlCommand _newPrevMoIdByMoCode()
         {
             // The comparison is strictly less than. Orders sharing the current MoCode are skipped,
             // so with duplicate codes such as A, B, B, C, paging back from a B goes to A.
@@ -369,7 +369,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
             return sqlCmd;
         }
 
-        protected override SqlCommand _newNextMoIdByMoCode()
+        protected SqlCommand _newNextMoIdByMoCode()
         {
             // The comparison is strictly greater than. Orders with a duplicate code are skipped in
             // this direction too.
@@ -380,20 +380,20 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
             return sqlCmd;
         }
 
-        protected override SqlCommand _newLastMoIdByMoCode()
+        protected SqlCommand _newLastMoIdByMoCode()
         {
             // Returns the order with the highest code, not the highest id, so its result can
             // differ from the MAX(MoId) query.
             return new SqlCommand("SELECT top 1 h.MoId FROM mom_order h,mom_orderdetail d,mom_morder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId order by h.MoCode DESC");
         }
 
-        protected override SqlCommand _newAuditFirstMoIdByMoCode()
+        protected SqlCommand _newAuditFirstMoIdByMoCode()
         {
             // First status-3 order by code. Returns no row when none exists.
             return new SqlCommand("SELECT top 1 h.MoId FROM mom_order h,mom_orderdetail d,mom_morder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId and d.status = 3 order by h.MoCode ASC");
         }
 
-        protected override SqlCommand _newAuditPrevMoIdByMoCode()
+        protected SqlCommand _newAuditPrevMoIdByMoCode()
         {
             // Previous status-3 order by code, using a strict comparison.
             SqlCommand sqlCmd =
@@ -403,7 +403,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
             return sqlCmd;
         }
 
-        protected override SqlCommand _newAuditNextMoIdByMoCode()
+        protected SqlCommand _newAuditNextMoIdByMoCode()
         {
             // Next status-3 order by code, using a strict comparison.
             SqlCommand sqlCmd =
@@ -413,7 +413,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
             return sqlCmd;
         }
 
-        protected override SqlCommand _newAuditLastMoIdByMoCode()
+        protected SqlCommand _newAuditLastMoIdByMoCode()
         {
             // Last status-3 order by code. Returns no row when none exists.
             return new SqlCommand("SELECT top 1 h.MoId FROM mom_order h,mom_orderdetail d,mom_morder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId and d.status = 3 order by h.MoCode DESC");

@@ -17,7 +17,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
 		{
 		}
 
-		protected override SqlCommand _newIsReferenced()
+		protected SqlCommand _newIsReferenced()
 		{
 			SqlCommand _cmd = null;
 			// Returns 0 only when the id appears in neither mps_parameter (as PlanCodeId,
@@ -32,7 +32,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
 		}
 
 
-		protected override SqlCommand _newDefaultSelectPlanCode()
+		protected SqlCommand _newDefaultSelectPlanCode()
 		{
 			SqlCommand _cmd = null;
 
@@ -45,7 +45,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
 		}
 
 
-		protected override SqlCommand _newDefaultInsertPlanCode()
+		protected SqlCommand _newDefaultInsertPlanCode()
 		{
 			SqlCommand _cmd = null;
 
@@ -64,7 +64,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
 		}
 
 
-		protected override SqlCommand _newDefaultUpdatePlanCode()
+		protected SqlCommand _newDefaultUpdatePlanCode()
 		{
 			SqlCommand _cmd = null;
 
@@ -90,7 +90,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
 		}
 
 
-		protected override SqlCommand _newDefaultDeletePlanCode()
+		protected SqlCommand _newDefaultDeletePlanCode()
 		{
 			SqlCommand _cmd = null;
 
@@ -103,7 +103,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
 			return _cmd;
 		}
 
-		protected override SqlCommand _newGetIdByPlanCode()
+		protected SqlCommand _newGetIdByPlanCode()
 		{
 			SqlCommand _cmd = null;
 
@@ -114,7 +114,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
 			return _cmd;
 		}
 
-		protected override SqlCommand _newIsIdExist()
+		protected SqlCommand _newIsIdExist()
 		{
 			SqlCommand _cmd = null;
 
@@ -127,14 +127,14 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
 		}
 
 		
-		protected override SqlCommand _newRetrieveAll()
+		protected SqlCommand _newRetrieveAll()
 		{
 			// Column list matches the single-row select so both fill the same table shape.
 			SqlCommand _cmd = new SqlCommand("SELECT PlanCodeId AS PlanCodeId, PlanCode AS PlanCode, Description AS Description, PlanType AS PlanType,DefPlanFlag AS DefPlanFlag , CreateDate AS CreateDate, CreateTime AS CreateTime, CreateUser AS CreateUser, ModifyDate AS ModifyDate, ModifyTime AS ModifyTime, ModifyUser AS ModifyUser, UpdCount AS UpdCount, Ufts AS Ufts  FROM mps_plancode PlanCode  ORDER BY PlanCode");
 			return _cmd;
 		}
 		
-		protected override SqlCommand _newGetCodeById()
+		protected SqlCommand _newGetCodeById()
 		{
 			SqlCommand _cmd = null;
 			_cmd = new SqlCommand("select PlanCode From mps_plancode where PlanCodeId=@PlanCodeId");
@@ -144,7 +144,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
 			return _cmd;
 		}
 
-		protected override SqlCommand _newGetDefaultPlanCodeIdByPlanType()
+		protected SqlCommand _newGetDefaultPlanCodeIdByPlanType()
 		{
 			SqlCommand _cmd = null;
 			// Nothing here limits the result to one row; if several plans of a type carry

@@ -1,0 +1,10 @@
+namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
+    using SelsaRo.DSerialization.V1;
+    
+    
+    /// <summary>
+    ///Represents strongly named DataRow class.
+    ///</summary>
+    public interface IMoAllocateSubsRow : SelsaRo.DSerialization.V1.IDataRow {
+    }
+}
