@@ -380,7 +380,7 @@ namespace UFIDA.U8.UAP.Voucher.Elements
             //对于单据头、体表的固定言字段
             if (this.TableCreateType == TableSourceTypeEnum.Created)
             {
-                VoucherItem SysRowNO = new VoucherItem("UAPRuntime_RowNO", "UAPRuntime_RowNO", "行号", this.isPublish, DataTypeEnum.Integer, VoucherItemTypeEnum.Int, this.TableName, this.projectNo);
+                VoucherItem SysRowNO = new VoucherItem("UAPRuntime_RowNO", "UAPRuntime_RowNO", "行号", this.isPublish, DataTypeEnum.Int32, VoucherItemTypeEnum.Int, this.TableName, this.projectNo);
                 this.listFixedItems.Add(SysRowNO);
                 // Only the Body table gets the two extra 50-character reference columns; Head
                 // tables and SubTable tables get the row number alone.
@@ -854,7 +854,7 @@ namespace UFIDA.U8.UAP.Voucher.Elements
         {
             switch (type)
             {
-                case "int": return DataTypeEnum.Integer;
+                case "int": return DataTypeEnum.Int32;
                 case "guid": return DataTypeEnum.Guid;
                 case "string": return DataTypeEnum.String;
                 case "float": return DataTypeEnum.Double;

@@ -60,7 +60,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE
 		/// <returns></returns>
 		public string ConvertToRSXml2(DataTable table)
 		{
-			Stream xmlStream =null;
+			System.IO.Stream xmlStream =null;
 			string xmlStreamFileName="";
 			// Tables under 1000 rows are built in memory; larger ones go to a temporary file named
 			// by a new GUID in the current directory.

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using SelsaRo.U8.Framework;
 namespace UFIDA.U8.UAP.Services.BizDAE
 {
 	#region Interface IVBArrayList

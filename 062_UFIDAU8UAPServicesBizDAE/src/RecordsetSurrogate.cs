@@ -36,7 +36,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE
 		{
             // The ADO stream must hold the whole XML text and be rewound to position 0 before
             // Recordset.Open reads it; otherwise Open starts at the end of the written text.
-            Stream stream = new StreamClass();
+            ADODB.Stream stream = new StreamClass();
             stream.Open(Type.Missing, ConnectModeEnum.adModeUnknown, StreamOpenOptionsEnum.adOpenStreamUnspecified, "", "");
             stream.WriteText(DeserializeDataTable(info, context), StreamWriteEnum.adWriteChar);
             stream.Position = 0;

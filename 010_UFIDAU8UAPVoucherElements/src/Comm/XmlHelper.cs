@@ -229,19 +229,19 @@ namespace UFIDA.U8.UAP.Voucher.Elements.Comm
                 case VoucherItemTypeEnum.VoucherNo:
                     return DataTypeEnum.String;
                 case VoucherItemTypeEnum.ApproveDate:
-                    return DataTypeEnum.Date;
+                    return DataTypeEnum.DateTime;
                 case VoucherItemTypeEnum.ApproveMan:
                     return DataTypeEnum.String;
                 case VoucherItemTypeEnum.ArchiveName:
                     return DataTypeEnum.String;
                 case VoucherItemTypeEnum.BasicProperty:
-                    return DataTypeEnum.Uncertain;
+                    return DataTypeEnum.Object;
                 case VoucherItemTypeEnum.Bianary:
-                    return DataTypeEnum.Blob;
+                    return DataTypeEnum.Array;
                 case VoucherItemTypeEnum.CheckBox:
                     return DataTypeEnum.Boolean;
                 case VoucherItemTypeEnum.DateTime:
-                    return DataTypeEnum.Date;
+                    return DataTypeEnum.DateTime;
                 case VoucherItemTypeEnum.EnumType:
                     return DataTypeEnum.String;
                 case VoucherItemTypeEnum.Float:
@@ -249,27 +249,27 @@ namespace UFIDA.U8.UAP.Voucher.Elements.Comm
                 case VoucherItemTypeEnum.Guid:
                     return DataTypeEnum.Guid;
                 case VoucherItemTypeEnum.Int:
-                    return DataTypeEnum.Integer;
+                    return DataTypeEnum.Int32;
                 case VoucherItemTypeEnum.LongDateTime:
-                    return DataTypeEnum.Date;
+                    return DataTypeEnum.DateTime;
                 case VoucherItemTypeEnum.MakeDate:
-                    return DataTypeEnum.Date; ;
+                    return DataTypeEnum.DateTime; ;
                 case VoucherItemTypeEnum.ModifyDate:
-                    return DataTypeEnum.Date ;
+                    return DataTypeEnum.DateTime ;
                 case VoucherItemTypeEnum.Money:
                     return DataTypeEnum.Double;
                 case VoucherItemTypeEnum.Numbers:
-                    return DataTypeEnum.Integer;
+                    return DataTypeEnum.Int32;
                 case VoucherItemTypeEnum.OldRefProperty:
-                    return DataTypeEnum.Uncertain;
+                    return DataTypeEnum.Object;
                 case VoucherItemTypeEnum.PositiveFloat:
                     return DataTypeEnum.Double;
                 case VoucherItemTypeEnum.PositiveInt:
-                    return DataTypeEnum.Integer;
+                    return DataTypeEnum.Int32;
                 case VoucherItemTypeEnum.Price:
                     return DataTypeEnum.Double;
                 case VoucherItemTypeEnum.RefProperty:
-                    return DataTypeEnum.Uncertain;
+                    return DataTypeEnum.Object;
                 case VoucherItemTypeEnum.RichText:
                     return DataTypeEnum.String;
                 case VoucherItemTypeEnum.String:
@@ -277,7 +277,7 @@ namespace UFIDA.U8.UAP.Voucher.Elements.Comm
                 case VoucherItemTypeEnum.VoucherMaker:
                     return DataTypeEnum.String;
                 default:
-                    return DataTypeEnum.Uncertain ;
+                    return DataTypeEnum.Object ;
             }
         }
 

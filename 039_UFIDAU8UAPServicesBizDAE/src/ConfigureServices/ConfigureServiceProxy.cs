@@ -3,7 +3,7 @@ using System.Collections;
 using System.Data;
 using UFIDA.U8.UAP.Services.BizDAE;
 using UFIDA.U8.UAP.Services.BizDAE.Elements;
-using SelsaRo.U8.Framework.Login.UI.Cryptography;
+using static SelsaRo.U8.Framework.Login.UI.Cryptography;
 
 namespace UFIDA.U8.UAP.Services.BizDAE.ConfigureServices
 {

@@ -13,7 +13,6 @@ namespace UFIDA.U8.UAP.Services.BizDAE.DBServices
     using UFIDA.U8.UAP.Services.BizDAE;
     using UFIDA.U8.UAP.Services.BizDAE.Authorizations;
     using UFIDA.U8.UAP.Services.BizDAE.CacheServices;
-    using UFIDA.U8.UAP.Services.BizDAE.Configurations;
     using UFIDA.U8.UAP.Services.BizDAE.DBServices.QueryServices;
     using UFIDA.U8.UAP.Services.BizDAE.Elements;
 

@@ -26,5 +26,9 @@ namespace UFIDA.U8.UAP.Services.BizDAE.DBServices
 		/// 采用ADO.NET DataReader类型
 		/// </summary>
 		DataReader,
+		// the names the proxies and clients use for the same collection types
+		XmlStr = RecordSetXml,
+		XMLStream = RecordSetXml,
+		ADODataTable = DataTable,
 	}
 }

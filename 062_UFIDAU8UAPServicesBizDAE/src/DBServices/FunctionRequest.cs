@@ -1,8 +1,6 @@
 using System;
 using System.Xml;
-using UFIDA.U8.U8App.Framework.Base;
 using System.Runtime.InteropServices;
-using UFIDA.U8.Portal;
 using UFIDA.U8.UAP.Services.BizDAE.Elements;
 
 namespace UFIDA.U8.UAP.Services.BizDAE.DBServices

@@ -21,7 +21,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.DBServices
 		string AppDBConnStr{get;set;}
 		string MetaDBConnStr{get;set;}
 		string LanguageId{get; set;}
-		SelsaRo.U8.Framework.LogService.LogWriter LogWriter{get;set;}
+		LogWriter LogWriter{get;set;}
 		/// <summary>
 		/// Fills Parameters from an XML string.
 		/// </summary>

@@ -168,7 +168,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 			// carry over into this one.
 			return base.Serialize();
 		}
-		protected override void SerializeOther(ref string propertyXml, ref string childNodeXml)
+		protected override void SerializeOther(out string propertyXml, out string childNodeXml)
 		{
 			childNodeXml="";//version:0.1 不存在自己的子元素。
 			// bool formats as "True" or "False", for example beDataView="False".
@@ -182,13 +182,13 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 		protected internal override void OnColumnAdd(TableColumn tc)
 		{
 			PhysicsTableColumn ptColumn = (PhysicsTableColumn)tc;
-			ptColumn.PrimaryKeyChange-=new EventHandler(column_PrimaryKeyChange);
+			ptColumn.PrimaryKeyChange+=new EventHandler(column_PrimaryKeyChange);
 			base.OnColumnAdd(ptColumn);
 		}
 		protected internal override void OnColumnRemove(TableColumn tc)
 		{
 			PhysicsTableColumn ptColumn=(PhysicsTableColumn)tc;
-			ptColumn.PrimaryKeyChange+=new EventHandler(column_PrimaryKeyChange);
+			ptColumn.PrimaryKeyChange-=new EventHandler(column_PrimaryKeyChange);
 			base.OnColumnRemove(ptColumn);
 		}
 		public void column_PrimaryKeyChange(object sender, EventArgs e)

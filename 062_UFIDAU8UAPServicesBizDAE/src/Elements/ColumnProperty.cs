@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using System.Xml;
-using UFIDA.U8.UAP.Services.BizDAE.Util;
 
 //Version:2006.07.17.01
 namespace UFIDA.U8.UAP.Services.BizDAE.Elements

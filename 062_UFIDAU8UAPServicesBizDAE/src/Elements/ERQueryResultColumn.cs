@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Xml;
-using UFIDA.U8.UAP.Services.BizDAE.Util;
 
 
 //Version:2006.07.17.01

@@ -124,7 +124,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 		/// <param name="tableId">表的编号</param>
 		/// <param name="tableName">表的名称</param>
 		/// <param name="type">套账类型</param>
-		public void AddTable(string alias,string tableId,string tableName,UFIDA.U8.UAP.Services.BizDAE.TableTypeEnum type)
+		public void AddTable(string alias,string tableId,string tableName,TableTypeEnum type)
 		{
 			AddTable(alias,tableId,tableName,type,"");
 		}
@@ -136,7 +136,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 		/// <param name="tableName">表的名称</param>
         /// <param name="type">套账类型</param>
 		/// <param name="curProjectNo"></param>
-		public void AddTable(string alias,string tableId,string tableName,UFIDA.U8.UAP.Services.BizDAE.TableTypeEnum type,string curProjectNo)
+		public void AddTable(string alias,string tableId,string tableName,TableTypeEnum type,string curProjectNo)
 		{
 			AddTable(new PhysicsTableRef(alias,tableId,tableName,type),curProjectNo);
 		}
@@ -196,7 +196,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 			// ones are never returned.
 			foreach(PhysicsTableRef curTable in this._alTables)
 			{
-				if(curTable.Type == UFIDA.U8.UAP.Services.BizDAE.TableTypeEnum.MainTable)
+				if(curTable.Type == TableTypeEnum.MainTable)
 					return curTable;
 			}
 			return null;
@@ -561,7 +561,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 			{
 				IXmlFormatter item = curTable as IXmlFormatter;
 				changed = false;
-				string c = SecDevUtil.Serialize(item, mySelf, currentXpath, out changed);
+				string c = SecDevUtil.Serialize(item, mySelf, currentXpath, ref changed);
 				if ((changed && mySelf.IncludeSecDevInfo) || !changed)
 				{
 					tables += c;
@@ -573,7 +573,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 			{				
 				IXmlFormatter item = relation as IXmlFormatter;
 				changed = false;
-				string r = SecDevUtil.Serialize(item, mySelf, currentXpath, out changed);
+				string r = SecDevUtil.Serialize(item, mySelf, currentXpath, ref changed);
 				if ((changed && mySelf.IncludeSecDevInfo) || !changed)
 				{
 					relations += r;

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Runtime.InteropServices;
 using System.Xml;
-using SelsaRo.UBF.Util.DataAccess;
 using System.Xml.Serialization;
 
 namespace UFIDA.U8.UAP.Services.BizDAE.Elements

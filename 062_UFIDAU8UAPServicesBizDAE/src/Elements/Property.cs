@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Xml;
-using UFIDA.U8.UAP.Services.BizDAE.Util;
 
 //Version:2006.07.17.01
 namespace UFIDA.U8.UAP.Services.BizDAE.Elements

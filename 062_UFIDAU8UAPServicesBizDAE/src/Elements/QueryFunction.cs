@@ -203,7 +203,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 				{	
 					IXmlFormatter format = param;
 					bool bDevItem = false;
-					string temp = SecDevUtil.Serialize(format, owner, paramXPath, out bDevItem);
+					string temp = SecDevUtil.Serialize(format, owner, paramXPath, ref bDevItem);
 
 					//包含二次开发信息或者不是二次开发项
 					if(bDevItem && owner.IncludeSecDevInfo || !bDevItem)
@@ -222,7 +222,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 				{	
 					IXmlFormatter format = process;
 					bool bDevItem = false;
-					string temp = SecDevUtil.Serialize(format, owner, processXPath, out bDevItem);
+					string temp = SecDevUtil.Serialize(format, owner, processXPath, ref bDevItem);
 
 					//包含二次开发信息或者不是二次开发项
 					if(bDevItem && owner.IncludeSecDevInfo || !bDevItem)
@@ -241,7 +241,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 				{	
 					IXmlFormatter format = query;
 					bool bDevItem = false;
-					string temp = SecDevUtil.Serialize(format, owner, queryXPath, out bDevItem);
+					string temp = SecDevUtil.Serialize(format, owner, queryXPath, ref bDevItem);
 
 					if(bDevItem && owner.IncludeSecDevInfo || !bDevItem)
 					{

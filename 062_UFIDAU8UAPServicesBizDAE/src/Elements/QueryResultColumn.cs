@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using SelsaRo.UBF.Util.DataAccess;
 using System.Xml.Serialization;
 
 namespace UFIDA.U8.UAP.Services.BizDAE.Elements

@@ -204,7 +204,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 			{
                 IXmlFormatter item = curColumn as IXmlFormatter;
 				bool changed = false;
-                string i = SecDevUtil.Serialize(item, mySelf, GetColumnXPath(), out changed);
+                string i = SecDevUtil.Serialize(item, mySelf, GetColumnXPath(), ref changed);
                 // Same rule as elsewhere: changed columns are written only when customisation info
                 // is requested.
                 if ((changed && mySelf.IncludeSecDevInfo) || !changed)

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using UFIDA.U8.UAP.Services.BizDAE.Util;
 
 //Version:2006.07.17.01
 namespace UFIDA.U8.UAP.Services.BizDAE.Elements

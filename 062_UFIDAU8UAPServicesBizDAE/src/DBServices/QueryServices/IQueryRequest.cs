@@ -29,7 +29,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.DBServices.QueryServices
 		/// QueryActionEnum values start at 1, so an unset field (0) matches no defined action.
 		/// </summary>
 		QueryActionEnum Action{get;set;}
-		SelsaRo.U8.Framework.LogService.LogWriter LogWriter{get;set;}
+		LogWriter LogWriter{get;set;}
 		string UserId{get;set;}
         object U8Login { get; set; }
 		/// <summary>

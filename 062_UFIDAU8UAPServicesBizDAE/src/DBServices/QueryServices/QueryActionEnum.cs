@@ -27,7 +27,15 @@ namespace UFIDA.U8.UAP.Services.BizDAE.DBServices.QueryServices
 		/// <summary>
 		/// 获取脏数据
 		/// </summary>
-		GetDirtyData = 4
+		GetDirtyData = 4,
+		// the names the proxies and clients use for the same actions
+		Query = GetData,
+		QueryData = GetData,
+		Dynamic = GetData,
+		Table = GetSqlScript,
+		OnlyGetSqlScript = GetSqlScript,
+		Metadata = All,
+		Dirty = GetDirtyData
 	}
 
 	#endregion Enum QueryActionEnum

@@ -1,7 +1,5 @@
 using System;
-using UFIDA.U8.U8App.Framework.Base;
 using System.Runtime.InteropServices;
-using UFIDA.U8.Portal;
 using UFIDA.U8.UAP.Services.BizDAE.DBServices;
 using UFIDA.U8.UAP.Services.BizDAE.Elements;
 

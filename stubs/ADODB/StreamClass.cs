@@ -1,0 +1,7 @@
+// Stand-in for the ADODB COM library: the stream COM class.
+namespace ADODB
+{
+    public partial class StreamClass : Stream
+    {
+    }
+}

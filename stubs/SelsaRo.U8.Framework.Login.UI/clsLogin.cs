@@ -1,0 +1,59 @@
+// Stand-in for the portal sign-in and licence service: no portal or licence server runs here.
+// login records the session it is given (plain sign-in stand-in); SubLogin, the module's licence
+// check, always refuses.
+using SelsaRo.U8.Framework.LoginContext;
+
+namespace SelsaRo.U8.Framework.Login.UI
+{
+	public partial class clsLogin
+	{
+		private string errDescript = "";
+		private UserData userData;
+
+		/// <summary>The last error, "" when the last call succeeded.</summary>
+		public string ErrDescript
+		{
+			get { return errDescript; }
+		}
+
+		/// <summary>
+		/// Signs in to a data source "source@account" (or "account") for a sub-system; the account
+		/// connection is built from the server and the account of that year.
+		/// </summary>
+		public bool login(string subId, string userId, string password, string appServer, string operDate, string dataSource, string serial)
+		{
+			errDescript = "";
+			string account = dataSource == null ? "" : dataSource.Substring(dataSource.IndexOf('@') + 1);
+			string year = operDate != null && operDate.Length >= 4 ? operDate.Substring(0, 4) : "";
+			userData = new UserData();
+			userData.cSubID = subId;
+			userData.UserId = userId;
+			userData.Password = password;
+			userData.AppServer = appServer;
+			userData.operDate = operDate;
+			userData.DataSource = dataSource;
+			userData.AccID = account;
+			userData.iYear = year;
+			userData.AppServerSerial = serial;
+			userData.ConnString = "Provider=SQLOLEDB;Data Source=" + appServer + ";User ID=" + userId + ";Password=" + password
+				+ ";Initial Catalog=UFDATA_" + account + "_" + year + ";";
+			return true;
+		}
+
+		/// <summary>The module's licence check: refused, as no licence server can be reached.</summary>
+		public void SubLogin(string subId)
+		{
+			errDescript = "licence for " + subId + " refused: no licence server";
+		}
+
+		public UserData GetLoginInfo()
+		{
+			return userData;
+		}
+
+		public void ShutDown()
+		{
+			userData = null;
+		}
+	}
+}

@@ -1,0 +1,81 @@
+using System.Data;
+using UFIDA.U8.UAP.Services.BizDAE;
+using UFIDA.U8.UAP.Services.BizDAE.Elements;
+using Xunit;
+
+namespace UAP.Tests
+{
+    /// <summary>062: the business-object metadata, its XML form and the data helpers.</summary>
+    public class BizDAEElementsTests
+    {
+        internal static BusinessObject SaleOrderBO()
+        {
+            BusinessObject bo = new BusinessObject("BO_SO", "", "", "SaleOrder", "", "Sale orders");
+            QueryFunction function = new QueryFunction("List", "Order list");
+            SQLQuerySetting setting = new SQLQuerySetting("Orders",
+                new SQLScript(false, "SELECT cCode, dDate", "FROM SO_Main", "", "ORDER BY cCode", "", "", -1), "orders");
+            setting.QueryResultTable.Name = "SO_List";
+            function.QuerySettings.Add(setting);
+            bo.Functions.Add(function);
+            return bo;
+        }
+
+        [Fact]
+        public void ABusinessObjectSurvivesItsXmlForm()
+        {
+            BusinessObject copy = new BusinessObject();
+            copy.Deserialize(SaleOrderBO().Serialize());
+            Assert.Equal("SaleOrder", copy.Name);
+            QueryFunction function = (QueryFunction)copy.Functions["List"];
+            SQLQuerySetting setting = (SQLQuerySetting)function.QuerySettings["Orders"];
+            Assert.Equal("FROM SO_Main", setting.Script.FromPart);
+            Assert.Equal("SO_List", setting.QueryResultTable.Name);
+        }
+
+        [Fact]
+        public void OnlyOneColumnOfAPhysicsTableIsItsPrimaryKey()
+        {
+            PhysicsTable table = new PhysicsTable();
+            PhysicsTableColumn id = new PhysicsTableColumn("ID", DataTypeEnum.Int32, true, "");
+            PhysicsTableColumn code = new PhysicsTableColumn("cCode", DataTypeEnum.String, false, "");
+            table.Columns.Add(id);
+            table.Columns.Add(code);
+            code.BePrimaryKey = true;
+            Assert.False(id.BePrimaryKey);
+            Assert.True(code.BePrimaryKey);
+        }
+
+        [Fact]
+        public void AnOleDbConnectionStringBecomesASqlClientOne()
+        {
+            string net = new RegexUtil().GetNetDBConnStr("Provider=SQLOLEDB;Server=db1;Database=UFMeta;uid=sa;pwd=x");
+            Assert.DoesNotContain("Provider", net);
+            Assert.Contains("Data Source=db1;", net);
+            Assert.Contains("Initial Catalog=UFMeta;", net);
+            Assert.Contains("User ID=sa;", net);
+        }
+
+        [Fact]
+        public void ADataTableBecomesARecordsetFromTheStartRow()
+        {
+            DataTable table = new DataTable("T");
+            table.Columns.Add("cCode", typeof(string));
+            table.Columns.Add("iQty", typeof(decimal));
+            table.Rows.Add("A", 1m);
+            table.Rows.Add("B", 2m);
+            table.Rows.Add("C", 3m);
+            ADODB.Recordset rs = DTToRSConverter.ConvertToRS(table, 1, 1);
+            Assert.Equal(1, rs.RecordCount);
+            rs.MoveFirst();
+            Assert.Equal("B", rs.Fields["cCode"].Value);
+            Assert.Equal(ADODB.DataTypeEnum.adDecimal, rs.Fields["iQty"].Type);
+        }
+
+        [Fact]
+        public void TopAndDistinctAreWrittenIntoTheSelect()
+        {
+            SQLScript script = new SQLScript(true, "SELECT a", "FROM t", "", "", "", "", 5);
+            Assert.StartsWith("SELECT DISTINCT TOP 5 a", script.ToSqlString().Replace("\n", " ").Replace("  ", " "));
+        }
+    }
+}
