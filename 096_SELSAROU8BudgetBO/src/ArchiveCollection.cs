@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Xml;
-using DotNet.Framework;
-using SelsaRo.UBF.Util.DataAccess;
 using System.Text;
 
 namespace SELSARO.U8.Budget.BO

@@ -1,6 +1,5 @@
 using System;
 using SELSARO.U8.Budget.SystemFramework;
-using SELSARO.U8.Budget.SystemData;
 
 namespace SELSARO.U8.Budget.BO
 {

@@ -1,5 +1,4 @@
 using System;
-using SELSARO.U8.Budget.BF;
 using System.Xml;
 
 namespace SELSARO.U8.Budget.BO

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data.SqlTypes;
 using System.Xml;
-using SELSARO.U8.Framework.Common;
 namespace SELSARO.U8.Budget.BO
 {
 	/// <summary>

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
-using DotNet.Framework;
 using System.Xml;
-using SelsaRo.UBF.Util.DataAccess;
 
 
 namespace SELSARO.U8.Budget.BO

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using SELSARO.U8.Budget.BF;
 using System.Xml;
 
 namespace SELSARO.U8.Budget.BO

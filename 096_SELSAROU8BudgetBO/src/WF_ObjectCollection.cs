@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Xml;
 using SELSARO.U8.Budget.SystemFramework;
-using SELSARO.U8.Budget.SystemData;
 namespace SELSARO.U8.Budget.BO
 {
 	[Serializable()]

@@ -41,9 +41,10 @@ namespace SelsaRo.U8.Framework.Login.UI
 		}
 
 		/// <summary>The module's licence check: refused, as no licence server can be reached.</summary>
-		public void SubLogin(string subId)
+		public ProductContext SubLogin(string subId)
 		{
 			errDescript = "licence for " + subId + " refused: no licence server";
+			return null;
 		}
 
 		public UserData GetLoginInfo()

@@ -6,7 +6,6 @@ using System.Web.Services;
 using System.Web.Services.Description;
 using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.SystemFramework.Utility;
-using SELSARO.U8.Budget.SystemFramework.Win;
 using SELSARO.U8.Budget.SystemFramework.DataExchange;
  
 namespace SELSARO.U8.Budget.SystemFramework.DataExchange

@@ -11,7 +11,6 @@ using System.Reflection;
 using System.Text;
 using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.SystemFramework.Utility;
-using SELSARO.U8.Budget.SystemFramework.Win;
 using SELSARO.U8.Budget.SystemFramework.DataExchange;
  
 

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 
 using System.Collections;
 using SelsaRo.U8.Framework.Login;
-using SELSARO.U8.Framework.Common;
 using System.Collections.Generic;
 
 namespace SELSARO.U8.Budget.SystemFramework.U8ArchiveAdapter

@@ -3,7 +3,6 @@ using System.Data;
 using System.Resources;
 using System.Data.SqlClient;
 using System.Collections;
-using ufida.U8.Framework.ReferDataFactory;
 
 namespace SELSARO.U8.Budget.SystemFramework.U8ArchiveAdapter
 {

@@ -45,7 +45,7 @@ namespace SELSARO.U8.Budget.SystemFramework.Utility
             try
             {
                 clsZipClass zip = new clsZipClass();
-                output = zip.UnCompBuffer2(Convert.ToBase64String(Content, 0, Content.Length)).ToString();
+                output = zip.CompBuffer2(Convert.ToBase64String(Content, 0, Content.Length));
             }
             catch
             {

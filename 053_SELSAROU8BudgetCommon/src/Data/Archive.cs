@@ -214,7 +214,7 @@ namespace SELSARO.U8.Budget.Common.Data
         }
         catch (System.Data.SqlClient.SqlException ex)
         {
-            throw new Budget.SystemFrameworks.AppException(ex.Message);
+            throw new Budget.SystemFramework.AppException(ex.Message);
         }
         finally
         {
@@ -306,7 +306,7 @@ namespace SELSARO.U8.Budget.Common.Data
             }
             catch(System.Data.SqlClient.SqlException ex)
             {
-                throw new Budget.SystemFrameworks.AppException(ex.Message);
+                throw new Budget.SystemFramework.AppException(ex.Message);
             }
             finally
             {

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using MSXML2;
-using SELSARO.U8.Budget.SystemFrameworks;
+using SELSARO.U8.Budget.SystemFramework;
 
 namespace SELSARO.U8.Budget.Common.Data
 {

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 
-using SELSARO.U8.Budget.SystemFrameworks;
+using SELSARO.U8.Budget.SystemFramework;
 using U8Login;
 
 namespace SELSARO.U8.Budget.Common.Data

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
-using SELSARO.U8.Budget.Common.Common;
-using SELSARO.U8.Budget.SystemFrameworks;
+using SELSARO.U8.Budget.SystemFramework;
 namespace SELSARO.U8.Budget.Common.Data
 {
 	/// <summary>

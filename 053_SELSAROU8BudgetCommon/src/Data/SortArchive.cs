@@ -83,7 +83,7 @@ namespace SELSARO.U8.Budget.Common.Data
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
-                throw new Budget.SystemFrameworks.AppException(ex.Message);
+                throw new Budget.SystemFramework.AppException(ex.Message);
             }
             finally
             {
@@ -104,7 +104,7 @@ namespace SELSARO.U8.Budget.Common.Data
             {
                 if (sCodes.Length != 1)
                 {
-                    throw new Budget.SystemFrameworks.AppException("分类获取栏目数据时，只允许一个分类编号");
+                    throw new Budget.SystemFramework.AppException("分类获取栏目数据时，只允许一个分类编号");
                 }
 
                 sql += " where ((substring(" + sKeyField + "," + (1).ToString() + "," + (sCodes[0].Length).ToString() + ")='" + EscapeSql(sCodes[0]) + "'))";
@@ -211,7 +211,7 @@ namespace SELSARO.U8.Budget.Common.Data
                 string[] sEndArray = sCodes.Split(',');
                 if (sEndArray.Length == 0)
                 {
-                    throw new Budget.SystemFrameworks.AppException("没有末级分类编号!");
+                    throw new Budget.SystemFramework.AppException("没有末级分类编号!");
                 }
 
                 strQry += "(";
@@ -240,7 +240,7 @@ namespace SELSARO.U8.Budget.Common.Data
 
                 if (sAuthArray.Length == 0)
                 {
-                    throw new Budget.SystemFrameworks.AppException("没有权限分类编号!");
+                    throw new Budget.SystemFramework.AppException("没有权限分类编号!");
                 }
 
                 strQry += "(";
@@ -342,7 +342,7 @@ namespace SELSARO.U8.Budget.Common.Data
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
-                throw new Budget.SystemFrameworks.AppException("模糊匹配获取档案 '" + Name + "' 数据失败:" + ex.Message);
+                throw new Budget.SystemFramework.AppException("模糊匹配获取档案 '" + Name + "' 数据失败:" + ex.Message);
             }
             finally
             {

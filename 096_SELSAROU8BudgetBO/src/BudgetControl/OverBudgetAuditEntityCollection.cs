@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using SELSARO.U8.Budget.SystemFramework;
-using SELSARO.U8.Budget.SystemData;
 
 
 namespace SELSARO.U8.Budget.BO.BudgetControl
