@@ -7,7 +7,6 @@ using System.Drawing.Design;
 using System.Web;
 using System.Web.UI; 
 using System.Web.UI.Design;
-using System.Web.UI.WebControls.Design;
 using System.Web.UI.WebControls;
 using System.Collections.Specialized;
 using System.Collections.Generic;

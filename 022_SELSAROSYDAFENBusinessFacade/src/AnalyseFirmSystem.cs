@@ -4,10 +4,7 @@ using SELSARO.SYDAFEN.BusinessRules;
 using SELSARO.SYDAFEN.DataAccess;
 using SELSARO.SYDAFEN.SystemFramework;
 
-using SELSARO.SYDAFEN.Common.Const;
-using SELSARO.SYDAFEN.Common.Log;
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.Common.DataBaseUtil;
 
 namespace SELSARO.SYDAFEN.BusinessFacade
 {

@@ -5,12 +5,10 @@ namespace SELSARO.SYDAFEN.BusinessFacade
     using System.Collections;
     using System.Collections.Specialized;
 
-    using SELSARO.SYDAFEN.Common.Parameter;
     using SELSARO.SYDAFEN.Common.Data;
     using SELSARO.SYDAFEN.Common.Enum;
     using SELSARO.SYDAFEN.SystemFramework.UserException;
     using SELSARO.SYDAFEN.DataAccess;
-    using SELSARO.SYDAFEN.SystemFramework.ClassEntity;
     using SELSARO.SYDAFEN.BusinessRules;
     using System.Text.RegularExpressions;
     using SELSARO.SYDAFEN.Common.Util;

@@ -4,7 +4,6 @@ using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.SystemFramework;
 using SELSARO.SYDAFEN.DataAccess;
 using SELSARO.SYDAFEN.BusinessRules;
-using SELSARO.SYDAFEN.Common.DataBaseUtil;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Common.Resources;
 using System.Resources;

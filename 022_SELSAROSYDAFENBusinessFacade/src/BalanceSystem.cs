@@ -4,8 +4,6 @@ using SELSARO.SYDAFEN.BusinessRules;
 using SELSARO.SYDAFEN.SystemFramework;
 using SELSARO.SYDAFEN.DataAccess;
 
-using SELSARO.SYDAFEN.Common.Log;
-using SELSARO.SYDAFEN.Common.DataBaseUtil;
 using SELSARO.SYDAFEN.Common.Util;
 
 namespace SELSARO.SYDAFEN.BusinessFacade

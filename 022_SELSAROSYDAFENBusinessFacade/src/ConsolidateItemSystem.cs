@@ -7,8 +7,6 @@ using SELSARO.SYDAFEN.BusinessRules;
 using SELSARO.SYDAFEN.Common.Enum;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Util;
-using SELSARO.SYDAFEN.Common.Log;
-using SELSARO.SYDAFEN.Common.DataBaseUtil;
 using SELSARO.SYDAFEN.Common.Resources;
 
 using SELSARO.SYDAFEN.SystemFramework;

@@ -68,9 +68,9 @@ namespace SELSARO.SYDAFEN.BusinessFacade
 
         public StringBuilder GetRegulateDraftXmlData(SELSARO.SYDAFEN.Common.Data.ConsolidateArguments args)
         {
-            // The regulate output always uses the equalized single-household data formula type,
+            // The regulate output always uses the simple draft type (single-household data),
             // whatever the args hold.
-            SELSARO.SYDAFEN.Common.Enum.DraftTypeEnum type = Common.Enum.DraftTypeEnum.EqualizeSingleHouseholdDataFormula;
+            SELSARO.SYDAFEN.Common.Enum.DraftTypeEnum type = Common.Enum.DraftTypeEnum.Simple;
 
             try
             {

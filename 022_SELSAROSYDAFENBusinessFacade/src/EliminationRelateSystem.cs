@@ -5,10 +5,8 @@ using System.Text;
 using System.Data;
 using SELSARO.SYDAFEN.SystemFramework;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
-using SELSARO.SYDAFEN.Common.Connection;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.Common.Security;
 using SELSARO.SYDAFEN.DataAccess;
 using SELSARO.SYDAFEN.BusinessRules;
 

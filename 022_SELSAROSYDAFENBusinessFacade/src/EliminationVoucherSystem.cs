@@ -1,6 +1,7 @@
 using System.Resources;
 
 using SELSARO.SYDAFEN.SystemFramework;
+using UserException = SELSARO.SYDAFEN.SystemFramework.UserException;
 using SELSARO.SYDAFEN.Common;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Data;

@@ -5,8 +5,6 @@ using SELSARO.SYDAFEN.DataAccess;
 using SELSARO.SYDAFEN.BusinessRules;
 
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.Common.Log;
-using SELSARO.SYDAFEN.Common.DataBaseUtil;
 
 
 namespace SELSARO.SYDAFEN.BusinessFacade

@@ -102,14 +102,14 @@ namespace SELSARO.SYDAFEN.BusinessFacade
         private string[] GetPeriodArrayBySearchesType(IndexSearchesParaInfo para)
         {
             string[] periodArray;
-            if (para.IndexSearchesType == IndexSearchesTypeEnum.SingleStatConSearches ||
-                para.IndexSearchesType == IndexSearchesTypeEnum.SecondSingleStatConditionSearches ||
-                para.IndexSearchesType == IndexSearchesTypeEnum.FirmTimeMatrix ||
-                para.IndexSearchesType == IndexSearchesTypeEnum.FirmPCSSearches ||
-                para.IndexSearchesType == IndexSearchesTypeEnum.CommonMatrix ||
-                para.IndexSearchesType == IndexSearchesTypeEnum.CorpusMatrix ||
-                para.IndexSearchesType == IndexSearchesTypeEnum.Atom ||
-                para.IndexSearchesType == IndexSearchesTypeEnum.FirmMatrix)
+            if (para.IndexSearchesType == IndexSearchesTypeEnum.ByFirmSortXTimeYIndex ||
+                para.IndexSearchesType == IndexSearchesTypeEnum.ByFirmSortXIndexYTime ||
+                para.IndexSearchesType == IndexSearchesTypeEnum.ByFirmXTimeYIndex ||
+                para.IndexSearchesType == IndexSearchesTypeEnum.ByFirmXIndexYTime ||
+                para.IndexSearchesType == IndexSearchesTypeEnum.ByTimeXIndexYFirmSort ||
+                para.IndexSearchesType == IndexSearchesTypeEnum.ByTimeXFirmSortYIndex ||
+                para.IndexSearchesType == IndexSearchesTypeEnum.ByTimeXIndexYFirm ||
+                para.IndexSearchesType == IndexSearchesTypeEnum.ByTimeXFirmYIndex)
             {
                 string[,] timeArray = para.TimeArray;
                 // TimeArray is [n,1] for these types, so Length equals the row count. A stored
@@ -122,10 +122,10 @@ namespace SELSARO.SYDAFEN.BusinessFacade
             }
             else
             {
-                if (para.IndexSearchesType == IndexSearchesTypeEnum.CorpusTimeMatrix ||
-                    para.IndexSearchesType == IndexSearchesTypeEnum.CorpusPCSSearches ||
-                    para.IndexSearchesType == IndexSearchesTypeEnum.IndexTimeMatrix ||
-                    para.IndexSearchesType == IndexSearchesTypeEnum.IndexPCSSearches)
+                if (para.IndexSearchesType == IndexSearchesTypeEnum.ByIndexXTimeYFirmSort ||
+                    para.IndexSearchesType == IndexSearchesTypeEnum.ByIndexXFirmSortYTime ||
+                    para.IndexSearchesType == IndexSearchesTypeEnum.ByIndexXTimeYFirm ||
+                    para.IndexSearchesType == IndexSearchesTypeEnum.ByIndexXFirmYTime)
 
                 {
                     // These types keep TimeArray as [1,2], and only column 0 is used as the
@@ -148,8 +148,8 @@ namespace SELSARO.SYDAFEN.BusinessFacade
         private string[] GetFirmCodeArrayBySearchesType(IndexSearchesParaInfo para)
         {
             string[] firmCodeArray;
-            if (para.IndexSearchesType == IndexSearchesTypeEnum.SingleStatConSearches ||
-                para.IndexSearchesType == IndexSearchesTypeEnum.SecondSingleStatConditionSearches)
+            if (para.IndexSearchesType == IndexSearchesTypeEnum.ByFirmSortXTimeYIndex ||
+                para.IndexSearchesType == IndexSearchesTypeEnum.ByFirmSortXIndexYTime)
             {
                 // Single-statistic types use only the first selected tree node. The other rows are
                 // ignored.
@@ -159,8 +159,8 @@ namespace SELSARO.SYDAFEN.BusinessFacade
             }
             else
             {
-                if (para.IndexSearchesType == IndexSearchesTypeEnum.FirmTimeMatrix ||
-                    para.IndexSearchesType == IndexSearchesTypeEnum.FirmPCSSearches)
+                if (para.IndexSearchesType == IndexSearchesTypeEnum.ByFirmXTimeYIndex ||
+                    para.IndexSearchesType == IndexSearchesTypeEnum.ByFirmXIndexYTime)
                 {
                     firmCodeArray = new string[1];
                     string[,] firmCodeArray1 = para.FirmCodeArray;
@@ -168,10 +168,10 @@ namespace SELSARO.SYDAFEN.BusinessFacade
                 }
                 else
                 {
-                    if (para.IndexSearchesType == IndexSearchesTypeEnum.CommonMatrix ||
-                        para.IndexSearchesType == IndexSearchesTypeEnum.CorpusMatrix ||
-                        para.IndexSearchesType == IndexSearchesTypeEnum.CorpusTimeMatrix ||
-                        para.IndexSearchesType == IndexSearchesTypeEnum.CorpusPCSSearches)
+                    if (para.IndexSearchesType == IndexSearchesTypeEnum.ByTimeXIndexYFirmSort ||
+                        para.IndexSearchesType == IndexSearchesTypeEnum.ByTimeXFirmSortYIndex ||
+                        para.IndexSearchesType == IndexSearchesTypeEnum.ByIndexXTimeYFirmSort ||
+                        para.IndexSearchesType == IndexSearchesTypeEnum.ByIndexXFirmSortYTime)
                     {
                         string[,] firmSortArray = para.FirmSortArray;
                         // The arrays have two columns (code, name), so Length / 2 is the row
@@ -184,10 +184,10 @@ namespace SELSARO.SYDAFEN.BusinessFacade
                     }
                     else
                     {
-                        if (para.IndexSearchesType == IndexSearchesTypeEnum.Atom ||
-                            para.IndexSearchesType == IndexSearchesTypeEnum.FirmMatrix ||
-                            para.IndexSearchesType == IndexSearchesTypeEnum.IndexTimeMatrix ||
-                            para.IndexSearchesType == IndexSearchesTypeEnum.IndexPCSSearches)
+                        if (para.IndexSearchesType == IndexSearchesTypeEnum.ByTimeXIndexYFirm ||
+                            para.IndexSearchesType == IndexSearchesTypeEnum.ByTimeXFirmYIndex ||
+                            para.IndexSearchesType == IndexSearchesTypeEnum.ByIndexXTimeYFirm ||
+                            para.IndexSearchesType == IndexSearchesTypeEnum.ByIndexXFirmYTime)
                         {
                             string[,] firmCodeArray1 = para.FirmCodeArray;
                             firmCodeArray = new string[firmCodeArray1.Length / 2];
@@ -508,14 +508,14 @@ namespace SELSARO.SYDAFEN.BusinessFacade
                     info.FirmCodeArray = firmCodeArray;
                 }
             }
-            if (info.IndexSearchesType == IndexSearchesTypeEnum.SingleStatConSearches ||
-                info.IndexSearchesType == IndexSearchesTypeEnum.SecondSingleStatConditionSearches ||
-                info.IndexSearchesType == IndexSearchesTypeEnum.FirmTimeMatrix ||
-                info.IndexSearchesType == IndexSearchesTypeEnum.FirmPCSSearches ||
-                info.IndexSearchesType == IndexSearchesTypeEnum.CommonMatrix ||
-                info.IndexSearchesType == IndexSearchesTypeEnum.CorpusMatrix ||
-                info.IndexSearchesType == IndexSearchesTypeEnum.Atom ||
-                info.IndexSearchesType == IndexSearchesTypeEnum.FirmMatrix)
+            if (info.IndexSearchesType == IndexSearchesTypeEnum.ByFirmSortXTimeYIndex ||
+                info.IndexSearchesType == IndexSearchesTypeEnum.ByFirmSortXIndexYTime ||
+                info.IndexSearchesType == IndexSearchesTypeEnum.ByFirmXTimeYIndex ||
+                info.IndexSearchesType == IndexSearchesTypeEnum.ByFirmXIndexYTime ||
+                info.IndexSearchesType == IndexSearchesTypeEnum.ByTimeXIndexYFirmSort ||
+                info.IndexSearchesType == IndexSearchesTypeEnum.ByTimeXFirmSortYIndex ||
+                info.IndexSearchesType == IndexSearchesTypeEnum.ByTimeXIndexYFirm ||
+                info.IndexSearchesType == IndexSearchesTypeEnum.ByTimeXFirmYIndex)
             {
                 // Range types store TimeRange as "start|end". A value without "|" makes the access
                 // to index 1 throw.
@@ -526,10 +526,10 @@ namespace SELSARO.SYDAFEN.BusinessFacade
             }
             else
             {
-                if (info.IndexSearchesType == IndexSearchesTypeEnum.CorpusTimeMatrix ||
-                    info.IndexSearchesType == IndexSearchesTypeEnum.CorpusPCSSearches ||
-                    info.IndexSearchesType == IndexSearchesTypeEnum.IndexTimeMatrix ||
-                    info.IndexSearchesType == IndexSearchesTypeEnum.IndexPCSSearches)
+                if (info.IndexSearchesType == IndexSearchesTypeEnum.ByIndexXTimeYFirmSort ||
+                    info.IndexSearchesType == IndexSearchesTypeEnum.ByIndexXFirmSortYTime ||
+                    info.IndexSearchesType == IndexSearchesTypeEnum.ByIndexXTimeYFirm ||
+                    info.IndexSearchesType == IndexSearchesTypeEnum.ByIndexXFirmYTime)
                 {
                     // Single-period types store TimeRange as "period,second value" and rebuild it
                     // as one row with two columns. Types not listed in either branch leave

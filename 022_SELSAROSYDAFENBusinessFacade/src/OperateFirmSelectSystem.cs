@@ -7,7 +7,6 @@ using SELSARO.SYDAFEN.BusinessRules;
 using SELSARO.SYDAFEN.SystemFramework;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 using SELSARO.SYDAFEN.DataAccess;
-using SELSARO.SYDAFEN.DataAccess.Common;
 
 namespace SELSARO.SYDAFEN.BusinessFacade
 {

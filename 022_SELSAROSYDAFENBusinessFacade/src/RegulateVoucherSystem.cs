@@ -111,7 +111,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
             ReportAccess theReportAccess = new ReportAccess(this.GetAccConnStr());
             // The query returns one row per invested company, with cost-method and equity-method
             // balances and the opening undistributed profit.
-            SYDAFEN.Common.Data.ReportData result = theReportAccess.GetSampleDataForGenerateRegulateVoucher(_Arguments.SampleID, _Arguments.FirmCode, _Arguments.During, CONST_JLR_CONSOLIDATE_ITEM_CODE);
+            DataSet result = theReportAccess.GetSampleDataForGenerateRegulateVoucher(_Arguments.SampleID, _Arguments.FirmCode, _Arguments.During, CONST_JLR_CONSOLIDATE_ITEM_CODE);
 
             //统计持有公司字段
             int num1;

@@ -1,6 +1,5 @@
 namespace SELSARO.SYDAFEN.BusinessFacade
 {
-    using SELSARO.SYDAFEN.SystemFramework.ClassEntity;
     using SELSARO.SYDAFEN.BusinessRules;
 
     /// <summary>

@@ -4,11 +4,8 @@ using System.Data;
 using SELSARO.SYDAFEN.DataAccess;
 using SELSARO.SYDAFEN.BusinessRules;
 
-using SELSARO.SYDAFEN.Common.Const;
-using SELSARO.SYDAFEN.Common.Log;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Enum;
-using SELSARO.SYDAFEN.Common.DataBaseUtil;
 
 
 namespace SELSARO.SYDAFEN.BusinessFacade

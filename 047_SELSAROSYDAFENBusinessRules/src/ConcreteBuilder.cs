@@ -42,7 +42,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
 			}
 
 			expClass = Calc.GetFormulaClass(args.ConnString, args.SampleID.ToString());
-			funcs.Add(new UserFuncSelect(new UserFuncCalcConsolidation(args.ConnString, args.SampleID.ToString(),args.CategoryID,args.FisPeriod,VersionEnum.ConsolidVersion),false));
+			funcs.Add(new UserFuncSelect(new UserFuncCalcConsolidation(args.ConnString, args.SampleID.ToString(),args.CategoryID,args.FisPeriod,VersionEnum.Consolidation),false));
 		}
 		#region 重写模板方法
 		/// <summary>

@@ -1,6 +1,5 @@
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Resources;
-using SELSARO.SYDAFEN.Common.Transaction;
 using SELSARO.SYDAFEN.SystemFramework;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 using SELSARO.SYDAFEN.DataAccess;

@@ -2,14 +2,8 @@ using SELSARO.SYDAFEN.DataAccess;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.SystemFramework;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
-using SELSARO.SYDAFEN.Common.Util.SYDAFENFormula;
-using SELSARO.SYDAFEN.Common.Modal.Query.Filters;
-using SELSARO.SYDAFEN.Common.Util.SYDAFENFormula.Compute;
-using SELSARO.SYDAFEN.Common.Util.SYDAFENFormula.Resolve;
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.BusinessRules.Parse;
 using SELSARO.SYDAFEN.Common.Resources;
-using SELSARO.SYDAFEN.Common.Util.SYDAFENFormula.Convert;
 
 namespace SELSARO.SYDAFEN.BusinessRules
 {

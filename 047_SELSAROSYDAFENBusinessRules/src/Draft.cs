@@ -58,7 +58,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
 			
 				//根据类型取要上报的数据
 				//补充流程
-				if(type == DraftTypeEnum.Supplement)
+				if(type == DraftTypeEnum.Simple)
 				{
 					//根据表样ID，找出要上报表的数据
 					if (args.During==string.Empty)
@@ -69,7 +69,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
 					xmlData = BuildXmlData(args ,ds);
 				}
 					//上报处理
-				else if(type == DraftTypeEnum.Report)
+				else if(type == DraftTypeEnum.Complete)
 				{
 					//根据表样ID，找出要上报表的数据
 					try

@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Common.Resources;
-using SELSARO.SYDAFEN.Common.Transaction;
 using SELSARO.SYDAFEN.SystemFramework;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 
@@ -55,6 +54,39 @@ namespace SELSARO.SYDAFEN.BusinessRules
 			return fsData;
 		}
  
+		/// <summary>
+		/// 获取全部启用的叶子节点: the applied leaf entities under the nodes of NodeIDString, as rows of
+		/// ROOT, NODEIDSTRING, NODENAME and PROPERTY, the columns in the order the procedure gives them;
+		/// a non-empty firmCodeList (codes separated by ',') keeps only the entities it names.
+		/// </summary>
+		public string[,] GetAllApplyedChildEntityByIDList(string NodeIDString, string firmCodeList)
+		{
+			DataTable table;
+			using(DataAccess.FirmSortAccess access = new DataAccess.FirmSortAccess(GetAccConnStr()))
+			{
+				table = access.GetAllApplyedChildEntityByIDList(NodeIDString).Tables[0];
+			}
+			StringCollection firmList = new StringCollection();
+			if(firmCodeList != null)
+			{
+				foreach(string firmCode in firmCodeList.Split(','))
+				{
+					if(firmCode.Trim().Length > 0) firmList.Add(firmCode.Trim().ToLower());
+				}
+			}
+			System.Collections.ArrayList rows = new System.Collections.ArrayList();
+			foreach(DataRow row in table.Rows)
+			{
+				if(firmList.Count == 0 || firmList.Contains(row[1].ToString().Trim().ToLower())) rows.Add(row);
+			}
+			string[,] result = new string[rows.Count, 4];
+			for(int i = 0; i < rows.Count; i++)
+			{
+				for(int j = 0; j < 4; j++) result[i, j] = ((DataRow)rows[i])[j].ToString();
+			}
+			return result;
+		}
+
 		#endregion
 	}
 }

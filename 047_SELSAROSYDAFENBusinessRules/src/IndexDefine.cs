@@ -1,6 +1,5 @@
 using System.Data;
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.Common.Transaction;
 using SELSARO.SYDAFEN.DataAccess;
 using System.Resources;  
 using SELSARO.SYDAFEN.Common.Resources;

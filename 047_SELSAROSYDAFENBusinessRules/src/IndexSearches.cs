@@ -48,7 +48,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
             DataSet resultData = new DataSet();
             // A non-summable computed indicator (type "C", total flag "N") has no per-firm detail
             // value, so detail mode returns an empty DataSet with no tables.
-            if (indexAliasArray[0, 1] == "C" && indexAliasArray[0, 2] == "N" && para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.Detail) return resultData;
+            if (indexAliasArray[0, 1] == "C" && indexAliasArray[0, 2] == "N" && para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.ByFirm) return resultData;
 
             StringDictionary MultiIndexAndExpression = new StringDictionary();
             // May replace the single alias with the variables of its formula and record the
@@ -100,7 +100,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
 
             // For a summed search the non-summable indicator is queried as is; otherwise its
             // formula is expanded.
-            if (indexType == "C" && isTotal == "N" && para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.Total)
+            if (indexType == "C" && isTotal == "N" && para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.ByFirmSort)
             {
                 result = analyseAliasArray;
             }
@@ -129,7 +129,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
                     // The condition reduces to judgeTotal or Detail mode; only then are the
                     // formula's variables queried instead of the alias itself.
                     if (judgeTotal
-                        || (!judgeTotal && para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.Detail))
+                        || (!judgeTotal && para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.ByFirm))
                     {
                         result = variableArray;
                         MultiIndexAndExpression.Add(aliasName, thisIndexExpression);
@@ -352,8 +352,8 @@ namespace SELSARO.SYDAFEN.BusinessRules
             {
                 // Rows are recalculated in detail mode, or in total mode when the totalled axis
                 // carries the firms; otherwise component columns stay as queried.
-                if (para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.Detail //同表分类明细不加总时指标计算该复杂指标
-                    || (para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.Total && bIsTotal) //同表分类加总时并且指标是简单可加总！
+                if (para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.ByFirm //同表分类明细不加总时指标计算该复杂指标
+                    || (para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.ByFirmSort && bIsTotal) //同表分类加总时并且指标是简单可加总！
                                                                                                       //那么久计算
                     )
                     data = GetFinalRightAliasValueAfterCalculateWhenSearchesByTime
@@ -426,7 +426,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
                     // computed value takes precedence over a raw one, and a missing indicator
                     // becomes an empty string.
                     if (indexArray[j, 1] == "C" && indexArray[j, 2] == "N"
-                        && para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.Detail)
+                        && para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.ByFirm)
                         newRow[j + 3] = "-";
 
                     else if (indexCalcedValue.ContainsKey(indexArray[j, 0]))
@@ -506,7 +506,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
         {
             // Sort groups are only summed in detail mode; in total mode the firm codes stay as
             // queried.
-            if (para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.Detail
+            if (para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.ByFirm
                 && singleFirmCodeArray != firmCodeArray)
                 data = GetSearchesFirmSortSumDataByResultData
                     (data, para.FirmSortArray, periodArray);
@@ -527,8 +527,8 @@ namespace SELSARO.SYDAFEN.BusinessRules
 
             if (MultiIndexAndExpression.Count > 0)
             {
-                if (para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.Detail //同表分类明细不加总时指标计算该复杂指标
-                    || (para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.Total && judgeIsTotal) //同表分类加总时并且指标是简单可加总！
+                if (para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.ByFirm //同表分类明细不加总时指标计算该复杂指标
+                    || (para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.ByFirmSort && judgeIsTotal) //同表分类加总时并且指标是简单可加总！
                                                                                                           //那么久计算
                     )
                     data = GetFinalRightAliasValueAfterCalculateWhenSearchesByFirm
@@ -597,7 +597,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
                     // The fallback order (computed, then raw, then empty) matches the time
                     // variant, so both searches show the same cells.
                     if (indexAliasArray[j, 1] == "C" && indexAliasArray[j, 2] == "N"
-                        && type == SearchesTypeEnum.FirmSpreadTypeEnum.Detail)
+                        && type == SearchesTypeEnum.FirmSpreadTypeEnum.ByFirm)
                         newRow[j + 3] = "-";
 
                     else if (indexCalcedValue.ContainsKey(indexAliasArray[j, 0]))
@@ -1103,12 +1103,12 @@ namespace SELSARO.SYDAFEN.BusinessRules
             string[] analyseAliasArray;
             // Detail mode drops non-summable computed indicators and duplicates; total mode keeps
             // every requested alias as is.
-            if (para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.Detail)//同表查询时同时存在可加总指标及复杂公式有关指标包括该复杂公式时
+            if (para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.ByFirm)//同表查询时同时存在可加总指标及复杂公式有关指标包括该复杂公式时
                 analyseAliasArray = GetIndexAliasArrayExceptNotTotalComplexIndex(indexAliasArray);
             else
                 analyseAliasArray = GetIndexAliasArrayJustOne(indexAliasArray);
             //如果在比较不同公司包括不同小类时不加总不能计算不加总合计
-            if (para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.Total
+            if (para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.ByFirmSort
                 && bIsTotal == false)
                 return analyseAliasArray;
 
@@ -1156,7 +1156,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
                     // Only summable ratio formulas go to MultiIndexAndExpression, and only when
                     // totals or detail rows will be recalculated; others are queried as plain
                     // aliases.
-                    if (judgeCalc && isTotal == "Y" && (bIsTotal || para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.Detail))
+                    if (judgeCalc && isTotal == "Y" && (bIsTotal || para.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.ByFirm))
                         MultiIndexAndExpression.Add(aliasName, formulaExpression);
                     else
                     {
@@ -1599,7 +1599,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
                 tempPerArr[i] = SYDAFENString.ToString(table.Rows[i][0]);
             }
             ICalc userFuncCalcTotal = new UserFuncCalcConsolidation(GetAccConnStr(), SYDAFENString.ToString((object)sampleID)
-                , sortIDArray, tempPerArr, VersionEnum.ReportRepetendForWeb);
+                , sortIDArray, tempPerArr, VersionEnum.Consolidation);
             UserFuncCollection funcs = new UserFuncCollection();
             funcs.Add(new UserFuncSelect(userFuncCalcTotal, true));
 

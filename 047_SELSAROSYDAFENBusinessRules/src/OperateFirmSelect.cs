@@ -1,4 +1,3 @@
-using SELSARO.SYDAFEN.Common.Transaction;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.DataAccess;

@@ -1,6 +1,5 @@
 using System.Collections;
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.Common.Transaction;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.DataAccess;
 

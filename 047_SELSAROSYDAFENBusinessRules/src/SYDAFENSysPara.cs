@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.Common.Transaction;
 using SELSARO.SYDAFEN.DataAccess;
 
 namespace SELSARO.SYDAFEN.BusinessRules

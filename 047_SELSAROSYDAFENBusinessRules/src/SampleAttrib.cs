@@ -104,9 +104,9 @@ namespace SELSARO.SYDAFEN.BusinessRules
 				//不存在同名的表样
 				else
 				{
-					// Only a sample in AvailableState may be changed; any other state throws error
+					// Only a sample in Unapplyed state may be changed; any other state throws error
 					// 2051 and nothing is written.
-					if(sampleState == SampleAttribData.SampleState.AvailableState)
+					if(sampleState == SampleAttribData.SampleState.Unapplyed)
 					{
 						rule.UpdateSampleAttrib(data);
 						return true;
@@ -136,8 +136,8 @@ namespace SELSARO.SYDAFEN.BusinessRules
 			
 			using(DataAccess.SampleAttribAccess rule = new DataAccess.SampleAttribAccess(GetAccConnStr()))
 			{
-				// Deletion is allowed only in AvailableState; other states throw error 2056.
-				if(rule.GetSampleApplyState(sampleAttribID, sampleAttribStamp) == SampleAttribData.SampleState.AvailableState)
+				// Deletion is allowed only in Unapplyed state; other states throw error 2056.
+				if(rule.GetSampleApplyState(sampleAttribID, sampleAttribStamp) == SampleAttribData.SampleState.Unapplyed)
 				{
 					rule.DeleteSampleAttrib(sampleAttribID,sampleAttribStamp);
 					return true;
@@ -167,7 +167,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
       {
         // Cease and Employ only set the state and do not check the current one; the stamp is
         // passed on with the update.
-        rule.UpdateApplyState(SampleAttribID , SampleAttribData.SampleState.UnAvailableState , SampleStamp);
+        rule.UpdateApplyState(SampleAttribID , SampleAttribData.SampleState.Ceased , SampleStamp);
       }
     }
 
@@ -183,7 +183,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
 
       using(DataAccess.SampleAttribAccess rule = new DataAccess.SampleAttribAccess(GetAccConnStr()))
       {
-        rule.UpdateApplyState(SampleAttribID , SampleAttribData.SampleState.EmployState , SampleStamp);
+        rule.UpdateApplyState(SampleAttribID , SampleAttribData.SampleState.Applyed , SampleStamp);
       }
     }
 

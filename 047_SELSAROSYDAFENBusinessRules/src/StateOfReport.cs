@@ -1,5 +1,4 @@
 using SELSARO.SYDAFEN.DataAccess;
-using SELSARO.SYDAFEN.Common.Cache;
 using SELSARO.SYDAFEN.Common.Util;
 
 namespace SELSARO.SYDAFEN.BusinessRules

@@ -53,9 +53,8 @@ namespace SELSARO.SYDAFEN.BusinessRules
 			}
 			else
 			{
-				// This reads the single unit's individually reported figures in the Version
-				// version.
-				stat=reportAccess.GetSimpleData(funcsPeriod[0],SampleID,new string[]{firmCode},VersionEnum.Version);
+				// This reads the single unit's individually reported figures, version 0.
+				stat=reportAccess.GetSimpleData(funcsPeriod[0],SampleID,new string[]{firmCode},0);
 				hash.Add(funcsPeriod[0],stat);
 			}
 			for(int i=0;i<stat.Tables.Count;i++)

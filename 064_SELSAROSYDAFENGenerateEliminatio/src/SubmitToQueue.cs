@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 using SELSARO.SYDAFEN.DataAccess;
-using SELSARO.SYDAFEN.DataAccess.Utils;
 using System.Resources;
 using SELSARO.SYDAFEN.Common.Resources;
 

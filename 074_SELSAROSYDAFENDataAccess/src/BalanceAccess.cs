@@ -8,9 +8,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using SELSARO.SYDAFEN.Util;
 using SELSARO.SYDAFEN.SystemFramework;
-using SELSARO.SYDAFEN.SystemFramework.SysException;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Util;

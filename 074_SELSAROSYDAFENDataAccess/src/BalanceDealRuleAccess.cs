@@ -8,11 +8,11 @@ namespace SELSARO.SYDAFEN.DataAccess
 	using log4net;
 
 	using SELSARO.SYDAFEN.Common.Data;
-	using SELSARO.SYDAFEN.Common.Cnst;
 	using SELSARO.SYDAFEN.Common.Resources;
 
 	using SELSARO.SYDAFEN.SystemFramework;
 	using SELSARO.SYDAFEN.SystemFramework.UserException;
+	using UserException = SELSARO.SYDAFEN.SystemFramework.UserException;
 
 	/// <summary>
 	/// BalanceDealRuleAccess 的摘要说明。

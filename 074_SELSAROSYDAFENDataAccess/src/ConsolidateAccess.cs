@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Resources;
 using System.Data.SqlClient;
-using SELSARO.SYDAFEN.Common.Message;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Data;
 namespace SELSARO.SYDAFEN.DataAccess
@@ -30,16 +29,16 @@ namespace SELSARO.SYDAFEN.DataAccess
 			{
 				cnnString=accConnStr;
 				dsCommand=new SqlDataAdapter();
-				dsCommand.SelectCommand=base.CreateSqlCommand();
+				dsCommand.SelectCommand=AccessBase.CreateSqlCommand();
 				dsCommand.SelectCommand.Connection=new SqlConnection(cnnString);
 
-				dsCommand.InsertCommand=base.CreateSqlCommand();
+				dsCommand.InsertCommand=AccessBase.CreateSqlCommand();
 				dsCommand.InsertCommand.Connection=new SqlConnection(cnnString);
 
-				dsCommand.UpdateCommand=base.CreateSqlCommand();
+				dsCommand.UpdateCommand=AccessBase.CreateSqlCommand();
 				dsCommand.UpdateCommand.Connection=new SqlConnection(cnnString);
 
-				dsCommand.DeleteCommand=base.CreateSqlCommand();
+				dsCommand.DeleteCommand=AccessBase.CreateSqlCommand();
 				dsCommand.DeleteCommand.Connection=new SqlConnection(cnnString);
 			}
 			catch(Exception e)

@@ -11,7 +11,6 @@ namespace SELSARO.SYDAFEN.DataAccess
     using System.Data.SqlClient;
     using System.Data.SqlTypes;
     using SELSARO.SYDAFEN.Common.Data;
-	using SELSARO.SYDAFEN.Common.Data.Manager;
 	using SELSARO.SYDAFEN.SystemFramework.UserException;
 
     public class ConsolidateInstanceAccess : AccessBase
@@ -728,9 +727,9 @@ namespace SELSARO.SYDAFEN.DataAccess
 
             //获取删除指向传入节点的合并数据的sql,多版本
             string deleteSampleConsolidateSqlString = GetDeleteSampleConsolidateSqlString(sampleID,
-                VersionHelper.GetVersion(intSortID, VersionEnum.V_5), VersionHelper.GetVersion(intSortID, VersionEnum.V_4),
-                VersionHelper.GetVersion(intSortID, VersionEnum.V_2), VersionHelper.GetVersion(intSortID, VersionEnum.V_3),
-                VersionHelper.GetVersion(intSortID, VersionEnum.V_1));
+                VersionHelper.GetVersion(intSortID, VersionEnum.Adjust), VersionHelper.GetVersion(intSortID, VersionEnum.Consolidation),
+                VersionHelper.GetVersion(intSortID, VersionEnum.ElimDebit), VersionHelper.GetVersion(intSortID, VersionEnum.ElimLoan),
+                VersionHelper.GetVersion(intSortID, VersionEnum.Sum));
             SqlCommand deleteSampleConsolidate = AccessBase.CreateSqlCommand(deleteSampleConsolidateSqlString, updatePrivateVersionInInstanceConn);
             deleteSampleConsolidate.Parameters.AddWithValue(FIRM_CODE, firmCode ?? "");
             deleteSampleConsolidate.Parameters.AddWithValue(TYPE_VALUE, period ?? "");

@@ -638,8 +638,8 @@ namespace SELSARO.SYDAFEN.DataAccess
 			// The five version arguments are passed in the order 5, 4, 2, 3, 1, so each parameter
 			// of the SQL builder receives a different version than its name suggests. All five
 			// only go into one IN list, so the order does not change which rows are deleted.
-			string strConsolidateSQL=this.GetDeleteSampleConsolidateSqlString(sampleID,VersionHelper.GetVersion(_intSortID,VersionEnum.Version5),VersionHelper.GetVersion(_intSortID,VersionEnum.Version4),VersionHelper.GetVersion(_intSortID,VersionEnum.Version2),
-				VersionHelper.GetVersion(_intSortID,VersionEnum.Version3),VersionHelper.GetVersion(_intSortID,VersionEnum.Version1));
+			string strConsolidateSQL=this.GetDeleteSampleConsolidateSqlString(sampleID,VersionHelper.GetVersion(_intSortID,VersionEnum.Adjust),VersionHelper.GetVersion(_intSortID,VersionEnum.Consolidation),VersionHelper.GetVersion(_intSortID,VersionEnum.ElimDebit),
+				VersionHelper.GetVersion(_intSortID,VersionEnum.ElimLoan),VersionHelper.GetVersion(_intSortID,VersionEnum.Sum));
 
 			SqlCommand cmd_DeleteConsolidate=CreateSqlCommand(strConsolidateSQL,cnn_egister);
 			AddStringParam(cmd_DeleteConsolidate, SORT_FIRM_CODE, firmCode);

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Resources;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Util;
-using SELSARO.SYDAFEN.SystemFramework.Misc;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 
 namespace SELSARO.SYDAFEN.DataAccess

@@ -6,7 +6,6 @@ using SELSARO.SYDAFEN.Common;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Util;
-using SELSARO.SYDAFEN.Common.Enums;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 
 namespace SELSARO.SYDAFEN.DataAccess

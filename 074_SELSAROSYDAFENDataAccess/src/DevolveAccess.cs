@@ -4,7 +4,6 @@ using SELSARO.SYDAFEN.Common;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Util;
-using SELSARO.SYDAFEN.Common.Enums;
 namespace SELSARO.SYDAFEN.DataAccess
 {
 	public class DevolveAccess

@@ -62,7 +62,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		//获取命令对象
 		private SqlCommand GetLoadCommand(string commandText)
 		{	
-			loadCommand = base.CreateSqlCommand();
+			loadCommand = AccessBase.CreateSqlCommand();
 
 			loadCommand.CommandText=commandText; 
 			loadCommand.CommandType=CommandType.StoredProcedure;
@@ -73,7 +73,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 
 		private SqlCommand GetCommand(string ProcedureName,SqlConnection cnn)
 		{
-			SqlCommand cmd=base.CreateSqlCommand();
+			SqlCommand cmd=AccessBase.CreateSqlCommand();
 			cmd.Connection=cnn;
 			cmd.CommandText =ProcedureName;
 			cmd.CommandType =CommandType.StoredProcedure;
@@ -127,7 +127,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			 *然后查询sampleid和firmcode对应的数据统一标记并返回
 			 */
 			string sql="insert into HB_FetchFormula(sampleid,firmcode,sheetid,rowkeylocation,rowkeyvalue,colkeylocation, colkeyvalue,formulastring,u8serviceguid) values(@SampleID,@FirmCode,@SheetID,@RowKeyLocation,@RowKeyValue,@ColKeyLocation,@ColKeyValue,@FormulaString,@U8ServiceGUID)";
-			SqlCommand insertCmd=base. CreateSqlCommand();
+			SqlCommand insertCmd=AccessBase.CreateSqlCommand();
 			insertCmd.CommandText=sql;
 			insertCmd.CommandType=CommandType.Text;
 			insertCmd.Connection=cnn;
@@ -225,7 +225,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				throw new ObjectDisposedException(this.GetType().FullName);
 			}
 			string getFetchSql="select formulaid,sampleid,firmcode,sheetid, rowkeylocation,rowkeyvalue,colkeylocation, colkeyvalue,formulastring,u8serviceguid from hb_fetchformula where sampleid=@SampleID and firmcode=@FirmCode";
-			SqlCommand cmd=base. CreateSqlCommand();
+			SqlCommand cmd=AccessBase.CreateSqlCommand();
 			cmd.CommandType=CommandType.Text;
 			cmd.CommandText=getFetchSql;
 			cmd.Connection=GetPublicDbConnection();

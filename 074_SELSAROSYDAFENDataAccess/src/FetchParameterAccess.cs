@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using SELSARO.SYDAFEN.Common.Utils;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 using SELSARO.SYDAFEN.Common.Data;
 namespace SELSARO.SYDAFEN.DataAccess

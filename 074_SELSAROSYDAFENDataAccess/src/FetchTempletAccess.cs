@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.Common.Utils;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 
 namespace SELSARO.SYDAFEN.DataAccess

@@ -3,7 +3,6 @@ using System.Data;
 using System.Resources;
 using System.Data.OleDb;
 using System.Data.SqlClient;
-using SELSARO.SYDAFEN.Common.Message;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Data;
 
@@ -88,7 +87,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		{	
 			// Every call builds a new command with a new connection and stores it in loadCommand,
 			// replacing the previous one.
-			loadCommand = base.CreateSqlCommand();
+			loadCommand = AccessBase.CreateSqlCommand();
 
 			loadCommand.CommandText=commandText; 
 			loadCommand.CommandType=CommandType.StoredProcedure;

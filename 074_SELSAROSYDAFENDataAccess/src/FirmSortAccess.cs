@@ -6,7 +6,6 @@ using log4net;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 using SELSARO.SYDAFEN.Common.Util;
-using SELSARO.SYDAFEN.Common.Token;
 
 namespace SELSARO.SYDAFEN.DataAccess
 {    

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.Common.Message;
 using SELSARO.SYDAFEN.Common.Resources;
 
 namespace SELSARO.SYDAFEN.DataAccess
@@ -104,7 +103,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			// only assign new parameter values.
 			if(getUserFirmListCommand == null)
 			{
-				getUserFirmListCommand = base.CreateSqlCommand("HB_UF_GetUserFirmList", new SqlConnection(this.GetAccConnStr()));
+				getUserFirmListCommand = AccessBase.CreateSqlCommand("HB_UF_GetUserFirmList", new SqlConnection(this.GetAccConnStr()));
 				getUserFirmListCommand.CommandType=CommandType.StoredProcedure;
 				SqlParameterCollection parameters=getUserFirmListCommand.Parameters;
 				parameters.Add(new SqlParameter("@iyear", SqlDbType.Int));
@@ -157,7 +156,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			// @UserCode on the same cached command.
 			if (SaveUserFirmCommand == null)
 			{
-				SaveUserFirmCommand = base.CreateSqlCommand("HB_UF_SaveUserFirm", new SqlConnection(this.GetAccConnStr()));
+				SaveUserFirmCommand = AccessBase.CreateSqlCommand("HB_UF_SaveUserFirm", new SqlConnection(this.GetAccConnStr()));
 				SaveUserFirmCommand.CommandType=CommandType.StoredProcedure;
 				SqlParameterCollection parameters=SaveUserFirmCommand.Parameters;
 				parameters.Add(new SqlParameter(USERCODE, SqlDbType.NVarChar, 20));
@@ -207,7 +206,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		{
 			if (GetFirmListCommand == null)
 			{
-				GetFirmListCommand = base.CreateSqlCommand("HB_UF_GetFirmListByUserCode", new SqlConnection(this.GetAccConnStr()));
+				GetFirmListCommand = AccessBase.CreateSqlCommand("HB_UF_GetFirmListByUserCode", new SqlConnection(this.GetAccConnStr()));
 				GetFirmListCommand.CommandType=CommandType.StoredProcedure;
 				SqlParameterCollection parameters=GetFirmListCommand.Parameters;
 				parameters.Add(new SqlParameter(USERCODE, SqlDbType.NVarChar, 20));
@@ -257,7 +256,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		{
 			if (GetFirmCommand == null)
 			{
-				GetFirmCommand = base.CreateSqlCommand("HB_UF_GetFirmByUserCode", new SqlConnection(this.GetAccConnStr()));
+				GetFirmCommand = AccessBase.CreateSqlCommand("HB_UF_GetFirmByUserCode", new SqlConnection(this.GetAccConnStr()));
 				GetFirmCommand.CommandType=CommandType.StoredProcedure;
 				GetFirmCommand.Parameters.Add(new SqlParameter(USERCODE, SqlDbType.NVarChar, 20));
 				GetFirmCommand.Parameters.Add(new SqlParameter(ISADMIN , SqlDbType.NVarChar, 5));
@@ -304,7 +303,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		{
 			if(null == FirmValidCommand)
 			{
-				FirmValidCommand = base.CreateSqlCommand("HB_UF_IsFirmValid", new SqlConnection(this.GetAccConnStr()));
+				FirmValidCommand = AccessBase.CreateSqlCommand("HB_UF_IsFirmValid", new SqlConnection(this.GetAccConnStr()));
 				FirmValidCommand.CommandType=CommandType.StoredProcedure;
 				FirmValidCommand.Parameters.Add(new SqlParameter(USERCODE, SqlDbType.NVarChar, 20));
 				FirmValidCommand.Parameters.Add(new SqlParameter(FIRMCODE, SqlDbType.NVarChar, 20));
@@ -333,7 +332,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			{
 				// This query uses its own command and connection and never touches the adapter or
 				// the cached commands.
-				SqlCommand com=base.CreateSqlCommand();
+				SqlCommand com=AccessBase.CreateSqlCommand();
 				com.Connection = new SqlConnection(GetAccConnStr());
 				com.CommandText = "select ccomAbbName from company where ccomcode=@ccomcode";
 				com.Parameters.Add("@ccomcode",SqlDbType.NVarChar,20);			

@@ -246,13 +246,13 @@ namespace SELSARO.SYDAFEN.DataAccess
 					cnn.Close();
 				}
 			}
-			// 'F' maps to Stoped and 'T' to Used. Any other value, including null, maps to Error.
+			// 'F' maps to Unapplyed and 'T' to Applyed. Any other value, including null, maps to Ceased.
 			if (str == "F")
-				return SampleAttribData.SampleState.Stoped;
+				return SampleAttribData.SampleState.Unapplyed;
 			if (str == "T")
-				return SampleAttribData.SampleState.Used;
+				return SampleAttribData.SampleState.Applyed;
 			
-				return SampleAttribData.SampleState.Error;
+				return SampleAttribData.SampleState.Ceased;
 		}
 
 		/// <summary>
@@ -376,13 +376,13 @@ namespace SELSARO.SYDAFEN.DataAccess
 			cmd.Parameters.Add(new SqlParameter(SAMPLEATTRIBSTAMP, SqlDbType.NVarChar, 40));
 			cmd.Parameters[SAMPLEATTRIBSTAMP].Value=SampleAttribStamp;
 
-			// Used sends 'T' and Error sends 'U'. Stoped adds no @Apply parameter at all, so the
+			// Applyed sends 'T' and Ceased sends 'U'. Unapplyed adds no @Apply parameter at all, so the
 			// procedure's own handling of a missing @Apply decides the result.
-			if (NewState == SampleAttribData.SampleState.Used)
+			if (NewState == SampleAttribData.SampleState.Applyed)
 			{
 				cmd.Parameters.Add(APPLY, "T");
 			}
-			else if (NewState == SampleAttribData.SampleState.Error)
+			else if (NewState == SampleAttribData.SampleState.Ceased)
 			{
 				cmd.Parameters.Add(APPLY, "U");
 			}

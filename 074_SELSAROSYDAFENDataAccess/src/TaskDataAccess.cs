@@ -428,11 +428,11 @@ namespace SELSARO.SYDAFEN.DataAccess
 				// Status codes follow the CASE below: 0 waiting, 1 running, 2 ended normally, 3
 				// ended abnormally. Any other enum value adds no status filter, so all statuses
 				// are returned.
-				if(status == Common.Enum.StatusQueryCondition.未提交)
+				if(status == Common.Enum.StatusQueryCondition.WaitForExecute)
 					commandText += " And status = 0";
-				else if(status == Common.Enum.StatusQueryCondition.正在执行)
+				else if(status == Common.Enum.StatusQueryCondition.Executing)
 					commandText += " And status = 1";
-				else if(status == Common.Enum.StatusQueryCondition.执行完毕)
+				else if(status == Common.Enum.StatusQueryCondition.Executed)
 					commandText += " And (status = 2 Or status = 3)";
 
 				// The Status column comes back as display text, not as the numeric code, so

@@ -4,10 +4,8 @@ namespace SELSARO.SYDAFEN.Web {
     using System.Web.UI.WebControls;
     using System.Web.UI.HtmlControls;
     using SELSARO.SYDAFEN.Common.Util;
-    using SELSARO.SYDAFEN.Common.Const;
     using SELSARO.SYDAFEN.BusinessFacade;
     using SELSARO.SYDAFEN.Common.Data;
-    using SELSARO.SYDAFEN.SystemFramework.Log;
 
     public class ClearSampleLock : System.Web.UI.Page {
         protected HtmlForm Form1;

@@ -4,7 +4,6 @@ using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using SELSARO.SYDAFEN.Common.Util.ExceptionUtil;
 
 namespace SELSARO.SYDAFEN.Web
 {

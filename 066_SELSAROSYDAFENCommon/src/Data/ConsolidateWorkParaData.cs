@@ -60,6 +60,18 @@ namespace SELSARO.SYDAFEN.Common.Data
 		/// Only this constructor builds the tables. The serialization constructor relies on the
 		/// base class to restore them from the stream.
 		/// </summary>
+		/// <summary>汇总工作参数母表</summary>
+		public DataTable ConsolidateWorkPara
+		{
+			get { return Tables[CONSOLIDATEWORKPARA_TABLE]; }
+		}
+
+		/// <summary>汇总工作参数子表</summary>
+		public DataTable ConsolidateWorkParaSon
+		{
+			get { return Tables[CONSOLIDATEWORKPARA_SON_TABLE]; }
+		}
+
 		public ConsolidateWorkParaData():base()
 		{
 			BuildDataTables();

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using SELSARO.SYDAFEN.SystemFramework.Const;
 
 namespace SELSARO.SYDAFEN.Common.Data
 {

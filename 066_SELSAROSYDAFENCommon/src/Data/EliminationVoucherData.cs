@@ -18,6 +18,9 @@ namespace SELSARO.SYDAFEN.Common.Data
         /// what callers and any serialized data must use.
         /// </summary>
         public const string ELIMINATIONVOUCHER_TABLE = "EliminationVoucher" ;
+		/// <summary>分录头和分录体转成XML时的根节点</summary>
+		public const string ELIMINATIONVOUCHERDATATABLE = "EliminationVoucherData";
+		public const string ELIMINATIONVOUCHERITEMDATATABLE = "EliminationVoucherItemData";
 
 		public const string ELIMINATIONVOUCHERID    = "EliminationVoucherID";
         public const string CONSOLIDATEINSTANCEID   = "ConsolidateInstanceID";

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Runtime.Serialization;
-using SELSARO.SYDAFEN.SystemFramework.Const;
 
 namespace SELSARO.SYDAFEN.Common.Data
 {

@@ -14,6 +14,11 @@ namespace SELSARO.SYDAFEN.Common.Data
         public ReportStateData(SerializationInfo info, StreamingContext context):base(info,context)
         {
         }
+        /// <summary>报表状态表</summary>
+        public DataTable ReportState
+        {
+            get { return Tables[REPORT_STATE_TABLE]; }
+        }
 
         public ReportStateData()
         {

@@ -1,10 +1,8 @@
 using System;
 using System.Data;
 using System.ComponentModel;
-using SELSARO.SYDAFEN.SystemFramework.Exception;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
-using SELSARO.SYDAFEN.SystemFramework.Application;
-using SELSARO.SYDAFEN.SystemFramework.CacheMgr;
+using static SELSARO.SYDAFEN.SystemFramework.Application;
 using SELSARO.SYDAFEN.Common.Util;
 
 namespace SELSARO.SYDAFEN.Common.Data

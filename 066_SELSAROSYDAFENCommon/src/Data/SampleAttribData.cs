@@ -95,6 +95,14 @@ namespace SELSARO.SYDAFEN.Common.Data
         #endregion
 
         #region 构造函数
+        /// <summary>
+        /// 样表附件表
+        /// </summary>
+        public DataTable SampleAttrib
+        {
+            get { return Tables[SAMPLEATTRIB_TABLE]; }
+        }
+
         public SampleAttribData()
         {
             this.BuildDataTables();

@@ -23,6 +23,8 @@ namespace SELSARO.SYDAFEN.Common.Data
 		/// 凭证模版分录表名。
 		/// </summary>
 		public const string VOUCHERITEMTEMPLATE_TABLE="VoucherItemTemplate";
+		/// <summary>分录模板体转成XML时的根节点</summary>
+		public const string VOUCHERITEMTEMPLATEDATATABLE = "VoucherItemTemplateData";
 		#endregion
 
 		#region 凭证模版主表学段

@@ -1,5 +1,5 @@
 using System;
-using SELSARO.SYDAFEN.SystemFramework.Application;
+using static SELSARO.SYDAFEN.SystemFramework.Application;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 
 namespace SELSARO.SYDAFEN.Common.Enum

@@ -12,9 +12,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Resources;
-using SELSARO.SYDAFEN.SystemFramework.Application;
-using SELSARO.SYDAFEN.SystemFramework.CacheMgr;
-using SELSARO.SYDAFEN.SystemFramework.Data;
+using SELSARO.SYDAFEN.SystemFramework;
 using SELSARO.SYDAFEN.Common.Enum;
 
 namespace SELSARO.SYDAFEN.Common.Util

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.SystemFramework.Util;
-using SELSARO.SYDAFEN.SystemFramework.Data;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 
 namespace SELSARO.SYDAFEN.Common.Util

@@ -5,11 +5,9 @@ using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using Resources;
 
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Util;
-using SELSARO.SYDAFEN.Common.Util.Log;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.BusinessFacade;
 

@@ -5,7 +5,6 @@ namespace SELSARO.SYDAFEN.Web.Balance
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using SELSARO.SYDAFEN.BusinessFacade;
-    using SELSARO.SYDAFEN.Common.Constant;
     using SELSARO.SYDAFEN.Common.Data;    
     using SELSARO.SYDAFEN.Common.Util;
     using SELSARO.SYDAFEN.Web.common;

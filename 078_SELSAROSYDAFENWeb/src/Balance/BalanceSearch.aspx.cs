@@ -13,7 +13,6 @@ namespace SELSARO.SYDAFEN.Web.Balance
 	using SELSARO.SYDAFEN.Web.modules.component;
 	using SELSARO.SYDAFEN.Common.Resources;
 	using System.Resources;
-	using SELSARO.SYDAFEN.Common.Exceptions;
 	using SELSARO.SYDAFEN.BusinessFacade;
 
 	/// <summary>

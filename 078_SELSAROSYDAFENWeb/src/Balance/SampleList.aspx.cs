@@ -9,7 +9,6 @@ using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Web.modules.component;
 using SELSARO.SYDAFEN.BusinessFacade;
-using SELSARO.SYDAFEN.Common.Const;
 
 namespace SELSARO.SYDAFEN.Web.Balance
 {

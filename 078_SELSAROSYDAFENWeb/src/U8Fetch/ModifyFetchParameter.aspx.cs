@@ -7,12 +7,9 @@ namespace U8Fetch
 	using System.Web.UI.HtmlControls;
 	using System.Resources;
 
-    using SELSARO.SYDAFEN.SystemFramework.Loggging;
 	using SELSARO.SYDAFEN.SystemFramework.UserException;
-	using SELSARO.SYDAFEN.SystemFramework.Exceptions;
     using SELSARO.SYDAFEN.Common.Util;
 	using SELSARO.SYDAFEN.Common.Data ;
-	using SELSARO.SYDAFEN.Common.Enums;
 	using SELSARO.SYDAFEN.Common.Resources ;
 	using SELSARO.SYDAFEN.BusinessFacade;
 	using SELSARO.SYDAFEN.Web.common;

@@ -4,7 +4,6 @@ using System.Web.Services;
 using System.Web.UI.WebControls;
 using SELSARO.SYDAFEN.Common.Util;
 //状态服务
-using SELSARO.SYDAFEN.Common.Service;
 using SELSARO.SYDAFEN.Common.Resources;
 using System.Resources;
 

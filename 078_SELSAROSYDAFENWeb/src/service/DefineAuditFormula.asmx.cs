@@ -8,19 +8,11 @@ using System.Data.Common;
 using System.Data.SqlClient; 
 
 using SELSARO.SYDAFEN.Common;
-using SELSARO.SYDAFEN.Common.Config;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.Common.Enum.CommonEnum;
+using static SELSARO.SYDAFEN.Common.Enum.CommonEnum;
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
-using SELSARO.SYDAFEN.SystemFramework.ExceptionProcess;
-using SELSARO.SYDAFEN.SystemFramework.Logging;
-using SELSARO.SYDAFEN.SystemFramework.DataTypes;
-using SELSARO.SYDAFEN.SystemFramework.DataBase;
-using SELSARO.SYDAFEN.SystemFramework.Security;
-using SELSARO.SYDAFEN.SystemFramework.Configuration;
-using SELSARO.SYDAFEN.SystemFramework.IOC;
 using SELSARO.SYDAFEN.Web.common;
 
 namespace SELSARO.SYDAFEN.Web.service

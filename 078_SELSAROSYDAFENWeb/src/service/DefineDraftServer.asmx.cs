@@ -9,6 +9,7 @@ using SELSARO.SYDAFEN.Common;
 using SELSARO.SYDAFEN.Common.Data ;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.SystemFramework;
+using UserException = SELSARO.SYDAFEN.SystemFramework.UserException;
 using SELSARO.SYDAFEN.Web.common;
 
 namespace SELSARO.SYDAFEN.Web.service  {

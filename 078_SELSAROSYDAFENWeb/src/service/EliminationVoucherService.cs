@@ -103,15 +103,15 @@ namespace SELSARO.SYDAFEN.Web.service
 					"LenderMoney;DebtorMoney;OtherFirmCode;OtherFirmName";
 			// Only exactly one header row is accepted. Zero matches or an ambiguous match of
 			// several rows both give null, the same as a failed lookup.
-			int i=ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERTABLE].Rows.Count;
+			int i=ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHER_TABLE].Rows.Count;
 			if(i==1)
 			{
 				// The column lists decide which fields reach the client. The single-company lookup
 				// omits During but includes the other-party firm columns on items.
-				ls_xmlTable1 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERTABLE],
-					EliminationVoucherData.ELIMINATIONVOUCHERDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHERTABLE,ls_Table1Structure);
-				ls_xmlTable2 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERITEMTABLE],
-					EliminationVoucherData.ELIMINATIONVOUCHERITEMDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHERITEMTABLE,ls_Table2Structure);
+				ls_xmlTable1 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHER_TABLE],
+					EliminationVoucherData.ELIMINATIONVOUCHERDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHER_TABLE,ls_Table1Structure);
+				ls_xmlTable2 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERITEM_TABLE],
+					EliminationVoucherData.ELIMINATIONVOUCHERITEMDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHERITEM_TABLE,ls_Table2Structure);
 				// The two table fragments are wrapped in one <root> element so a single string
 				// carries both header and items.
 				ls_returnXML="<root>"+ls_xmlTable1+ls_xmlTable2+"</root>";
@@ -159,13 +159,13 @@ namespace SELSARO.SYDAFEN.Web.service
 			// by code. A client that reads those columns gets nothing for them from this call.
 			ls_Table2Structure="VoucherItemID;EliminationVoucherID;VoucherSummary;ConsolidateItemCode;ConsolidateItemName;" +
 					"LenderMoney;DebtorMoney";
-			int i=ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERTABLE].Rows.Count;
+			int i=ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHER_TABLE].Rows.Count;
 			if(i==1)
 			{
-				ls_xmlTable1 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERTABLE],
-					EliminationVoucherData.ELIMINATIONVOUCHERDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHERTABLE,ls_Table1Structure);
-				ls_xmlTable2 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERITEMTABLE],
-					EliminationVoucherData.ELIMINATIONVOUCHERITEMDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHERITEMTABLE,ls_Table2Structure);
+				ls_xmlTable1 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHER_TABLE],
+					EliminationVoucherData.ELIMINATIONVOUCHERDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHER_TABLE,ls_Table1Structure);
+				ls_xmlTable2 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERITEM_TABLE],
+					EliminationVoucherData.ELIMINATIONVOUCHERITEMDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHERITEM_TABLE,ls_Table2Structure);
 				ls_returnXML="<root>"+ls_xmlTable1+ls_xmlTable2+"</root>";
 				return ls_returnXML;
 			}
@@ -208,9 +208,9 @@ namespace SELSARO.SYDAFEN.Web.service
 			ib_InsertResult3=false;
 			// Both XML payloads must parse before anything is written. A failure in either returns
 			// null with no database call.
-			ib_InsertResult = CommonFunction.ConvertXmlToDataTable( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERTABLE],
+			ib_InsertResult = CommonFunction.ConvertXmlToDataTable( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHER_TABLE],
 				voucherList, ls_Table1Structure);
-			ib_InsertResult2 = CommonFunction.ConvertXmlToDataTable( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERITEMTABLE],
+			ib_InsertResult2 = CommonFunction.ConvertXmlToDataTable( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERITEM_TABLE],
 				voucherItemList, ls_Table2Structure);
 			if(!ib_InsertResult||!ib_InsertResult2)
 			{
@@ -244,10 +244,10 @@ namespace SELSARO.SYDAFEN.Web.service
 				string ls_xmlTable1;
 				string ls_xmlTable2;
 				string ls_returnXML;
-				ls_xmlTable1 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERTABLE],
-					EliminationVoucherData.ELIMINATIONVOUCHERDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHERTABLE,ls_Table1Structure);
-				ls_xmlTable2 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERITEMTABLE],
-					EliminationVoucherData.ELIMINATIONVOUCHERITEMDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHERITEMTABLE,ls_Table2Structure);
+				ls_xmlTable1 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHER_TABLE],
+					EliminationVoucherData.ELIMINATIONVOUCHERDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHER_TABLE,ls_Table1Structure);
+				ls_xmlTable2 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERITEM_TABLE],
+					EliminationVoucherData.ELIMINATIONVOUCHERITEMDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHERITEM_TABLE,ls_Table2Structure);
 				ls_returnXML="<root>"+ls_xmlTable1+ls_xmlTable2+"</root>";
 				return ls_returnXML;
 			}
@@ -280,9 +280,9 @@ namespace SELSARO.SYDAFEN.Web.service
 			ib_InsertResult=false;
 			ib_InsertResult2=false;
 			ib_InsertResult3=false;
-			ib_InsertResult = CommonFunction.ConvertXmlToDataTable( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERTABLE],
+			ib_InsertResult = CommonFunction.ConvertXmlToDataTable( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHER_TABLE],
 				voucherList, ls_Table1Structure);
-			ib_InsertResult2 = CommonFunction.ConvertXmlToDataTable( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERITEMTABLE],
+			ib_InsertResult2 = CommonFunction.ConvertXmlToDataTable( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERITEM_TABLE],
 				voucherItemList, ls_Table2Structure);
 			if(!ib_InsertResult||!ib_InsertResult2)
 			{
@@ -291,16 +291,16 @@ namespace SELSARO.SYDAFEN.Web.service
 			// Only the first row is read; if the posted XML holds more than one voucher row, the
 			// rest are passed on unchanged and only the first ID is re-applied. An empty voucher
 			// table makes this line throw outside any try block.
-			DataRow row = ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERTABLE].Rows[0];
-			int ii_VoucherID=SYDAFENString.ToInt(row[EliminationVoucherData.ELIMINATIONVOUCHERID_FIELD]);
+			DataRow row = ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHER_TABLE].Rows[0];
+			int ii_VoucherID=SYDAFENString.ToInt(row[EliminationVoucherData.ELIMINATIONVOUCHERID]);
 			// AcceptChanges turns the parsed voucher rows from Added into Unchanged, and writing
 			// the ID back on the next line marks the row Modified. Without this pair the facade
 			// would see a newly added row instead of an update. Only the voucher table is
 			// accepted; item rows stay Added.
-			ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERTABLE].AcceptChanges();
+			ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHER_TABLE].AcceptChanges();
 			// Writing the ID it already holds still flags the row Modified and keeps its original
 			// version, which the update step can use to locate the stored voucher.
-			row[EliminationVoucherData.ELIMINATIONVOUCHERID_FIELD]=ii_VoucherID;
+			row[EliminationVoucherData.ELIMINATIONVOUCHERID]=ii_VoucherID;
 			try
 			{
                 ib_InsertResult3 = new EliminationVoucherSystem(ls_ConnectionString).UpdateSingleManualEliminationVoucher(il_SampleID,
@@ -323,10 +323,10 @@ namespace SELSARO.SYDAFEN.Web.service
 				string ls_xmlTable1;
 				string ls_xmlTable2;
 				string ls_returnXML;
-				ls_xmlTable1 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERTABLE],
-					EliminationVoucherData.ELIMINATIONVOUCHERDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHERTABLE,ls_Table1Structure);
-				ls_xmlTable2 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERITEMTABLE],
-					EliminationVoucherData.ELIMINATIONVOUCHERITEMDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHERITEMTABLE,ls_Table2Structure);
+				ls_xmlTable1 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHER_TABLE],
+					EliminationVoucherData.ELIMINATIONVOUCHERDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHER_TABLE,ls_Table1Structure);
+				ls_xmlTable2 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERITEM_TABLE],
+					EliminationVoucherData.ELIMINATIONVOUCHERITEMDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHERITEM_TABLE,ls_Table2Structure);
 				ls_returnXML="<root>"+ls_xmlTable1+ls_xmlTable2+"</root>";
 				return ls_returnXML;
 			}
@@ -402,13 +402,13 @@ namespace SELSARO.SYDAFEN.Web.service
 			// lookups. The header row is used only to check that exactly one template matched.
 			ls_Table2Structure="ItemID;VoucherID;Summary;ConsolidateItemCode;ConsolidateItemName;" +
 					"LenderMoney;DebtorMoney";
-			int i=ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERTEMPLATETABLE].Rows.Count;
+			int i=ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERTEMPLATE_TABLE].Rows.Count;
 			if(i==1)
 			{
 				string ls_xmlTable1;
 				string ls_returnXML;
-				ls_xmlTable1 = CommonFunction.ConvertDataTableToXml( ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERITEMTEMPLATETABLE],
-					VoucherTemplateData.VOUCHERITEMTEMPLATEDATATABLE,VoucherTemplateData.VOUCHERITEMTEMPLATETABLE,ls_Table2Structure);
+				ls_xmlTable1 = CommonFunction.ConvertDataTableToXml( ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERITEMTEMPLATE_TABLE],
+					VoucherTemplateData.VOUCHERITEMTEMPLATEDATATABLE,VoucherTemplateData.VOUCHERITEMTEMPLATE_TABLE,ls_Table2Structure);
 				ls_returnXML=ls_xmlTable1;
 				return ls_returnXML;
 			}
@@ -441,9 +441,9 @@ namespace SELSARO.SYDAFEN.Web.service
 			ib_InsertResult=false;
 			ib_InsertResult2=false;
 			ib_InsertResult3=false;
-			ib_InsertResult = CommonFunction.ConvertXmlToDataTable( ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERTEMPLATETABLE],
+			ib_InsertResult = CommonFunction.ConvertXmlToDataTable( ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERTEMPLATE_TABLE],
 				voucherList, ls_Table1Structure);
-			ib_InsertResult2 = CommonFunction.ConvertXmlToDataTable( ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERITEMTEMPLATETABLE],
+			ib_InsertResult2 = CommonFunction.ConvertXmlToDataTable( ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERITEMTEMPLATE_TABLE],
 				voucherItemList, ls_Table2Structure);
 			if(!ib_InsertResult||!ib_InsertResult2)
 			{
@@ -477,9 +477,9 @@ namespace SELSARO.SYDAFEN.Web.service
 				// for example "15&2009-01-01&AAAA". A value that itself holds '&' would shift the
 				// split on the client. The values are read from the first row after the insert, so
 				// they hold whatever the facade wrote back into the dataset.
-				string ls_VoucherID=SYDAFENString.ToString(ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERTEMPLATETABLE].Rows[0][VoucherTemplateData.VOUCHERID_FIELD]);
-				string ls_DateFill=SYDAFENString.ToString(ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERTEMPLATETABLE].Rows[0][VoucherTemplateData.DATEFILL_FIELD]);
-				string ls_VoucherTimeStamp=SYDAFENString.ToString(ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERTEMPLATETABLE].Rows[0][VoucherTemplateData.VOUCHERTIMESTAMP_FIELD]);
+				string ls_VoucherID=SYDAFENString.ToString(ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERTEMPLATE_TABLE].Rows[0][VoucherTemplateData.VOUCHERID]);
+				string ls_DateFill=SYDAFENString.ToString(ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERTEMPLATE_TABLE].Rows[0][VoucherTemplateData.DATEFILL]);
+				string ls_VoucherTimeStamp=SYDAFENString.ToString(ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERTEMPLATE_TABLE].Rows[0][VoucherTemplateData.VOUCHERTIMESTAMP]);
 				ls_returnString=ls_VoucherID+"&"+ls_DateFill+"&"+ls_VoucherTimeStamp;
 				return ls_returnString;
 			}
@@ -509,9 +509,9 @@ namespace SELSARO.SYDAFEN.Web.service
 			ib_InsertResult=false;
 			ib_InsertResult2=false;
 			ib_InsertResult3=false;
-			ib_InsertResult = CommonFunction.ConvertXmlToDataTable( ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERTEMPLATETABLE],
+			ib_InsertResult = CommonFunction.ConvertXmlToDataTable( ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERTEMPLATE_TABLE],
 				voucherList, ls_Table1Structure);
-			ib_InsertResult2 = CommonFunction.ConvertXmlToDataTable( ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERITEMTEMPLATETABLE],
+			ib_InsertResult2 = CommonFunction.ConvertXmlToDataTable( ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERITEMTEMPLATE_TABLE],
 				voucherItemList, ls_Table2Structure);
 			if(!ib_InsertResult||!ib_InsertResult2)
 			{
@@ -519,13 +519,13 @@ namespace SELSARO.SYDAFEN.Web.service
 			}
 			// An empty VoucherTemplate table makes this line throw outside any try block. With
 			// more than one row, only the first row's ID is re-applied.
-			DataRow row = ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERTEMPLATETABLE].Rows[0];
-			int ii_VoucherID=SYDAFENString.ToInt(row[VoucherTemplateData.VOUCHERID_FIELD]);
+			DataRow row = ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERTEMPLATE_TABLE].Rows[0];
+			int ii_VoucherID=SYDAFENString.ToInt(row[VoucherTemplateData.VOUCHERID]);
 			// Same step as in the elimination voucher update: accept the parsed template rows,
 			// then write the ID back so the header row becomes Modified rather than Added. Item
 			// rows keep their Added state.
-			ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERTEMPLATETABLE].AcceptChanges();
-			row[VoucherTemplateData.VOUCHERID_FIELD]=ii_VoucherID;
+			ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERTEMPLATE_TABLE].AcceptChanges();
+			row[VoucherTemplateData.VOUCHERID]=ii_VoucherID;
 			try
 			{
                 ib_InsertResult3 = new VoucherTemplateSystem(ls_ConnectionString).UpdateSingleVoucherTemplate(firmCode,
@@ -549,7 +549,7 @@ namespace SELSARO.SYDAFEN.Web.service
 				string ls_returnString;
 				// Only the new timestamp is returned. The client needs it for the next update of
 				// the same template.
-				string ls_VoucherTimeStamp=SYDAFENString.ToString(ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERTEMPLATETABLE].Rows[0][VoucherTemplateData.VOUCHERTIMESTAMP_FIELD]);
+				string ls_VoucherTimeStamp=SYDAFENString.ToString(ids_VoucherTemplate.Tables[VoucherTemplateData.VOUCHERTEMPLATE_TABLE].Rows[0][VoucherTemplateData.VOUCHERTIMESTAMP]);
 				ls_returnString=ls_VoucherTimeStamp;
 				return ls_returnString;
 			}
@@ -596,13 +596,13 @@ namespace SELSARO.SYDAFEN.Web.service
 				"EliminationRelateID;Status;DateFill;Filler;FirmCode;FirmName;During;VoucherTimeStamp";
 			ls_Table2Structure="VoucherItemID;EliminationVoucherID;VoucherSummary;ConsolidateItemCode;ConsolidateItemName;" +
 				"LenderMoney;DebtorMoney;OtherFirmCode;OtherFirmName";
-			int i=ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERTABLE].Rows.Count;
+			int i=ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHER_TABLE].Rows.Count;
 			if(i==1)
 			{
-				ls_xmlTable1 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERTABLE],
-					EliminationVoucherData.ELIMINATIONVOUCHERDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHERTABLE,ls_Table1Structure);
-				ls_xmlTable2 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERITEMTABLE],
-					EliminationVoucherData.ELIMINATIONVOUCHERITEMDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHERITEMTABLE,ls_Table2Structure);
+				ls_xmlTable1 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHER_TABLE],
+					EliminationVoucherData.ELIMINATIONVOUCHERDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHER_TABLE,ls_Table1Structure);
+				ls_xmlTable2 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERITEM_TABLE],
+					EliminationVoucherData.ELIMINATIONVOUCHERITEMDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHERITEM_TABLE,ls_Table2Structure);
 				ls_returnXML="<root>"+ls_xmlTable1+ls_xmlTable2+"</root>";
 				return ls_returnXML;
 			}
@@ -643,13 +643,13 @@ namespace SELSARO.SYDAFEN.Web.service
 				"EliminationRelateID;Status;DateFill;Filler;FirmCode;FirmName;During;VoucherTimeStamp";
 			ls_Table2Structure="VoucherItemID;EliminationVoucherID;VoucherSummary;ConsolidateItemCode;ConsolidateItemName;" +
 				"LenderMoney;DebtorMoney;OtherFirmCode;OtherFirmName";
-			int i=ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERTABLE].Rows.Count;
+			int i=ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHER_TABLE].Rows.Count;
 			if(i==1)
 			{
-				ls_xmlTable1 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERTABLE],
-					EliminationVoucherData.ELIMINATIONVOUCHERDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHERTABLE,ls_Table1Structure);
-				ls_xmlTable2 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERITEMTABLE],
-					EliminationVoucherData.ELIMINATIONVOUCHERITEMDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHERITEMTABLE,ls_Table2Structure);
+				ls_xmlTable1 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHER_TABLE],
+					EliminationVoucherData.ELIMINATIONVOUCHERDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHER_TABLE,ls_Table1Structure);
+				ls_xmlTable2 = CommonFunction.ConvertDataTableToXml( ids_EliminationVoucher.Tables[EliminationVoucherData.ELIMINATIONVOUCHERITEM_TABLE],
+					EliminationVoucherData.ELIMINATIONVOUCHERITEMDATATABLE,EliminationVoucherData.ELIMINATIONVOUCHERITEM_TABLE,ls_Table2Structure);
 				ls_returnXML="<root>"+ls_xmlTable1+ls_xmlTable2+"</root>";
 				return ls_returnXML;
 			}

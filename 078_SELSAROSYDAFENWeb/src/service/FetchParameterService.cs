@@ -5,8 +5,6 @@ using System.Web.SessionState;
 using SELSARO.SYDAFEN.Web.common;	
 using System.Web.Services;	
 using SELSARO.SYDAFEN.BusinessFacade;
-using SELSARO.SYDAFEN.SystemFramework.Common;
-using SELSARO.SYDAFEN.SystemFramework.Log;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 using SELSARO.SYDAFEN.Common.Data;
 

@@ -8,7 +8,6 @@ using  SELSARO.SYDAFEN.BusinessFacade;
 using  SELSARO.SYDAFEN.SystemFramework;
 using  SELSARO.SYDAFEN.Common;
 using  SELSARO.SYDAFEN.Common.Util;
-using  SELSARO.SYDAFEN.Common.Exceptions;
 using  SELSARO.SYDAFEN.Common.Data;
 using  SELSARO.SYDAFEN.Web.common;
 

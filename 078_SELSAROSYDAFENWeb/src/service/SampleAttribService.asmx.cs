@@ -253,7 +253,7 @@ namespace SELSARO.SYDAFEN.Web.service
             // 完善取数取值设置数据
             try
             {
-                new SYDAFEN.Web.service.ReportService().SaveFetchTempleteData(sampleID, strFetchFormulaString);
+                new ReportService().SaveFetchTempleteData(sampleID, strFetchFormulaString);
             }
             catch(Exception ex)
             {

@@ -7,8 +7,6 @@ using Microsoft.Web.UI.WebControls;
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.Common.DbTypes;
-using SELSARO.SYDAFEN.Common.Exceptions;
 using SELSARO.SYDAFEN.SystemFramework;
 using SELSARO.SYDAFEN.Web.common;
 

@@ -9,7 +9,6 @@ using System.Web.UI.HtmlControls;
 using System.Resources;
 using SELSARO.SYDAFEN.Common.Resources;
 
-using SELSARO.SYDAFEN.Web.aspx.FA;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Web.common;
 

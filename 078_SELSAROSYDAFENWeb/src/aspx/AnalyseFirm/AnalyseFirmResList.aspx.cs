@@ -4,7 +4,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using SelsaRo.U8.Framework.LoginContext;
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Web.common;

@@ -10,7 +10,6 @@ using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.Web.common;
-using SELSARO.SYDAFEN.Common.Resource;
 using System.Web.UI.WebControls.WebParts;
 
 namespace SELSARO.SYDAFEN.Web.aspx.AnalyseFirm

@@ -13,8 +13,6 @@ using SELSARO.SYDAFEN.Common.Enum;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Util;
-using SELSARO.SYDAFEN.SystemFramework.DataHandle;
-using SELSARO.SYDAFEN.SystemFramework.UserException.ExcepHandle;
 
 namespace SELSARO.SYDAFEN.Web.aspx.Audit
 {

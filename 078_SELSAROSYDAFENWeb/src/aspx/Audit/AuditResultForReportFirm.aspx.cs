@@ -9,7 +9,6 @@ using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.BusinessFacade;
-using SELSARO.SYDAFEN.Common.Util.Log;
 using System.Resources;
 using System.Data.SqlClient;
 using SELSARO.SYDAFEN.SystemFramework.UserException;

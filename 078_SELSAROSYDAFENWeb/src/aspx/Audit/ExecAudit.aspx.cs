@@ -187,7 +187,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Audit
 
     private void InitFirmSortDDLData()
     {
-      string FirmCode = SELSARO.SYDAFEN.Common.Util.SYDAFENString.Trim(GetSessionStringValue(this.SESSION_FIRMCODE));
+      string FirmCode = SELSARO.SYDAFEN.Common.Util.SYDAFENString.Trim(GetSessionStringValue(SESSION_FIRMCODE));
       SELSARO.SYDAFEN.BusinessFacade.FirmSortSystem system=new SELSARO.SYDAFEN.BusinessFacade.FirmSortSystem(GetSessionStringValue(SESSION_ACCCONNSTR));
       SELSARO.SYDAFEN.Common.Data.FirmSortData result = system.GetApplyedRootsFirmExistAndHasChild(FirmCode);
       if (result.Tables["FirmSort"].Rows.Count > 0)

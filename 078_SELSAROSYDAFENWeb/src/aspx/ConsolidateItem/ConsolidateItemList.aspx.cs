@@ -12,6 +12,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.ConsolidateItem {
     using SELSARO.SYDAFEN.Common;
     using SELSARO.SYDAFEN.Common.Util;
     using SELSARO.SYDAFEN.Common.Data;
+    using static SELSARO.SYDAFEN.Common.Enum.CommonEnum;
     using SELSARO.SYDAFEN.Common.Resources;
     
     using SELSARO.SYDAFEN.Web.common;

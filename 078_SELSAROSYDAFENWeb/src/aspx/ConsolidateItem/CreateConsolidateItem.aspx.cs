@@ -6,19 +6,13 @@ namespace SELSARO.SYDAFEN.Web.aspx.ConsolidateItem
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
 	using System.Resources;
-	using SELSARO.SYDAFEN.SystemFramework.ExceptionProcess;
 	using SELSARO.SYDAFEN.Common.Resources;
 
 	using SELSARO.SYDAFEN.SystemFramework.UserException;
-	using SELSARO.SYDAFEN.SystemFramework.Logging;
-	using SELSARO.SYDAFEN.Common.Enum.CommonEnum;
+	using static SELSARO.SYDAFEN.Common.Enum.CommonEnum;
 	using SELSARO.SYDAFEN.Common.Util;
-	using SELSARO.SYDAFEN.Common.Config;
 	using SELSARO.SYDAFEN.BusinessFacade;
 	using SELSARO.SYDAFEN.Common.Data;
-	using SELSARO.SYDAFEN.SystemFramework.Security;
-	using SELSARO.SYDAFEN.SystemFramework.DataTypes;
-	using SELSARO.SYDAFEN.SystemFramework.DataBase;
 	using SELSARO.SYDAFEN.Web.common;
 
 	public class CreateConsolidateItem : PageBase

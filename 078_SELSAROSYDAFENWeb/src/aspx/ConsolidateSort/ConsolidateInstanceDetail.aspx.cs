@@ -4,7 +4,6 @@ using System.Web.UI;
 using System.Resources;
 using System.Web.UI.WebControls;
 using SELSARO.SYDAFEN.Common.Resources;
-using SELSARO.SYDAFEN.Common.ValidExpress;
 using SELSARO.SYDAFEN.Web.modules.component;
 using SELSARO.SYDAFEN.Web.common;
 using SELSARO.SYDAFEN.Common.Data;

@@ -7,13 +7,9 @@ using System.Web.UI.HtmlControls;
 using SELSARO.SYDAFEN.Web.common;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Util;
-using SELSARO.SYDAFEN.SystemFramework.Log;
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
-using SELSARO.SYDAFEN.SystemFramework.Common;
-using SELSARO.SYDAFEN.Common.Util.Constant;	
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.Common.Util.Tree;
 using SELSARO.SYDAFEN.Web.modules.component;
 
 namespace SELSARO.SYDAFEN.Web.aspx.ConsolidateSort

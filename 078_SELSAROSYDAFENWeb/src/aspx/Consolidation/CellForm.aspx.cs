@@ -8,7 +8,7 @@ using System.Web.UI.HtmlControls;
 
 using SELSARO.SYDAFEN.Web.common;
 using SELSARO.SYDAFEN.Common.Util;
-using SELSARO.SYDAFEN.SystemFramework.DataHandle;
+using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 using SELSARO.SYDAFEN.BusinessFacade;
 
@@ -98,7 +98,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Consolidation
 					}			
 				}
 				int sortIDInt=int.Parse(theRow["SortID"].ToString());
-				version=SELSARO.SYDAFEN.Common.Data.VersionHelper.GetVersion(sortIDInt,SELSARO.SYDAFEN.Common.Enum.VersionEnum.Consolidate);
+				version=SELSARO.SYDAFEN.Common.Data.VersionHelper.GetVersion(sortIDInt,SELSARO.SYDAFEN.Common.Enum.VersionEnum.Consolidation);
 
 				// The alias is looked up after the loop because it depends on the full comma list
 				// of report names.

@@ -4,7 +4,6 @@ namespace SELSARO.SYDAFEN.Web.aspx.Consolidation
     using System.Data;
     using System.Web.UI.WebControls;
     using SELSARO.SYDAFEN.BusinessFacade;
-    using SELSARO.SYDAFEN.Common.Constant;
     using SELSARO.SYDAFEN.Common.Data;
     using SELSARO.SYDAFEN.Common.Enum;
     using SELSARO.SYDAFEN.Common.Resources;
@@ -54,11 +53,11 @@ namespace SELSARO.SYDAFEN.Web.aspx.Consolidation
                 ss = ss + "&ReportName=" + Server.UrlEncode(strSheetName);
                 if (this.drpRptStyle.SelectedItem.Value == "合并报表")
                 {
-                    strVersion = VersionHelper.GetVersion(this.arg.CategoryID, VersionEnum.F);
+                    strVersion = VersionHelper.GetVersion(this.arg.CategoryID, VersionEnum.Consolidation);
                 }
                 else if (drpRptStyle.SelectedItem.Value == "调整表")
                 {
-                    strVersion = VersionHelper.GetVersion(this.arg.CategoryID, VersionEnum.A);
+                    strVersion = VersionHelper.GetVersion(this.arg.CategoryID, VersionEnum.Adjust);
                 }
                 ss = ss + "&Version=" + Server.UrlEncode(strVersion);                
                 ss = ss + "&Type=C";

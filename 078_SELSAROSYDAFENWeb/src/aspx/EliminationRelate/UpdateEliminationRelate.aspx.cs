@@ -13,7 +13,6 @@ using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Web.common;
-using SELSARO.SYDAFEN.Common.Util.CommonAssist;
 using SELSARO.SYDAFEN.Web.modules.control;
 namespace SELSARO.SYDAFEN.Web.aspx.EliminationRelate
 {

@@ -10,7 +10,6 @@ using System.Web.UI.HtmlControls;
 using SELSARO.SYDAFEN.Web.common;
 using SELSARO.SYDAFEN.SystemFramework;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
-using Resources;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Data;
 using System.Resources;

@@ -10,7 +10,6 @@ using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Web.common;
-using SELSARO.SYDAFEN.Common.Function.Log;
 
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 using SELSARO.SYDAFEN.Common.Resources;

@@ -131,8 +131,8 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 					// same-index types, came from the same source page (AnalyType) and belongs to
 					// the same sample. Any other saved query is ignored and the page keeps its
 					// defaults.
-					if((cparaInfo.ConsolidateSearchesType == SearchesTypeEnum.ConsolidateSearchesTypeEnum.SAMESORT_SAMEINDEX_NOCOMPARE
-						|| cparaInfo.ConsolidateSearchesType == SearchesTypeEnum.ConsolidateSearchesTypeEnum.SAMESORT_SAMEINDEX_WITHCOMPARE)
+					if((cparaInfo.ConsolidateSearchesType == SearchesTypeEnum.ConsolidateSearchesTypeEnum.BySameSortXIndexYTime
+						|| cparaInfo.ConsolidateSearchesType == SearchesTypeEnum.ConsolidateSearchesTypeEnum.BySameSortXIndexYTime)
 						&&(cparaInfo.AnalyType == SearchesTypeEnum.GetAnalyTypeEnumByStringValue(strSearchesType))
 						&&(cparaInfo.SampleID == int.Parse(strSampleID)))
 					{
@@ -322,7 +322,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 			info.FirmName = strFirmName;
 			// Every query built here is saved as WITHCOMPARE, even when it was restored from a
 			// NOCOMPARE record.
-			info.ConsolidateSearchesType = SearchesTypeEnum.ConsolidateSearchesTypeEnum.SAMESORT_SAMEINDEX_WITHCOMPARE;
+			info.ConsolidateSearchesType = SearchesTypeEnum.ConsolidateSearchesTypeEnum.BySameSortXIndexYTime;
 			// drpSort.SelectedItem is null when the sample has no sorts, and this line would then
 			// throw.
 			info.SearchesTypeName = "分类名称  " + drpSort.SelectedItem.Text;

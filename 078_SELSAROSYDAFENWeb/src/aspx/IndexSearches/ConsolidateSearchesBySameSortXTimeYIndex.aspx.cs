@@ -133,8 +133,8 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
                     SearchesTypeEnum.ConsolidateSearchesParaInfo searchesPara = new SearchesTypeEnum.ConsolidateSearchesParaInfo();
                     searchesPara = new IndexSearchesSystem(strConn).GetConsolidateSearchesParaInfoByID(IndexSearchesParaID,FirmCode,FirmSortID);
 
-                    if((searchesPara.ConsolidateSearchesType == SearchesTypeEnum.ConsolidateSearchesTypeEnum.ConsolidateSortExactFirmXTimeYindex ||
-                        searchesPara.ConsolidateSearchesType == SearchesTypeEnum.ConsolidateSearchesTypeEnum.ExactConsolidateSortXTimeYindex)
+                    if((searchesPara.ConsolidateSearchesType == SearchesTypeEnum.ConsolidateSearchesTypeEnum.BySameSortXTimeYIndex ||
+                        searchesPara.ConsolidateSearchesType == SearchesTypeEnum.ConsolidateSearchesTypeEnum.BySameSortXTimeYIndex)
                         && searchesPara.AnalyType == SearchesTypeEnum.GetAnalyTypeEnumByStringValue(SearchesType)
                         && searchesPara.SampleID == int.Parse(SampleID))
                     {
@@ -301,7 +301,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 
             // The type is always ConsolidateSortExactFirmXTimeYindex. Reloading still also accepts
             // ExactConsolidateSortXTimeYindex.
-            searchesPara.ConsolidateSearchesType = SearchesTypeEnum.ConsolidateSearchesTypeEnum.ConsolidateSortExactFirmXTimeYindex;
+            searchesPara.ConsolidateSearchesType = SearchesTypeEnum.ConsolidateSearchesTypeEnum.BySameSortXTimeYIndex;
             // drpSort.SelectedItem is null when the dropdown is empty, so this line throws if no
             // categories were loaded.
             searchesPara.SearchesTypeName = "分类名称  " + drpSort.SelectedItem.Text;

@@ -236,8 +236,8 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
                     //查询的表为综合指标板块横纵轴同维度表-003、
                     //003财务指标板块横纵轴不同维度表，类型的指标查询
                     //类型为正常,并且是本企业
-                    if ((scoparaInfo.ConsolidateSearchesType == ConsolidateSearchesTypeEnum.ConsolidateSearchesSpan_SortXSortY 
-                        || scoparaInfo.ConsolidateSearchesType == ConsolidateSearchesTypeEnum.ConsolidateSearchesSpan_SortXIndexY)
+                    if ((scoparaInfo.ConsolidateSearchesType == ConsolidateSearchesTypeEnum.BySpanSortXSortYIndex 
+                        || scoparaInfo.ConsolidateSearchesType == ConsolidateSearchesTypeEnum.BySpanSortXIndexYSort)
                         && scoparaInfo.AnalyType == SearchesTypeEnum.GetAnalyTypeEnumByStringValue(sType)
                         && scoparaInfo.SampleID == int.Parse(sid))
                     {
@@ -452,7 +452,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
             para.FirmCode = firmcode;
             para.FirmName = firmname;
             // This page always saves as SortX IndexY, whatever type the loaded definition had.
-            para.ConsolidateSearchesType = ConsolidateSearchesTypeEnum.ConsolidateSearchesSpan_SortXIndexY;
+            para.ConsolidateSearchesType = ConsolidateSearchesTypeEnum.BySpanSortXIndexYSort;
             para.SearchesTypeName = "时间  " + chperiod;
             para.SearchesTableName = this.txtSearchesTable.Text;
             //存储排序

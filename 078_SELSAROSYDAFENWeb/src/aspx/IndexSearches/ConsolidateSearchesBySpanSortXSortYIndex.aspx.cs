@@ -246,8 +246,8 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
                     //查询的表为综合指标板块横纵轴同维度表-003、
                     //003财务指标板块横纵轴不同维度表，类型的指标查询
                     //类型为正常,并且是本企业
-                    if ((scoparaInfo.ConsolidateSearchesType == ConsolidateSearchesTypeEnum.ConsolidateSearchesSpan_SortXSortY 
-                        || scoparaInfo.ConsolidateSearchesType == ConsolidateSearchesTypeEnum.ConsolidateSearchesSpan_SortXIndexY)
+                    if ((scoparaInfo.ConsolidateSearchesType == ConsolidateSearchesTypeEnum.BySpanSortXSortYIndex 
+                        || scoparaInfo.ConsolidateSearchesType == ConsolidateSearchesTypeEnum.BySpanSortXIndexYSort)
                         && scoparaInfo.AnalyType == SearchesTypeEnum.GetAnalyTypeEnumByStringValue(sType)
                         && scoparaInfo.SampleID == int.Parse(sid))
                     {
@@ -479,7 +479,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
             para.FirmName = firmname;
             // This page always saves as SortX SortY, even when it loaded a definition of the SortX
             // IndexY type.
-            para.ConsolidateSearchesType = ConsolidateSearchesTypeEnum.ConsolidateSearchesSpan_SortXSortY;
+            para.ConsolidateSearchesType = ConsolidateSearchesTypeEnum.BySpanSortXSortYIndex;
             // The saved label is "时间  " followed by the Chinese form of the chosen period.
             para.SearchesTypeName = "时间  " + chperiod;
             para.SearchesTableName = this.txtSearchesTable.Text;

@@ -13,13 +13,11 @@ using System.Xml;
 using System.Resources;
 
 using SELSARO.SYDAFEN.Web.common;
-using SELSARO.SYDAFEN.Web.HelpForm;
 using SELSARO.SYDAFEN.Common.Enum;
 using static SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.SystemFramework.DbManager;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 using SELSARO.SYDAFEN.Web.modules.component;
 
@@ -113,8 +111,8 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 
 				// For the by-sort types the analysis type cannot be changed, so the drop-down is
 				// locked and greyed.
-				if (summaryPara.ConsolidateSearchesType == SearchesTypeEnum.ConsolidateSearchesTypeEnum.AcrossPeriodFirmRefValueBySort
-					|| summaryPara.ConsolidateSearchesType == SearchesTypeEnum.ConsolidateSearchesTypeEnum.FirmRefValueBySort)
+				if (summaryPara.ConsolidateSearchesType == SearchesTypeEnum.ConsolidateSearchesTypeEnum.BySpanSortXSortYIndex
+					|| summaryPara.ConsolidateSearchesType == SearchesTypeEnum.ConsolidateSearchesTypeEnum.BySpanSortXIndexYSort)
 				{
 					drpSearchesType.Enabled									= false;
 					drpSearchesType.BackColor								= System.Drawing.Color.FromArgb(213, 213, 213);
@@ -196,8 +194,8 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 			XmlDocument xmlResultDom = new XmlDocument();
 
 			//生成并取得一个同户别的查询结果字符串
-			if (para.ConsolidateSearchesType == ConsolidateSearchesTypeEnum.AcrossPeriodFirmRefValue
-				|| para.ConsolidateSearchesType == ConsolidateSearchesTypeEnum.FirmRefValue)
+			if (para.ConsolidateSearchesType == ConsolidateSearchesTypeEnum.BySameSortXTimeYIndex
+				|| para.ConsolidateSearchesType == ConsolidateSearchesTypeEnum.BySameSortXIndexYTime)
 			{
 				strResultXml = GetBySameSortSearchesResultXml(data, para, xmlResultDom);
 			}

@@ -14,7 +14,6 @@ using static SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.SystemFramework.DbManager;
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 
@@ -125,10 +124,10 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 					// A saved query is applied only if it is one of the four firm reference value
 					// types, its analysis type matches the SearchesType parameter and it belongs
 					// to this sample. Any other saved query leaves the page with its defaults.
-					if ((indexSearchesPara.IndexSearchesType == IndexSearchesTypeEnum.FirmRefValue
-						||indexSearchesPara.IndexSearchesType == IndexSearchesTypeEnum.AcrossPeriodLoopFirmRefValue
-						|| indexSearchesPara.IndexSearchesType == IndexSearchesTypeEnum.FirmRefValueBySort
-						|| indexSearchesPara.IndexSearchesType == IndexSearchesTypeEnum.AcrossPeriodLoopFirmRefValueBySort)
+					if ((indexSearchesPara.IndexSearchesType == IndexSearchesTypeEnum.ByFirmXIndexYTime
+						||indexSearchesPara.IndexSearchesType == IndexSearchesTypeEnum.ByFirmXIndexYTime
+						|| indexSearchesPara.IndexSearchesType == IndexSearchesTypeEnum.ByFirmSortXIndexYTime
+						|| indexSearchesPara.IndexSearchesType == IndexSearchesTypeEnum.ByFirmSortXIndexYTime)
 						&& indexSearchesPara.AnalyType == GetAnalyTypeEnumByStringValue(searchesType)
 						&& indexSearchesPara.SampleID == int.Parse(sampleID)
 						)
@@ -136,7 +135,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 						SetIndexRightListSelect(indexSearchesPara);
 
 						// 设置户别排序的结果
-						if (indexSearchesPara.FirmSpreadType == FirmSpreadTypeEnum.BySort)
+						if (indexSearchesPara.FirmSpreadType == FirmSpreadTypeEnum.ByFirmSort)
 						{
 							if (indexSearchesPara.FirmSortArray != null)
 							{
@@ -331,7 +330,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 			if (GetAssistantData("FirmRefValue", "Attribute") == "Firm")
 				para.FirmSpreadType = FirmSpreadTypeEnum.ByFirm;
 			else
-				para.FirmSpreadType = FirmSpreadTypeEnum.BySort;
+				para.FirmSpreadType = FirmSpreadTypeEnum.ByFirmSort;
 			// The title is the type name, two spaces, then the firm name; for example "T" and "F"
 			// give "T  F".
 			para.SearchesTypeName	= SearchesTypeEnum.GetIndexSearchesTypeName(para.IndexSearchesType)
@@ -339,7 +338,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 			para.SearchesTableName  = txtSearchesTable.Text;
 
 			//设置户别
-			if (para.FirmSpreadType == FirmSpreadTypeEnum.BySort)
+			if (para.FirmSpreadType == FirmSpreadTypeEnum.ByFirmSort)
 			{
 				string strFirmSortIDList = GetAssistantData("FirmRefValue", "ID");
 				para.FirmSortIDList  = strFirmSortIDList;
@@ -385,9 +384,9 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 		private IndexSearchesTypeEnum GetSearchesType()
 		{
 			if (GetAssistantData("FirmRefValue", "Attribute") == "Firm")
-				return IndexSearchesTypeEnum.FirmRefValue;
+				return IndexSearchesTypeEnum.ByFirmXIndexYTime;
 			else
-				return IndexSearchesTypeEnum.FirmRefValueBySort;
+				return IndexSearchesTypeEnum.ByFirmSortXIndexYTime;
 		}
 
 		//得到选择的户别

@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Resources;
-using SELSARO.SYDAFEN.SystemFramework.Resource;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Web.common;
@@ -115,17 +114,17 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 					 strIndexSearchesParaInfo = new IndexSearchesSystem(strConn).GetIndexSearchesParaInfoByID(nIndexSearchesParaID,strFirmSortCode);
 
 				
-					if((strIndexSearchesParaInfo.IndexSearchesType==SearchesTypeEnum.IndexSearchesTypeEnum.Firm 
-						|| strIndexSearchesParaInfo.IndexSearchesType==SearchesTypeEnum.IndexSearchesTypeEnum.FirmSort
-						|| strIndexSearchesParaInfo.IndexSearchesType==SearchesTypeEnum.IndexSearchesTypeEnum.FirmFromSelection
-						|| strIndexSearchesParaInfo.IndexSearchesType==SearchesTypeEnum.IndexSearchesTypeEnum.FirmSortFromSelection)
+					if((strIndexSearchesParaInfo.IndexSearchesType==SearchesTypeEnum.IndexSearchesTypeEnum.ByFirmXTimeYIndex 
+						|| strIndexSearchesParaInfo.IndexSearchesType==SearchesTypeEnum.IndexSearchesTypeEnum.ByFirmSortXTimeYIndex
+						|| strIndexSearchesParaInfo.IndexSearchesType==SearchesTypeEnum.IndexSearchesTypeEnum.ByFirmXTimeYIndex
+						|| strIndexSearchesParaInfo.IndexSearchesType==SearchesTypeEnum.IndexSearchesTypeEnum.ByFirmSortXTimeYIndex)
 						&& strIndexSearchesParaInfo.AnalyType == SearchesTypeEnum.GetAnalyTypeEnumByStringValue(strSearchesType)
 						&& strIndexSearchesParaInfo.SampleID == int.Parse(strSampleID))
 					{
                        
 						 this.SetIndexRightListSelect(strIndexSearchesParaInfo);
 
-						 if(strIndexSearchesParaInfo.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.Sort)
+						 if(strIndexSearchesParaInfo.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.ByFirmSort)
 						 {
 							if(strIndexSearchesParaInfo.FirmSortArray!=null)
 							{
@@ -299,15 +298,15 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 			strIndexSearchesParaInfo.IndexSearchesType = this.GetSearchesType();
 
 			if(GetAssistantData("FirmRefValue", "Attribute")=="Firm")
-				strIndexSearchesParaInfo.FirmSpreadType = SearchesTypeEnum.FirmSpreadTypeEnum.Code;
+				strIndexSearchesParaInfo.FirmSpreadType = SearchesTypeEnum.FirmSpreadTypeEnum.ByFirm;
 			else
-				strIndexSearchesParaInfo.FirmSpreadType = SearchesTypeEnum.FirmSpreadTypeEnum.Sort;
+				strIndexSearchesParaInfo.FirmSpreadType = SearchesTypeEnum.FirmSpreadTypeEnum.ByFirmSort;
 
 			strIndexSearchesParaInfo.SearchesTypeName = SearchesTypeEnum.GetIndexSearchesTypeName(strIndexSearchesParaInfo.IndexSearchesType) + "  "
 							+ SYDAFENString.ToString(GetAssistantData("FirmRefValue", "Name"));
 			strIndexSearchesParaInfo.SearchesTableName = this.txtSearchesTable.Text;
 
-			if(strIndexSearchesParaInfo.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.Sort)
+			if(strIndexSearchesParaInfo.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.ByFirmSort)
 			{
 				string firmSortIDList;
 				firmSortIDList = GetAssistantData("FirmRefValue", "ID");
@@ -341,9 +340,9 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 		private SearchesTypeEnum.IndexSearchesTypeEnum GetSearchesType()
 		{
 			if(GetAssistantData("FirmRefValue", "Attribute")=="Firm")
-				return SearchesTypeEnum.IndexSearchesTypeEnum.Firm;
+				return SearchesTypeEnum.IndexSearchesTypeEnum.ByFirmXTimeYIndex;
 			else
-				return SearchesTypeEnum.IndexSearchesTypeEnum.FirmSort;
+				return SearchesTypeEnum.IndexSearchesTypeEnum.ByFirmSortXTimeYIndex;
 		}
 
 		private string[,] GetSelectedFirmData()

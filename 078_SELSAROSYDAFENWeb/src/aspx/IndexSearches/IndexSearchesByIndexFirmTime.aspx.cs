@@ -132,15 +132,15 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 					// A saved analysis is loaded only if it is one of the four index/firm/time
 					// layouts, has the same analysis type and belongs to the same sample;
 					// otherwise the page opens blank.
-					if((indexSearchesParaInfo.IndexSearchesType==SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum.IndexSearchesTypeEnum.IndexTimeFirmRowTotal||
-						indexSearchesParaInfo.IndexSearchesType==SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum.IndexSearchesTypeEnum.IndexTimeFirmRowUnTotal||
-						indexSearchesParaInfo.IndexSearchesType==SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum.IndexSearchesTypeEnum.IndexFirmTimeColTotal||					
-						indexSearchesParaInfo.IndexSearchesType==SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum.IndexSearchesTypeEnum.IndexFirmTimeColUnTotal)&&
+					if((indexSearchesParaInfo.IndexSearchesType==SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum.IndexSearchesTypeEnum.ByIndexXFirmYTime||
+						indexSearchesParaInfo.IndexSearchesType==SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum.IndexSearchesTypeEnum.ByIndexXFirmSortYTime||
+						indexSearchesParaInfo.IndexSearchesType==SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum.IndexSearchesTypeEnum.ByIndexXFirmYTime||					
+						indexSearchesParaInfo.IndexSearchesType==SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum.IndexSearchesTypeEnum.ByIndexXFirmSortYTime)&&
 						indexSearchesParaInfo.AnalyType==SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum.GetAnalyTypeEnumByStringValue(searchesTypeParam)&&
 						indexSearchesParaInfo.SampleID==int.Parse(sampleIDParam))
 					{
 						//单位选择数据
-						if(indexSearchesParaInfo.FirmSpreadType==SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum.FirmSpreadTypeEnum.FirmSort)
+						if(indexSearchesParaInfo.FirmSpreadType==SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum.FirmSpreadTypeEnum.ByFirmSort)
 							SetFirmSortRightListSelect(indexSearchesParaInfo);
 						else
 							SetFirmRightListSelect(indexSearchesParaInfo);
@@ -378,8 +378,8 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
       //分析类型
       if(rbtFirmSpreadType.SelectedIndex==1)
       {
-        para.IndexSearchesType=SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum.IndexSearchesTypeEnum.IndexFirmTimeColUnTotal;
-        para.FirmSpreadType=SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum.FirmSpreadTypeEnum.FirmSort;
+        para.IndexSearchesType=SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum.IndexSearchesTypeEnum.ByIndexXFirmSortYTime;
+        para.FirmSpreadType=SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum.FirmSpreadTypeEnum.ByFirmSort;
         string firmSortIDList=TreeLSFirmSort.GetRightValues();
         //取得FirmName和FirmCode
         para.FirmSortArray=(new SELSARO.SYDAFEN.BusinessFacade.IndexSearchesSystem(strConn)).GetSelectedFirmSortArray(firmSortIDList,sampleID,firmCode);
@@ -387,8 +387,8 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
       }
       else
       {
-        para.IndexSearchesType=SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum.IndexSearchesTypeEnum.IndexFirmTimeColTotal;
-        para.FirmSpreadType=SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum.FirmSpreadTypeEnum.Firm;
+        para.IndexSearchesType=SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum.IndexSearchesTypeEnum.ByIndexXFirmYTime;
+        para.FirmSpreadType=SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum.FirmSpreadTypeEnum.ByFirm;
         para.FirmCodeArray=TreeLSFirm.GetSelectedDataArray();  //取选中的单位
         para.FirmCodeList=TreeLSFirm.GetRightValues();  //取选中的单位
       }

@@ -7,19 +7,8 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
 	using Microsoft.Web.UI.WebControls;
-	using DualListBox;
 	using System.Text;
 
-	using SelsaRo.U8.Framework.BusinessEntity.ProcessMultiLan;
-	using SelsaRo.U8.Framework.BusinessEntity.CommonConst;
-	using SelsaRo.U8.Framework.BusinessEntity.BEEntityField;
-	using SelsaRo.U8.Framework.BusinessEntity.BEEntityCondition;
-	using SelsaRo.U8.Framework.BusinessEntity.BusinessOperation;
-	using SelsaRo.U8.Framework.BusinessEntity.ExceptionLog;
-	using SelsaRo.U8.Framework.BusinessEntity.ExceptionPublish;
-	using SelsaRo.U8.Framework.PowerControl;
-	using SelsaRo.U8.Framework.Portal;
-	using SelsaRo.U8.Framework.BusinessEntity.Domain;
 
 
 
@@ -30,9 +19,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 	using SELSARO.SYDAFEN.Common.Resources;
 	using SELSARO.SYDAFEN.Web.common;
 	using SELSARO.SYDAFEN.WebControls;
-	using SELSARO.SYDAFEN.SystemFramework.Utility;
 	using SELSARO.SYDAFEN.SystemFramework.UserException;
-	using SELSARO.SYDAFEN.Web.common.Xml;
 
 	public class IndexSearchesByIndexTimeFirm : SELSARO.SYDAFEN.Web.common.PageBase
 	{
@@ -138,14 +125,14 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 				{
 					Common.Enum.SearchesTypeEnum.IndexSearchesParaInfo indexSearchesParaInfo = new Common.Enum.SearchesTypeEnum.IndexSearchesParaInfo();
 					indexSearchesParaInfo = new IndexSearchesSystem(strConn).GetIndexSearchesParaInfoByID(iIndexSearchesParaID, strFirmCode);
-					if (((indexSearchesParaInfo.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.Search_IndexTime_Spread_X_ForAllMembers) ||
-						(indexSearchesParaInfo.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.Search_IndexTime_TotalFirmOnTime) ||
-						(indexSearchesParaInfo.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.Search_IndexTime_Spread_X_ForAllSorts) ||
-						(indexSearchesParaInfo.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.Search_IndexTime_TotalAndSomeFirmOnTime)) &&
+					if (((indexSearchesParaInfo.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.ByIndexXTimeYFirm) ||
+						(indexSearchesParaInfo.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.ByIndexXTimeYFirm) ||
+						(indexSearchesParaInfo.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.ByIndexXTimeYFirmSort) ||
+						(indexSearchesParaInfo.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.ByIndexXTimeYFirmSort)) &&
 						(indexSearchesParaInfo.AnalyType == SearchesTypeEnum.GetAnalyTypeEnumByStringValue(strAnalyType)) &&
 						(indexSearchesParaInfo.SampleID == int.Parse(strSampleID)))
 					{
-						if (indexSearchesParaInfo.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.Search_FirmSort)
+						if (indexSearchesParaInfo.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.ByFirmSort)
 						{
 							//企业分类
 							SetFirmSortRightListSelect(indexSearchesParaInfo);
@@ -358,16 +345,16 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 			// option. Each branch sets only its own list, so the other list keeps its default.
 			if (rbtFirmSpreadType.SelectedIndex == 1)
 			{
-				indexSearchesParaInfo.IndexSearchesType = SearchesTypeEnum.IndexSearchesTypeEnum.Search_IndexTime_Spread_X_ForAllSorts;
-				indexSearchesParaInfo.FirmSpreadType = SearchesTypeEnum.FirmSpreadTypeEnum.Search_FirmSort;
+				indexSearchesParaInfo.IndexSearchesType = SearchesTypeEnum.IndexSearchesTypeEnum.ByIndexXTimeYFirmSort;
+				indexSearchesParaInfo.FirmSpreadType = SearchesTypeEnum.FirmSpreadTypeEnum.ByFirmSort;
 				strFirmCodeStr = TreeLSFirmSort.GetRightValues();
 				indexSearchesParaInfo.FirmSortArray = new IndexSearchesSystem(strConn).GetSelectedFirmSortArray(strFirmCodeStr, iSampleID, strFirmCode);
 				indexSearchesParaInfo.FirmSortIDList = strFirmCodeStr;
 			}
 			else
 			{
-				indexSearchesParaInfo.IndexSearchesType = SearchesTypeEnum.IndexSearchesTypeEnum.Search_IndexTime_Spread_X_ForAllMembers;
-				indexSearchesParaInfo.FirmSpreadType = SearchesTypeEnum.FirmSpreadTypeEnum.Search_Firm;
+				indexSearchesParaInfo.IndexSearchesType = SearchesTypeEnum.IndexSearchesTypeEnum.ByIndexXTimeYFirm;
+				indexSearchesParaInfo.FirmSpreadType = SearchesTypeEnum.FirmSpreadTypeEnum.ByFirm;
 				indexSearchesParaInfo.FirmCodeArray = TreeLSFirm.GetSelectedDataArray();
 				indexSearchesParaInfo.FirmCodeList = TreeLSFirm.GetRightValues();
 			}

@@ -6,9 +6,9 @@ using System.Web.UI.HtmlControls;
 using System.Resources;
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.SystemFramework;
+using UserException = SELSARO.SYDAFEN.SystemFramework.UserException;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Util;
-using SELSARO.SYDAFEN.Common.Service;
 using SELSARO.SYDAFEN.Common.Enum;
 using SELSARO.SYDAFEN.Web.common;
 using SELSARO.SYDAFEN.Common.Resources;
@@ -125,17 +125,17 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
                     // comparison types and were saved with the same analysis type and sample;
                     // otherwise the page opens empty. A non-numeric SampleID makes int.Parse throw
                     // here.
-                    if (((indexSearchesParaInfo.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum._按统计范围指标) || 
-                        (indexSearchesParaInfo.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum._按公司指标) ||
-                        (indexSearchesParaInfo.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum._按统计范围公司指标) || 
-                        (indexSearchesParaInfo.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum._按公司统计范围指标)) && 
+                    if (((indexSearchesParaInfo.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.ByTimeXFirmSortYIndex) || 
+                        (indexSearchesParaInfo.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.ByTimeXFirmYIndex) ||
+                        (indexSearchesParaInfo.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.ByTimeXFirmSortYIndex) || 
+                        (indexSearchesParaInfo.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.ByTimeXFirmYIndex)) && 
                         (indexSearchesParaInfo.AnalyType == SearchesTypeEnum.GetAnalyTypeEnumByStringValue(searchesType)) && (indexSearchesParaInfo.SampleID == int.Parse(sampleID)))
                     {
                         // 设置指标右列表
                         SetIndexRightListSelect(indexSearchesParaInfo);
 
                         // 设置公司／分组右列表
-                        if (indexSearchesParaInfo.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.FirmSortSpread)
+                        if (indexSearchesParaInfo.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.ByFirmSort)
                         {
                             SetFirmSortRightListSelect(indexSearchesParaInfo);
                         }
@@ -396,8 +396,8 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
             // means comparison by company.
             if (rbtFirmSpreadType.SelectedIndex == 1)
             {
-                indexSearchesParaInfo.IndexSearchesType = SearchesTypeEnum.IndexSearchesTypeEnum._按统计范围指标;
-                indexSearchesParaInfo.FirmSpreadType = SearchesTypeEnum.FirmSpreadTypeEnum.FirmSortSpread;
+                indexSearchesParaInfo.IndexSearchesType = SearchesTypeEnum.IndexSearchesTypeEnum.ByTimeXFirmSortYIndex;
+                indexSearchesParaInfo.FirmSpreadType = SearchesTypeEnum.FirmSpreadTypeEnum.ByFirmSort;
 
                 // 取公司分组树选中的内容
                 string firmSortIDList = TreeLSFirmSort.GetRightValues();
@@ -410,8 +410,8 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
             }
             else
             {
-                indexSearchesParaInfo.IndexSearchesType = SearchesTypeEnum.IndexSearchesTypeEnum._按公司指标;
-                indexSearchesParaInfo.FirmSpreadType = SearchesTypeEnum.FirmSpreadTypeEnum.FirmSpread;
+                indexSearchesParaInfo.IndexSearchesType = SearchesTypeEnum.IndexSearchesTypeEnum.ByTimeXFirmYIndex;
+                indexSearchesParaInfo.FirmSpreadType = SearchesTypeEnum.FirmSpreadTypeEnum.ByFirm;
 
                 // 取公司树选中的内容
                 indexSearchesParaInfo.FirmCodeArray = TreeLSFirm.GetSelectedDataArray();

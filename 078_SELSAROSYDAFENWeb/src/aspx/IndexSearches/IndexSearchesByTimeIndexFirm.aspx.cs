@@ -137,15 +137,15 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
                     SearchesTypeEnum.IndexSearchesParaInfo searchesPara = new SearchesTypeEnum.IndexSearchesParaInfo();
                     searchesPara = sys.GetIndexSearchesParaInfoByID(IndexSearchesParaID,strFirmCode);
                     
-                    if((searchesPara.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.FirmXTotalExactFirmXTimeYindex
-                        || searchesPara.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.ExactSortXTimeYindex
-                        || searchesPara.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.SortXTotalExactFirmXTimeYindex
-                        || searchesPara.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.ExactFirmXTimeYindex)
+                    if((searchesPara.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.ByTimeXIndexYFirm
+                        || searchesPara.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.ByTimeXIndexYFirmSort
+                        || searchesPara.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.ByTimeXIndexYFirmSort
+                        || searchesPara.IndexSearchesType == SearchesTypeEnum.IndexSearchesTypeEnum.ByTimeXIndexYFirm)
                         && searchesPara.AnalyType == SearchesTypeEnum.GetAnalyTypeEnumByStringValue(SearchesType)
                         && searchesPara.SampleID == int.Parse(SampleID))
                     {
                         SetIndexRightListSelect(searchesPara);
-                        if(searchesPara.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.Sort)
+                        if(searchesPara.FirmSpreadType == SearchesTypeEnum.FirmSpreadTypeEnum.ByFirmSort)
                         {
                             SetFirmSortRightListSelect(searchesPara);
                         }
@@ -395,8 +395,8 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
             // only the company fields, so the saved query carries one kind of selection only.
             if(rbtFirmSpreadType.SelectedIndex == 1)
             {
-                searchesPara.IndexSearchesType = SearchesTypeEnum.IndexSearchesTypeEnum.SortXTotalExactFirmXTimeYindex;
-                searchesPara.FirmSpreadType = SearchesTypeEnum.FirmSpreadTypeEnum.Sort;
+                searchesPara.IndexSearchesType = SearchesTypeEnum.IndexSearchesTypeEnum.ByTimeXIndexYFirmSort;
+                searchesPara.FirmSpreadType = SearchesTypeEnum.FirmSpreadTypeEnum.ByFirmSort;
 
                 string firmSortIDList = TreeLSFirmSort.GetRightValues();
                 searchesPara.FirmSortIDList = firmSortIDList;
@@ -404,8 +404,8 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
             }
             else
             {
-                searchesPara.IndexSearchesType = SearchesTypeEnum.IndexSearchesTypeEnum.ExactFirmXTimeYindex;
-                searchesPara.FirmSpreadType = SearchesTypeEnum.FirmSpreadTypeEnum.Firm;
+                searchesPara.IndexSearchesType = SearchesTypeEnum.IndexSearchesTypeEnum.ByTimeXIndexYFirm;
+                searchesPara.FirmSpreadType = SearchesTypeEnum.FirmSpreadTypeEnum.ByFirm;
                 searchesPara.FirmCodeArray = TreeLSFirm.GetSelectedDataArray();
                 searchesPara.FirmCodeList = TreeLSFirm.GetRightValues();
             }

@@ -7,7 +7,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Resources;
-using SELSARO.SYDAFEN.SystemFramework.Resource;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Web.common;
 using SELSARO.SYDAFEN.Web.modules.component;
@@ -40,7 +39,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 				IndexSearchesSystem  IndexSearchesSys = new IndexSearchesSystem(strCnn);
 				int RowCount = 0;
 				string  strFirmCode = GetSessionStringValue(SESSION_FIRMCODE);
-				indexSearchesParaData = IndexSearchesSys.GetIndexSearchesParaListByFirmCode(strFirmCode, 0,out RowCount, 0);     
+				indexSearchesParaData = IndexSearchesSys.GetIndexSearchesParaListByFirmCode(strFirmCode, 0,ref RowCount, 0);     
       
 				this.IndexSearchesParaTable.DataSource = indexSearchesParaData; 
 				this.IndexSearchesParaTable.DataMember = "IndexSearchPara";   
@@ -109,7 +108,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 
 				int RowCount = 0;
 				string  strFirmCode = GetSessionStringValue(SESSION_FIRMCODE);
-				indexSearchesParaData = IndexSearchesSys.GetIndexSearchesParaListByFirmCode(strFirmCode, 0,out RowCount, 0);     
+				indexSearchesParaData = IndexSearchesSys.GetIndexSearchesParaListByFirmCode(strFirmCode, 0,ref RowCount, 0);     
       
 				this.IndexSearchesParaTable.DataSource = indexSearchesParaData; 
 				this.IndexSearchesParaTable.DataMember = "IndexSearchPara";   
@@ -127,7 +126,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 			IndexSearchesSystem  IndexSearchesSys = new IndexSearchesSystem(strCnn);
             int RowCount = 0;
 			string  strFirmCode = GetSessionStringValue(SESSION_FIRMCODE);
-			indexSearchesParaData = IndexSearchesSys.GetIndexSearchesParaListByFirmCode(strFirmCode, 0,out RowCount, 0);     
+			indexSearchesParaData = IndexSearchesSys.GetIndexSearchesParaListByFirmCode(strFirmCode, 0,ref RowCount, 0);     
       
 			this.IndexSearchesParaTable.DataSource = indexSearchesParaData; 
 			this.IndexSearchesParaTable.DataMember = "IndexSearchPara";   
@@ -161,7 +160,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 			IndexSearchesSystem  IndexSearchesSys = new IndexSearchesSystem(strCnn);
 			int RowCount = 0;
 			string  strFirmCode = GetSessionStringValue(SESSION_FIRMCODE);
-			indexSearchesParaData = IndexSearchesSys.GetIndexSearchesParaListByFirmCode(strFirmCode, 0,out RowCount, 0);     
+			indexSearchesParaData = IndexSearchesSys.GetIndexSearchesParaListByFirmCode(strFirmCode, 0,ref RowCount, 0);     
       
 			int RowSelectedCount = SetPageCount(RowCount); 
 			this.IndexSearchesParaTable.CurrentPageNo = 1;
@@ -178,7 +177,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 				IndexSearchesSystem  IndexSearchesSys = new IndexSearchesSystem(strCnn);
 				int RowCount = 0;
 				string  strFirmCode = GetSessionStringValue(SESSION_FIRMCODE);
-				indexSearchesParaData = IndexSearchesSys.GetIndexSearchesParaListByFirmCode(strFirmCode, 0,out RowCount, (--this.IndexSearchesParaTable.CurrentPageNo)-1);     
+				indexSearchesParaData = IndexSearchesSys.GetIndexSearchesParaListByFirmCode(strFirmCode, 0,ref RowCount, (--this.IndexSearchesParaTable.CurrentPageNo)-1);     
        
 				SetPageCount(RowCount);    
 				this.IndexSearchesParaTable.DataSource = indexSearchesParaData;
@@ -195,7 +194,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 				IndexSearchesSystem  IndexSearchesSys = new IndexSearchesSystem(strCnn);
 				int RowCount = 0;
 				string  strFirmCode = GetSessionStringValue(SESSION_FIRMCODE);
-				indexSearchesParaData = IndexSearchesSys.GetIndexSearchesParaListByFirmCode(strFirmCode, 0,out RowCount, (++this.IndexSearchesParaTable.CurrentPageNo)-1);     
+				indexSearchesParaData = IndexSearchesSys.GetIndexSearchesParaListByFirmCode(strFirmCode, 0,ref RowCount, (++this.IndexSearchesParaTable.CurrentPageNo)-1);     
       
 				SetPageCount(RowCount); 
 				this.IndexSearchesParaTable.DataSource = indexSearchesParaData; 
@@ -210,7 +209,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 			IndexSearchesSystem  IndexSearchesSys = new IndexSearchesSystem(strCnn);
 			int RowCount = 0;
 			string  strFirmCode = GetSessionStringValue(SESSION_FIRMCODE);
-			indexSearchesParaData = IndexSearchesSys.GetIndexSearchesParaListByFirmCode(strFirmCode, 0,out RowCount, this.IndexSearchesParaTable.PageCount-1);     
+			indexSearchesParaData = IndexSearchesSys.GetIndexSearchesParaListByFirmCode(strFirmCode, 0,ref RowCount, this.IndexSearchesParaTable.PageCount-1);     
       
 			SetPageCount(RowCount); 
 			this.IndexSearchesParaTable.CurrentPageNo = this.IndexSearchesParaTable.PageCount;
@@ -233,7 +232,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 				{
 					RowCount = 0;
 					strFirmCode = GetSessionStringValue(SESSION_FIRMCODE);
-					indexSearchesParaData = IndexSearchesSys.GetIndexSearchesParaListByFirmCode(strFirmCode, 0,out RowCount, nTopIndex-1);     
+					indexSearchesParaData = IndexSearchesSys.GetIndexSearchesParaListByFirmCode(strFirmCode, 0,ref RowCount, nTopIndex-1);     
        
 					SetPageCount(RowCount);
 					this.IndexSearchesParaTable.CurrentPageNo = nTopIndex;
@@ -249,7 +248,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 				{
 					RowCount = 0;
 					strFirmCode = GetSessionStringValue(SESSION_FIRMCODE);
-					indexSearchesParaData = IndexSearchesSys.GetIndexSearchesParaListByFirmCode(strFirmCode, 0,out RowCount, nButtomIndex-1);     
+					indexSearchesParaData = IndexSearchesSys.GetIndexSearchesParaListByFirmCode(strFirmCode, 0,ref RowCount, nButtomIndex-1);     
        
 					SetPageCount(RowCount);
 					this.IndexSearchesParaTable.CurrentPageNo = nButtomIndex;

@@ -16,7 +16,7 @@ using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Common.Resources;
-using SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum;
+using static SELSARO.SYDAFEN.Common.Enum.SearchesTypeEnum;
 
 namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 {
@@ -133,10 +133,10 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 				drpSearchesType.Items[analyType].Selected=true;
 				
 				// For the four by-time query types the analysis-type choice is locked.
-				if(indexSearchesPara.IndexSearchesType ==IndexSearchesTypeEnum.ByTimeSort ||
-					indexSearchesPara.IndexSearchesType ==IndexSearchesTypeEnum.ByTimeSeries ||
-					indexSearchesPara.IndexSearchesType ==IndexSearchesTypeEnum.ByTimeSequence||
-					indexSearchesPara.IndexSearchesType ==IndexSearchesTypeEnum.ByTimeStatistics)
+				if(indexSearchesPara.IndexSearchesType ==IndexSearchesTypeEnum.ByTimeXFirmSortYIndex ||
+					indexSearchesPara.IndexSearchesType ==IndexSearchesTypeEnum.ByTimeXFirmYIndex ||
+					indexSearchesPara.IndexSearchesType ==IndexSearchesTypeEnum.ByTimeXIndexYFirm||
+					indexSearchesPara.IndexSearchesType ==IndexSearchesTypeEnum.ByTimeXIndexYFirmSort)
 				{
 					drpSearchesType.Enabled=false;
 					drpSearchesType.BackColor=Color.FromArgb(213,213,213);
@@ -247,18 +247,18 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 			XmlDocument xmlDom=new XmlDocument();
 
 			//时间比较生成结果
-			if(para.IndexSearchesType ==IndexSearchesTypeEnum.ByTimeSeries ||
-				para.IndexSearchesType ==IndexSearchesTypeEnum.ByTimeSequence ||
-				para.IndexSearchesType ==IndexSearchesTypeEnum.ByTimeSort||
-				para.IndexSearchesType ==IndexSearchesTypeEnum.ByTimeStatistics)
+			if(para.IndexSearchesType ==IndexSearchesTypeEnum.ByTimeXFirmYIndex ||
+				para.IndexSearchesType ==IndexSearchesTypeEnum.ByTimeXIndexYFirm ||
+				para.IndexSearchesType ==IndexSearchesTypeEnum.ByTimeXFirmSortYIndex||
+				para.IndexSearchesType ==IndexSearchesTypeEnum.ByTimeXIndexYFirmSort)
 			{
 				xmlString=this.GetByTimeSearchesResultXml(data,para,xmlDom);
 			}
 				//指标比较生成结果
-			else if(para.IndexSearchesType ==IndexSearchesTypeEnum.ByIndexSeries ||
-				para.IndexSearchesType ==IndexSearchesTypeEnum.ByIndexSequence ||
-				para.IndexSearchesType ==IndexSearchesTypeEnum.ByIndexSort||
-				para.IndexSearchesType ==IndexSearchesTypeEnum.ByIndexStatistics)
+			else if(para.IndexSearchesType ==IndexSearchesTypeEnum.ByIndexXTimeYFirm ||
+				para.IndexSearchesType ==IndexSearchesTypeEnum.ByIndexXFirmYTime ||
+				para.IndexSearchesType ==IndexSearchesTypeEnum.ByIndexXTimeYFirmSort||
+				para.IndexSearchesType ==IndexSearchesTypeEnum.ByIndexXFirmSortYTime)
 			{
 				xmlString=this.GetByIndexSearchesResultXml(data,para,xmlDom);
 			}
@@ -293,9 +293,9 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 			xmlDom.LoadXml(xmlString);
 			
 			//加入单位列表
-			if(para.FirmSpreadType==FirmSpreadTypeEnum.CodeSpread)
+			if(para.FirmSpreadType==FirmSpreadTypeEnum.ByFirm)
 				xmlDom=this.GetFirmDataXmlNode(xmlDom,para.FirmCodeArray);
-			else if(para.FirmSpreadType==FirmSpreadTypeEnum.SortSpread)
+			else if(para.FirmSpreadType==FirmSpreadTypeEnum.ByFirmSort)
 				xmlDom=this.GetFirmDataXmlNode(xmlDom,para.FirmSortArray);
 			
 			//设置统计资料节点
@@ -492,9 +492,9 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 			
 			xmlDom=this.GetIndexDataXmlNodeString(para,xmlDom);
 			
-			if(para.FirmSpreadType==FirmSpreadTypeEnum.CodeSpread)
+			if(para.FirmSpreadType==FirmSpreadTypeEnum.ByFirm)
 				xmlDom=this.GetFirmDataXmlNode(xmlDom,para.FirmCodeArray);
-			else if(para.FirmSpreadType==FirmSpreadTypeEnum.SortSpread)
+			else if(para.FirmSpreadType==FirmSpreadTypeEnum.ByFirmSort)
 				xmlDom=this.GetFirmDataXmlNode(xmlDom,para.FirmSortArray);
 
 			//设置统计资料节点

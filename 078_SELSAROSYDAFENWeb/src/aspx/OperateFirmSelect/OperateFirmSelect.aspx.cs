@@ -7,9 +7,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.OperateFirmSelect
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
 
-	using SELSARO.SYDAFEN.SystemFramework.Logging;
 	using SELSARO.SYDAFEN.SystemFramework.UserException;
-	using SELSARO.SYDAFEN.SystemFramework.UserException.ExceptionHandle;
 	using SELSARO.SYDAFEN.Common.Util;
 	using SELSARO.SYDAFEN.Common.Data;
 	using SELSARO.SYDAFEN.Common.Resources;

@@ -8,7 +8,6 @@ using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Enum;
-using SELSARO.SYDAFEN.Common.Util.DataBase;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.Web.common;

@@ -11,10 +11,8 @@ using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Common.Resources;
-using SELSARO.SYDAFEN.SystemFramework.BizBase;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 using SELSARO.SYDAFEN.Web.common;
-using SELSARO.SYDAFEN.Web.Xbrl;
 
 namespace SELSARO.SYDAFEN.Web.aspx.PrivateDB
 {

@@ -9,14 +9,11 @@ namespace SELSARO.SYDAFEN.Web.aspx.Purchase
 	using System.Collections;
 
 	using SELSARO.SYDAFEN.SystemFramework.UserException;
-	using SELSARO.SYDAFEN.SystemFramework.Exceptions;
 	using SELSARO.SYDAFEN.Common.Util;
 	using SELSARO.SYDAFEN.BusinessFacade;
 	using SELSARO.SYDAFEN.Common.Data;
-	using SELSARO.SYDAFEN.Common.Enums;
 	using SELSARO.SYDAFEN.Common.Resources;
 	using SELSARO.SYDAFEN.Web.modules;
-	using SELSARO.SYDAFEN.SystemFramework.ActionResult;
 	using SELSARO.SYDAFEN.Web.common;
 	/// <summary>
 	/// Summary description for PurchaseModify.

@@ -8,8 +8,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Resources;
 
-using Infragistics.WebUI.UltraWebGrid;
-using Infragistics.WebUI.UltraWebNavigator;
 
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.Common.Data;

@@ -12,7 +12,6 @@ using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Web.common;
-using SELSARO.SYDAFEN.Web.Xbrl;
 
 namespace SELSARO.SYDAFEN.WEB.aspx.Regulate
 {

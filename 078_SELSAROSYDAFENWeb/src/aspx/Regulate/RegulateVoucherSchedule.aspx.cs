@@ -12,14 +12,11 @@ namespace SELSARO.SYDAFEN.Web.aspx.Regulate
 	using System.Resources;
 
 
-    using SELSARO.SYDAFEN.SystemFramework.Loggging;
 	using SELSARO.SYDAFEN.SystemFramework.UserException;
 	using SELSARO.SYDAFEN.Common.Util;
 	using SELSARO.SYDAFEN.Common.Data ;
-	using SELSARO.SYDAFEN.Common.Enums;
 	using SELSARO.SYDAFEN.BusinessFacade;
 	using SELSARO.SYDAFEN.Common.Resources ;
-	using SELSARO.SYDAFEN.SystemFramework.ActionResult;
 	using SELSARO.SYDAFEN.Web.common;
 
 	/// <summary>

@@ -12,9 +12,7 @@ using System.Xml.Serialization;
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Util;
-using SELSARO.SYDAFEN.Common.OfficeAuto;
 
-using Infragistics.WebUI.UltraWebGrid;
 using SELSARO.SYDAFEN.Web.modules.component;
 using SELSARO.SYDAFEN.Web.common;
 
@@ -109,7 +107,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 				ReportSystem reportSystem = new ReportSystem( GetSessionStringValue(SESSION_ACCCONNSTR) ); 
 				//报表系统
 				string strFirmCode1 = "";
-				string returnValue = reportSystem.IsUsefulReport(intSampleID, strFirmCode, ref strFirmCode1);
+				string returnValue = reportSystem.IsUsefulReport(intSampleID, strFirmCode, out strFirmCode1);
 				if (returnValue != null)
 				{
 					RepealButton.Visible = false;

@@ -10,15 +10,10 @@ using System.Resources;
 using Microsoft.Web.UI.WebControls;
 #endregion
 #region  项目命名空间
-using SELSARO.SYDAFEN.Web.modules.layout;
 using SELSARO.SYDAFEN.Web.modules.control;
-using SELSARO.SYDAFEN.Common.Constant;
 using SELSARO.SYDAFEN.Common.Util;
-using SELSARO.SYDAFEN.Common.Util.TypeConvert;
 using SELSARO.SYDAFEN.Web.modules.component;
 using SELSARO.SYDAFEN.Web.common;
-using SELSARO.SYDAFEN.Common.Util.Page;
-using SELSARO.SYDAFEN.Web.language;
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.Common.Data;
 #endregion

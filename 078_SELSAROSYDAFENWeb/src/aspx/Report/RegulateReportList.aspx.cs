@@ -8,9 +8,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 	using System.Web.UI.HtmlControls;
 
 	using SELSARO.SYDAFEN.BusinessFacade;
-	using SELSARO.SYDAFEN.Common.Configuration;
 	using SELSARO.SYDAFEN.Common.Util;
-	using SELSARO.SYDAFEN.Common.UIInterface;
 	using SELSARO.SYDAFEN.Common.Data;
 	using SELSARO.SYDAFEN.Web.common;
 	using SELSARO.SYDAFEN.Web.modules.component;
@@ -116,7 +114,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 			int RowCount=0;
 
 			ReportStateSystem reportStateSystem=new ReportStateSystem(GetSessionStringValue(SESSION_ACCCONNSTR));
-			ReportStateData reportStateData=reportStateSystem.RetrieveRegulateReportStateList(SessionFirmCode,SampleID,1,Type,this.isAnalyseFirm,0,out RowCount);
+			ReportStateData reportStateData=reportStateSystem.RetrieveRegulateReportStateList(SessionFirmCode,SampleID,1,Type,this.isAnalyseFirm,0,ref RowCount);
 			
 			InitIndex(RowCount);
 			this.UC_RegulateReportList.DataSource=reportStateData;
@@ -347,7 +345,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 				string Type=SYDAFENString.Trim(Request["SType"]);
 				string SampleID=GetAssistantData("RegulateReportList","SampleID");
 				
-				ReportStateData reportStateData=reportStateSystem.RetrieveRegulateReportStateList(SessionFirmCode,SampleID,1,Type,this.isAnalyseFirm,--this.UC_RegulateReportList.CurrentPageNo - 1,out RowCount);
+				ReportStateData reportStateData=reportStateSystem.RetrieveRegulateReportStateList(SessionFirmCode,SampleID,1,Type,this.isAnalyseFirm,--this.UC_RegulateReportList.CurrentPageNo - 1,ref RowCount);
 				SetPageCount(RowCount);
 				this.UC_RegulateReportList.DataSource=reportStateData;
 				this.UC_RegulateReportList.DataBind();
@@ -367,7 +365,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 				string Type=SYDAFENString.Trim(Request["SType"]);
 				string SampleID=GetAssistantData("RegulateReportList","SampleID");
 
-				ReportStateData reportStateData=reportStateSystem.RetrieveRegulateReportStateList(SessionFirmCode,SampleID,1,Type,this.isAnalyseFirm,++this.UC_RegulateReportList.CurrentPageNo - 1,out RowCount);
+				ReportStateData reportStateData=reportStateSystem.RetrieveRegulateReportStateList(SessionFirmCode,SampleID,1,Type,this.isAnalyseFirm,++this.UC_RegulateReportList.CurrentPageNo - 1,ref RowCount);
 				SetPageCount(RowCount);
 				this.UC_RegulateReportList.DataSource=reportStateData;
 				this.UC_RegulateReportList.DataBind();
@@ -384,7 +382,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 			string Type=SYDAFENString.Trim(Request["SType"]);
 			string SampleID=GetAssistantData("RegulateReportList","SampleID");
 
-			ReportStateData reportStateData=reportStateSystem.RetrieveRegulateReportStateList(SessionFirmCode,SampleID,1,Type,this.isAnalyseFirm,this.UC_RegulateReportList.PageCount - 1,out RowCount);
+			ReportStateData reportStateData=reportStateSystem.RetrieveRegulateReportStateList(SessionFirmCode,SampleID,1,Type,this.isAnalyseFirm,this.UC_RegulateReportList.PageCount - 1,ref RowCount);
 			SetPageCount(RowCount);
 			this.UC_RegulateReportList.CurrentPageNo=this.UC_RegulateReportList.PageCount;
 			this.UC_RegulateReportList.DataSource=reportStateData;
@@ -409,7 +407,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 			{
 				if(top>0 && top<=this.UC_RegulateReportList.PageCount)
 				{
-					reportStateData=reportStateSystem.RetrieveRegulateReportStateList(SessionFirmCode,SampleID,1,Type,this.isAnalyseFirm,top - 1,out RowCount);
+					reportStateData=reportStateSystem.RetrieveRegulateReportStateList(SessionFirmCode,SampleID,1,Type,this.isAnalyseFirm,top - 1,ref RowCount);
 					SetPageCount(RowCount);
 					this.UC_RegulateReportList.CurrentPageNo=top;
 					this.UC_RegulateReportList.DataSource=reportStateData;
@@ -420,7 +418,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 			{
 				if(buttom>0 && buttom<=this.UC_RegulateReportList.PageCount)
 				{
-					reportStateData=reportStateSystem.RetrieveRegulateReportStateList(SessionFirmCode,SampleID,1,Type,this.isAnalyseFirm,buttom - 1,out RowCount);
+					reportStateData=reportStateSystem.RetrieveRegulateReportStateList(SessionFirmCode,SampleID,1,Type,this.isAnalyseFirm,buttom - 1,ref RowCount);
 					SetPageCount(RowCount);
 					this.UC_RegulateReportList.CurrentPageNo=buttom;
 					this.UC_RegulateReportList.DataSource=reportStateData;

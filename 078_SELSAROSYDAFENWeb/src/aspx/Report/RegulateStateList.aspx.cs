@@ -11,8 +11,6 @@ using SELSARO.SYDAFEN.Common;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.Web.utility;
-using SELSARO.SYDAFEN.Web.util;
 using SELSARO.SYDAFEN.Web.modules.component;
 using SELSARO.SYDAFEN.Web.common;
 

@@ -124,22 +124,22 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 			ReportStateData reportState = null;
 			if(version == 0)
 			{
-				reportState = rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, 0, out totalRow);//初始化所有汇总表的信息
+				reportState = rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, 0, ref totalRow);//初始化所有汇总表的信息
 			}
 			else 
 			{
-				reportState = rsSystem.RetrieveRegulateReportStateList(firmcode, sampleID, 1, sampleclass, isAnalyseFirm, 0, out totalRow);//初始化所有汇总表的信息
+				reportState = rsSystem.RetrieveRegulateReportStateList(firmcode, sampleID, 1, sampleclass, isAnalyseFirm, 0, ref totalRow);//初始化所有汇总表的信息
 			}
 
 			InitIndex(totalRow);//初始化分页信息
 
 			if(firmIsDeleted)
 			{
-				lblReportFirm.Text  = SYDAFENString.ToString(((DataSet)reportState).Tables[ReportSystem.DataTable.ReportState].Rows[0][ReportSystem.DataField.ReportState.REPORTFIRMNAME]);
+				lblReportFirm.Text  = SYDAFENString.ToString(((DataSet)reportState).Tables[ReportStateData.REPORT_STATE_TABLE].Rows[0][ReportStateData.REPORT_FIRM_NAME]);
 			}
 
 			UC_ReportListToAnalyse.DataSource = reportState;
-			UC_ReportListToAnalyse.DataMember=ReportSystem.DataTable.ReportState;
+			UC_ReportListToAnalyse.DataMember=ReportStateData.REPORT_STATE_TABLE;
 
 			UC_ReportListToAnalyse.DataBind();
 		}
@@ -282,7 +282,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 				string firmcode				= SYDAFENString.Trim(Request["ReportFirmCode"]);
 				string sampleclass			= SYDAFENString.Trim(Request["SampleClass"]);
 				string sampleID				= GetAssistantData("ReportListToAnalyse", "SampleID");
-				ReportStateData reportState = rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, --UC_ReportListToAnalyse.CurrentPageNo - 1, out totalRow);//初始化所有汇总表的信息
+				ReportStateData reportState = rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, --UC_ReportListToAnalyse.CurrentPageNo - 1, ref totalRow);//初始化所有汇总表的信息
 				SetPageCount(totalRow);
 
 				UC_ReportListToAnalyse.DataSource = reportState;
@@ -301,7 +301,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 				string firmcode				= SYDAFENString.Trim(Request["ReportFirmCode"]);
 				string sampleclass			= SYDAFENString.Trim(Request["SampleClass"]);
 				string sampleID				= GetAssistantData("ReportListToAnalyse", "SampleID");
-				ReportStateData reportState = rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, ++UC_ReportListToAnalyse.CurrentPageNo - 1, out totalRow);//初始化所有汇总表的信息
+				ReportStateData reportState = rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, ++UC_ReportListToAnalyse.CurrentPageNo - 1, ref totalRow);//初始化所有汇总表的信息
 				SetPageCount(totalRow);
 				UC_ReportListToAnalyse.DataSource = reportState;
 				UC_ReportListToAnalyse.DataBind();
@@ -317,7 +317,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 			string firmcode				= SYDAFENString.Trim(Request["ReportFirmCode"]);
 			string sampleclass			= SYDAFENString.Trim(Request["SampleClass"]);
 			string sampleID				= GetAssistantData("ReportListToAnalyse", "SampleID");
-			ReportStateData reportState = rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, UC_ReportListToAnalyse.PageCount - 1, out totalRow);//初始化所有汇总表的信息
+			ReportStateData reportState = rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, UC_ReportListToAnalyse.PageCount - 1, ref totalRow);//初始化所有汇总表的信息
 			SetPageCount(totalRow);
 			UC_ReportListToAnalyse.CurrentPageNo = UC_ReportListToAnalyse.PageCount;
 			UC_ReportListToAnalyse.DataSource = reportState;
@@ -340,7 +340,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 			{
 				if(currentIndex1 > 0 && currentIndex1 <= UC_ReportListToAnalyse.PageCount)
 				{
-					ReportStateData reportState = rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, currentIndex1 - 1, out totalRow);//初始化所有汇总表的信息
+					ReportStateData reportState = rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, currentIndex1 - 1, ref totalRow);//初始化所有汇总表的信息
 					SetPageCount(totalRow);
 					UC_ReportListToAnalyse.CurrentPageNo = currentIndex1;
 					UC_ReportListToAnalyse.DataSource = reportState;
@@ -351,7 +351,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 			{
 				if(currentIndex2 > 0 && currentIndex2 <= UC_ReportListToAnalyse.PageCount)
 				{
-					ReportStateData reportState = rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, currentIndex2 - 1, out totalRow);//初始化所有汇总表的信息
+					ReportStateData reportState = rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, currentIndex2 - 1, ref totalRow);//初始化所有汇总表的信息
 					SetPageCount(totalRow);
 					UC_ReportListToAnalyse.CurrentPageNo = currentIndex2;
 					UC_ReportListToAnalyse.DataSource = reportState;

@@ -7,7 +7,6 @@ using System.Web.UI.HtmlControls;
 
 using SELSARO.SYDAFEN.Common;
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.Common.Exception;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.SystemFramework.UserException;

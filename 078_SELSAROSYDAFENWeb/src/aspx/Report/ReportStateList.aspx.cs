@@ -10,7 +10,6 @@ using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.Web.common;
 using SELSARO.SYDAFEN.Web.modules.component;
-using SELSARO.SYDAFEN.Common.DataBase;
 using SELSARO.SYDAFEN.Common.Resources;
 using System.Resources;
 namespace SELSARO.SYDAFEN.Web.aspx.Report

@@ -9,7 +9,6 @@ using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Web.common;
-using SELSARO.SYDAFEN.Web.components;
 using System.Resources;
 using SELSARO.SYDAFEN.Common.Resources;
 namespace SELSARO.SYDAFEN.Web.aspx.Report

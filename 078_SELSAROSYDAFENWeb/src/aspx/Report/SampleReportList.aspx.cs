@@ -1,12 +1,10 @@
 namespace SELSARO.SYDAFEN.Web.aspx.Report
 {
 	using System;
-	using SELSARO.SYDAFEN.SystemFramework.Exceptions;
 	using SELSARO.SYDAFEN .SystemFramework .UserException ;
 	using SELSARO.SYDAFEN.Common.Util;
 	using SELSARO.SYDAFEN .BusinessFacade ;
 	using SELSARO .SYDAFEN .Common .Data ;
-	using SELSARO.SYDAFEN.Common.Enums;
 	using System.Resources;
 	using SELSARO.SYDAFEN.Web.common;
 

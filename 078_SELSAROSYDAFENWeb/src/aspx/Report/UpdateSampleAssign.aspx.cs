@@ -118,7 +118,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
             //抛出异常、样表已经停用或者已经删除
             ReportSystem reportSystem = new ReportSystem(GetSessionStringValue(SESSION_ACCCONNSTR));
             string hashStamp1 = "";
-            string resultbool = reportSystem.IsUsefulReport(strSampleID, "", ref hashStamp1);
+            string resultbool = reportSystem.IsUsefulReport(strSampleID, "", out hashStamp1);
             if (resultbool != null)
             {
                 // "-5" means the sample is disabled and "-6" that it is deleted; other results go

@@ -10,7 +10,6 @@ using System.Resources;
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.Common;
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.Common.Exception;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.SystemFramework.UserException;

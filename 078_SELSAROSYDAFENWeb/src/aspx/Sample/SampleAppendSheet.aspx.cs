@@ -52,7 +52,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Sample
                 string checkUserCode = "";
                 // GetSampleState returns null for a deleted sample and "U" for the only state in
                 // which sheets may be added.
-                string strState = sampleAttribSystem.GetSampleState(strSampleAttribID, ref checkUserCode);
+                string strState = sampleAttribSystem.GetSampleState(strSampleAttribID, out checkUserCode);
                 // 样表已删除
                 if (strState == null)
                 {

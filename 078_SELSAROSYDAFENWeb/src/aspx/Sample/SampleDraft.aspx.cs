@@ -16,14 +16,12 @@ using Ultra.Toolkit;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Web.common;
 
-using SELSARO.SYDAFEN.Common.Const; 
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.SystemFramework;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.Web.aspx.Sample;
-using DualListBox;
 
 namespace SELSARO.SYDAFEN.Web.aspx.Sample
 {

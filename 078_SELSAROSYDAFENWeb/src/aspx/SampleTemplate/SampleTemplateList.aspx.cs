@@ -52,7 +52,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.SampleTemplate
 				string firmCode = GetSessionStringValue(PageBase.SESSION_FIRMCODE);				
 				// The last argument is a zero-based page index, while CurrentPageNo is one-based;
 				// every call below subtracts one.
-				sampleTemplateData = sampleTemplateSystem.GetSampleTemplateList(firmCode, out rowCount, 0);
+				sampleTemplateData = sampleTemplateSystem.GetSampleTemplateList(firmCode, ref rowCount, 0);
 				SampleTemplateTable.DataSource = sampleTemplateData;
 				SampleTemplateTable.DataMember = "SampleTemplate";
 				InitIndex(rowCount);				
@@ -199,7 +199,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.SampleTemplate
 			SampleTemplateSystem sampleTemplateSystem = new SampleTemplateSystem(strCnn);
 			int rowCount = 0;
 			string firmCode = GetSessionStringValue(PageBase.SESSION_FIRMCODE);				
-			sampleTemplateData = sampleTemplateSystem.GetSampleTemplateList(firmCode, out rowCount, 0);
+			sampleTemplateData = sampleTemplateSystem.GetSampleTemplateList(firmCode, ref rowCount, 0);
 			SampleTemplateTable.DataSource = sampleTemplateData;
 			SampleTemplateTable.DataMember = "SampleTemplate";
 			InitIndex(rowCount);				
@@ -238,7 +238,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.SampleTemplate
 			SampleTemplateSystem sampleTemplateSystem = new SampleTemplateSystem(strCnn);
 			int count = 0;
 			string firmCode = GetSessionStringValue(PageBase.SESSION_FIRMCODE);				
-			sampleTemplateData = sampleTemplateSystem.GetSampleTemplateList(firmCode, out count, 0);
+			sampleTemplateData = sampleTemplateSystem.GetSampleTemplateList(firmCode, ref count, 0);
 			SetPageCount(count);
 			SampleTemplateTable.CurrentPageNo = 1;
 			SampleTemplateTable.DataSource = sampleTemplateData;
@@ -253,7 +253,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.SampleTemplate
 				SampleTemplateSystem sampleTemplateSystem = new SampleTemplateSystem(strCnn);
 				int count = 0;
 				string firmCode = GetSessionStringValue(PageBase.SESSION_FIRMCODE);				
-				sampleTemplateData = sampleTemplateSystem.GetSampleTemplateList(firmCode, out count, 
+				sampleTemplateData = sampleTemplateSystem.GetSampleTemplateList(firmCode, ref count, 
 					--SampleTemplateTable.CurrentPageNo - 1);
 				SetPageCount(count);
 				SampleTemplateTable.DataSource = sampleTemplateData;
@@ -269,7 +269,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.SampleTemplate
 				SampleTemplateSystem sampleTemplateSystem = new SampleTemplateSystem(strCnn);
 				int count = 0;
 				string firmCode = GetSessionStringValue(PageBase.SESSION_FIRMCODE);				
-				sampleTemplateData = sampleTemplateSystem.GetSampleTemplateList(firmCode, out count, 
+				sampleTemplateData = sampleTemplateSystem.GetSampleTemplateList(firmCode, ref count, 
 					++SampleTemplateTable.CurrentPageNo - 1);
 				SetPageCount(count);
 				SampleTemplateTable.DataSource = sampleTemplateData;
@@ -283,7 +283,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.SampleTemplate
 			SampleTemplateSystem sampleTemplateSystem = new SampleTemplateSystem(strCnn);
 			int count = 0;
 			string firmCode = GetSessionStringValue(PageBase.SESSION_FIRMCODE);				
-			sampleTemplateData = sampleTemplateSystem.GetSampleTemplateList(firmCode, out count, 
+			sampleTemplateData = sampleTemplateSystem.GetSampleTemplateList(firmCode, ref count, 
 				SampleTemplateTable.PageCount - 1);
 			SetPageCount(count);
 			SampleTemplateTable.CurrentPageNo = SampleTemplateTable.PageCount;
@@ -306,7 +306,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.SampleTemplate
 				{
 					int count = 0;
 					string firmCode = GetSessionStringValue(PageBase.SESSION_FIRMCODE);				
-					sampleTemplateData = sampleTemplateSystem.GetSampleTemplateList(firmCode, out count, topIndex-1);
+					sampleTemplateData = sampleTemplateSystem.GetSampleTemplateList(firmCode, ref count, topIndex-1);
 				    SetPageCount(count);
 					SampleTemplateTable.CurrentPageNo = topIndex;
 					SampleTemplateTable.DataSource = sampleTemplateData;
@@ -320,7 +320,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.SampleTemplate
 				{
 					int count = 0;
 					string firmCode = GetSessionStringValue(PageBase.SESSION_FIRMCODE);				
-					sampleTemplateData = sampleTemplateSystem.GetSampleTemplateList(firmCode, out count, bottomIndex-1);
+					sampleTemplateData = sampleTemplateSystem.GetSampleTemplateList(firmCode, ref count, bottomIndex-1);
 				    SetPageCount(count);
 					SampleTemplateTable.CurrentPageNo = bottomIndex;
 					SampleTemplateTable.DataSource = sampleTemplateData;

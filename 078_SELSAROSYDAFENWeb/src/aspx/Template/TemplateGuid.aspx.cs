@@ -10,10 +10,8 @@ using System.Web.UI.HtmlControls;
 
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.Common;
-using SELSARO.SYDAFEN.Common.Cache;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Enum;
-using SELSARO.SYDAFEN.Common.Exception;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
@@ -287,7 +285,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Template
 		{
 			SampleAttribSystem ss = new SampleAttribSystem(strCnn);
 			int totalRows = 0;
-			SampleAttribData data = ss.GetSampleAttribList(strFirmCode, out totalRows);
+			SampleAttribData data = ss.GetSampleAttribList(strFirmCode, ref totalRows, 0);
 			if (data.Tables["SampleAttrib"].Rows.Count > 0)
 			{
 				return true;

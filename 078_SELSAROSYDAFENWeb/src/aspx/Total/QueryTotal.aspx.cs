@@ -8,14 +8,11 @@ namespace SELSARO.SYDAFEN.Web.aspx.Total
     using System.Web.UI;
     using System.Web.UI.WebControls;
     using System.Web.UI.HtmlControls;
+	using static SELSARO.SYDAFEN.Common.Enum.CommonEnum;
 
-	using SELSARO.SYDAFEN.Common.Enum.CommonEnum;
 	using SELSARO.SYDAFEN.Common.Util;
-	using SELSARO.SYDAFEN.Common.Config ;    
 	using SELSARO.SYDAFEN.BusinessFacade;
 	using SELSARO.SYDAFEN.Common.Data;
-	using SELSARO.SYDAFEN.SystemFramework.DataTypes;
-	using SELSARO.SYDAFEN.SystemFramework.DataBase;
 	using SELSARO.SYDAFEN.Web.common;
 
 	public class QueryTotal : PageBase

@@ -10,6 +10,7 @@ using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.Common;
+using SELSARO.SYDAFEN.Web.common;
 
 namespace SELSARO.SYDAFEN.Web.aspx.U8Fetch 
 {

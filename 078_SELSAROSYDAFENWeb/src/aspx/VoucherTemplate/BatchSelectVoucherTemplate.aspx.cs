@@ -8,15 +8,12 @@ using System.Web.UI.HtmlControls;
 using System.Xml;
 using System.Resources;
 using SELSARO.SYDAFEN.Common.Resources;
-using SELSARO.SYDAFEN.Common.Security;
 using SELSARO.SYDAFEN.Web.common;
 using SELSARO.SYDAFEN.Web.modules.component;
 using SELSARO.SYDAFEN.Web.modules.control;
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.Common.Log;
-using APCCodePage;
 using SELSARO.SYDAFEN.SystemFramework;
 
 namespace SELSARO.SYDAFEN.Web.aspx.VoucherTemplate

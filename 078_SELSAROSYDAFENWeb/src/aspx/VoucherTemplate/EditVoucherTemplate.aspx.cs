@@ -10,9 +10,7 @@ using System.Web.UI.HtmlControls;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.SystemFramework.DataHandle;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
-using SELSARO.SYDAFEN.SystemFramework.UserException.ExcepHandle;
 using SELSARO.SYDAFEN.BusinessFacade;
 
 namespace SELSARO.SYDAFEN.Web.aspx.VoucherTemplate

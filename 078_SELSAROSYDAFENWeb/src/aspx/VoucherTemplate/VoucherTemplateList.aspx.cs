@@ -10,7 +10,6 @@ using System.Web.UI.WebControls;
 using SELSARO.SYDAFEN.Web.modules.component ;
 using SELSARO.SYDAFEN.BusinessFacade ;
 using SELSARO.SYDAFEN.Common.Data ;
-using SELSARO.SYDAFEN.Common.Exceptions;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Web.common;

@@ -5,12 +5,10 @@ namespace SELSARO.SYDAFEN.Web.modules.component
 	using System.Web;
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
-	using SELSARO.SYDAFEN.SystemFramework.Exceptions;
 	using SELSARO.SYDAFEN.SystemFramework.UserException;
 	using SELSARO.SYDAFEN.Common.Util;
 	using SELSARO.SYDAFEN.BusinessFacade;
 	using SELSARO.SYDAFEN.Common.Data;
-	using SELSARO.SYDAFEN.Common.Enums;
 	using SELSARO.SYDAFEN.Web.modules;
 	using SELSARO.SYDAFEN.Web.common;
 

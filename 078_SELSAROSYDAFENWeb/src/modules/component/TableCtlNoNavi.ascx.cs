@@ -7,7 +7,6 @@ namespace SELSARO.SYDAFEN.Web.modules.component {
     using System.Web.UI.HtmlControls;
     using System.Collections;
     using System.Resources ;
-    using SELSARO.SYDAFEN.Common.Exception ;
 
     /// <summary>
     ///	TableCtlNoNavi 的摘要说明。

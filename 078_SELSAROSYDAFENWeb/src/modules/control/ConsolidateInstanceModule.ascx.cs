@@ -5,13 +5,10 @@ namespace SELSARO.SYDAFEN.Web.modules.control {
     using System.Web.UI.WebControls;
     using System.Web.UI.HtmlControls;
     using SELSARO.SYDAFEN.Common.Util;
-    using SELSARO.SYDAFEN.Common.Check;	
     using SELSARO.SYDAFEN.Common.Data;
     using SELSARO.SYDAFEN.SystemFramework;
     using SELSARO.SYDAFEN.SystemFramework.UserException;
-    using SELSARO.SYDAFEN.SystemFramework.NetFrame.Utilities;
     using SELSARO.SYDAFEN.Web.common;
-    using SELSARO.SYDAFEN.Web.metadata;
     using SELSARO.SYDAFEN.BusinessFacade;
 
     public class ConsolidateInstanceModule : ModuleBase {

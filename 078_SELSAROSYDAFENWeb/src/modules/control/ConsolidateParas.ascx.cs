@@ -11,7 +11,6 @@ using SELSARO.SYDAFEN.Web.common;
 
 
 using System.Data.SqlClient;
-using SELSARO.SYDAFEN.Web.common.Grid;
 
 
 namespace SELSARO.SYDAFEN.Web.modules.control

@@ -8,7 +8,6 @@ namespace SELSARO.SYDAFEN.Web.modules.control
 	using SELSARO.SYDAFEN.BusinessFacade;
 	using SELSARO.SYDAFEN.Common.Data;
 	using SELSARO.SYDAFEN.Common.Util;
-	using SELSARO.SYDAFEN.SystemFramework.LogManager;
 	using SELSARO.SYDAFEN.SystemFramework.UserException;
 	using SELSARO.SYDAFEN.Web.common;
 	using System.Web.UI.HtmlControls;

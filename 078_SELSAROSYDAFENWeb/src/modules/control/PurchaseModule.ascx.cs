@@ -8,7 +8,6 @@ namespace SELSARO.SYDAFEN.Web.modules.control
     using SELSARO.SYDAFEN.BusinessFacade;
     using SELSARO.SYDAFEN.Web.common;
     using SELSARO.SYDAFEN.Web.modules.component;
-    using SELSARO.SYDAFEN.Web.modules.control.DBCombo;
 
 	public class PurchaseModule : System.Web.UI.UserControl
 	{

@@ -10,7 +10,6 @@ namespace SELSARO.SYDAFEN.Web.modules.control
 	using SELSARO.SYDAFEN.Common.Data;
 	using SELSARO.SYDAFEN.Common.Util;
 	using SELSARO.SYDAFEN.BusinessFacade;
-	using SELSARO.SYDAFEN.Common.Exception;
 	using SELSARO.SYDAFEN.Common.Enum;
 	using SELSARO.SYDAFEN.Common.Resources;
 	using SELSARO.SYDAFEN.SystemFramework.UserException;
@@ -88,7 +87,7 @@ namespace SELSARO.SYDAFEN.Web.modules.control
 				{	
 					// Only a record whose apply state reads as usable can be edited; otherwise the
 					// host page is told saving is not allowed.
-					if(this.txtIsApply.Text==SampleAttribEnum.GetAttribApplyName(SampleAttribEnum.AttribApplyEnum.IsUseble))
+					if(this.txtIsApply.Text==SampleAttribEnum.GetAttribApplyName(SampleAttribEnum.AttribApplyEnum.False))
 					{
 						this.EnableObject(true);
 					}
@@ -154,11 +153,11 @@ namespace SELSARO.SYDAFEN.Web.modules.control
 		
 		private bool LoadSampleAttrib()
 		{		
-			this.lstType.Items.Add(new ListItem(SampleAttribEnum.GetAttribTypeName(SampleAttribEnum.AttribTypeEnum.CLassCode),SampleAttribEnum.GetAttribTypeValue(SampleAttribEnum.AttribTypeEnum.CLassCode)));
-			this.lstType.Items.Add(new ListItem(SampleAttribEnum.GetAttribTypeName(SampleAttribEnum.AttribTypeEnum.Index),SampleAttribEnum.GetAttribTypeValue(SampleAttribEnum.AttribTypeEnum.Index)));
-			this.lstType.Items.Add(new ListItem(SampleAttribEnum.GetAttribTypeName(SampleAttribEnum.AttribTypeEnum.Subject),SampleAttribEnum.GetAttribTypeValue(SampleAttribEnum.AttribTypeEnum.Subject)));
-			this.lstType.Items.Add(new ListItem(SampleAttribEnum.GetAttribTypeName(SampleAttribEnum.AttribTypeEnum.Members),SampleAttribEnum.GetAttribTypeValue(SampleAttribEnum.AttribTypeEnum.Members)));
-			this.lstType.Items.Add(new ListItem(SampleAttribEnum.GetAttribTypeName(SampleAttribEnum.AttribTypeEnum.Default),SampleAttribEnum.GetAttribTypeValue(SampleAttribEnum.AttribTypeEnum.Default)));
+			this.lstType.Items.Add(new ListItem(SampleAttribEnum.GetAttribTypeName(SampleAttribEnum.AttribTypeEnum.Year),SampleAttribEnum.GetAttribTypeValue(SampleAttribEnum.AttribTypeEnum.Year)));
+			this.lstType.Items.Add(new ListItem(SampleAttribEnum.GetAttribTypeName(SampleAttribEnum.AttribTypeEnum.HalfYear),SampleAttribEnum.GetAttribTypeValue(SampleAttribEnum.AttribTypeEnum.HalfYear)));
+			this.lstType.Items.Add(new ListItem(SampleAttribEnum.GetAttribTypeName(SampleAttribEnum.AttribTypeEnum.Season),SampleAttribEnum.GetAttribTypeValue(SampleAttribEnum.AttribTypeEnum.Season)));
+			this.lstType.Items.Add(new ListItem(SampleAttribEnum.GetAttribTypeName(SampleAttribEnum.AttribTypeEnum.Month),SampleAttribEnum.GetAttribTypeValue(SampleAttribEnum.AttribTypeEnum.Month)));
+			this.lstType.Items.Add(new ListItem(SampleAttribEnum.GetAttribTypeName(SampleAttribEnum.AttribTypeEnum.Day),SampleAttribEnum.GetAttribTypeValue(SampleAttribEnum.AttribTypeEnum.Day)));
 
 			// In Add mode nothing is fetched, so the text boxes keep their markup values and no ID
 			// or stamp is written to the assistant store.

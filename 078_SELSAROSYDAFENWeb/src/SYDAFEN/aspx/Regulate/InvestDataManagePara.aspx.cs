@@ -10,7 +10,6 @@ using System.Web.UI.HtmlControls;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.BusinessFacade;
-using SELSARO.SYDAFEN.Common.Util.CommonAssist;
 using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Web.common;
 

@@ -4,9 +4,7 @@ using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Web.common;
 using SELSARO.SYDAFEN.Web.modules.component;
-using SELSARO.SYDAFEN.Web.common.U8ModuleLogin;
 using SelsaRo.U8.Framework.Login.UI;
-using SelsaRo.U8.Framework.LoginContext;
 namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.Report
 {
     /// <summary>
@@ -156,7 +154,7 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.Report
             int RowCount = 0;
 
             ConsolidateInstanceSystem consolidateInstanceSystem = new ConsolidateInstanceSystem(GetSessionStringValue(SESSION_ACCCONNSTR));
-            ReportStateData stateData = consolidateInstanceSystem.GetSelfConsolidateInstanceStateList(sessionFirmCode, System.Convert.ToInt32(sampleID), SYDAFENString.ToInt(strFirmSortID), 0, out RowCount);
+            ReportStateData stateData = consolidateInstanceSystem.GetSelfConsolidateInstanceStateList(sessionFirmCode, System.Convert.ToInt32(sampleID), SYDAFENString.ToInt(strFirmSortID), 0, ref RowCount);
 
             InitIndex(RowCount);
 
@@ -393,7 +391,7 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.Report
                 string sampleType = SYDAFENString.Trim(Request["SType"]);
                 string sampleID = GetAssistantData("ConsResultReportList", "SampleID");
 
-                ReportStateData list = consolidateInstanceSystem.GetSelfConsolidateInstanceStateList(sessionFirmCode, System.Convert.ToInt32(sampleID), FirmSortID, --UC_ConsResultReportList.CurrentPageNo - 1, out RowCount);
+                ReportStateData list = consolidateInstanceSystem.GetSelfConsolidateInstanceStateList(sessionFirmCode, System.Convert.ToInt32(sampleID), FirmSortID, --UC_ConsResultReportList.CurrentPageNo - 1, ref RowCount);
                 SetPageCount(RowCount);
 
                 UC_ConsResultReportList.DataSource = list;
@@ -418,7 +416,7 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.Report
                 string sampleType = SYDAFENString.Trim(Request["SType"]);
                 string sampleID = GetAssistantData("ConsResultReportList", "SampleID");
 
-                ReportStateData list = consolidateInstanceSystem.GetSelfConsolidateInstanceStateList(sessionFirmCode, System.Convert.ToInt32(sampleID), FirmSortID, ++UC_ConsResultReportList.CurrentPageNo - 1, out RowCount);
+                ReportStateData list = consolidateInstanceSystem.GetSelfConsolidateInstanceStateList(sessionFirmCode, System.Convert.ToInt32(sampleID), FirmSortID, ++UC_ConsResultReportList.CurrentPageNo - 1, ref RowCount);
                 SetPageCount(RowCount);
 
                 UC_ConsResultReportList.DataSource = list;
@@ -440,7 +438,7 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.Report
             string sampleType = SYDAFENString.Trim(Request["SType"]);
             string sampleID = GetAssistantData("ConsResultReportList", "SampleID");
 
-            ReportStateData list = consolidateInstanceSystem.GetSelfConsolidateInstanceStateList(sessionFirmCode, System.Convert.ToInt32(sampleID), FirmSortID, UC_ConsResultReportList.PageCount - 1, out RowCount);
+            ReportStateData list = consolidateInstanceSystem.GetSelfConsolidateInstanceStateList(sessionFirmCode, System.Convert.ToInt32(sampleID), FirmSortID, UC_ConsResultReportList.PageCount - 1, ref RowCount);
             SetPageCount(RowCount);
 
             UC_ConsResultReportList.CurrentPageNo = UC_ConsResultReportList.PageCount;
@@ -470,7 +468,7 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.Report
             {
                 if (index1 > 0 && index1 <= UC_ConsResultReportList.PageCount)
                 {
-                    list = consolidateInstanceSystem.GetSelfConsolidateInstanceStateList(sessionFirmCode, System.Convert.ToInt32(sampleID), FirmSortID, index1 - 1, out RowCount);
+                    list = consolidateInstanceSystem.GetSelfConsolidateInstanceStateList(sessionFirmCode, System.Convert.ToInt32(sampleID), FirmSortID, index1 - 1, ref RowCount);
                     SetPageCount(RowCount);
                     UC_ConsResultReportList.CurrentPageNo = index1;
 
@@ -482,7 +480,7 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.Report
             {
                 if (index2 > 0 && index2 <= UC_ConsResultReportList.PageCount)
                 {
-                    list = consolidateInstanceSystem.GetSelfConsolidateInstanceStateList(sessionFirmCode, System.Convert.ToInt32(sampleID), FirmSortID, index2 - 1, out RowCount);
+                    list = consolidateInstanceSystem.GetSelfConsolidateInstanceStateList(sessionFirmCode, System.Convert.ToInt32(sampleID), FirmSortID, index2 - 1, ref RowCount);
                     SetPageCount(RowCount);
                     UC_ConsResultReportList.CurrentPageNo = index2;
 

@@ -6,14 +6,12 @@ using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Util;
-using SELSARO.SYDAFEN.Common.Security;
 using SELSARO.SYDAFEN.SystemFramework;
 using SELSARO.SYDAFEN.Web.common;
 using SELSARO.SYDAFEN.Web.modules.component;
 using SELSARO.SYDAFEN.Web.modules.control;
 using System.Resources;
 using System.Data;
-using APCCodePage;
 
 namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.U8Fetch
 {

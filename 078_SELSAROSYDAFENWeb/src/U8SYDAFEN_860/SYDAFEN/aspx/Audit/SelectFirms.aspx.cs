@@ -6,10 +6,8 @@ using Microsoft.Web.UI.WebControls;
 
 using SELSARO.SYDAFEN.Web.common;
 using SELSARO.SYDAFEN.Common.Util;
-using SELSARO.SYDAFEN.SystemFramework.Log;
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
-using SELSARO.SYDAFEN.SystemFramework.Common;
 using SELSARO.SYDAFEN.Common.Data;
 using System.Collections.Specialized;
 

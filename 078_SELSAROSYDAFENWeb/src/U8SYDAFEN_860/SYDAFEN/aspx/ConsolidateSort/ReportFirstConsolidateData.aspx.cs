@@ -8,7 +8,6 @@ using SELSARO.SYDAFEN.Common.Util;
 using SELSARO.SYDAFEN.Web.common;
 using SELSARO.SYDAFEN.BusinessFacade;
 using SELSARO.SYDAFEN.Common.Data;
-using SELSARO.SYDAFEN.Common.Cryptography;
 
 namespace U8SYDAFEN_860.SYDAFEN.aspx.ConsolidateSort
 {	

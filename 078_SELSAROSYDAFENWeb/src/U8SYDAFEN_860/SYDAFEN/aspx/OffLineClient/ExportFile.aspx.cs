@@ -160,8 +160,8 @@ namespace U8SYDAFEN_860.SYDAFEN.aspx.OffLineClient
                         sheet = new AdditionalSheet(document, firmListData, consolidateItemData);
                         // The same three sheet names must be passed to both calls so the sheets
                         // and their reference XML match.
-                        document = sheet.AddAdditionalSheets(new string[] { "invest", "sell", "trade" });
-                        additionalRefXml = sheet.GetAdditionalRefXml(new string[] { "invest", "sell", "trade" });
+                        document = sheet.AddAdditionalSheets("invest", "sell", "trade");
+                        additionalRefXml = sheet.GetAdditionalRefXml("invest", "sell", "trade");
                     }
 
                     catch (System.Exception)

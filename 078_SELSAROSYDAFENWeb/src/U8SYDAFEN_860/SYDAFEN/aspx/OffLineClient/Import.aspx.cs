@@ -5,23 +5,11 @@ namespace U8SYDAFEN_860.SYDAFEN.aspx.OffLineClient
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
 	using Microsoft.Web.UI.WebControls;
-	using DualListBox;
 	using System.Xml;
-	using SelsaRo.U8.Framework.BusinessEntity.ProcessMultiLan;
-	using SelsaRo.U8.Framework.BusinessEntity.CommonConst;
-	using SelsaRo.U8.Framework.BusinessEntity.BEEntityField;
-	using SelsaRo.U8.Framework.BusinessEntity.BEEntityCondition;
-	using SelsaRo.U8.Framework.BusinessEntity.BusinessOperation;
-	using SelsaRo.U8.Framework.BusinessEntity.ExceptionLog;
-	using SelsaRo.U8.Framework.BusinessEntity.ExceptionPublish;
-	using SelsaRo.U8.Framework.PowerControl;
-	using SelsaRo.U8.Framework.Portal;
-	using SelsaRo.U8.Framework.BusinessEntity.Domain;
 
 	using SELSARO.SYDAFEN.Common.Data;
 	using SELSARO.SYDAFEN.Common.Enum;
 	using SELSARO.SYDAFEN.Common.Util;
-	using SELSARO.SYDAFEN.Common.Util.Zip;
 	using SELSARO.SYDAFEN.BusinessFacade;
 	using SELSARO.SYDAFEN.Common.Resources;
 	using SELSARO.SYDAFEN.Web.common;

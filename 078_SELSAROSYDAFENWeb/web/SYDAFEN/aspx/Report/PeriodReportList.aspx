@@ -1,0 +1,21 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SELSARO.SYDAFEN.Web.aspx.Report.PeriodReportList" %>
+<%@ Register TagPrefix="uc" TagName="OperateFirmModule" Src="~/SYDAFEN/modules/control/OperateFirmModule.ascx" %>
+<%@ Register TagPrefix="uc" TagName="TableCtl" Src="~/SYDAFEN/modules/component/TableCtl.ascx" %>
+<html>
+<head><title>PeriodReportList</title></head>
+<body>
+<form id="Form1" runat="server">
+  <input type="button" id="btnAdd" runat="server" />
+  <input type="button" id="btnBack" runat="server" />
+  <asp:Label id="Label1" runat="server" />
+  <asp:Label id="lblSampleN" runat="server" />
+  <asp:Label id="lblSampleName" runat="server" />
+  <asp:Label id="lblSampleType" runat="server" />
+  <asp:Label id="lblSType" runat="server" />
+  <asp:Label id="lblAssignFirm" runat="server" />
+  <asp:Label id="lblAssignFirmName" runat="server" />
+  <uc:OperateFirmModule id="operateFirm" runat="server" />
+  <uc:TableCtl id="UC_PeriodReportList" runat="server" />
+</form>
+</body>
+</html>

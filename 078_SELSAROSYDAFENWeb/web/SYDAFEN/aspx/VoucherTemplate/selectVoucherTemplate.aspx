@@ -1,0 +1,15 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SELSARO.SYDAFEN.Web.aspx.VoucherTemplate.SelectVoucherTemplate" %>
+<%@ Register TagPrefix="uc" TagName="TableCtlNoNavi" Src="~/SYDAFEN/modules/component/TableCtlNoNavi.ascx" %>
+<html>
+<head><title>SelectVoucherTemplate</title></head>
+<body>
+<form id="ChooseFirm" runat="server">
+  <asp:Label id="MessageLabel" runat="server" />
+  <asp:Label id="lblFirmList" runat="server" />
+  <asp:Panel id="Panel1" runat="server" />
+  <input type="hidden" id="txtFirmID" runat="server" />
+  <input type="hidden" id="txtFirmName" runat="server" />
+  <uc:TableCtlNoNavi id="VoucherTemplateTable" runat="server" />
+</form>
+</body>
+</html>
