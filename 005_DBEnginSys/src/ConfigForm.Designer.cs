@@ -245,7 +245,7 @@ namespace DBEnginSys {
                 //修改配置
                 try
                 {
-                    myDoc.Load(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonProgramFiles) + "\\UFIDASPUS\\csc\\SpusConfig.xml");
+                    myDoc.Load(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\UFIDASPUS\\csc\\SpusConfig.xml");
                     System.Xml.XmlElement myEle = (System.Xml.XmlElement)myDoc.DocumentElement.SelectSingleNode("/configuration/csc/updatesetting");
                     System.Xml.XmlElement myEle2 = (System.Xml.XmlElement)myDoc.DocumentElement.SelectSingleNode("/configuration/csc/updatesetting/dbauthinfo");
                     //修改data
@@ -257,7 +257,7 @@ namespace DBEnginSys {
                     myEle2.SetAttribute("username", txtUserName.Text.Trim());
                     myEle2.SetAttribute("userpwd", txtUserPwd.Text);
 
-                    myDoc.Save(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonProgramFiles) + "\\UFIDASPUS\\csc\\SpusConfig.xml");
+                    myDoc.Save(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\UFIDASPUS\\csc\\SpusConfig.xml");
 
                     //继续修改版本号与U8路径
                     SaveSetupInfo();
@@ -883,13 +883,13 @@ namespace DBEnginSys {
                 System.Xml.XmlDocument myDoc = new System.Xml.XmlDocument();
                 myDoc.XmlResolver = null;
                 //读取配置文件(返回xml文件指定的节点setupinfo对象)
-                myDoc.Load(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonProgramFiles) + "\\UFIDASPUS\\csc\\SpusCscInfo.xml");
+                myDoc.Load(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\UFIDASPUS\\csc\\SpusCscInfo.xml");
                 System.Xml.XmlElement myEle = (System.Xml.XmlElement)myDoc.DocumentElement.SelectSingleNode("/userinfotoken/selsaro[@name='u8']/setupinfo");
 
                 GetSetupInfo();
                 myEle.SetAttribute("minorversion", this._u8Version);
                 myEle.SetAttribute("setuppath", this._u8Path);
-                myDoc.Save(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonProgramFiles) + "\\UFIDASPUS\\csc\\SpusCscInfo.xml");
+                myDoc.Save(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\UFIDASPUS\\csc\\SpusCscInfo.xml");
                 
             }
             catch (Exception e)

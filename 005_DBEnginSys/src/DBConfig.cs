@@ -264,7 +264,7 @@ namespace DBEnginSys
 					string tmpfile="";
 					for(int i=0;i<allConfigFiles.Count;i++)
 					{
-						tmpfile=allConfigFiles[i].ToString().Substring(allConfigFiles[i].ToString().LastIndexOf("\\")+1);
+						tmpfile=Path.GetFileName(allConfigFiles[i].ToString());
 						if(CheckConfigName(tmpfile))
 						{
 							configFiles.Add(tmpfile);

@@ -106,7 +106,7 @@ namespace DBEnginSys
 			// Hard-coded location under the machine-wide application data folder;
 			// CreateConfigFiles and ConfigFilesExists build the same path, so change all three
 			// together.
-			configFilePath = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\UfidaSpus\csc\SpusConfig.xml";
+			configFilePath = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\UFIDASPUS\csc\SpusConfig.xml";
 			// Order matters only for failure: a missing SpusConfig.xml throws here before
 			// SpusCscInfo.xml is read.
 			GetDBConnStr();
