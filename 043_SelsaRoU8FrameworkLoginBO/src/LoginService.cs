@@ -41,7 +41,7 @@ namespace SelsaRo.U8.Framework.Login.BO
         {
             if (bIsLock != 0)
             {
-                Common.ReCallConnect("10.7.10.169", "build-host.example", "DP", "24310415");
+                Common.ReCallConnect(RightServerName(), "build-host.example", "DP", "24310415");
             }
             bool bRet = true;
 			return bRet;
@@ -561,7 +561,7 @@ namespace SelsaRo.U8.Framework.Login.BO
         {
             //产生缓存密钥
             StringWriter stringStream = new StringWriter();
-            CommonAPI.GenerateKey(data.uuid, ref key3des, ref iv3des, SymmetricProvider.TrippleDES);
+            CommonAPI.GenerateKey(data.uuid, ref key3des, ref iv3des, SymmetricProvider.TripleDES);
             XmlTextWriter xmlUI = XmlWriteSettings(stringStream, data);
             string result = stringStream.ToString();
             OpenContext();
@@ -587,7 +587,7 @@ namespace SelsaRo.U8.Framework.Login.BO
         private void SaveSubsystemData(string uuid, string SubID, SubSystemDataHead data)
         {
             StringWriter stringStream = new StringWriter();
-            CommonAPI.GenerateKey(uuid, ref key3des, ref iv3des, SymmetricProvider.TrippleDES);
+            CommonAPI.GenerateKey(uuid, ref key3des, ref iv3des, SymmetricProvider.TripleDES);
             XmlTextWriter xmlUI = XmlWriteSettings(stringStream, data);
             OpenContext();
             try
@@ -613,7 +613,7 @@ namespace SelsaRo.U8.Framework.Login.BO
             XmlTextWriter result = new XmlTextWriter(stringStream);
             // Create an instance of the SymmetricCryptography class, 
             // and supply the key used to encrypt the data.
-            SymmetricCryptography crypto = new SymmetricCryptography(SymmetricProvider.TrippleDES);
+            SymmetricCryptography crypto = new SymmetricCryptography(SymmetricProvider.TripleDES);
             crypto.Key = key3des;
             crypto.IV = iv3des;
 
@@ -660,7 +660,7 @@ namespace SelsaRo.U8.Framework.Login.BO
             XmlTextWriter result = new XmlTextWriter(stringStream);
             // Create an instance of the SymmetricCryptography class, 
             // and supply the key used to encrypt the data.
-            SymmetricCryptography crypto = new SymmetricCryptography(SymmetricProvider.TrippleDES);
+            SymmetricCryptography crypto = new SymmetricCryptography(SymmetricProvider.TripleDES);
             crypto.Key = key3des;
             crypto.IV = iv3des;
             result.WriteStartElement("selsaro");
@@ -678,7 +678,7 @@ namespace SelsaRo.U8.Framework.Login.BO
             XmlTextWriter result = new XmlTextWriter(memStream, null);
             // Create an instance of the SymmetricCryptography class, 
             // and supply the key used to encrypt the data.
-            SymmetricCryptography crypto = new SymmetricCryptography(SymmetricProvider.TrippleDES);
+            SymmetricCryptography crypto = new SymmetricCryptography(SymmetricProvider.TripleDES);
             crypto.Key = key3des;
             crypto.IV = iv3des;
 
@@ -784,7 +784,7 @@ namespace SelsaRo.U8.Framework.Login.BO
                 throw new CustomError(m_ErrDescript);
             }
 
-            CommonAPI.GenerateKey(uuid, ref key3des, ref iv3des, SymmetricProvider.TrippleDES);
+            CommonAPI.GenerateKey(uuid, ref key3des, ref iv3des, SymmetricProvider.TripleDES);
             string temp = string.Empty;
             OpenContext();
             try
@@ -816,7 +816,7 @@ namespace SelsaRo.U8.Framework.Login.BO
                     {
                         if (xmlUI.NodeType == XmlNodeType.Element && xmlUI.LocalName == "Entry")
                         {
-                            SymmetricCryptography crypto = new SymmetricCryptography(SymmetricProvider.TrippleDES);
+                            SymmetricCryptography crypto = new SymmetricCryptography(SymmetricProvider.TripleDES);
                             crypto.Key = key3des;
                             crypto.IV = iv3des;
                             result = Boolean.Parse(crypto.DecryptString(xmlUI.GetAttribute("IsDemo")));
@@ -843,7 +843,7 @@ namespace SelsaRo.U8.Framework.Login.BO
             }
             UserData userInfo = new UserData();
 
-            CommonAPI.GenerateKey(uuid, ref key3des, ref iv3des, SymmetricProvider.TrippleDES);
+            CommonAPI.GenerateKey(uuid, ref key3des, ref iv3des, SymmetricProvider.TripleDES);
             OpenContext();
             try
             {
@@ -860,7 +860,7 @@ namespace SelsaRo.U8.Framework.Login.BO
                         {
                             if (xmlUI.NodeType == XmlNodeType.Element && xmlUI.LocalName == "Entry")
                             {
-                                SymmetricCryptography crypto = new SymmetricCryptography(SymmetricProvider.TrippleDES);
+                                SymmetricCryptography crypto = new SymmetricCryptography(SymmetricProvider.TripleDES);
                                 crypto.Key = key3des;
                                 crypto.IV = iv3des;
                                 userInfo.UserId = crypto.DecryptString(xmlUI.GetAttribute("user"));

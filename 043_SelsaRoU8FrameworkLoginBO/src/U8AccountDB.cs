@@ -3,7 +3,7 @@ using System.Data.SqlClient;
 using System.Data;
 
 using SelsaRo.U8.Framework.LoginContext;
-using selsaro.ElveTor.securityAndCreditIdentity;
+using selsaro.VariousTech.securityAndCreditIdentity;
 
 namespace SelsaRo.U8.Framework.Login.BO
 {

@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using System.Reflection;
 using System.Collections;
 using selsaro.VariousTech.securityAndCreditIdentity;
+using SelsaRo.U8.Framework.LoginContext;
 
 namespace SelsaRo.U8.Framework.Login.BO {
 	internal class ValidateDemo

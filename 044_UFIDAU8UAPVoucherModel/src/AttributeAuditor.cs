@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using UFIDA.U8.UAP.Attributes.Reflection;
 using UFIDA.U8.UAP.Attributes;
 
 namespace UFIDA.U8.UAP.Voucher.Model

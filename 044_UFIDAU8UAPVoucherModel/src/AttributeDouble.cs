@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using UFIDA.U8.UAP.Attributes;
 using UFIDA.U8.UAP.Common;
-using UFIDA.U8.UAP.Resources;
 
 
 namespace UFIDA.U8.UAP.Voucher.Model

@@ -1,6 +1,5 @@
 using UFIDA.U8.UAP.Attributes;
 using UFIDA.U8.UAP.Common;
-using UFIDA.U8.UAP.Common.Persistent;
 
 namespace UFIDA.U8.UAP.Voucher.Model
 {

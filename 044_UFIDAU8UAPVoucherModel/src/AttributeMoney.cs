@@ -1,5 +1,4 @@
 using UFIDA.U8.UAP.Common;
-using UFIDA.U8.UAP.Resources;
 
 namespace UFIDA.U8.UAP.Voucher.Model
 {

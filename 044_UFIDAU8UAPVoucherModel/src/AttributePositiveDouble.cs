@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 
 
-using UFIDA.U8.UAP.Resources;
-using UFIDA.U8.UAP.Services.BizDAE.Common ;
 using UFIDA.U8.UAP.Common ;
 using UFIDA.U8.UAP.Voucher.DataAccess;
 using UFIDA.U8.UAP.Attributes;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using UFIDA.U8.UAP.Common;
 using UFIDA.U8.UAP.Voucher.DataAccess;
-using UFIDA.U8.UAP.Resources;
 
 namespace UFIDA.U8.UAP.Voucher.Model
 {

@@ -70,7 +70,7 @@ namespace UFIDA.U8.UAP.Voucher.Model
                     List<DataTypeEnum> dts = new List<DataTypeEnum>();
                     // Only these data types are offered. Columns of any other type are left out of
                     // the list.
-                    dts.AddRange(new DataTypeEnum[] { DataTypeEnum.Text, DataTypeEnum.Date, DataTypeEnum.Double, DataTypeEnum.Int, DataTypeEnum.Decimal });
+                    dts.AddRange(new DataTypeEnum[] { DataTypeEnum.String, DataTypeEnum.DateTime, DataTypeEnum.Double, DataTypeEnum.Int32, DataTypeEnum.Decimal });
                     if (dts.Contains(dt))
                     {
                         // Entries read "Name(Description)" when a description exists. The chosen

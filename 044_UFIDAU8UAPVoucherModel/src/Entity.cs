@@ -605,7 +605,7 @@ namespace UFIDA.U8.UAP.Voucher.Model
         [Category("数据")]
         [DisplayTextAttribute("验证字段")]
         [Description("设置实体的有效数据验证字段。")]
-        [System.Drawing.Design.Editor(typeof(ValidateFieldListUIEditor), typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor(typeof(ValidateFieldListUIEditor), typeof(System.Drawing.Design.UITypeEditor))]
         public string ValidateFields
         {
             get

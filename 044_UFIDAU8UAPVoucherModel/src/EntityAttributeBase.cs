@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Collections;
 using UFIDA.U8.UAP.Common;
 using UFIDA.U8.UAP.Attributes;
-using UFIDA.U8.UAP.UDP.Commands;
 using System.Drawing.Design;
 using System.Drawing;
 using System.Windows.Forms;

@@ -95,5 +95,9 @@ namespace UFIDA.U8.UAP.Voucher.Model
         /// 附件
         /// </summary>
         Accessories = 25,
+        /// <summary>
+        /// 长文本
+        /// </summary>
+        LongText,
     }
 }

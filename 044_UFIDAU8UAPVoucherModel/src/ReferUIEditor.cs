@@ -4,7 +4,6 @@ using System.Windows.Forms.Design;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using UFIDA.U8.UAP.Services.BizDAE;
-using UFIDA.U8.UAP.Services.BizDAE.CallerObject;
 using System.Drawing.Design;
 
 namespace UFIDA.U8.UAP.Voucher.Model

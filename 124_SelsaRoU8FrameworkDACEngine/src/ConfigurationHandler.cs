@@ -150,8 +150,8 @@ namespace SelsaRo.U8.Framework.DAC.Engine
                     switch (attr.Name)
                     {
                         case "Default":
-                            // Only records that a default exists. The text is kept in
-                            // defaultValue, and this method does not convert it.
+                            // Records that a default exists; the text is kept in defaultValue
+                            // and converted to the parameter's type once all attributes are read.
                             cmdParaMetadata.Default = new object();
                             defaultValue = attrValue;
                             break;
@@ -248,6 +248,10 @@ namespace SelsaRo.U8.Framework.DAC.Engine
                     {
                         sqlUnitSchema.CommandParameterMetadataMap.Add(cmdParaMetadata.Name, cmdParaMetadata);
                     }
+                }
+                if (cmdParaMetadata.Default != null)
+                {
+                    new DACHandler().FillDefaultOfCommandParameterMetadata(typeName, defaultValue, cmdParaMetadata);
                 }
             }
         }

@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using U8.Framework.Cacher;
+using static SelsaRo.U8.Framework.DAC.Engine.Cacher;
 using SelsaRo.U8.Framework.DAC.Exceptions;
 
 namespace SelsaRo.U8.Framework.DAC.Engine

@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Collections;
 using System.IO;
-using U8.Framework.Cacher;
+using static SelsaRo.U8.Framework.DAC.Engine.Cacher;
 using SelsaRo.U8.Framework.Log;
 using SelsaRo.U8.Framework.DAC.Exceptions;
 using SelsaRo.U8.Framework.DAC.Engine;

@@ -71,5 +71,23 @@ namespace SelsaRo.U8.Framework.BE
                     _SetPropertyValue(name, null);
             }
         }
+
+        /// <summary>
+        /// Makes the entity's change a new version: its update count (UpdCount) goes up by one and the change is
+        /// stamped now, by the signed-in user. Columns the row lacks are left out.
+        /// </summary>
+        public void MoveToNextVersion()
+        {
+            DataColumnCollection columns = _DataSource.Table.Columns;
+            DateTime now = DateTime.Now;
+            if (columns.Contains("UpdCount"))
+                _SetPropertyValue("UpdCount", IsPropertyNull("UpdCount") ? 1 : Convert.ToInt32(_GetPropertyValue("UpdCount")) + 1);
+            if (columns.Contains("ModifyUser"))
+                _SetPropertyValue("ModifyUser", ContextSrv.UserContextGetter.U8LoginInfo.UserId);
+            if (columns.Contains("ModifyDate"))
+                _SetPropertyValue("ModifyDate", now.Date);
+            if (columns.Contains("ModifyTime"))
+                _SetPropertyValue("ModifyTime", now);
+        }
     }
 }

@@ -22,10 +22,13 @@ namespace SelsaRo.U8.Framework.Login.UI
 			}
 		}
 
-		/// <summary>The session of a token; null for a token this sign-in did not hand out.</summary>
+		/// <summary>The session of a token: this sign-in's, or the process's signed-in user (Cryptography);
+		/// null for a token neither handed out.</summary>
 		public UserData GetLoginInfo(string token)
 		{
-			return token != null && token == sessionToken ? GetLoginInfo() : null;
+			if (token != null && token == sessionToken)
+				return GetLoginInfo();
+			return token != null && token == Cryptography.m_userToken ? Cryptography.LoginInfo : null;
 		}
 
 		/// <summary>The task of a sub-system sign-in: none, as sub-system sign-in is refused.</summary>
