@@ -1,6 +1,4 @@
 using SelsaRo.U8.Framework.AssemblyAssist;
-using SelsaRo.U8.Framework.BusinessEntity.Constant;
-using SelsaRo.U8.WELNOREN.U8COM.AssemblyAssist;
 
 
 namespace SelsaRo.U8.WELNOREN.DP

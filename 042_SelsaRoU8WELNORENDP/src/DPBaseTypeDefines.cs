@@ -9,8 +9,6 @@ using SelsaRo.U8.Framework.BizBase;
 using System.Collections;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using System.Data.Common;
-using SelsaRo.U8.WELNOREN.UIP.Schema.Extension;
-using SelsaRo.U8.WELNOREN.Log.ContextLog;
 using SelsaRo.U8.Framework.ContextSrv;
 
 

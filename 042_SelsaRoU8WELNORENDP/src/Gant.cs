@@ -6,7 +6,6 @@ using System.Collections;
 using System.Security;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.UIPRecorder;
-using SelsaRo.U8.Framework.BusinessComponent.DataConvert;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 
@@ -343,7 +342,7 @@ namespace SelsaRo.U8.WELNOREN.DP
 
             // Null properties skip reflection, so Date gives "", Num gives "0.00" and String gives
             // "".
-            bool nullFlag = ((BusinessDataItem)item).IsPropertyNull(col);
+            bool nullFlag = ((BusinessItem)item).IsPropertyNull(col);
             if (!nullFlag)
             {
                 //值

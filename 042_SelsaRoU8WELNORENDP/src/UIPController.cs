@@ -11,7 +11,6 @@ using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.Framework.BizBase;
-using SelsaRo.U8.WELNOREN.PartDefine;
 using SelsaRo.U8.WELNOREN.DP.ExceptionWrap;
 using SelsaRo.U8.WELNOREN.Log;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
@@ -254,7 +253,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         }
         #endregion 
 
-        [TaskAttributeAttribute("ClearReferenceBuffer")]
+        [TaskAttribute("ClearReferenceBuffer")]
         public string ClearReferenceBuffer()
         {
             if (__dpRefObj == null)
@@ -270,7 +269,7 @@ namespace SelsaRo.U8.WELNOREN.DP
             }
         }
 
-        [TaskAttributeAttribute("GetTaskError")]
+        [TaskAttribute("GetTaskError")]
         public string GetTaskError()
         {
             if (DPInfoWrapper.ProcessCheckErrorsInfo(__dpObject, this.taskResult))
@@ -283,7 +282,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 根据存货编码获取存货或存货档案属性值,编码在Task中以"@InvCode"赋值
         /// </summary>
         /// <returns></returns>
-        [TaskAttributeAttribute("GetInventory")]
+        [TaskAttribute("GetInventory")]
         public string GetInventory()
         {
             //	以下，请注意：GetInventory只能解析基于存货名称/部门名称/客户名称/供应商名称四个基础档案的属性，否则会被解析为[null]。
@@ -361,7 +360,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 根据Task中的自定义项标识获取自定义项的值
         /// </summary>
         /// <returns></returns>
-        [TaskAttributeAttribute("GetUserDefineItems")]
+        [TaskAttribute("GetUserDefineItems")]
         public string GetUserDefineItems()
         {
             System.Collections.Hashtable ht;
@@ -403,7 +402,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 
         /// 按Task中的"Id"加载单据
         /// </summary>
-        [TaskAttributeAttribute("LoadById")]
+        [TaskAttribute("LoadById")]
         public string LoadById()
         {
             int id;
@@ -429,7 +428,7 @@ namespace SelsaRo.U8.WELNOREN.DP
             }
         }
 
-        [TaskAttributeAttribute("GetVoucherPointSign")]
+        [TaskAttribute("GetVoucherPointSign")]
         public string GetVoucherPointSign()
         {
             bool IsLast, IsFirst;
@@ -452,7 +451,7 @@ namespace SelsaRo.U8.WELNOREN.DP
             }
         }
 
-        [TaskAttributeAttribute("LoadFirst")]
+        [TaskAttribute("LoadFirst")]
         public string LoadFirst()
         {
             try
@@ -468,7 +467,7 @@ namespace SelsaRo.U8.WELNOREN.DP
             }
         }
 
-        [TaskAttributeAttribute("LoadPrev")]
+        [TaskAttribute("LoadPrev")]
         public string LoadPrev()
         {
             try
@@ -484,7 +483,7 @@ namespace SelsaRo.U8.WELNOREN.DP
             }
         }
 
-        [TaskAttributeAttribute("LoadNext")]
+        [TaskAttribute("LoadNext")]
         public string LoadNext()
         {
             try
@@ -501,7 +500,7 @@ namespace SelsaRo.U8.WELNOREN.DP
             }
         }
 
-        [TaskAttributeAttribute("LoadLast")]
+        [TaskAttribute("LoadLast")]
         public string LoadLast()
         {
             try
@@ -521,7 +520,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// <summary>
         /// 获取当前定位指针对应的XML返回到客户端
         /// </summary>
-        [TaskAttributeAttribute("GetBillXML")]
+        [TaskAttribute("GetBillXML")]
         public string GetBillXML()
         {
             #region RECONSTRUCT
@@ -549,7 +548,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 
         /// 获取单据头属性，传入单据属性名数组，接口返回属性值哈希表
         /// </summary>
-        [TaskAttributeAttribute("GetHeadProperty")]
+        [TaskAttribute("GetHeadProperty")]
         public string GetHeadProperty()
         {
             IBill bill = (IBill)__dpObject;
@@ -576,7 +575,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 
         /// 获取单据体属性，传入单据属性名数组，接口返回属性值哈希表
         /// </summary>
-        [TaskAttributeAttribute("GetDetailProperty")]
+        [TaskAttribute("GetDetailProperty")]
         public string GetDetailProperty()
         {
             int detailIndex;    //  对外表现rowID，用于和biz对象联系
@@ -614,7 +613,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 
         /// 设置单据头属性
         /// </summary>
-        [TaskAttributeAttribute("SetHeadProperty")]
+        [TaskAttribute("SetHeadProperty")]
         public string SetHeadProperty()
         {
             IBill bill = (IBill)__dpObject;
@@ -642,7 +641,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 
         /// 设置单据体属性
         /// </summary>
-        [TaskAttributeAttribute("SetDetailProperty")]
+        [TaskAttribute("SetDetailProperty")]
         public string SetDetailProperty()
         {
             int detailIndex;
@@ -677,7 +676,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         #endregion VoucherData FieldProperty
 
         #region NewEdit
-        [TaskAttributeAttribute("New")]
+        [TaskAttribute("New")]
         public string New()
         {
             //	为新建做初始化
@@ -695,7 +694,7 @@ namespace SelsaRo.U8.WELNOREN.DP
             }
         }
 
-        [TaskAttributeAttribute("Edit")]
+        [TaskAttribute("Edit")]
         public string Edit()
         {
             IBillCommand bizCommand = (IBillCommand)__dpObject;
@@ -711,7 +710,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         }
 
 
-        [TaskAttributeAttribute("Delete")]
+        [TaskAttribute("Delete")]
         public string Delete()
         {
             IBillCommand bizCommand = (IBillCommand)__dpObject;
@@ -727,7 +726,7 @@ namespace SelsaRo.U8.WELNOREN.DP
             }
         }
 
-        [TaskAttributeAttribute("UnDo")]
+        [TaskAttribute("UnDo")]
         public string UnDo()
         {
             IBillCommand bizCommand = (IBillCommand)__dpObject;
@@ -743,7 +742,7 @@ namespace SelsaRo.U8.WELNOREN.DP
             }
         }
 
-        [TaskAttributeAttribute("Save")]
+        [TaskAttribute("Save")]
         public string Save()
         {
             IBillCommand bizCommand = (IBillCommand)__dpObject;
@@ -772,7 +771,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 
         /// 删除当前表体
         /// </summary>
-        [TaskAttributeAttribute("DeleteDetail")]
+        [TaskAttribute("DeleteDetail")]
         public string DeleteDetail()
         {
             int detailIndex;
@@ -804,7 +803,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 
         /// 设置业务KEY
         /// </summary>
-        [TaskAttributeAttribute("SetProcessData")]
+        [TaskAttribute("SetProcessData")]
         public string SetProcessData()
         {
             System.Collections.IDictionary idc = task;
@@ -830,7 +829,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// <summary>
         /// GetProcessData
         /// </summary>
-        [TaskAttributeAttribute("GetProcessData")]
+        [TaskAttribute("GetProcessData")]
         public string GetProcessData()
         {
             System.Collections.IDictionary idc = task;
@@ -856,7 +855,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// <summary>
         /// Process
         /// </summary>
-        [TaskAttributeAttribute("Process")]
+        [TaskAttribute("Process")]
         public string Process()
         {
             IBizProcess bizProcess = (IBizProcess)this.__dpObject;
@@ -880,7 +879,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 
         /// 对单据体数据随意排序
         /// </summary>
-        [TaskAttributeAttribute("DataSort")]
+        [TaskAttribute("DataSort")]
         public string DataSort()
         {
             try
@@ -899,7 +898,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 
         /// 设置单据体数据排序条件
         /// </summary>
-        [TaskAttributeAttribute("SetDataSortCondition")]
+        [TaskAttribute("SetDataSortCondition")]
         public string SetDataSortCondition()
         {
             string[] strFields;
@@ -932,7 +931,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 
         /// 还原单据体数据排序条件
         /// </summary>
-        [TaskAttributeAttribute("DataSortRestoreOriginal")]
+        [TaskAttribute("DataSortRestoreOriginal")]
         public string DataSortRestoreOriginal()
         {
             try
@@ -953,7 +952,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// <summary>
         /// Edit
         /// </summary>
-        [TaskAttributeAttribute("GridEdit")]
+        [TaskAttribute("GridEdit")]
         public string GridEdit()
         {
             //	依赖 OnBeginEdit		但是需要调用同步上下文
@@ -973,7 +972,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// <summary>
         /// Delete
         /// </summary>
-        [TaskAttributeAttribute("GridDelete")]
+        [TaskAttribute("GridDelete")]
         public string GridDelete()
         {
             int gridRow;
@@ -1002,7 +1001,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// <summary>
         /// Save
         /// </summary>
-        [TaskAttributeAttribute("GridSave")]
+        [TaskAttribute("GridSave")]
         public string GridSave()
         {
             //	依赖 OnCommitEdit 和 OnSetData 和 OnGetCommitData		但是需要调用同步上下文
@@ -1022,7 +1021,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// <summary>
         /// LoadData
         /// </summary>
-        [TaskAttributeAttribute("GridLoadData")]
+        [TaskAttribute("GridLoadData")]
         public string GridLoadData()
         {
             //	依赖 OnLoadData所有子类均应如此
@@ -1045,7 +1044,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// <summary>
         /// UnDo
         /// </summary>
-        [TaskAttributeAttribute("GridUnDo")]
+        [TaskAttribute("GridUnDo")]
         public string GridUnDo()
         {
             IBizArchive bizArchive = (IBizArchive)__dpObject;
@@ -1064,7 +1063,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// <summary>
         /// GetProperty
         /// </summary>
-        [TaskAttributeAttribute("GridGetProperty")]
+        [TaskAttribute("GridGetProperty")]
         public string GridGetProperty()
         {
             int gridRow;
@@ -1098,7 +1097,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// <summary>
         /// SetProperty
         /// </summary>
-        [TaskAttributeAttribute("GridSetProperty")]
+        [TaskAttribute("GridSetProperty")]
         public string GridSetProperty()
         {
             int gridRow;
@@ -1137,7 +1136,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 
         /// 向查询供应商档案放置一个数据单位
         /// </summary>
-        [TaskAttributeAttribute("SetQueryData")]
+        [TaskAttribute("SetQueryData")]
         public string SetQueryData()
         {
             IBillQuery billQuery = (IBillQuery)this.__dpObject;
@@ -1164,7 +1163,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 
         /// 从查询供应商档案获取一个数据单位
         /// </summary>
-        [TaskAttributeAttribute("GetQueryData")]
+        [TaskAttribute("GetQueryData")]
         public string GetQueryData()
         {
             IBillQuery billQuery = (IBillQuery)this.__dpObject;
@@ -1190,7 +1189,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// <summary>
         /// Query
         /// </summary>
-        [TaskAttributeAttribute("Query")]
+        [TaskAttribute("Query")]
         public string Query()
         {
             //	依赖 OnLoadData所有子类均应如此
@@ -1212,7 +1211,7 @@ namespace SelsaRo.U8.WELNOREN.DP
             }
         }
 
-        [TaskAttributeAttribute("GetQueryADODOM")]
+        [TaskAttribute("GetQueryADODOM")]
         public string GetQueryADODOM()
         {
             IBillQuery texQur = __dpObject as IBillQuery;
@@ -1250,7 +1249,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 
         /// 加载当期指定角度，指定排序的甘特任务数据
         /// </summary>
-        [TaskAttributeAttribute("GetGantData")]
+        [TaskAttribute("GetGantData")]
         public string GetGantData()
         {
             IGant bizGant = (IGant)__dpObject;
@@ -1278,7 +1277,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 显示类型数据服务
         /// </summary>
         /// <returns></returns>
-        [TaskAttributeAttribute("GetDisplayDataList")]
+        [TaskAttribute("GetDisplayDataList")]
         public string GetDisplayDataList()
         {
             string strEnumType;
@@ -1321,7 +1320,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 数据源转换为显示信息
         /// </summary>
         /// <returns></returns>
-        [TaskAttributeAttribute("EnumDataValueToDisplayData")]
+        [TaskAttribute("EnumDataValueToDisplayData")]
         public string EnumDataValueToDisplayData()
         {
             string strEnumType;
@@ -1355,7 +1354,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 显示信息转换为数据
         /// </summary>
         /// <returns></returns>
-        [TaskAttributeAttribute("EnumDisplayValueToDataValue")]
+        [TaskAttribute("EnumDisplayValueToDataValue")]
         public string EnumDisplayValueToDataValue()
         {
             string strEnumType;
@@ -1395,7 +1394,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 在系统架构中，客户端帮助框架使用的一些通用Taskserver
         /// 端执行的Task ，是需要通过反射机制提供支持的。
         /// </summary>
-        [TaskAttributeAttribute("GeneralTask")]
+        [TaskAttribute("GeneralTask")]
         public string GeneralTask()
         {
             //	只有单据才需要此操作，元数据无此操作，同样，如果创建了元数据继承类依然不需要调用此过程。
@@ -1440,7 +1439,7 @@ namespace SelsaRo.U8.WELNOREN.DP
 
         #region Override Entry
         #region OpenEntryForm
-        [TaskAttributeAttribute("OpenEntryForm")]
+        [TaskAttribute("OpenEntryForm")]
         public string OpenEntryForm()
         {
             string entryType;
@@ -1476,7 +1475,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         #endregion OpenEntryForm
 
         #region GetEntryReturnData
-        [TaskAttributeAttribute("GetEntryReturnData")]
+        [TaskAttribute("GetEntryReturnData")]
         public string GetEntryReturnData()
         {
             string entryType;
@@ -1505,7 +1504,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         #endregion GetEntryReturnData
 
         #region QueryClose
-        [TaskAttributeAttribute("QueryClose")]
+        [TaskAttribute("QueryClose")]
         public string QueryClose()
         {
             bool isOKClose;
@@ -1545,7 +1544,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 
         /// 设置关联列表的上游单据
         /// </summary>
-        [TaskAttributeAttribute("SetRelListUpVoucher")]
+        [TaskAttribute("SetRelListUpVoucher")]
         public string SetRelListUpVoucher()
         {
             IRelationList billQuery = (IRelationList)this.__dpObject;
@@ -1565,7 +1564,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 
         /// 设置关联列表的过滤数据
         /// </summary>
-        [TaskAttributeAttribute("SetRelListFilterData")]
+        [TaskAttribute("SetRelListFilterData")]
         public string SetRelListFilterData()
         {
             IRelationList billQuery = (IRelationList)this.__dpObject;
@@ -1592,7 +1591,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 
         /// 获取关联列表的过滤数据
         /// </summary>
-        [TaskAttributeAttribute("GetRelListFilterData")]
+        [TaskAttribute("GetRelListFilterData")]
         public string GetRelListFilterData()
         {
             IRelationList billQuery = (IRelationList)this.__dpObject;
@@ -1618,7 +1617,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// <summary>
         /// RelListLoadData
         /// </summary>
-        [TaskAttributeAttribute("RelListLoadData")]
+        [TaskAttribute("RelListLoadData")]
         public string RelListLoadData()
         {
             //	依赖 OnLoadData所有子类均应如此
@@ -1662,7 +1661,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// <summary>
         /// GetRelListXml
         /// </summary>
-        [TaskAttributeAttribute("GetRelListXml")]
+        [TaskAttribute("GetRelListXml")]
         public string GetRelListXml()
         {
             IRelationList billQuery = (IRelationList)this.__dpObject;
@@ -1681,7 +1680,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// <summary>
         /// GetLinkedBillDataXml
         /// </summary>
-        [TaskAttributeAttribute("GetLinkedBillDataXml")]
+        [TaskAttribute("GetLinkedBillDataXml")]
         public string GetLinkedBillDataXml()
         {
             int rowId;

@@ -66,5 +66,11 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
             _ret = new ClientActionBase(clientServiceName, lastDimention);
             return _ret;
         }
+
+        /// <summary>Runs the action through the dispatcher (BASExecutor's calls).</summary>
+        protected static IServiceReturn Execute(IClientActionBase action, IParameterBase para, SelsaRo.U8.Framework.BizBase.IContextContainer caller)
+        {
+            return BFDExecutor.Execute(action, para, caller);
+        }
     }
 }

@@ -13,5 +13,7 @@ namespace SelsaRo.U8.Framework.BizBase
     {
         public CalledContext calledContext;
         public ArrayList warnings = new ArrayList();
+        private Hashtable items = new Hashtable();
+        public object this[string name] { get { return items[name]; } set { items[name] = value; } }
     }
 }

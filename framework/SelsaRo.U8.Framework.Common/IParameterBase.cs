@@ -9,6 +9,6 @@ namespace SelsaRo.U8.Framework.Common
 
         void Add(string name, object value);
 
-        ArrayList KeysList { get; }
+        System.Collections.Specialized.StringCollection KeysList { get; }
     }
 }

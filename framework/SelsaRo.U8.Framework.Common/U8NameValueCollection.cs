@@ -11,7 +11,7 @@ namespace SelsaRo.U8.Framework.Common
     public class U8NameValueCollection : IParameterBase
     {
         private readonly Hashtable values = new Hashtable();
-        private readonly ArrayList keys = new ArrayList();
+        private readonly System.Collections.Specialized.StringCollection keys = new System.Collections.Specialized.StringCollection();
         private object dataObject;
 
         public object this[string name]
@@ -35,7 +35,7 @@ namespace SelsaRo.U8.Framework.Common
         }
 
         /// <summary>The names in the order they were added.</summary>
-        public ArrayList KeysList
+        public System.Collections.Specialized.StringCollection KeysList
         {
             get { return keys; }
         }

@@ -124,7 +124,9 @@ namespace SelsaRo.U8.Framework.UIProcess
             }
         }
 
-        public virtual void Dispose()
+        public void Dispose() { Dispose(true); }
+
+        protected virtual void Dispose(bool disposing)
         {
         }
     }

@@ -8,7 +8,7 @@ namespace SelsaRo.U8.Framework.UIProcess
     /// A value may itself be a NamedValue (AddNamedValue), so results can nest. Values keep the
     /// order they were added in, and enumerate as DictionaryEntry.
     /// </summary>
-    public class NamedValue : IEnumerable
+    public class NamedValue : IDictionary
     {
         private readonly OrderedDictionary values = new OrderedDictionary();
 
@@ -82,6 +82,18 @@ namespace SelsaRo.U8.Framework.UIProcess
         {
             return values[index];
         }
+
+        IDictionaryEnumerator IDictionary.GetEnumerator() { return values.GetEnumerator(); }
+        object IDictionary.this[object key] { get { return values[key]; } set { values[key] = value; } }
+        ICollection IDictionary.Values { get { return values.Values; } }
+        bool IDictionary.Contains(object key) { return values.Contains(key); }
+        void IDictionary.Add(object key, object value) { values.Add(key, value); }
+        void IDictionary.Remove(object key) { values.Remove(key); }
+        bool IDictionary.IsReadOnly { get { return false; } }
+        bool IDictionary.IsFixedSize { get { return false; } }
+        void ICollection.CopyTo(System.Array array, int index) { values.CopyTo(array, index); }
+        object ICollection.SyncRoot { get { return this; } }
+        bool ICollection.IsSynchronized { get { return false; } }
 
         public IEnumerator GetEnumerator()
         {

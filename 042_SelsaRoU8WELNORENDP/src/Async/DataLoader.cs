@@ -1,15 +1,9 @@
-using SelsaRo.U8.Framework.BusinessComponent.DataProvider;
-using SelsaRo.U8.Framework.BusinessComponent.Exceptions;
 using SelsaRo.U8.WELNOREN.BE;
-using SelsaRo.U8.Framework.BusinessComponent.UIProcess;
 using SelsaRo.U8.Framework.BE;
-using SelsaRo.U8.Framework.BusinessComponent.DataConvert;
-using SelsaRo.U8.Framework.BusinessComponent.Context;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.UIPRecorder;
 using System.Security;
 using SelsaRo.U8.Framework.AssemblyAssist;
-using SelsaRo.U8.Framework.BusinessComponent.Assemblies;
 using SelsaRo.U8.Framework.Resource;
 
 namespace SelsaRo.U8.WELNOREN.DP.Async

@@ -1,7 +1,5 @@
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.Log.ContextLog;
 using SelsaRo.U8.Framework.ContextSrv;
-using SelsaRo.U8.WELNOREN.UIP.Schema.Extension;
 
 namespace SelsaRo.U8.WELNOREN.DP.DisplayEnum
 {

@@ -3,9 +3,7 @@ using SelsaRo.U8.WELNOREN.Exceptions;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.WELNOREN.U8COM;
 using SelsaRo.U8.Framework.BE;
-using SelsaRo.U8.WELNOREN.Log.ContextLog;
 using SelsaRo.U8.Framework.ContextSrv;
-using SelsaRo.U8.WELNOREN.UIP.Schema.Extension;
 
 namespace SelsaRo.U8.WELNOREN.DP.Sort
 {

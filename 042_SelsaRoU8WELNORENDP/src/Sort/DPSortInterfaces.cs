@@ -1,9 +1,7 @@
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.Exceptions;
 using System.Data;
-using SelsaRo.U8.WELNOREN.Log.ContextLog;
 using SelsaRo.U8.Framework.ContextSrv;
-using SelsaRo.U8.WELNOREN.UIP.Schema.Extension;
 
 namespace SelsaRo.U8.WELNOREN.DP.Sort
 {

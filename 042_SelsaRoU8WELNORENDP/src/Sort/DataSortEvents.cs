@@ -1,6 +1,4 @@
-using SelsaRo.U8.WELNOREN.Log.ContextLog;
 using SelsaRo.U8.Framework.ContextSrv;
-using SelsaRo.U8.WELNOREN.UIP.Schema.Extension;
 
 namespace SelsaRo.U8.WELNOREN.DP.Sort
 {

@@ -1,6 +1,5 @@
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.Exceptions;
-using SelsaRo.U8.WELNOREN.Log.ContextLog;
 using SelsaRo.U8.Framework.ContextSrv;
 
 

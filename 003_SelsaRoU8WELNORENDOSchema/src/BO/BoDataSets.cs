@@ -1,0 +1,13 @@
+// DataSets of this namespace that other parts name and 003 does not ship: plainest form, typed
+// tables are added where a job reads them.
+using System;
+using System.Data;
+
+namespace SelsaRo.U8.WELNOREN.DOSchema.BO
+{
+    [Serializable]
+    public partial class CommonBomDs : DataSet
+    {
+    }
+
+}

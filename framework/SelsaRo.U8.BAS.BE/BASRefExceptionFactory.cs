@@ -1,0 +1,21 @@
+using SelsaRo.U8.Framework.Resource;
+using SelsaRo.U8.WELNOREN.Common;
+
+namespace SelsaRo.U8.BAS.BE.Exceptions
+{
+    /// <summary>The errors of references to basic archives.</summary>
+    public sealed class BASRefExceptionFactory
+    {
+        public const int ErrorNo_ReferenceNotExist = -1019900;
+
+        private BASRefExceptionFactory() { }
+
+        /// <summary>The item of the key is not in the archive: text U8.BAS.RefNotExist.&lt;type&gt; with the key.</summary>
+        public static ReferenceException CreateReferenceNotExistException(EnumBASRefType refType, object key)
+        {
+            System.Type cache = typeof(BASReferenceObject).Assembly.GetType("SelsaRo.U8.BAS.BE." + (refType == EnumBASRefType.PartsBom ? "Part" : refType.ToString()) + "Ref");
+            return new ReferenceException(ErrorNo_ReferenceNotExist, cache,
+                CResource.CreateResource("U8.BAS.RefNotExist." + refType, new object[] { key }));
+        }
+    }
+}

@@ -1,0 +1,86 @@
+// Stand-in for the product's UI engine, the host that loads the manufacturing screens. It does the
+// engine's part only: signs in through the sign-in stand-in (settings in UIEngine.exe.config),
+// opens the program through UIPController and the default flow (DPFlowObject) with the first task,
+// runs the other tasks on the same screen, and prints each task's state, values and errors.
+// Arguments: a program code, then tasks; a name=value argument is a value of the task before it.
+using System;
+using System.Collections;
+using SelsaRo.U8.Framework.Login.UI;
+using SelsaRo.U8.Framework.UIProcess;
+using SelsaRo.U8.WELNOREN.DP;
+
+namespace UIEngine
+{
+    internal static class Program
+    {
+        private static int Main(string[] args)
+        {
+            if (args.Length < 2)
+            {
+                Console.Error.WriteLine("usage: UIEngine <program code> <task> [name=value ...] [<task> [name=value ...] ...]");
+                return 2;
+            }
+            string program = args[0];
+            string module = program.Length >= 2 ? program.Substring(0, 2) : program;
+            clsLogin login = new clsLogin();
+            if (!login.login(module))
+            {
+                Console.Error.WriteLine("sign-in failed: " + login.ErrDescript);
+                return 1;
+            }
+            ArrayList tasks = new ArrayList();
+            foreach (string arg in args)
+            {
+                int eq = arg.IndexOf('=');
+                if (tasks.Count > 0 && eq > 0)
+                    ((Task)tasks[tasks.Count - 1])[arg.Substring(0, eq)] = arg.Substring(eq + 1);
+                else if (arg != program || tasks.Count > 0)
+                    tasks.Add(new Task(arg));
+            }
+            using (UIPController controller = new UIPController())
+            {
+                for (int i = 0; i < tasks.Count; i++)
+                {
+                    Task task = (Task)tasks[i];
+                    TaskResult result;
+                    if (i == 0)
+                    {
+                        task["ModuleName"] = module;
+                        task["ProgramName"] = program;
+                        result = controller.Start(new DPFlowObject(), task);
+                    }
+                    else
+                    {
+                        result = controller.Execute(task, task.ID);
+                    }
+                    Print(task.ID, result);
+                }
+            }
+            return 0;
+        }
+
+        private static void Print(string taskName, TaskResult result)
+        {
+            Console.WriteLine("== " + taskName + ": " + result.State);
+            foreach (DictionaryEntry value in result)
+            {
+                Console.WriteLine(value.Key + " = " + Text(value.Value));
+            }
+            foreach (Error error in result.Errors)
+            {
+                Console.WriteLine("error " + error);
+            }
+        }
+
+        private static string Text(object value)
+        {
+            if (value is Array && !(value is string))
+            {
+                ArrayList items = new ArrayList();
+                foreach (object item in (Array)value) items.Add(Convert.ToString(item));
+                return string.Join(", ", (string[])items.ToArray(typeof(string)));
+            }
+            return Convert.ToString(value);
+        }
+    }
+}
