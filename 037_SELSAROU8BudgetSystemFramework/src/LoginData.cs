@@ -801,6 +801,7 @@ namespace SELSARO.U8.Budget.SystemFramework
 		/// </summary>
 		public void ShutDown()
 		{
+			OnLogOff();
 			try
 			{
 				if (IsUseU8Login == false) return;

@@ -1,6 +1,6 @@
 namespace SELSARO.U8.Budget.SystemFramework
 {
-    public abstract class TransactionBase
+    public abstract class TransactionBase : ITransaction
     {
         #region Variables
         private LoginData login;
@@ -21,6 +21,9 @@ namespace SELSARO.U8.Budget.SystemFramework
 				transaction = new TransactionWrapper(login.AccountDatabaseConnectionString,null);
 			else
 				transaction = pTransation;        
+
+			if (login != null)
+				SetLoginData(ref login);
         }
         #endregion
 
@@ -59,6 +62,13 @@ namespace SELSARO.U8.Budget.SystemFramework
 		public void SetLoginData(LoginData objLogin)
 		{
 			login = objLogin;
+		}
+
+		/// <summary>
+		/// 构造时调整登录上下文(如挂上权限数据)
+		/// </summary>
+		protected virtual void SetLoginData(ref LoginData pLogin)
+		{
 		}
         #endregion
     }

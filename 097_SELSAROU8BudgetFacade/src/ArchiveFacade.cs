@@ -3,7 +3,7 @@ using System.Data;
 using System.Xml;
 
 using SELSARO.U8.Budget.Access;
-using SELSARO.U8.Budget.SystemFrameworks;
+using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.Common.Data;
 
 namespace SELSARO.U8.Budget.Facade

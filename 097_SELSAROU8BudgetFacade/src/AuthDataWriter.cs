@@ -1,7 +1,7 @@
 using System;
 
 using SELSARO.U8.Budget.BO;
-using SELSARO.U8.Budget.BO.BGEnum;
+using static SELSARO.U8.Budget.BO.BGEnum;
 using SELSARO.U8.Budget.SystemFramework.Utility;
 
 using CELL50LibU;

@@ -4,7 +4,7 @@ using System.Xml;
 
 
 using SELSARO.U8.Budget.BO;
-using SELSARO.U8.Budget.BO.BGEnum;
+using static SELSARO.U8.Budget.BO.BGEnum;
 using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.Rules;
 using SELSARO.U8.Budget.SystemFramework;

@@ -9,7 +9,7 @@ using SELSARO.U8.Budget.Common;
 using SELSARO.U8.Budget.Common.Data;
 using SELSARO.U8.Budget.Rules;
 using SELSARO.U8.Budget.DataExchange;
-using SELSARO.U8.Budget.SystemFrameworks;
+using SELSARO.U8.Budget.SystemFramework;
 namespace SELSARO.U8.Budget.Facade
 {
     public class BgFormFacade:FacadeBase

@@ -1,6 +1,6 @@
 using System;
 using SELSARO.U8.Budget.Access;
-using SELSARO.U8.Budget.SystemFrameworks;
+using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.Common.Data;
 using System.Data;
 

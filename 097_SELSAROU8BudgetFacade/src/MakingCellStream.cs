@@ -10,7 +10,7 @@ using SELSARO.U8.Budget.BO.MakingData;
 using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.Rules;
 using SELSARO.U8.Budget.SystemFramework.Utility;
-using SELSARO.U8.Budget.BO.BGEnum;
+using static SELSARO.U8.Budget.BO.BGEnum;
 using CELL50LibU;
 
 namespace SELSARO.U8.Budget.Facade

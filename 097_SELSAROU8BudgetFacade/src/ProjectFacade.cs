@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.Common.Data;
 using System.Data;
-using SELSARO.U8.Budget.SystemFrameworks;
+using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.Rules;
 
 namespace SELSARO.U8.Budget.Facade

@@ -4,8 +4,8 @@ using SELSARO.U8.Budget.Access;
 using System.Data;
 using SELSARO.U8.Budget.Common.Data;
 using System.Xml;
-using SELSARO.U8.Budget.SystemFrameworks;
-using SELSARO.U8.Budget.Common.BGEnum;
+using SELSARO.U8.Budget.SystemFramework;
+using static SELSARO.U8.Budget.Common.BGEnum;
 
 
 namespace SELSARO.U8.Budget.Facade

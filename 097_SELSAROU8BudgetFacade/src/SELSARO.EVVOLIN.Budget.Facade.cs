@@ -2,7 +2,7 @@ using System;
 using SELSARO.U8.Budget.Rules;
 using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.Common.Data;
-using SELSARO.U8.Budget.SystemFrameworks;
+using SELSARO.U8.Budget.SystemFramework;
 
 namespace SELSARO.U8.Budget.Facade
 {

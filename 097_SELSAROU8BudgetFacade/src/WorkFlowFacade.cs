@@ -3,7 +3,7 @@ using System.Data;
 using System.Text;
 
 using SELSARO.U8.Budget.BO;
-using SELSARO.U8.Budget.BO.BGEnum;
+using static SELSARO.U8.Budget.BO.BGEnum;
 using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.Rules;
 using SELSARO.U8.Budget.SystemFramework.Utility;

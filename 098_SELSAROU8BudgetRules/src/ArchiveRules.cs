@@ -1,5 +1,5 @@
-using SELSARO.U8.Budget.Common.BGEnum;
-using SELSARO.U8.Budget.SystemFrameworks;
+using static SELSARO.U8.Budget.Common.BGEnum;
+using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.Access;
 using System.Data.SqlClient;
 namespace SELSARO.U8.Budget.Rules

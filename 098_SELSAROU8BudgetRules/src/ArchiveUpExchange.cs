@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.BO;
-using SELSARO.U8.Budget.BO.BGEnum;
+using static SELSARO.U8.Budget.BO.BGEnum;
 using SELSARO.U8.Budget.SystemFramework.DataExchange;
 using System.Data;
 using System.Collections;

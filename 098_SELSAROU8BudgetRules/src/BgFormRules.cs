@@ -5,7 +5,6 @@ using SELSARO.U8.Budget.Access;
 using System.Data;
 using SELSARO.U8.Budget.Common.Data;
 using System.Data.SqlClient;
-using SELSARO.U8.Budget.Common.ManageData;
 using System.Xml;
 
 namespace SELSARO.U8.Budget.Rules

@@ -3,7 +3,6 @@ using System.Data;
 using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.BO.MakingData;
 using SELSARO.U8.Budget.Access;
-using SELSARO.U8.Budget.SystemFramework.DataAccess;
 using SELSARO.U8.Budget.SystemFramework;
 using System.Collections;
 using System.Xml;

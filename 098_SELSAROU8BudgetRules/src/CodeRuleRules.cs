@@ -1,11 +1,9 @@
 using System;
 using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.Access;
-using SELSARO.U8.Budget.SystemFramework.DataAccess;
 using SELSARO.U8.Budget.SystemFramework;
 using System.Collections;
 using System.Collections.Specialized;
-using UFIDA.U8.Audit.Message;
 using System.Xml;
 
 namespace SELSARO.U8.Budget.Rules

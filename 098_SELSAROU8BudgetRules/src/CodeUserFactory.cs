@@ -1,9 +1,7 @@
 using System;
 using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.Access;
-using SELSARO.U8.Budget.SystemFramework.DataAccess;
 using SELSARO.U8.Budget.SystemFramework;
-using UFIDA.U8.Audit.Message;
 
 namespace SELSARO.U8.Budget.Rules
 {

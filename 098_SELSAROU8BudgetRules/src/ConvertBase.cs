@@ -7,6 +7,7 @@ using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.SystemFramework.Utility;
+using SELSARO.U8.Budget.Rules.Calc;
 using System.Collections;
 
 namespace SELSARO.U8.Budget.Rules

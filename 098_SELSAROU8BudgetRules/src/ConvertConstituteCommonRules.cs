@@ -5,7 +5,7 @@ using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.SystemFramework.Utility;
 using System.Collections;
-using SELSARO.U8.Budget.BO.BGEnum;
+using static SELSARO.U8.Budget.BO.BGEnum;
 
 namespace SELSARO.U8.Budget.Rules
 {

@@ -7,7 +7,7 @@ using SELSARO.U8.Budget.SystemFramework.Utility;
 using SELSARO.U8.Budget.SystemFramework.DataExchange;
 using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.Access;
-using SELSARO.U8.Budget.BO.BGEnum;
+using static SELSARO.U8.Budget.BO.BGEnum;
 
 namespace SELSARO.U8.Budget.Rules
 {
@@ -436,7 +436,7 @@ namespace SELSARO.U8.Budget.Rules
                     objAuthSetAccess.ControlType = 3;
                     // GetAuthDataCode may set bAuthHasOrgan to true, and in that case the file is
                     // returned without filtering.
-                    hAuth = objAuthSetAccess.GetAuthDataCode(hAuth, out bAuthHasOrgan, -1);
+                    hAuth = objAuthSetAccess.GetAuthDataCode(hAuth, ref bAuthHasOrgan, -1);
                 }
                 if (bAuthHasOrgan)//隐藏 "项目+机构"列
                     return cellFile;
@@ -470,7 +470,7 @@ namespace SELSARO.U8.Budget.Rules
                     hAuth.Add("Form", formKey);
                     hAuth.Add("Organ", "");
                     objAuthSetAccess.ControlType = 1;
-                    hAuth = objAuthSetAccess.GetAuthDataCode(hAuth, out bAuthHasOrgan, -1);
+                    hAuth = objAuthSetAccess.GetAuthDataCode(hAuth, ref bAuthHasOrgan, -1);
                 }
                 if (!bAuthHasOrgan)  //隐藏"机构"列
                     this.HiddenItemOrOrgan(cell, hAuth, false);

@@ -5,12 +5,10 @@ using System.Text.RegularExpressions;
 
 using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.SystemFramework;
-using SELSARO.U8.Budget.SystemFramework.Cache;
 using SELSARO.U8.Budget.SystemFramework.Utility;
 using SELSARO.U8.Budget.SystemFramework.Resources;
 using SELSARO.U8.Budget.SystemFramework.DataExchange;
 using SELSARO.U8.Budget.Access;
-using SELSARO.U8.Budget.SystemFramework.Log;
 using UFIDA.U8.Framework.Expr;
 namespace SELSARO.U8.Budget.Rules
 {

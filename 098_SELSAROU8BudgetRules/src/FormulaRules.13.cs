@@ -2,25 +2,10 @@ using System;
 using System.Data;
 using SELSARO.U8.Budget.Common;
 using SELSARO.U8.Budget.Common.Data;
-using SELSARO.U8.Budget.Common.Exceptions;
 using System.Collections;
 using System.Text;
 using SELSARO.U8.Budget.Access;
-using SELSARO.U8.Budget.Access.BgForm;
-using SELSARO.U8.Budget.Access.BgMaking;
-using SELSARO.U8.Budget.Access.BgSubject;
-using SELSARO.U8.Budget.Common.Constant;
-using SELSARO.U8.Budget.Common.Enums;
-using SELSARO.U8.Budget.SystemFrameworks;
-using SELSARO.U8.Budget.SystemFrameworks.Argument;
-using SELSARO.U8.Budget.SystemFrameworks.BgFormula;
-using SELSARO.U8.Budget.SystemFrameworks.Control;
-using SELSARO.U8.Budget.SystemFrameworks.Extensions;
-using SELSARO.U8.Budget.SystemFrameworks.Extensions.UIExtensions;
-using SELSARO.U8.Budget.SystemFrameworks.Filter;
-using SELSARO.U8.Budget.SystemFrameworks.Finder;
-using SELSARO.U8.Budget.SystemFrameworks.Regulate;
-using SELSARO.UAP.Utility;
+using SELSARO.U8.Budget.SystemFramework;
 
 namespace SELSARO.U8.Budget.Rules
 {

@@ -4,7 +4,7 @@ using SELSARO.U8.Budget.Common.Data;
 using SELSARO.U8.Budget.Access;
 using System.Text;
 using SELSARO.U8.Budget.Common;
-using SELSARO.U8.Budget.SystemFrameworks;
+using SELSARO.U8.Budget.SystemFramework;
 
 
 namespace SELSARO.U8.Budget.Rules

@@ -4,8 +4,6 @@ using System.Data;
 using SELSARO.U8.Budget.Common;
 using SELSARO.U8.Budget.Common.Data;
 using SELSARO.U8.Budget.Access;
-using SELSARO.U8.Budget.Common.Resources;
-using SELSARO.U8.Budget.Rules.Helper;
 
 namespace SELSARO.U8.Budget.Rules
 {

@@ -1,12 +1,10 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using SELSARO.U8.Budget.SystemFrameworks.CommonClass;
 using SELSARO.U8.Budget.Rules;
 using SELSARO.U8.Budget.Common.Data;
 using SELSARO.U8.Budget.Common;
 using System.Collections.Generic;
-using SELSARO.U8.Budget.Common.AccessRules;
 
 namespace SELSARO.U8.Budget.Rules
 {

@@ -1,9 +1,8 @@
 using System;
-using SELSARO.U8.Budget.Common.Sql;
 using System.Data;
 using SELSARO.U8.Budget.Common.Data;
 using SELSARO.U8.Budget.Access;
-using SELSARO.U8.Budget.SystemFrameworks;
+using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.Common;
 
 

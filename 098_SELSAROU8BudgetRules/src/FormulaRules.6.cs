@@ -4,10 +4,8 @@ using System.Data;
 using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.Common.Data;
 using SELSARO.U8.Budget.Common;
-using SELSARO.U8.Budget.Common.Services.List;
-using SELSARO.U8.Budget.SystemFrameworks;
+using SELSARO.U8.Budget.SystemFramework;
 using System.Data.SqlClient;
-using SELSARO.U8.Budget.Common.SqlFilter;
 
 namespace SELSARO.U8.Budget.Rules
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using ADODB;
-using SELSARO.U8.Budget.SystemFrameworks;
+using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.Common;
 using SELSARO.U8.Budget.Common.Data;
 using SELSARO.U8.Budget.Access;

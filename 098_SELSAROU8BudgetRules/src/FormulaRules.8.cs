@@ -1,12 +1,10 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using AuthorityControl;
 using SELSARO.U8.Budget.Common;
 using SELSARO.U8.Budget.Common.Data;
 using SELSARO.U8.Budget.Access;
-using UFBCConstantDefine;
-using SELSARO.U8.Budget.SystemFrameworks;
+using SELSARO.U8.Budget.SystemFramework;
 
 namespace SELSARO.U8.Budget.Rules
 {

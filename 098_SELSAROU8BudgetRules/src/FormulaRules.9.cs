@@ -11,7 +11,7 @@ using U8SrvInterface;
 
 using ADODB;
 
-using SELSARO.U8.Budget.SystemFrameworks;
+using SELSARO.U8.Budget.SystemFramework;
 
 namespace SELSARO.U8.Budget.Rules
 {

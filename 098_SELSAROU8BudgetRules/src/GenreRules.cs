@@ -10,7 +10,7 @@ namespace SELSARO.U8.Budget.Rules
 	/// <summary>
 	/// Summary description for GenreRules.
 	/// </summary>
-	public class GenreRules : RulesBase,SELSARO.U8.Budget.SystemFramework.CodeUser
+	public class GenreRules : RulesBase,CodeUser
 	{
 		private GenreAccess mAccess;
 

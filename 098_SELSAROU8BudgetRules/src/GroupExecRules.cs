@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 
 using SELSARO.U8.Budget.Common.Data;
 using SELSARO.U8.Budget.Access;
+using SELSARO.U8.Budget.SystemFramework;
 
 namespace SELSARO.U8.Budget.Rules
 {

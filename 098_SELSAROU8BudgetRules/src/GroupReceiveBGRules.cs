@@ -3,8 +3,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Collections;
 using SELSARO.U8.Budget.Access;
-using SELSARO.U8.Budget.SystemFrameworks;
-using SELSARO.U8.Budget.Common.BGEnum;
+using SELSARO.U8.Budget.SystemFramework;
+using static SELSARO.U8.Budget.Common.BGEnum;
 using SELSARO.U8.Budget.Common.Data;
 
 namespace SELSARO.U8.Budget.Rules

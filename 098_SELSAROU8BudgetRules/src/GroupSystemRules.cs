@@ -2,9 +2,9 @@ using System;
 using System.Data;
 using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.Common;
-using SELSARO.U8.Budget.Common.BGEnum;
+using static SELSARO.U8.Budget.Common.BGEnum;
 using SELSARO.U8.Budget.Common.Data;
-using SELSARO.U8.Budget.SystemFrameworks;
+using SELSARO.U8.Budget.SystemFramework;
 using System.Data.SqlClient;
 
 namespace SELSARO.U8.Budget.Rules

@@ -2,7 +2,6 @@ using System;
 using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.SystemFramework;
-using SELSARO.U8.Budget.Access.Sequence;
 using System.Data.SqlClient;
 using System.Data;
 using SELSARO.U8.Budget.SystemFramework.U8ArchiveAdapter;

@@ -3,7 +3,6 @@ using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.SystemFramework;
 using System.Collections;
-using SELSARO.U8.Budget.Access.Sequence;
 using System.Data.SqlClient;
 using UFIDA.U8.Framework.Expr;
 

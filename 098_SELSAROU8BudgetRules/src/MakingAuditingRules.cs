@@ -5,10 +5,7 @@ using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.SystemFramework.Resources;
 using SELSARO.U8.Budget.BO;
-using SELSARO.U8.Budget.BO.Units;
-using SELSARO.U8.Budget.BO.Setting;
 using System.Collections;
-using SELSARO.U8.Budget.BO.Setting.OptionData;
 
 namespace SELSARO.U8.Budget.Rules
 {

@@ -13,6 +13,7 @@ using SELSARO.U8.Budget.SystemFramework.Resources;
 using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.BO.MakingData;
+using MakingData = SELSARO.U8.Budget.BO.MakingData;
 using SELSARO.U8.Budget.Rules.Calc;
 
 namespace SELSARO.U8.Budget.Rules

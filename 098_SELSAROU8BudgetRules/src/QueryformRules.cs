@@ -5,7 +5,6 @@ namespace SELSARO.U8.Budget.Rules
     using SELSARO.U8.Budget.BO;
     using SELSARO.U8.Budget.SystemFramework;
     using SELSARO.U8.Budget.SystemFramework.Utility;
-    using SELSARO.U8.Budget.SystemFramework.XmlSerializer;
     using SELSARO.U8.Budget.BO.MakingData;
 
     public class QueryformRules : FormCommonRules

@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 
 using SELSARO.U8.Budget.Common;
 using SELSARO.U8.Budget.Access;
-using SELSARO.U8.Budget.SystemFrameworks;
+using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.Common.Data;
 
 using u8ExamineAndApprove;

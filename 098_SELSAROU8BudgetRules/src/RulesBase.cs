@@ -46,6 +46,31 @@ namespace SELSARO.U8.Budget.Rules
 		}
 
 		/// <summary>
+		/// 只凭账套连接串建立的规则(没有登录上下文)
+		/// </summary>
+		/// <param name="accountSqlConnectionString">账套数据库连接串</param>
+		public RulesBase(string accountSqlConnectionString)
+			: base(null, new TransactionWrapper(accountSqlConnectionString, null))
+		{
+			mAccountSqlConnectionString = accountSqlConnectionString;
+		}
+
+		private string mAccountSqlConnectionString;
+
+		/// <summary>
+		/// 账套数据库连接串
+		/// </summary>
+		public string AccountSqlConnectionString
+		{
+			get
+			{
+				if (mAccountSqlConnectionString == null && GetLoginData() != null)
+					return GetLoginData().AccountDatabaseConnectionString;
+				return mAccountSqlConnectionString;
+			}
+		}
+
+		/// <summary>
 		/// Authorisation data is attached only when a user ID is present; a login without one keeps
 		/// whatever LoginAuthData it already had.
 		/// </summary>

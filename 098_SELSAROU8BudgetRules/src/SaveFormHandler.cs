@@ -161,7 +161,7 @@ namespace SELSARO.U8.Budget.Rules
                 htpDimColCodes.Add(csl.Archive.Key, caliberItems);
                 //口径是否存在，包括加密
                 CaliberItemCollection existCaliber = null;
-                bool bRet = access.ContainCaliberItems(csl.Archive.Key, caliberItems, out existCaliber);
+                bool bRet = access.ContainCaliberItems(csl.Archive.Key, caliberItems, ref existCaliber);
                 if (!bRet)
                 {
                     ArrayList caliberCodes = new ArrayList();

@@ -6,8 +6,7 @@ using System.Data;
 using SELSARO.U8.Budget.SystemFramework;
 using System.Collections;
 using SELSARO.U8.Budget.BO.MakingData;
-using SELSARO.U8.Budget.BO.MonitorData;
-using SELSARO.U8.Budget.BO.BGEnum;
+using static SELSARO.U8.Budget.BO.BGEnum;
 
 namespace SELSARO.U8.Budget.Rules
 {
@@ -71,7 +70,7 @@ namespace SELSARO.U8.Budget.Rules
                 CalcBudgetRow.TargetCode = row["cTargetCode"].ToString();
                 // T7 targets are skipped in the numeric pass. They are filled from the text data
                 // in the second pass below, after the numeric calculation tree has been released.
-                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.T7)
+                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.Text)
                 {
                     continue;
                 }
@@ -114,7 +113,7 @@ namespace SELSARO.U8.Budget.Rules
                 CalcBudgetRow.VersionCode = VersionCode;
                 CalcBudgetRow.ItemCode = row["cItemCode"].ToString();
                 CalcBudgetRow.TargetCode = row["cTargetCode"].ToString();
-                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.T7)
+                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.Text)
                 {
                     // Unlike the numeric pass, a non-empty iPeriodType is parsed here. An empty
                     // one falls back to the form map the same way.
@@ -179,7 +178,7 @@ namespace SELSARO.U8.Budget.Rules
                 CalcBudgetRow.VersionCode = versionCode;
                 CalcBudgetRow.ItemCode = row["cItemCode"].ToString();
                 CalcBudgetRow.TargetCode = row["cTargetCode"].ToString();
-                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.T7)
+                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.Text)
                 {
                     continue;
                 }
@@ -218,7 +217,7 @@ namespace SELSARO.U8.Budget.Rules
                 CalcBudgetRow.VersionCode = versionCode;
                 CalcBudgetRow.ItemCode = row["cItemCode"].ToString();
                 CalcBudgetRow.TargetCode = row["cTargetCode"].ToString();
-                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.T7)
+                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.Text)
                 {
                     if (row["iPeriodType"].ToString() == "")
                     {
@@ -266,7 +265,7 @@ namespace SELSARO.U8.Budget.Rules
                 CalcBudgetRow.VersionCode = versionCode;
                 CalcBudgetRow.ItemCode = row["cItemCode"].ToString();
                 CalcBudgetRow.TargetCode = row["cTargetCode"].ToString();
-                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.T7)
+                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.Text)
                 {
                     continue;
                 }
@@ -294,7 +293,7 @@ namespace SELSARO.U8.Budget.Rules
                 CalcBudgetRow.VersionCode = versionCode;
                 CalcBudgetRow.ItemCode = row["cItemCode"].ToString();
                 CalcBudgetRow.TargetCode = row["cTargetCode"].ToString();
-                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.T7)
+                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.Text)
                 {
                     CalcBudgetRow.PeriodType = SELSARO.U8.Budget.BO.BGEnum.ToPeriodType(row["iPeriodType"].ToString());
                     CalcBudgetRow.Period = Convert.ToInt16(row["iPeriod"]);
@@ -356,7 +355,7 @@ namespace SELSARO.U8.Budget.Rules
                 CalcBudgetRow.VersionCode = versionCode;
                 CalcBudgetRow.ItemCode = row["cItemCode"].ToString();
                 CalcBudgetRow.TargetCode = row["cTargetCode"].ToString();
-                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.T7)
+                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.Text)
                 {
                     continue;
                 }
@@ -452,7 +451,7 @@ namespace SELSARO.U8.Budget.Rules
                                         // T2 period 1 read and switched back on straight after. If
                                         // GetValue throws in between, it stays off.
                                         SetIsPeriodValid(false);
-                                        fMeter1 = GetValue(CalcBudgetRow.VersionCode, CalcBudgetRow.ItemCode, CalcBudgetRow.TargetCode, CalcBudgetRow.CaliberKey1, CalcBudgetRow.CaliberCode1, CalcBudgetRow.CaliberKey2, CalcBudgetRow.CaliberCode2, CalcBudgetRow.CaliberKey3, CalcBudgetRow.CaliberCode3, PeriodType.T2, 1, 0);
+                                        fMeter1 = GetValue(CalcBudgetRow.VersionCode, CalcBudgetRow.ItemCode, CalcBudgetRow.TargetCode, CalcBudgetRow.CaliberKey1, CalcBudgetRow.CaliberCode1, CalcBudgetRow.CaliberKey2, CalcBudgetRow.CaliberCode2, CalcBudgetRow.CaliberKey3, CalcBudgetRow.CaliberCode3, PeriodType.Year, 1, 0);
                                         SetIsPeriodValid(true);
                                     }
                                 }
@@ -525,7 +524,7 @@ namespace SELSARO.U8.Budget.Rules
                                     else
                                     {
                                         SetIsPeriodValid(false);
-                                        fMeter3 = GetValue(CalcBudgetRow.VersionCode, CalcBudgetRow.ItemCode, CalcBudgetRow.TargetCode, CalcBudgetRow.CaliberKey1, CalcBudgetRow.CaliberCode1, CalcBudgetRow.CaliberKey2, CalcBudgetRow.CaliberCode2, CalcBudgetRow.CaliberKey3, CalcBudgetRow.CaliberCode3, PeriodType.T2, 1, 0);
+                                        fMeter3 = GetValue(CalcBudgetRow.VersionCode, CalcBudgetRow.ItemCode, CalcBudgetRow.TargetCode, CalcBudgetRow.CaliberKey1, CalcBudgetRow.CaliberCode1, CalcBudgetRow.CaliberKey2, CalcBudgetRow.CaliberCode2, CalcBudgetRow.CaliberKey3, CalcBudgetRow.CaliberCode3, PeriodType.Year, 1, 0);
                                         SetIsPeriodValid(true);
                                     }
                                 }
@@ -570,7 +569,7 @@ namespace SELSARO.U8.Budget.Rules
                 CalcBudgetRow.VersionCode = versionCode;
                 CalcBudgetRow.ItemCode = row["cItemCode"].ToString();
                 CalcBudgetRow.TargetCode = row["cTargetCode"].ToString();
-                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.T7)
+                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.Text)
                 {
                     CalcBudgetRow.PeriodType = SELSARO.U8.Budget.BO.BGEnum.ToPeriodType(row["iPeriodType"].ToString());
                     CalcBudgetRow.Period = Convert.ToInt16(row["iPeriod"]);
@@ -631,7 +630,7 @@ namespace SELSARO.U8.Budget.Rules
                 CalcBudgetRow.VersionCode = versionCode;
                 CalcBudgetRow.ItemCode = row["cItemCode"].ToString();
                 CalcBudgetRow.TargetCode = row["cTargetCode"].ToString();
-                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.T7)
+                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.Text)
                 {
                     continue;
                 }
@@ -722,7 +721,7 @@ namespace SELSARO.U8.Budget.Rules
                                     else
                                     {
                                         SetIsPeriodValid(false);
-                                        fMeter1 = GetValue(CalcBudgetRow.VersionCode, CalcBudgetRow.ItemCode, CalcBudgetRow.TargetCode, CalcBudgetRow.CaliberKey1, CalcBudgetRow.CaliberCode1, CalcBudgetRow.CaliberKey2, CalcBudgetRow.CaliberCode2, CalcBudgetRow.CaliberKey3, CalcBudgetRow.CaliberCode3, PeriodType.T2, 1, 0);
+                                        fMeter1 = GetValue(CalcBudgetRow.VersionCode, CalcBudgetRow.ItemCode, CalcBudgetRow.TargetCode, CalcBudgetRow.CaliberKey1, CalcBudgetRow.CaliberCode1, CalcBudgetRow.CaliberKey2, CalcBudgetRow.CaliberCode2, CalcBudgetRow.CaliberKey3, CalcBudgetRow.CaliberCode3, PeriodType.Year, 1, 0);
                                         SetIsPeriodValid(true);
                                     }
                                 }
@@ -790,7 +789,7 @@ namespace SELSARO.U8.Budget.Rules
                                     else
                                     {
                                         SetIsPeriodValid(false);
-                                        fMeter3 = GetValue(CalcBudgetRow.VersionCode, CalcBudgetRow.ItemCode, CalcBudgetRow.TargetCode, CalcBudgetRow.CaliberKey1, CalcBudgetRow.CaliberCode1, CalcBudgetRow.CaliberKey2, CalcBudgetRow.CaliberCode2, CalcBudgetRow.CaliberKey3, CalcBudgetRow.CaliberCode3, PeriodType.T2, 1, 0);
+                                        fMeter3 = GetValue(CalcBudgetRow.VersionCode, CalcBudgetRow.ItemCode, CalcBudgetRow.TargetCode, CalcBudgetRow.CaliberKey1, CalcBudgetRow.CaliberCode1, CalcBudgetRow.CaliberKey2, CalcBudgetRow.CaliberCode2, CalcBudgetRow.CaliberKey3, CalcBudgetRow.CaliberCode3, PeriodType.Year, 1, 0);
                                         SetIsPeriodValid(true);
                                     }
                                 }
@@ -823,7 +822,7 @@ namespace SELSARO.U8.Budget.Rules
             // filled yet.
             foreach (DataRow row in objDs.Tables[0].Rows)
             {
-                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(row["cTargetCode"].ToString()) != TargetType.T7)
+                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(row["cTargetCode"].ToString()) != TargetType.Text)
                 {
                     varRule.FiltratData(row);
                 }
@@ -839,7 +838,7 @@ namespace SELSARO.U8.Budget.Rules
                 CalcBudgetRow.VersionCode = versionCode;
                 CalcBudgetRow.ItemCode = row["cItemCode"].ToString();
                 CalcBudgetRow.TargetCode = row["cTargetCode"].ToString();
-                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.T7)
+                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.Text)
                 {
                     CalcBudgetRow.PeriodType = SELSARO.U8.Budget.BO.BGEnum.ToPeriodType(row["iPeriodType"].ToString());
                     CalcBudgetRow.Period = Convert.ToInt16(row["iPeriod"]);
@@ -920,7 +919,7 @@ namespace SELSARO.U8.Budget.Rules
                 CalcBudgetRow.VersionCode = versionCode;
                 CalcBudgetRow.ItemCode = row["cItemCode"].ToString();
                 CalcBudgetRow.TargetCode = row["cTargetCode"].ToString();
-                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.T7)
+                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.Text)
                 {
                     continue;
                 }
@@ -947,7 +946,7 @@ namespace SELSARO.U8.Budget.Rules
                     CalcBudgetRow.VersionCode = versionCode;
                     CalcBudgetRow.ItemCode = row["cItemCode"].ToString();
                     CalcBudgetRow.TargetCode = row["cTargetCode"].ToString();
-                    if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.T7)
+                    if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.Text)
                     {
                         CalcBudgetRow.PeriodType = SELSARO.U8.Budget.BO.BGEnum.ToPeriodType(row["iPeriodType"].ToString());
                         CalcBudgetRow.Period = Convert.ToInt16(row["iPeriod"]);
@@ -978,7 +977,7 @@ namespace SELSARO.U8.Budget.Rules
                 CalcBudgetRow.VersionCode = versionCode;
                 CalcBudgetRow.ItemCode = row["cItemCode"].ToString();
                 CalcBudgetRow.TargetCode = row["cTargetCode"].ToString();
-                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.T7)
+                if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.Text)
                 {
                     continue;
                 }
@@ -1019,7 +1018,7 @@ namespace SELSARO.U8.Budget.Rules
                     CalcBudgetRow.VersionCode = versionCode;
                     CalcBudgetRow.ItemCode = row["cItemCode"].ToString();
                     CalcBudgetRow.TargetCode = row["cTargetCode"].ToString();
-                    if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.T7)
+                    if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.Text)
                     {
                         CalcBudgetRow.PeriodType = SELSARO.U8.Budget.BO.BGEnum.ToPeriodType(row["iPeriodType"].ToString());
                         CalcBudgetRow.Period = Convert.ToInt16(row["iPeriod"]);
@@ -1043,16 +1042,16 @@ namespace SELSARO.U8.Budget.Rules
         /// </summary>
         private bool IsInPeriods(int curPeriod, PeriodType periodType, int beginMonth, int endMonth)
         {
-            if (periodType == PeriodType.T0)
+            if (periodType == PeriodType.Month)
             {
                 if (curPeriod >= beginMonth && curPeriod <= endMonth) return true;
                 else return false;
             }
-            else if (periodType == PeriodType.T2)
+            else if (periodType == PeriodType.Year)
             {
                 return true;
             }
-            else if (periodType == PeriodType.T1)  //按季
+            else if (periodType == PeriodType.Season)  //按季
             {
                 if (curPeriod * 3 - 2 <= endMonth && curPeriod * 3 >= beginMonth) return true;
                 else return false;
@@ -1071,48 +1070,48 @@ namespace SELSARO.U8.Budget.Rules
             // Making period types other than T0, T1 or T2 return 0.
             switch (MakingPeriodType)
             {
-                case PeriodType.T0:
+                case PeriodType.Month:
                     if (BudgetTarget.GetTarget3(obj.TargetCode) == "1")
                     {
-                        obj.PeriodType = PeriodType.T0;
+                        obj.PeriodType = PeriodType.Month;
                         fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, 1, 0);
                     }
                     else if (BudgetTarget.GetTarget3(obj.TargetCode) == "3" || BudgetTarget.GetTarget3(obj.TargetCode) == "4")
                     {
-                        obj.PeriodType = PeriodType.T0;
+                        obj.PeriodType = PeriodType.Month;
                         fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, 12, 0);
                     }
                     else
                     {
                         for (int i = 1; i <= 12; i++)
                         {
-                            obj.PeriodType = PeriodType.T0;
+                            obj.PeriodType = PeriodType.Month;
                             fMeter += GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, i, 0);
                         }
                     }
                     break;
-                case PeriodType.T1:
+                case PeriodType.Season:
                     if (BudgetTarget.GetTarget3(obj.TargetCode) == "1")
                     {
-                        obj.PeriodType = PeriodType.T1;
+                        obj.PeriodType = PeriodType.Season;
                         fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, 1, 0);
                     }
                     else if (BudgetTarget.GetTarget3(obj.TargetCode) == "3" || BudgetTarget.GetTarget3(obj.TargetCode) == "4")
                     {
-                        obj.PeriodType = PeriodType.T1;
+                        obj.PeriodType = PeriodType.Season;
                         fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, 4, 0);
                     }
                     else
                     {
                         for (int i = 1; i <= 4; i++)
                         {
-                            obj.PeriodType = PeriodType.T1;
+                            obj.PeriodType = PeriodType.Season;
                             fMeter += GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, i, 0);
                         }
                     }
                     break;
-                case PeriodType.T2:
-                    obj.PeriodType = PeriodType.T2;
+                case PeriodType.Year:
+                    obj.PeriodType = PeriodType.Year;
                     fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, 1, 0);
                     break;
             }
@@ -1129,24 +1128,24 @@ namespace SELSARO.U8.Budget.Rules
             decimal fMeter = 0;
             switch (obj.PeriodType)
             {
-                case PeriodType.T0:
-                    if (MakingPeriodType == PeriodType.T0)
+                case PeriodType.Month:
+                    if (MakingPeriodType == PeriodType.Month)
                     {
                         // A monthly row is read only when the data was made by month. Otherwise it
                         // is 0.
                         fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, obj.Period, 0);
                     }
                     break;
-                case PeriodType.T1:
-                    if (MakingPeriodType == PeriodType.T0)
+                case PeriodType.Season:
+                    if (MakingPeriodType == PeriodType.Month)
                     {
                         if (BudgetTarget.GetTarget3(obj.TargetCode) == "1")
                         {
                             // Opening-style targets ("1") take the first month of the quarter, and
                             // only if that month is in range. For example, quarter 3 uses month 7.
-                            if (IsInPeriods((obj.Period * 3 - 2), PeriodType.T0, beginMonth, endMonth))
+                            if (IsInPeriods((obj.Period * 3 - 2), PeriodType.Month, beginMonth, endMonth))
                             {
-                                obj.PeriodType = PeriodType.T0;
+                                obj.PeriodType = PeriodType.Month;
                                 fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, (obj.Period * 3 - 2), 0);
                             }
                         }
@@ -1156,14 +1155,14 @@ namespace SELSARO.U8.Budget.Rules
                             // it is in range. Otherwise, if endMonth falls inside the quarter,
                             // they take endMonth. For example, quarter 2 with endMonth 5 reads
                             // month 5.
-                            if (IsInPeriods((obj.Period * 3), PeriodType.T0, beginMonth, endMonth))
+                            if (IsInPeriods((obj.Period * 3), PeriodType.Month, beginMonth, endMonth))
                             {
-                                obj.PeriodType = PeriodType.T0;
+                                obj.PeriodType = PeriodType.Month;
                                 fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, (obj.Period * 3), 0);
                             }
                             else if (endMonth >= (obj.Period * 3 - 2) && endMonth <= (obj.Period * 3))
                             {
-                                obj.PeriodType = PeriodType.T0;
+                                obj.PeriodType = PeriodType.Month;
                                 fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, endMonth, 0);
                             }
                         }
@@ -1173,33 +1172,33 @@ namespace SELSARO.U8.Budget.Rules
                             // quarter 2 with range 5..8 sums months 5 and 6.
                             for (int i = (obj.Period * 3 - 2); i <= (obj.Period * 3); i++)
                             {
-                                if (IsInPeriods(i, PeriodType.T0, beginMonth, endMonth))
+                                if (IsInPeriods(i, PeriodType.Month, beginMonth, endMonth))
                                 {
-                                    obj.PeriodType = PeriodType.T0;
+                                    obj.PeriodType = PeriodType.Month;
                                     fMeter += GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, i, 0);
                                 }
                             }
                         }
                     }
-                    else if (MakingPeriodType == PeriodType.T1)
+                    else if (MakingPeriodType == PeriodType.Season)
                     {
                         // Data made by quarter is read whole when the quarter's first month is in
                         // range.
-                        if (IsInPeriods((obj.Period * 3 - 2), PeriodType.T0, beginMonth, endMonth))
+                        if (IsInPeriods((obj.Period * 3 - 2), PeriodType.Month, beginMonth, endMonth))
                         {
-                            obj.PeriodType = PeriodType.T1;
+                            obj.PeriodType = PeriodType.Season;
                             fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, obj.Period, 0);
                         }
                     }
                     break;
-                case PeriodType.T2:
-                    if (MakingPeriodType == PeriodType.T0)
+                case PeriodType.Year:
+                    if (MakingPeriodType == PeriodType.Month)
                     {
                         if (BudgetTarget.GetTarget3(obj.TargetCode) == "1")
                         {
-                            if (IsInPeriods((obj.Period), PeriodType.T0, beginMonth, endMonth))
+                            if (IsInPeriods((obj.Period), PeriodType.Month, beginMonth, endMonth))
                             {
-                                obj.PeriodType = PeriodType.T0;
+                                obj.PeriodType = PeriodType.Month;
                                 fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, obj.Period, 0);
                             }
                         }
@@ -1207,34 +1206,34 @@ namespace SELSARO.U8.Budget.Rules
                         {
                             // Closing-style yearly rows read the month at endMonth, without
                             // checking beginMonth.
-                            obj.PeriodType = PeriodType.T0;
+                            obj.PeriodType = PeriodType.Month;
                             fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, endMonth, 0);
                         }
                         else
                         {
                             for (int i = 1; i <= 12; i++)
                             {
-                                if (IsInPeriods(i, PeriodType.T0, beginMonth, endMonth))
+                                if (IsInPeriods(i, PeriodType.Month, beginMonth, endMonth))
                                 {
-                                    obj.PeriodType = PeriodType.T0;
+                                    obj.PeriodType = PeriodType.Month;
                                     fMeter += GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, i, 0);
                                 }
                             }
                         }
                     }
-                    else if (MakingPeriodType == PeriodType.T1)
+                    else if (MakingPeriodType == PeriodType.Season)
                     {
                         if (BudgetTarget.GetTarget3(obj.TargetCode) == "1")
                         {
-                            if (IsInPeriods(1, PeriodType.T0, beginMonth, endMonth))
+                            if (IsInPeriods(1, PeriodType.Month, beginMonth, endMonth))
                             {
-                                obj.PeriodType = PeriodType.T1;
+                                obj.PeriodType = PeriodType.Season;
                                 fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, 1, 0);
                             }
                         }
                         else if (BudgetTarget.GetTarget3(obj.TargetCode) == "3" || BudgetTarget.GetTarget3(obj.TargetCode) == "4")
                         {
-                            obj.PeriodType = PeriodType.T1;
+                            obj.PeriodType = PeriodType.Season;
                             // The quarter containing endMonth. For example, endMonth 8 gives (8 +
                             // 2) / 3 = 3 with integer division.
                             fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, ((endMonth + 2) / 3), 0);
@@ -1246,9 +1245,9 @@ namespace SELSARO.U8.Budget.Rules
                                 // Quarter i is included when its first month (3i-2) is in range. A
                                 // quarter that only partly overlaps the range from later months is
                                 // therefore left out.
-                                if (IsInPeriods((i * 3 - 2), PeriodType.T0, beginMonth, endMonth))
+                                if (IsInPeriods((i * 3 - 2), PeriodType.Month, beginMonth, endMonth))
                                 {
-                                    obj.PeriodType = PeriodType.T1;
+                                    obj.PeriodType = PeriodType.Season;
                                     fMeter += GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, i, 0);
                                 }
                             }
@@ -1257,9 +1256,9 @@ namespace SELSARO.U8.Budget.Rules
                     else
                     {
                         // Yearly data made yearly counts only when month 1 is in range.
-                        if (IsInPeriods(1, PeriodType.T0, beginMonth, endMonth))
+                        if (IsInPeriods(1, PeriodType.Month, beginMonth, endMonth))
                         {
-                            obj.PeriodType = PeriodType.T2;
+                            obj.PeriodType = PeriodType.Year;
                             fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, 1, 0);
                         }
                     }
@@ -1278,28 +1277,28 @@ namespace SELSARO.U8.Budget.Rules
             decimal fMeter = 0;
             switch (obj.PeriodType)
             {
-                case PeriodType.T0:
+                case PeriodType.Month:
                     fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, obj.Period, 0);
                     break;
-                case PeriodType.T1:
+                case PeriodType.Season:
                     if (BudgetTarget.GetTarget3(obj.TargetCode) == "1")
                     {
-                        if (IsInPeriods((obj.Period * 3 - 2), PeriodType.T0, beginMonth, endMonth))
+                        if (IsInPeriods((obj.Period * 3 - 2), PeriodType.Month, beginMonth, endMonth))
                         {
-                            obj.PeriodType = PeriodType.T0;
+                            obj.PeriodType = PeriodType.Month;
                             fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, (obj.Period * 3 - 2), 0);
                         }
                     }
                     else if (BudgetTarget.GetTarget3(obj.TargetCode) == "3" || BudgetTarget.GetTarget3(obj.TargetCode) == "4")
                     {
-                        if (IsInPeriods((obj.Period * 3), PeriodType.T0, beginMonth, endMonth))
+                        if (IsInPeriods((obj.Period * 3), PeriodType.Month, beginMonth, endMonth))
                         {
-                            obj.PeriodType = PeriodType.T0;
+                            obj.PeriodType = PeriodType.Month;
                             fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, (obj.Period * 3), 0);
                         }
                         else if (endMonth >= (obj.Period * 3 - 2) && endMonth <= (obj.Period * 3))
                         {
-                            obj.PeriodType = PeriodType.T0;
+                            obj.PeriodType = PeriodType.Month;
                             fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, endMonth, 0);
                         }
                     }
@@ -1307,20 +1306,20 @@ namespace SELSARO.U8.Budget.Rules
                     {
                         for (int i = (obj.Period * 3 - 2); i <= (obj.Period * 3); i++)
                         {
-                            if (IsInPeriods(i, PeriodType.T0, beginMonth, endMonth))
+                            if (IsInPeriods(i, PeriodType.Month, beginMonth, endMonth))
                             {
-                                obj.PeriodType = PeriodType.T0;
+                                obj.PeriodType = PeriodType.Month;
                                 fMeter += GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, i, 0);
                             }
                         }
                     }
                     break;
-                case PeriodType.T2:
+                case PeriodType.Year:
                     if (BudgetTarget.GetTarget3(obj.TargetCode) == "1")
                     {
-                        if (IsInPeriods((obj.Period), PeriodType.T0, beginMonth, endMonth))
+                        if (IsInPeriods((obj.Period), PeriodType.Month, beginMonth, endMonth))
                         {
-                            obj.PeriodType = PeriodType.T0;
+                            obj.PeriodType = PeriodType.Month;
                             fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, obj.Period, 0);
                         }
                     }
@@ -1328,7 +1327,7 @@ namespace SELSARO.U8.Budget.Rules
                     {
                      
                         // Closing-style yearly actuals read endMonth directly.
-                        obj.PeriodType = PeriodType.T0;
+                        obj.PeriodType = PeriodType.Month;
                         fMeter = GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, endMonth, 0);
                         
                     }
@@ -1336,9 +1335,9 @@ namespace SELSARO.U8.Budget.Rules
                     {
                         for (int i = 1; i <= 12; i++)
                         {
-                            if (IsInPeriods(i, PeriodType.T0, beginMonth, endMonth))
+                            if (IsInPeriods(i, PeriodType.Month, beginMonth, endMonth))
                             {
-                                obj.PeriodType = PeriodType.T0;
+                                obj.PeriodType = PeriodType.Month;
                                 fMeter += GetValue(obj.VersionCode, obj.ItemCode, obj.TargetCode, obj.CaliberKey1, obj.CaliberCode1, obj.CaliberKey2, obj.CaliberCode2, obj.CaliberKey3, obj.CaliberCode3, obj.PeriodType, i, 0);
                             }
                         }

@@ -3,7 +3,7 @@ using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.SystemFramework.DataExchange;
-using SELSARO.U8.Budget.BO.BGEnum;
+using static SELSARO.U8.Budget.BO.BGEnum;
 
 namespace SELSARO.U8.Budget.Rules
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Reflection;
 using System.Data;
 using System.Data.SqlClient;
-using UFIDA.U8.BM.WorkFlow.UI;
 using System.Runtime.Remoting;
 using UFIDA.U8.Audit.ServiceProxy;
 
@@ -22,7 +21,7 @@ namespace SELSARO.U8.Budget.Rules
 	/// <summary>
 	/// 工作流规则转换，用于预算对工作流的操作
 	/// </summary>
-	public class WorkFlowRules : SELSARO.U8.Budget.SystemFramework.RulesBase
+	public class WorkFlowRules : RulesBase
 	{
 		public WorkFlowRules(SELSARO.U8.Budget.SystemFramework.LoginData objLogin, TransactionWrapper objTrans) : base(objLogin,objTrans)
 		{

@@ -7,8 +7,7 @@ using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.Common.Data;
 using U8SrvInterface;
 
-using SELSARO.U8.Budget.Framework;
-using SELSARO.U8.Budget.SystemFrameworks;
+using SELSARO.U8.Budget.SystemFramework;
 
 namespace SELSARO.U8.Budget.Rules
 {

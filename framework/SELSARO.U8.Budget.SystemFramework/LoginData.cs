@@ -10,5 +10,13 @@ namespace SELSARO.U8.Budget.SystemFramework
 		{
 			get { return mU8Login; }
 		}
+
+		/// <summary>
+		/// 操作员在本账套本年度有管理员权限
+		/// </summary>
+		public bool IsAdmin
+		{
+			get { return CheckAuth("Admin"); }
+		}
 	}
 }

@@ -5,7 +5,7 @@ using System.Data;
 using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.BO;
-using SELSARO.U8.Budget.BO.BGEnum;
+using static SELSARO.U8.Budget.BO.BGEnum;
 using SELSARO.U8.Budget.BO.MakingData;
 using UFIDA.U8.Framework.Expr;
 using SELSARO.U8.Budget.SystemFramework.Utility;

@@ -7,7 +7,6 @@ namespace SELSARO.U8.Budget.Rules.Calc
 	using SELSARO.U8.Budget.SystemFramework.Utility ;
 	using SELSARO.U8.Budget.BO;
 	using BGEnum = SELSARO.U8.Budget.BO.BGEnum;
-	using MDS = SELSARO.U8.Budget.MainDataServices;
 	using SELSARO.U8.Budget.Rules.Calc;
 	using SELSARO.U8.Budget.Access ;
 

@@ -8,7 +8,6 @@
 using System;
 using System.Collections;
 using System.Text;
-using SELSARO.U8.Framework.Expr;
 
 using System.Data.SqlClient;
 

@@ -1,6 +1,6 @@
 using System;
 using SELSARO.U8.Budget.BO;
-using SELSARO.U8.Budget.BO.BGEnum;
+using static SELSARO.U8.Budget.BO.BGEnum;
 namespace SELSARO.U8.Budget.Rules.Calc
 {
     /// <summary>

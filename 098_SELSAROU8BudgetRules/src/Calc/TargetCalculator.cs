@@ -1,7 +1,7 @@
 using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.BO;
-using SELSARO.U8.Budget.BO.BGEnum;
+using static SELSARO.U8.Budget.BO.BGEnum;
 using SELSARO.U8.Budget.BO.MakingData;
 
 

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Xml;
 using SELSARO.U8.Budget.BO;
-using SELSARO.U8.Budget.BO.BGEnum;
+using static SELSARO.U8.Budget.BO.BGEnum;
 using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.SystemFramework.Utility;
 using SELSARO.U8.Budget.Rules;

@@ -6,7 +6,7 @@ using CELL50LibU;
 using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.BO.MakingData;
 using SELSARO.U8.Budget.SystemFramework;
-using SELSARO.U8.Budget.SystemFramework.Configuration;
+using static SELSARO.U8.Budget.SystemFramework.Configuration;
 using SELSARO.U8.Budget.SystemFramework.Resources;
 
 namespace SELSARO.U8.Budget.Rules.FormStyle

@@ -8,7 +8,7 @@ namespace SELSARO.U8.Budget.Rules.FormStyle
 	/// </summary>
 	public class TargetDetail:StructureDetail
 	{
-		private SELSARO.U8.Budget.BO.StructureDetailCollection itemDetails = new StructureDetailCollection();
+		private StructureDetailCollection itemDetails = new StructureDetailCollection();
 		public  StructureDetailCollection ItemDetails
 		{
 			get

@@ -1,0 +1,53 @@
+// Part of the budget data-access layer (see AccessBase.cs).
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.SqlClient;
+using SELSARO.U8.Budget.SystemFramework;
+using SELSARO.U8.Budget.BO;
+
+namespace SELSARO.U8.Budget.Access
+{
+	public class BudgetFormulaAccess : AccessBase
+	{
+		public BudgetFormulaAccess(LoginData login, TransactionWrapper transaction)
+			: base(login, transaction)
+		{
+		}
+	
+		public SELSARO.U8.Budget.BO.BudgetFormulaCollection GetBudgetFormulas()
+		{
+			return ToCollection<SELSARO.U8.Budget.BO.BudgetFormulaCollection>(Find());
+		}
+
+		public SELSARO.U8.Budget.BO.BudgetFormulaCollection GetBudgetFormulasByItemCode(string itemCode)
+		{
+			return ToCollection<SELSARO.U8.Budget.BO.BudgetFormulaCollection>(Find("cItemCode", itemCode));
+		}
+
+		public SELSARO.U8.Budget.BO.BudgetFormulaCollection GetOnlyBudgetFormulas()
+		{
+			return ToCollection<SELSARO.U8.Budget.BO.BudgetFormulaCollection>(Find());
+		}
+
+		public string IsHaveBudgetFormula(string formCode)
+		{
+			return Str(First(Find("cFormCode", formCode)));
+		}
+
+		public System.Data.DataTable GetDataBySql(string sql)
+		{
+			return Find("cSql", sql);
+		}
+
+		public void DeleteByItemCode(string itemCode)
+		{
+			Remove("cItemCode", itemCode);
+		}
+
+		public void Update(string itemCode, SELSARO.U8.Budget.BO.BudgetFormulaCollection objs)
+		{
+			Save(objs, "cItemCode", itemCode);
+		}
+	}
+}

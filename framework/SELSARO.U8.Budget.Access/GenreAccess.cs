@@ -1,0 +1,80 @@
+// Part of the budget data-access layer (see AccessBase.cs).
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.SqlClient;
+using SELSARO.U8.Budget.SystemFramework;
+using SELSARO.U8.Budget.BO;
+
+namespace SELSARO.U8.Budget.Access
+{
+	public class GenreAccess : AccessBase
+	{
+		public GenreAccess(LoginData login, TransactionWrapper transaction)
+			: base(login, transaction)
+		{
+		}
+
+		public GenreAccess(string connectionString)
+			: base(connectionString)
+		{
+		}
+	
+		public object GenreForDistribute(string sOrgCode, string draw)
+		{
+			return First(Find("cOrgCode", sOrgCode, "cDraw", draw));
+		}
+
+		public SELSARO.U8.Budget.BO.Genre GetGenre(string GenreCode)
+		{
+			return ToEntity<SELSARO.U8.Budget.BO.Genre>(Find("cGenreCode", GenreCode));
+		}
+
+		public bool Contains(string genrecode)
+		{
+			return Count("cGenrecode", genrecode) > 0;
+		}
+
+		public bool GenreUpdate(System.Data.DataTable dtTemp)
+		{
+			Save(dtTemp);
+			return true;
+		}
+
+		public SELSARO.U8.Budget.BO.GenreCollection GetDownGenres(SELSARO.U8.Budget.BO.GenreCollection genres)
+		{
+			return ToCollection<SELSARO.U8.Budget.BO.GenreCollection>(Find());
+		}
+
+		public SELSARO.U8.Budget.BO.GenreCollection GetGenres()
+		{
+			return ToCollection<SELSARO.U8.Budget.BO.GenreCollection>(Find());
+		}
+
+		public SELSARO.U8.Budget.BO.GenreCollection GetLastGenres()
+		{
+			return ToCollection<SELSARO.U8.Budget.BO.GenreCollection>(Find());
+		}
+
+		public void ConvertGroupGenresToCustom()
+		{
+			ConvertSourceToCustom();
+		}
+
+		public void Delete(string genrecode)
+		{
+			Remove("cGenrecode", genrecode);
+		}
+
+		public void GenreUpdate(System.Data.DataTable dt, System.Data.SqlClient.SqlCommand sqlComm)
+		{
+			Use(sqlComm);
+			Save(dt);
+		}
+
+		public void Update(SELSARO.U8.Budget.BO.GenreCollection objs)
+		{
+			Save(objs);
+		}
+	}
+}

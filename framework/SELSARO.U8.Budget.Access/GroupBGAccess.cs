@@ -1,0 +1,59 @@
+// Part of the budget data-access layer (see AccessBase.cs).
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.SqlClient;
+using SELSARO.U8.Budget.SystemFramework;
+using SELSARO.U8.Budget.BO;
+
+namespace SELSARO.U8.Budget.Access
+{
+	public class GroupBGAccess : AccessBase
+	{
+		public GroupBGAccess(LoginData login)
+			: base(login)
+		{
+		}
+
+		public GroupBGAccess(LoginData login, TransactionWrapper transaction)
+			: base(login, transaction)
+		{
+		}
+	
+		public bool InsertMutualLog(SELSARO.U8.Budget.Common.Data.MutualLogData myNewMutualLog)
+		{
+			Save(myNewMutualLog);
+			return true;
+		}
+
+		public SELSARO.U8.Budget.BO.MutualLogData CreateMutalLogData(string OrganCode, string date, string OperType, string Email, int p4, string filesName, string versionList, string note)
+		{
+			return ToEntity<SELSARO.U8.Budget.BO.MutualLogData>(Find("cOrganCode", OrganCode, "cDate", date, "cOperType", OperType, "cEmail", Email, "iP4", p4, "cFilesName", filesName, "cVersionList", versionList, "cNote", note));
+		}
+
+		public string Down_Mail(int p0, string OrganCode, string cEmail, string date, string context, string auditAuth, string fileName)
+		{
+			return Str(First(Find("iP0", p0, "cOrganCode", OrganCode, "cEmail", cEmail, "cDate", date, "cContext", context, "cAuditAuth", auditAuth, "cFileName", fileName)));
+		}
+
+		public string Down(int p0, string OrganCode, string date, string context, string URL, string auditAuth)
+		{
+			return Str(First(Find("iP0", p0, "cOrganCode", OrganCode, "cDate", date, "cContext", context, "cURL", URL, "cAuditAuth", auditAuth)));
+		}
+
+		public string Up_Mail(int p0, string receiveOrgCode, string strMessage, string date, string cEmail, string fileName)
+		{
+			return Str(First(Find("iP0", p0, "cReceiveOrgCode", receiveOrgCode, "cMessage", strMessage, "cDate", date, "cEmail", cEmail, "cFileName", fileName)));
+		}
+
+		public string Up(int p0, string receiveOrgCode, string strMessage, string date, string URL)
+		{
+			return Str(First(Find("iP0", p0, "cReceiveOrgCode", receiveOrgCode, "cMessage", strMessage, "cDate", date, "cURL", URL)));
+		}
+
+		public void InsertMutualLog(SELSARO.U8.Budget.BO.MutualLogData objMutualLog)
+		{
+			Save(objMutualLog);
+		}
+	}
+}

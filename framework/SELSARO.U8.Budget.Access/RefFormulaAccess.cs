@@ -1,0 +1,38 @@
+// Part of the budget data-access layer (see AccessBase.cs).
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.SqlClient;
+using SELSARO.U8.Budget.SystemFramework;
+using SELSARO.U8.Budget.BO;
+
+namespace SELSARO.U8.Budget.Access
+{
+	public class RefFormulaAccess : AccessBase
+	{
+		public RefFormulaAccess(LoginData login, TransactionWrapper transaction)
+			: base(login, transaction)
+		{
+		}
+	
+		public SELSARO.U8.Budget.BO.RefFormulaCollection GetRefFormulas()
+		{
+			return ToCollection<SELSARO.U8.Budget.BO.RefFormulaCollection>(Find());
+		}
+
+		public SELSARO.U8.Budget.BO.RefFormulaCollection GetRefFormulasByItemCode(string itemCode)
+		{
+			return ToCollection<SELSARO.U8.Budget.BO.RefFormulaCollection>(Find("cItemCode", itemCode));
+		}
+
+		public void DeleteByItemCode(string itemCode)
+		{
+			Remove("cItemCode", itemCode);
+		}
+
+		public void Update(string itemCode, SELSARO.U8.Budget.BO.RefFormulaCollection objs)
+		{
+			Save(objs, "cItemCode", itemCode);
+		}
+	}
+}

@@ -1,0 +1,23 @@
+// Part of the budget data-access layer (see AccessBase.cs).
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.SqlClient;
+using SELSARO.U8.Budget.SystemFramework;
+using SELSARO.U8.Budget.BO;
+
+namespace SELSARO.U8.Budget.Access
+{
+	public class SynStyleAccess : AccessBase
+	{
+		public SynStyleAccess(LoginData login, TransactionWrapper transaction)
+			: base(login, transaction)
+		{
+		}
+	
+		public SELSARO.U8.Budget.BO.SynStyleCollection GetSynStylesForAudit()
+		{
+			return ToCollection<SELSARO.U8.Budget.BO.SynStyleCollection>(Find());
+		}
+	}
+}

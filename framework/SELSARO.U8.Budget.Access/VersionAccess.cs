@@ -1,0 +1,93 @@
+// Part of the budget data-access layer (see AccessBase.cs).
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.SqlClient;
+using SELSARO.U8.Budget.SystemFramework;
+using SELSARO.U8.Budget.BO;
+
+namespace SELSARO.U8.Budget.Access
+{
+	public class VersionAccess : AccessBase
+	{
+		public VersionAccess(LoginData login)
+			: base(login)
+		{
+		}
+
+		public VersionAccess(LoginData login, TransactionWrapper transaction)
+			: base(login, transaction)
+		{
+		}
+
+		public VersionAccess(string connectionString)
+			: base(connectionString)
+		{
+		}
+	
+		public System.Data.DataSet GetDownVersionData()
+		{
+			DataSet result = new DataSet();
+			result.Tables.Add(Find());
+			return result;
+		}
+
+		public object GetVersionSource(object VersionCode)
+		{
+			return First(Find("iVersionCode", VersionCode));
+		}
+
+		public bool IsVesionExist(string code)
+		{
+			return Count("cCode", code) > 0;
+		}
+
+		public int GetVersionCount()
+		{
+			return Count();
+		}
+
+		public SELSARO.U8.Budget.BO.BGEnum.SourceEnum GetVersionSource(string VersionCode)
+		{
+			return ToEntity<SELSARO.U8.Budget.BO.BGEnum.SourceEnum>(Find("cVersionCode", VersionCode));
+		}
+
+		public string GetVesionNameByCode(string p0)
+		{
+			return Str(First(Find("cP0", p0)));
+		}
+
+		public string ReceiveDownVersionData(System.Data.SqlClient.SqlCommand cmd, System.Data.DataSet ds)
+		{
+			Use(cmd);
+			Save(ds);
+			return "";
+		}
+
+		public string[] GetExecuteVersion()
+		{
+			return (string[])Column(Find()).ToArray(typeof(string));
+		}
+
+		public System.Data.DataTable GetVersionList()
+		{
+			return Find();
+		}
+
+		public void ConvertGroupVersionsToCustom()
+		{
+			ConvertSourceToCustom();
+		}
+
+		public void ReceiveDownVersionData(System.Data.SqlClient.SqlCommand cmd, SELSARO.U8.Budget.BO.VersionData vd)
+		{
+			Use(cmd);
+			Save(vd);
+		}
+
+		public void UpdateVersionList(System.Xml.XmlDocument xml, string updateMode)
+		{
+			Save(xml, "cUpdateMode", updateMode);
+		}
+	}
+}

@@ -1,0 +1,23 @@
+// Part of the budget data-access layer (see AccessBase.cs).
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.SqlClient;
+using SELSARO.U8.Budget.SystemFramework;
+using SELSARO.U8.Budget.BO;
+
+namespace SELSARO.U8.Budget.Access
+{
+	public class WF_ActivityConditionAccess : AccessBase
+	{
+		public WF_ActivityConditionAccess(LoginData login, TransactionWrapper transaction)
+			: base(login, transaction)
+		{
+		}
+	
+		public SELSARO.U8.Budget.BO.WF_ActivityConditionCollection GetWF_ActivityConditions(string ActPKID)
+		{
+			return ToCollection<SELSARO.U8.Budget.BO.WF_ActivityConditionCollection>(Find("cActPKID", ActPKID));
+		}
+	}
+}
