@@ -14,7 +14,7 @@ using SelsaRo.U8.Framework.LoginContext;
 
 namespace SelsaRo.U8.EX.Framework.Rule
 {
-	public class Commission : SelsaRo.U8.Framework.DataModel.ICellEditState
+	public class Commission : ICellEditState
 	{
 		#region 字段、 属性定义
 

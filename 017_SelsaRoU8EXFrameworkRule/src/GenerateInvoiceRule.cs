@@ -3,6 +3,7 @@ using System.Data;
 using SelsaRo.U8.Framework.DataModel;
 using SelsaRo.U8.Framework.LoginContext;
 using SelsaRo.U8.EX.Framework.SystemInfo;
+using SystemOption = SelsaRo.U8.EX.Framework.SystemInfo.SystemOption;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 
 namespace SelsaRo.U8.EX.Framework.Rule

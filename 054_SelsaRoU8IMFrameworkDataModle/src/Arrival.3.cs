@@ -2,13 +2,8 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
 
-    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class Arrival : IMDataSet {
-        [global::System.Diagnostics.DebuggerStepThroughAttribute()]
         public partial class ArrivalDetailRow : IMDataRow {
             /// <summary>
             /// Every accessor indexes the row by a column object taken from this table. The row

@@ -1,8 +1,4 @@
 namespace SelsaRo.U8.IM.Framework.DataModle {
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Diagnostics.DebuggerStepThrough()]
     public partial class Arrival : IMDataSet {
         [global::System.Diagnostics.DebuggerStepThrough()]
         public partial class ArrivalDetailDataTable : IMDataTable, global::System.Collections.IEnumerable {
@@ -399,9 +395,7 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             }
         }
 
-        [global::System.Diagnostics.DebuggerStepThrough()]
         public partial class ArrivalDetailRow : IMDataRow {
-            private ArrivalDetailDataTable tableArrivalDetail;
 
             internal ArrivalDetailRow(global::System.Data.DataRowBuilder rb) : 
                     base(rb) {

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Data;
 using System.Data.SqlClient;
 using SelsaRo.U8.IM.Framework.DataModle;
-using SelsaRo.U8.IM.Common.DataModle;
 namespace SelsaRo.U8.IM.Framework.DataModle {
     public partial class Credit
     {

@@ -342,29 +342,29 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             
             protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.CreditHeaderRowChanged != null)) {
-                    this.CreditHeaderRowChanged(this, new CreditHeaderRowChangeEvent(((CreditHeaderRow)(e.Row)), e.Action));
+                if ((this.t != null)) {
+                    this.t(this, new CreditHeaderRowChangeEvent(((CreditHeaderRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.CreditHeaderRowChanging != null)) {
-                    this.CreditHeaderRowChanging(this, new CreditHeaderRowChangeEvent(((CreditHeaderRow)(e.Row)), e.Action));
+                if ((this.u != null)) {
+                    this.u(this, new CreditHeaderRowChangeEvent(((CreditHeaderRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.CreditHeaderRowDeleted != null)) {
-                    this.CreditHeaderRowDeleted(this, new CreditHeaderRowChangeEvent(((CreditHeaderRow)(e.Row)), e.Action));
+                if ((this.v != null)) {
+                    this.v(this, new CreditHeaderRowChangeEvent(((CreditHeaderRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.CreditHeaderRowDeleting != null)) {
-                    this.CreditHeaderRowDeleting(this, new CreditHeaderRowChangeEvent(((CreditHeaderRow)(e.Row)), e.Action));
+                if ((this.w != null)) {
+                    this.w(this, new CreditHeaderRowChangeEvent(((CreditHeaderRow)(e.Row)), e.Action));
                 }
             }
             
@@ -376,7 +376,6 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
         /// <summary>
         ///Represents strongly named DataRow class.
         ///</summary>
-        [global::System.Diagnostics.DebuggerStepThrough()]
         public partial class CreditHeaderRow : IMDataRow {
             
             private CreditHeaderDataTable tableCreditHeader;

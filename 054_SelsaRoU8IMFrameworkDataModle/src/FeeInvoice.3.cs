@@ -49,11 +49,11 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
                 // The delegate is copied to no local here. Unsubscribing on another thread between
                 // the null test and the call can therefore leave a null to invoke. The event
                 // argument is only allocated when at least one handler is attached.
-                if ((this.ap != null)) {
+                if ((this.FeeInvoiceDetailRowChanged != null)) {
                     // e.Action tells the typed handler whether the change was an add, a change, a
                     // commit, a rollback or similar. Handlers that only care about edits should
                     // filter on it, because AcceptChanges also arrives here.
-                    this.ap(this, new FeeInvoiceDetailRowChangeEvent(((FeeInvoiceDetailRow)(e.Row)), e.Action));
+                    this.FeeInvoiceDetailRowChanged(this, new FeeInvoiceDetailRowChangeEvent(((FeeInvoiceDetailRow)(e.Row)), e.Action));
                 }
             }
 
@@ -64,12 +64,12 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
                 // RowChanging fires before the proposed values are stored. A handler that throws
                 // here cancels the pending edit, and base.OnRowChanging has already run by then.
                 base.OnRowChanging(e);
-                if ((this.aq != null)) {
+                if ((this.FeeInvoiceDetailRowChanging != null)) {
                     // During Changing, the row's Proposed version holds the new values and the
                     // Current version still holds the old ones. Reading through the typed
                     // properties returns the default version, which during an edit is the Proposed
                     // one.
-                    this.aq(this, new FeeInvoiceDetailRowChangeEvent(((FeeInvoiceDetailRow)(e.Row)), e.Action));
+                    this.FeeInvoiceDetailRowChanging(this, new FeeInvoiceDetailRowChangeEvent(((FeeInvoiceDetailRow)(e.Row)), e.Action));
                 }
             }
 
@@ -81,10 +81,10 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
                 // current version then throws DeletedRowInaccessibleException, so handlers must
                 // read with DataRowVersion.Original instead of through the typed properties.
                 base.OnRowDeleted(e);
-                if ((this.ar != null)) {
+                if ((this.FeeInvoiceDetailRowDeleted != null)) {
                     // The row in the event argument is still attached to this table until
                     // AcceptChanges runs. Only then is it removed from Rows.
-                    this.ar(this, new FeeInvoiceDetailRowChangeEvent(((FeeInvoiceDetailRow)(e.Row)), e.Action));
+                    this.FeeInvoiceDetailRowDeleted(this, new FeeInvoiceDetailRowChangeEvent(((FeeInvoiceDetailRow)(e.Row)), e.Action));
                 }
             }
 
@@ -96,10 +96,10 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
                 // last point where the typed properties can be used on a row that is being
                 // deleted.
                 base.OnRowDeleting(e);
-                if ((this.at != null)) {
+                if ((this.FeeInvoiceDetailRowDeleting != null)) {
                     // Throwing from a handler here aborts the Delete call, and the row keeps its
                     // previous state.
-                    this.at(this, new FeeInvoiceDetailRowChangeEvent(((FeeInvoiceDetailRow)(e.Row)), e.Action));
+                    this.FeeInvoiceDetailRowDeleting(this, new FeeInvoiceDetailRowChangeEvent(((FeeInvoiceDetailRow)(e.Row)), e.Action));
                 }
             }
 

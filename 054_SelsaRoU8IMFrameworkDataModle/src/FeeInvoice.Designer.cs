@@ -6,10 +6,6 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Diagnostics.DebuggerStepThrough()]
     public partial class FeeInvoice : IMDataSet {
         /// <summary>
         ///Represents the strongly named DataTable class.

@@ -8,7 +8,6 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
     [global::System.ComponentModel.ToolboxItem(true)]
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class Invoice : IMDataSet {
-        [global::System.Diagnostics.DebuggerStepThroughAttribute()]
         public partial class InvoiceHeaderRow : IMDataRow {
             
             public int cvendefine11 {

@@ -399,7 +399,6 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             }
         }
         
-        [global::System.Diagnostics.DebuggerStepThroughAttribute()]
         public partial class OrderDetailsRow : IMDataRow {
             private OrderDetailsDataTable tableOrderDetails;
             

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Collections;
 using System.Collections.Generic;
-using SelsaRo.U8.IM.Library;
-using SelsaRo.U8.EX.Framework.DataSet;
 
 namespace SelsaRo.U8.IM.Framework.DataModle
 {
@@ -295,9 +293,9 @@ namespace SelsaRo.U8.IM.Framework.DataModle
                 base.OnRowChanged(e);
                 // The typed event is raised only when it has subscribers. With none, no event
                 // object is allocated.
-                if ((this.UnFeeInvoiceDetailRowChanged != null))
+                if ((this.bg != null))
                 {
-                    this.UnFeeInvoiceDetailRowChanged(this, new UnFeeInvoiceDetailRowChangeEvent(((UnFeeInvoiceDetailRow)(e.Row)), e.Action));
+                    this.bg(this, new UnFeeInvoiceDetailRowChangeEvent(((UnFeeInvoiceDetailRow)(e.Row)), e.Action));
                 }
             }
 
@@ -308,9 +306,9 @@ namespace SelsaRo.U8.IM.Framework.DataModle
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e)
             {
                 base.OnRowChanging(e);
-                if ((this.UnFeeInvoiceDetailRowChanging != null))
+                if ((this.bh != null))
                 {
-                    this.UnFeeInvoiceDetailRowChanging(this, new UnFeeInvoiceDetailRowChangeEvent(((UnFeeInvoiceDetailRow)(e.Row)), e.Action));
+                    this.bh(this, new UnFeeInvoiceDetailRowChangeEvent(((UnFeeInvoiceDetailRow)(e.Row)), e.Action));
                 }
             }
 
@@ -322,9 +320,9 @@ namespace SelsaRo.U8.IM.Framework.DataModle
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e)
             {
                 base.OnRowDeleted(e);
-                if ((this.UnFeeInvoiceDetailRowDeleted != null))
+                if ((this.bi != null))
                 {
-                    this.UnFeeInvoiceDetailRowDeleted(this, new UnFeeInvoiceDetailRowChangeEvent(((UnFeeInvoiceDetailRow)(e.Row)), e.Action));
+                    this.bi(this, new UnFeeInvoiceDetailRowChangeEvent(((UnFeeInvoiceDetailRow)(e.Row)), e.Action));
                 }
             }
 
@@ -334,9 +332,9 @@ namespace SelsaRo.U8.IM.Framework.DataModle
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e)
             {
                 base.OnRowDeleting(e);
-                if ((this.UnFeeInvoiceDetailRowDeleting != null))
+                if ((this.bj != null))
                 {
-                    this.UnFeeInvoiceDetailRowDeleting(this, new UnFeeInvoiceDetailRowChangeEvent(((UnFeeInvoiceDetailRow)(e.Row)), e.Action));
+                    this.bj(this, new UnFeeInvoiceDetailRowChangeEvent(((UnFeeInvoiceDetailRow)(e.Row)), e.Action));
                 }
             }
 

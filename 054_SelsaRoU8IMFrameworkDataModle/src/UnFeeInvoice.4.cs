@@ -1,8 +1,8 @@
 namespace SelsaRo.U8.IM.Framework.DataModle {
     
     
-    public partial class UnFeeInvoice : SelsaRo.U8.IM.Common.Data.Base.IMDataSet {
-        public partial class UnFeeInvoiceDetailRow : SelsaRo.U8.IM.Common.Data.Base.IMDataRow {
+    public partial class UnFeeInvoice : SelsaRo.U8.IM.Framework.DataModle.IMDataSet {
+        public partial class UnFeeInvoiceDetailRow : SelsaRo.U8.IM.Framework.DataModle.IMDataRow {
             
             /// <summary>
             /// Each property below maps one column of the detail table the same way. The getter

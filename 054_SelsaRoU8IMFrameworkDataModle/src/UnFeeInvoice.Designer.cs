@@ -46,7 +46,6 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
         /// <summary>
         ///Represents strongly named DataRow class.
         ///</summary>
-        [global::System.Diagnostics.DebuggerStepThrough()]
         public partial class UnFeeInvoiceHeaderRow : SelsaRo.U8.IM.Framework.DataModle.IMDataRow {
             
             private UnFeeInvoiceHeaderDataTable tableUnFeeInvoiceHeader;

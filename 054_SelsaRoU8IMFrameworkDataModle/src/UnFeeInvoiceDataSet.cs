@@ -3,7 +3,6 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
     using System.Data;
     using System.Xml.Schema;
     using System.Collections;
-    using SelsaRo.U8.EX.Framework.Data;
     
     
     public partial class UnFeeInvoice : IMDataSet {

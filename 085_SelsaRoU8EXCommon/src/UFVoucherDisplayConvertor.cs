@@ -348,7 +348,7 @@ namespace SelsaRo.U8.EX.Common
             {
                 return "d";
             }
-            else if (row.RowState == UFDataRowState.Changed)
+            else if (row.RowState == UFDataRowState.Modified)
             {
                 return "m";
             }

@@ -417,7 +417,7 @@ namespace SelsaRo.U8.Framework.DataModel
 
 		public void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
-			LogInfo.Log2("SelsaRo.U8.Framework.DataModel GetObjectData Begin");
+			SelsaRo.U8.EX.Common.LogInfo.Log2("SelsaRo.U8.Framework.DataModel GetObjectData Begin");
 			// The recorder is detached and dropped before writing, and inner events are unbound;
 			// serialization therefore leaves this instance without event tracking until events are
 			// bound again.
@@ -441,7 +441,7 @@ namespace SelsaRo.U8.Framework.DataModel
 				{
 				}
 			}
-			LogInfo.Log2("SelsaRo.U8.Framework.DataModel GetObjectData End");
+			SelsaRo.U8.EX.Common.LogInfo.Log2("SelsaRo.U8.Framework.DataModel GetObjectData End");
 		}
 
 		#endregion

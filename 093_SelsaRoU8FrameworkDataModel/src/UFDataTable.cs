@@ -191,9 +191,9 @@ namespace SelsaRo.U8.Framework.DataModel
         /// <summary>
         /// 返回当前DataTable的内部表对象
         /// </summary>
-        public Object InnerTable
+        public DataTable InnerTable
         {
-            get { return _tableAdapter.InnerTable; }
+            get { return _tableAdapter.InnerTable as DataTable; }
         }
 
         /// <summary>

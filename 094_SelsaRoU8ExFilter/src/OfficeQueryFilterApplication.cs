@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SelsaRo.U8.Ex.BusinessComponents.QueryDefinition;
 using SelsaRo.U8.Ex.CustomControls;
 using SelsaRo.U8.Ex.MVCFramework;
 using SelsaRo.U8.Ex.ResourceServer;
@@ -118,7 +117,7 @@ namespace SelsaRo.U8.Ex.Filter
             cmbStyle.MappingName = "ChnName";
             cmbStyle.HeaderText = ResourceHelper.GetString("SelsaRo.U8.Ex.Resource.ReferenceDefine");
             cmbStyle.Width = 200;
-            cmbStyle.PropertyType = typeof(SelsaRo.U8.Ex.BusinessComponents.QueryDefinition.ReferenceDefinitionObject);
+            cmbStyle.PropertyType = typeof(ReferenceDefinitionObject);
             cmbStyle.Editor.ReferOnly = true;
             // Each lookup column editor must be tied to the current grid row before it opens.
             cmbStyle.Editor.BeforeReference += new EventHandler(Editor_BeforeReference);
@@ -298,7 +297,7 @@ namespace SelsaRo.U8.Ex.Filter
                 cmbSource.Object = ds;
             }
             // Fills the dropdown with the available views each time it is opened.
-            ds.dcView = SelsaRo.U8.Ex.BusinessComponents.Related.IDataDictionary.getViews();
+            ds.dcView = IDataDictionary.getViews();
         }
 
         /// <summary>
@@ -309,7 +308,7 @@ namespace SelsaRo.U8.Ex.Filter
             ReferenceDefinitionObject ro = (sender as SelsaRo.U8.Ex.CustomControls.PropertyEditor).Object as ReferenceDefinitionObject;
             if (ro == null)
             {
-                ro = new SelsaRo.U8.Ex.BusinessComponents.QueryDefinition.ReferenceDefinitionObject();
+                ro = new ReferenceDefinitionObject();
                 (sender as SelsaRo.U8.Ex.CustomControls.PropertyEditor).Object = ro;
             }
             // Links the lookup object to the data row under the cursor so the chosen definition is

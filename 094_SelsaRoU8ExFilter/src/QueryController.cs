@@ -36,6 +36,8 @@ namespace SelsaRo.U8.Ex.Filter
         
 
         private DataItems dataItems;
+        // Opened from the query definition (Design) the view has seven arguments: schemas are then shared ones.
+        private bool designStatus { get { return this._viewArgs.Length == 7; } }
         private SchemaDetails schemaDetails;
         private string connstring;
         private clsLogin reflogin;

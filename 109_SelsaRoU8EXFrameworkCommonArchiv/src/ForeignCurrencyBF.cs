@@ -5,7 +5,7 @@ using System.Collections;
 using SelsaRo.U8.Framework.InvokeService;
 using System.Runtime.Remoting.Channels;
 using SelsaRo.U8.EX.ServerInterface.CommonBF;
-using SelsaRo.U8.Framework.Login.UI.Cryptography;
+using static SelsaRo.U8.Framework.Login.UI.Cryptography;
 using SelsaRo.U8.Framework.ServiceMarkable;
 using SelsaRo.U8.Framework.DataModel;
 using SelsaRo.U8.Framework.Log;
