@@ -16,7 +16,7 @@ namespace UFida.U8.PUB.DetectorTool
             this.title = title;
             this.detial = ResourceAccess.GetString("检测U8所需要的目录是否拥有相应的权限");
             this.isInstalled = true;
-            this.checkCategory = Category.All;
+            this.checkCategory = Category.Common;
         }
 
         public override void Check()

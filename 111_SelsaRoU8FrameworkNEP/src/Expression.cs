@@ -207,7 +207,7 @@ namespace SelsaRo.U8.Framework.NEP
                 lib = new SelsaRo.U8.Framework.NEP.Common.Data.ServiceLibrary();
                 lib.LibName = "Math";
                 lib.Desc = "基本数学函数";
-                lib.Type = SelsaRo.U8.Framework.NEP.Common.Data.LibraryType.Standard;
+                lib.Type = SelsaRo.U8.Framework.NEP.LibraryType.Standard;
                 // The library must be in Librarys before AddAttributes, which rejects a library it
                 // cannot find there.
                 this.Librarys.Add(lib);
@@ -232,7 +232,7 @@ namespace SelsaRo.U8.Framework.NEP
                 lib = new SelsaRo.U8.Framework.NEP.Common.Data.ServiceLibrary();
                 lib.LibName = "Trigonometry";
                 lib.Desc = "三角函数";
-                lib.Type = SelsaRo.U8.Framework.NEP.Common.Data.LibraryType.Standard;
+                lib.Type = SelsaRo.U8.Framework.NEP.LibraryType.Standard;
                 this.Librarys.Add(lib);
                 this.AddAttributes(lib, "sin", "", "正弦函数：sin(pi/2)=1.0", "正弦函数", typeof(System.Object));
                 this.AddAttributes(lib, "cos", "", "余弦函数：cos(pi/2)=0.0", "余弦函数", typeof(System.Object));
@@ -257,7 +257,7 @@ namespace SelsaRo.U8.Framework.NEP
                 lib = new SelsaRo.U8.Framework.NEP.Common.Data.ServiceLibrary();
                 lib.LibName = "Collect";
                 lib.Desc = "汇总函数";
-                lib.Type = SelsaRo.U8.Framework.NEP.Common.Data.LibraryType.Standard;
+                lib.Type = SelsaRo.U8.Framework.NEP.LibraryType.Standard;
                 this.Librarys.Add(lib);
                 this.AddAttributes(lib, "sum", "", "求和函数：sum(0,1,2,3,4)=10", "求和函数", typeof(System.Object));
                 this.AddAttributes(lib, "avg", "", "求平均函数：avg(0,1,2,3,4)=2", "求平均函数", typeof(System.Object));
@@ -277,7 +277,7 @@ namespace SelsaRo.U8.Framework.NEP
                 lib = new SelsaRo.U8.Framework.NEP.Common.Data.ServiceLibrary();
                 lib.LibName = "Control";
                 lib.Desc = "控制函数";
-                lib.Type = SelsaRo.U8.Framework.NEP.Common.Data.LibraryType.Standard;
+                lib.Type = SelsaRo.U8.Framework.NEP.LibraryType.Standard;
                 this.Librarys.Add(lib);
                 this.AddAttributes(lib, "iif", "", "条件函数：iif(10>5,100,25)=100", "条件函数", typeof(System.Object));
                 this.AddAttributes(lib, "while", "", "循环函数：while(10>5,rand())", "循环函数", typeof(System.Object));
@@ -292,7 +292,7 @@ namespace SelsaRo.U8.Framework.NEP
                 lib = new SelsaRo.U8.Framework.NEP.Common.Data.ServiceLibrary();
                 lib.LibName = "Date";
                 lib.Desc = "日期函数";
-                lib.Type = SelsaRo.U8.Framework.NEP.Common.Data.LibraryType.Standard;
+                lib.Type = SelsaRo.U8.Framework.NEP.LibraryType.Standard;
                 this.Librarys.Add(lib);
                 this.AddAttributes(lib, "dateadd", "", "日期增减函数：dateadd(\"m\", 1, \"2003/12/26\")=\"2004/1/26\"", "日期增减", typeof(System.String));
                 this.AddAttributes(lib, "dateformat", "", "日期格式化函数：dateformat(\"y年m月d日\",\"2003/12/26\")=\"2002年12月26日\"", "日期格式化", typeof(System.String));
@@ -306,7 +306,7 @@ namespace SelsaRo.U8.Framework.NEP
                 lib = new SelsaRo.U8.Framework.NEP.Common.Data.ServiceLibrary();
                 lib.LibName = "Convert";
                 lib.Desc = "类型转换函数";
-                lib.Type = SelsaRo.U8.Framework.NEP.Common.Data.LibraryType.Standard;
+                lib.Type = SelsaRo.U8.Framework.NEP.LibraryType.Standard;
                 this.Librarys.Add(lib);
                 this.AddAttributes(lib, "converttype", "", "类型转换函数：converttype(\"int16\",\"12\")=12", "类型转换函数", typeof(System.Object));
                 lib = null;

@@ -973,7 +973,7 @@ namespace SelsaRo.U8.Framework.NEP {
 								AbstractPostfixMathCommand absfun =
 									(AbstractPostfixMathCommand)m_functiontable[funcName];
 								paramcount = absfun.GetParameterCount();
-								__nodeTmp.SetFunction(funcName, absfun);
+								__nodeTmp.SetFunction(funcName, (IPostfixMathCommand)absfun);
 							}
 							else {
 								AddToErrorList("不可识别的函数标识 \"" + funcName + "\".");

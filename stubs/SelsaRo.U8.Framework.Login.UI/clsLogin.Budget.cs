@@ -17,18 +17,21 @@ namespace SelsaRo.U8.Framework.Login.UI
 			get
 			{
 				if (sessionToken == null && GetLoginInfo() != null)
+				{
 					sessionToken = Guid.NewGuid().ToString();
+					KeepSession(sessionToken, GetLoginInfo());
+				}
 				return sessionToken;
 			}
 		}
 
-		/// <summary>The session of a token: this sign-in's, or the process's signed-in user (Cryptography);
-		/// null for a token neither handed out.</summary>
+		/// <summary>The session of a token: this sign-in's, the process's signed-in user (Cryptography), or
+		/// another sign-in's of this process; null for a token none handed out.</summary>
 		public UserData GetLoginInfo(string token)
 		{
 			if (token != null && token == sessionToken)
 				return GetLoginInfo();
-			return token != null && token == Cryptography.m_userToken ? Cryptography.LoginInfo : null;
+			return token != null && token == Cryptography.m_userToken ? Cryptography.LoginInfo : FindSession(token);
 		}
 
 		/// <summary>The task of a sub-system sign-in: none, as sub-system sign-in is refused.</summary>

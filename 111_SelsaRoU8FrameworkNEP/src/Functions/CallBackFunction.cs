@@ -3,11 +3,6 @@ using System;
 namespace SelsaRo.U8.Framework.NEP.Functions
 {
     /// <summary>
-    /// 自定义函数回调委托
-    /// </summary>
-    public delegate Object CallBackFunction(Object[] args);
-
-    /// <summary>
     /// This is the base interface for Functions, Operators, and Constants, (anything 
     /// that can exist in a postfix expression except literals and variables)
     /// </summary>

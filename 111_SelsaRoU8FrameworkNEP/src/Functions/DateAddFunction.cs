@@ -36,7 +36,7 @@ namespace SelsaRo.U8.Framework.NEP.Functions {
 		}
 
         /// <summary>
-        /// The unit must be a string, the amount a signed integer and the date a string. Any other
+        /// The unit must be a string, the amount a number and the date a string. Any other
         /// types throw before any parsing happens.
         /// </summary>
         public string dateadd(object param1,object param2,object param3){
@@ -44,7 +44,7 @@ namespace SelsaRo.U8.Framework.NEP.Functions {
             TypeCodeEnum param2_type = TypeToolkit.GetTypeCode(param2);
             TypeCodeEnum param3_type = TypeToolkit.GetTypeCode(param3);
             //判断传入参数的类型
-            if (param1_type != TypeCodeEnum.StringType || param2_type != TypeCodeEnum.SignedIntegerType || param3_type != TypeCodeEnum.StringType) {
+            if (param1_type != TypeCodeEnum.StringType || !TypeToolkit.IsNumericType(param2) || param3_type != TypeCodeEnum.StringType) {
                 throw new System.Exception("无效的参数类型");
             }
             else{
