@@ -1,5 +1,4 @@
 using UFIDA.U8.HR.Framework.EM;
-using UFIDA.U8.HR.Framework.DB;
 
 namespace UFIDA.U8.HR.Framework.Entity
 {

@@ -1,8 +1,6 @@
 namespace UFIDA.U8.HR.Framework.Entity
 {
     using UFIDA.U8.HR.Framework.EM;
-    using SelsaRo.U8.Framework.Crypt;
-    using SelsaRo.UBF.Exceptions;
 
     /// <summary>
     /// Unlike hr_tm_DayResult, this class has no Serializable attribute. Serializing a graph that

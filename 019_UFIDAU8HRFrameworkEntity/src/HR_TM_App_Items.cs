@@ -3,8 +3,6 @@ namespace UFIDA.U8.HR.Framework.Entity
     using System;
     using UFIDA.U8.HR.Framework.EM;
     using UFIDA.U8.HR.Framework;
-    using SelsaRo.U8.Framework.Crypt;
-    using SelsaRo.UBF.Exceptions;
 
     /// <summary>
     /// HR_TM_App_Items 表内容解释

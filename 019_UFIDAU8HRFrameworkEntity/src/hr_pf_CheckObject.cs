@@ -1,8 +1,6 @@
 namespace UFIDA.U8.HR.Framework.Entity
 {
     using UFIDA.U8.HR.Framework.EM;
-    using SelsaRo.U8.Framework.Crypt;
-    using SelsaRo.UBF.Exceptions;
 
     
     public class hr_pf_CheckObject : UFIDA.U8.HR.Framework.EM.EntityManaged

@@ -1,6 +1,5 @@
 using System;
 using UFIDA.U8.HR.Framework.EM;
-using UFIDA.U8.HR.Framework.DB;
 using System.ComponentModel;
 
 

@@ -2,8 +2,6 @@ namespace UFIDA.U8.HR.Framework.Entity
 {
     using System;
     using UFIDA.U8.HR.Framework.EM;
-    using SelsaRo.U8.Framework.Crypt;
-    using SelsaRo.UBF.Exceptions;
 
     /// <summary>
     /// Typed view of one employee's attendance result for one duty date. Each property returns the

@@ -1,4 +1,3 @@
-using SelsaRo.AppFW.DB;
 using UFIDA.U8.HR.Framework.EM;
 
 namespace UFIDA.U8.HR.Framework.Entity

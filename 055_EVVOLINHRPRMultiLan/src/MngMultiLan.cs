@@ -75,6 +75,14 @@ namespace EVVOLIN.HR.PR.MultiLan
                 throw exc;
             }
         }
+
+        /// <summary>
+        /// 取资源并格式化: the string of the id with its {0}, {1}... placeholders filled by args.
+        /// </summary>
+        public static string LoadFormat(string resID, params object[] args)
+        {
+            return string.Format(LoadID(resID), args);
+        }
     }
 
 }

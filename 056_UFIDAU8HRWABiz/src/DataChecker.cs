@@ -7,12 +7,6 @@ using System.Text.RegularExpressions ;
 
 using UFIDA.U8.HR.WA.Model;
 using UFIDA.U8.HR.WA.Model.EM;
-using UFIDA.U8.HR.WA.Model.EM.Action;
-using UFIDA.U8.HR.WA.Model.EM.Cfg;
-using UFIDA.U8.HR.WA.Model.EM.Rpt;
-using UFIDA.U8.HR.WA.Model.Authen;
-using UFIDA.U8.HR.WA.Model.HRBase;
-using UFIDA.U8.HR.WA.Model.HRSYS;
 using UFIDA.U8.HR.WA.Model.HRSysDict;
 using EVVOLIN.HR.PR.MultiLan;
 
@@ -313,7 +307,7 @@ namespace UFIDA.U8.HR.WA.Biz
             EntityElement Ele;
             // User-defined types pass the raw value as both value and display text, so the display
             // path in FormatValue shows it unchanged.
-            if (item.DataType == FieldDataType.fdtUDT) Ele = new EntityElement(item.ItemCode, retvalue, retvalue);
+            if (item.DataType == FieldDataType.UFreference) Ele = new EntityElement(item.ItemCode, retvalue, retvalue);
             else Ele = new EntityElement(item.ItemCode, retvalue);
 
             return FormatValue(item, Ele);
@@ -337,21 +331,21 @@ namespace UFIDA.U8.HR.WA.Biz
             string fmtRetValue = "";
             switch (item.DataType)
             {
-                case FieldDataType.fdtVarString:
-                case FieldDataType.fdtText:
-                case FieldDataType.fdtDateTime:
-                case FieldDataType.fdtUDT:
-                case FieldDataType.fdtFolder:
-                case FieldDataType.fdtImage:
+                case FieldDataType.Varchar:
+                case FieldDataType.UFtext:
+                case FieldDataType.UFDate:
+                case FieldDataType.UFreference:
+                case FieldDataType.Char:
+                case FieldDataType.UFUID:
 
                     fmtRetValue = ele.Display.ToString();
                     break;
-                case FieldDataType.fdInt32:
+                case FieldDataType.Int:
                     fmtRetValue = ToInt(ele.Value).ToString("#0");
 
                     break;
 
-                case FieldDataType.fdtDecimal:
+                case FieldDataType.Numeric:
                     if (item.ItemDec > 0)
                         fmtRetValue = ToNum(ele.Value).ToString("#0." + "".PadRight(item.ItemDec, System.Convert.ToChar("0")));
                     else
@@ -359,7 +353,7 @@ namespace UFIDA.U8.HR.WA.Biz
 
                     break;
 
-                case FieldDataType.fdtBool:
+                case FieldDataType.Bit:
                     if (ToBool(ele.Value))
                         fmtRetValue = MngMultiLan.LoadID("U8.HR.HT.HTSQL.frmdispuedit.00265");
                     else

@@ -111,14 +111,14 @@ namespace UFIDA.U8.HR.WA.Biz
             {
                 switch ( item.DataType )
                 {
-                    case FieldDataType.Integer:
-                    case FieldDataType.Float:
-                    case FieldDataType.Bool:
-                    case FieldDataType.OBJECT:
+                    case FieldDataType.Int:
+                    case FieldDataType.Numeric:
+                    case FieldDataType.Bit:
+                    case FieldDataType.Timestamp:
                         //构造查询字段
                         strField += " isnull(" + view.Id + "." + item.ItemCode + ",0) as " + item.ItemCode + ",";
                         break;
-                    case FieldDataType.BaseDictItem:
+                    case FieldDataType.UFreference:
                         strRefField = "";
                         refkey = "";
                         //取得引用到的码值
@@ -178,7 +178,7 @@ namespace UFIDA.U8.HR.WA.Biz
             EntityElement ee;
             foreach ( Field item in view )
             {
-                if ( item.DataType == FieldDataType.BaseDictItem )
+                if ( item.DataType == FieldDataType.UFreference )
                 {
                     ee = new EntityElement( item.ItemCode , dr[item.ItemCode] , dr[item.ReferenceObj + _splitstr + item.ItemCode] );
                 }
@@ -203,14 +203,14 @@ namespace UFIDA.U8.HR.WA.Biz
             {
                 switch ( item.DataType )
                 {
-                    case FieldDataType.BaseDictItem:
+                    case FieldDataType.UFreference:
                         ee = new EntityElement( item.ItemCode , "" , "" );
                         break;
-                    case FieldDataType.Bool:
+                    case FieldDataType.Bit:
                         ee = new EntityElement( item.ItemCode , false );
                         break;
-                    case FieldDataType.Float:
-                    case FieldDataType.Integer:
+                    case FieldDataType.Numeric:
+                    case FieldDataType.Int:
                         ee = new EntityElement( item.ItemCode , 0 );
                         break;
                     default:
@@ -262,15 +262,15 @@ namespace UFIDA.U8.HR.WA.Biz
                     continue;
                 switch ( entity.State )
                 {
-                    case EntityState.Add:
+                    case EntityState.Added:
                         //保存新增
                         SaveAdd( entities.View , entity );
                         break;
-                    case EntityState.Update:
+                    case EntityState.Modified:
                         //保存修改
                         SaveModify( entities.View , entity );
                         break;
-                    case EntityState.Delete:
+                    case EntityState.Deleted:
                         //保存删除
                         SaveDel( entities.View , entity );
                         break;
@@ -294,7 +294,7 @@ namespace UFIDA.U8.HR.WA.Biz
         {
             _errMsg = "";
             bool flag = true;
-            if ( entity.State == EntityState.Add || entity.State == EntityState.Update )
+            if ( entity.State == EntityState.Added || entity.State == EntityState.Modified )
             {
                 foreach ( EntityElement item in entity )
                 {
@@ -346,7 +346,7 @@ namespace UFIDA.U8.HR.WA.Biz
             #endregion
             switch ( item.DataType )
             {
-                case FieldDataType.Float:
+                case FieldDataType.Numeric:
                     if ( DataChecker.IsNum( newvalue ) == true )
                     {
                         if ( System.Text.RegularExpressions.Regex.Match( DataChecker.ToStr( newvalue ) , "[\\.]" ).Length > 0 )
@@ -384,7 +384,7 @@ namespace UFIDA.U8.HR.WA.Biz
                         result = false;
                     }
                     break;
-                case FieldDataType.Integer:
+                case FieldDataType.Int:
                     if ( DataChecker.IsInt( newvalue ) )
                     {
                         if ( item.ItemLen == 0 )
@@ -401,7 +401,7 @@ namespace UFIDA.U8.HR.WA.Biz
                         result = false;
                     }
                     break;
-                case FieldDataType.Date:
+                case FieldDataType.UFDate:
                     if ( DataChecker.IsDate( newvalue ) == false )
                     {
                         _errMsg = item.ItemName + "必须是日期型";
@@ -410,7 +410,7 @@ namespace UFIDA.U8.HR.WA.Biz
                     else
                         return true;
                     break;
-                case FieldDataType.Bool:
+                case FieldDataType.Bit:
                     if ( !DataChecker.IsBool( newvalue ) )
                     {
                         _errMsg = global::EVVOLIN.HR.PR.MultiLan.MngMultiLan.LoadID( "U8.HR.CM.HRFormula.parserconsts.00026" );
@@ -419,7 +419,7 @@ namespace UFIDA.U8.HR.WA.Biz
                     else
                         return true;
                     break;
-                case FieldDataType.BaseDictItem:
+                case FieldDataType.UFreference:
                     string newid = DataChecker.ToStr( newvalue );
                     string disstr = null;
                     if ( _hrref.CheckRefContent( item.ReferenceObj , ref newid , ref disstr , strlimit , false ) )
@@ -453,17 +453,17 @@ namespace UFIDA.U8.HR.WA.Biz
                 strField = strField + item.ItemCode + ",";
                 switch ( item.DataType )
                 {
-                    case FieldDataType.Integer:
-                    case FieldDataType.Float:
+                    case FieldDataType.Int:
+                    case FieldDataType.Numeric:
                         strValue = strValue + DataChecker.ToStr( entity[item.ItemCode].Value ) + ",";
                         break;
-                    case FieldDataType.Bool:
+                    case FieldDataType.Bit:
                         if ( DataChecker.ToBool( entity[item.ItemCode].Value ) )
                             strValue = strValue + "1,";
                         else
                             strValue = strValue + "0,";
                         break;
-                    case FieldDataType.OBJECT:
+                    case FieldDataType.Timestamp:
                         break;
                     default:
                         strValue = strValue + "'" + DataChecker.ToStr( entity[item.ItemCode].Value ).Replace( "'" , "''" ) + "',";
@@ -493,17 +493,17 @@ namespace UFIDA.U8.HR.WA.Biz
                 {
                     switch ( item.DataType )
                     {
-                        case FieldDataType.Integer:
-                        case FieldDataType.Float:
+                        case FieldDataType.Int:
+                        case FieldDataType.Numeric:
                             strsql += item.ItemCode + "=" + DataChecker.ToStr( entity[item.ItemCode].Value ) + ",";
                             break;
-                        case FieldDataType.Bool:
+                        case FieldDataType.Bit:
                             if ( DataChecker.ToBool( entity[item.ItemCode].Value ) )
                                 strsql += item.ItemCode + "=1,";
                             else
                                 strsql += item.ItemCode + "=0,";
                             break;
-                        case FieldDataType.OBJECT:
+                        case FieldDataType.Timestamp:
                             break;
                         default:
                             strsql += item.ItemCode + "='" + DataChecker.ToStr( entity[item.ItemCode].Value ).Replace( "'" , "''" ) + "',";

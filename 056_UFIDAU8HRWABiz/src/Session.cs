@@ -1,5 +1,4 @@
 using System;
-using UFIDA.U8.HR.WA.Model.Authen;
 using UFIDA.U8.HR.Framework.DbAccess;
 using ADODB;
 

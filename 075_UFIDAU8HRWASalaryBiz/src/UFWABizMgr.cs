@@ -2,18 +2,8 @@ using System.Runtime.InteropServices;
 using System.Collections;
 using EVVOLIN.HR.PR.MultiLan;
 using UFIDA.U8.HR.WA.Model.EM;
-using UFIDA.U8.HR.WA.Model.HISTORY;
-using UFIDA.U8.HR.WA.Model.JOB;
 using UFIDA.U8.HR.WA.Model.HRSysDict;
-using UFIDA.U8.HR.WA.Model.INFO;
-using UFIDA.U8.HR.WA.Model.ALERT;
-using UFIDA.U8.HR.WA.Model.RP;
-using UFIDA.U8.HR.WA.Model.SET;
-using UFIDA.U8.HR.WA.Model.EF;
 using UFIDA.U8.HR.WA.Biz;
-using UFIDA.U8.HR.WA.Biz.Constant;
-using UFIDA.U8.HR.WA.Biz.Rules.RuleClass;
-using UFIDA.U8.HR.WA.Biz.Rules.Repository;
 
 using UFIDA.U8.HR.WA.SalaryBiz.Base;
 using UFIDA.U8.HR.WA.SalaryBiz.SalarySystem;

@@ -5,12 +5,8 @@ using UFIDA.U8.HR.Framework.DbAccess;
 using UFIDA.U8.HR.WA.Model;
 using UFIDA.U8.HR.WA.Model.HRSysDict;
 using UFIDA.U8.HR.WA.Biz;
-using UFIDA.U8.HR.WA.Biz.Constant;
-using UFIDA.U8.HR.WA.Biz.Rules.RuleClass;
-using UFIDA.U8.HR.WA.Biz.Rules.Repository;
-using UFIDA.U8.HR.WA.Data;
-using UFIDA.U8.HR.WA.Data.SqlStatement.Builer;
 using UFIDA.U8.HR.WA.SalaryBiz.Base;
+using DataChecker = UFIDA.U8.HR.WA.Biz.DataChecker;
 
 
 namespace UFIDA.U8.HR.WA.SalaryBiz.SalarySystem
@@ -98,7 +94,7 @@ namespace UFIDA.U8.HR.WA.SalaryBiz.SalarySystem
         public Entity Add()
         {
             Entity entity = GetEntityManaged().GetEmptyEntity(_datas.View);
-            entity.State = EntityState.Inserted;
+            entity.State = EntityState.Added;
             FillDefaultValue(ref entity);
             _datas.Add(entity);
 

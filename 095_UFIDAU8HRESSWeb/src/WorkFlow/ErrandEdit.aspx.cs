@@ -138,14 +138,14 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
             }
         }
 
-        private HR_TM_TimeUnit oTimeUnit
+        private hr_tm_TimeUnit oTimeUnit
         {
             get
             {
                 if (this.ViewState["oTimeUnit"] == null)
                     return null;
                 else
-                    return (HR_TM_TimeUnit)this.ViewState["oTimeUnit"];
+                    return (hr_tm_TimeUnit)this.ViewState["oTimeUnit"];
             }
             set
             {

@@ -140,7 +140,7 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
             }
         }
 
-        HR_TM_TimeUnit oTimeUnit
+        hr_tm_TimeUnit oTimeUnit
         {
             get
             {
@@ -150,7 +150,7 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
                 }
                 else
                 {
-                    return (HR_TM_TimeUnit)ViewState["oTimeUnit"];
+                    return (hr_tm_TimeUnit)ViewState["oTimeUnit"];
                 }
             }
             set

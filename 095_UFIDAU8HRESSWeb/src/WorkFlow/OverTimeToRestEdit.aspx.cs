@@ -144,14 +144,14 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
             }
         }
 
-        private UFIDA.U8.HR.WorkFlow.TM.HR_TM_TimeUnit oTimeUnit 
+        private UFIDA.U8.HR.Framework.Entity.hr_tm_TimeUnit oTimeUnit 
         {
             get 
             {
                 if(this.ViewState["oTimeUnit"] == null)
                     return null;
                 else
-                    return (UFIDA.U8.HR.WorkFlow.TM.HR_TM_TimeUnit)(this.ViewState["oTimeUnit"]);
+                    return (UFIDA.U8.HR.Framework.Entity.hr_tm_TimeUnit)(this.ViewState["oTimeUnit"]);
             }
             set 
             {
