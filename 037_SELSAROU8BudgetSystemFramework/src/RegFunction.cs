@@ -8,6 +8,14 @@ namespace SELSARO.U8.Budget.SystemFramework
 	/// </summary>
 	public class RegFunction
 	{
+		/// <summary>
+		/// The name and version of the operating system the server runs on.
+		/// </summary>
+		public string GetSystemVersion()
+		{
+			return System.Environment.OSVersion.VersionString;
+		}
+
 		public RegFunction()
 		{
 		}

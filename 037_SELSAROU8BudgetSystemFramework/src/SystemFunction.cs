@@ -9,6 +9,35 @@ namespace SELSARO.U8.Budget.SystemFramework
 	/// </summary>
 	public class SystemFunction
 	{
+        /// <summary>
+        /// The first period of a query from beginMonth to endMonth in periods of periodType
+        /// (0 month, 1 quarter, else the year); 0 when the range runs past the year's end.
+        /// </summary>
+        public static int GetStartPeriodSecond(int periodType, int beginMonth, int endMonth)
+        {
+            if (endMonth < beginMonth) return 0;
+            switch (periodType)
+            {
+                case 0: return beginMonth;
+                case 1: return (beginMonth + 2) / 3;
+                default: return 1;
+            }
+        }
+
+        /// <summary>
+        /// The last period of the same query; 0 when the range runs past the year's end.
+        /// </summary>
+        public static int GetEndPeriod(int periodType, int beginMonth, int endMonth)
+        {
+            if (endMonth < beginMonth) return 0;
+            switch (periodType)
+            {
+                case 0: return endMonth;
+                case 1: return (endMonth + 2) / 3;
+                default: return 1;
+            }
+        }
+
     /// <summary>
     /// 计算预算期间数
     /// </summary>

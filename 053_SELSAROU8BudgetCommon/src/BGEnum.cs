@@ -26,7 +26,11 @@ namespace SELSARO.U8.Budget.Common
         public enum DrawUpOrganizationEnum
         {
             Department =0,
-            EntityUnit =1
+            EntityUnit =1,
+            // values of the later version of the rules, joined here
+            MainDepartment = 2,
+            OwnerOrgan = 3,
+            SuperOrgan = 4
         }
         /// <summary>
         /// FormStatusEnum puts NotAudit at 5; in RegulateStatus the same name is 4 and code 0 is

@@ -1,9 +1,6 @@
 using System.Web;
 using System.Web.Services;
 using System.Xml;
-using Manager.UFMixin.UFData;
-using Manager.UFMixin.WorkFlow;
-using Manager.UFMixin;
 using U8Workflow.NORTATIA.Factory;
 using U8Workflow.NORTATIA.LogWriter;
 using System.Runtime.InteropServices.ComTypes;

@@ -6,16 +6,11 @@ using UFIDA.U8.Audit.BusinessInfo;
 using UFIDA.U8.Audit.BusinessService;
 using SelsaRo.U8.Framework.LoginContext;
 using UFIDA.U8.WorkFlow.WorkList.Common;
-using UFIDA.U8.WorkFlow.Define.Common;
 using UFIDA.U8.Audit.DataAccess;
 using UFIDA.U8.Framework.LTM.Service;
 using SelsaRo.U8.Framework.ExceptionProcess;
-using SelsaRo.U8.Framework.Security.LTM.Proxy;
 using System.Data.OleDb;
-using SelsaRo.U8.Framework.Database;
 using System.ServiceModel;
-using SelsaRo.U8.Framework.Security.UserDefine.Service;
-using SelsaRo.U8.Framework.LoginResource;
 using SelsaRo.U8.Framework.Login.UI;
 using UFIDA.U8.WorkFlow.ProcessResourceManager;
 

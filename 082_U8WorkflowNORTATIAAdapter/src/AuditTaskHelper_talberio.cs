@@ -8,7 +8,6 @@ using UFIDA.U8.Audit.BusinessService;
 using UFIDA.U8.Framework.LTM.Service;
 using SelsaRo.U8.Framework.ExceptionProcess;
 using SelsaRo.U8.Framework.LoginContext;
-using SelsaRo.U8.Framework.Security.LTM.Proxy;
 using System.Xml;
 using System.Runtime.InteropServices;
 

@@ -6,7 +6,6 @@ using UFIDA.U8.Audit.BusinessInfo;
 using UFIDA.U8.Audit.BusinessService;
 using UFIDA.U8.Audit.DataAccess;
 using System.Data;
-using SelsaRo.U8.Framework.Database;
 using System.Data.SqlClient;
 using UFIDA.U8.WorkFlow.ProcessResourceManager;
 

@@ -11,6 +11,7 @@ using UFIDA.U8.WorkFlow.WorkList.Common;
 using System.Xml;
 using UFIDA.U8.WorkFlow.WorkList.Common.DataAccess;
 using U8Workflow.NORTATIA.LogWriter;
+using LogHelper = U8Workflow.NORTATIA.LogWriter.LogHelper;
 using SelsaRo.U8.Framework.LoginContext;
 using System.Data.SqlClient;
 using SelsaRo.U8.Framework.Login.UI;

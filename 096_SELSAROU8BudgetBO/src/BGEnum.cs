@@ -48,7 +48,9 @@ namespace SELSARO.U8.Budget.BO
 		{
 			False = 0,
 			True = 1,
-			Null = 2
+			Null = 2,
+			// values of the later version of the rules, joined here
+			NotAccord = 3
 		}
 
 		/// <summary>
@@ -71,7 +73,9 @@ namespace SELSARO.U8.Budget.BO
 			Rate=2,
 			Number=3,
 			Date=4,
-			Bool=5
+			Bool=5,
+			// values of the later version of the rules, joined here
+			String = 6
 		}
 
 		/// <summary>
@@ -85,7 +89,9 @@ namespace SELSARO.U8.Budget.BO
 			SortName,
 			OrganCode,
 			OrganName,
-			General
+			General,
+			// values of the later version of the rules, joined here
+			Virtual = 7
 		}
 
 		public enum FetchJobType
@@ -101,7 +107,16 @@ namespace SELSARO.U8.Budget.BO
 			Submit=2,
 			Audit=3,
 			Execute=4,
-			NotAudit = 5
+			NotAudit = 5,
+			// values of the later version of the rules, joined here
+			AuditEnd = 6,
+			Check = 7,
+			CheckDo = 8,
+			Done = 9,
+			NotSubmitAudit = 10,
+			SubmitedAudit = 11,
+			SubmitedAuditOP = 12,
+			notSele = 13
 		}
 
 		public enum FormType
@@ -114,7 +129,44 @@ namespace SELSARO.U8.Budget.BO
 			ExecuteAnalysis = 6, //单预算执行分析
 			CompleteAnalysis = 7,//全面预算执行分析
 			SynAnalysis = 8,//综合预算执行分析
-			AnalysisQuery = 9  //分析查询
+			AnalysisQuery = 9, //分析查询
+			// values of the later version of the rules, joined here
+			AccordItemTargetGroup = 10,
+			AccordItemTargetOrCaliber = 11,
+			AccountForm = 12,
+			Analysis = 13,
+			AnalysisForm = 14,
+			AnnualBudget = 15,
+			Assign = 16,
+			BFT = 17,
+			BFW = 18,
+			BudgetAdjustment = 19,
+			BudgetRelaGJ = 20,
+			BudgetTransaction = 21,
+			Check = 22,
+			Compile = 23,
+			ConstituteDetailForm = 24,
+			Control = 25,
+			DataImport = 26,
+			DynamicReport = 27,
+			ExtendDetailForm = 28,
+			HistoryLink = 29,
+			List = 30,
+			ManualType = 31,
+			NorReport = 32,
+			PeriodLink = 33,
+			PreBudget = 34,
+			PredictList = 35,
+			RealtimeLink = 36,
+			Release = 37,
+			SubBudgetAdjustment = 38,
+			System_Column_Target = 39,
+			System_Column_Target_Archive = 40,
+			T6 = 41,
+			Table = 42,
+			Ufida_NG = 43,
+			multiForm = 44,
+			normalForm = 45
 		}
 
 		/// <summary>
@@ -199,7 +251,11 @@ namespace SELSARO.U8.Budget.BO
 			/// <summary>
 			/// 周期无关
 			/// </summary>
-			NotPeriod=3
+			NotPeriod=3,
+			// values of the later version of the rules, joined here
+			AllYear = 4,
+			HalfYear = 5,
+			YearDate = 6
 		}
 
         /// <summary>
@@ -214,13 +270,19 @@ namespace SELSARO.U8.Budget.BO
             NotUp = 5,
             Up = 6,
             AuditDown = 7,
-            NotAuditDown = 8
-
+            NotAuditDown = 8,
+            // values of the later version of the rules, joined here
+            Check = 9,
+            CheckDo = 10,
+            Done = 11,
+            Exec = 12
         }
         public enum RegulateType
         {
             Company = 1,
-            Group = 2
+            Group = 2,
+            // values of the later version of the rules, joined here
+            SummaryBill = 3
         }
 
 		/// <summary>
@@ -243,7 +305,15 @@ namespace SELSARO.U8.Budget.BO
 			/// <summary>
 			/// 上报指标
 			/// </summary>
-			Up=3
+			Up=3,
+			// values of the later version of the rules, joined here
+			EXTERNALIMPORT = 4,
+			Fill = 5,
+			Group = 6,
+			REFERENCEIMPORT = 7,
+			SENT = 8,
+			Target0006 = 9,
+			Target0007 = 10
 		}
 
 		public enum TargetType
@@ -254,20 +324,39 @@ namespace SELSARO.U8.Budget.BO
 			Price = 4,
 			ExchangeRate = 5,
 			Percentage = 6,
-			Text = 7
+			Text = 7,
+			// values of the later version of the rules, joined here
+			Actual = 8,
+			Caption = 9,
+			CompleteRate = 10,
+			MoneyUnit = 11,
+			PropertyValue = 12,
+			SumAmount = 13,
+			Target = 14,
+			Yuan = 15
 		}
 
 		public enum UpdateCodeEnum
 		{
 			DataCode = 1,
 			ExprCode = 2,
-			CellCode = 3
+			CellCode = 3,
+			// values of the later version of the rules, joined here
+			CrosscheckPackag = 4,
+			CustomArchivePackage = 5,
+			ItemPackage = 6
 		}
 
 		/// <summary>
 		/// 工作流对象
 		/// </summary>
-		public enum WorkFlowObject
+		public enum WFEntityState
+        {
+            // the later version's state of a workflow entity that is being worked on
+            Working = 0
+        }
+
+        public enum WorkFlowObject
 		{
 			/// <summary>
 			/// 编制工作流
@@ -280,7 +369,10 @@ namespace SELSARO.U8.Budget.BO
 			/// <summary>
 			/// 超预算审批流
 			/// </summary>
-			OverBudgetAudit = 2
+			OverBudgetAudit = 2,
+			// values of the later version of the rules, joined here
+			Affirm = 3,
+			Auxiliary = 4
 		}
 
 		#endregion

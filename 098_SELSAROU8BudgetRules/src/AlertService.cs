@@ -10,6 +10,7 @@ using SELSARO.U8.Budget.BO.Alert;
 using UFIDA.U8.Framework.Expr;
 using System.Collections;
 
+using Utility = SELSARO.U8.Budget.SystemFramework.Utility;
 namespace SELSARO.U8.Budget.Rules
 {
 	/// <summary>
@@ -362,7 +363,7 @@ namespace SELSARO.U8.Budget.Rules
 
 					switch(BGEnum.ToPeriodType(cPeriodType))
 					{
-						case BGEnum.PeriodType.None:
+						case BGEnum.PeriodType.NotPeriod:
 						{
 							break;
 						}
@@ -376,7 +377,7 @@ namespace SELSARO.U8.Budget.Rules
 							break;
 						}
 						case BGEnum.PeriodType.Month:
-						case BGEnum.PeriodType.Quarter:
+						case BGEnum.PeriodType.Season:
 						{
 							sb.Append("<tr>");
 							sb.Append("<td><STRONG>发生周期</STRONG></td>");
@@ -526,7 +527,7 @@ namespace SELSARO.U8.Budget.Rules
 
 					switch(BGEnum.ToPeriodType(cPeriodType))
 					{
-						case BGEnum.PeriodType.None:
+						case BGEnum.PeriodType.NotPeriod:
 						{
 							break;
 						}
@@ -537,7 +538,7 @@ namespace SELSARO.U8.Budget.Rules
 							break;
 						}
 						case BGEnum.PeriodType.Month:
-						case BGEnum.PeriodType.Quarter:
+						case BGEnum.PeriodType.Season:
 						{
 							sb.Append("发生周期:");
 							for (int i=0;i<alPeriod.Count;i++)

@@ -8,6 +8,7 @@ using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.BO.Alert;
 
 
+using Utility = SELSARO.U8.Budget.SystemFramework.Utility;
 namespace SELSARO.U8.Budget.Rules
 {
 	public class AlertSetRules : RulesBase

@@ -92,7 +92,7 @@ namespace SELSARO.U8.Budget.Rules
                         ArchiveItem curitem = arcItems[row[0].ToString()];
                         // Items that came up from lower units are not sent back down, so a
                         // subordinate never receives another unit's own data.
-                        if (curitem.Source == SourceEnum.FromLower)
+                        if (curitem.Source == SourceEnum.Up)
                             row.Delete(); 
                     }
 
@@ -239,7 +239,7 @@ namespace SELSARO.U8.Budget.Rules
         {
            
             //归属方档案来源为0
-            arcContent.Archive.Source = SourceEnum.FromLocal;
+            arcContent.Archive.Source = SourceEnum.Custom;
             // The timestamp is cleared so the save is treated as a new record; the stored
             // timestamp is then read back for the content save.
             arcContent.Archive.TimeStamp = "";
@@ -257,7 +257,7 @@ namespace SELSARO.U8.Budget.Rules
                 // Rows received from above are marked as local and not owned by this unit,
                 // whatever source they carried when sent.
                 newRow.IsOwnerOrgan = false;
-                newRow.Source = SourceEnum.FromLocal;
+                newRow.Source = SourceEnum.Custom;
                 // ItemArray is set after the flags; this relies on those flags being held outside
                 // the column values, or they would be overwritten.
                 newRow.ItemArray = oldRow.ItemArray;
@@ -274,7 +274,7 @@ namespace SELSARO.U8.Budget.Rules
         private void UpdateLocalArchive(ArchiveContent arcContent)
         {
             ArchiveExchangeHelper helper = new ArchiveExchangeHelper(arcAccess, arcRules);
-            helper.UpdateLocalArchive(arcContent, SourceEnum.FromLocal);
+            helper.UpdateLocalArchive(arcContent, SourceEnum.Custom);
         }
         #region 导入规则
 

@@ -30,9 +30,9 @@ namespace SELSARO.U8.Budget.Rules
 
             //来源从上级改为本级时，档案编码集合不能变
             //（因为从上级获得的档案可能缺少本地档案的档案项及对应编码，导致本地保存失败）
-            if (archive.Source != SourceEnum.FromLocal)
+            if (archive.Source != SourceEnum.Custom)
             {
-                if (source == SourceEnum.FromLocal)
+                if (source == SourceEnum.Custom)
                     arcContent.Archive.Source = source;
             }
                 

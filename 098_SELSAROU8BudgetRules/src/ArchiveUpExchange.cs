@@ -79,7 +79,7 @@ namespace SELSARO.U8.Budget.Rules
                 {
                     // Locally created items are dropped, so only items from other sources are
                     // reported upward.
-                    if (item.Source != SourceEnum.FromLocal)
+                    if (item.Source != SourceEnum.Custom)
                     {
                         //当是从上级取得的档案需要重新赋值分类
                         item.SortCode = data[key][item.UniqueCode].SortCode;
@@ -165,7 +165,7 @@ namespace SELSARO.U8.Budget.Rules
                     throw new AppException("上报档案(" + arcContent.Archive.Key + ":" + arcContent.Archive.Name + ")在当前账套中不存在!", 0);
                 }
 
-                helper.UpdateLocalArchive(arcContent, SourceEnum.FromLower);
+                helper.UpdateLocalArchive(arcContent, SourceEnum.Up);
 
             }
         }

@@ -239,7 +239,7 @@ namespace SELSARO.U8.Budget.Rules
                     {
                         foreach (DataRow row in dataList.Tables[0].Rows)
                             if (Convert.ToInt32(row["iPeriod"]) == period)
-                                if (Convert.ToInt32(row["iState"]) == (int)ItemState.Approve)
+                                if (Convert.ToInt32(row["iState"]) == (int)BGEnum.FormStatusEnum.Audit)
                                     return true;
                         
                     }
@@ -260,7 +260,7 @@ namespace SELSARO.U8.Budget.Rules
                                             int p = Convert.ToInt32(row["iPeriod"]);
                                             if (p == 1 || p == 2 || p == 3)
                                             {
-                                                if (Convert.ToInt32(row["iState"]) != (int)ItemState.Approve)
+                                                if (Convert.ToInt32(row["iState"]) != (int)BGEnum.FormStatusEnum.Audit)
                                                     return false;
                                             }
                                         }
@@ -271,7 +271,7 @@ namespace SELSARO.U8.Budget.Rules
                                             int p = Convert.ToInt32(row["iPeriod"]);
                                             if (p == 4 || p == 5 || p == 6)
                                             {
-                                                if (Convert.ToInt32(row["iState"]) != (int)ItemState.Approve)
+                                                if (Convert.ToInt32(row["iState"]) != (int)BGEnum.FormStatusEnum.Audit)
                                                     return false;
                                             }
                                         }
@@ -282,7 +282,7 @@ namespace SELSARO.U8.Budget.Rules
                                             int p = Convert.ToInt32(row["iPeriod"]);
                                             if (p == 7 || p == 8 || p == 9)
                                             {
-                                                if (Convert.ToInt32(row["iState"]) != (int)ItemState.Approve)
+                                                if (Convert.ToInt32(row["iState"]) != (int)BGEnum.FormStatusEnum.Audit)
                                                     return false;
                                             }
                                         }
@@ -293,7 +293,7 @@ namespace SELSARO.U8.Budget.Rules
                                             int p = Convert.ToInt32(row["iPeriod"]);
                                             if (p == 10 || p == 11 || p == 12)
                                             {
-                                                if (Convert.ToInt32(row["iState"]) != (int)ItemState.Approve)
+                                                if (Convert.ToInt32(row["iState"]) != (int)BGEnum.FormStatusEnum.Audit)
                                                     return false;
                                             }
                                         }
@@ -305,7 +305,7 @@ namespace SELSARO.U8.Budget.Rules
                                 foreach (DataRow row in dataList.Tables[0].Rows)
                                 {
                                     int p = Convert.ToInt32(row["iPeriod"]);
-                                    if (Convert.ToInt32(row["iState"]) != (int)ItemState.Approve)
+                                    if (Convert.ToInt32(row["iState"]) != (int)BGEnum.FormStatusEnum.Audit)
                                         return false;
 
                                 }
@@ -326,7 +326,7 @@ namespace SELSARO.U8.Budget.Rules
                                             int p = Convert.ToInt32(row["iPeriod"]);
                                             if (p == 1)
                                             {
-                                                if (Convert.ToInt32(row["iState"]) != (int)ItemState.Approve)
+                                                if (Convert.ToInt32(row["iState"]) != (int)BGEnum.FormStatusEnum.Audit)
                                                     return false;
                                             }
                                         }
@@ -337,7 +337,7 @@ namespace SELSARO.U8.Budget.Rules
                                             int p = Convert.ToInt32(row["iPeriod"]);
                                             if (p == 1)
                                             {
-                                                if (Convert.ToInt32(row["iState"]) != (int)ItemState.Approve)
+                                                if (Convert.ToInt32(row["iState"]) != (int)BGEnum.FormStatusEnum.Audit)
                                                     return false;
                                             }
                                         }
@@ -348,7 +348,7 @@ namespace SELSARO.U8.Budget.Rules
                                             int p = Convert.ToInt32(row["iPeriod"]);
                                             if (p == 1)
                                             {
-                                                if (Convert.ToInt32(row["iState"]) != (int)ItemState.Approve)
+                                                if (Convert.ToInt32(row["iState"]) != (int)BGEnum.FormStatusEnum.Audit)
                                                     return false;
                                             }
                                         }
@@ -359,7 +359,7 @@ namespace SELSARO.U8.Budget.Rules
                                             int p = Convert.ToInt32(row["iPeriod"]);
                                             if (p == 2)
                                             {
-                                                if (Convert.ToInt32(row["iState"]) != (int)ItemState.Approve)
+                                                if (Convert.ToInt32(row["iState"]) != (int)BGEnum.FormStatusEnum.Audit)
                                                     return false;
                                             }
                                         }
@@ -370,7 +370,7 @@ namespace SELSARO.U8.Budget.Rules
                                             int p = Convert.ToInt32(row["iPeriod"]);
                                             if (p == 2)
                                             {
-                                                if (Convert.ToInt32(row["iState"]) != (int)ItemState.Approve)
+                                                if (Convert.ToInt32(row["iState"]) != (int)BGEnum.FormStatusEnum.Audit)
                                                     return false;
                                             }
                                         }
@@ -381,7 +381,7 @@ namespace SELSARO.U8.Budget.Rules
                                             int p = Convert.ToInt32(row["iPeriod"]);
                                             if (p == 2)
                                             {
-                                                if (Convert.ToInt32(row["iState"]) != (int)ItemState.Approve)
+                                                if (Convert.ToInt32(row["iState"]) != (int)BGEnum.FormStatusEnum.Audit)
                                                     return false;
                                             }
                                         }
@@ -392,7 +392,7 @@ namespace SELSARO.U8.Budget.Rules
                                             int p = Convert.ToInt32(row["iPeriod"]);
                                             if (p == 3)
                                             {
-                                                if (Convert.ToInt32(row["iState"]) != (int)ItemState.Approve)
+                                                if (Convert.ToInt32(row["iState"]) != (int)BGEnum.FormStatusEnum.Audit)
                                                     return false;
                                             }
                                         }
@@ -403,7 +403,7 @@ namespace SELSARO.U8.Budget.Rules
                                             int p = Convert.ToInt32(row["iPeriod"]);
                                             if (p == 3)
                                             {
-                                                if (Convert.ToInt32(row["iState"]) != (int)ItemState.Approve)
+                                                if (Convert.ToInt32(row["iState"]) != (int)BGEnum.FormStatusEnum.Audit)
                                                     return false;
                                             }
                                         }
@@ -414,7 +414,7 @@ namespace SELSARO.U8.Budget.Rules
                                             int p = Convert.ToInt32(row["iPeriod"]);
                                             if (p == 3)
                                             {
-                                                if (Convert.ToInt32(row["iState"]) != (int)ItemState.Approve)
+                                                if (Convert.ToInt32(row["iState"]) != (int)BGEnum.FormStatusEnum.Audit)
                                                     return false;
                                             }
                                         }
@@ -425,7 +425,7 @@ namespace SELSARO.U8.Budget.Rules
                                             int p = Convert.ToInt32(row["iPeriod"]);
                                             if (p == 4)
                                             {
-                                                if (Convert.ToInt32(row["iState"]) != (int)ItemState.Approve)
+                                                if (Convert.ToInt32(row["iState"]) != (int)BGEnum.FormStatusEnum.Audit)
                                                     return false;
                                             }
                                         }
@@ -436,7 +436,7 @@ namespace SELSARO.U8.Budget.Rules
                                             int p = Convert.ToInt32(row["iPeriod"]);
                                             if (p == 4)
                                             {
-                                                if (Convert.ToInt32(row["iState"]) != (int)ItemState.Approve)
+                                                if (Convert.ToInt32(row["iState"]) != (int)BGEnum.FormStatusEnum.Audit)
                                                     return false;
                                             }
                                         }
@@ -447,7 +447,7 @@ namespace SELSARO.U8.Budget.Rules
                                             int p = Convert.ToInt32(row["iPeriod"]);
                                             if (p == 4)
                                             {
-                                                if (Convert.ToInt32(row["iState"]) != (int)ItemState.Approve)
+                                                if (Convert.ToInt32(row["iState"]) != (int)BGEnum.FormStatusEnum.Audit)
                                                     return false;
                                             }
                                         }
@@ -463,7 +463,7 @@ namespace SELSARO.U8.Budget.Rules
                                     // must be approved.
                                     if (p == 1 || p == 2 || p == 3 || p == 4)
                                     {
-                                        if (Convert.ToInt32(row["iState"]) != (int)ItemState.Approve)
+                                        if (Convert.ToInt32(row["iState"]) != (int)BGEnum.FormStatusEnum.Audit)
                                             return false;
                                     }
                                 }
@@ -474,7 +474,7 @@ namespace SELSARO.U8.Budget.Rules
                             // Any other combination requires every returned row to be approved.
                             foreach (DataRow row in dataList.Tables[0].Rows)
                             {
-                                if (Convert.ToInt32(row["iState"]) != (int)ItemState.Approve)
+                                if (Convert.ToInt32(row["iState"]) != (int)BGEnum.FormStatusEnum.Audit)
                                     return false;
 
                             }

@@ -1,6 +1,7 @@
 using System;
 using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.Access;
+using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.SystemFramework.DataExchange;
 using System.Xml;
 

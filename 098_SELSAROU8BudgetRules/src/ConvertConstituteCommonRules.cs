@@ -207,7 +207,7 @@ namespace SELSARO.U8.Budget.Rules
                 ArrayList columnNames = archiveContent.Archive.Columns.GetColumnNames();
 
                 ArchiveColumnCollection caliberColumns = caliberArchiveAccess.GetArchiveColumns(caliberKey);
-                ArchiveColumn codeColumn = caliberColumns.GetColumnByType(ColumnType.CodeColumn); 
+                ArchiveColumn codeColumn = caliberColumns.GetColumnByType(ColumnType.Code); 
                 // The code column goes first in the requested column list, so the rebuilt data
                 // carries each item's code ahead of the form's own display columns.
                 columnNames.Insert(0, codeColumn.ColumnName);

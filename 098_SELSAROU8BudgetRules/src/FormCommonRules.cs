@@ -203,7 +203,7 @@ namespace SELSARO.U8.Budget.Rules
 
 				#region 如果是数据表或核算表,则需要更新核算组合表
 
-				if (formContent.BgForm.Type == BGEnum.FormType.InputForm
+				if (formContent.BgForm.Type == BGEnum.FormType.Input
 					|| formContent.BgForm.Type == BGEnum.FormType.ExtendDetailForm)
 				{
 					DataTable caliberCombination =this.GetFactCaliberCombinations(formContent);
@@ -260,7 +260,7 @@ namespace SELSARO.U8.Budget.Rules
 				// New forms cannot yet be referenced by rules.
 				if (form.Stamp != "")
 				{
-					if (form.Type == BGEnum.FormType.InputForm
+					if (form.Type == BGEnum.FormType.Input
 						|| form.Type == BGEnum.FormType.ExtendDetailForm)
 					{
 						ControlRuleCheckRules controlRuleCheckRule =
@@ -348,7 +348,7 @@ namespace SELSARO.U8.Budget.Rules
 					analysisFormRule.DeleteOrtherData(formCode);
 				}
 
-				if (form.Type == BGEnum.FormType.InputForm ||
+				if (form.Type == BGEnum.FormType.Input ||
 					form.Type == BGEnum.FormType.ExtendDetailForm)
 				{
 					MakingAccess makingAccess = new MakingAccess(this.GetLoginData(),this.Transaction);
@@ -383,7 +383,7 @@ namespace SELSARO.U8.Budget.Rules
 				controlRuleCheckRule.CheckControlRulesValid();
 
 				#region 数据一致性检验
-                if (form.Type == BGEnum.FormType.InputForm || form.Type == BGEnum.FormType.ExtendDetailForm)
+                if (form.Type == BGEnum.FormType.Input || form.Type == BGEnum.FormType.ExtendDetailForm)
 				{
 					ControlRuleCheckRules checkRules = new ControlRuleCheckRules(this.GetLoginData()
 						, this.Transaction);
@@ -492,12 +492,12 @@ namespace SELSARO.U8.Budget.Rules
 
 					// A column hypothesis applies to the whole column, so Col is stored as -1. A
 					// row hypothesis stores Row as -1 instead.
-					if (formHypothesis.Dimension == BGEnum.HypothesisDimension.ColumnHypo)
+					if (formHypothesis.Dimension == BGEnum.HypothesisDimension.ColHyp)
 					{
 						formHypothesis.Col = -1;
 					}
 
-					if (formHypothesis.Dimension == BGEnum.HypothesisDimension.RowHypo)
+					if (formHypothesis.Dimension == BGEnum.HypothesisDimension.RowHyp)
 					{
 						formHypothesis.Row = -1;
 					}

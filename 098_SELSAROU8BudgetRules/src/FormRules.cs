@@ -173,7 +173,7 @@ namespace SELSARO.U8.Budget.Rules
             {
                 objFormContent = new FormContent();//带样式
                 objFormContent.ReadXml(nodeXmlForm);
-                objFormContent.BgForm.Source = SourceEnum.预制;
+                objFormContent.BgForm.Source = SourceEnum.System;
 
                 // An existing code may be replaced only when the stored form is itself predefined;
                 // a code used by a custom form stops the whole import with an exception.
@@ -181,7 +181,7 @@ namespace SELSARO.U8.Budget.Rules
                 {
                     //已存在该预算表，则导入替换式样
                     objIntactForm = formsAll[objFormContent.BgForm.Code];
-                    if (objIntactForm.Source == SourceEnum.自定义)
+                    if (objIntactForm.Source == SourceEnum.Custom)
                     {
                         throw new AppException("预算表编码(" + objFormContent.BgForm.Code + ")已经被自定义的预算表使用！");
                     }

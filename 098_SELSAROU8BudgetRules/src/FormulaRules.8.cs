@@ -711,7 +711,7 @@ namespace SELSARO.U8.Budget.Rules
         {
             ArchiveRules ar = new ArchiveRules(AccountSqlConnectionString);
             string c_mainDepartMent = ar.GetDrawUpOrganization(BGEnum.DrawUpOrganizationEnum.MainDepartment);
-            string c_Department = ar.GetDrawUpOrganization(BGEnum.DrawUpOrganizationEnum.DepartMent);
+            string c_Department = ar.GetDrawUpOrganization(BGEnum.DrawUpOrganizationEnum.Department);
             foreach (DataRow row in data.Tables[0].Rows)
             {
                 //把专属口径部门转成有口径部门

@@ -262,7 +262,7 @@ namespace SELSARO.U8.Budget.Rules
                 //本地表格的相应期间
                 int period = bills.Period;
                 bool isRemove = false;
-                if (localPeriodType == BGEnum.PeriodType.Quarter)
+                if (localPeriodType == BGEnum.PeriodType.Season)
                 {
                     if (groupPeriodType == BGEnum.PeriodType.Year)
                     {
@@ -281,7 +281,7 @@ namespace SELSARO.U8.Budget.Rules
                 }
                 else if (localPeriodType == BGEnum.PeriodType.Month)
                 {
-                    if (groupPeriodType == BGEnum.PeriodType.Quarter)
+                    if (groupPeriodType == BGEnum.PeriodType.Season)
                     {
                         // Month to quarter: key 1 keeps the first month of each quarter (1, 4, 7,
                         // 10) and keys 3 and 4 keep the last month (3, 6, 9, 12). Other keys keep

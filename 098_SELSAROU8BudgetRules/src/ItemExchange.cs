@@ -65,7 +65,7 @@ namespace SELSARO.U8.Budget.Rules
             {
                 // Every downloaded item is marked as coming from download, whatever source it
                 // carried.
-                item.Source = Convert.ToInt32(BGEnum.SourceEnum.Down);
+                item.Source = Convert.ToInt32(BGEnum.SourceEnum.Download);
                 // An item whose code already exists keeps the stored stamp so the update is
                 // applied to the existing row; a new code gets an empty stamp.
                 if (oldItems.Contains(item.ItemCode))

@@ -53,7 +53,7 @@ namespace SELSARO.U8.Budget.Rules
             foreach (ItemType type in downItemTypes)
             {
                 // Every downloaded type is marked as coming from download.
-                type.Source = Convert.ToInt32(BGEnum.SourceEnum.Down);
+                type.Source = Convert.ToInt32(BGEnum.SourceEnum.Download);
                 // An existing type code keeps its stored stamp so the row is updated; a new code
                 // gets an empty stamp and is inserted.
                 if (oldItemTypes.Contains(type.ItemTypeCode))

@@ -952,7 +952,7 @@ namespace SELSARO.U8.Budget.Rules
                 if (temp == "true")
                 {
                     MakingRules mr = new MakingRules(this.GetLoginData(), this.Transaction);
-                    if (mr.GetFormState(versionCode, formCode, organCode, false) == (int)SELSARO.U8.Budget.BO.BGEnum.BG_Status.bsMaking) //正在编制
+                    if (mr.GetFormState(versionCode, formCode, organCode, false) == (int)SELSARO.U8.Budget.BO.BGEnum.FormStatusEnum.Edit) //正在编制
                     {
                         //写入单据编制信息
                         MakingServiceAccess ma = new MakingServiceAccess(this.GetLoginData(), this.Transaction);
@@ -1189,7 +1189,7 @@ namespace SELSARO.U8.Budget.Rules
                 string organCode = root.SelectSingleNode("Organ").InnerText;
                 MakingRules rules = new MakingRules(this.GetLoginData(), this.Transaction);
                 // The submitter is recorded only while the form state is still "making".
-                if (rules.GetFormState(versionCode, formCode, organCode, false) == (int)SELSARO.U8.Budget.BO.BGEnum.BG_Status.bsMaking) //正在编制
+                if (rules.GetFormState(versionCode, formCode, organCode, false) == (int)SELSARO.U8.Budget.BO.BGEnum.FormStatusEnum.Edit) //正在编制
                 {
                     MakingServiceAccess ma = new MakingServiceAccess(this.GetLoginData(), this.Transaction);
                     ma.SetFormListPerson(versionCode, formCode, organCode, 2, submitter);
@@ -1313,7 +1313,7 @@ namespace SELSARO.U8.Budget.Rules
                 #region 写入预算表审批信息
                 MakingRules rules = new MakingRules(this.GetLoginData(), this.Transaction);
                 // The approver is recorded only while the form state is "submitted".
-                if (rules.GetFormState(postVersionCode, postFormCode, postOrganCode, false) == (int)SELSARO.U8.Budget.BO.BGEnum.BG_Status.bsSubmit) //已提交
+                if (rules.GetFormState(postVersionCode, postFormCode, postOrganCode, false) == (int)SELSARO.U8.Budget.BO.BGEnum.FormStatusEnum.Submit) //已提交
                 {
                     MakingServiceAccess ma = new MakingServiceAccess(this.GetLoginData(), this.Transaction);
                     ma.SetFormListPerson(postVersionCode, postFormCode, postOrganCode, 3, auditing);

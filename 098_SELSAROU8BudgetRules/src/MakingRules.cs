@@ -79,7 +79,7 @@ namespace SELSARO.U8.Budget.Rules
 			// A missing state row means the form was never submitted.
 			if(dsState.BG_State.Rows.Count==0)
 			{
-				return (int)(BGEnum.FormStatusEnum.UnSubmit);
+				return (int)(BGEnum.FormStatusEnum.Edit);
 			}
 			else
 			{
@@ -598,7 +598,7 @@ namespace SELSARO.U8.Budget.Rules
                             // The last argument differs by form type: 0 for dynamic forms and 3
                             // otherwise. Dynamic results are then mapped from local calibers to
                             // group calibers.
-                            ds = (MakingData.BudgetDataCell)objMakingAccess.GroupBudgetDataUp(versionCode, formCode, organCode, BGEnum.BudgetDataType.Budget, strTbName, 0);
+                            ds = (MakingData.BudgetDataCell)objMakingAccess.GroupBudgetDataUp(versionCode, formCode, organCode, BGEnum.BudgetDataType.Number, strTbName, 0);
                             DataSet[] datas = new DataSet[1];
                             datas[0] = ds;
                             ConstituteTable groupCons = this.ConvertBudgetDataToConstituteTable(datas);
@@ -610,7 +610,7 @@ namespace SELSARO.U8.Budget.Rules
                             }
                         }
                         else
-                            ds = (MakingData.BudgetDataCell)objMakingAccess.GroupBudgetDataUp(versionCode, formCode, organCode, BGEnum.BudgetDataType.Budget, strTbName, 3);                        
+                            ds = (MakingData.BudgetDataCell)objMakingAccess.GroupBudgetDataUp(versionCode, formCode, organCode, BGEnum.BudgetDataType.Number, strTbName, 3);                        
 						}
 					}
 					finally
@@ -952,7 +952,7 @@ namespace SELSARO.U8.Budget.Rules
                 this.NotIsExecVersion(versionCode,objType);
 				if(dsState.BG_State.Rows.Count==0)
 				{
-					return (int)(BGEnum.FormStatusEnum.UnSubmit);
+					return (int)(BGEnum.FormStatusEnum.Edit);
 				}
 				return Convert.ToInt32(dsState.BG_State[0].iState);
 			}
@@ -986,7 +986,7 @@ namespace SELSARO.U8.Budget.Rules
 					// cState null.
 					switch(SELSARO.U8.Budget.BO.BGEnum.ToFormStatus(dsReturn.Tables[0].Rows[i]["iState"]))
 					{
-						case BGEnum.FormStatusEnum.UnSubmit :
+						case BGEnum.FormStatusEnum.Edit :
 							dsReturn.Tables[0].Rows[i][colName] = BudgetResMgr.GetResString("Making.FormState0");
 							break;
 						case BGEnum.FormStatusEnum.Submit :            						  

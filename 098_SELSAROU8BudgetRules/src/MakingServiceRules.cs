@@ -105,7 +105,7 @@ namespace SELSARO.U8.Budget.Rules
         /// <returns>返回是否成功</returns>
         public DataExchange BudgetDataUp(DataExchange entity)
         {
-            return DataUpCommon(entity, (int)BudgetEnum.FormType.Budget);
+            return DataUpCommon(entity, (int)BudgetEnum.FormType.Input);
         }
         #endregion
 
@@ -134,14 +134,14 @@ namespace SELSARO.U8.Budget.Rules
                     string tableName = "BG_FormFactDatas";
                     bgXmlDoc.LoadXml("<Root/>");
 
-                    dsBGFormData = (BudgetData)mExecBudgetDataUpAccess.GroupBudgetDataUp("", "", versionCode, BudgetDataType.Number, tableName, (short)BudgetEnum.FormType.Exec_Budget);
+                    dsBGFormData = (BudgetData)mExecBudgetDataUpAccess.GroupBudgetDataUp("", "", versionCode, BudgetDataType.Number, tableName, (short)BudgetEnum.FormType.Exec);
                     if (dsBGFormData != null)
                     {
                         XmlFunction.XmlAppendChild(bgXmlDoc, bgXmlDoc.DocumentElement, "BG_FormBGDatas", ((DataSet)dsBGFormData).GetXml());
                     }
 
                     tableName = "BG_FormFactTextDatas";
-                    dsBGText = (BudgetDataText)mExecBudgetDataUpAccess.GroupBudgetDataUp("", "", versionCode, BudgetDataType.Text, tableName, (short)BudgetEnum.FormType.Exec_Budget);
+                    dsBGText = (BudgetDataText)mExecBudgetDataUpAccess.GroupBudgetDataUp("", "", versionCode, BudgetDataType.Text, tableName, (short)BudgetEnum.FormType.Exec);
                     // Fails only when both tables are missing. If only the text table is null, the
                     // GetXml call below throws NullReferenceException.
                     if (dsBGFormData == null && dsBGText == null)
@@ -257,13 +257,13 @@ namespace SELSARO.U8.Budget.Rules
             using (VersionAccess account = new VersionAccess(this.GetLoginData(), this.Transaction))
             {
                 // Only a version that was created locally may receive head-office imports.
-                if (!(account.GetVersionSource(entity.Condition.VersionCode) == BGEnum.SourceEnum.Local))
+                if (!(account.GetVersionSource(entity.Condition.VersionCode) == BGEnum.SourceEnum.Custom))
                     throw new AppException("Group.001");
             }
 
             using (MakingRules makingRule = new MakingRules(GetLoginData(), null))
             {
-                makingRule.NotIsExecVersion(entity.Condition.VersionCode, FormType.Budget);
+                makingRule.NotIsExecVersion(entity.Condition.VersionCode, FormType.Input);
             }
 
             using (MakingServiceAccess busAccess = new MakingServiceAccess(GetLoginData(), null))
@@ -345,7 +345,7 @@ namespace SELSARO.U8.Budget.Rules
 
                 using (MakingServiceAccess busAccess = new MakingServiceAccess(GetLoginData(), this.Transaction))
                 {
-                    busAccess.BudgetDataImport(FormType.Budget, dsForm, dsBGFormData, dsBGText, strFormCode, entity.Condition.SendOrgCode);
+                    busAccess.BudgetDataImport(FormType.Input, dsForm, dsBGFormData, dsBGText, strFormCode, entity.Condition.SendOrgCode);
                 }
                 // Only the version of the last state row is flagged for recalculation. With no
                 // version, the flag is set without a version.
@@ -374,7 +374,7 @@ namespace SELSARO.U8.Budget.Rules
         {
             using (VersionAccess account = new VersionAccess(this.GetLoginData(), this.Transaction))
             {
-                if (!(account.GetVersionSource(entity.Condition.VersionCode) == BGEnum.SourceEnum.Local))
+                if (!(account.GetVersionSource(entity.Condition.VersionCode) == BGEnum.SourceEnum.Custom))
                     throw new AppException("Group.001");
             }
 
@@ -415,7 +415,7 @@ namespace SELSARO.U8.Budget.Rules
                         dsBGText = new BudgetDataText();
                         dsBGFormData.ReadXml(new System.IO.StringReader(childNode.ChildNodes[0].InnerXml));
                         dsBGText.ReadXml(new System.IO.StringReader(childNode.ChildNodes[1].InnerXml));
-                        busAccess.BudgetDataImport(FormType.Budget, null, dsBGFormData, dsBGText, "", "");
+                        busAccess.BudgetDataImport(FormType.Input, null, dsBGFormData, dsBGText, "", "");
                     }
                 }
 
@@ -456,7 +456,7 @@ namespace SELSARO.U8.Budget.Rules
         {
             using (VersionAccess account = new VersionAccess(this.GetLoginData(), this.Transaction))
             {
-                if (!(account.GetVersionSource(entity.Condition.VersionCode) == BGEnum.SourceEnum.Local))
+                if (!(account.GetVersionSource(entity.Condition.VersionCode) == BGEnum.SourceEnum.Custom))
                     throw new AppException("Group.001");
             }
 
@@ -490,7 +490,7 @@ namespace SELSARO.U8.Budget.Rules
                         dsBGText = new BudgetDataText();
                         dsBGFormData.ReadXml(new System.IO.StringReader(childNode.ChildNodes[0].InnerXml));
                         dsBGText.ReadXml(new System.IO.StringReader(childNode.ChildNodes[1].InnerXml));
-                        busAccess.BudgetDataImport(FormType.Aim_Budget, null, dsBGFormData, dsBGText, "", "");
+                        busAccess.BudgetDataImport(FormType.Aim, null, dsBGFormData, dsBGText, "", "");
                     }
                 }
 
@@ -551,7 +551,7 @@ namespace SELSARO.U8.Budget.Rules
 
                 using (MakingServiceAccess busAccess = new MakingServiceAccess(GetLoginData(), this.Transaction))
                 {
-                    busAccess.BudgetDataImport(FormType.Aim_Budget, dsForm, dsBGFormData, dsBGText, strFormCode,
+                    busAccess.BudgetDataImport(FormType.Aim, dsForm, dsBGFormData, dsBGText, strFormCode,
                                                 entity.Condition.SendOrgCode);
                 }
                 if (strVersionCode != "")
@@ -579,7 +579,7 @@ namespace SELSARO.U8.Budget.Rules
         /// <returns></returns>
         public DataExchange GoalDataUp(DataExchange entity)
         {
-            return DataUpCommon(entity, (int)BudgetEnum.FormType.Aim_Budget);
+            return DataUpCommon(entity, (int)BudgetEnum.FormType.Aim);
         }
 
         #endregion
@@ -1169,7 +1169,7 @@ namespace SELSARO.U8.Budget.Rules
 
                     String tableName = "BG_FormBGDatas";
                     // Budget uploads read their data with the NorReport form type.
-                    if (formType == (int)FormType.Budget)
+                    if (formType == (int)FormType.Input)
                         formType = (int)FormType.NorReport;
 
                     docOut.LoadXml("<Root/>");

@@ -554,9 +554,9 @@ namespace SELSARO.U8.Budget.Rules
 					using (MakingServiceAccess makAcc = new MakingServiceAccess(GetLoginData(), Transaction))
 					{
 						//只查询了统计人的相关信息,其它信息如果要传,则也需要修改.
-						makAcc.SetMakingPerson(EntityData.Version, EntityData.Form, EntityData.Organ, EntityData.Remark, FormStatusEnum.Submited, GetLoginData().UserName);
+						makAcc.SetMakingPerson(EntityData.Version, EntityData.Form, EntityData.Organ, EntityData.Remark, FormStatusEnum.Submit, GetLoginData().UserName);
 					}
-					wfRule.SendWorkFlowMessage(EntityData, WorkFlowObject.MakingSubmit);
+					wfRule.SendWorkFlowMessage(EntityData, WorkFlowObject.Making);
 				}
 				Transaction.Commit();
 				return true;
@@ -591,9 +591,9 @@ namespace SELSARO.U8.Budget.Rules
 							throw new AppException("WorkFlow.005");
 						}
 					}
-					// Withdrawal also sends WorkFlowObject.MakingSubmit and changes no making
+					// Withdrawal also sends WorkFlowObject.Making and changes no making
 					// state here.
-					wfRule.SendWorkFlowMessage(EntityData, WorkFlowObject.MakingSubmit);
+					wfRule.SendWorkFlowMessage(EntityData, WorkFlowObject.Making);
 				}
 				Transaction.Commit();
 				return true;

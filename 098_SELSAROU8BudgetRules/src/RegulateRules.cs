@@ -2601,7 +2601,7 @@ namespace SELSARO.U8.Budget.Rules
 
             bool needSortCode = false;
 
-            if (strType == (int)BGEnum.RegulateTypeEnum.Group)
+            if (strType == (int)SELSARO.U8.Budget.BO.BGEnum.RegulateType.Group)
             {
                 needSortCode = true;
             }

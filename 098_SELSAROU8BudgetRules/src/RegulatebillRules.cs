@@ -431,7 +431,7 @@ out BudgetDataText budgetDataText)
             {
                 DataRow budgetDataRow;//表内容行
                 //判断是否是文本调整
-                if (BudgetTarget.GetTargetType(childRow.TargetCode) == TargetType.文本)
+                if (BudgetTarget.GetTargetType(childRow.TargetCode) == TargetType.Text)
                 {
                     budgetDataRow = GetBudgetDataTextRow(childRow, budgetDataText);
                 }
@@ -445,7 +445,7 @@ out BudgetDataText budgetDataText)
                 string key = DataTypeConvert.GetBudgetDataKey(budgetDataRow);
                 int period = childRow.Period;
 
-                if (BudgetTarget.GetTargetType(childRow.TargetCode) == TargetType.文本)
+                if (BudgetTarget.GetTargetType(childRow.TargetCode) == TargetType.Text)
                 {
                     // The first row for a key is kept and added. A later child with the same key
                     // only writes its own period column into that stored row, and the new row is
@@ -508,7 +508,7 @@ out BudgetDataText budgetDataText)
             // Quarter periods are mapped onto month columns as period*3-2. Example: quarter 2 goes
             // to fPeriod4 and quarter 4 to fPeriod10. Other period types use the period number as
             // it is.
-            if (obj.PeriodType == (int)PeriodType.季度)
+            if (obj.PeriodType == (int)PeriodType.Season)
             {
                 period = period * 3 - 2;
             }
@@ -536,7 +536,7 @@ out BudgetDataText budgetDataText)
             row.iPeriodType = (short)obj.PeriodType;
 
             int period = obj.Period;
-            if (obj.PeriodType == (int)PeriodType.季度)
+            if (obj.PeriodType == (int)PeriodType.Season)
             {
                 period = period * 3 - 2;
             }
@@ -1090,9 +1090,9 @@ out BudgetDataText budgetDataText)
             {
                 // The none type gets an empty name, and the year type gets "全" plus the type name.
                 // Any other type gets the period number followed by the type name.
-                if (BGEnum.ToPeriodType(bills.PeriodType.ToString()) == PeriodType.无)
+                if (BGEnum.ToPeriodType(bills.PeriodType.ToString()) == PeriodType.NotPeriod)
                     bills.PeriodName = "";
-                else if (BGEnum.ToPeriodType(bills.PeriodType.ToString()) == PeriodType.年)
+                else if (BGEnum.ToPeriodType(bills.PeriodType.ToString()) == PeriodType.Year)
                     bills.PeriodName = "全" + BGEnum.GetPeriodTypeName(bills.PeriodType);
                 else
                     bills.PeriodName = DataTypeConvert.ConvertToString(bills.Period) + BGEnum.GetPeriodTypeName(bills.PeriodType);
@@ -1153,8 +1153,8 @@ out BudgetDataText budgetDataText)
                     }
                     // Submitting goes through UpdateBillState, which also calls the workflow proxy
                     // when flow is enabled. A bill that already has an auditor is rejected first.
-                    UpdateBillState(EntityData.Regulate, Convert.ToInt32(RegulateState.已送审).ToString(), GetLoginData().UserName, "", DateTime.Now.ToString());
-                    wfrules.SendWorkFlowMessage(EntityData, WorkFlowObject.调整单);
+                    UpdateBillState(EntityData.Regulate, Convert.ToInt32(RegulateState.Submit).ToString(), GetLoginData().UserName, "", DateTime.Now.ToString());
+                    wfrules.SendWorkFlowMessage(EntityData, WorkFlowObject.Regulate);
                 }
                 Transaction.Commit();
                 return true;
@@ -1189,8 +1189,8 @@ out BudgetDataText budgetDataText)
                     {
                         throw new AppException("WorkFlow.005", new string[0]);
                     }
-                    UpdateBillState(EntityData.Regulate, Convert.ToInt32(RegulateState.编制).ToString(), "", "", DateTime.Now.ToString());
-                    wfrules.SendWorkFlowMessage(EntityData, WorkFlowObject.调整单);
+                    UpdateBillState(EntityData.Regulate, Convert.ToInt32(RegulateState.Edit).ToString(), "", "", DateTime.Now.ToString());
+                    wfrules.SendWorkFlowMessage(EntityData, WorkFlowObject.Regulate);
                 }
                 Transaction.Commit();
                 return true;
@@ -1451,7 +1451,7 @@ out BudgetDataText budgetDataText)
                     string cell = groupNode.SelectSingleNode("Col").InnerText + "," + groupNode.SelectSingleNode("Row").InnerText;
                     // A cell is reported when an unapproved bill with the same constitution
                     // exists. Each "col,row" pair is listed only once.
-                    if (existBill != null && existBill.State != Convert.ToInt32(RegulateState.已审批) && !repeatCells.Contains(cell))
+                    if (existBill != null && existBill.State != Convert.ToInt32(RegulateState.Audit) && !repeatCells.Contains(cell))
                     {
                         repeatCells.Add(cell);
                     }
@@ -1820,7 +1820,7 @@ out BudgetDataText budgetDataText)
                 {
                     // A quarterly effect writes its old value into fPeriod(period*3-2). Example:
                     // quarter 4 writes into fPeriod10.
-                    if (Convert.ToInt32(mdfyRow["iPeriodType"]) == Convert.ToInt32(PeriodType.季度))
+                    if (Convert.ToInt32(mdfyRow["iPeriodType"]) == Convert.ToInt32(PeriodType.Season))
                     {
                         int period = Convert.ToInt32(mdfyRow["iPeriod"]) * 3 - 2;
                         ((DataRow)ht[key])["fPeriod" + period.ToString()] = mdfyRow["fOldValue"];

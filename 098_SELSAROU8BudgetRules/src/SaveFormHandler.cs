@@ -374,8 +374,8 @@ namespace SELSARO.U8.Budget.Rules
             switch (form.MoneyUnit)
             {
                 case BGEnum.MoneyUnit.Yuan: moneyUnit = "元"; break;
-                case BGEnum.MoneyUnit.Thousand: moneyUnit = "千元"; break;
-                case BGEnum.MoneyUnit.TenThousand: moneyUnit = "万元"; break;
+                case BGEnum.MoneyUnit.QianYuan: moneyUnit = "千元"; break;
+                case BGEnum.MoneyUnit.WanYuan: moneyUnit = "万元"; break;
             }
             parser.WriteFormHead(form.Name, moneyUnit);
 

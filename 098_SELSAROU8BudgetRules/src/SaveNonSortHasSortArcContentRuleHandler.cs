@@ -61,9 +61,9 @@ namespace SELSARO.U8.Budget.Rules
 			((DataTable)this.content.ColumnData).Columns.RemoveAt(0);
 
 			((DataTable)this.content.ColumnData).Columns.Remove(
-				this.content.Archive.Columns.GetColumnByType(BGEnum.ColumnType.ItemCode).ColumnName);
+				this.content.Archive.Columns.GetColumnByType(BGEnum.ColumnType.Code).ColumnName);
 			((DataTable)this.content.ColumnData).Columns.Remove(
-				this.content.Archive.Columns.GetColumnByType(BGEnum.ColumnType.ItemName).ColumnName);
+				this.content.Archive.Columns.GetColumnByType(BGEnum.ColumnType.Name).ColumnName);
 			((DataTable)this.content.ColumnData).Columns.Remove(
 				this.content.Archive.Columns.GetColumnByType(BGEnum.ColumnType.SortCode).ColumnName);
 			((DataTable)this.content.ColumnData).Columns.Remove(

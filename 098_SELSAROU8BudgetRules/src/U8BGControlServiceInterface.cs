@@ -6,6 +6,7 @@ using SELSARO.U8.Budget.Rules;
 using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.SystemFramework;
 
+using Utility = SELSARO.U8.Budget.SystemFramework.Utility;
 namespace SELSARO.U8.Budget.Rules
 {
 	/// <summary>

@@ -99,7 +99,7 @@ namespace SELSARO.U8.Budget.Rules
 					{
 						//修改工作流定义后的应对措施
 						//当工作流定义中配置的的节点无此操作时，由系统进行默认处理
-						if(auth == WF_EntityData.AuthEnum.Edit)
+						if(auth == WF_EntityData.AuthEnum.Save)
 							this.ShareString = string.Format(BudgetResMgr.GetResString("WorkFlow.001"),BudgetResMgr.GetResString("System.Toolbar.Edit"));
 						else if(auth == WF_EntityData.AuthEnum.Submit)
 							this.ShareString = string.Format(BudgetResMgr.GetResString("WorkFlow.001"),BudgetResMgr.GetResString("System.Toolbar.Submit"));

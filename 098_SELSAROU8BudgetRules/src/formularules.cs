@@ -16,6 +16,11 @@ namespace SELSARO.U8.Budget.Rules
     /// </summary>
     public partial class FormulaRules : RulesBase
     {
+        public string ReplaceA(string Expression, string find, string replace)
+        {
+            return ReplaceA(Expression, find, replace, false);
+        }
+
         #region  常量
 
         const string c_DepartMent = "部门";

@@ -20,9 +20,9 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 	
-		public object GetArchive(string strGroupArchiveKey)
+		public SELSARO.U8.Budget.BO.Archive GetArchive(string strGroupArchiveKey)
 		{
-			return First(Find("cGroupArchiveKey", strGroupArchiveKey));
+			return ToEntity<SELSARO.U8.Budget.BO.Archive>(Find("cKey", strGroupArchiveKey));
 		}
 
 		public object GetArchiveKey(string p0)

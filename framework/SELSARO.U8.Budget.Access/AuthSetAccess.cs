@@ -22,7 +22,7 @@ namespace SELSARO.U8.Budget.Access
 	
 		public object AuthControlApp { get; set; }
 
-		public object ShareString { get; set; }
+		public string ShareString { get; set; }
 
 		public bool AuthUserIsGroup { get; set; }
 

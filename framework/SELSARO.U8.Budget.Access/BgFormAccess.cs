@@ -15,9 +15,9 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 	
-		public object GetGroupBgFormByID(string strID)
+		public DataTable GetGroupBgFormByID(string strID)
 		{
-			return First(Find("cID", strID));
+			return Find("cID", strID);
 		}
 
 		public bool BgFormSave(System.Data.DataTable dt)

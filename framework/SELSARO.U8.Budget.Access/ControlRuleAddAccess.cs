@@ -15,9 +15,9 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 	
-		public object GetSmallerPeriod(SELSARO.U8.Budget.BO.CtrlRulesDetailCollection ctrlRulesDetailCollection)
+		public string GetSmallerPeriod(SELSARO.U8.Budget.BO.CtrlRulesDetailCollection ctrlRulesDetailCollection)
 		{
-			return First(Find());
+			return Str(First(Find()));
 		}
 
 		public SELSARO.U8.Budget.BO.CtrlRulePara GetCtrlRulePara(string cItemCode, string cTargetCode)

@@ -15,14 +15,14 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 	
-		public object GetDataDeliverMail(string id)
+		public SELSARO.U8.Budget.SystemFramework.DataExchange.DataDeliverMail GetDataDeliverMail(string id)
 		{
-			return First(Find("cId", id));
+			return ToEntity<SELSARO.U8.Budget.SystemFramework.DataExchange.DataDeliverMail>(Find("cId", id));
 		}
 
-		public object GetDataDeliverMails()
+		public SELSARO.U8.Budget.SystemFramework.DataExchange.DataDeliverMailCollection GetDataDeliverMails()
 		{
-			return First(Find());
+			return ToCollection<SELSARO.U8.Budget.SystemFramework.DataExchange.DataDeliverMailCollection>(Find());
 		}
 
 		public bool Contains(string id)

@@ -20,7 +20,7 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 	
-		public object ShareString { get; set; }
+		public string ShareString { get; set; }
 
 		public bool DeleteJobs(string JobName)
 		{

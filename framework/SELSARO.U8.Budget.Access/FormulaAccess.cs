@@ -15,16 +15,16 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 	
-		public object ShareString { get; set; }
+		public string ShareString { get; set; }
 
 		public SELSARO.U8.Budget.Common.Data.FormulaData GetFormulaDataByProjectID(string ItemId)
 		{
 			return ToDataSet<SELSARO.U8.Budget.Common.Data.FormulaData>(Find("cItemId", ItemId));
 		}
 
-		public object GetProjectRelationDataByRelationProjectID(string ItemId)
+		public DataSet GetProjectRelationDataByRelationProjectID(string ItemId)
 		{
-			return First(Find("cItemId", ItemId));
+			return ToDataSet<DataSet>(Find("cItemId", ItemId));
 		}
 
 		public bool CalcDefaultFormula(System.Collections.ArrayList alcode, ref  SELSARO.U8.Budget.Common.Data.BudgetData data, string sItemCode, string sVersionCode)

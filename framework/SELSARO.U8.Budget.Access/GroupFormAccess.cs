@@ -15,9 +15,9 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 	
-		public object GetForm(string formCode)
+		public SELSARO.U8.Budget.BO.Form GetForm(string formCode)
 		{
-			return First(Find("cFormCode", formCode));
+			return ToEntity<SELSARO.U8.Budget.BO.Form>(Find("cFormCode", formCode));
 		}
 
 		public SELSARO.U8.Budget.BO.FormHypothesisCollection GetFormHypothesis(string formCode)

@@ -15,7 +15,7 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 	
-		public object ShareString { get; set; }
+		public string ShareString { get; set; }
 
 		public object GetFormAdjustData(SELSARO.U8.Budget.BO.BGEnum.BudgetDataType Number, string itemTargets)
 		{

@@ -15,7 +15,7 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 	
-		public object ShareString { get; set; }
+		public string ShareString { get; set; }
 
 		public bool CancelSubmit(string sVersion, string formCode, string sOrgan, string timeStamp)
 		{

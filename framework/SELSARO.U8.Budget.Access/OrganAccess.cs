@@ -20,7 +20,7 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 	
-		public object ShareString { get; set; }
+		public string ShareString { get; set; }
 
 		public SELSARO.U8.Budget.Common.Data.OrganData GetChildOrganData()
 		{
@@ -42,9 +42,9 @@ namespace SELSARO.U8.Budget.Access
 			return ToDataSet<SELSARO.U8.Budget.Common.Data.OrganData>(Find());
 		}
 
-		public object GetSuperOrganData()
+		public DataSet GetSuperOrganData()
 		{
-			return First(Find());
+			return ToDataSet<DataSet>(Find());
 		}
 
 		public bool Contains(string code)

@@ -25,9 +25,9 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 	
-		public object GetAllUsers()
+		public SELSARO.U8.Budget.BO.UserCollection GetAllUsers()
 		{
-			return First(Find());
+			return ToCollection<SELSARO.U8.Budget.BO.UserCollection>(Find());
 		}
 
 		public SELSARO.U8.Budget.BO.UserCollection GetUsers()

@@ -15,9 +15,9 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 	
-		public object GetWF_ActivityDefine(SELSARO.U8.Budget.BO.WF_EntityData EntityData, object UserID)
+		public SELSARO.U8.Budget.BO.WF_ActivityDefine GetWF_ActivityDefine(SELSARO.U8.Budget.BO.WF_EntityData EntityData, object UserID)
 		{
-			return First(Find("iUserID", UserID));
+			return ToEntity<SELSARO.U8.Budget.BO.WF_ActivityDefine>(Find("cUserID", UserID));
 		}
 	}
 }

@@ -360,6 +360,25 @@ namespace SELSARO.U8.Budget.SystemFramework.Utility
     public class DataTypeConvert
     {
         /// <summary>
+        /// The row's values in the given columns (all columns when null), each followed by an apostrophe.
+        /// </summary>
+        public static string GetRowKey(DataRow row, string[] columns)
+        {
+            System.Text.StringBuilder key = new System.Text.StringBuilder();
+            if (columns == null)
+            {
+                foreach (DataColumn col in row.Table.Columns)
+                    key.Append(Convert.ToString(row[col])).Append("'");
+            }
+            else
+            {
+                foreach (string col in columns)
+                    key.Append(Convert.ToString(row[col])).Append("'");
+            }
+            return key.ToString();
+        }
+
+        /// <summary>
         /// 格式化成XML结点的值
         /// s中的特殊字符(>,<,&,',")等
         /// </summary>

@@ -10,6 +10,20 @@ namespace SELSARO.U8.Budget.SystemFramework.Utility
     public class StringFunction
     {
         /// <summary>
+        /// The last count characters of text (all of it when it is shorter).
+        /// </summary>
+        public static string Right(string text, int count)
+        {
+            if (text == null) return "";
+            return text.Length <= count ? text : text.Substring(text.Length - count);
+        }
+
+        public static string ReplaceA(string expression, string find, string replace)
+        {
+            return ReplaceA(expression, find, replace, false);
+        }
+
+        /// <summary>
         /// 获取含有中文的字符串的指定长度子串，中文字符算两个字符。
         /// </summary>
         /// <param name="text">指定的字符串</param>

@@ -11,6 +11,31 @@ namespace SELSARO.U8.Budget.SystemFramework.Utility
     public class XmlFunction
     {
         /// <summary>
+        /// Swaps the text of two nodes.
+        /// </summary>
+        static public void ExchangeXmlNodeContent(XmlNode node1, XmlNode node2)
+        {
+            string text = node1.InnerText;
+            node1.InnerText = node2.InnerText;
+            node2.InnerText = text;
+        }
+
+        /// <summary>
+        /// The index, from startIndex on, of the first attribute whose name ends with nameSuffix,
+        /// whose value is value and whose name is not among usedNames (each followed by an apostrophe); -1 if none.
+        /// </summary>
+        static public int XmlHasAttribute(XmlNode Node, string nameSuffix, string value, int startIndex, string usedNames)
+        {
+            for (int i = Math.Max(startIndex, 0); i < Node.Attributes.Count; i++)
+            {
+                XmlAttribute attr = Node.Attributes[i];
+                if (attr.Name.EndsWith(nameSuffix) && attr.Value == value && usedNames.IndexOf(attr.Name + "'") < 0)
+                    return i;
+            }
+            return -1;
+        }
+
+        /// <summary>
         /// 设置节点属性
         /// </summary>
         /// <param name="objXMLDoc">XmlDocument</param>

@@ -1,5 +1,3 @@
-using Manager.UFMixin;
-
 namespace U8Workflow.NORTATIA.Factory
 {
     /// <summary>   

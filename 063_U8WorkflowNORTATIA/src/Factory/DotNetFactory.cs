@@ -4,7 +4,6 @@ using System.Xml.XPath;
 using System.Web;
 using System.Runtime.InteropServices;
 using System.Reflection;
-using Manager.UFMixin;
 
 namespace U8Workflow.NORTATIA.Factory
 {

@@ -1,5 +1,4 @@
 using System;
-using Manager.UFMixin;
 
 namespace U8Workflow.NORTATIA.Factory
 {

@@ -667,7 +667,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
 			switch (periodType)
 			{
 				// Quarter and Year are calculated as the single period 1.
-				case PeriodType.Quarter:
+				case PeriodType.NotPeriod:
 				case PeriodType.Year:
 					item = ConvertFormToCalcItem(form,periodType,1);
 					item.Expr = formula.Expr;
@@ -764,7 +764,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
 			CalcItem item;
 			switch (periodType)
 			{
-				case PeriodType.Quarter:
+				case PeriodType.NotPeriod:
 				case PeriodType.Year:
 					item = ConvertFormulaToCalcItem(formula,periodType,1);
 					item.Calc(this);

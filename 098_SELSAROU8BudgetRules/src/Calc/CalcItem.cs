@@ -108,7 +108,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
             // keep full precision.
             switch (BudgetTarget.GetTargetType(this.TargetCode))	
 			{
-				case BGEnum.TargetType.Amount:
+				case BGEnum.TargetType.Money:
 				case BGEnum.TargetType.PropertyValue:
 				case BGEnum.TargetType.SumAmount:
 					mValue = objCalc.ConvertMoneyDigit(mValue);
@@ -193,7 +193,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
             mNewValue= objCalc.GetLoginData().GetExpr().ToDecimal();
             switch (BudgetTarget.GetTargetType(this.TargetCode))
             {
-                case BGEnum.TargetType.Amount:
+                case BGEnum.TargetType.Money:
                 case BGEnum.TargetType.PropertyValue:
                 case BGEnum.TargetType.SumAmount:
                     mValue = objCalc.ConvertMoneyDigit(mValue);

@@ -279,7 +279,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
                         }
                     }
                     break;
-                case BGEnum.PeriodType.Quarter:
+                case BGEnum.PeriodType.Season:
                     {
                         if (formula.Period == 0)
                         {
@@ -304,7 +304,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
                     calcitem.Expr = formula.Expr;
                     calcitem.CalcNewValue(this);
                     break;
-                case BGEnum.PeriodType.All:
+                case BGEnum.PeriodType.NotPeriod:
                     calcitem = ConvertFormToCalcItem(form, periodType, 1);
                     calcitem.Expr = formula.Expr;
                     calcitem.CalcNewValue(this);
@@ -366,7 +366,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
                         }
                     }
                     break;
-                case BGEnum.PeriodType.Quarter:
+                case BGEnum.PeriodType.Season:
                     {
                         if (formula.Period == 0)
                         {
@@ -387,7 +387,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
                     calcitem = ConvertFormulaToCalcItem(formula, periodType, 1);
                     calcitem.CalcNewValue(this);
                     break;
-                case BGEnum.PeriodType.All:
+                case BGEnum.PeriodType.NotPeriod:
                     calcitem = ConvertFormulaToCalcItem(formula, periodType, 1);
                     calcitem.CalcNewValue(this);
                     break;

@@ -16,10 +16,10 @@ namespace SELSARO.U8.Budget.Rules.Calc
                 switch (mPeriodType)
                 {
                     case BGEnum.PeriodType.Year:
-                    case BGEnum.PeriodType.All:
+                    case BGEnum.PeriodType.NotPeriod:
                         MaxPeriod = 1;
                         break;
-                    case BGEnum.PeriodType.Quarter:
+                    case BGEnum.PeriodType.Season:
                         MaxPeriod = 4;
                         break;
                     case BGEnum.PeriodType.Month:

@@ -109,7 +109,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
             // a period request it takes that period's own child or the first month of the quarter.
             switch (parms.CurrentCalcParm.PeriodType)
             {
-                case PeriodType.Quater://年季
+                case PeriodType.NotPeriod://年季
                 case PeriodType.Year://年度
                     {
                         if (BeginPeriod == 0)
@@ -120,11 +120,11 @@ namespace SELSARO.U8.Budget.Rules.Calc
                         }
                         else
                         {
-                            if (PeriodType == PeriodType.Quater || PeriodType == PeriodType.Year)
+                            if (PeriodType == PeriodType.NotPeriod || PeriodType == PeriodType.Year)
                             {
                                 nReturnValue=CalcNodes[0].Value[valueindex];
                             }
-                            else if (PeriodType == PeriodType.Period)
+                            else if (PeriodType == PeriodType.Season)
                             {
                                 //有效期间
                                 if (mRootTree.IsPeriodValid)
@@ -155,15 +155,15 @@ namespace SELSARO.U8.Budget.Rules.Calc
                         }
                         break;
                     }
-                case PeriodType.Period://期间
+                case PeriodType.Season://期间
                     {
-                        if (PeriodType == PeriodType.Quater || PeriodType == PeriodType.Year)
+                        if (PeriodType == PeriodType.NotPeriod || PeriodType == PeriodType.Year)
                         {
                             // Stored yearly or quarterly data cannot be split into periods, so the
                             // result is 0.
                             nReturnValue= 0;
                         }
-                        else if (PeriodType == PeriodType.Period)
+                        else if (PeriodType == PeriodType.Season)
                         {
                             //区间为全年
                             if (BeginPeriod == 0)
@@ -212,11 +212,11 @@ namespace SELSARO.U8.Budget.Rules.Calc
                         }
                         break;
                     }
-                case PeriodType.Day://日
+                case PeriodType.Month://日
                     {
                         // Day amounts are given only when the stored data is also daily; otherwise
                         // 0.
-                        if (PeriodType != PeriodType.Day)
+                        if (PeriodType != PeriodType.Month)
                         {
                             nReturnValue=0;
                         }
@@ -251,7 +251,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
             // BeginPeriod..EndPeriod when a range is set and the tree marks it valid.
             switch (parms.CurrentCalcParm.PeriodType)
             {
-                case PeriodType.Quater://年季
+                case PeriodType.NotPeriod://年季
                 case PeriodType.Year://年度
                     {
                         if (BeginPeriod == 0)
@@ -264,11 +264,11 @@ namespace SELSARO.U8.Budget.Rules.Calc
                         }
                         else
                         {
-                            if (PeriodType == PeriodType.Quater || PeriodType == PeriodType.Year)
+                            if (PeriodType == PeriodType.NotPeriod || PeriodType == PeriodType.Year)
                             {
                                 nReturnValue=CalcNodes[0].GetValue(parms, valueindex);
                             }
-                            else if (PeriodType ==  PeriodType.Period)
+                            else if (PeriodType ==  PeriodType.Season)
                             {
                                 //有效期间
                                 if (mRootTree.IsPeriodValid)
@@ -314,13 +314,13 @@ namespace SELSARO.U8.Budget.Rules.Calc
                         }
                         break;
                     }
-                case PeriodType.Period:
+                case PeriodType.Season:
                     {
-                        if (PeriodType == PeriodType.Quater || PeriodType == PeriodType.Year)
+                        if (PeriodType == PeriodType.NotPeriod || PeriodType == PeriodType.Year)
                         {
                             nReturnValue= 0;
                         }
-                        else if (PeriodType == PeriodType.Period)
+                        else if (PeriodType == PeriodType.Season)
                         {
                             //区间为全年
                             if (BeginPeriod == 0)
@@ -365,9 +365,9 @@ namespace SELSARO.U8.Budget.Rules.Calc
                         }
                         break;
                     }
-                case PeriodType.Day://日
+                case PeriodType.Month://日
                     {
-                        if (PeriodType != PeriodType.Day)
+                        if (PeriodType != PeriodType.Month)
                         {
                             nReturnValue= 0;
                         }
@@ -403,7 +403,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
             // already accumulated values.
             switch (parms.CurrentCalcParm.PeriodType)
             {
-                case PeriodType.Quater://年季
+                case PeriodType.NotPeriod://年季
                 case PeriodType.Year://年度
                     {
                         if (BeginPeriod == 0)
@@ -413,11 +413,11 @@ namespace SELSARO.U8.Budget.Rules.Calc
                         }
                         else
                         {
-                            if (PeriodType == PeriodType.Quater || PeriodType == PeriodType.Year)
+                            if (PeriodType == PeriodType.NotPeriod || PeriodType == PeriodType.Year)
                             {
                                 nReturnValue=CalcNodes[CalcNodes.Count - 1].GetValue(parms, valueindex);
                             }
-                            else if (PeriodType == PeriodType.Period)
+                            else if (PeriodType == PeriodType.Season)
                             {
                                 //有效期间
                                 if (mRootTree.IsPeriodValid)
@@ -446,13 +446,13 @@ namespace SELSARO.U8.Budget.Rules.Calc
                         }
                         break;
                     }
-                case PeriodType.Period:
+                case PeriodType.Season:
                     {
-                        if (PeriodType == PeriodType.Quater || PeriodType == PeriodType.Year)
+                        if (PeriodType == PeriodType.NotPeriod || PeriodType == PeriodType.Year)
                         {
                             nReturnValue= 0;
                         }
-                        else if (PeriodType == PeriodType.Period)
+                        else if (PeriodType == PeriodType.Season)
                         {
                             //区间为全年
                             if (BeginPeriod == 0)
@@ -497,9 +497,9 @@ namespace SELSARO.U8.Budget.Rules.Calc
                         }
                         break;
                     }
-                case PeriodType.Day://日
+                case PeriodType.Month://日
                     {
-                        if (PeriodType != PeriodType.Day)
+                        if (PeriodType != PeriodType.Month)
                         {
                             nReturnValue= 0;
                         }

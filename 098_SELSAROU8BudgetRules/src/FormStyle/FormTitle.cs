@@ -368,7 +368,7 @@ namespace SELSARO.U8.Budget.Rules.FormStyle
                                     }
                                     styleCell.D(writeCol, this.curCellRow, 0, Convert.ToDouble(val));
                                     break;
-                                case BGEnum.ColumnDataType.Char:
+                                case BGEnum.ColumnDataType.Text:
                                     styleCell.SetCellNumType(writeCol, this.curCellRow, 0, 3);
                                     styleCell.S(writeCol, this.curCellRow, 0, val);
                                     break;
@@ -383,10 +383,10 @@ namespace SELSARO.U8.Budget.Rules.FormStyle
                                         // 125 in thousands. Other units keep the value as is.
                                         switch (itemGroup.FormInfo.MoneyUnit)
                                         {
-                                            case BGEnum.MoneyUnit.TenThousand:
+                                            case BGEnum.MoneyUnit.WanYuan:
                                                 valReal /= 10000;
                                                 break;
-                                            case BGEnum.MoneyUnit.Thousand:
+                                            case BGEnum.MoneyUnit.QianYuan:
                                                 valReal /= 1000;
                                                 break;
                                         }
@@ -401,7 +401,7 @@ namespace SELSARO.U8.Budget.Rules.FormStyle
                                         styleCell.D(writeCol, this.curCellRow, 0, Convert.ToDouble(val));
                                     }
                                     break;
-                                case BGEnum.ColumnDataType.Percent:
+                                case BGEnum.ColumnDataType.Rate:
                                     styleCell.SetCellNumType(writeCol, this.curCellRow, 0, 5);
                                     styleCell.SetCellDigital(writeCol, this.curCellRow, 0, structure.Columns[c].Precision);
                                     if (val != "")

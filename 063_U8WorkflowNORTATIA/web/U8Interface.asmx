@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="U8Workflow.NORTATIA.U8Interface" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="SelsaRo.U8.Business.Interface.BizAdapterService" %>
