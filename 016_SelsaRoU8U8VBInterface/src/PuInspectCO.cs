@@ -70,7 +70,7 @@ namespace SelsaRo.U8.U8VBInterface {
             if (oPuInspect != null) {
                 // FinalReleaseComObject releases the COM object at once. Any later call on this
                 // instance would hit a null field.
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(oPuInspect);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(oPuInspect)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(oPuInspect);
                 oPuInspect = null;
             }
         }

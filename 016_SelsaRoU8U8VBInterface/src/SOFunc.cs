@@ -55,7 +55,7 @@ namespace SelsaRo.U8.U8VBInterface {
         public void Dispose() {
 
             if (oSoF != null) {
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(oSoF);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(oSoF)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(oSoF);
                 oSoF = null;
             }
         }

@@ -122,12 +122,12 @@ namespace SelsaRo.U8.U8VBInterface {
 	        // Both COM objects are released independently, because either one may be null
 	        // depending on which constructor was used.
 	        if (oVoucher != null) {
-	            Marshal.FinalReleaseComObject(oVoucher);
+	            if (Marshal.IsComObject(oVoucher)) Marshal.FinalReleaseComObject(oVoucher);
 	            oVoucher = null;
 	        }
 
 	        if (oNotTrans != null) {
-	            Marshal.FinalReleaseComObject(oNotTrans);
+	            if (Marshal.IsComObject(oNotTrans)) Marshal.FinalReleaseComObject(oNotTrans);
 	            oNotTrans = null;
 	        }
 

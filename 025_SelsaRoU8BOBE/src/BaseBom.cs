@@ -1,5 +1,5 @@
 using System;
-using SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs;
+using static SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs;
 using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DOSchema.BO;

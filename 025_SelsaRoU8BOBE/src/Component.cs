@@ -4,7 +4,7 @@ using SelsaRo.U8.Framework.BE.Exceptions;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs;
+using static SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs;
 using SelsaRo.U8.WELNOREN.DOSchema.PM.GTRepository;
 using SelsaRo.U8.WELNOREN.DOSchema.PM.InvRepository;
 using SelsaRo.U8.WELNOREN.DOSchema.PM.PaRepository;

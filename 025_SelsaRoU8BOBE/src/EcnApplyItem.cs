@@ -1,6 +1,6 @@
 using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.WELNOREN.DOSchema.BO;
-using SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs;
+using static SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs;
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.WELNOREN.BR;
 
@@ -9,7 +9,7 @@ namespace SelsaRo.U8.BO.BE
     /// <summary>
     /// Bill row item that links to an engineering change request line through ApplyDId.
     /// </summary>
-    public class EcnApplyItem : BusinessDataItem
+    public class EcnApplyItem : BusinessItem
     {
 
         #region 构造函数

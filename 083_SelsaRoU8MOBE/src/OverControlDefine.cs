@@ -4,7 +4,7 @@ using SelsaRo.U8.WELNOREN.DOSchema.MO;
 namespace SelsaRo.U8.MO.BE
 {
     // 数据库表实体类
-    public class OverControlDefine: BusinessDataItem
+    public class OverControlDefine: BusinessItem
     {
 
         #region Local Members

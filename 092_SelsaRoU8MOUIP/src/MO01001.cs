@@ -1080,7 +1080,7 @@ namespace SelsaRo.U8.MO.UIP
         /// returns true, so the caller skips parsing. A null aValue throws NullReferenceException
         /// on .Length.
         /// </summary>
-        private bool __IsNullAndSetNull(BusinessDataItem aBizItem, string aPropertyName, string aValue)
+        private bool __IsNullAndSetNull(BusinessItem aBizItem, string aPropertyName, string aValue)
         {
             if (aValue.Length == 0)
             {

@@ -23,6 +23,9 @@ namespace SelsaRo.U8.Framework.ContextSrv
         /// <summary>The account database connection string.</summary>
         public string ConnectionString { get { return data.ConnString; } }
 
+        /// <summary>The workflow auditor acting for the user; empty when no workflow is in control.</summary>
+        public string AuditorId { get { return data.Auditor == null ? string.Empty : data.Auditor.AuditorId; } }
+
         /// <summary>The application server the session runs on.</summary>
         public string RemoteID { get { return data.AppServer; } }
     }

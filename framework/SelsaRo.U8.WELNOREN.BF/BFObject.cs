@@ -22,6 +22,12 @@ namespace SelsaRo.U8.WELNOREN.BF
             set { __context = value; }
         }
 
+        /// <summary>Hands this facade's call context on to the business object it calls.</summary>
+        protected void TransUserContext(IContextContainer target)
+        {
+            target.context = __context;
+        }
+
         private static bool __FromClient(IParameterBase param)
         {
             return param != null && "Client".Equals(param[RunPortKey]);

@@ -14,6 +14,12 @@ namespace SelsaRo.U8.WELNOREN.DAC
         {
         }
 
+        /// <summary>The values of the given collection, by the same names.</summary>
+        public ExecuteParameters(IDictionary values)
+            : base(values)
+        {
+        }
+
         protected ExecuteParameters(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {

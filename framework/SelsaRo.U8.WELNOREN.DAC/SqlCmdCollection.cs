@@ -16,7 +16,7 @@ namespace SelsaRo.U8.WELNOREN.DAC
         /// <summary>The assembly and root namespace that hold the command classes; the module is the sub-namespace.</summary>
         public const string CommandAssembly = "SelsaRo.U8.WELNOREN.SQLCmdCollection";
 
-        private const BindingFlags CommandMethodFlags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        private const BindingFlags CommandMethodFlags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.IgnoreCase;
 
         /// <summary>
         /// Creates the command class of a module, e.g. ("MO", "SQLCMOrder") gives
@@ -31,6 +31,13 @@ namespace SelsaRo.U8.WELNOREN.DAC
                 throw new ArgumentException("No SQL command collection " + typeName + ".", "className");
             }
             return (SqlCmdCollection)Activator.CreateInstance(type);
+        }
+
+        /// <summary>Whether the collection has a command of the given name (names compare ignoring case, as SQL names do).</summary>
+        public bool HasCommand(string commandName)
+        {
+            return this.GetType().GetMethod("_new" + commandName, CommandMethodFlags, null, new Type[] { typeof(Hashtable) }, null) != null
+                || this.GetType().GetMethod("_new" + commandName, CommandMethodFlags, null, Type.EmptyTypes, null) != null;
         }
 
         /// <summary>Builds the command of the given name.</summary>

@@ -1,7 +1,7 @@
 // Stand-in for the product's UI engine, the host that loads the manufacturing screens. It does the
 // engine's part only: signs in through the sign-in stand-in (settings in UIEngine.exe.config),
-// opens the program through UIPController and the default flow (DPFlowObject) with the first task,
-// runs the other tasks on the same screen, and prints each task's state, values and errors.
+// opens the program through UIPController and the default flow (DPFlowObject), runs the tasks on
+// that screen one after the other, and prints each task's state, values and errors.
 // Arguments: a program code, then tasks; a name=value argument is a value of the task before it.
 using System;
 using System.Collections;
@@ -39,21 +39,13 @@ namespace UIEngine
             }
             using (UIPController controller = new UIPController())
             {
-                for (int i = 0; i < tasks.Count; i++)
+                Task open = new Task("ShowProgram");
+                open["ModuleName"] = module;
+                open["ProgramName"] = program;
+                Print(open.ID, controller.Start(new DPFlowObject(), open));
+                foreach (Task task in tasks)
                 {
-                    Task task = (Task)tasks[i];
-                    TaskResult result;
-                    if (i == 0)
-                    {
-                        task["ModuleName"] = module;
-                        task["ProgramName"] = program;
-                        result = controller.Start(new DPFlowObject(), task);
-                    }
-                    else
-                    {
-                        result = controller.Execute(task, task.ID);
-                    }
-                    Print(task.ID, result);
+                    Print(task.ID, controller.Execute(task, task.ID));
                 }
             }
             return 0;

@@ -78,13 +78,16 @@ namespace Manufacturing.Tests
         }
 
         [Fact]
-        public void FacadeCallOfAScreenGoesThroughTheClientEntranceToTheBasFacade()
+        public void CalendarQueryRunsThroughTheBasFacadeToTheAccountDatabaseOfTheSignIn()
         {
-            // the BAS business facade (SelsaRo.U8.BAS.BF) is not part of this program
-            MP01001 screen = new MP01001();
-            System.IO.FileNotFoundException e = Assert.Throws<System.IO.FileNotFoundException>(
-                () => BASExecutor.BFCalendar_GetCalendarIdByCode("01", screen));
-            Assert.Contains("SelsaRo.U8.BAS.BF", e.Message);
+            // no SQL Server runs here: the calendar lookup gets as far as opening the signed-in account database
+            Task task = new Task("SetQueryData");
+            task["CalendarCode"] = "01";
+            TaskResult result = Open("MP01001", task);
+            Assert.Equal(TaskResultCode.Error, result.State);
+            string error = string.Join(" ", result.Errors.ToArray());
+            Assert.Contains("U8MDACConnectionException", error);
+            Assert.Contains("UFDATA_001_2024 on localhost", error);
         }
     }
 }

@@ -37,6 +37,15 @@ namespace Manufacturing.Tests
         }
 
         [Fact]
+        public void CommandNamesCompareIgnoringCaseAsSqlNamesDo()
+        {
+            // DACRemOrder asks for "SelectMoAllocateSubs_All"; SQLCMom writes it "SelectMoallocateSubs_All"
+            SqlCmdCollection commands = SqlCmdCollection.Create("MO", "SQLCMom");
+            Assert.True(commands.HasCommand("SelectMoAllocateSubs_All"));
+            Assert.Contains("mom_moallocatesub", commands.GetCommand("SelectMoAllocateSubs_All").CommandText, StringComparison.OrdinalIgnoreCase);
+        }
+
+        [Fact]
         public void UnknownCommandOrCollectionIsRefused()
         {
             Assert.Throws<ArgumentException>(() => SqlCmdCollection.Create("WELNOREN", "SQLCSystem").GetCommand("NoSuchCommand"));

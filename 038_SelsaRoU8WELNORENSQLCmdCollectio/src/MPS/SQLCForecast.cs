@@ -636,7 +636,7 @@ result.Parameters.Add(new SqlParameter("@ReasonCode", SqlDbType.NVarChar,10, Par
 		protected SqlCommand _newForecastDemDateAdj()
 		{
 			SqlCommand result = null;
-			// The procedure text passes no argument, even though @v_FoId is added below.
+			// A bare exec: the DAC calls the procedure with @v_FoId by name.
 			result=new SqlCommand("exec Usp_MP_ForecastDemDateAdj");
 			result.Parameters.Add(new SqlParameter("@v_FoId", SqlDbType.Int));
 			return result;

@@ -927,8 +927,8 @@ public class SQLCMoRouting :SqlCmdCollection
         
 
         
-         // This calls a stored procedure through EXEC without naming its parameters in the text,
-         // so the parameters added below are not passed to the procedure by this text.
+         // A bare exec without an argument list: the DAC calls the procedure with the parameters
+         // added below by name.
          cmd = new SqlCommand("exec Usp_SF_IsMoRoutingExistsByAuth");
          cmd.Parameters.Add(new SqlParameter("@MoRoutingId", System.Data.SqlDbType.Int, 10));
          // The data access parameter is added by a shared helper, under the name "@v_str1".

@@ -493,5 +493,20 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.WELNOREN{
 			return cmd;
 		}
 
+		// The shop-made recipes (sale BOMs) of DACDTF.RetrieveRMBomByCondition: the condition also
+		// tests the parent's inventory, so the id query joins it; their versions, parents and
+		// components are read as those of any BOM.
+		private const String __cmdText_SaleBom_GetIDsByCondition = "SELECT Bom_Bom.BomId As BomId From Bom_Bom , Bom_Parent , Bas_Part , Inventory Where Bom_Bom.BomId = Bom_Parent.BomId and Bom_Parent.SharingPartId = 0 And Bom_Parent.ParentId = Bas_Part.PartId And Bas_Part.InvCode = Inventory.cInvCode And ";
+		protected SqlCommand _newSaleBom_GetIDsByCondition(Hashtable param){
+			SqlCommand cmd = new SqlCommand();
+			cmd.CommandText = __cmdText_SaleBom_GetIDsByCondition + (String)param["Condition"] + " ";
+			return cmd;
+		}
+		protected SqlCommand _newSaleBom_GetVersion(){ return _newBom_GetVersion(); }
+		protected SqlCommand _newSaleBom_GetParent(){ return _newBom_GetParent(); }
+		protected SqlCommand _newSaleBom_GetComponentOpt(){ return _newBom_GetComponentOpt(); }
+		protected SqlCommand _newSaleBom_GetComponent(){ return _newBom_GetComponent(); }
+		protected SqlCommand _newSaleBom_GetComponentLoc(){ return _newBom_GetComponentLoc(); }
+		protected SqlCommand _newSaleBom_GetComponentSub(){ return _newBom_GetComponentSub(); }
 	}
 }

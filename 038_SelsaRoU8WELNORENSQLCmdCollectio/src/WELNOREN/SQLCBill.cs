@@ -63,6 +63,12 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.WELNOREN
 			return sqlCommandGetSystemDate;
 		}
 
+    	protected SqlCommand _newGetSystemDateTime()
+		{
+			// The database server's clock, date and time.
+			return new SqlCommand("SELECT GETDATE()");
+		}
+
     	protected SqlCommand _newGetMinSystemDate()	
 		{
 			SqlCommand sqlCommandGetMinSystemDate;
