@@ -72,6 +72,22 @@ namespace SelsaRo.U8.CRM.UIP
 
 
         /// <summary>
+        /// biz exception装换，使用当前用户的语言
+        /// </summary>
+        public static void Converse(BizException sourceBizex, TaskResult targetResult)
+        {
+            Converse(sourceBizex, targetResult, "");
+        }
+
+        /// <summary>
+        /// 业务警告（context.warnings 中的 BizException）装换
+        /// </summary>
+        public static void Converse(object warning, TaskResult targetResult, string language)
+        {
+            Converse((BizException)warning, targetResult, language);
+        }
+
+        /// <summary>
         /// 转换异常，这个方法目现在是检查异常是不是sqlexception
         /// </summary>
         /// <param name="ex"></param>

@@ -5,7 +5,12 @@ namespace SelsaRo.U8.CRM.UIP.DataView
 	public enum RowActionEnum
 	{
 		Add = 0,
-		Delete = 1
+		Delete = 1,
+		// the names the screens of other versions use for the same two actions
+		AddRow = Add, New = Add, NewRow = Add, Added = Add, InsertRow = Add,
+		DeleteRow = Delete, Deleting = Delete, Removed = Delete,
+		// never raised: a row change that is neither
+		NotSetRow = 2
 	}
 
 	public delegate void RowChangingEventHandler(object? sender, RowChangingEventArgs e);

@@ -1,4 +1,5 @@
 using System;
+using SelsaRo.U8.Framework.Log;
 
 namespace SelsaRo.U8.Framework.BizBase
 {
@@ -6,6 +7,20 @@ namespace SelsaRo.U8.Framework.BizBase
     public class BOBase : IContextContainer
     {
         private Context _context = new Context();
+        private U8Log _log;
+
+        /// <summary>The log of the business object's class.</summary>
+        protected U8Log log
+        {
+            get
+            {
+                if (_log == null)
+                {
+                    _log = new U8Log(GetType().FullName);
+                }
+                return _log;
+            }
+        }
 
         public Context context
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using SelsaRo.U8.Framework.Error;
 using SelsaRo.U8.Framework.LoginContext;
 
 namespace SelsaRo.U8.Framework.BizBase
@@ -12,7 +13,9 @@ namespace SelsaRo.U8.Framework.BizBase
     public class Context
     {
         public CalledContext calledContext;
-        public ArrayList warnings = new ArrayList();
+        public Warnings warnings = new Warnings();
+        /// <summary>How often a business object takes a new voucher number when the one it got is already used.</summary>
+        public int RepeatTimes = 10;
         private Hashtable items = new Hashtable();
         public object this[string name] { get { return items[name]; } set { items[name] = value; } }
     }

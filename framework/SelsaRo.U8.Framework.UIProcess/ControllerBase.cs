@@ -32,6 +32,14 @@ namespace SelsaRo.U8.Framework.UIProcess
             get { return taskResult; }
         }
 
+        private readonly NamedValue state = new NamedValue();
+
+        /// <summary>Values the controller keeps for the screen between its tasks.</summary>
+        public NamedValue State
+        {
+            get { return state; }
+        }
+
         protected U8Log Log
         {
             get

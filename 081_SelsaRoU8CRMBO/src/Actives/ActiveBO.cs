@@ -24,7 +24,7 @@ namespace SelsaRo.U8.CRM.BO.Actives
     /// 活动的业务操作类。
     /// </remarks>
     /// 异常抛出类别:SelsaRo.U8.CRM.Common.BizException
-    public class ActiveBO : BOBase
+    public class ActiveBO : SelsaRo.U8.CRM.BO.BOBase
     {
         #region 成员
 

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using SelsaRo.U8.Framework.Error;
 using SelsaRo.U8.Framework.SecurityCommon;
-using SelsaRo.U8.CRM.DO.Auth;
 using SelsaRo.U8.Framework.Login.BO;
 using SelsaRo.U8.CRM.BO.SysCommon;
 using SelsaRo.U8.Framework.LoginContext;

@@ -16,7 +16,7 @@ namespace SelsaRo.U8.CRM.BO.Auth
     /// single column named cACCode holding the ids of the rows the login may reach. The empty
     /// string means no restriction and the literal "1=2" means no row at all.
     /// </summary>
-    public class AuthBO : SelsaRo.U8.Framework.BizBase.BOBase
+    public class AuthBO : SelsaRo.U8.CRM.BO.BOBase
     {
         #region 私有变量
         private LoginData _loginInfo = null;

@@ -6,7 +6,6 @@ namespace SelsaRo.U8.CRM.BO.Complaint
 
 	using SelsaRo.U8.Framework.LoginContext;
 	using SelsaRo.U8.CRM.DO;
-	using SelsaRo.U8.CRM.DO.BaseData;
 	using SelsaRo.U8.CRM.DO.Complaint;
 
 	using SelsaRo.U8.CRM.Persist;

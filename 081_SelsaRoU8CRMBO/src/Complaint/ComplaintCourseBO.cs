@@ -9,7 +9,6 @@ using SelsaRo.U8.CRM.DO.Complaint;
 using SelsaRo.U8.CRM.Persist.Complaint;
 using SelsaRo.U8.CRM.BO.Observer;
 using SelsaRo.U8.CRM.ViewDO.Complaint;
-using SelsaRo.U8.CRM.Persist.Ctm;
 
 namespace SelsaRo.U8.CRM.BO.Complaint
 {

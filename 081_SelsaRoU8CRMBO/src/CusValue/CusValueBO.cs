@@ -1,13 +1,8 @@
 using System;
 using System.Collections;
 using System.Xml;
-using SelsaRo.U8.CRM.Persist.Persistent;
 using SelsaRo.U8.CRM.DO.CusValue;
-using SelsaRo.U8.CRM.Analytical.CusValue;
-using SelsaRo.U8.Framework.Facility;
-using SelsaRo.U8.CRM.Framework.Runtime;
 using SelsaRo.U8.CRM.Common;
-using SelsaRo.U8.CRM.Persist.Exceptions;
 using SelsaRo.U8.CRM.ViewDO.CusValue;
 using System.Collections.Generic;
 
@@ -744,7 +739,7 @@ namespace SelsaRo.U8.CRM.BO.CusValue
             SelsaRo.U8.CRM.BO.Auth.Permission permission = new SelsaRo.U8.CRM.BO.Auth.Permission("Customer", "R");
 
             //拼凑数据权限语句
-            string authCustomerCode = SelsaRo.U8.CRM.BO.Auth.AuthService.GetAuthString(permission);
+            string authCustomerCode = this.AuthService.GetAuthString(permission);
             string cusCodePermissionCondition = "";
             if (!authCustomerCode.Equals("") && !authCustomerCode.Equals("1=2") && authCustomerCode.Length > 0)
             {

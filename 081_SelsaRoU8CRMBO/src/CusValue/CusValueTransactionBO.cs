@@ -1,13 +1,7 @@
 using System.EnterpriseServices;
 using System.Collections;
 
-using SelsaRo.U8.Framework.BusinessEntity.Appframe;
-using SelsaRo.U8.Framework.BusinessEntity.Bill;
-using SelsaRo.U8.CRM.Framework.Persistence.Metadata;
-using SelsaRo.U8.CRM.Framework.Persistence.PersistInterface;
-using SelsaRo.U8.CRM.Framework.Persistence.QueryCondition;
 using SelsaRo.U8.CRM.Framework.Persistence;
-using SelsaRo.U8.CRM.Framework.Common;
 
 using SelsaRo.U8.CRM.Common;
 using SelsaRo.U8.CRM.DO;

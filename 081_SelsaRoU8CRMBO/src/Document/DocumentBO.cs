@@ -148,7 +148,7 @@ namespace SelsaRo.U8.CRM.BO.Document
 
                 if (_documentData.OID != null)
                 {
-                    LoginInfo info = this.LoginInfo;
+                    SysCommon.LoginData info = this.LoginInfo;
                     _documentData.cRevisor = LoginInfo.UserName;
                     _documentData.dCreatDate = DateTime.Parse(LoginInfo.operDate);
                 }

@@ -2,8 +2,6 @@ using System;
 using SelsaRo.U8.CRM.Persist.Exch;
 using SelsaRo.U8.CRM.DO.Exch;
 using SelsaRo.U8.CRM.Common;
-using SelsaRo.U8.Framework.BusinessEntity.Appframe;
-using SelsaRo.U8.Framework.BusinessEntity.Org;
 using System.Globalization;
 
 

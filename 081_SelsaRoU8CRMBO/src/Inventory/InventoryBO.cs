@@ -1,8 +1,6 @@
 using System;
 using SelsaRo.U8.CRM.DO.Inventory;
-using SelsaRo.U8.CRM.Persist.Product;
 using SelsaRo.U8.CRM.Common;
-using SelsaRo.U8.CRM.BO.Product;
 
 namespace SelsaRo.U8.CRM.BO.Inventory
 {

@@ -1,16 +1,9 @@
 using System;
 
-using SelsaRo.U8.Framework.BusinessEntity.Appframe;
-using SelsaRo.U8.Framework.BusinessEntity.Bill;
-using SelsaRo.U8.CRM.Framework.Persistence.Metadata;
-using SelsaRo.U8.CRM.Framework.Persistence.PersistInterface;
-using SelsaRo.U8.CRM.Framework.Persistence.QueryCondition;
 using SelsaRo.U8.CRM.Framework.Persistence;
-using SelsaRo.U8.CRM.Framework.Common;
 
 using SelsaRo.U8.CRM.Common;
 using SelsaRo.U8.CRM.DO;
-using SelsaRo.U8.CRM.DO.Active;
 using SelsaRo.U8.CRM.DO.Customer;
 using SelsaRo.U8.CRM.DO.Oppt;
 using SelsaRo.U8.CRM.Persist.Active;

@@ -5,7 +5,6 @@ using SelsaRo.U8.CRM.Common;
 using SelsaRo.U8.CRM.DO.Oppt;
 using SelsaRo.U8.CRM.Persist.Oppt;
 using SelsaRo.U8.CRM.DO;
-using SelsaRo.U8.Framework.Login.DomainObject;
 using System.EnterpriseServices;
 
 namespace SelsaRo.U8.CRM.BO.Observer

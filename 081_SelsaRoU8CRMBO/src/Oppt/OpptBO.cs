@@ -1,10 +1,8 @@
 using System;
-using SelsaRo.U8.Framework.Login.DomainModel;
 using SelsaRo.U8.CRM.DO.Oppt;
 using SelsaRo.U8.CRM.DO;
 using SelsaRo.U8.CRM.Persist.Oppt;
 using SelsaRo.U8.CRM.Common;
-using SelsaRo.U8.CRM.DO.Bom;
 using SelsaRo.U8.CRM.Persist.Document;
 using SelsaRo.U8.CRM.DO.Document;
 using SelsaRo.U8.CRM.DO.Customer;
@@ -13,7 +11,6 @@ using SelsaRo.U8.CRM.DO.Inventory;
 using SelsaRo.U8.CRM.BO.Customer;
 using SelsaRo.U8.CRM.BO.Inventory;
 using SelsaRo.U8.CRM.BO.Auth;
-using SelsaRo.U8.CRM.DO.SaleOrder;
 using UFBillComponent;
 using System.Xml;
 using System.Runtime.InteropServices;

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using SelsaRo.U8.CRM.BO.Observer;
 using SelsaRo.U8.CRM.Common;
-using SelsaRo.U8.CRM.Common.Util;
 using SelsaRo.U8.CRM.DO;
 using SelsaRo.U8.CRM.DO.Oppt;
 using SelsaRo.U8.CRM.Persist.Oppt;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using SelsaRo.U8.CRM.Common;
-using SelsaRo.U8.CRM.Observer;
 using SelsaRo.U8.CRM.Persist.Oppt;
 using SelsaRo.U8.CRM.Persist;
 using SelsaRo.U8.CRM.DO;

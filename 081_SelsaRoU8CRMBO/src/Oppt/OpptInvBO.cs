@@ -4,7 +4,6 @@ using SelsaRo.U8.CRM.BO.Auth;
 using SelsaRo.U8.CRM.BO.Observer;
 using SelsaRo.U8.CRM.Common;
 using SelsaRo.U8.CRM.Persist.Oppt;
-using SelsaRo.U8.CRM.Observer;
 using SelsaRo.U8.CRM.DO;
 using SelsaRo.U8.CRM.DO.Oppt;
 using SelsaRo.U8.CRM.DO.Inventory;

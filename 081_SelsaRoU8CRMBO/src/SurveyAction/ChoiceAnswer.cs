@@ -6,7 +6,6 @@ using SelsaRo.U8.CRM.Common;
 using SelsaRo.U8.CRM.Persist;
 using SelsaRo.U8.CRM.Persist.SurveyAction;
 using SelsaRo.U8.CRM.BO.SurveyQuestionaryTemplet;
-using SelsaRo.U8.CRM.BO.Parameter;
 using System.Collections;
 
 namespace SelsaRo.U8.CRM.BO.SurveyAction

@@ -1,13 +1,10 @@
 using System;
 using SelsaRo.U8.CRM.DataAccess;
-using SelsaRo.U8.CRM.DataAccess.Common;
 using SelsaRo.U8.CRM.Framework.Entity;
 using SelsaRo.U8.Framework.LoginContext;
 using SelsaRo.U8.CRM.Common;
-using SelsaRo.U8.CRM.BO.Parameter;
 using SelsaRo.U8.CRM.BO.SurveyQuestionaryTemplet;
 using SelsaRo.U8.CRM.ViewData.SurveyQuestionary;
-using SelsaRo.U8.Framework.Services;
 using SelsaRo.U8.CRM.Persist;
 using SelsaRo.U8.CRM.Persist.SurveyAction;
 

@@ -3,8 +3,6 @@ using System;
 using System.Collections;
 using SelsaRo.U8.CRM.Common;
 using SelsaRo.U8.Framework.BizBase;
-using SelsaRo.U8.CRM.DO.SurveyAction;
-using SelsaRo.U8.CRM.DO.SurveyQuestionaryTemplet;
 using SelsaRo.U8.CRM.Persist.SurveyAction;
 using SelsaRo.U8.CRM.Persist.SurveyQuestionary;
 using SelsaRo.U8.CRM.BO;

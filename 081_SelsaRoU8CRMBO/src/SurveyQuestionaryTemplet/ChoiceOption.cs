@@ -1,4 +1,3 @@
-using SelsaRo.U8.CRM.DO.SurveyQuestionaryTemplet;
 using SelsaRo.U8.CRM.Common;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.CRM.Persist.SurveyQuestionary;

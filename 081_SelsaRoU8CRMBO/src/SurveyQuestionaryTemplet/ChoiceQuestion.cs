@@ -2,7 +2,6 @@
 using System;
 using System.Collections;
 using SelsaRo.U8.CRM.Common;
-using SelsaRo.U8.CRM.DO.SurveyQuestionaryTemplet;
 using SelsaRo.U8.Framework.LoginContext;
 #endregion
 namespace SelsaRo.U8.CRM.BO.SurveyQuestionaryTemplet

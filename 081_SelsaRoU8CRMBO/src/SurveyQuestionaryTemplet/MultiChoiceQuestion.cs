@@ -1,6 +1,5 @@
 using System.Collections;
 using SelsaRo.U8.CRM.Common;
-using SelsaRo.U8.CRM.DO.SurveyQuestionaryTemplet;
 using SelsaRo.U8.Framework.LoginContext;
 
 namespace SelsaRo.U8.CRM.BO.SurveyQuestionaryTemplet

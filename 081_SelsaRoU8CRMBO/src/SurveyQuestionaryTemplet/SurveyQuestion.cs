@@ -2,7 +2,6 @@
 
 using System;
 using SelsaRo.U8.CRM.Common;
-using SelsaRo.U8.CRM.DO.SurveyQuestionaryTemplet;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.CRM.Persist.SurveyQuestionary;
 using SelsaRo.U8.Framework.LoginContext;

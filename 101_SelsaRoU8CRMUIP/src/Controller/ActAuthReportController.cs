@@ -7,8 +7,6 @@ using SelsaRo.U8.CRM.Common;
 using SelsaRo.U8.CRM.Framework.Entity;
 using SelsaRo.U8.CRM.ViewDO.Actives;
 using SelsaRo.U8.CRM.UIP.DataView;
-using SelsaRo.U8.CRM.Common.Util.ObjectConvert;
-using SelsaRo.U8.CRM.Framework.Security.Authorization;
 using SelsaRo.U8.CRM.ViewDO.Common;
 using U8Login;
 using log4net;

@@ -6,14 +6,10 @@ using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.CRM.Common;
 using SelsaRo.U8.CRM.Framework.Entity;
 using SelsaRo.U8.CRM.UIP.DataView;
-using SelsaRo.U8.CRM.Common.Util.ObjectConvert;
 using SelsaRo.U8.CRM.ViewDO.Actives;
 using System.Security.Principal;
-using SelsaRo.U8.CRM.Framework.Security.Authorization;
-using SelsaRo.U8.CRM.Common.DataEncryption;
 using U8Login;
 using log4net;
-using SelsaRo.U8.CRM.UIP.RefBrowser;
 
 namespace SelsaRo.U8.CRM.UIP.Controller
 {

@@ -6,7 +6,6 @@ using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.CRM.UIP.Comm;
 using log4net;
 using SelsaRo.U8.CRM.Common;
-using SelsaRo.U8.CRM.BF.Questionary;
 using SelsaRo.U8.CRM.UIP.DataView;
 using SelsaRo.U8.CRM.ViewData.SurveyQuestionary;
 using SelsaRo.U8.CRM.Framework.Entity;

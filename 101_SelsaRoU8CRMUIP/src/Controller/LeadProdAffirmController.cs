@@ -1,15 +1,12 @@
 using System;
 using SelsaRo.U8.CRM.UIP.DataView;
 using SelsaRo.U8.Framework.UIP.Model;
-using SelsaRo.U8.CRM.ViewDO.Lead;
 using SelsaRo.U8.CRM.ViewDO.Contact;
-using SelsaRo.U8.CRM.ViewDO.Docs;
 using SelsaRo.U8.CRM.ViewDO.CustLead;
 using SelsaRo.U8.CRM.ViewDO.Customer;
 using SelsaRo.U8.CRM.BF.Query;
 using SelsaRo.U8.CRM.ViewDO.Person;
 using log4net;
-using SelsaRo.U8.CRM.ViewDO.Exceptions;
 using SelsaRo.U8.CRM.BF.CustLead;
 using SelsaRo.U8.CRM.BF.Customer;
 using SelsaRo.U8.CRM.Common;

@@ -4,8 +4,6 @@ using System.Collections;
 using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.CRM.BF;
 using SelsaRo.U8.CRM.ViewDO.Oppt;
-using SelsaRo.U8.CRM.UIP.Web;
-using SelsaRo.U8.CRM.BF.Binding;
 using SelsaRo.U8.Framework.UIP.Model;
 using SelsaRo.U8.CRM.UIP.DataView;
 using log4net;

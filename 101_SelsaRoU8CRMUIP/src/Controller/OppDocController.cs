@@ -8,7 +8,6 @@ using SelsaRo.U8.CRM.BF;
 using SelsaRo.U8.CRM.ViewDO.Oppt;
 using SelsaRo.U8.CRM.UIP.DataView;
 using SelsaRo.U8.CRM.ViewDO.Document;
-using SelsaRo.U8.CRM.ViewDO.Schedule;
 using SelsaRo.U8.Framework.UIP.Model;
 using log4net;
 

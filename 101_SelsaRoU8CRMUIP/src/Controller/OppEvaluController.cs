@@ -10,7 +10,6 @@ using SelsaRo.U8.CRM.BF;
 using SelsaRo.U8.CRM.UIP.DataView;
 using SelsaRo.U8.CRM.ViewDO.Common;
 using SelsaRo.U8.CRM.ViewDO.Contact;
-using SelsaRo.U8.CRM.Common.WordExcel;
 
 namespace SelsaRo.U8.CRM.UIP.Controller
 {

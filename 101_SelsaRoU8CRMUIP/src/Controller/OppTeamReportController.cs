@@ -8,7 +8,6 @@ using SelsaRo.U8.CRM.BF;
 using SelsaRo.U8.CRM.UIP.DataView;
 using SelsaRo.U8.CRM.ViewDO.Common;
 using SelsaRo.U8.CRM.ViewDO.Person;
-using SelsaRo.U8.CRM.Framework.Entity.DataSource;
 
 
 namespace SelsaRo.U8.CRM.UIP.Controller

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using log4net;
 using System.Collections;
-using SelsaRo.U8.CRM.ViewData.Base;
 using SelsaRo.U8.CRM.ViewData.SurveyQuestionary;
 using SelsaRo.U8.Framework.UIP.Model;
 using SelsaRo.U8.Framework.UIProcess;

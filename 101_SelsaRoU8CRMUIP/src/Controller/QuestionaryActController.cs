@@ -56,7 +56,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionQueryBF _objectQueryBF 
                     = new SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionQueryBF();
 
-                SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext
+                SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext
                     (_actionQueryBF);
                 _QuestionaryAct = _actionQueryBF.QueryAllSurveyAction();
                 if (log.IsDebugEnabled)
@@ -67,7 +67,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                     s = System.DateTime.Now;
                 }
 
-                SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext
+                SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext
                     (_objectQueryBF);
                 _QuestionaryObject = _objectQueryBF.QueryFirstSurveyInformant();
                 if (log.IsDebugEnabled)
@@ -133,7 +133,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionBF actionBF
                     = new SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionBF();
 
-                SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext
+                SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext
                     (actionBF);
                 _ActionViewData
                     = actionBF.AddSurveyAction();
@@ -196,7 +196,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
 
                 SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionQueryBF objectQueryBF
                     = new SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionQueryBF();
-                SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext(objectQueryBF);
+                SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext(objectQueryBF);
 
                 this._QuestionaryObject = objectQueryBF.QuerySurveyActionInformantByOID(oid);
 
@@ -247,7 +247,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionBF actionBF
                     = new SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionBF();
 
-                SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext
+                SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext
                     (actionBF);
 
                 actionBF.DeleteSurveyAction(oid);
@@ -282,7 +282,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionBF actionBF
                     = new SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionBF();
 
-                SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext
+                SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext
                     (actionBF);
 
                 actionBF.UpdateSurveyAction(_ActionViewData);
@@ -322,7 +322,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionBF objectBF
                     = new SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionBF();
 
-                SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext
+                SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext
                     (objectBF);
 
                 _QuestionaryObject = objectBF.AddSurveyActionObject(_ActionOID,
@@ -369,7 +369,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionBF objectBF
                      = new SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionBF();
 
-                SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext
+                SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext
                     (objectBF);
 
                 if (!objectBF.DeleteSurveyActionInformantWithConfirm
@@ -412,7 +412,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionBF objectBF
                     = new SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionBF();
 
-                SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext
+                SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext
                     (objectBF);
 
                 objectBF.DeleteSurveyActionInformant
@@ -454,7 +454,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionQueryBF surveyQueryBF
                     = new SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionQueryBF();
 
-                SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext
+                SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext
                     (surveyQueryBF);
                 SelsaRo.U8.CRM.ViewData.SurveyQuestionary.SurveyObjectViewData surveyObjectDO
                     = new SelsaRo.U8.CRM.ViewData.SurveyQuestionary.SurveyObjectViewData();
@@ -498,7 +498,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionQueryBF surveyQueryBF
                     = new SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionQueryBF();
 
-                SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext
+                SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext
                     (surveyQueryBF);
                 SelsaRo.U8.CRM.ViewData.SurveyQuestionary.SurveyObjectViewData surveyObjectDO
                     = new SelsaRo.U8.CRM.ViewData.SurveyQuestionary.SurveyObjectViewData();
@@ -541,7 +541,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionQueryBF rootqueryBF
                     = new SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionQueryBF();
 
-                SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext
+                SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext
                     (rootqueryBF);
                 this._QuestionaryAct =
                     rootqueryBF.QuerySurveyActionByCondition(condition);
@@ -554,7 +554,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                     SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionQueryBF queryBF
                         = new SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionQueryBF();
 
-                    SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext
+                    SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext
                         (queryBF);
 
                     current = ((SelsaRo.U8.CRM.ViewData.SurveyQuestionary.SurveyBasicViewData)
@@ -608,7 +608,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             {
                 SelsaRo.U8.CRM.UIP.SurveyReport.SurveyDataBridge databridge
                     = new SelsaRo.U8.CRM.UIP.SurveyReport.SurveyDataBridge(
-                    SelsaRo.U8.Framework.LoginContext.LoginProductContext.ProductContext.calledContext);
+                    SelsaRo.U8.CRM.UIP.LoginProductContext.ProductContext.calledContext);
 
                 if (task["ActiveOID"].ToString().Trim() == "" || task["QuestionayOID"].ToString().Trim() == "")
                 {
@@ -657,7 +657,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
 
                 SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionBF actionBF
                     = new SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionBF();
-                SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext
+                SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext
                     (actionBF);
                 actionBF.CheckAu(_ActionViewData);
                 SelsaRo.U8.CRM.UIP.SurveyQuestionary.Render render
@@ -668,7 +668,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                     SelsaRo.U8.CRM.BF.SurveyQuestionary.SurveyQuestionaryDocQueryBF formDocQueryBF
                     = new SelsaRo.U8.CRM.BF.SurveyQuestionary.SurveyQuestionaryDocQueryBF();
 
-                    SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext
+                    SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext
                         (formDocQueryBF);
                     SelsaRo.U8.CRM.ViewData.SurveyQuestionary.QuestionnaireDocViewData docData
                         = formDocQueryBF.QueryQuestionnairDoc(_ActionOID);
@@ -678,7 +678,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 {
                     SelsaRo.U8.CRM.BF.SurveyQuestionary.SurveyQuestionaryBF formSaleQueryBF
                     = new SelsaRo.U8.CRM.BF.SurveyQuestionary.SurveyQuestionaryBF();
-                    SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext
+                    SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext
                         (formSaleQueryBF);
                     SelsaRo.U8.CRM.ViewData.SurveyQuestionary.QuestionnaireViewData printData
                         = formSaleQueryBF.UpdateQuestionnaire(_ActionOID);
@@ -757,7 +757,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionQueryBF surveyQueryBF
                     = new SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionQueryBF();
 
-                SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext
+                SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext
                    (surveyQueryBF);
 
                 SelsaRo.U8.CRM.ViewData.SurveyQuestionary.SurveyObjectViewData surveyObjectDO
@@ -823,7 +823,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             {
                 SelsaRo.U8.CRM.BF.SurveyQuestionary.SurveyQuestionaryQueryBF queryBF
                     = new SelsaRo.U8.CRM.BF.SurveyQuestionary.SurveyQuestionaryQueryBF();
-                SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext
+                SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext
                     (queryBF);
 
                 switch (e.Name)

@@ -2,14 +2,12 @@ using System;
 using System.Collections;
 using log4net;
 using SelsaRo.U8.Framework.Login.UI;
-using SelsaRo.U8.Framework.ProductAccess.UIProcess;
 using SelsaRo.U8.Framework.UIP.Model;
 using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.CRM.UIP.DataView;
 using SelsaRo.U8.CRM.ViewData.SurveyQuestionary;
 using SelsaRo.U8.CRM.BF.SurveyAction;
 using SelsaRo.U8.CRM.BF;
-using SelsaRo.U8.Framework.Service.ServiceModule;
 using SelsaRo.U8.CRM.Common;
 
 namespace SelsaRo.U8.CRM.UIP.Controller

@@ -263,7 +263,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 SurveyActionBF act = new SurveyActionBF();
                 // Each business object gets the login context before it is called, in this task
                 // and in the other tasks that create one.
-                SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext(act);
+                SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext(act);
                 act.SaveSurveyQuestionFeedBack(objectID, _Object);
                 #region 调试时间
                 if (log.IsDebugEnabled)
@@ -277,7 +277,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
 
                 SurveyActionQueryBF qy = new SurveyActionQueryBF();
 
-                SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext(qy);
+                SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext(qy);
                 SurveyObjectViewData sur = new SurveyObjectViewData();
                 sur = qy.CreateSurveyObject(objectID);
                 #region 调试时间
@@ -336,7 +336,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 string objectOID = ((NamedValue)task)["ObjectOID"].ToString();
                 SurveyActionQueryBF querybf = new SurveyActionQueryBF();
 
-                SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext(querybf);
+                SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext(querybf);
                 // An unknown MoveType leaves _Object unchanged, and the current questionnaire is
                 // reloaded anyway.
                 switch (_MoveType)
@@ -470,7 +470,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             try
             {
                 SelsaRo.U8.CRM.BF.SurveyAction.SurveyActionQueryBF q = new SurveyActionQueryBF();
-                SelsaRo.U8.Framework.LoginContext.LoginProductContext.SetContext(q);
+                SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext(q);
                 // Only a change to the "Code" field triggers a lookup, and only when TypeCode is
                 // set. Any TypeCode other than the four cases below leaves the fields untouched
                 // and sends no notification.

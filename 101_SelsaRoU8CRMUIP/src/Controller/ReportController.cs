@@ -6,7 +6,6 @@ using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.Framework.UIP.Model;
 
 using SelsaRo.U8.CRM.UIP.DataView;
-using SelsaRo.U8.CRM.UIP.DataView.Report;
 using SelsaRo.U8.CRM.Common;
 using SelsaRo.U8.CRM.BF.Report;
 

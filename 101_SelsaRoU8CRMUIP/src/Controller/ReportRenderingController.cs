@@ -3,7 +3,6 @@ using SelsaRo.U8.CRM.Common;
 using SelsaRo.U8.CRM.UIP.DataView;
 using SelsaRo.U8.CRM.ViewDO.Report;
 using SelsaRo.U8.Framework.UIProcess;
-using SelsaRo.U8.CRM.UIP.DataView.Report;
 using SelsaRo.U8.CRM.BF.Report;
 using SelsaRo.U8.CRM.Reports;
 using SelsaRo.U8.CRM.UIP.SurveyQuestionary;

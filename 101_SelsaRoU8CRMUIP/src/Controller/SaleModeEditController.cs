@@ -8,7 +8,6 @@ using SelsaRo.U8.CRM.BF.Query;
 using SelsaRo.U8.CRM.BF;
 using SelsaRo.U8.CRM.Common;
 using SelsaRo.U8.CRM.ViewDO.SalesMode;
-using SelsaRo.U8.CRM.Framework.Base;
 
 namespace SelsaRo.U8.CRM.UIP.Controller
 {

@@ -12,7 +12,6 @@ using System.Diagnostics;
 using System.Reflection;
 
 using SelsaRo.U8.CRM.ViewData.SurveyQuestionary;
-using SelsaRo.U8.CRM.BF.CommonBF;
 using SelsaRo.U8.CRM.BF.SurveyQuestionary;
 using SelsaRo.U8.Framework.LoginContext;
 using SelsaRo.U8.CRM.ViewData;

@@ -12,7 +12,7 @@ namespace SelsaRo.U8.CRM.UIP.SurveyReport
 	/// <summary>
 	///template rendering class
 	///</summary>
-	public class Render
+	public partial class Render
 	{
 		/// <summary>
 		/// Next free row on the primary sheet where the next question block is inserted; every row

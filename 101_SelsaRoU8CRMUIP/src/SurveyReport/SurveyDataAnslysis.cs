@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using SelsaRo.U8.CRM.Common;
 using SelsaRo.U8.CRM.ViewDO.Report;
-using SelsaRo.U8.CRM.DocUtilities;
 using SelsaRo.U8.CRM.BF.Report;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.Framework.LoginContext;

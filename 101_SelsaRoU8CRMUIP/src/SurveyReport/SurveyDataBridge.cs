@@ -1,12 +1,9 @@
 using System;
 using SelsaRo.U8.CRM.BF.Report;
-using SelsaRo.U8.CRM.BF.Report.Util;
 using SelsaRo.U8.CRM.Common;
-using SelsaRo.U8.CRM.DocUtilities;
 using SelsaRo.U8.CRM.ViewDO.Report;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.Framework.LoginContext;
-using SelsaRo.U8.Framework.UIP.SA.UserEntity;
 
 
 namespace SelsaRo.U8.CRM.UIP.SurveyReport

@@ -3,6 +3,7 @@ using System.Data;
 using System.Runtime.InteropServices;
 using SelsaRo.U8.CRM.Common;
 using SelsaRo.U8.CRM.PlatformAdapter;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace SelsaRo.U8.CRM.UIP.SurveyReport
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using SelsaRo.U8.CRM.Framework.Entity;
 using SelsaRo.U8.CRM.Common;
-using SelsaRo.U8.CRM.ViewDO.Survey;
 
 
 namespace SelsaRo.U8.CRM.ViewDO.Report

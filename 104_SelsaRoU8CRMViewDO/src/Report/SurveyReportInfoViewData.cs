@@ -1,7 +1,6 @@
 using System;
 using SelsaRo.U8.CRM.Framework.Entity;
 using SelsaRo.U8.CRM.Common;
-using SelsaRo.U8.CRM.ViewDO.Survey;
 
 
 namespace SelsaRo.U8.CRM.ViewDO.Report

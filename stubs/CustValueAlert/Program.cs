@@ -1,0 +1,32 @@
+// Stand-in for the scheduler that raises the CRM customer-value alert (it runs outside this program): registers the
+// program's folder as the install folder when none is registered (as the installer does), creates the COM adapter of
+// part 007 and asks it to calculate every customer value model's pyramid for the session of a user token; prints the
+// adapter's answer (True when the history was calculated and stored, False when it failed).
+// Usage: CustValueAlert <user token>
+using System;
+using Microsoft.Win32;
+using SelsaRo.U8.CRM.Adapter;
+
+namespace CustValueAlert
+{
+    static class Program
+    {
+        static int Main(string[] args)
+        {
+            if (args.Length < 1)
+            {
+                Console.Error.WriteLine("usage: CustValueAlert <user token>");
+                return 2;
+            }
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Selsaro\WF\V8.700\Install\CurrentInstPath"))
+            {
+                if (string.IsNullOrEmpty(key.GetValue("") as string))
+                    key.SetValue("", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'));
+            }
+            ICustValueAlertAdapter adapter = new CustValueAlertAdapter();
+            bool done = adapter.BeginPyramidCalcu(args[0]);
+            Console.WriteLine("BeginPyramidCalcu: " + done);
+            return done ? 0 : 1;
+        }
+    }
+}
