@@ -1,5 +1,5 @@
 // Stand-in for the long-transaction service of the workflow engine (UFIDA.U8.Framework.LTM.Service), the members the
-// workflow bridge (082) calls: the transaction brackets the engine's calls, which the stand-in engine never makes.
+// workflow bridge (082) calls: the transaction brackets the calls made on the connection it opened (RequestTransaction).
 namespace UFIDA.U8.Framework.LTM.Service
 {
 	public partial class UFLTMService
@@ -10,10 +10,16 @@ namespace UFIDA.U8.Framework.LTM.Service
 
 		public void Commit()
 		{
+			if (transaction != null)
+				transaction.Commit();
+			transaction = null;
 		}
 
 		public void Rollback()
 		{
+			if (transaction != null)
+				transaction.Rollback();
+			transaction = null;
 		}
 	}
 }

@@ -1,5 +1,5 @@
 // Stand-in for the long-transaction service of the workflow engine (UFIDA.U8.Framework.LTM.Service):
-// it only brackets the engine's calls on the account database, which the stand-in engine never makes.
+// it brackets the calls on the account database given to Start.
 namespace UFIDA.U8.Framework.LTM.Service
 {
 	public partial class UFLTMService
@@ -13,6 +13,10 @@ namespace UFIDA.U8.Framework.LTM.Service
 
 		public void Finish()
 		{
+			if (connection != null)
+				connection.Close();
+			connection = null;
+			transaction = null;
 			connectionString = null;
 		}
 	}
