@@ -10,7 +10,6 @@ using UFIDA.U8.HR.Framework.WebControls;
 using UFIDA.U8.HR.Framework.EM;
 using UFIDA.U8.HR.Framework.DbAccess;
 using UFIDA.U8.HR.Biz.SS;
-using UFIDA.U8.HR.Utility;
 using UFIDA.U8.HR.Biz;
 using UFIDA.U8.HR.Framework.Entity;
 

@@ -10,7 +10,6 @@ using Infragistics.WebUI.UltraWebNavigator;
 using UFIDA.U8.HR.Framework;
 using UFIDA.U8.HR.Framework.Biz;
 using UFIDA.U8.HR.Framework.Entity;
-using UFIDA.U8.HR.Framework.Extra;
 using UFIDA.U8.HR.Framework.EM;
 using UFIDA.U8.HR.Framework.WebControls;
 using UFIDA.U8.HR.Framework.Report;

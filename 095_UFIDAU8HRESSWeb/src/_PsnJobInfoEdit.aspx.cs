@@ -10,7 +10,6 @@ using UFIDA.U8.HR.WEB.Common;
 using UFIDA.U8.HR.Biz.SS;
 using UFIDA.U8.HR.Framework.Biz;
 using UFIDA.U8.HR.Framework.WebControls;
-using UFIDA.U8.HR.WEB.Common.BI;
 using UFIDA.U8.HR.Framework.EM;
 using UFIDA.U8.HR.Framework.Entity;
 

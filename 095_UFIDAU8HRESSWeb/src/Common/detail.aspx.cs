@@ -9,7 +9,6 @@ using System.Web.UI.HtmlControls;
 namespace UFIDA.U8.HR.ESS.Web.Common
 {
 	using UFIDA.U8.HR.WEB.Common;
-	using UFIDA.U8.HR.Report;
 	using UFIDA.U8.HR;
 	using UFIDA.U8.HR.Framework.Entity;
 	using UFIDA.U8.HR.Framework;

@@ -6,6 +6,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using UFIDA.U8.HR.Framework;
 using UFIDA.U8.HR.Framework.WebControls;
+using UFIDA.U8.HR.Framework.Entity;
 using UFIDA.U8.HR.WEB.Common;
 using UFIDA.U8.HR.Biz.SS;
 namespace UFIDA.U8.HR.ESS.Web.ESS

@@ -8,7 +8,6 @@ namespace UFIDA.U8.HR.ESS.Web.Portalet
 	using Infragistics.WebUI.UltraWebListbar;
 	using Infragistics.WebUI.Misc;
 
-	using UFIDA.U8.Portal.Framework;
 	using U8Login;
 	using SelsaRo.U8.Framework.Login.UI;
 

@@ -81,7 +81,7 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
         }
 
         //取时间单位
-        private HR_TM_TimeUnit oTimeUnit
+        private hr_tm_TimeUnit oTimeUnit
         {
             get
             {
@@ -91,7 +91,7 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
                 }
                 else
                 {
-                    return (HR_TM_TimeUnit)(ViewState["oTimeUnit"]);
+                    return (hr_tm_TimeUnit)(ViewState["oTimeUnit"]);
                 }
             }
             set

@@ -53,7 +53,7 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
 
         protected void Page_Load(object sender, System.EventArgs e)
         {
-            Utility.RegisterTypeForAjax(typeof(LeaveList));
+            Ajax.Utility.RegisterTypeForAjax(typeof(LeaveList));
 
             #region css样式与工具栏
             string appPath = DataChecker.ToApplicationPath(Request.ApplicationPath);

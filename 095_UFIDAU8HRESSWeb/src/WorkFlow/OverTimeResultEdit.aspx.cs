@@ -418,7 +418,7 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
                 return false;
             }
             DateTime beginDateOnly          = Convert.ToDateTime(DataChecker.ToDate(Txt_BeginDate.Text));
-            if (tm.CheckPeriodSeal(beginDateOnly, beginDateOnly))
+            if (!tm.CheckPeriodSeal(beginDateOnly, beginDateOnly))
             {
                 ErrorMessage = "加班业务时间已经封存,无法完成操作!";
                 return false;
@@ -441,7 +441,7 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
             Txt_BeginDate.MaxLength = 10;
             Txt_BeginTime.MaxLength = 5;
             Txt_EndTime.MaxLength = 5;
-            if (oTimeUnit.iUnit == 1)
+            if (DataChecker.ToInt(oTimeUnit.iUnit.Value) == 1)
             {
                 Lbl_TmUnit.Text = "天";
             }

@@ -8,7 +8,6 @@ using UFIDA.U8.HR.Framework;
 using UFIDA.U8.HR.Framework.Biz;
 using UFIDA.U8.HR.Framework.WebControls;
 using UFIDA.U8.HR.Framework.EM;
-using UFIDA.U8.HR.Framework.Msg;
 
 using UFIDA.U8.HR.Framework.WorkFlow;
 using AssistedSolutions.SlickUpload;

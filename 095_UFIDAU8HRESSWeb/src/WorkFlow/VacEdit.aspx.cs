@@ -15,6 +15,8 @@ using UFIDA.U8.HR.WorkFlow.TM;
 using UFIDA.U8.HR.Framework.Entity;
 using UFIDA.U8.HR.WEB.Common;
 using UFIDA.U8.HR.Framework.WorkFlow;
+using UFIDA.U8.HR.Framework.WebControls;
+using UFIDA.U8.HR.Framework.Biz;
 
 namespace UFIDA.U8.HR.ESS.Web.WorkFlow
 {
@@ -180,14 +182,14 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
         /// <summary>
         /// 业务时间属性
         /// </summary>
-        private HR_TM_TimeUnit oTimeUnit
+        private hr_tm_TimeUnit oTimeUnit
         {
             get
             {
                 if (this.ViewState["oTimeUnit"] == null)
                     return null;
                 else
-                    return (HR_TM_TimeUnit)this.ViewState["oTimeUnit"];
+                    return (hr_tm_TimeUnit)this.ViewState["oTimeUnit"];
             }
             set
             {

@@ -83,7 +83,7 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow.Common
                 }
                 WorkFlowService oService = new WorkFlowService();
                 oService.UserSession = this.UserSession;
-                oService.Audit(UFIDA.U8.Audit.BusinessInfo.AuditAction.Agree, VoucherId, VoucherCode, VoucherType, vIdea);
+                oService.Audit(UFIDA.U8.Audit.BusinessInfo.AuditAction.Approve, VoucherId, VoucherCode, VoucherType, vIdea);
             }
             catch (Exception err)
             {
@@ -102,7 +102,7 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow.Common
                 }
                 WorkFlowService oService = new WorkFlowService();
                 oService.UserSession = this.UserSession;
-                oService.Audit(UFIDA.U8.Audit.BusinessInfo.AuditAction.Disagree, VoucherId, VoucherCode, VoucherType, vIdea);
+                oService.Audit(UFIDA.U8.Audit.BusinessInfo.AuditAction.Reject, VoucherId, VoucherCode, VoucherType, vIdea);
             }
             catch (Exception err)
             {

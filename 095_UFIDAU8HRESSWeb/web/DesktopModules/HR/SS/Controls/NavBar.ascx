@@ -1,0 +1,2 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="UFIDA.U8.HR.ESS.Web.NavBar" %>
+<iglbar:UltraWebListbar id="UltraWebListbar1" runat="server"><a href="ESS/PsnInfo.aspx">我的信息</a> <a href="ESS/TMInfo.aspx">考勤</a> <a href="ESS/WAInfo.aspx">工资</a> <a href="ESS/TaxInfo.aspx">个税</a> <a href="ESS/FLInfo.aspx">福利</a> <a href="ESS/HTList.aspx">合同</a> <a href="ESS/ARList.aspx">培训档案</a> <a href="ESS/EmpList.aspx">人员查询</a> <a href="WorkFlow/Main.aspx?role=0">业务申请</a></iglbar:UltraWebListbar>

@@ -1,0 +1,12 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="UFIDA.U8.HR.ESS.Web._FLInfo" %>
+<html>
+<head><title></title></head>
+<body>
+<form id="Form1" runat="server">
+<uc:Card id="Card1" runat="server" />
+<uc:MsgBox id="MsgBox1" runat="server" />
+<asp:DropDownList id="DropDownList1" runat="server" />
+<asp:Button id="Button1" runat="server" Text="确定" OnClick="Button1_Click" />
+</form>
+</body>
+</html>

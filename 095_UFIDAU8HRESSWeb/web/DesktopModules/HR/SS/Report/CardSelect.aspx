@@ -1,0 +1,11 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="UFIDA.U8.HR.ESS.Web._CardSelect" %>
+<html>
+<head><title></title></head>
+<body>
+<form id="Form1" runat="server">
+<asp:Label id="Label1" runat="server" />
+<asp:DropDownList id="DropDownList1" runat="server" />
+<asp:Button id="Button1" runat="server" Text="确定" OnClick="Button1_Click" />
+</form>
+</body>
+</html>
