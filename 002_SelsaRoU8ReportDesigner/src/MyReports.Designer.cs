@@ -530,7 +530,7 @@ namespace SelsaRo.U8.Report.Designer
         private bool bFromQuery = false;
         private void cmbQuery_ValueChanged(object sender, EventArgs e)
         {
-            ListRefObject obj = cmbQuery.Object as ListRefObject;
+            RefU8Object obj = cmbQuery.Object as RefU8Object;
             if (obj != null && obj.Row != null)
             {
                 DataSourceObject data = cmbSource.Object as DataSourceObject;

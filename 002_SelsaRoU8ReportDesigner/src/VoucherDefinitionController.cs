@@ -14,10 +14,7 @@ namespace SelsaRo.U8.Report.Designer
     using SelsaRo.U8.Ex.MVCFramework;
     using SelsaRo.U8.Ex.Filter;
     using SelsaRo.U8.Ex.Query;
-    using SelsaRo.U8.Ex.Query.DivaInterfaces;
     using SelsaRo.U8.Ex.Progress;
-    using SelsaRo.U8.Ex.CustomControls.WinControls;
-    using SelsaRo.U8.Ex.CustomControls.CommandAction;
     using System.Data.SqlClient;
     using SelsaRo.U8.Report.BaseDefinition;
     using SelsaRo.U8.CustomVoucher.RuleInterface;
@@ -791,11 +788,11 @@ namespace SelsaRo.U8.Report.Designer
                 // back from the model, and a pending copy is still persisted.
                 if (row.RowState == DataRowState.Added)
                 {
-                    report.op = operation.Add;
+                    report.op = operation.add;
                 }
                 else if (row.RowState == DataRowState.Modified)
                 {
-                    report.op = operation.Update;
+                    report.op = operation.update;
                 }
                 if (row.RowState == DataRowState.Added || row.RowState == DataRowState.Modified)
                 {
@@ -877,7 +874,7 @@ namespace SelsaRo.U8.Report.Designer
                     row["bShowSysColumn"] = vs.bShowSysColumn;
                     ReportModel bm = new ReportModel(IDataDictionary.ConnString, IDataDictionary.SystemID);
                     bm.ConvertFromDataRow(row);
-                    bm.op = operation.Update;
+                    bm.op = operation.update;
                     bm.Save(conn, tran);
                     // The copied VoucherSource is saved only on the first save of a copy. It is
                     // tied to this row's Guid and to the code just assigned by bm.

@@ -17,17 +17,10 @@ using SelsaRo.U8.Ex.QueryDefinition;
 using SelsaRo.U8.Report.BaseDefinition;
 using SelsaRo.U8.Ex.Filter;
 using SelsaRo.U8.CustomVoucher.RuleInterface;
-using SelsaRo.U8.Ex.Query.Interface;
-using SelsaRo.U8.Ex.Query.Impl.CustomResolver;
 using SelsaRo.U8.Report.CommonServer;
 
-using SelsaRo.U8.Ex.Query.Impl.Sql;
 using SelsaRo.U8.Ex.Query;
 using Microsoft.Win32;
-using SelsaRo.U8.Ex.Query.Interface.Operator;
-using SelsaRo.U8.Ex.Query.Interface.Verify;
-using SelsaRo.U8.Ex.Query.Impl.CompositeCondition;
-using SelsaRo.U8.Ex.Query.Impl.Condition;
 
 #endregion
 

@@ -23,7 +23,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             // Head sections report under the header error code. All other sections report under
             // the detail code.
             string errCode =
-                VoucherSections.SectionType(Container.TableName) == VoucherSectionType.Head
+                VoucherSections.SectionType(Container.TableName) == VoucherSectionType.Header
                 ? "SelsaRo.U8.EX.QuotationHeader.NotNullCheckFail"
                 : "SelsaRo.U8.EX.QuotationDetail.NotNullCheckFail";
             // A container with no rows is itself an error, and it is thrown together with any

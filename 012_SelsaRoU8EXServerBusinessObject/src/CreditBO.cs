@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using ADODB;
-using Ingerop.UFEXInterface;
 using SelsaRo.U8.EX.Common;
 using SelsaRo.U8.EX.Common.Args;
 using SelsaRo.U8.EX.Framework.Auth;
@@ -191,7 +190,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         public void Modify()
         {
             //数据级权限
-            DataAuthManager.ApplyDataAuth(login, data, "EX28", UFBizOperationTypeEnum.Update);
+            DataAuthManager.ApplyDataAuth(login, data, "EX28", UFBizOperationTypeEnum.Modify);
 
             IU8EASServer bpmBO = new EXExamineAndApprove(login);
             string msg = string.Empty;
@@ -207,7 +206,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         private void BeforeChangeSave()
         {
             //变更保存前的数据级权限检查
-            DataAuthManager.ApplyDataAuth(login, data, "EX28", UFBizOperationTypeEnum.Update);
+            DataAuthManager.ApplyDataAuth(login, data, "EX28", UFBizOperationTypeEnum.Modify);
 
             // Entering change mode on an audited voucher clears all verify fields and bumps
             // iversion by one. Every detail row is set to the new version so header and rows stay
@@ -370,7 +369,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         public override void Delete()
         {
             //数据级权限
-            DataAuthManager.ApplyDataAuth(login, data, "EX28", UFBizOperationTypeEnum.Update);
+            DataAuthManager.ApplyDataAuth(login, data, "EX28", UFBizOperationTypeEnum.Modify);
             if (credit.creditHeader.iverifystate == 2)
             {
                 UFBizException exception = new UFBizException();

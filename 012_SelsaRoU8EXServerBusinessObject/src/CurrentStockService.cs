@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using SelsaRo.U8.EX.Common;
+using SystemOption = SelsaRo.U8.EX.Framework.SystemInfo.SystemOption;
 using SelsaRo.U8.EX.Server.CurrentStockServer;
 using SelsaRo.U8.Framework.DataModel;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
@@ -263,7 +264,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 bool bZeroOut = false;
                 // Check-back and unsubmit read the zero-out flag from system options. Other
                 // operations derive it from the error state.
-                if (operation == UFBizOperationTypeEnum.CheckBack || operation == UFBizOperationTypeEnum.USubmit)
+                if (operation == UFBizOperationTypeEnum.UnAudit || operation == UFBizOperationTypeEnum.UndoCommit)
                 {
                     bZeroOut = CheckZeroOut(errState, login.Context, objectId, true);
                 }

@@ -284,7 +284,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject {
         /// </summary>
         /// <param name="item">档案数据，解析为档案项</param>
         /// <returns>验证结果，解析为当前接口的ArciveCheckResult枚举</returns>
-        SelsaRo.U8.EX.Server.BusinessObject.ArciveCheckResult Contains(SelsaRo.U8.EX.MetaData.Base.ArchiveItem item);
+        SelsaRo.U8.EX.Server.BusinessObject.ArciveCheckResult Contains(SelsaRo.U8.EX.Server.BusinessObject.ArchiveItem item);
     }
     
     /// <summary>
@@ -413,7 +413,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject {
         /// </summary>
         /// <param name="item"></param>
         /// <returns></returns>
-        SelsaRo.U8.EX.Server.BusinessObject.ArciveCheckResult InPeriodValidity(SelsaRo.U8.EX.MetaData.Base.ArchiveItem item);
+        SelsaRo.U8.EX.Server.BusinessObject.ArciveCheckResult InPeriodValidity(SelsaRo.U8.EX.Server.BusinessObject.ArchiveItem item);
         
         /// <summary>
         /// 合法性检查
@@ -422,7 +422,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject {
         /// <param name="i"></param>
         /// <param name="r"></param>
         /// <param name="item"></param>
-        void CheckAttributes(string objectId, int i, SelsaRo.U8.Framework.DataModel.UFDataRowView r, SelsaRo.U8.EX.MetaData.Base.ArchiveItem item);
+        void CheckAttributes(string objectId, int i, SelsaRo.U8.Framework.DataModel.UFDataRowView r, SelsaRo.U8.EX.Server.BusinessObject.ArchiveItem item);
         
         /// <summary>
         /// 合法性检查
@@ -431,7 +431,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject {
         /// <param name="i"></param>
         /// <param name="r"></param>
         /// <param name="item"></param>
-        void CheckAttributes_Free(string objectId, int i, SelsaRo.U8.Framework.DataModel.UFDataRowView r, SelsaRo.U8.EX.MetaData.Base.ArchiveItem item);
+        void CheckAttributes_Free(string objectId, int i, SelsaRo.U8.Framework.DataModel.UFDataRowView r, SelsaRo.U8.EX.Server.BusinessObject.ArchiveItem item);
     }
     
     /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using SelsaRo.U8.EX.Common;
+using SystemOption = SelsaRo.U8.EX.Framework.SystemInfo.SystemOption;
 using SelsaRo.U8.EX.Framework.DataModel;
 using SelsaRo.U8.Framework.DataModel;
 using SelsaRo.U8.EX.Server.Persist;

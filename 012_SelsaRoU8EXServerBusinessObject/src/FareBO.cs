@@ -12,7 +12,6 @@ using SelsaRo.U8.EX.Server.BusinessObject.CommanArchives;
 using SelsaRo.U8.EX.Common.Args;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.EX.Framework.Auth;
-using SelsaRo.U8.EX.Common.UI;
 using SelsaRo.U8.EX.Server.BusinessObject.MakeVouch;
 
 namespace SelsaRo.U8.EX.Server.BusinessObject
@@ -229,7 +228,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         {
             // The data-permission check runs before cloning, so a user can only copy a voucher
             // they are allowed to import.
-            DataAuthManager.ApplyDataAuth(login, this.data, GetObjectID(), UFBizOperationTypeEnum.Import);
+            DataAuthManager.ApplyDataAuth(login, this.data, GetObjectID(), UFBizOperationTypeEnum.CopyVoucher);
             Fare newVoucher = _data.Colone();
             _data = newVoucher;            
             _data.UnBindInnerEvents();

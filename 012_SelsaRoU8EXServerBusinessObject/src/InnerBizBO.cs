@@ -7,9 +7,6 @@ using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.EX.Framework.SystemInfo;
 using SelsaRo.U8.EX.Common;
 using SelsaRo.U8.EX.Server.Persist;
-using SelsaRo.U8.EX.Server.DACAdapter.Order;
-using SelsaRo.U8.EX.Server.DACAdapter.Sale;
-using SelsaRo.U8.EX.Server.DACAdapter.Fare;
 using SelsaRo.U8.Framework.LoginContext;
 using System.Collections;
 using System.Data;
@@ -1264,12 +1261,12 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                     {
                         UFDataView diffView = new UFDataView(InnerAddDt);
                         diffView.RowFilter = "objectid = '" + _objectid + "' and guid = '" + (string)rv["guids"] + "' and coperation = '" + item.cOperation + "' and isubject = " + item.iSubject + "";
-                        UFDataView cBsysbarcodeView = new UFDataView(detail.ToDataTable());
+                        UFDataView cBsysbarcodeView = new UFDataView(detail);
                         // SUM exceeds MAX only when several detail rows share this barcode. In
                         // that case the amounts already queued in InnerAddDt for this guid,
                         // operation and subject are taken off instead of the original values.
-                        object obj = cBsysbarcodeView.Table.Compute("SUM(fquantity)", "cbsysbarcode='" + (string)rv["cbsysbarcode"] + "'");
-                        object qty = cBsysbarcodeView.Table.Compute("MAX(fquantity)", "cbsysbarcode='" + (string)rv["cbsysbarcode"] + "'");
+                        object obj = cBsysbarcodeView.DataTable.InnerTable.Compute("SUM(fquantity)", "cbsysbarcode='" + (string)rv["cbsysbarcode"] + "'");
+                        object qty = cBsysbarcodeView.DataTable.InnerTable.Compute("MAX(fquantity)", "cbsysbarcode='" + (string)rv["cbsysbarcode"] + "'");
                         if (obj != DBNull.Value && Convert.ToDecimal(obj) > Convert.ToDecimal(qty))
                         {
                             if (diffView.Count > 0)

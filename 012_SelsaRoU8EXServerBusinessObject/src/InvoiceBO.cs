@@ -133,7 +133,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             EASAudit(arg);
             arg.Verifier = UserName;
             TrimAuditArgForWFVerifyerName(arg); //格式化一下
-            if (arg.EasAuditResult == EArgs.EasAuditResultEnum.Approved)
+            if (arg.EasAuditResult == EArgs.EasAuditResultEnum.Pass)
             {
                 Persist.Audit(tablename, arg, Varify);
             }
@@ -293,7 +293,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             {
                 // The connection is opened here if it is closed and is always closed in finally. A
                 // caller must not expect it to stay open afterwards.
-                if (ADOCnn.State == ADODB.ObjectStateEnum.adStateClosed)
+                if (ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateClosed)
                 {
                     CommonFunction.OpenADOCnn(ADOCnn);
                 }
@@ -302,7 +302,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
 
                 for (int i = 0; i < args.Length; i++)
                 {
-                    if (args[i].EasAuditResult != EArgs.EasAuditResultEnum.Rejected)
+                    if (args[i].EasAuditResult != EArgs.EasAuditResultEnum.NoPass)
                     {
                         // The data setter ignores null, so clearing the field directly is the only
                         // way to force a reload for the next id.
@@ -339,7 +339,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             }
             finally
             {
-                if (ADOCnn.State == ADODB.ObjectStateEnum.adStateOpen)
+                if (ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateOpen)
                 {
                     ADOCnn.Close();
                 }
@@ -349,7 +349,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         {
             try
             {
-                if (ADOCnn.State == ADODB.ObjectStateEnum.adStateClosed)
+                if (ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateClosed)
                 {
                     CommonFunction.OpenADOCnn(ADOCnn);
                 }
@@ -410,7 +410,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             }
             finally
             {
-                if (ADOCnn.State == ADODB.ObjectStateEnum.adStateOpen)
+                if (ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateOpen)
                 {
                     ADOCnn.Close();
                 }

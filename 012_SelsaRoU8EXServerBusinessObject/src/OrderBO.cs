@@ -3,16 +3,15 @@ using System.Data;
 using System.EnterpriseServices;
 using System.Collections;
 using SelsaRo.U8.EX.Common;
+using SelsaRo.U8.Framework.DataModel;
 using SelsaRo.U8.EX.Common.Args;
 using SelsaRo.U8.EX.Framework;
-using SelsaRo.U8.EX.Framework.Security;
 using SelsaRo.U8.EX.Framework.DataModel;
 using SelsaRo.U8.EX.Framework.SystemInfo;
 using SelsaRo.U8.EX.Framework.SystemInfo.SystemOption;
 using SelsaRo.U8.EX.Framework.DataModel.Archives;
 using SelsaRo.U8.EX.Framework.Auth;
 using SelsaRo.U8.EX.Framework.Rule;
-using SelsaRo.U8.EX.Framework.Security.Auth;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 
 using Operation = SelsaRo.U8.EX.Server.BusinessObject.Operation;
@@ -21,7 +20,6 @@ using SelsaRo.U8.EX.Server.BusinessObject.Archives;
 using SelsaRo.U8.EX.Server.BusinessObject.CommanArchives;
 using SelsaRo.U8.EX.Server.EAS;
 using SelsaRo.U8.EX.Server.CurrentStockServer;
-using SelsaRo.U8.EX.Server.Common;
 
 namespace SelsaRo.U8.EX.Server.BusinessObject
 {
@@ -282,7 +280,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         {
             // The copy permission check runs against the source order before _data is replaced
             // with the clone.
-            DataAuthManager.ApplyDataAuth(login, data, "EX23", UFBizOperationTypeEnum.VouchCopy);
+            DataAuthManager.ApplyDataAuth(login, data, "EX23", UFBizOperationTypeEnum.CopyVoucher);
 
             LogInfo.Log2("OrderBO-BeforeCopyVoucher-Begin");
             // Clone first, then unbind the inner events. This stops the field resets below from
@@ -579,7 +577,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         /// </summary>
         public void Modify()
         {
-            DataAuthManager.ApplyDataAuth(login, data, "EX23", UFBizOperationTypeEnum.VouchModify);
+            DataAuthManager.ApplyDataAuth(login, data, "EX23", UFBizOperationTypeEnum.Modify);
             string sMsg = string.Empty;
             // The approval service can block edits, for example while the order is in a workflow.
             // Its message is passed through to the user unchanged.
@@ -629,7 +627,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 {
                     // The shared ADO connection is opened only when it is closed, and the finally
                     // block closes it again. So the connection never stays open between calls.
-                    if (ADOCnn.State == ADODB.ObjectStateEnum.adStateClosed)
+                    if (ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateClosed)
                     {
                         CommonFunction.OpenADOCnn(ADOCnn);
                     }
@@ -639,7 +637,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 }
                 finally
                 {
-                    if (this.ADOCnn.State == ADODB.ObjectStateEnum.adStateOpen) ADOCnn.Close();
+                    if (this.ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateOpen) ADOCnn.Close();
                 }
             }
         }
@@ -1086,7 +1084,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         public override void Delete()
         {
             LogInfo.Log2("OrderBO Delete Begin");
-            DataAuthManager.ApplyDataAuth(login, data, this.GetObjectID(), UFBizOperationTypeEnum.VouchModify);
+            DataAuthManager.ApplyDataAuth(login, data, this.GetObjectID(), UFBizOperationTypeEnum.Modify);
             LogInfo.Log2("OrderBO Delete DataAuthManager.ApplyDataAuth");
             string sMsg = string.Empty;
             if (!(EASService.CanModify(this.GetObjectID(), data, ref sMsg)))
@@ -1145,7 +1143,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             //删除预留操作
             try
             {
-                if (ADOCnn.State == ADODB.ObjectStateEnum.adStateClosed)
+                if (ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateClosed)
                 {
                     CommonFunction.OpenADOCnn(ADOCnn);
                 }
@@ -1155,7 +1153,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             }
             finally
             {
-                if (this.ADOCnn.State == ADODB.ObjectStateEnum.adStateOpen) ADOCnn.Close();
+                if (this.ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateOpen) ADOCnn.Close();
             }
             LogInfo.Log2("OrderBO Delete 删除预留操作");
             //删除单据
@@ -1188,7 +1186,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             }
             try
             {
-                if (ADOCnn.State == ADODB.ObjectStateEnum.adStateClosed)
+                if (ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateClosed)
                 {
                     CommonFunction.OpenADOCnn(ADOCnn);
                 }
@@ -1214,7 +1212,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             }
             finally
             {
-                if (ADOCnn.State == ADODB.ObjectStateEnum.adStateOpen) ADOCnn.Close();
+                if (ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateOpen) ADOCnn.Close();
             }
         }
 
@@ -1405,7 +1403,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         {
             try
             {
-                if (ADOCnn.State == ADODB.ObjectStateEnum.adStateClosed)
+                if (ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateClosed)
                 {
                     CommonFunction.OpenADOCnn(ADOCnn);
                 }
@@ -1445,7 +1443,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             }
             finally
             {
-                if (ADOCnn.State == ADODB.ObjectStateEnum.adStateOpen) ADOCnn.Close();
+                if (ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateOpen) ADOCnn.Close();
             }
         }
 
@@ -1456,7 +1454,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         {
             try
             {
-                if (ADOCnn.State == ADODB.ObjectStateEnum.adStateClosed)
+                if (ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateClosed)
                 {
                     CommonFunction.OpenADOCnn(ADOCnn);
                 }
@@ -1500,7 +1498,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             }
             finally
             {
-                if (ADOCnn.State == ADODB.ObjectStateEnum.adStateOpen) ADOCnn.Close();
+                if (ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateOpen) ADOCnn.Close();
             }
         }
         /// <summary>
@@ -1585,7 +1583,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         /// </summary>
         private void SetChangeState()
         {
-            DataAuthManager.ApplyDataAuth(login, data, "EX23", UFBizOperationTypeEnum.VouchModify);
+            DataAuthManager.ApplyDataAuth(login, data, "EX23", UFBizOperationTypeEnum.Modify);
             // Only an approved order starts a new change version. The version goes up by one on
             // the header, the assistant, the profit, the detail and the mark rows, so that all of
             // them stay on one version.
@@ -1628,24 +1626,24 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             {
                 // Closed lines and lines with executions lock their inventory, row number and free
                 // item cells (edit-with-delete only). All other lines can be fully edited.
-                CellEditState state = CellEditState.NotEdit;
+                CellEditState state = CellEditState.Readonly;
                 if (row.clinecloser != string.Empty)
                 {
-                    state = CellEditState.EditWithDelete;
+                    state = CellEditState.Readonly;
                 }
                 else
                 {
                     Hashtable htable = this.innerbo.GetExecuteStatus(this.GetObjectID(), row.guids);
                     if (htable.Count > 0)
                     {
-                        state = CellEditState.EditWithDelete;
+                        state = CellEditState.Readonly;
                     }
                     else
                     {
-                        state = CellEditState.FullEdit;
+                        state = CellEditState.CanModify;
                     }
                 }
-                if (state == CellEditState.EditWithDelete)
+                if (state == CellEditState.Readonly)
                 {
                     row.SetCellEditState("cinvcode", state);
                     row.SetCellEditState("cinvname", state);
@@ -1762,7 +1760,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
 
         public override void DeleteChangeVoucher()
         {
-            DataAuthManager.ApplyDataAuth(login, data, this.GetObjectID(), UFBizOperationTypeEnum.VouchModify);
+            DataAuthManager.ApplyDataAuth(login, data, this.GetObjectID(), UFBizOperationTypeEnum.Modify);
             string sMsg = string.Empty;
             if (!(EASService.CanModify(this.GetObjectID(), this.data, ref sMsg)))
             {
@@ -1929,7 +1927,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         {
             try
             {
-                if (ADOCnn.State == ADODB.ObjectStateEnum.adStateClosed)
+                if (ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateClosed)
                 {
                     CommonFunction.OpenADOCnn(ADOCnn);
                 }
@@ -1951,7 +1949,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             }
             finally
             {
-                if (ADOCnn.State == ADODB.ObjectStateEnum.adStateOpen) ADOCnn.Close();
+                if (ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateOpen) ADOCnn.Close();
             }
         }
 
@@ -2185,7 +2183,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                     try
                     {
                         this.persist.LockUfts(arg, tableName);
-                        string autoids = persist.GetAllAutoID(arg, GetObjectID(), UFBizOperationTypeEnum.VouchClose);
+                        string autoids = persist.GetAllAutoID(arg, GetObjectID(), UFBizOperationTypeEnum.Close);
                         DoClose(arg, autoids, tableName);
                         foreach (CloseArgs c in ar)
                         {
@@ -2236,7 +2234,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                         this.persist.LockUfts(arg, tableName);
 
                         //最多就是关闭的个数 因为不知道具体选择多少列，所以全部要讨论
-                        string autoids = persist.GetAllAutoID(arg.ID, GetObjectID(), UFBizOperationTypeEnum.VouchOpen);
+                        string autoids = persist.GetAllAutoID(arg.ID, GetObjectID(), UFBizOperationTypeEnum.Open);
                         DoOpen(arg, autoids, tableName);
                         foreach (CloseArgs c in ar)
                         {
@@ -2405,7 +2403,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         {
             try
             {
-                if (ADOCnn.State == ADODB.ObjectStateEnum.adStateClosed)
+                if (ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateClosed)
                 {
                     CommonFunction.OpenADOCnn(ADOCnn);
                 }
@@ -2421,7 +2419,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             }
             finally
             {
-                if (ADOCnn.State == ADODB.ObjectStateEnum.adStateOpen) ADOCnn.Close();
+                if (ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateOpen) ADOCnn.Close();
             }
         }
         #endregion

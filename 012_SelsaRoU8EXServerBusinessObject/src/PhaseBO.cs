@@ -194,16 +194,16 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 {
                     if (int.Parse(phases[item.guid].ToString()) == 1)
                     {
-                        item.SetCellEditState("cphasecode", CellEditState.ReadOnly);
-                        item.SetCellEditState("cprocedurevouchs", CellEditState.ReadOnly);
-                        item.SetCellEditState("vouchcode", CellEditState.ReadOnly);
-                        item.SetCellEditState("vouchname", CellEditState.ReadOnly);
-                        item.SetCellEditState("cstarted", CellEditState.ReadOnly); 
-                        item.SetCellEditState("imenuid",CellEditState.ReadOnly);
+                        item.SetCellEditState("cphasecode", CellEditState.Readonly);
+                        item.SetCellEditState("cprocedurevouchs", CellEditState.Readonly);
+                        item.SetCellEditState("vouchcode", CellEditState.Readonly);
+                        item.SetCellEditState("vouchname", CellEditState.Readonly);
+                        item.SetCellEditState("cstarted", CellEditState.Readonly); 
+                        item.SetCellEditState("imenuid",CellEditState.Readonly);
                     }
                     else
                     {
-                        item.SetCellEditState("cphasecode", CellEditState.ReadOnly);
+                        item.SetCellEditState("cphasecode", CellEditState.Readonly);
                     }
                 }
 
@@ -211,11 +211,11 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 // document.
                 if (item.bsystem)
                 {
-                    item.SetCellEditState("cphasecode", CellEditState.ReadOnly);
-                    item.SetCellEditState("cphasename", CellEditState.ReadOnly);
-                    item.SetCellEditState("cstarted", CellEditState.ReadOnly); 
-                    item.SetCellEditState("vouchcode", CellEditState.ReadOnly);
-                    item.SetCellEditState("vouchname", CellEditState.ReadOnly);
+                    item.SetCellEditState("cphasecode", CellEditState.Readonly);
+                    item.SetCellEditState("cphasename", CellEditState.Readonly);
+                    item.SetCellEditState("cstarted", CellEditState.Readonly); 
+                    item.SetCellEditState("vouchcode", CellEditState.Readonly);
+                    item.SetCellEditState("vouchname", CellEditState.Readonly);
                 }
             }
         }

@@ -8,13 +8,11 @@ using SelsaRo.U8.EX.Server.Persist;
 using SelsaRo.U8.EX.Server.BusinessObject.CommanArchives;
 using SelsaRo.U8.EX.Common;
 using SelsaRo.U8.EX.Server.BusinessObject.Archives;
-using SelsaRo.U8.EX.Setting;
 using U8Login;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.Framework.LoginContext;
 using SelsaRo.U8.EX.Framework.Auth;
 using SelsaRo.U8.EX.Framework.Rule;
-using SelsaRo.U8.EX.Server.BusinessObject.Auth;
 
 namespace SelsaRo.U8.EX.Server.BusinessObject
 {

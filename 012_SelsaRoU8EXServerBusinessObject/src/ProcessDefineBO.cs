@@ -201,8 +201,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             // detail rows are still evaluated one by one below.
             if (!persist.CanModify(header.id))
             {
-                this.header.PrimaryView[0].SetCellEditState("cprocesscode", CellEditState.ReadOnly);
-                this.header.PrimaryView[0].SetCellEditState("cstarted", CellEditState.ReadOnly);
+                this.header.PrimaryView[0].SetCellEditState("cprocesscode", CellEditState.Readonly);
+                this.header.PrimaryView[0].SetCellEditState("cstarted", CellEditState.Readonly);
             }
             Hashtable htinstaceExecutedPhase = persist.QueryExecutedPhase(header.guid);
             // A null or empty result means no phase of this route has been executed, so every row
@@ -217,35 +217,35 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                         // needs to parse as an int; a non-numeric value throws here.
                         if (int.Parse(htinstaceExecutedPhase[dr.phaseguid].ToString()) == 0)
                         {
-                            dr.SetCellEditState("cphasecode", CellEditState.ReadOnly);
-                            dr.SetCellEditState("cphasename", CellEditState.ReadOnly);
-                            dr.SetCellEditState("cphaseremark", CellEditState.ReadOnly);
-                            dr.SetCellEditState("iorder", CellEditState.ReadOnly);
+                            dr.SetCellEditState("cphasecode", CellEditState.Readonly);
+                            dr.SetCellEditState("cphasename", CellEditState.Readonly);
+                            dr.SetCellEditState("cphaseremark", CellEditState.Readonly);
+                            dr.SetCellEditState("iorder", CellEditState.Readonly);
                         }
                         else
                         {
-                            dr.SetCellEditState("cphasecode", CellEditState.ReadOnly);
-                            dr.SetCellEditState("cphasename", CellEditState.ReadOnly);
-                            dr.SetCellEditState("cphaseremark", CellEditState.ReadOnly);
-                            dr.SetCellEditState("iorder", CellEditState.ReadOnly);
+                            dr.SetCellEditState("cphasecode", CellEditState.Readonly);
+                            dr.SetCellEditState("cphasename", CellEditState.Readonly);
+                            dr.SetCellEditState("cphaseremark", CellEditState.Readonly);
+                            dr.SetCellEditState("iorder", CellEditState.Readonly);
                         }
                     }
                     else
                     {
-                        dr.SetCellEditState("cphasecode", CellEditState.Editable);
-                        dr.SetCellEditState("cphasename", CellEditState.Editable);
+                        dr.SetCellEditState("cphasecode", CellEditState.CanModify);
+                        dr.SetCellEditState("cphasename", CellEditState.CanModify);
                         // The phase remark is never editable in this method, whether or not the
                         // phase has been executed.
-                        dr.SetCellEditState("cphaseremark", CellEditState.ReadOnly);
+                        dr.SetCellEditState("cphaseremark", CellEditState.Readonly);
                         // Phases coded "DD" or "BJ" keep their order fixed; every other unexecuted
                         // phase may be reordered.
                         if (dr.cphasecode == "DD" || dr.cphasecode == "BJ")
                         {
-                            dr.SetCellEditState("iorder", CellEditState.ReadOnly);
+                            dr.SetCellEditState("iorder", CellEditState.Readonly);
                         }
                         else
                         {
-                            dr.SetCellEditState("iorder", CellEditState.Editable);
+                            dr.SetCellEditState("iorder", CellEditState.CanModify);
                         }
                     }
                 }
@@ -254,16 +254,16 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             {
                 foreach (ProcessDetailItem dr in detail)
                 {
-                    dr.SetCellEditState("cphasecode", CellEditState.Editable);
-                    dr.SetCellEditState("cphasename", CellEditState.Editable);
-                    dr.SetCellEditState("cphaseremark", CellEditState.ReadOnly);
+                    dr.SetCellEditState("cphasecode", CellEditState.CanModify);
+                    dr.SetCellEditState("cphasename", CellEditState.CanModify);
+                    dr.SetCellEditState("cphaseremark", CellEditState.Readonly);
                     if (dr.cphasecode == "DD" || dr.cphasecode == "BJ")
                     {
-                        dr.SetCellEditState("iorder", CellEditState.ReadOnly);
+                        dr.SetCellEditState("iorder", CellEditState.Readonly);
                     }
                     else
                     {
-                        dr.SetCellEditState("iorder", CellEditState.Editable);
+                        dr.SetCellEditState("iorder", CellEditState.CanModify);
                     }
                 }
             }

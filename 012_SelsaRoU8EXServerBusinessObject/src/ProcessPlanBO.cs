@@ -268,16 +268,16 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             Hashtable executedDetails = persist.QueryPlanDetailExecutedStat(header.guid);
             if ((executedDetails != null) && executedDetails.Count > 0)
             {
-                header.PrimaryView[0].SetCellEditState("ccode", CellEditState.ReadOnly);
-                header.PrimaryView[0].SetCellEditState("cprocesscode", CellEditState.ReadOnly);
-                header.PrimaryView[0].SetCellEditState("cprocessname", CellEditState.ReadOnly);
+                header.PrimaryView[0].SetCellEditState("ccode", CellEditState.Readonly);
+                header.PrimaryView[0].SetCellEditState("cprocesscode", CellEditState.Readonly);
+                header.PrimaryView[0].SetCellEditState("cprocessname", CellEditState.Readonly);
                 int rowindex;
                 foreach (object temp in executedDetails.Values)
                 {
                     rowindex = base.GetRowIndexByGuid(detail, "guids", temp.ToString());
-                    detail[rowindex].SetCellEditState("cphasecode", CellEditState.ReadOnly);
-                    detail[rowindex].SetCellEditState("cphasename", CellEditState.ReadOnly);
-                    detail[rowindex].SetCellEditState("iexecutetime", CellEditState.ReadOnly);
+                    detail[rowindex].SetCellEditState("cphasecode", CellEditState.Readonly);
+                    detail[rowindex].SetCellEditState("cphasename", CellEditState.Readonly);
+                    detail[rowindex].SetCellEditState("iexecutetime", CellEditState.Readonly);
                 }
             }
         }

@@ -6,6 +6,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
     using System.Data;
     using System.Diagnostics;
     using SelsaRo.U8.EX.Common;
+    using SystemOption = SelsaRo.U8.EX.Framework.SystemInfo.SystemOption;
     using SelsaRo.U8.EX.Common.Args;
     using SelsaRo.U8.EX.Framework.Auth;
     using SelsaRo.U8.EX.Framework.DataModel;
@@ -209,7 +210,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         protected override UFDataSet BeforeCopyVoucher()
         {
 
-            if (!DataAuthManager.ApplyDataAuth(login, data, "EX22", UFBizOperationTypeEnum.Operate))
+            if (!DataAuthManager.ApplyDataAuth(login, data, "EX22", UFBizOperationTypeEnum.CopyVoucher))
                 throw new UFBizException("SelsaRo.U8.EX.CommonErrNameRes", "", "SelsaRo.U8.EX.Quotation.CannotEdit");
 
             // The copy replaces _data, so every later use of header, detail and the marks in this
@@ -505,7 +506,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
 
                 IU8EASServer easServer = new EXExamineAndApprove(this.login);
                 string msg = string.Empty;
-                if (!easServer.CanModify(GetObjectID(), this.Quotation, out msg))
+                if (!easServer.CanModify(GetObjectID(), this.Quotation, ref msg))
                     throw new UFBizException("SelsaRo.U8.EX.CommonErrNameRes", "", msg);
 
                 // A non-empty ccloser means the whole quotation is closed and can no longer be
@@ -927,7 +928,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 }
                 IU8EASServer easServer = new EXExamineAndApprove(this.login);
                 string msg = string.Empty;
-                if (!easServer.CanModify(GetObjectID(), this.Quotation, out msg))
+                if (!easServer.CanModify(GetObjectID(), this.Quotation, ref msg))
                     throw new UFBizException("", "", "SelsaRo.U8.EX.Quotation.DeleteErrForVerified", "QuotationHeader", "cverifier");
 
                 // The header row is deleted together with its ufts, which lets the persist layer
@@ -1410,7 +1411,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
 
                 // The record is written to the temp table only when the approval server accepts
                 // the audit. Otherwise bSuccessed is left as it was.
-                if (arg.EasAuditResult == EasAuditResultEnum.Sucess)
+                if (arg.EasAuditResult == EasAuditResultEnum.Pass)
                 {
                     this.Persist.Audit(tablename, arg, iVerifyState);
                     arg.bSuccessed = true;
@@ -1433,7 +1434,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             this.Persist.Audit(arg);
             arg.ufts = this.QueryUfts(GetObjectID(), arg.ID);
             arg.bSuccessed = true;
-            this.QueryAuditInfo(GetObjectID(), arg.ID, out arg);
+            this.QueryAuditInfo(GetObjectID(), arg.ID, ref arg);
         }
 
         private void DoUnAudit(AuditArgs arg, string tablename)
@@ -1535,7 +1536,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 LogInfo.Log("QuotationBO_BatchAudit_Start");
                 // The ADO connection is opened here if needed and closed in finally, so the temp
                 // table only exists for the length of this call.
-                if (this.ADOCnn.State == ADODB.ObjectStateEnum.adStateClosed)
+                if (this.ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateClosed)
                 {
                     CommonFunction.OpenADOCnn(this.ADOCnn);
                 }
@@ -1553,7 +1554,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                     {
                         // Arguments marked DupInnerAudit are skipped. Clearing data makes each
                         // audit start without state left from the previous quotation.
-                        if (args[i].EasAuditResult != EasAuditResultEnum.DupInnerAudit)
+                        if (args[i].EasAuditResult != EasAuditResultEnum.NotInEAS)
                         {
                             if (data != null)
                                 data = null;
@@ -1596,7 +1597,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             }
             finally
             {
-                if (this.ADOCnn.State == ADODB.ObjectStateEnum.adStateOpen)
+                if (this.ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateOpen)
                     this.ADOCnn.Close();
                 LogInfo.Log("QuotationBO_BatchAudit_End");
             }
@@ -1612,7 +1613,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             {
                 UFBizException uf = new UFBizException();
 
-                if (this.ADOCnn.State == ADODB.ObjectStateEnum.adStateClosed)
+                if (this.ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateClosed)
                 {
                     CommonFunction.OpenADOCnn(this.ADOCnn);
                 }
@@ -1666,7 +1667,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             }
             finally
             {
-                if (this.ADOCnn.State == ADODB.ObjectStateEnum.adStateOpen)
+                if (this.ADOCnn.State == (int)ADODB.ObjectStateEnum.adStateOpen)
                     this.ADOCnn.Close();
             }
 

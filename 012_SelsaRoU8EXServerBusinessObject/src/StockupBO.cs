@@ -818,7 +818,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
 
                     innerbo.SaveInnerData(
                         this._stockup.stockupHeader,
-                        this._stockup.stockupDetail.CurrentView.DataTable);
+                        this._stockup.stockupDetail.PrimaryView.DataTable);
                 }
                 else //修改
                 {

@@ -18,7 +18,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject {
     /// <summary>
     /// 未开票通知单
     /// </summary>
-    public class UnInvoiceBO : VoucherBOBase, IAuditableBO, IMarkableBO {
+    public class UnInvoiceBO : VoucherBOBase, IAuditableBO, IMarkableBO, IVoucherBO, IVoucherReferBO {
         #region Env const define
         /// <summary>
         /// 环境变量获取处理接口名称
@@ -115,7 +115,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject {
         #endregion
 
         #region Constructor
-        public UnInvoiceBO(Common.LoginService login) : base(login){
+        public UnInvoiceBO(SelsaRo.U8.EX.Common.LoginService login) : base(login){
         }
         #endregion
 
@@ -530,7 +530,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject {
                 if (HaveAudited())
                     throw new UFBizException("", "", "SELSARO.U8.EX.INVOICE.ACCOUNTED");
                 #region 权限过滤
-                if (!DataAuthManager.ApplyDataAuth(login, data, "EX27", UFBizOperationTypeEnum.EditVoucher))
+                if (!DataAuthManager.ApplyDataAuth(login, data, "EX27", UFBizOperationTypeEnum.Modify))
                     throw new UFBizException("SelsaRo.U8.EX.CommonErrNameRes", "",
                   "SelsaRo.U8.EX.UnInvoice.CannotEdit");
                 // A fully Audited notice cannot be edited. A CircleAudited notice still in
@@ -885,7 +885,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject {
         public override void Delete()
         {
             // The data permission check runs before the try block, so its failure is not logged.
-            if (!DataAuthManager.ApplyDataAuth(login, data, GetObjectID(), UFBizOperationTypeEnum.DeleteVoucher))
+            if (!DataAuthManager.ApplyDataAuth(login, data, GetObjectID(), UFBizOperationTypeEnum.Delete))
                 throw new UFBizException(Resource.CommonErrorResource,
                     Resource.SELSARO_U8_EX_INVOICE_DELETE_FAIL);
             try {
@@ -899,7 +899,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject {
                 string msg = string.Empty;
                 // The workflow service can block the delete and supply the message shown to the
                 // user.
-                if (!eas.CanModify(GetObjectID(), UnInvoice, out msg))
+                if (!eas.CanModify(GetObjectID(), UnInvoice, ref msg))
                     throw new UFBizException(Resource.CommonErrorResource, msg);
                 // The notice rows are deleted first, using the timestamp to detect concurrent
                 // changes. The workflow record, the marks and the base delete follow.

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using ADODB;
 using SelsaRo.U8.EX.Common;
+using SystemOption = SelsaRo.U8.EX.Framework.SystemInfo.SystemOption;
 using SelsaRo.U8.EX.Common.Args;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.EX.Framework.DataModel;
@@ -14,7 +15,6 @@ using SelsaRo.U8.EX.Server.BusinessObject.CommanArchives;
 using SelsaRo.U8.EX.Server.BusinessObject.Archives;
 using SelsaRo.U8.EX.Server.EAS;
 using SelsaRo.U8.EX.Framework.Auth;
-using SelsaRo.U8.EX.Common.Language;
 
 
 
@@ -149,7 +149,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         protected override UFDataSet BeforeCopyVoucher()
         {
             DataAuthManager.ApplyDataAuth(login, data, "EX25",
-                UFBizOperationTypeEnum.DataCopy);
+                UFBizOperationTypeEnum.CopyVoucher);
 
             // Data authority is checked on the source voucher before it is cloned. Every change
             // below applies to the clone only.
@@ -575,7 +575,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 CurrentStockService stockService = new CurrentStockService();
                 this.InsertDataToEntryLedgerBuffer(Operation.UnConsignmentSave, _unconsignment.unconsignmentHeader.id, CurrentStockChangeAction.UnconsignSaveFromConsignSave);
 
-                stockService.StockControl(unconsignment, login, ufe, errState, "EX25", UFBizOperationTypeEnum.DataSave);
+                stockService.StockControl(unconsignment, login, ufe, errState, "EX25", UFBizOperationTypeEnum.Save);
                 if (ufe.Errors.Count > 0 || ufe.InnerUFBizExceptions.Count > 0)
                 {
                     LogInfo.Log("stockService.StockControl has error");
@@ -907,7 +907,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 if (_unconsignment.unconsignmentHeader.ibustypeid != 5)
                 {
                     CurrentStockService css = new CurrentStockService();
-                    css.StockControl(unconsignment, login, "EX25", UFBizOperationTypeEnum.VoucherDelete);
+                    css.StockControl(unconsignment, login, "EX25", UFBizOperationTypeEnum.Delete);
                     InsertDataToEntryLedgerBuffer(Operation.UnConsignmentDelete, unconsignment.unconsignmentHeader.id, CurrentStockChangeAction.VoucherDeleteAction);
                     CommitStock(UFBizException.NullUFBizException, true);
                 }
@@ -1119,7 +1119,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             {
                 UFBizException ufe = new UFBizException();
                 if (ADOCnn.State == (int)ObjectStateEnum.adStateClosed)
-                    Common.CommonFunction.OpenADOCnn(ADOCnn);
+                    CommonFunction.OpenADOCnn(ADOCnn);
                 string tablename = persist.CreateTemplateTable();
                 for (int i = 0; i < args.Length; i++)
                 {
@@ -1185,7 +1185,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 ArrayList ar = new ArrayList();
                 ar.Add(arg);
                 UFDataSet ufData = persist.GetCloseDataForStStock(arg.ID, this.GetAutoIds(ar));
-                stockService.StockControl(ufData, login, "EX25", UFBizOperationTypeEnum.VoucherClose);
+                stockService.StockControl(ufData, login, "EX25", UFBizOperationTypeEnum.Close);
                 InsertDataToEntryLedgerBuffer(Operation.UnConsignmentClose, arg.ID, GetCloseAutoId(ar), CurrentStockChangeAction.VoucherLineClosedAction);
 
                 //commit stock control
@@ -1211,7 +1211,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 ArrayList ar = new ArrayList();
                 ar.Add(arg);
                 UFDataSet ufData = persist.GetCloseDataForStStock(arg.ID, this.GetAutoIds(ar));
-                stockService.StockControl(ufData, login, "EX25", UFBizOperationTypeEnum.VoucherOpen);
+                stockService.StockControl(ufData, login, "EX25", UFBizOperationTypeEnum.Open);
                 InsertDataToEntryLedgerBuffer(Operation.UnConsignmentOpen, arg.ID, GetCloseAutoId(ar), CurrentStockChangeAction.DaghterCancelClosedAction);
 
                 //commit stock control
@@ -1259,7 +1259,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                         {
                             CurrentStockService stockService = new CurrentStockService();
 
-                            stockService.StockControl(unconsignment, login, "EX25", UFBizOperationTypeEnum.VoucherClose);
+                            stockService.StockControl(unconsignment, login, "EX25", UFBizOperationTypeEnum.Close);
                             InsertDataToEntryLedgerBuffer(Operation.UnConsignmentClose, mainarg.ID, GetCloseAutoId(closeargs), CurrentStockChangeAction.VoucherLineClosedAction);
 
                             //commit stock control
@@ -1349,7 +1349,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
 
                             CurrentStockService stockService = new CurrentStockService();
 
-                            stockService.StockControl(unconsignment, login, "EX25", UFBizOperationTypeEnum.VoucherOpen);
+                            stockService.StockControl(unconsignment, login, "EX25", UFBizOperationTypeEnum.Open);
                             InsertDataToEntryLedgerBuffer(Operation.UnConsignmentOpen, mainarg.ID, GetCloseAutoId(closeargs), CurrentStockChangeAction.DaghterCancelClosedAction);
 
                             //commit stock control
@@ -1426,7 +1426,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                     #endregion
                     // Every closable line of the voucher is taken, not only the lines named in the
                     // arguments.
-                    string allAutoID = persist.GetAllAutoID(mainarg.ID, GetObjectID(), UFBizOperationTypeEnum.VoucherClose);
+                    string allAutoID = persist.GetAllAutoID(mainarg.ID, GetObjectID(), UFBizOperationTypeEnum.Close);
                     //lock this voucher
                     data = persist.GetData(mainarg.ID, GetAllAutoIDs(allAutoID));
                     innerbo.SaveInnerData(GetObjectID(), Operation.UnConsignmentClose, _unconsignment.unconsignmentHeader, _unconsignment.unconsignmentDetail);
@@ -1439,7 +1439,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                             CurrentStockService stockService = new CurrentStockService();
                             UFDataSet ufData = persist.GetCloseDataForStStock(mainarg.ID, GetAllAutoIDs(allAutoID));
 
-                            stockService.StockControl(ufData, login, "EX25", UFBizOperationTypeEnum.VoucherClose);
+                            stockService.StockControl(ufData, login, "EX25", UFBizOperationTypeEnum.Close);
                             InsertDataToEntryLedgerBuffer(Operation.UnConsignmentClose, mainarg.ID,
                                                           allAutoID, CurrentStockChangeAction.VoucherLineClosedAction);
                             //commit stock control
@@ -1504,7 +1504,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                     try
                     {
                         persist.LockUfts(mainarg, tablename);
-                        string allAutoID = persist.GetAllAutoID(mainarg.ID, GetObjectID(), UFBizOperationTypeEnum.VoucherOpen);
+                        string allAutoID = persist.GetAllAutoID(mainarg.ID, GetObjectID(), UFBizOperationTypeEnum.Open);
                         //lock this voucher
                         data = persist.GetData(mainarg.ID, GetAllAutoIDs(allAutoID));
                         innerbo.SaveInnerData(GetObjectID(), Operation.UnConsignmentOpen, _unconsignment.unconsignmentHeader, _unconsignment.unconsignmentDetail);
@@ -1516,7 +1516,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                             {
                                 CurrentStockService stockService = new CurrentStockService();
                                 UFDataSet ufData = persist.GetCloseDataForStStock(mainarg.ID, GetAllAutoIDs(allAutoID));
-                                stockService.StockControl(ufData, login, "EX25", UFBizOperationTypeEnum.VoucherOpen);
+                                stockService.StockControl(ufData, login, "EX25", UFBizOperationTypeEnum.Open);
                                 InsertDataToEntryLedgerBuffer(Operation.UnConsignmentOpen, mainarg.ID, allAutoID, CurrentStockChangeAction.DaghterCancelClosedAction);
 								
                                 //commit stock control

@@ -478,7 +478,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
 
         private void SetEditState(string fieldname, bool bflag)
         {
-            CellEditState s = bflag ? CellEditState.Editable : CellEditState.ReadOnly;
+            CellEditState s = bflag ? CellEditState.CanModify : CellEditState.Readonly;
             _dt.PrimaryView[_row].SetCellEditState(fieldname, s);
         }
         #endregion

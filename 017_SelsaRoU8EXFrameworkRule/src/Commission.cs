@@ -2,12 +2,7 @@ using System;
 using System.Data;
 using SelsaRo.U8.EX.Common;
 using SelsaRo.U8.EX.Framework.DataModel;
-using SelsaRo.U8.EX.Framework.ERPSetting;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
-using SelsaRo.U8.EX.Framework.InvEntry;
-using SelsaRo.U8.EX.Framework.RULE.Body;
-using SelsaRo.U8.EX.Framework.RULE.Config;
-using SelsaRo.U8.EX.Framework.RULE.Head;
 using SelsaRo.U8.EX.Framework.SystemInfo.SystemOption;
 using SelsaRo.U8.Framework.DataModel;
 using SelsaRo.U8.Framework.LoginContext;
@@ -639,7 +634,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             }
             // The lock is recomputed after the recalculation because the rate or coefficient may
             // have been set or cleared.
-            SelsaRo.U8.Framework.DataModel.CellEditState state = SelsaRo.U8.Framework.DataModel.CellEditState.Normal;
+            SelsaRo.U8.Framework.DataModel.CellEditState state = SelsaRo.U8.Framework.DataModel.CellEditState.UnKnown;
             setcommoneystate(ref state);
             rowview.SetCellEditState(_fcommoney, state);
         }
@@ -715,14 +710,14 @@ namespace SelsaRo.U8.EX.Framework.Rule
             switch (icomcriterionid)
             {
                 case 4:
-                    state = SelsaRo.U8.Framework.DataModel.CellEditState.ReadOnly;
+                    state = SelsaRo.U8.Framework.DataModel.CellEditState.Readonly;
                     break;
                 default:
                     if (fcomrate != SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue ||
                         fcomcoefficient != SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue)
-                        state = SelsaRo.U8.Framework.DataModel.CellEditState.ReadOnly;
+                        state = SelsaRo.U8.Framework.DataModel.CellEditState.Readonly;
                     else
-                        state = SelsaRo.U8.Framework.DataModel.CellEditState.Normal;
+                        state = SelsaRo.U8.Framework.DataModel.CellEditState.UnKnown;
                     break;
             }
         }
@@ -859,9 +854,9 @@ namespace SelsaRo.U8.EX.Framework.Rule
             _row = row;
             // All three driver cells are locked first, then selectively unlocked below, depending
             // on the criterion.
-            rowview.SetCellEditState(_ccomrule, SelsaRo.U8.Framework.DataModel.CellEditState.ReadOnly);
-            rowview.SetCellEditState(_fcomrate, SelsaRo.U8.Framework.DataModel.CellEditState.ReadOnly);
-            rowview.SetCellEditState(_fcomcoefficient, SelsaRo.U8.Framework.DataModel.CellEditState.ReadOnly);
+            rowview.SetCellEditState(_ccomrule, SelsaRo.U8.Framework.DataModel.CellEditState.Readonly);
+            rowview.SetCellEditState(_fcomrate, SelsaRo.U8.Framework.DataModel.CellEditState.Readonly);
+            rowview.SetCellEditState(_fcomcoefficient, SelsaRo.U8.Framework.DataModel.CellEditState.Readonly);
             if (icomcriterionid == 0 || icomcriterionid == 1)
                 this.icomruleid = 0;
             if (icomcriterionid != 0 && icomcriterionid != 1)
@@ -869,13 +864,13 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 this.icomruleid = SelsaRo.U8.EX.Framework.DataModel.UFNull.IntValue;
                 ccomrule = string.Empty;
                 fcomrate = SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue;
-                rowview.SetCellEditState(_ccomrule, SelsaRo.U8.Framework.DataModel.CellEditState.Normal);
-                rowview.SetCellEditState(_fcomrate, SelsaRo.U8.Framework.DataModel.CellEditState.Normal);
+                rowview.SetCellEditState(_ccomrule, SelsaRo.U8.Framework.DataModel.CellEditState.UnKnown);
+                rowview.SetCellEditState(_fcomrate, SelsaRo.U8.Framework.DataModel.CellEditState.UnKnown);
             }
             if (icomcriterionid != 2 && icomcriterionid != 3)
             {
                 fcomcoefficient = SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue;
-                rowview.SetCellEditState(_fcomcoefficient, SelsaRo.U8.Framework.DataModel.CellEditState.Normal);
+                rowview.SetCellEditState(_fcomcoefficient, SelsaRo.U8.Framework.DataModel.CellEditState.UnKnown);
             }
 
             if (fcomcoefficient != SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue)
@@ -893,11 +888,11 @@ namespace SelsaRo.U8.EX.Framework.Rule
         public void NormalizeCommisionApportion(int row)
         {
             _row = row;
-            rowview.SetCellEditState(Commission._ccomcriterion, SelsaRo.U8.Framework.DataModel.CellEditState.ReadOnly);
-            rowview.SetCellEditState(Commission._ccomrule, SelsaRo.U8.Framework.DataModel.CellEditState.Normal);
-            rowview.SetCellEditState(Commission._fcomrate, SelsaRo.U8.Framework.DataModel.CellEditState.Normal);
-            rowview.SetCellEditState(Commission._fcomcoefficient, SelsaRo.U8.Framework.DataModel.CellEditState.Normal);
-            rowview.SetCellEditState(Commission._fcommoney, SelsaRo.U8.Framework.DataModel.CellEditState.ReadOnly);
+            rowview.SetCellEditState(Commission._ccomcriterion, SelsaRo.U8.Framework.DataModel.CellEditState.Readonly);
+            rowview.SetCellEditState(Commission._ccomrule, SelsaRo.U8.Framework.DataModel.CellEditState.UnKnown);
+            rowview.SetCellEditState(Commission._fcomrate, SelsaRo.U8.Framework.DataModel.CellEditState.UnKnown);
+            rowview.SetCellEditState(Commission._fcomcoefficient, SelsaRo.U8.Framework.DataModel.CellEditState.UnKnown);
+            rowview.SetCellEditState(Commission._fcommoney, SelsaRo.U8.Framework.DataModel.CellEditState.Readonly);
 
             // Criterion 4 marks the commission as apportioned. Rule, rate and coefficient are
             // cleared, so only the existing amount is converted to home currency.
@@ -930,9 +925,9 @@ namespace SelsaRo.U8.EX.Framework.Rule
         {
             _row = row;
             if (icomruleid == SelsaRo.U8.EX.Framework.DataModel.UFNull.IntValue)
-                rowview.SetCellEditState(_fcommoney, SelsaRo.U8.Framework.DataModel.CellEditState.Normal);
+                rowview.SetCellEditState(_fcommoney, SelsaRo.U8.Framework.DataModel.CellEditState.UnKnown);
             else
-                rowview.SetCellEditState(_fcommoney, SelsaRo.U8.Framework.DataModel.CellEditState.ReadOnly);
+                rowview.SetCellEditState(_fcommoney, SelsaRo.U8.Framework.DataModel.CellEditState.Readonly);
             if (fcomrate != SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue)
             {
                 // The stored rate is read back as a fraction, so it is multiplied by 100 to turn
@@ -1086,7 +1081,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 _header.UnBindEvents();
                 fgeneralcomrate = Formula.DecimalDivide(fgeneralcommoney, fsummoney,
                                             (option.dataPrecisionOpt.iRateDec + 2)) * 100;
-                this._header.Rows[0].SetChangeState(_fgeneralcomrate, SelsaRo.U8.Framework.DataModel.CellChangeState.Changed);
+                this._header.Rows[0].SetChangeState(_fgeneralcomrate, SelsaRo.U8.Framework.DataModel.CellChangeState.Change);
                 _header.BindEvents();
             }
         }
@@ -1173,7 +1168,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 this.fgeneralcomrate = Formula.DecimalDivide(fgeneralcommoney, fsummoney,
                     (option.dataPrecisionOpt.iRateDec + 2)) * 100;
                 //设置一般佣金比率被修改
-                this._header.Rows[0].SetChangeState(_fgeneralcomrate, SelsaRo.U8.Framework.DataModel.CellChangeState.Changed);
+                this._header.Rows[0].SetChangeState(_fgeneralcomrate, SelsaRo.U8.Framework.DataModel.CellChangeState.Change);
                 _header.BindEvents();
             }
             else if (fsummoney != SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue &&
@@ -1183,7 +1178,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 // recalculation through ComissionCalculate.
                 this._header.UnBindEvents();
                 this.fgeneralcommoney = Formula.DecimalMultiply(fsummoney, fgeneralcomrate, option.dataPrecisionOpt.iMoneyDec);
-                this._header.Rows[0].SetChangeState(_fgeneralcommoney, SelsaRo.U8.Framework.DataModel.CellChangeState.Changed);
+                this._header.Rows[0].SetChangeState(_fgeneralcommoney, SelsaRo.U8.Framework.DataModel.CellChangeState.Change);
                 _header.BindEvents();
             }
 
@@ -1241,7 +1236,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             _row = row;
             // The general commission and its rate are always read-only through this interface.
             if (columnname == Commission._fgeneralcommoney || columnname == Commission._fgeneralcomrate)
-                state = SelsaRo.U8.Framework.DataModel.CellEditState.ReadOnly;
+                state = SelsaRo.U8.Framework.DataModel.CellEditState.Readonly;
 
             if (columnname == Commission._ccomrule || columnname == Commission._fcomrate)
             {
@@ -1249,22 +1244,22 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 // criterion maps to Normal, opposite to what CalculateCommissionByCriterion does.
                 if (icomcriterionid != 0 && icomcriterionid != 1)
                 {
-                    state = SelsaRo.U8.Framework.DataModel.CellEditState.Normal;
+                    state = SelsaRo.U8.Framework.DataModel.CellEditState.UnKnown;
                 }
                 else
                 {
-                    state = SelsaRo.U8.Framework.DataModel.CellEditState.ReadOnly;
+                    state = SelsaRo.U8.Framework.DataModel.CellEditState.Readonly;
                 }
             }
             if (columnname == Commission._fcomcoefficient)
             {
                 if (icomcriterionid != 2 && icomcriterionid != 3)
                 {
-                    state = SelsaRo.U8.Framework.DataModel.CellEditState.Normal;
+                    state = SelsaRo.U8.Framework.DataModel.CellEditState.UnKnown;
                 }
                 else
                 {
-                    state = SelsaRo.U8.Framework.DataModel.CellEditState.ReadOnly;
+                    state = SelsaRo.U8.Framework.DataModel.CellEditState.Readonly;
                 }
 
             }

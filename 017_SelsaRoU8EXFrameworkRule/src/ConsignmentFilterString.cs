@@ -51,21 +51,21 @@ namespace SelsaRo.U8.EX.Framework.Rule
             string strBizOptionString = string.Empty;
             switch (this.OperationType)
             {
-                case UFBizOperationTypeEnum.ubot_Operation_VersionAudit:                                     //版本审批
+                case UFBizOperationTypeEnum.ChangeAudit:                                     //版本审批
                     // A first version must be approved (iverifystate 2) before it can be
                     // versioned; later versions qualify whatever their state. Closed documents and
                     // drafts are excluded.
                     strBizOptionString = " ((iversion =1 and  isnull(iverifystate , 0) = 2 ) or iversion >1 ) and isnull(ccloser,'') = '' and isnull(bdraft,0) =0 ";
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_VersionUnAudit:                                     //版本弃审
+                case UFBizOperationTypeEnum.ChangeUnAudit:                                     //版本弃审
                     // Version unapproval only applies to versions above 1 that are not yet at
                     // state 2.
                     strBizOptionString = "isnull(iverifystate , 0) <> 2 and isnull(ccloser,'') = '' and isnull(bdraft,0) =0  and iversion > 1";
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_VersionVoid:                                        //版本作废
+                case UFBizOperationTypeEnum.ChangeDelete:                                        //版本作废
                     strBizOptionString = "isnull(iverifystate , 0) = 2 and isnull(ccloser,'') = '' and isnull(bdraft,0) =0  and iversion > 1";
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_RowClose:                                            //行关闭
+                case UFBizOperationTypeEnum.Close:                                            //行关闭
                     // Line close checks the line closer on body rows and the document closer on
                     // headers.
                     if (!bHeader)
@@ -77,7 +77,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                         strBizOptionString = " isnull(ccloser,'') = '' and isnull(bdraft,0) =0 ";
                     }
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_RowClose_Void://行关闭取消
+                case UFBizOperationTypeEnum.Open://行关闭取消
                     if (!bHeader)
                     {
                         strBizOptionString = " isnull(clinecloser,'') <> '' and isnull(bdraft,0) =0 ";
@@ -87,12 +87,12 @@ namespace SelsaRo.U8.EX.Framework.Rule
                         strBizOptionString = " isnull(ccloser,'') <> '' and isnull(bdraft,0) =0 ";
                     }
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_Audit:                                               //审核
+                case UFBizOperationTypeEnum.Audit:                                               //审核
                     // Direct audit applies only outside workflow (iswfcontrolled 0), on the first
                     // version, and only while neither the header nor the line is closed.
                     strBizOptionString = "(isnull(iswfcontrolled,0) = 0 and isnull(iverifystate , 0) <> 2) and isnull(ccloser,'') = '' and isnull(clinecloser,'') = '' and isnull(bdraft,0) =0 and iversion = 1";
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_UnAudit:                                          //弃审
+                case UFBizOperationTypeEnum.UnAudit:                                          //弃审
                     strBizOptionString = "(isnull(iswfcontrolled,0) = 0 and isnull(iverifystate , 0) <> 0) and isnull(ccloser,'') = '' and isnull(clinecloser,'') = '' and isnull(bdraft,0) =0 and iversion = 1";
                     break;
                 case UFBizOperationTypeEnum.ubot_Operation_Approve:                                          //审批
@@ -103,12 +103,12 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 case UFBizOperationTypeEnum.ubot_Operation_Watching:                                         //审批中
                     strBizOptionString = "isnull(iswfcontrolled , 0) = 1 and isnull(iflowstate,0) <> 0 and isnull(ccloser,'') = '' and isnull(clinecloser,'') = '' and isnull(bdraft,0) =0 and iversion = 1";
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_Modify:                                            //修改
+                case UFBizOperationTypeEnum.Modify:                                            //修改
                     // Editing needs an unaudited, unclosed, unlocked document that is not a draft;
                     // UnLockBill below is the same check with the lock present.
                     strBizOptionString = " isnull(iverifystate ,0) = 0 and isnull(ccloser,'') = '' and isnull(clocker , '') = '' and isnull(bdraft,0) =0 ";
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_UnLockBill:                                       //单据解锁类型
+                case UFBizOperationTypeEnum.UnLock:                                       //单据解锁类型
                     strBizOptionString = " isnull(iverifystate ,0) = 0 and isnull(ccloser,'') = '' and isnull(clocker , '') <> ''  and isnull(bdraft,0) =0 ";
                     break;
                 case UFBizOperationTypeEnum.ubot_Operation_InitialState:                                      //已审核未关闭单据过滤
@@ -125,7 +125,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     else
                         strBizOptionString = " isnull(iverifystate , 0) =2 and isnull(ccloser,'') = '' and isnull(clinecloser,'') = '' and isnull(finvoiceqty,0) = 0 and isnull(finvoicemoney,0)=0 ";
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_ViewForm:
+                case UFBizOperationTypeEnum.Query:
                     strBizOptionString = " isnull(iverifystate , 0) =2 and isnull(ccloser,'') = '' and isnull(clinecloser,'') = '' ";
                     break;
 

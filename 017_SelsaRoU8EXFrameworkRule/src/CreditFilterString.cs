@@ -48,18 +48,18 @@ namespace SelsaRo.U8.EX.Framework.Rule
             string strBizOptionString = string.Empty;
             switch (this.OperationType)
             {
-                case UFBizOperationTypeEnum.ubot_Operation_VersionAudit:                                     //版本审批
+                case UFBizOperationTypeEnum.ChangeAudit:                                     //版本审批
                     // Same version rules as the order, without line-level closer checks because
                     // the conditions here only look at the header closer.
                     strBizOptionString = " ((iversion =1 and  isnull(iverifystate , 0) = 2 ) or iversion >1 )  and isnull(ccloser,'') = '' and isnull(bdraft,0) =0 ";
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_VersionUnAudit:                                     //版本弃审
+                case UFBizOperationTypeEnum.ChangeUnAudit:                                     //版本弃审
                     strBizOptionString = "isnull(iverifystate , 0) <> 2 and isnull(ccloser,'') = '' and isnull(bdraft,0) =0  and iversion > 1";
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_VersionVoid:                                        //版本作废
+                case UFBizOperationTypeEnum.ChangeDelete:                                        //版本作废
                     strBizOptionString = "isnull(iverifystate , 0) = 2  and isnull(ccloser,'') = '' and isnull(ccloser,'') = '' and isnull(bdraft,0) =0  and iversion > 1";
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_RowClose:                                            //行关闭
+                case UFBizOperationTypeEnum.Close:                                            //行关闭
                     if (!bHeader)
                     {
                         // Both branches give the same condition; this document has no line closer
@@ -71,7 +71,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                         strBizOptionString = " isnull(ccloser,'') = '' and isnull(bdraft,0) =0 ";
                     }
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_RowClose_Void://行关闭取消
+                case UFBizOperationTypeEnum.Open://行关闭取消
                     if (!bHeader)
                     {
                         strBizOptionString = " isnull(ccloser,'') <> '' and isnull(bdraft,0) =0  ";
@@ -81,10 +81,10 @@ namespace SelsaRo.U8.EX.Framework.Rule
                         strBizOptionString = " isnull(ccloser,'') <> '' and isnull(bdraft,0) =0 ";
                     }
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_Audit:                                               //审核
+                case UFBizOperationTypeEnum.Audit:                                               //审核
                     strBizOptionString = "(isnull(iswfcontrolled,0) = 0 and isnull(iverifystate , 0) <> 2) and isnull(ccloser,'') = '' and isnull(bdraft,0) =0 and iversion = 1";
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_UnAudit:                                          //弃审
+                case UFBizOperationTypeEnum.UnAudit:                                          //弃审
                     // Unapproval is also blocked once a negotiation date or settlement date has
                     // been recorded.
                     strBizOptionString = "(isnull(iswfcontrolled,0) = 0 and isnull(iverifystate , 0) <> 0) and isnull(ccloser,'') = '' and isnull(bdraft,0) =0 and iversion = 1 and dnegotiationdate is null and dexsettledate is null ";
@@ -101,11 +101,11 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     strBizOptionString = " isnull(ccloser,'') = '' ";
                     break;
                 // Modify, UnLockBill and Del add no state condition, so only permissions apply.
-                case UFBizOperationTypeEnum.ubot_Operation_Modify:                                            //修改
+                case UFBizOperationTypeEnum.Modify:                                            //修改
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_UnLockBill:                                       //单据解锁类型
+                case UFBizOperationTypeEnum.UnLock:                                       //单据解锁类型
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_Del:                                              //删除
+                case UFBizOperationTypeEnum.Delete:                                              //删除
                     break;
             }
 

@@ -153,7 +153,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             }
             else
             {
-                _header.PrimaryView[0].SetCellEditState(_cfarecontroltype, CellEditState.Disable);
+                _header.PrimaryView[0].SetCellEditState(_cfarecontroltype, CellEditState.Readonly);
             }
         }
     }

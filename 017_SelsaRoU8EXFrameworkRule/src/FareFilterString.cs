@@ -53,12 +53,12 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     // order and letter-of-credit builders.
                     strBizOptionString = "";
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_Audit:                                               //审核
+                case UFBizOperationTypeEnum.Audit:                                               //审核
                     // The audit and approval conditions here check only workflow and verify state
                     // plus version 1, with no closer or draft columns.
                     strBizOptionString = "(isnull(iswfcontrolled,0) = 0 and isnull(iverifystate , 0) <> 2) and iversion = 1";
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_UnAudit:                                          //弃审
+                case UFBizOperationTypeEnum.UnAudit:                                          //弃审
                     strBizOptionString = "(isnull(iswfcontrolled,0) = 0 and isnull(iverifystate , 0) <> 0) and iversion = 1";
                     break;
                 case UFBizOperationTypeEnum.ubot_Operation_Approve:                                          //审批
@@ -68,9 +68,9 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     strBizOptionString = "isnull(iswfcontrolled , 0) = 1 and isnull(iflowstate,0) <> 0 and iversion = 1";
                     break;
                 // Line close and its cancel add no condition for this document.
-                case UFBizOperationTypeEnum.ubot_Operation_RowClose:                                            //行关闭
+                case UFBizOperationTypeEnum.Close:                                            //行关闭
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_RowClose_Void://行关闭取消
+                case UFBizOperationTypeEnum.Open://行关闭取消
                     break;
             }
 

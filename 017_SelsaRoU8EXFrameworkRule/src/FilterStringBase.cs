@@ -274,7 +274,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             // dynamically, instead of using the static lookup that authTypeHt would give it.
             if( this.OperationType == UFBizOperationTypeEnum.ubot_Operation_InitialState)
             {
-                srtResult = DataAuthManager.GetAuthString(login, GetObjectID(), UFBizOperationTypeEnum.ubot_Operation_VersionAudit, AuthStringType.ausType_Dynamic);
+                srtResult = DataAuthManager.GetAuthString(login, GetObjectID(), UFBizOperationTypeEnum.ChangeAudit, AuthStringType.ausType_Dynamic);
             }
             else
             {
@@ -323,13 +323,13 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 {
                     this._authTypeHt = new Hashtable();
                     this._authTypeHt.Add(UFBizOperationTypeEnum.ubot_Operation_Conspire, UFBizOperationTypeEnum.ubot_Operation_Conspire);
-                    this._authTypeHt.Add(UFBizOperationTypeEnum.ubot_Operation_Modify, UFBizOperationTypeEnum.ubot_Operation_Modify);
-                    this._authTypeHt.Add(UFBizOperationTypeEnum.ubot_Operation_UnLockBill, UFBizOperationTypeEnum.ubot_Operation_UnLockBill);
-                    this._authTypeHt.Add(UFBizOperationTypeEnum.ubot_Operation_Audit, UFBizOperationTypeEnum.ubot_Operation_Audit);
-                    this._authTypeHt.Add(UFBizOperationTypeEnum.ubot_Operation_UnAudit, UFBizOperationTypeEnum.ubot_Operation_UnAudit);
-                    this._authTypeHt.Add(UFBizOperationTypeEnum.ubot_Operation_VersionAudit, UFBizOperationTypeEnum.ubot_Operation_VersionAudit);
-                    this._authTypeHt.Add(UFBizOperationTypeEnum.ubot_Operation_VersionUnAudit, UFBizOperationTypeEnum.ubot_Operation_VersionUnAudit);
-                    this._authTypeHt.Add(UFBizOperationTypeEnum.ubot_Operation_VersionVoid, UFBizOperationTypeEnum.ubot_Operation_VersionVoid);
+                    this._authTypeHt.Add(UFBizOperationTypeEnum.Modify, UFBizOperationTypeEnum.Modify);
+                    this._authTypeHt.Add(UFBizOperationTypeEnum.UnLock, UFBizOperationTypeEnum.UnLock);
+                    this._authTypeHt.Add(UFBizOperationTypeEnum.Audit, UFBizOperationTypeEnum.Audit);
+                    this._authTypeHt.Add(UFBizOperationTypeEnum.UnAudit, UFBizOperationTypeEnum.UnAudit);
+                    this._authTypeHt.Add(UFBizOperationTypeEnum.ChangeAudit, UFBizOperationTypeEnum.ChangeAudit);
+                    this._authTypeHt.Add(UFBizOperationTypeEnum.ChangeUnAudit, UFBizOperationTypeEnum.ChangeUnAudit);
+                    this._authTypeHt.Add(UFBizOperationTypeEnum.ChangeDelete, UFBizOperationTypeEnum.ChangeDelete);
                     this._authTypeHt.Add(UFBizOperationTypeEnum.ubot_Operation_InitialState, UFBizOperationTypeEnum.ubot_Operation_InitialState);
                 }
                 return this._authTypeHt;

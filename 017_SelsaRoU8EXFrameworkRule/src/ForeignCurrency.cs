@@ -180,7 +180,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             }
             else
             {
-                _header.PrimaryView[0].SetCellEditState(_fexchrate, CellEditState.Disable);
+                _header.PrimaryView[0].SetCellEditState(_fexchrate, CellEditState.Readonly);
             }
 
         }
@@ -321,7 +321,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 if (IsNat())
                     state = CellEditState.Required;
                 else
-                    state = CellEditState.Disable;
+                    state = CellEditState.Readonly;
             }
         }
     }

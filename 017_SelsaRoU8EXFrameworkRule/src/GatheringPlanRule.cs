@@ -371,9 +371,9 @@ namespace SelsaRo.U8.EX.Framework.Rule
 					ccredit = string.Empty;
 				}
 				
-				row.SetCellEditState(_dcreditstart, CellEditState.ReadOnly);
-				row.SetCellEditState(_dgatheringdate, CellEditState.ReadOnly);
-				row.SetCellEditState(_icreditdays, CellEditState.ReadOnly);
+				row.SetCellEditState(_dcreditstart, CellEditState.Readonly);
+				row.SetCellEditState(_dgatheringdate, CellEditState.Readonly);
+				row.SetCellEditState(_icreditdays, CellEditState.Readonly);
 			}
 			else
 			{
@@ -410,9 +410,9 @@ namespace SelsaRo.U8.EX.Framework.Rule
 					icreditdays = item.iCreditDays;
 					dgatheringdate = item.dGatheringDate;
 
-					row.SetCellEditState(_dcreditstart, CellEditState.Enable);
-					row.SetCellEditState(_dgatheringdate, CellEditState.Enable);
-					row.SetCellEditState(_icreditdays, CellEditState.Enable);
+					row.SetCellEditState(_dcreditstart, CellEditState.CanModify);
+					row.SetCellEditState(_dgatheringdate, CellEditState.CanModify);
+					row.SetCellEditState(_icreditdays, CellEditState.CanModify);
 					
 				}
 				else
@@ -421,9 +421,9 @@ namespace SelsaRo.U8.EX.Framework.Rule
 					dgatheringdate = UFNull.DateValue;
 					icreditdays = UFNull.IntValue;
 
-					row.SetCellEditState(_dcreditstart, CellEditState.ReadOnly);
-					row.SetCellEditState(_dgatheringdate, CellEditState.ReadOnly);
-					row.SetCellEditState(_icreditdays, CellEditState.ReadOnly);
+					row.SetCellEditState(_dcreditstart, CellEditState.Readonly);
+					row.SetCellEditState(_dgatheringdate, CellEditState.Readonly);
+					row.SetCellEditState(_icreditdays, CellEditState.Readonly);
 				}
 			}
 		}
@@ -613,7 +613,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
 			// column.
 			if (ObjectIdToAccountingVoucher(_objectid.ToLower()) == AccountingVoucher.ExportInvoice &&　bcredit == 0)
 			{
-				state = CellEditState.ReadOnly;
+				state = CellEditState.Readonly;
 				return;
 			}
 
@@ -628,13 +628,13 @@ namespace SelsaRo.U8.EX.Framework.Rule
 					{
 						if (cvencode == null || cvencode == string.Empty)
 						{
-							state = CellEditState.ReadOnly;
+							state = CellEditState.Readonly;
 							return;
 						}
 					}
 					else
 					{
-						state = CellEditState.Enable;
+						state = CellEditState.CanModify;
 						return;
 					}
 					break;
@@ -643,7 +643,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
 				case _dgatheringdate:
 					if (cgatheringplan == null || cgatheringplan == string.Empty)
 					{
-						state = CellEditState.ReadOnly;
+						state = CellEditState.Readonly;
 						return;
 					}
 					else
@@ -652,12 +652,12 @@ namespace SelsaRo.U8.EX.Framework.Rule
 						// to account.
 						if (bcredit == 1)
 						{
-							state = CellEditState.Enable;
+							state = CellEditState.CanModify;
 							return;
 						}
 						else
 						{
-							state = CellEditState.ReadOnly;
+							state = CellEditState.Readonly;
 							return;
 						}
 					}

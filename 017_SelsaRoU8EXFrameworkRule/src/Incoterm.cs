@@ -380,7 +380,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             {
                 if (headerrow[_binsurancetofare] == System.DBNull.Value)
                 {
-                    return UFNull.Int32Value;
+                    return UFNull.IntValue;
                 }
                 else
                 {
@@ -390,7 +390,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             }
             set
             {
-                if (value == UFNull.Int32Value)
+                if (value == UFNull.IntValue)
                 {
                     if (headerrow[_binsurancetofare] != System.DBNull.Value)
                     {
@@ -476,7 +476,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             {
                 if (headerrow[_bfreighttofare] == System.DBNull.Value)
                 {
-                    return UFNull.Int32Value;
+                    return UFNull.IntValue;
                 }
                 else
                 {
@@ -486,7 +486,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             }
             set
             {
-                if (value == UFNull.Int32Value)
+                if (value == UFNull.IntValue)
                 {
                     if (headerrow[_bfreighttofare] != System.DBNull.Value)
                     {
@@ -580,12 +580,12 @@ namespace SelsaRo.U8.EX.Framework.Rule
             // Every controlled header cell is first made editable so a term change reopens fields
             // that an earlier term had locked; the checks below then lock only what the new term
             // excludes.
-            headerrow.SetCellEditState(_ffreightsum, CellEditState.Editable);
-            headerrow.SetCellEditState(_bfreighttofare, CellEditState.Editable);
-            headerrow.SetCellEditState(_csvenname, CellEditState.Editable);
-            headerrow.SetCellEditState(_finsurancesum, CellEditState.Editable);
-            headerrow.SetCellEditState(_binsurancetofare, CellEditState.Editable);
-            headerrow.SetCellEditState(_cinsurancevenname, CellEditState.Editable);
+            headerrow.SetCellEditState(_ffreightsum, CellEditState.CanModify);
+            headerrow.SetCellEditState(_bfreighttofare, CellEditState.CanModify);
+            headerrow.SetCellEditState(_csvenname, CellEditState.CanModify);
+            headerrow.SetCellEditState(_finsurancesum, CellEditState.CanModify);
+            headerrow.SetCellEditState(_binsurancetofare, CellEditState.CanModify);
+            headerrow.SetCellEditState(_cinsurancevenname, CellEditState.CanModify);
             // Only the term "CIF" keeps insurance open; any other term clears the header insurance
             // totals, sets the insurance flag to 0 and locks the insurance fields.
             if (cincotermcode != "CIF")
@@ -593,9 +593,9 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 finsurancesum = UFNull.DecimalValue;
                 fnatinsurancesum = UFNull.DecimalValue;
                 binsurancetofare = 0;
-                headerrow.SetCellEditState(_finsurancesum, CellEditState.ReadOnly);
-                headerrow.SetCellEditState(_binsurancetofare, CellEditState.ReadOnly);
-                headerrow.SetCellEditState(_cinsurancevenname, CellEditState.ReadOnly);
+                headerrow.SetCellEditState(_finsurancesum, CellEditState.Readonly);
+                headerrow.SetCellEditState(_binsurancetofare, CellEditState.Readonly);
+                headerrow.SetCellEditState(_cinsurancevenname, CellEditState.Readonly);
                 // Terms starting with "C" other than "CIF" keep freight open while insurance is
                 // closed; a term not starting with "C" also clears and locks freight. The
                 // comparison is ordinal and case-sensitive, so a lowercase code counts as not
@@ -605,9 +605,9 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     ffreightsum = UFNull.DecimalValue;
                     fnatfreightsum = UFNull.DecimalValue;
                     bfreighttofare = 0;
-                    headerrow.SetCellEditState(_ffreightsum, CellEditState.ReadOnly);
-                    headerrow.SetCellEditState(_bfreighttofare, CellEditState.ReadOnly);
-                    headerrow.SetCellEditState(_csvenname, CellEditState.ReadOnly);
+                    headerrow.SetCellEditState(_ffreightsum, CellEditState.Readonly);
+                    headerrow.SetCellEditState(_bfreighttofare, CellEditState.Readonly);
+                    headerrow.SetCellEditState(_csvenname, CellEditState.Readonly);
                 }
             }
             // Walks every line and moves _row along, because the line accessors read and write
@@ -615,20 +615,20 @@ namespace SelsaRo.U8.EX.Framework.Rule
             for (int i = 0; i < _detail.PrimaryView.Count; i++)
             {
                 _row = i;
-                detailrow.SetCellEditState(_finsurance, CellEditState.Editable);
-                detailrow.SetCellEditState(_ffreight, CellEditState.Editable);
+                detailrow.SetCellEditState(_finsurance, CellEditState.CanModify);
+                detailrow.SetCellEditState(_ffreight, CellEditState.CanModify);
                 // Line cells follow the same rule as the header: insurance is cleared and locked
                 // unless the term is "CIF", and freight as well unless it starts with "C".
                 if (cincotermcode != "CIF")
                 {
                     finsurance = UFNull.DecimalValue;
                     fnatinsurance = UFNull.DecimalValue;
-                    detailrow.SetCellEditState(_finsurance, CellEditState.ReadOnly);
+                    detailrow.SetCellEditState(_finsurance, CellEditState.Readonly);
                     if (!cincotermcode.StartsWith("C", StringComparison.Ordinal))
                     {
                         ffreight = UFNull.DecimalValue;
                         fnatfreight = UFNull.DecimalValue;
-                        detailrow.SetCellEditState(_ffreight, CellEditState.ReadOnly);
+                        detailrow.SetCellEditState(_ffreight, CellEditState.Readonly);
                     }
                     //重新计算价格
                     PriceCalculate p = new PriceCalculate(_header, _detail, _calledcontext);
@@ -650,11 +650,11 @@ namespace SelsaRo.U8.EX.Framework.Rule
             {
                 if (cincotermcode == "CIF")
                 {
-                    state = CellEditState.Editable;
+                    state = CellEditState.CanModify;
                 }
                 else
                 {
-                    state = CellEditState.ReadOnly;
+                    state = CellEditState.Readonly;
                 }
             }
 
@@ -664,11 +664,11 @@ namespace SelsaRo.U8.EX.Framework.Rule
             {
                 if (cincotermcode.StartsWith("C", StringComparison.Ordinal))
                 {
-                    state = CellEditState.Editable;
+                    state = CellEditState.CanModify;
                 }
                 else
                 {
-                    state = CellEditState.ReadOnly;
+                    state = CellEditState.Readonly;
                 }
             }
         }

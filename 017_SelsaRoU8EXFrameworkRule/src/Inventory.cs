@@ -1,9 +1,7 @@
 using System;
 using SelsaRo.U8.Framework.DataModel;
 using SelsaRo.U8.Framework.LoginContext;
-using SelsaRo.U8.Framework.BusinessFacade;
 using SelsaRo.U8.EX.ServerInterface.CommonBF;
-using SelsaRo.U8.EX.ServerInterface.DataVerifyBF;
 using SelsaRo.U8.EX.Framework.DataModel;
 using System.Data;
 using SelsaRo.U8.EX.Common;
@@ -1029,19 +1027,19 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 {
                     if ((this._detail.InnerTable as DataTable).Columns.Contains(_fchangrate))
                     {
-                        currentDetailRow.SetCellEditState(_fchangrate, CellEditState.NoEdit);
+                        currentDetailRow.SetCellEditState(_fchangrate, CellEditState.Readonly);
                     }
                     if ((this._detail.InnerTable as DataTable).Columns.Contains(_csacomunitcode))
                     {
-                        currentDetailRow.SetCellEditState(_csacomunitcode, CellEditState.NoEdit);
+                        currentDetailRow.SetCellEditState(_csacomunitcode, CellEditState.Readonly);
                     }
                     if ((this._detail.InnerTable as DataTable).Columns.Contains(_csacomunitname))
                     {
-                        currentDetailRow.SetCellEditState(_csacomunitname, CellEditState.NoEdit);
+                        currentDetailRow.SetCellEditState(_csacomunitname, CellEditState.Readonly);
                     }
                     if ((this._detail.InnerTable as DataTable).Columns.Contains(_fnum))
                     {
-                        currentDetailRow.SetCellEditState(_fnum, CellEditState.NoEdit);
+                        currentDetailRow.SetCellEditState(_fnum, CellEditState.Readonly);
                     }
                     if (bmodify)
                     {
@@ -1055,7 +1053,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 {
                     if ((this._detail.InnerTable as DataTable).Columns.Contains(_fchangrate))
                     {
-                        currentDetailRow.SetCellEditState(_fchangrate, CellEditState.NoEdit);
+                        currentDetailRow.SetCellEditState(_fchangrate, CellEditState.Readonly);
                     }
                     if ((this._detail.InnerTable as DataTable).Columns.Contains(_csacomunitname))
                     {
@@ -1074,7 +1072,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     }
                     if ((this._detail.InnerTable as DataTable).Columns.Contains(_csacomunitname))
                     {
-                        currentDetailRow.SetCellEditState(_csacomunitname, CellEditState.NoEdit);
+                        currentDetailRow.SetCellEditState(_csacomunitname, CellEditState.Readonly);
                     }
                     if ((this._detail.InnerTable as DataTable).Columns.Contains(_fnum))
                     {
@@ -1098,15 +1096,15 @@ namespace SelsaRo.U8.EX.Framework.Rule
                         this.imassdate = 0;
                         this.imassunitid = UFNull.IntValue;
                     }
-                    currentDetailRow.SetCellEditState(_dprodate, CellEditState.NoEdit);
-                    currentDetailRow.SetCellEditState(_dvdate, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_dprodate, CellEditState.Readonly);
+                    currentDetailRow.SetCellEditState(_dvdate, CellEditState.Readonly);
                 }
                 else if (this._detail.TableName == "UnconsignmentDetail")
                 {
                     // An unconsignment row copied from a source row keeps an earlier NoEdit on its
                     // dates. A row entered by hand, or one whose dates are not locked, gets
                     // required dates.
-                    if ((currentDetailRow["guid_source"] == DBNull.Value) || (currentDetailRow.GetCellEditState(_dprodate) != CellEditState.NoEdit))
+                    if ((currentDetailRow["guid_source"] == DBNull.Value) || (currentDetailRow.GetCellEditState(_dprodate) != CellEditState.Readonly))
                     {
                         currentDetailRow.SetCellEditState(_dprodate, CellEditState.Required);
                         currentDetailRow.SetCellEditState(_dvdate, CellEditState.Required);
@@ -1141,7 +1139,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     {
                         this.cincode = string.Empty;
                     }
-                    currentDetailRow.SetCellEditState(_cincode, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_cincode, CellEditState.Readonly);
                 }
                 else if (isConfigFree)
                 {
@@ -1149,7 +1147,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     // is managed that way.
                     if (this._header.PrimaryView[0]["ibustypeid"] != DBNull.Value && int.Parse(this._header.PrimaryView[0]["ibustypeid"].ToString()) == 5)
                     {
-                        currentDetailRow.SetCellEditState(_cincode, CellEditState.NoEdit);
+                        currentDetailRow.SetCellEditState(_cincode, CellEditState.Readonly);
                     }
                     else
                     {
@@ -1168,13 +1166,13 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     {
                         this.cbatch = string.Empty;
                     }
-                    currentDetailRow.SetCellEditState(_cbatch, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_cbatch, CellEditState.Readonly);
                 }
                 else if (isConfigFree)
                 {
                     if(this._header.PrimaryView[0]["ibustypeid"] != DBNull.Value && int.Parse(this._header.PrimaryView[0]["ibustypeid"].ToString()) == 5)
                     {
-                        currentDetailRow.SetCellEditState(_cbatch, CellEditState.NoEdit);
+                        currentDetailRow.SetCellEditState(_cbatch, CellEditState.Readonly);
                     }
                     else
                     {
@@ -1193,7 +1191,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     {
                         this.cfree1 = string.Empty;
                     }
-                    currentDetailRow.SetCellEditState(_cfree1, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_cfree1, CellEditState.Readonly);
                 }
                 else
                 {
@@ -1205,7 +1203,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     {
                         this.cfree2 = string.Empty;
                     }
-                    currentDetailRow.SetCellEditState(_cfree2, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_cfree2, CellEditState.Readonly);
                 }
                 else
                 {
@@ -1217,7 +1215,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     {
                         this.cfree3 = string.Empty;
                     }
-                    currentDetailRow.SetCellEditState(_cfree3, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_cfree3, CellEditState.Readonly);
                 }
                 else
                 {
@@ -1229,7 +1227,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     {
                         this.cfree4 = string.Empty;
                     }
-                    currentDetailRow.SetCellEditState(_cfree4, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_cfree4, CellEditState.Readonly);
                 }
                 else
                 {
@@ -1241,7 +1239,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     {
                         this.cfree5 = string.Empty;
                     }
-                    currentDetailRow.SetCellEditState(_cfree5, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_cfree5, CellEditState.Readonly);
                 }
                 else
                 {
@@ -1253,7 +1251,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     {
                         this.cfree6 = string.Empty;
                     }
-                    currentDetailRow.SetCellEditState(_cfree6, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_cfree6, CellEditState.Readonly);
                 }
                 else
                 {
@@ -1265,7 +1263,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     {
                         this.cfree7 = string.Empty;
                     }
-                    currentDetailRow.SetCellEditState(_cfree7, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_cfree7, CellEditState.Readonly);
                 }
                 else
                 {
@@ -1277,7 +1275,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     {
                         this.cfree8 = string.Empty;
                     }
-                    currentDetailRow.SetCellEditState(_cfree8, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_cfree8, CellEditState.Readonly);
                 }
                 else
                 {
@@ -1289,7 +1287,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     {
                         this.cfree9 = string.Empty;
                     }
-                    currentDetailRow.SetCellEditState(_cfree9, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_cfree9, CellEditState.Readonly);
                 }
                 else
                 {
@@ -1301,7 +1299,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     {
                         this.cfree10 = string.Empty;
                     }
-                    currentDetailRow.SetCellEditState(_cfree10, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_cfree10, CellEditState.Readonly);
                 }
                 else
                 {
@@ -1328,7 +1326,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     if ((this._detail.InnerTable as DataTable).Columns.Contains(columns[i]))
                     {
                         thisRow[columns[i]] = DBNull.Value;
-                        thisRow.SetCellEditState(columns[i], CellEditState.NoEdit);
+                        thisRow.SetCellEditState(columns[i], CellEditState.Readonly);
                     }
                 }
                 this._detail.BindEvents();
@@ -1344,40 +1342,40 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 }
                 if ((this._detail.InnerTable as DataTable).Columns.Contains(_foverflowrange))
                 {
-                    thisRow.SetCellEditState(_foverflowrange, CellEditState.Edit);
+                    thisRow.SetCellEditState(_foverflowrange, CellEditState.CanModify);
                 }
                 if ((this._detail.InnerTable as DataTable).Columns.Contains("fpackqty"))
                 {
-                    thisRow.SetCellEditState("fpackqty", CellEditState.Edit);
+                    thisRow.SetCellEditState("fpackqty", CellEditState.CanModify);
                 }
 
 
                 if ((this._detail.InnerTable as DataTable).Columns.Contains(_fquotedprice))
                 {
-                    thisRow.SetCellEditState(_fquotedprice, CellEditState.Edit);
+                    thisRow.SetCellEditState(_fquotedprice, CellEditState.CanModify);
 
                 }
                 if ((this._detail.InnerTable as DataTable).Columns.Contains(_fquotedprice))
                 {
-                    thisRow.SetCellEditState(_fquotedprice, CellEditState.Edit);
+                    thisRow.SetCellEditState(_fquotedprice, CellEditState.CanModify);
                 }
                 if ((this._detail.InnerTable as DataTable).Columns.Contains(_fnattaxprice))
                 {
-                    thisRow.SetCellEditState(_fnattaxprice, CellEditState.Edit);
+                    thisRow.SetCellEditState(_fnattaxprice, CellEditState.CanModify);
 
                 }
                 if ((this._detail.InnerTable as DataTable).Columns.Contains(_fquotedprice))
                 {
-                    thisRow.SetCellEditState(_fquotedprice, CellEditState.Edit);
+                    thisRow.SetCellEditState(_fquotedprice, CellEditState.CanModify);
                 }
                 if ((this._detail.InnerTable as DataTable).Columns.Contains(_fprice))
                 {
-                    thisRow.SetCellEditState(_fprice, CellEditState.Edit);
+                    thisRow.SetCellEditState(_fprice, CellEditState.CanModify);
 
                 }
                 if ((this._detail.InnerTable as DataTable).Columns.Contains(_ftaxprice))
                 {
-                    thisRow.SetCellEditState(_ftaxprice, CellEditState.Edit);
+                    thisRow.SetCellEditState(_ftaxprice, CellEditState.CanModify);
 
                 }
             }
@@ -1411,16 +1409,16 @@ namespace SelsaRo.U8.EX.Framework.Rule
             {
                 if (igrouptype == UFNull.IntValue || igrouptype == 0)
                 {
-                    currentDetailRow.SetCellEditState(_fchangrate, CellEditState.NoEdit);
-                    currentDetailRow.SetCellEditState(_csacomunitcode, CellEditState.NoEdit);
-                    currentDetailRow.SetCellEditState(_csacomunitname, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_fchangrate, CellEditState.Readonly);
+                    currentDetailRow.SetCellEditState(_csacomunitcode, CellEditState.Readonly);
+                    currentDetailRow.SetCellEditState(_csacomunitname, CellEditState.Readonly);
                     if (this._detail.TableName != "StockupDetail")
                     {
-                        currentDetailRow.SetCellEditState(_fnum, CellEditState.NoEdit);
+                        currentDetailRow.SetCellEditState(_fnum, CellEditState.Readonly);
                     }
                     else
                     { 
-                        currentDetailRow.SetCellEditState("fstnum", CellEditState.NoEdit);
+                        currentDetailRow.SetCellEditState("fstnum", CellEditState.Readonly);
                     }
                     if (bmodify)
                     {
@@ -1432,7 +1430,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 }
                 else if (igrouptype == 1)
                 {
-                    currentDetailRow.SetCellEditState(_fchangrate, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_fchangrate, CellEditState.Readonly);
                     currentDetailRow.SetCellEditState(_csacomunitname, CellEditState.Required);
                     if (this._detail.TableName != "StockupDetail")
                     {
@@ -1446,7 +1444,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 else
                 {
                     currentDetailRow.SetCellEditState(_fchangrate, CellEditState.Required);
-                    currentDetailRow.SetCellEditState(_csacomunitname, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_csacomunitname, CellEditState.Readonly);
                     if (this._detail.TableName != "StockupDetail")
                     {
                         currentDetailRow.SetCellEditState(_fnum, CellEditState.Required);
@@ -1477,8 +1475,8 @@ namespace SelsaRo.U8.EX.Framework.Rule
                         this.imassdate = UFNull.IntValue;
                         this.imassunitid = UFNull.IntValue;
                     }
-                    currentDetailRow.SetCellEditState(_dprodate, CellEditState.NoEdit);
-                    currentDetailRow.SetCellEditState(_dvdate, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_dprodate, CellEditState.Readonly);
+                    currentDetailRow.SetCellEditState(_dvdate, CellEditState.Readonly);
                 }
                 else
                 {
@@ -1499,13 +1497,13 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     // Invoices, both InvoiceHeader and UnInvoiceHeader, and business type 5 show
                     // the batch but never let it be edited. The same rule is applied to the
                     // tracking code below.
-                    currentDetailRow.SetCellEditState(_cbatch, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_cbatch, CellEditState.Readonly);
                 }
                 else if ((this._header.PrimaryView[0]["ibustypeid"] != DBNull.Value && int.Parse(this._header.PrimaryView[0]["ibustypeid"].ToString()) == 5)
                     || this._header.TableName == "UnInvoiceHeader"
                     || this._header.TableName == "InvoiceHeader")
                 {
-                    currentDetailRow.SetCellEditState(_cbatch, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_cbatch, CellEditState.Readonly);
                 }
                 else
                 {
@@ -1523,13 +1521,13 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     {
                         this.cincode = string.Empty;
                     }
-                    currentDetailRow.SetCellEditState(_cincode, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_cincode, CellEditState.Readonly);
                 }
                 else if ((this._header.PrimaryView[0]["ibustypeid"] != DBNull.Value && int.Parse(this._header.PrimaryView[0]["ibustypeid"].ToString()) == 5)
                     || this._header.TableName == "UnInvoiceHeader"
                     || this._header.TableName == "InvoiceHeader")
                 {
-                    currentDetailRow.SetCellEditState(_cincode, CellEditState.NoEdit);
+                    currentDetailRow.SetCellEditState(_cincode, CellEditState.Readonly);
                 }
                 else
                 {
@@ -1550,7 +1548,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 {
                     this.cfree1 = string.Empty;
                 }
-                currentDetailRow.SetCellEditState(_cfree1, CellEditState.NoEdit);
+                currentDetailRow.SetCellEditState(_cfree1, CellEditState.Readonly);
             }
             else
             {
@@ -1562,7 +1560,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 {
                     this.cfree2 = string.Empty;
                 }
-                currentDetailRow.SetCellEditState(_cfree2, CellEditState.NoEdit);
+                currentDetailRow.SetCellEditState(_cfree2, CellEditState.Readonly);
             }
             else
             {
@@ -1574,7 +1572,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 {
                     this.cfree3 = string.Empty;
                 }
-                currentDetailRow.SetCellEditState(_cfree3, CellEditState.NoEdit);
+                currentDetailRow.SetCellEditState(_cfree3, CellEditState.Readonly);
             }
             else
             {
@@ -1586,7 +1584,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 {
                     this.cfree4 = string.Empty;
                 }
-                currentDetailRow.SetCellEditState(_cfree4, CellEditState.NoEdit);
+                currentDetailRow.SetCellEditState(_cfree4, CellEditState.Readonly);
             }
             else
             {
@@ -1598,7 +1596,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 {
                     this.cfree5 = string.Empty;
                 }
-                currentDetailRow.SetCellEditState(_cfree5, CellEditState.NoEdit);
+                currentDetailRow.SetCellEditState(_cfree5, CellEditState.Readonly);
             }
             else
             {
@@ -1610,7 +1608,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 {
                     this.cfree6 = string.Empty;
                 }
-                currentDetailRow.SetCellEditState(_cfree6, CellEditState.NoEdit);
+                currentDetailRow.SetCellEditState(_cfree6, CellEditState.Readonly);
             }
             else
             {
@@ -1622,7 +1620,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 {
                     this.cfree7 = string.Empty;
                 }
-                currentDetailRow.SetCellEditState(_cfree7, CellEditState.NoEdit);
+                currentDetailRow.SetCellEditState(_cfree7, CellEditState.Readonly);
             }
             else
             {
@@ -1634,7 +1632,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 {
                     this.cfree8 = string.Empty;
                 }
-                currentDetailRow.SetCellEditState(_cfree8, CellEditState.NoEdit);
+                currentDetailRow.SetCellEditState(_cfree8, CellEditState.Readonly);
             }
             else
             {
@@ -1646,7 +1644,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 {
                     this.cfree9 = string.Empty;
                 }
-                currentDetailRow.SetCellEditState(_cfree9, CellEditState.NoEdit);
+                currentDetailRow.SetCellEditState(_cfree9, CellEditState.Readonly);
             }
             else
             {
@@ -1658,7 +1656,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 {
                     this.cfree10 = string.Empty;
                 }
-                currentDetailRow.SetCellEditState(_cfree10, CellEditState.NoEdit);
+                currentDetailRow.SetCellEditState(_cfree10, CellEditState.Readonly);
             }
             else
             {
@@ -1694,43 +1692,43 @@ namespace SelsaRo.U8.EX.Framework.Rule
             {
                 if (bcongigfree1)
                 {
-                    thisRow.SetCellEditState(_cfree1, CellEditState.NoEdit);
+                    thisRow.SetCellEditState(_cfree1, CellEditState.Readonly);
                 }
                 if (bcongigfree2)
                 {
-                    thisRow.SetCellEditState(_cfree2, CellEditState.NoEdit);
+                    thisRow.SetCellEditState(_cfree2, CellEditState.Readonly);
                 }
                 if (bcongigfree3)
                 {
-                    thisRow.SetCellEditState(_cfree3, CellEditState.NoEdit);
+                    thisRow.SetCellEditState(_cfree3, CellEditState.Readonly);
                 }
                 if (bcongigfree4)
                 {
-                    thisRow.SetCellEditState(_cfree4, CellEditState.NoEdit);
+                    thisRow.SetCellEditState(_cfree4, CellEditState.Readonly);
                 }
                 if (bcongigfree5)
                 {
-                    thisRow.SetCellEditState(_cfree5, CellEditState.NoEdit);
+                    thisRow.SetCellEditState(_cfree5, CellEditState.Readonly);
                 }
                 if (bcongigfree6)
                 {
-                    thisRow.SetCellEditState(_cfree6, CellEditState.NoEdit);
+                    thisRow.SetCellEditState(_cfree6, CellEditState.Readonly);
                 }
                 if (bcongigfree7)
                 {
-                    thisRow.SetCellEditState(_cfree7, CellEditState.NoEdit);
+                    thisRow.SetCellEditState(_cfree7, CellEditState.Readonly);
                 }
                 if (bcongigfree8)
                 {
-                    thisRow.SetCellEditState(_cfree8, CellEditState.NoEdit);
+                    thisRow.SetCellEditState(_cfree8, CellEditState.Readonly);
                 }
                 if (bcongigfree9)
                 {
-                    thisRow.SetCellEditState(_cfree9, CellEditState.NoEdit);
+                    thisRow.SetCellEditState(_cfree9, CellEditState.Readonly);
                 }
                 if (bcongigfree10)
                 {
-                    thisRow.SetCellEditState(_cfree10, CellEditState.NoEdit);
+                    thisRow.SetCellEditState(_cfree10, CellEditState.Readonly);
                 }
             }
         }
@@ -1750,7 +1748,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 // passes the same cinvcode, so the row that the caller is using stays the same.
                 if (guid != string.Empty && IsConfigFreeItem(this.cinvcode, number))
                 {
-                    state = CellEditState.NoEdit;
+                    state = CellEditState.Readonly;
                 }
             }
             return state;

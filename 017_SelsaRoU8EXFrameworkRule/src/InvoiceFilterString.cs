@@ -47,12 +47,12 @@ namespace SelsaRo.U8.EX.Framework.Rule
             string strBizOptionString = string.Empty;
             switch (this.OperationType)
             {
-                case UFBizOperationTypeEnum.ubot_Operation_Audit:                                               //审核
+                case UFBizOperationTypeEnum.Audit:                                               //审核
                     // Invoices have no version or closer checks; audit only requires direct mode
                     // and a state other than 2.
                     strBizOptionString = "(isnull(iswfcontrolled,0) = 0 and isnull(iverifystate , 0) <> 2)";
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_UnAudit:                                          //弃审
+                case UFBizOperationTypeEnum.UnAudit:                                          //弃审
                     // Unaudit and in-flow listing are both blocked once carverifier is filled in.
                     strBizOptionString = "(isnull(iswfcontrolled,0) = 0 ) and isnull(iverifystate ,0) <> 0 and isnull(carverifier, '') = '' ";
                     break;
@@ -62,7 +62,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 case UFBizOperationTypeEnum.ubot_Operation_Watching:                                         //审批中
                     strBizOptionString = "isnull(iswfcontrolled , 0) = 1 and isnull(iflowstate,0) <> 0 and isnull(carverifier, '') = '' ";
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_ViewForm:
+                case UFBizOperationTypeEnum.Query:
                     strBizOptionString = " isnull(iverifystate , 0) =2  ";
                     break;
 
@@ -71,9 +71,9 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     // permissions only.
                     strBizOptionString = "";
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_RowClose:                                            //行关闭
+                case UFBizOperationTypeEnum.Close:                                            //行关闭
                     break;
-                case UFBizOperationTypeEnum.ubot_Operation_RowClose_Void://行关闭取消
+                case UFBizOperationTypeEnum.Open://行关闭取消
                     break;
             }
 

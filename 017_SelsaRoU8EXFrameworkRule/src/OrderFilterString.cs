@@ -46,21 +46,21 @@ namespace SelsaRo.U8.EX.Framework.Rule
             string filter = string.Empty;
             switch (this.OperationType)
             {
-                case UFBizOperationTypeEnum.审核:
+                case UFBizOperationTypeEnum.Audit:
                     // Version 1 orders must already be in state 2 before this operation; later
                     // versions pass whatever their state. Closed orders and drafts are excluded.
                     filter = " ((iversion =1 and  isnull(iverifystate , 0) = 2 ) or iversion >1 ) and isnull(ccloser,'') = '' and isnull(bdraft,0) =0 "; 
                     break;
 
-                case UFBizOperationTypeEnum.取消审核:
+                case UFBizOperationTypeEnum.UnAudit:
                     filter = "isnull(iverifystate , 0) <> 2 and isnull(ccloser,'') = '' and isnull(bdraft,0) =0  and iversion > 1"; 
                     break;
 
-                case UFBizOperationTypeEnum.变更审核:
+                case UFBizOperationTypeEnum.ChangeAudit:
                     filter = "isnull(iverifystate , 0) = 2 and isnull(ccloser,'') = '' and isnull(bdraft,0) =0  and iversion > 1";
                     break;                
 
-                case UFBizOperationTypeEnum.关闭:
+                case UFBizOperationTypeEnum.Close:
                     if (!bHeader)
                     {
                         // Line-level close looks at the line closer, while header close looks at
@@ -74,7 +74,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     }
                     break;
 
-                case UFBizOperationTypeEnum.关闭取消:
+                case UFBizOperationTypeEnum.Open:
                     if (!bHeader)  //单行取消关闭
                     {
                         filter = " isnull(clinecloser,'') <> '' and isnull(bdraft,0) =0 ";//检查行关闭
@@ -85,13 +85,13 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     }
                     break;
 
-                case UFBizOperationTypeEnum.修改:
+                case UFBizOperationTypeEnum.Modify:
                     // Only version 1, non-workflow orders that are not in state 2 and not closed
                     // at either level can be edited.
                     filter = "(isnull(iswfcontrolled,0) = 0 and isnull(iverifystate , 0) <> 2) and isnull(ccloser,'') = '' and isnull(clinecloser,'') = '' and isnull(bdraft,0) =0 and iversion = 1";//还没有执行，尚没有审批的单
                     break;
 
-                case UFBizOperationTypeEnum.删除:
+                case UFBizOperationTypeEnum.Delete:
                     filter = "(isnull(iswfcontrolled,0) = 0 and isnull(iverifystate , 0) <> 0) and isnull(ccloser,'') = '' and isnull(clinecloser,'') = '' and isnull(bdraft,0) =0 and iversion = 1";
 
                     break;
@@ -106,7 +106,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     filter = "isnull(iswfcontrolled , 0) = 1 and isnull(iflowstate,0) <> 0 and isnull(ccloser,'') = '' and isnull(clinecloser,'') = '' and isnull(bdraft,0) =0 and iversion = 1";
                     break;
 
-                case UFBizOperationTypeEnum.复制:
+                case UFBizOperationTypeEnum.CopyVoucher:
                     filter = " isnull(iverifystate ,0) = 0 and isnull(ccloser,'') = '' and isnull(clocker , '') = '' and isnull(bdraft,0) =0 ";
 
                     break;
@@ -116,7 +116,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
 
                     break;
 
-                case UFBizOperationTypeEnum.变更:
+                case UFBizOperationTypeEnum.Change:
                     // Service items and items whose type flag is set are excluded from change.
                     filter = " isnull(iverifystate ,0) <> 0 and isnull(ccloser,'') = '' and isnull(clinecloser,'') = '' and cinvcode not in (select cinvcode from inventory where isnull(bservice,0)=1 or isnull(binvtype,0)=1)";
 
@@ -158,14 +158,14 @@ namespace SelsaRo.U8.EX.Framework.Rule
         {
             string strWhereInventory = string.Empty;
             string authString = this.GetAuthString();
-            if ((this.OperationType == UFBizOperationTypeEnum.取消审核)
-                || (this.OperationType == UFBizOperationTypeEnum.修改)
-                || (this.OperationType == UFBizOperationTypeEnum.复制)
+            if ((this.OperationType == UFBizOperationTypeEnum.UnAudit)
+                || (this.OperationType == UFBizOperationTypeEnum.Modify)
+                || (this.OperationType == UFBizOperationTypeEnum.CopyVoucher)
                 )
             {
                 // Copy always excludes unconfigured model items, as do cancel-audit and edit when
                 // the user has no permission restriction.
-                if (this.OperationType == UFBizOperationTypeEnum.复制 || authString == "")
+                if (this.OperationType == UFBizOperationTypeEnum.CopyVoucher || authString == "")
                 {
                     strWhereInventory = " id not in(select ex_orderdetail.id from ex_orderdetail inner join inventory on inventory.cinvcode = ex_orderdetail.cinvcode where inventory.binvmodel=1 and isnull(ex_orderdetail.iconfigstatusid,0)=0)";
                 }              
@@ -225,12 +225,12 @@ namespace SelsaRo.U8.EX.Framework.Rule
         public override string GetAuthString()
         {
             string authString;
-            if (this.OperationType == UFBizOperationTypeEnum.变更)
+            if (this.OperationType == UFBizOperationTypeEnum.Change)
             {
                 // Change uses the read-after-query permission of audit, and batch close uses the
                 // write permission of batch edit, instead of permissions of their own.
                 authString = DataAuthManager.GetAuthString(this.login, this.GetObjectID()
-                        , UFBizOperationTypeEnum.审核, AuthStringType.读afterQuery);
+                        , UFBizOperationTypeEnum.Audit, AuthStringType.读afterQuery);
             }
             else if (this.OperationType == UFBizOperationTypeEnum.批量关闭)
             {

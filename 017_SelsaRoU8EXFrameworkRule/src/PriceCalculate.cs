@@ -655,19 +655,19 @@ namespace SelsaRo.U8.EX.Framework.Rule
             bool blnHaveInsuranceSum = true;
             bool blnHaveCommoneySum = true;
             //各表头汇总是否需要计算
-            if (!(this.HasField(_header, _ffreightsum) && this.HasField(_detail, _ffreight)))
+            if (!(HasField(_header, _ffreightsum) && HasField(_detail, _ffreight)))
             {
                 blnHaveFreightSum = false;
             }
-            if (!(this.HasField(_header, _ffobsummoney) && this.HasField(_detail, _ffobmoney)))
+            if (!(HasField(_header, _ffobsummoney) && HasField(_detail, _ffobmoney)))
             {
                 blnHaveFobMoney = false;
             }
-            if (!(this.HasField(_header, _finsurancesum) && this.HasField(_detail, _finsurance)))
+            if (!(HasField(_header, _finsurancesum) && HasField(_detail, _finsurance)))
             {
                 blnHaveInsuranceSum = false;
             }
-            if (!(this.HasField(_header, _fgeneralcommoney) && this.HasField(_detail, _fcommoney)))
+            if (!(HasField(_header, _fgeneralcommoney) && HasField(_detail, _fcommoney)))
             {
                 blnHaveCommoneySum = false;
             }
@@ -1191,7 +1191,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
         /// </summary>
         private void CalculateFreightSum()
         {
-            if (!(this.HasField(_header, _ffreightsum) && this.HasField(_detail, _ffreight)))
+            if (!(HasField(_header, _ffreightsum) && HasField(_detail, _ffreight)))
             {
                 return;
             }
@@ -1209,7 +1209,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
 
         private void CalculateInsuranceSum()
         {
-            if (!(this.HasField(_header, _finsurancesum) && this.HasField(_detail, _finsurance)))
+            if (!(HasField(_header, _finsurancesum) && HasField(_detail, _finsurance)))
             {
                 return;
             }
@@ -1232,7 +1232,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
         private void CalculateFobMoney()
         {
             SelsaRo.U8.EX.Common.LogInfo.Log("CalculateFobMoney begin");
-            if (!(this.HasField(_header, _ffobsummoney) && this.HasField(_detail, _ffobmoney)))
+            if (!(HasField(_header, _ffobsummoney) && HasField(_detail, _ffobmoney)))
             {
                 return;
             }
@@ -1285,7 +1285,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
         /// </summary>
         private void CalculateGrossRate()
         {
-            if (!this.HasField(_detail, _fgrossrate))
+            if (!HasField(_detail, _fgrossrate))
             {
                 return;
             }
@@ -1458,7 +1458,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             this.fnatsummoney = GetNat(this.fsummoney);
 
             //本币报价FOB金额
-            if (this.HasField(_header, _ffobsummoney) && this.HasField(_detail, _ffobmoney))
+            if (HasField(_header, _ffobsummoney) && HasField(_detail, _ffobmoney))
             {
                 if (!IsCopyRow)
                 {
@@ -1501,7 +1501,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
         /// <returns></returns>
         private decimal GetNat(decimal d)
         {
-            CurrencyExchange ex = new CurrencyExchange(new SelsaRo.U8.EX.Framework.DataModel.CurrencyExchangeArg(d, 0, this.bcal, this.fexchrate), this._calledcontext);
+            CurrencyExchange ex = new CurrencyExchange(new CurrencyExchangeArg(d, 0, this.bcal, this.fexchrate), this._calledcontext);
             ex.ExchangeCurrency(false);
             return ex.Arg.fNatMoney;
         }
@@ -2930,7 +2930,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
         public void GetCellEditState(int row, string columnname, ref CellEditState state)
         {
             this._row = row;
-            state = CellEditState.NewVisable;
+            state = CellEditState.UnKnown;
             switch (columnname)
             {
                 case _ftaxprice:
@@ -2949,11 +2949,11 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 case _fstatsummoney:
                     if (this.cstatexch_name == string.Empty)
                     {
-                        state = CellEditState.NewVisable | CellEditState.NewReadOnly;
+                        state = CellEditState.Readonly;
                     }
                     else
                     {
-                        state = CellEditState.NewVisable | CellEditState.NewUseable;
+                        state = CellEditState.CanModify;
                     }
                     break;
                 default:
@@ -2972,7 +2972,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             {
                 if (icanchangepriceid == 0)
                 {
-                    return CellEditState.NewVisable | CellEditState.NewReadOnly;
+                    return CellEditState.Readonly;
                 }
                 else
                 {
@@ -2980,7 +2980,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 }
             }
 
-            return CellEditState.NewVisable | CellEditState.NewUseable;
+            return CellEditState.CanModify;
 
         }
         #endregion

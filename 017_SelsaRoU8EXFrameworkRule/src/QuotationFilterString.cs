@@ -92,20 +92,20 @@ namespace SelsaRo.U8.EX.Framework.Rule
             switch (this.OperationType)
             {
 
-                case SelsaRo.U8.EX.Common.UFBizOperationTypeEnum.ubot_Operation_RowClose:                                            //行关闭
+                case SelsaRo.U8.EX.Common.UFBizOperationTypeEnum.Close:                                            //行关闭
                     // Quotations check only the line closer when closing or reopening lines, with
                     // no draft check.
                     strBizOptionString = " isnull(clinecloser,'')=''";
                     break;
-                case SelsaRo.U8.EX.Common.UFBizOperationTypeEnum.ubot_Operation_RowClose_Void://行关闭取消
+                case SelsaRo.U8.EX.Common.UFBizOperationTypeEnum.Open://行关闭取消
                     strBizOptionString = " isnull(clinecloser,'')<>''";
                     break;
-                case SelsaRo.U8.EX.Common.UFBizOperationTypeEnum.ubot_Operation_Audit:                                               //审核
+                case SelsaRo.U8.EX.Common.UFBizOperationTypeEnum.Audit:                                               //审核
                     strBizOptionString = " (isnull(iswfcontrolled,0) = 0 and isnull(iverifystate , 0) <> 2)" +
                         "  and isnull(ccloser,'') = ''  and isnull(clinecloser,'')=''" +
                         " ";
                     break;
-                case SelsaRo.U8.EX.Common.UFBizOperationTypeEnum.ubot_Operation_UnAudit:                                          //弃审
+                case SelsaRo.U8.EX.Common.UFBizOperationTypeEnum.UnAudit:                                          //弃审
                     // Unaudit is refused while any order detail line refers to this quotation by
                     // code. The ISNULL keeps NULL codes from turning "not in" into unknown for
                     // every row.
@@ -120,7 +120,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     strBizOptionString = "isnull(iswfcontrolled , 0) = 1 and isnull(iflowstate,0) <> 0 and isnull(ccloser,'') = ''";
 
                     break;
-                case SelsaRo.U8.EX.Common.UFBizOperationTypeEnum.ubot_Operation_ViewForm:
+                case SelsaRo.U8.EX.Common.UFBizOperationTypeEnum.Query:
                     // Lists only approved lines that are still open and not yet turned into an
                     // order (borderflag 0).
                     strBizOptionString = " isnull(iverifystate , 0) = 2 and isnull(clinecloser,'')='' and isnull(borderflag,0)=0 ";

@@ -2,10 +2,8 @@ using SelsaRo.U8.Framework.Login.UI;
 using System.Data;
 using SelsaRo.U8.EX.Common;
 using SelsaRo.U8.EX.Framework;
-using SelsaRo.U8.EX.Framework.Interface;
 using SelsaRo.U8.EX.Framework.DataModel;
 using SelsaRo.U8.EX.Framework.SystemInfo;
-using SelsaRo.U8.EX.Framework.SystemInfo.Interface;
 
 
 namespace SelsaRo.U8.EX.Framework.Rule
@@ -66,10 +64,10 @@ namespace SelsaRo.U8.EX.Framework.Rule
                         sqlString = " isnull(ccloser,'') <> '' and isnull(bdraft,0) =0 ";
                     break;
 
-                case UFBizOperationTypeEnum.审核:
+                case UFBizOperationTypeEnum.Audit:
                     sqlString = "(isnull(iswfcontrolled,0) = 0 and isnull(iverifystate , 0) <> 2) and isnull(ccloser,'') = '' and isnull(bdraft,0) =0";
                     break;
-                case UFBizOperationTypeEnum.弃审:
+                case UFBizOperationTypeEnum.UnAudit:
                      sqlString = "(isnull(iswfcontrolled,0) = 0 and isnull(iverifystate , 0) <> 0) and isnull(ccloser,'') = '' and isnull(bdraft,0) =0";
                     break;
                 // Redo applies only to workflow-controlled documents that are not yet in the flow
@@ -88,7 +86,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 case UFBizOperationTypeEnum.反作废:
                     sqlString = " isnull(iverifystate ,0) = 0 and isnull(ccloser,'') = '' and isnull(clocker , '') <> ''  and isnull(bdraft,0) =0 ";
                     break;
-               case UFBizOperationTypeEnum.关闭:
+               case UFBizOperationTypeEnum.Close:
                     sqlString = " isnull(ccloser,'') = ''";
                     break;
                 // Reads the option on each call, so a change to the multi-invoice setting takes
@@ -113,16 +111,16 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     break;
                 case UFBizOperationTypeEnum.上下文查询:
                     break;
-                case UFBizOperationTypeEnum.查询浏览:
+                case UFBizOperationTypeEnum.Query:
                     break;
-                case UFBizOperationTypeEnum.显示:
+                case UFBizOperationTypeEnum.View:
                     break;
-                case UFBizOperationTypeEnum.编辑:
+                case UFBizOperationTypeEnum.Edit:
                     break;
-                case UFBizOperationTypeEnum.增加:
+                case UFBizOperationTypeEnum.Add:
 
                     break;
-                case UFBizOperationTypeEnum.删除:
+                case UFBizOperationTypeEnum.Delete:
                     break;
                 case UFBizOperationTypeEnum.设置操作员:
                     break;

@@ -2,10 +2,8 @@ using SelsaRo.U8.Framework.Login.UI;
 using System.Data;
 using SelsaRo.U8.EX.Common;
 using SelsaRo.U8.EX.Framework;
-using SelsaRo.U8.EX.Framework.Interface;
 using SelsaRo.U8.EX.Framework.DataModel;
 using SelsaRo.U8.EX.Framework.SystemInfo;
-using SelsaRo.U8.EX.Framework.SystemInfo.Interface;
 
 
 namespace SelsaRo.U8.EX.Framework.Rule
@@ -47,10 +45,10 @@ namespace SelsaRo.U8.EX.Framework.Rule
 
             switch (this.OperationType)
             {
-                case UFBizOperationTypeEnum.审核:
+                case UFBizOperationTypeEnum.Audit:
                     sqlString = "(isnull(iswfcontrolled,0) = 0 and isnull(iverifystate , 0) <> 2) ";
                     break;
-                case UFBizOperationTypeEnum.弃审:
+                case UFBizOperationTypeEnum.UnAudit:
                     // Unapproval is also refused once carverifier is filled.
                     sqlString = "(isnull(iswfcontrolled,0) = 0 ) and isnull(iverifystate ,0) <> 0 and isnull(carverifier, '') = '' ";
                     break;
@@ -66,7 +64,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     break;
                 // Closing adds no condition here; the empty string is returned without
                 // parentheses.
-                case UFBizOperationTypeEnum.关闭:
+                case UFBizOperationTypeEnum.Close:
                     sqlString = "";
                     break;
                 case UFBizOperationTypeEnum.缺省:

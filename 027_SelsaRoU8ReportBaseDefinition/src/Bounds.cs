@@ -15,7 +15,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
     /// A horizontal report section in the designer; its Type fixes Orderid, which decides where
     /// Bounds stacks it and whether it may appear more than once.
     /// </summary>
-    public class Bound : Rect, IGeneral, IEvent, IBound,IGroupCaptionNull
+    public class Bound : Rect, Drawing, IGeneral, IEvent, IBound,IGroupCaptionNull
     {
 
         #region variables..

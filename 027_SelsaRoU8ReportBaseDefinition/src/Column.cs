@@ -417,7 +417,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
         [LocalizeDisplay("SELSARO.U8.EX.RESOURCE.DISPLAY.CustomValidate")]
         [LocalizeCategory("SELSARO.U8.EX.RESOURCE.CATEGORY.Design")]
         [LocalizeDescription("SelsaRo.U8.Ex.Resource.Design.CustomValidate")]
-        [Editor(typeof(SelsaRo.U8.Report.BaseDefinition.Design.StringEditor),
+        [Editor(typeof(SelsaRo.U8.Report.BaseDefinition.StringEditor),
             typeof(System.Drawing.Design.UITypeEditor))]
         public string CustomValidate
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using SelsaRo.U8.Ex.CustomControls;
 
 namespace SelsaRo.U8.Report.BaseDefinition
 {

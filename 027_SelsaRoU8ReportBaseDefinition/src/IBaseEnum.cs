@@ -51,7 +51,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
 		AuditOnly
 	}
 
-	public enum CommandType
+	internal enum CommandType
 	{
 		StoreProcedure,
 		SQL,

@@ -191,7 +191,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
 			SqlCommand cmd = new SqlCommand() ;
 			cmd.Connection = conn ;
 			cmd.Transaction = tran ;
-			cmd.CommandType = CommandType.StoredProcedure ;
+			cmd.CommandType = System.Data.CommandType.StoredProcedure ;
 			cmd.CommandText = "VQD_Rpt_SaveReportViewFormat";
 			SqlParameter param = new SqlParameter("@Guid", iReport.Guid );
 			cmd.Parameters.Add( param );

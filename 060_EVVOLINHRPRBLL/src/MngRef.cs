@@ -17,7 +17,8 @@ namespace EVVOLIN.HR.PR.BLL
 		/// </summary>
 		public Result CheckRefContent(string refObject,ref string strValue,out string code,string strLimit,bool lastLevelFlag)
 		{
-			return _daRef.CheckRefContent(refObject,ref strValue,out code,strLimit,lastLevelFlag);
+			code = "";
+			return _daRef.CheckRefContent(refObject,ref strValue,ref code,strLimit,lastLevelFlag);
 		}
 		
 		public string GetPsnAdminDep(string psnCode)

@@ -16,5 +16,10 @@ namespace SelsaRo.U8.Framework.DataModel
         Readonly = 1 //只读
         ,
         CanModify = 2 //可编辑
+        ,
+        /// <summary>
+        /// Editable, and a value must be entered.
+        /// </summary>
+        Required = 3
     };
 }

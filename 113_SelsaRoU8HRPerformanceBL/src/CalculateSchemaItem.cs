@@ -1,13 +1,11 @@
 using System;
 using System.Collections;
-using SelsaRo.U8.HR.Common.Base;
 using SelsaRo.U8.HR.Common;
 using SelsaRo.U8.HR.Common.BussinessLayer;
 using SelsaRo.U8.HR.Common.DataAccessLayer;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using SelsaRo.U8.HR.Common.DataType;
-using SelsaRo.U8.HR.Common.Utility;
 using SelsaRo.U8.HR.Common.DataAccessLayer.Schema;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;

@@ -294,7 +294,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 					return null;
 				}
 			#endregion
-				TableHeaderSchema tempHeader = TableSchemaDataLoader.GetTableSchemaRecord("hr_pf_CalSchema");
+				SchemaTable tempHeader = TableSchemaDataLoader.GetTableSchemaRecord("hr_pf_CalSchema");
 
 			#region 根据ObjectID 生成一个Row 并取得对象实例需要的属性
 				try

@@ -7,6 +7,7 @@ using SelsaRo.U8.HR.Common.BussinessLayer;
 using SelsaRo.U8.HR.Common.DataAccessLayer;
 using SelsaRo.U8.HR.Common.DataAccessLayer.Schema;
 using SelsaRo.U8.HR.Common.DataType;
+using SelsaRo.U8.HR.Performance.TableSchema;
 
 namespace SelsaRo.U8.HR.Performance.BL
 {

@@ -92,7 +92,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			
 			EvaluateTimeItem tmpEvaluateTimeItem = new EvaluateTimeItem();
 			
-			SelsaRo.U8.HR.Common.DataAccessLayer.Schema.TableSchemaRecord tmpTableRecord  = SelsaRo.U8.HR.Common.DataAccessLayer.Schema.TableSchemaDataLoader.GetTableSchemaRecord("hr_pf_EvaluateTime");
+			SelsaRo.U8.HR.Common.DataAccessLayer.Schema.SchemaTable tmpTableRecord  = SelsaRo.U8.HR.Common.DataAccessLayer.Schema.TableSchemaDataLoader.GetTableSchemaRecord("hr_pf_EvaluateTime");
 			
 			if (!((GuidEX)ObjectID).IsNull)
 			{
@@ -576,7 +576,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
 			if (m_pDataList.Count>0)
 			{
-				SelsaRo.U8.HR.Common.DataAccessLayer.Schema.TableSchemaRecord tmpTableRecord  = SelsaRo.U8.HR.Common.DataAccessLayer.Schema.TableSchemaDataLoader.GetTableSchemaRecord("hr_pf_EvaluateTime");
+				SelsaRo.U8.HR.Common.DataAccessLayer.Schema.SchemaTable tmpTableRecord  = SelsaRo.U8.HR.Common.DataAccessLayer.Schema.TableSchemaDataLoader.GetTableSchemaRecord("hr_pf_EvaluateTime");
 				//获取Schema
 				ArrayList tmpFieldSchemaList = tmpTableRecord.GetFieldSchemas();
 				EvaluateTimeItem evaluateTimeItem = null;			

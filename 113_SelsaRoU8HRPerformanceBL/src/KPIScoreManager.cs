@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Runtime.InteropServices;
 using SelsaRo.U8.HR.Common;
-using SelsaRo.U8.HR.Common.Collections;
 using SelsaRo.U8.HR.Common.DataAccessLayer;
 using SelsaRo.U8.HR.Common.DataType;
 using SelsaRo.U8.HR.Common.BussinessLayer;

@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using SelsaRo.U8.HR.Common.ExceptionHandle;
 using SelsaRo.U8.HR.Common;
 
 using SelsaRo.U8.HR.Common.DataType;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections;
 using System.Runtime.InteropServices;
-using SelsaRo.U8.HR.Common.ExceptionHandle;
 using SelsaRo.U8.HR.Common;
 using SelsaRo.U8.HR.Common.BussinessLayer;
 using SelsaRo.U8.HR.Common.DataAccessLayer;

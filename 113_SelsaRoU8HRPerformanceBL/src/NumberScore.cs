@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using SelsaRo.U8.HR.Common.ExceptionHandle;
 using SelsaRo.U8.HR.Common;
 
 using SelsaRo.U8.HR.Common.DataType;

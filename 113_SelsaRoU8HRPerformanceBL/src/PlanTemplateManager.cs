@@ -248,7 +248,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             // Runs before the schema lookup and the try block, so a null ID never reaches the
             // database.
             if (ObjectID == null) return null;
-            TableSchemaItem mySchema = TableSchemaDataLoader.GetTableSchemaRecord("hr_pf_PfTemplet");
+            SchemaTable mySchema = TableSchemaDataLoader.GetTableSchemaRecord("hr_pf_PfTemplet");
 
 
             try

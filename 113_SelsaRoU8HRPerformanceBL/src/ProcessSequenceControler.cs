@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using SelsaRo.U8.HR.Common;
 using SelsaRo.U8.HR.Common.BussinessLayer;
-using SelsaRo.U8.HR.Common.Utils;
 using SelsaRo.U8.HR.Common.DataAccessLayer;
 using SelsaRo.U8.HR.Common.DataType;
 

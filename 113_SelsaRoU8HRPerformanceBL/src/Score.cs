@@ -8,9 +8,6 @@ using SelsaRo.U8.HR.Performance.TableSchema;
 using System.Data.SqlTypes;
 using System.Collections;
 using System.Collections.Generic;
-using SelsaRo.U8.HR.Common.SystemManagement;
-using SelsaRo.U8.HR.Common.Auth;
-using SelsaRo.U8.HR.Common.HRException;
 using SelsaRo.U8.HR.Common.DataType;
 namespace SelsaRo.U8.HR.Performance.BL
 {

@@ -4,12 +4,8 @@ using System.Runtime.InteropServices;
 using SelsaRo.U8.HR.Common;
 using SelsaRo.U8.HR.Common.DataType;
 using SelsaRo.U8.HR.Common.DataAccessLayer;
-using SelsaRo.U8.HR.Common.DataAccessLayer.Statement;
 using SelsaRo.U8.HR.Common.DataAccessLayer.Schema;
 using SelsaRo.U8.HR.Common.BussinessLayer;
-using SelsaRo.U8.HR.Common.Auth;
-using SelsaRo.U8.HR.Common.HRException;
-using SelsaRo.U8.HR.Common.SystemManagement;
 using SelsaRo.U8.HR.Performance.TableSchema;
 
 namespace SelsaRo.U8.HR.Performance.BL

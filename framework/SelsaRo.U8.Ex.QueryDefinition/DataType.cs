@@ -5,6 +5,7 @@ namespace SelsaRo.U8.Ex.QueryDefinition
     {
         TypeString, TypeInt, TypeDecimal, TypeSingle, TypeDateTime, TypeBool, TypeGuid, TypeEnum, TypeImage,
         String = TypeString, Int = TypeInt, Decimal = TypeDecimal, Money = TypeDecimal, Float = TypeSingle,
-        Date = TypeDateTime, Bool = TypeBool, Guid = TypeGuid, Image = TypeImage
+        Date = TypeDateTime, Bool = TypeBool, Guid = TypeGuid, Image = TypeImage,
+        UInt
     }
 }

@@ -47,9 +47,10 @@ namespace u8ExamineAndApprove
 			return Fail();
 		}
 
-		public void GetEASInfo(ref string flowId, ref string itemCode, int infoType, ref object value, ref string sysCode)
+		public bool GetEASInfo(ref string flowId, ref string itemCode, int infoType, ref object value, ref string sysCode)
 		{
 			value = null;
+			return Fail();
 		}
 
 		public bool GetEAConstrain(ref string flowId, ref string procId, ref string phaseCode, ref string refInfo, ref string organCodes, ref string sysCode)

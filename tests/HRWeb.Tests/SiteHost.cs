@@ -41,6 +41,8 @@ namespace HRWeb.Tests
 			start.WorkingDirectory = work;
 			start.UseShellExecute = false;
 			start.RedirectStandardOutput = true;
+			// as the README starts it: with MONO_IOMAP the site's log path (c:\...) cannot be written and it does not start
+			start.EnvironmentVariables.Remove("MONO_IOMAP");
 			host = Process.Start(start);
 			host.StandardOutput.ReadLine();
 			new System.Threading.Thread(() => host.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();

@@ -6,7 +6,6 @@ using SelsaRo.U8.Framework.DataModel;
 using SelsaRo.U8.EX.Server.Persist;
 using SelsaRo.U8.EX.Server.Persist.CommonArchives;
 using SelsaRo.U8.EX.Framework.Auth;
-using SelsaRo.U8.EX.Server.EAS.DAL.Base;
 
 namespace SelsaRo.U8.EX.Server.BusinessObject.CommanArchives
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using SelsaRo.U8.EX.Common;
+using SelsaRo.U8.Framework.DataModel;
 using SelsaRo.U8.EX.Server.Persist;
 
 namespace SelsaRo.U8.EX.Server.BusinessObject.CommanArchives

@@ -276,7 +276,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.CommanArchives
                             ufe.AddException("",
                                 "SELSARO.U8.EX.QUOTATIONDETAIL.TRACKINVWHNULL",
                                 detail.DataView.DataTable.TableName, "coutwhcode",
-                                detail.DataView.IndexOf(detail.InnerDataRowView)
+                                detail.DataView.IndexOf(detail)
                                 );
                         }
                         catch

@@ -41,7 +41,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.MakeVouch
 
         public static U8Login.clsLogin GetLogin(LoginService login)
         {
-            U8Login.clsLogin lgn = (U8Login.clsLogin)StaticService.VBLoginService.GetVBLogin(login.Context);
+            U8Login.clsLogin lgn = (U8Login.clsLogin)SelsaRo.U8.EX.Common.StaticService.VBLoginService.GetVBLogin(login.Context);
             return lgn;
         }
 

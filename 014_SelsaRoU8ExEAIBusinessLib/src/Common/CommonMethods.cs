@@ -6,8 +6,6 @@ using SelsaRo.U8.Framework.DataModel;
 using ADODB;
 using System.Runtime.InteropServices;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
-using SelsaRo.U8.EX.Framework.DataModel.Import.DataTransform;
-using SelsaRo.U8.EX.Server.BusinessFacade.Eai.Import;
 using SelsaRo.U8.EX.ServerInterface.CommonBF;
 
 

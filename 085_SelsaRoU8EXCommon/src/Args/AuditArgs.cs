@@ -11,6 +11,13 @@ namespace SelsaRo.U8.EX.Common.Args
     [Serializable]
     public class AuditArgs : IBatchOperationArgs
     {
+        /// <summary>The values VarifyState takes: not audited, in the approval flow, audited.</summary>
+        public enum AuditState
+        {
+            UnAudited = 0,
+            CircleAudited = 1,
+            Audited = 2
+        }
 
         #region Fields
         /// <summary>

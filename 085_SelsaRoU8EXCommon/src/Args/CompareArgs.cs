@@ -12,12 +12,14 @@ namespace SelsaRo.U8.EX.Common.Args
     }
 
     /// <summary>
-    /// The value 2 is not defined, so stored values must not be renumbered.
+    /// The result of an approval step; the values are stored, so they must not be renumbered.
+    /// NotInEAS: the voucher is not under the approval flow (or its step was already taken).
     /// </summary>
     public enum EasAuditResultEnum
     {
         Pass = 0,
         NoPass = 1,
+        NotInEAS = 2,
         Cancel = 3,
         Wrong = 4
     }

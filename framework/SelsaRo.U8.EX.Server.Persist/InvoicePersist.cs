@@ -1,0 +1,35 @@
+using SelsaRo.U8.EX.Common;
+using SelsaRo.U8.EX.Framework.DataModel;
+using SelsaRo.U8.Framework.DataModel;
+
+namespace SelsaRo.U8.EX.Server.Persist
+{
+    /// <summary>The Invoice vouchers: ex_invoice and ex_invoicedetail.</summary>
+    public partial class InvoicePersist : VoucherPersist
+    {
+        public InvoicePersist(LoginService login)
+            : base(login)
+        {
+        }
+
+        protected override string MainTable
+        {
+            get { return "ex_invoice"; }
+        }
+
+        protected override string DetailTable
+        {
+            get { return "ex_invoicedetail"; }
+        }
+
+        protected override string ObjectID
+        {
+            get { return "EX26"; }
+        }
+
+        protected override UFDataSet NewData()
+        {
+            return new Invoice();
+        }
+    }
+}
