@@ -157,6 +157,34 @@ namespace UFIDA.U8.Framework.Expr
         }
 
         /// <summary>
+        /// The variable names of the expression (cell names such as A1 or A_), each once, in order.
+        /// </summary>
+        public ArrayList GetExpressionVariableNameList(string expression)
+        {
+            ArrayList list = new ArrayList();
+            mExpr.Parse(expression);
+            if (mExpr.HasError())
+                throw new FormatException(mExpr.GetErrorInfo());
+            AddVariables(mExpr.GetParserTree().Nodes, list);
+            list.Reverse();
+            return list;
+        }
+
+        private static void AddVariables(SelsaRo.U8.Framework.NEP.Common.Data.ParserTreeNodes nodes, ArrayList list)
+        {
+            // the tree holds each node's children last to first
+            for (int i = 0; i < nodes.Count; i++)
+            {
+                if (nodes[i].Type == SelsaRo.U8.Framework.NEP.TreeNodeType.VariableNode)
+                {
+                    list.Remove(nodes[i].Name);
+                    list.Add(nodes[i].Name);
+                }
+                AddVariables(nodes[i].Nodes, list);
+            }
+        }
+
+        /// <summary>
         /// The item and target (string[2]) that each budget function of the expression reads.
         /// </summary>
         public ArrayList GetItemTargetListByExpression(string expression, bool budgetOnly)

@@ -1,6 +1,8 @@
 // Stand-in for the portal sign-in and licence service: no portal or licence server runs here.
 // login records the session it is given (plain sign-in stand-in); SubLogin, the module's licence
 // check, always refuses.
+using System.Collections;
+using System.Text.RegularExpressions;
 using SelsaRo.U8.Framework.LoginContext;
 
 namespace SelsaRo.U8.Framework.Login.UI
@@ -37,6 +39,9 @@ namespace SelsaRo.U8.Framework.Login.UI
 			userData.AppServerSerial = serial;
 			userData.ConnString = "Provider=SQLOLEDB;Data Source=" + appServer + ";User ID=" + userId + ";Password=" + password
 				+ ";Initial Catalog=UFDATA_" + account + "_" + year + ";";
+			// the platform's (DAC) database beside the account's, as the sign-in service gives it
+			userData.SecondConnString = new Hashtable();
+			userData.SecondConnString["DAC"] = Regex.Replace(userData.ConnString, "initial catalog=[^;]*", "Initial Catalog=SQLFramework", RegexOptions.IgnoreCase);
 			return true;
 		}
 

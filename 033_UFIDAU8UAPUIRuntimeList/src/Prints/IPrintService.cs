@@ -7,14 +7,8 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.Prints
     /// <summary>
     /// 打印服务接口
     /// </summary>
-    public interface IPrintService
+    public partial interface IPrintService
     {
-        /// <summary>
-        /// 列表服务对象
-        /// </summary>
-        UFGeneralListService ListService
-        { get; }
-
         /// <summary>
         /// 初始化 服务
         /// </summary>

@@ -8,7 +8,6 @@ using System.ComponentModel;
 using UFIDA.U8.Portal.Framework.Actions;
 using UFIDA.U8.Portal.Framework.MainFrames;
 using UFIDA.U8.Portal.Common.Collections;
-using UFIDA.U8.UAP.UI.RunTime.OldVoucherDataConvert;
 using UFIDA.U8.UAP.UI.Runtime.List;
 using UFIDA.U8.UAP.UI.Runtime.List.Metas;
 using UFIDA.U8.UAP.UI.Runtime.List.Utils;

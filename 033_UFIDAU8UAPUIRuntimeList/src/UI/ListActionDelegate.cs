@@ -5,7 +5,6 @@ using System.Diagnostics;
 
 using UFIDA.U8.Portal.Framework.Actions;
 using UFIDA.U8.Portal.Common.Core;
-using UFIDA.U8.Portal.Framework.Controls;
 using UFIDA.U8.UAP.UI.Runtime.List.Metas;
 using UFIDA.U8.UAP.UI.Runtime.List.UI;
 

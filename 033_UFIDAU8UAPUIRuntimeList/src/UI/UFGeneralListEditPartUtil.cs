@@ -5,13 +5,11 @@ using System.Windows.Forms;
 using System.Xml;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Interop.UFGeneralFilter;
 using UFIDA.U8.Portal.Framework.Actions;
 using UFIDA.U8.Portal.Framework.MainFrames;
 using UFIDA.U8.Portal.Proxy.editors;
 using UFIDA.U8.UAP.UI.Runtime.BusinessObject.Comm;
 using UFIDA.U8.UAP.UI.Runtime.List.Exceptions;
-using PrintControl = AxInterop.PRINTCONTROLLib.AxPrintControl;
 using UFIDA.U8.Portal.UAPFacade;
 
 namespace UFIDA.U8.UAP.UI.Runtime.List.UI

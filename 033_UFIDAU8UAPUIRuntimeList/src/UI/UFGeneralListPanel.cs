@@ -16,7 +16,6 @@ using UFIDA.U8.Portal.Common.Communication;
 using EnumConverter = System.ComponentModel.EnumConverter;
 using Image = System.Drawing.Image;
 using KeyEventArgs = System.Windows.Forms.KeyEventArgs;
-using UFIDA.U8.Portal.Framework.UIEvents;
 using System.Runtime.InteropServices;
 
 namespace UFIDA.U8.UAP.UI.Runtime.List.UI
@@ -834,7 +833,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.UI
         /// KeyDown, so shortcuts work whichever child has focus. The message is still passed to the
         /// base method afterwards, so the child also receives it.
         /// </summary>
-        protected override bool ProcessKeyPreview(ref Message m)
+        protected override bool ProcessKeyPreview(ref System.Windows.Forms.Message m)
         {
 
            

@@ -311,14 +311,15 @@ namespace UFIDA.U8.Portal.MTC.Controls
             if (!msg.HasRead && msg.SupportUpdate)
             {
                 // A new Font is derived from the inherited font so that only the style changes
-                // while the family and size of the grid font are kept.
-                Font font = new Font(row.InheritedStyle.Font, FontStyle.Bold);
+                // while the family and size of the grid font are kept (Mono leaves a row's
+                // inherited font unset: the rows' default font stands in).
+                Font font = new Font(row.InheritedStyle.Font ?? dgMessage.RowsDefaultCellStyle.Font, FontStyle.Bold);
                 row.DefaultCellStyle.Font = font;
                 row.DefaultCellStyle.ForeColor = Color.Red;
             }
             else
             {
-                Font font1 = new Font(row.InheritedStyle.Font, FontStyle.Regular);
+                Font font1 = new Font(row.InheritedStyle.Font ?? dgMessage.RowsDefaultCellStyle.Font, FontStyle.Regular);
                 row.DefaultCellStyle.Font = font1;
                 row.DefaultCellStyle.ForeColor = Color.Black;
             }

@@ -5,7 +5,6 @@ using UFIDA.U8.Portal.MTC.Common;
 using UFIDA.U8.Portal.MTC.Resources;
 using SelsaRo.U8.Framework.Login.UI;
 using System.Collections;
-using UFIDA.U8.Portal.Common.Resources;
 using UFIDA.U8.Portal.Common;
 
 namespace UFIDA.U8.Portal.MTC.Controls

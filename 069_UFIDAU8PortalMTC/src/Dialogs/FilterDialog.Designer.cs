@@ -127,7 +127,7 @@ namespace UFIDA.U8.Portal.MTC.Dialogs
             this.dtpEnder.CalendarTitleBackColor = System.Drawing.SystemColors.ActiveCaption;
             this.dtpEnder.CalendarTitleForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             this.dtpEnder.CalendarTrailingForeColor = System.Drawing.SystemColors.GrayText;
-            this.dtpEnder.CustomFormat = "yyyy-mm-dd";
+            this.dtpEnder.CustomFormat = "yyyy-MM-dd";
             this.dtpEnder.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpEnder.Name = "dtpEnder";
             // 
@@ -141,7 +141,7 @@ namespace UFIDA.U8.Portal.MTC.Dialogs
             this.dtpStarter.CalendarTitleBackColor = System.Drawing.SystemColors.ActiveCaption;
             this.dtpStarter.CalendarTitleForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             this.dtpStarter.CalendarTrailingForeColor = System.Drawing.SystemColors.GrayText;
-            this.dtpStarter.CustomFormat = "yyyy-mm-dd";
+            this.dtpStarter.CustomFormat = "yyyy-MM-dd";
             this.dtpStarter.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpStarter.Name = "dtpStarter";
             // 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 
-using UFIDA.U8.UAP.Services.BizDAE.ServicesProxy;
 using UFIDA.U8.UAP.Services.BizDAE.DBServices;
 using UFIDA.U8.UAP.Services.BizDAE.DBServices.QueryServices;
 using UFIDA.U8.UAP.UI.Runtime.List.Metas;

@@ -1,0 +1,9 @@
+namespace UFIDA.U8.Portal.MTC.Common
+{
+    public enum UrgentEnum
+    {
+        High,
+        Normal,
+        Lower
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the Infragistics grid's summary display areas.
+using System;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+	[Flags]
+	public enum SummaryDisplayAreas
+	{
+		Default = 0,
+		GroupByRowsFooter = 1
+	}
+}
