@@ -10,21 +10,16 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO
 
     using SelsaRo.U8.DBArchiver.Core;
     using SelsaRo.U8.DBArchiver.Core.BLL;
-    using SelsaRo.U8.DBArchiver.Core.Common;
     using SelsaRo.U8.DBArchiver.Core.DAL;
     using SelsaRo.U8.DBArchiver.Core.Task;
     using SelsaRo.U8.DBArchiver.Core.Filter;
 
     using SelsaRo.U8.DBArchiver.WELNOREN.V870;
     using SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO;
-    using SelsaRo.U8.DBArchiver.WELNOREN.VIRBU.INV;
-    using SelsaRo.U8.DBArchiver.WELNOREN.VIRBU.DO;
-    using SelsaRo.U8.DBArchiver.WELNOREN.VIRBU;
 
     using SelsaRo.U8.DBArchiver.WELNOREN.Resources;
     using SelsaRo.U8.DBArchiver.WELNOREN.MO;
     using SelsaRo.U8.DBArchiver.Core.ViewBase;
-    using SelsaRo.U8.DBArchiver.Core.Helper;
     using SelsaRo.U8.DBArchiver.Core.Ouput;
     using SelsaRo.U8.DBArchiver.WELNOREN;
     using System.Data;

@@ -17,10 +17,8 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO
         /// <summary>
         ///Represents strongly named DataRow class.
         ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class mom_orderdetailRow : global::System.Data.DataRow {
             
-            private mom_orderdetailDataTable tablemom_orderdetail;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetDefine29Null() {

@@ -10,10 +10,8 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
         ///<summary>
         ///表示强类型数据行。
         ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class mom_moallocateRow : global::System.Data.DataRow {
             
-            private mom_moallocateDataTable tablemom_moallocate;
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public System.DateTime Define36 {
                 get {

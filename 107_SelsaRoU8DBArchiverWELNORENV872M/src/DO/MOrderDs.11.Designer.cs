@@ -15,10 +15,8 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.DO {
         /// <summary>
         ///表示 mom_moallocatesub 表的强类型 DataRow。
         ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class mom_moallocatesubRow : global::System.Data.DataRow {
             
-            private mom_moallocatesubDataTable tablemom_moallocatesub;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool ReplaceFlag {

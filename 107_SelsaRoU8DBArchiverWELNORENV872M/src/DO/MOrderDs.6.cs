@@ -4,20 +4,12 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.DO {
     /// <summary>
     ///表示类型化数据集。
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("MOrderDs")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
     public partial class MOrderDs : global::System.Data.DataSet {
         
 
         /// <summary>
         ///表示 sfc_moroutinginsp 中的单个行的类型化行。
         ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class sfc_moroutinginspRow : global::System.Data.DataRow {
             
             /// <summary>
@@ -25,7 +17,6 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.DO {
             /// objects without looking them up by name. The getters and setters below depend on it
             /// being set.
             /// </summary>
-            private sfc_moroutinginspDataTable tablesfc_moroutinginsp;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int VTid {

@@ -428,7 +428,6 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.DO {
         /// <summary>
         ///Represents strongly named DataRow class.
         ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class sfc_workhrnotereasonRow : global::System.Data.DataRow {
             
             /// <summary>

@@ -722,14 +722,6 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.DO {
                     base(info, context) {
                 this.InitVars();
             }
-            
-            public event mom_reformdetailRowChangeEventHandler mom_reformdetailRowChanging;
-            
-            public event mom_reformdetailRowChangeEventHandler mom_reformdetailRowChanged;
-            
-            public event mom_reformdetailRowChangeEventHandler mom_reformdetailRowDeleting;
-            
-            public event mom_reformdetailRowChangeEventHandler mom_reformdetailRowDeleted;
         }
     }
 }

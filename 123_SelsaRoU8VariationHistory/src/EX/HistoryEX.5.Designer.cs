@@ -227,10 +227,8 @@ namespace SelsaRo.U8.Variation.History.EX {
     ///表示强类型化 DataRow。
     ///</summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-    [global::System.Runtime.InteropServices.ComVisible(false)]
     public partial class ex_order_historyRow : global::System.Data.DataRow {
         
-        private ex_order_historyDataTable tableex_order_history;
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         internal ex_order_historyRow(global::System.Data.DataRowBuilder rb) : 

@@ -2,23 +2,13 @@ namespace SelsaRo.U8.Variation.History.EX {
     /// <summary>
     ///表示类型化数据集。
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("HistoryEX")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
-    [global::System.Runtime.InteropServices.ComVisible(false)]
     public partial class HistoryEX : global::System.Data.DataSet {
         
         /// <summary>
         ///表示类型化数据集中的一行。
         ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        [global::System.Runtime.InteropServices.ComVisible(false)]
         public partial class ex_orderdetail_historyRow : global::System.Data.DataRow {
             
-            private ex_orderdetail_historyDataTable tableex_orderdetail_history;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public decimal foverflowrange {
@@ -958,7 +948,6 @@ namespace SelsaRo.U8.Variation.History.EX {
     /// <summary>
     ///表示类型化数据集。
     ///</summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
     partial class HistoryEX {
     }
 }

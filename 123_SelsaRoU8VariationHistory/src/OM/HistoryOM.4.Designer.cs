@@ -18,8 +18,6 @@ namespace SelsaRo.U8.Variation.History.OM {
         /// <summary>
         ///Represents strongly named DataRow class.
         ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        [global::System.Runtime.InteropServices.ComVisible(false)]
         public partial class OM_MOMainHistoryRow : global::System.Data.DataRow {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

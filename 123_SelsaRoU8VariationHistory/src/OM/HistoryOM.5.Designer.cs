@@ -4,22 +4,11 @@ namespace SelsaRo.U8.Variation.History.OM {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("HistoryOM")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     public partial class HistoryOM : global::System.Data.DataSet {
         /// <summary>
         ///Represents strongly named DataRow class.
         ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
         public partial class OM_MODetailsHistoryRow : global::System.Data.DataRow {
-            private OM_MODetailsHistoryDataTable tableOM_MODetailsHistory;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public decimal iNatInvMoney {

@@ -4,14 +4,6 @@ namespace SelsaRo.U8.Variation.History.OM {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.Runtime.InteropServices.ComVisible(false)]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("HistoryOM")]
     public partial class HistoryOM : global::System.Data.DataSet {
         /// <summary>
         ///Represents the strongly named DataTable class.
@@ -447,16 +439,16 @@ namespace SelsaRo.U8.Variation.History.OM {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.OM_MODetailsHistoryRowChanged != null)) {
-                    this.OM_MODetailsHistoryRowChanged(this, new OM_MODetailsHistoryRowChangeEvent(((OM_MODetailsHistoryRow)(e.Row)), e.Action));
+                if ((this.rowChangedHandler != null)) {
+                    this.rowChangedHandler(this, new OM_MODetailsHistoryRowChangeEvent(((OM_MODetailsHistoryRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.OM_MODetailsHistoryRowChanging != null)) {
-                    this.OM_MODetailsHistoryRowChanging(this, new OM_MODetailsHistoryRowChangeEvent(((OM_MODetailsHistoryRow)(e.Row)), e.Action));
+                if ((this.rowChangingHandler != null)) {
+                    this.rowChangingHandler(this, new OM_MODetailsHistoryRowChangeEvent(((OM_MODetailsHistoryRow)(e.Row)), e.Action));
                 }
             }
             

@@ -2,14 +2,6 @@ namespace SelsaRo.U8.Variation.History.OM {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.Runtime.InteropServices.ComVisible(false)]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("HistoryOM")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     public partial class HistoryOM : global::System.Data.DataSet {
         /// <summary>
         /// Both table fields are set by InitClass or InitVars. After a deserialization whose schema
@@ -364,10 +356,6 @@ namespace SelsaRo.U8.Variation.History.OM {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-        [global::System.Runtime.InteropServices.ComVisible(false)]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class OM_MODetailsHistoryDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             /// <summary>
             /// Each column field is null until InitClass or InitVars binds it. The matching

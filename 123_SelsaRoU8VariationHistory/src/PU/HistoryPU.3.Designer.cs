@@ -171,32 +171,32 @@ namespace SelsaRo.U8.Variation.History.PU {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.PO_PomainHistoryRowChanged != null)) {
-                    this.PO_PomainHistoryRowChanged(this, new PO_PomainHistoryRowChangeEvent(((PO_PomainHistoryRow)(e.Row)), e.Action));
+                if ((this.PO_PomainHistoryRowChangedEvent != null)) {
+                    this.PO_PomainHistoryRowChangedEvent(this, new PO_PomainHistoryRowChangeEvent(((PO_PomainHistoryRow)(e.Row)), e.Action));
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.PO_PomainHistoryRowChanging != null)) {
-                    this.PO_PomainHistoryRowChanging(this, new PO_PomainHistoryRowChangeEvent(((PO_PomainHistoryRow)(e.Row)), e.Action));
+                if ((this.PO_PomainHistoryRowChangingEvent != null)) {
+                    this.PO_PomainHistoryRowChangingEvent(this, new PO_PomainHistoryRowChangeEvent(((PO_PomainHistoryRow)(e.Row)), e.Action));
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.PO_PomainHistoryRowDeleted != null)) {
-                    this.PO_PomainHistoryRowDeleted(this, new PO_PomainHistoryRowChangeEvent(((PO_PomainHistoryRow)(e.Row)), e.Action));
+                if ((this.PO_PomainHistoryRowDeletedEvent != null)) {
+                    this.PO_PomainHistoryRowDeletedEvent(this, new PO_PomainHistoryRowChangeEvent(((PO_PomainHistoryRow)(e.Row)), e.Action));
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.PO_PomainHistoryRowDeleting != null)) {
-                    this.PO_PomainHistoryRowDeleting(this, new PO_PomainHistoryRowChangeEvent(((PO_PomainHistoryRow)(e.Row)), e.Action));
+                if ((this.PO_PomainHistoryRowDeletingEvent != null)) {
+                    this.PO_PomainHistoryRowDeletingEvent(this, new PO_PomainHistoryRowChangeEvent(((PO_PomainHistoryRow)(e.Row)), e.Action));
                 }
             }
 

@@ -11,7 +11,6 @@ namespace SelsaRo.U8.Variation.History.PU {
         ///</summary>
         public partial class PO_PodetailsHistoryRow : global::System.Data.DataRow {
             
-            private PO_PodetailsHistoryDataTable tablePO_PodetailsHistory;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int iPPartId {

@@ -19,8 +19,6 @@ namespace SelsaRo.U8.Variation.History.PU {
 		/// <summary>
 		///Represents strongly named DataRow class.
 		///</summary>
-		[global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-		[global::System.Runtime.InteropServices.ComVisible(false)]
 		public partial class PO_PodetailsHistoryRow : DataRow {
 
             /// <summary>

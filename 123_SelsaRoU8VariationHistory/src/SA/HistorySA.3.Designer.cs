@@ -6,18 +6,8 @@ namespace SelsaRo.U8.Variation.History.SA {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("HistorySA")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
-    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
     public partial class HistorySA : global::System.Data.DataSet {
 
-	    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-	    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
 	    public partial class SO_SOMainHistoryRow : System.Data.DataRow
 	    {
 	        public global::System.DateTime dDate {

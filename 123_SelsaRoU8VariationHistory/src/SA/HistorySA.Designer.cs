@@ -261,32 +261,32 @@ namespace SelsaRo.U8.Variation.History.SA {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.SO_SODetailsHistoryRowChanged != null)) {
-                    this.SO_SODetailsHistoryRowChanged(this, new SO_SODetailsHistoryRowChangeEvent(((SO_SODetailsHistoryRow)(e.Row)), e.Action));
+                if ((this.az != null)) {
+                    this.az(this, new SO_SODetailsHistoryRowChangeEvent(((SO_SODetailsHistoryRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.SO_SODetailsHistoryRowChanging != null)) {
-                    this.SO_SODetailsHistoryRowChanging(this, new SO_SODetailsHistoryRowChangeEvent(((SO_SODetailsHistoryRow)(e.Row)), e.Action));
+                if ((this.ay != null)) {
+                    this.ay(this, new SO_SODetailsHistoryRowChangeEvent(((SO_SODetailsHistoryRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.SO_SODetailsHistoryRowDeleted != null)) {
-                    this.SO_SODetailsHistoryRowDeleted(this, new SO_SODetailsHistoryRowChangeEvent(((SO_SODetailsHistoryRow)(e.Row)), e.Action));
+                if ((this.bb != null)) {
+                    this.bb(this, new SO_SODetailsHistoryRowChangeEvent(((SO_SODetailsHistoryRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.SO_SODetailsHistoryRowDeleting != null)) {
-                    this.SO_SODetailsHistoryRowDeleting(this, new SO_SODetailsHistoryRowChangeEvent(((SO_SODetailsHistoryRow)(e.Row)), e.Action));
+                if ((this.ba != null)) {
+                    this.ba(this, new SO_SODetailsHistoryRowChangeEvent(((SO_SODetailsHistoryRow)(e.Row)), e.Action));
                 }
             }
             
@@ -325,10 +325,6 @@ namespace SelsaRo.U8.Variation.History.SA {
             }
         }
         
-        [global::System.Serializable()]
-        [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class SO_SOMainHistoryDataTable : global::System.Data.DataTable, System.Collections.IEnumerable {
             
             private global::System.Data.DataColumn columncSTCode;
@@ -438,14 +434,6 @@ namespace SelsaRo.U8.Variation.History.SA {
             private global::System.Data.DataColumn columnVariationLogId;
             
             private global::System.Data.DataColumn columnSubVariationAction;
-            
-            private SO_SOMainHistoryRowChangeEventHandler SO_SOMainHistoryRowChanging;
-
-            private SO_SOMainHistoryRowChangeEventHandler SO_SOMainHistoryRowChanged;
-            
-            private SO_SOMainHistoryRowChangeEventHandler SO_SOMainHistoryRowDeleting;
-
-            private SO_SOMainHistoryRowChangeEventHandler SO_SOMainHistoryRowDeleted;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public SO_SOMainHistoryDataTable() {
