@@ -8,7 +8,7 @@ namespace CELL50LibU
     /// The CoClass Cell.
     /// </summary>
     [ComImport, Guid("5168A2D2-0D15-4F2D-84E9-28E7117C83AA"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("CELL50LibU._DCell2000Events\0\0")]
-    public class CellClass : _DCell2000, Cell, _DCell2000Events_Event
+    public partial class CellClass : _DCell2000, Cell, _DCell2000Events_Event
     {
         /// <summary>
         /// Every member below is a runtime-implemented stub. InternalCall with extern means there

@@ -10,6 +10,7 @@ using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.Facade;
 
 using SELSARO.U8.Budget.Web.Common;
+using SELSARO.U8.Budget.SystemFramework;
 
 namespace SELSARO.U8.Budget.Web.UserControl
 {

@@ -694,8 +694,8 @@ namespace SELSARO.U8.Budget.SystemFramework
 			// The system string is the account string before the database name is added, so both
 			// share the server, the user and the password.
 			sysConnStr = connStr;
-			connStr = connStr + "; database=" + database + ";Connection Reset=FALSE";
-			sysConnStr += "; database=UFSYSTEM;Connection Reset=FALSE";
+			connStr = connStr + "; database=" + database;
+			sysConnStr += "; database=UFSYSTEM";
 
 			// The whole "Current Language=..." pair, key included, is copied onto both strings.
 			start = OLEDBConnStr.IndexOf("CURRENT LANGUAGE=");
@@ -1201,7 +1201,7 @@ namespace SELSARO.U8.Budget.SystemFramework
 			{
 				mExpr = new UFIDA.U8.Framework.Expr.Expression();
 				//加载标准函数
-				mExpr.AddStandardFunctions(UFIDA.U8.Framework.Expr.StandardLibraryType.All);
+				mExpr.AddStandardFunctions(SelsaRo.U8.Framework.NEP.StandardLibraryType.All);
 				// The service functions are bound to the whole of YearID, up to Dec 31. A later
 				// change of YearID does not rebuild the cached evaluator.
 				if (mExpr.AddU8ServiceFunctions(this.DataSource, this.YearID, this.YearID + "-12-31", this.Server) == false)

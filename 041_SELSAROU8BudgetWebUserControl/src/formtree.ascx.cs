@@ -184,11 +184,11 @@ namespace SELSARO.U8.Budget.Web.UserControl
             TreeNodeHashCollection allnodes = sorttreeView.CreateTree(GetGenres().Values, facadeCR.GetCodeRule("Genre"), "Genre", "../../Image/treeclose.ico", "../../Image/treeopen.ico");
            
             //child nodes
-            foreach (TreeNode node in allnodes)
+            foreach (TreeNode genreNode in allnodes)
             {
                 // Genre nodes follow bCheckBoxNeeded here, so ticking one also puts it into
                 // SelectedForms.
-                node.CheckBox = bCheckBoxNeeded;
+                genreNode.CheckBox = bCheckBoxNeeded;
             }
 
             SELSARO.U8.Budget.Facade.FormFacade myFormFacade = new SELSARO.U8.Budget.Facade.FormFacade(GetLoginData());
@@ -273,9 +273,9 @@ namespace SELSARO.U8.Budget.Web.UserControl
             TreeNodeHashCollection allnodes = sorttreeView.CreateTree(GetGenres().Values, facadeCR.GetCodeRule("Genre"), "Genre", "../../Image/treeclose.ico", "../../Image/treeopen.ico");
            
             //child nodes
-            foreach (TreeNode node in allnodes)
+            foreach (TreeNode genreNode in allnodes)
             {
-                node.CheckBox = bCheckBoxNeeded;
+                genreNode.CheckBox = bCheckBoxNeeded;
             }
 
             SELSARO.U8.Budget.Facade.FormFacade myFormFacade = new SELSARO.U8.Budget.Facade.FormFacade(GetLoginData());
@@ -342,11 +342,11 @@ namespace SELSARO.U8.Budget.Web.UserControl
             SortTreeView sorttreeView = new SortTreeView(trvForms.Nodes[0]);
             TreeNodeHashCollection allnodes = sorttreeView.CreateTree(GetGenres().Values, facadeCR.GetCodeRule("Genre"), "Genre", "../../Image/treeclose.ico", "../../Image/treeopen.ico");
             //child nodes
-            foreach (TreeNode node in allnodes)
+            foreach (TreeNode genreNode in allnodes)
             {
                 // Genre nodes never get a checkbox in this view, whatever bCheckBoxNeeded says.
                 // Only form nodes can be ticked.
-                node.CheckBox = false;
+                genreNode.CheckBox = false;
             }
             SELSARO.U8.Budget.Facade.FormFacade myFormFacade = new SELSARO.U8.Budget.Facade.FormFacade(GetLoginData());
             SELSARO.U8.Budget.BO.FormCollection forms = myFormFacade.GetFormsIncludeSyn(formTypes);

@@ -30,7 +30,9 @@ namespace SELSARO.U8.Budget.Common
             // values of the later version of the rules, joined here
             MainDepartment = 2,
             OwnerOrgan = 3,
-            SuperOrgan = 4
+            SuperOrgan = 4,
+            Group = 5,
+            Company = 6
         }
         /// <summary>
         /// FormStatusEnum puts NotAudit at 5; in RegulateStatus the same name is 4 and code 0 is

@@ -29,7 +29,9 @@ namespace SELSARO.U8.Budget.BO
         public enum AuditAuthEnum
         {
             CompanyAudit = 0,
-            ConglomerateAudit = 1
+            ConglomerateAudit = 1,
+            // values of the later version of the rules, joined here
+            NotAuth = 2
         }
 
 		/// <summary>
@@ -38,7 +40,10 @@ namespace SELSARO.U8.Budget.BO
 		public enum AuthOrder
 		{
 			OrderByForm   = 0,
-			OrderByOrgan = 1
+			OrderByOrgan = 1,
+			// values of the later version of the rules, joined here
+			Organ = OrderByOrgan,
+			Form = OrderByForm
 		}
 
 		/// <summary>
@@ -50,7 +55,9 @@ namespace SELSARO.U8.Budget.BO
 			True = 1,
 			Null = 2,
 			// values of the later version of the rules, joined here
-			NotAccord = 3
+			NotAccord = 3,
+			IS_HAS_OTHER_AUTH = 4,
+			IS_NOT_CONTROLED = 5
 		}
 
 		/// <summary>
@@ -75,7 +82,12 @@ namespace SELSARO.U8.Budget.BO
 			Date=4,
 			Bool=5,
 			// values of the later version of the rules, joined here
-			String = 6
+			String = 6,
+			Boolean = Bool,
+			Char = Text,
+			Double = Number,
+			Float = Rate,
+			Enum = 7
 		}
 
 		/// <summary>
@@ -91,7 +103,10 @@ namespace SELSARO.U8.Budget.BO
 			OrganName,
 			General,
 			// values of the later version of the rules, joined here
-			Virtual = 7
+			Virtual = 7,
+			Sort = SortCode,
+			Preview = 8,
+			ArchiveImage = 9
 		}
 
 		public enum FetchJobType
@@ -166,7 +181,33 @@ namespace SELSARO.U8.Budget.BO
 			Table = 42,
 			Ufida_NG = 43,
 			multiForm = 44,
-			normalForm = 45
+			normalForm = 45,
+			Accessory = 46,
+			AdjustForm = 47,
+			Bas = 48,
+			DynamicAnalysis = 49,
+			ForBudgetCtrlList = 50,
+			ForBudgetCtrlSum = 51,
+			ForFormDefine = 52,
+			ForFormView = 53,
+			ForMaking = 54,
+			MakingShow = 55,
+			MidStat = 56,
+			RPT0 = 57,
+			RPT1 = 58,
+			RPT2 = 59,
+			Stat = 60,
+			StatFormType = 61,
+			StaticAnalysis = 62,
+			SynStyle = 63,
+			TotalStat = 64,
+			SynForm = SynStyle,
+			vtInput = Input,
+			vtReport = Query,
+			vtOutput = Aim,
+			vtOutputItem = CustomQuery,
+			vtOutputFunc = 65,
+			vtTotal = 66
 		}
 
 		/// <summary>
@@ -185,7 +226,11 @@ namespace SELSARO.U8.Budget.BO
 			/// <summary>
 			/// 固定页
 			/// </summary>
-			FixedHyp=2
+			FixedHyp=2,
+			// values of the later version of the rules, joined here
+			Both = 3,
+			α = RowHyp,
+			β = ColHyp
 		}
 
 		/// <summary>
@@ -228,7 +273,10 @@ namespace SELSARO.U8.Budget.BO
 			/// <summary>
 			/// 万元
 			/// </summary>
-			WanYuan= 2
+			WanYuan= 2,
+			// values of the later version of the rules, joined here
+			Thousand = QianYuan,
+			TenThousand = WanYuan
 		}
 
 		/// <summary>
@@ -255,7 +303,8 @@ namespace SELSARO.U8.Budget.BO
 			// values of the later version of the rules, joined here
 			AllYear = 4,
 			HalfYear = 5,
-			YearDate = 6
+			YearDate = 6,
+			Quaterly = Season
 		}
 
         /// <summary>
@@ -275,7 +324,8 @@ namespace SELSARO.U8.Budget.BO
             Check = 9,
             CheckDo = 10,
             Done = 11,
-            Exec = 12
+            Exec = 12,
+            Invalid = 13
         }
         public enum RegulateType
         {
@@ -313,7 +363,9 @@ namespace SELSARO.U8.Budget.BO
 			REFERENCEIMPORT = 7,
 			SENT = 8,
 			Target0006 = 9,
-			Target0007 = 10
+			Target0007 = 10,
+			Brm = 11,
+			CustomArchive = 12
 		}
 
 		public enum TargetType
@@ -333,7 +385,12 @@ namespace SELSARO.U8.Budget.BO
 			PropertyValue = 12,
 			SumAmount = 13,
 			Target = 14,
-			Yuan = 15
+			Yuan = 15,
+			Detail = 16,
+			Flow = 17,
+			Real = 18,
+			SumDown = 19,
+			TotalDown = 20
 		}
 
 		public enum UpdateCodeEnum

@@ -5,7 +5,7 @@ namespace SELSARO.U8.Budget.BO
 	/// <summary>
 	/// OptionData 的摘要说明。
 	/// </summary>
-	public class OptionData
+	public partial class OptionData
 	{
         /// <summary>
         /// These constants are option UIDs held as strings, so they compare with UID directly.

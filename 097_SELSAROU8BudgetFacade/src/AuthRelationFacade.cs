@@ -9,7 +9,6 @@ using SELSARO.U8.Budget.Rules;
 using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.Access;
 
-using UFIDA.U8.Expr;
 
 namespace SELSARO.U8.Budget.Facade
 {

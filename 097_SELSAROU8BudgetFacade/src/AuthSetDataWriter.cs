@@ -4,7 +4,6 @@ using System.Collections;
 using CELL50LibU;
 
 using SELSARO.U8.Budget.BO;
-using SELSARO.U8.Budget.BO.Contents;
 
 using SELSARO.U8.Budget.SystemFramework.Utility;
 

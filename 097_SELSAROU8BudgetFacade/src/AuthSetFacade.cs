@@ -8,7 +8,6 @@ using static SELSARO.U8.Budget.BO.BGEnum;
 using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.Rules;
 using SELSARO.U8.Budget.SystemFramework;
-using SELSARO.U8.Budget.SystemFramework.Enum;
 using SELSARO.U8.Budget.SystemFramework.Utility;
 
 namespace SELSARO.U8.Budget.Facade

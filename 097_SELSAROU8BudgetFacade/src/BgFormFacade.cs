@@ -8,7 +8,6 @@ using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.Common;
 using SELSARO.U8.Budget.Common.Data;
 using SELSARO.U8.Budget.Rules;
-using SELSARO.U8.Budget.DataExchange;
 using SELSARO.U8.Budget.SystemFramework;
 namespace SELSARO.U8.Budget.Facade
 {

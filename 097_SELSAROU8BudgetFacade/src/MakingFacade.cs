@@ -13,11 +13,7 @@ using SELSARO.U8.Budget.SystemFramework.Utility;
 using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.BO.MakingData;
-using SELSARO.U8.Budget.BO.MakingData.DataCellFormat;
-using SELSARO.U8.Budget.BO.MakingData.StylePool;
-using SELSARO.U8.Budget.BO.MakingData.DataCellGridView;
 using SELSARO.U8.Budget.Rules;
-using SELSARO.U8.Budget.Rules.Audit;
 using SELSARO.U8.Budget.Rules.Calc;
 
 using U8BGControl;

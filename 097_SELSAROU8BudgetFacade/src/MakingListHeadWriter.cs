@@ -6,7 +6,6 @@ using CELL50LibU;
 using SELSARO.U8.Budget.Rules;
 using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.SystemFramework;
-using SELSARO.U8.Budget.SystemFramework.ConstDefine;
 
 namespace SELSARO.U8.Budget.Facade
 {

@@ -5,7 +5,6 @@ using System.Collections;
 using CELL50LibU;
 using SELSARO.U8.Budget.Rules;
 using SELSARO.U8.Budget.BO;
-using SELSARO.U8.Budget.SystemFramework.ConstDefine;
 using SELSARO.U8.Budget.SystemFramework.Utility;
 
 namespace SELSARO.U8.Budget.Facade

@@ -6,13 +6,12 @@ using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.Rules;
 using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.SystemFramework.Utility;
-using SELSARO.U8.Budget.Rules.Utility;
 using System.Xml;
 using System.Data;
 using CELL50LibU;
 using System.Collections.Specialized;
-using SELSARO.U8.Budget.Access.Utility;
 using System.Runtime.Remoting.Contexts;
+using MakingData = SELSARO.U8.Budget.BO.MakingData;
 
 namespace SELSARO.U8.Budget.Facade
 {

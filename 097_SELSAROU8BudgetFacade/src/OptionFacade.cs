@@ -3,6 +3,7 @@ using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.Common.Data;
 using SELSARO.U8.Budget.Rules;
 using System.Data;
+using SELSARO.U8.Budget.SystemFramework;
 using static SELSARO.U8.Budget.Common.BGEnum;
 
 namespace SELSARO.U8.Budget.Facade

@@ -89,7 +89,7 @@ namespace SELSARO.U8.Budget.Facade
         /// <param name="sSysID"></param>
         /// <param name="isQuery"></param>
         /// <returns></returns>
-        public string GetVoucherXmlByPKID(string ctrlAccID, string sPKID, string sSysID ,string isQuery)
+        public string GetVoucherXmlByPKID(string ctrlAccID, string sPKID, string sSysID ,string isQuery = "false")
         {
             try
             {

@@ -6,6 +6,7 @@ using SELSARO.U8.Budget.Rules;
 using System.Diagnostics;
 using System.Globalization;
 using SELSARO.U8.Budget.Access;
+using Utility = SELSARO.U8.Budget.SystemFramework.Utility;
 
 namespace SELSARO.U8.Budget.Facade
 {

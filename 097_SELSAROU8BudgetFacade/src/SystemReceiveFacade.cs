@@ -4,7 +4,6 @@ using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.Rules;
 using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.SystemFramework.DataExchange;
-using SELSARO.U8.Budget.SystemFramework.DataExchange.MMWeb;
 using SELSARO.U8.Budget.SystemFramework.Utility;
 
 namespace SELSARO.U8.Budget.Facade

@@ -7,6 +7,7 @@ using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.Rules;
 using SELSARO.U8.Budget.SystemFramework.Utility;
 using SELSARO.U8.Budget.Access;
+using static SELSARO.U8.Budget.BO.BGEnum;
 namespace SELSARO.U8.Budget.Facade
 {
     /// <summary>

@@ -18,7 +18,7 @@ namespace SELSARO.U8.Budget.Rules
         CellClass styleCellSourse;
         ArrayList cellArray = new ArrayList();
 
-        public AnalysisFormRules(LoginData objLogin, TransactionWrapper tran)
+        public AnalysisFormRules(LoginData objLogin, TransactionWrapper tran = null)
             : base(objLogin, tran)
         { }
 

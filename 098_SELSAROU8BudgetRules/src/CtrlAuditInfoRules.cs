@@ -16,7 +16,7 @@ namespace SELSARO.U8.Budget.Rules
         /// Created on first use and reused for the lifetime of this rules object.
         /// </summary>
         private CtrlAuditInfoAccess mAccess;
-        public CtrlAuditInfoRules(LoginData objLogin, TransactionWrapper objTrans)
+        public CtrlAuditInfoRules(LoginData objLogin, TransactionWrapper objTrans = null)
             : base(objLogin, objTrans)
         {
         }

@@ -26,7 +26,7 @@ namespace SELSARO.U8.Budget.Rules
 
 		public Hashtable hashSubjectCalibers=new Hashtable();
 
-		public CtrlFactDatasRules(LoginData objLogin,TransactionWrapper objTrans):base(objLogin,objTrans)
+		public CtrlFactDatasRules(LoginData objLogin,TransactionWrapper objTrans = null):base(objLogin,objTrans)
 		{
 			
 		}

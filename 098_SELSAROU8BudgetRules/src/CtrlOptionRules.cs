@@ -17,7 +17,7 @@ namespace SELSARO.U8.Budget.Rules
 		/// </summary>
 		private CtrlOptionAccess mAccess;
 
-		public CtrlOptionRules(LoginData objLogin, TransactionWrapper objTrans)
+		public CtrlOptionRules(LoginData objLogin, TransactionWrapper objTrans = null)
 			:base(objLogin, objTrans)
 		{
 		}

@@ -18,7 +18,7 @@ namespace SELSARO.U8.Budget.Rules
 		/// </summary>
 		private CtrlVersionAccess mAccess;
 
-		public CtrlVersionRules(LoginData objLogin, TransactionWrapper objTrans)
+		public CtrlVersionRules(LoginData objLogin, TransactionWrapper objTrans = null)
 			:base(objLogin, objTrans)
 		{
 		}

@@ -269,7 +269,7 @@ namespace SELSARO.U8.Budget.Rules
 						Organ objOrgan = (new OrganAccess(GetLoginData(), Transaction)).GetOrgan(objFormOrgan.OrganCode);
 						// An existing organ must be an issued one; a locally created organ with
 						// the same code is refused instead of being overwritten.
-						if(objOrgan.Source != BGEnum.SourceEnum.Download)
+						if(objOrgan.Source != (int)BGEnum.SourceEnum.Download)
 						{
 							throw new Exception("编制机构："+ objOrgan.OrganName +"("+objOrgan.OrganCode+")在当前的账套中不是下发机构，请先进行修改！");
 						}
@@ -287,7 +287,7 @@ namespace SELSARO.U8.Budget.Rules
 								throw new Exception("新增的编制机构不能带有上报机构标识！");
 							}	
 							OrganCollection objColl = new OrganCollection();
-							objOrgan.Source= BGEnum.SourceEnum.Download;
+							objOrgan.Source= (int)BGEnum.SourceEnum.Download;
 							objColl.Add(objOrgan);
 							new OrganAccess(GetLoginData(), Transaction).Update(objColl);
 						}

@@ -13,7 +13,7 @@ namespace SELSARO.U8.Budget.Rules
 {
     public class FormRules : FormCommonRules
     {
-        public FormRules(LoginData objLogin, TransactionWrapper tran)
+        public FormRules(LoginData objLogin, TransactionWrapper tran = null)
             : base(objLogin, tran) { }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace SELSARO.U8.Budget.Rules
     {
         private GroupRegulateAccess mAccess;
 
-        public GroupRegulateRules(LoginData objLogin, TransactionWrapper objTrans): base(objLogin, objTrans)
+        public GroupRegulateRules(LoginData objLogin, TransactionWrapper objTrans = null): base(objLogin, objTrans)
         {
         }
 

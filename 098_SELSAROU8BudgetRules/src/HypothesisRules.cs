@@ -17,7 +17,7 @@ namespace SELSARO.U8.Budget.Rules
         /// </summary>
         /// <param name="objLogin">用户数据类</param>
         /// <param name="objTrans">事务类</param>
-        public HypothesisRules(LoginData objLogin, TransactionWrapper objTrans) : base(objLogin , objTrans)
+        public HypothesisRules(LoginData objLogin, TransactionWrapper objTrans = null) : base(objLogin , objTrans)
         {
         }
 

@@ -13,7 +13,7 @@ namespace SELSARO.U8.Budget.Rules
 	public class ItemRules:RulesBase, CodeUser
 	{
         private ItemAccess mAccess;
-		public ItemRules(LoginData objLogin,TransactionWrapper objTrans)
+		public ItemRules(LoginData objLogin,TransactionWrapper objTrans = null)
 			:base(objLogin,objTrans)
 		{
 			

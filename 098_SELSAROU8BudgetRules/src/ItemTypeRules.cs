@@ -11,7 +11,7 @@ namespace SELSARO.U8.Budget.Rules
 	public class ItemTypeRules:RulesBase, CodeUser
 	{
         private ItemTypeAccess mAccess;
-		public ItemTypeRules(LoginData objLogin,TransactionWrapper objTrans)
+		public ItemTypeRules(LoginData objLogin,TransactionWrapper objTrans = null)
 			:base(objLogin,objTrans)
 		{
 			

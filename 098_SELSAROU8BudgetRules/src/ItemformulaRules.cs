@@ -15,7 +15,7 @@ namespace SELSARO.U8.Budget.Rules
 	{
         private ItemformulaAccess mAccess;
         private ItemformulatargetAccess mTargetAccess;
-		public ItemformulaRules(LoginData objLogin,TransactionWrapper objTrans)
+		public ItemformulaRules(LoginData objLogin,TransactionWrapper objTrans = null)
 			:base(objLogin,objTrans)
 		{
 			

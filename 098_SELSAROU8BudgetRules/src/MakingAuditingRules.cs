@@ -55,7 +55,7 @@ namespace SELSARO.U8.Budget.Rules
 			keys.Add("Form",formCode);
 			keys.Add("Organ",organCode);
 			AuthSetAccess  access1 = new AuthSetAccess(this.GetLoginData(),this.Transaction);
-			BO.Setting.AuthOperation.AuthModuleData objModule = access1.GetModuleAuth(keys) ;
+			BO.ModuleAuth objModule = access1.GetModuleAuth(keys) ;
 			if(! objModule.IsAudit)
 			{
 				this.ShareString = BudgetResMgr.GetResString("Making.5556",new string[]{organCode,formCode,BudgetResMgr.GetResString("System.Toolbar.Auditing")});
@@ -131,7 +131,7 @@ namespace SELSARO.U8.Budget.Rules
 			keys.Add("Form",formCode);
 			keys.Add("Organ",organCode);
 			AuthSetAccess  access1 = new AuthSetAccess(this.GetLoginData(),this.Transaction);
-			BO.Setting.AuthOperation.AuthModuleData objModule = access1.GetModuleAuth(keys) ;
+			BO.ModuleAuth objModule = access1.GetModuleAuth(keys) ;
 			if(! objModule.IsAuditCancel)
 			{
 				this.ShareString = "您没有机构[" + organCode + "]、预算表[" + formCode + "]的取消审批权限";
@@ -392,7 +392,7 @@ namespace SELSARO.U8.Budget.Rules
 					keys.Add("Form",tmp);
 					keys.Add("Organ",_tmp.Replace("'",""));
 					AuthSetAccess  auth = new AuthSetAccess(this.GetLoginData(),this.Transaction);
-					BO.Setting.AuthOperation.AuthModuleData objModule = auth.GetModuleAuth(keys) ;
+					BO.ModuleAuth objModule = auth.GetModuleAuth(keys) ;
 					if(! objModule.IsAudit)
 					{
 						this.ShareString = this.ShareString + "您没有机构[" + _tmp.Replace("'","") + "]的预算表[" + tmp + "]的审批权限!\n";
@@ -584,7 +584,7 @@ namespace SELSARO.U8.Budget.Rules
 					keys.Add("Organ",tmp.Replace("'",""));
 
 					AuthSetAccess  auth = new AuthSetAccess(this.GetLoginData(),this.Transaction);
-					BO.Setting.AuthOperation.AuthModuleData objModule = auth.GetModuleAuth(keys) ;
+					BO.ModuleAuth objModule = auth.GetModuleAuth(keys) ;
 					if(! objModule.IsAuditCancel)
 					{
 						this.ShareString = this.ShareString + "您没有机构[" + tmp.Replace("'","") + "]的预算表[" + formCode + "]的取消审批权限!\n";

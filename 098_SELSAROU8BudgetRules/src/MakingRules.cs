@@ -22,7 +22,7 @@ namespace SELSARO.U8.Budget.Rules
 	/// 编制业务类。
 	/// 编制预算数据的查询及保存。
 	/// </summary>
-	public class MakingRules : RulesBase
+	public partial class MakingRules : RulesBase
 	{
         //标记计算时是否需要递归计算引用项或任务指标
         private bool _IsRefFormula = false;
@@ -461,7 +461,7 @@ namespace SELSARO.U8.Budget.Rules
             Hashtable htKeys = new Hashtable();
             htKeys.Add("Form",formCode);
             htKeys.Add("Organ",organCode);
-            FormModuleAuth authSetColl = new AuthSetAccess(base.GetLoginData(),this.Transaction).GetModuleAuth(htKeys);
+            ModuleAuth authSetColl = new AuthSetAccess(base.GetLoginData(),this.Transaction).GetModuleAuth(htKeys);
             if (!authSetColl.IsQuery)
             {
                 throw new AppException("Making.5050");
@@ -682,7 +682,7 @@ namespace SELSARO.U8.Budget.Rules
             Hashtable htKeys = new Hashtable();
             htKeys.Add("Form",formCode);
             htKeys.Add("Organ",organCode);
-            FormModuleAuth authSetColl = new AuthSetAccess(base.GetLoginData(),this.Transaction).GetModuleAuth(htKeys);
+            ModuleAuth authSetColl = new AuthSetAccess(base.GetLoginData(),this.Transaction).GetModuleAuth(htKeys);
             if (!authSetColl.IsQuery)
             {
                 throw new AppException("Making.5050");

@@ -295,7 +295,7 @@ namespace SELSARO.U8.Budget.Rules
                     int iCount = 0;//机构集合个数
 
                     bool Iscanmake = false;//是否有可编制的预算表
-                    DataSet dsTemp = makAccess.GetAllOrgan(true, ref Iscanmake);
+                    DataSet dsTemp = makAccess.GetAllOrgan(true, out Iscanmake);
                     #region -----------------修改我机构级次相符机构没有错误的bug-------------
                     // With end "0", only organisations whose code starts with sOrganCode are kept,
                     // i.e. the organisation and its children by code prefix.
@@ -450,7 +450,7 @@ namespace SELSARO.U8.Budget.Rules
 					string sMsg = "";//错误提示语
 					int iCount = 0;
 					bool IsCanMake = false;
-					DataSet dsTemp = makAccess.GetAllOrgan(true, ref IsCanMake);
+					DataSet dsTemp = makAccess.GetAllOrgan(true, out IsCanMake);
                     
                     #region -----------------修改我机构级次相符机构没有错误的bug-------------
                     // Same organisation selection as BatchSubmit: end "0" keeps the code-prefix

@@ -11,7 +11,7 @@ namespace SELSARO.U8.Budget.Rules
     {
         private QueryformAccess mAccess;
 
-        public QueryformRules(LoginData objLogin, TransactionWrapper objTrans)
+        public QueryformRules(LoginData objLogin, TransactionWrapper objTrans = null)
             : base(objLogin, objTrans) { }
 
         private QueryformAccess GetAccess()

@@ -1276,7 +1276,7 @@ namespace SELSARO.U8.Budget.Rules
 
                 using (TargetAccess tatAccess = new TargetAccess(AccountSqlConnectionString))
                 {
-                    dsTargetData = tatAccess.GetTarget("");
+                    dsTargetData = tatAccess.GetTargetData("");
                 }
 
                 dsTargetData.PrimaryKey = new DataColumn[] { dsTargetData.Columns["cTargetCode"] };
@@ -2606,11 +2606,11 @@ namespace SELSARO.U8.Budget.Rules
                 needSortCode = true;
             }
 
-            foreach (DataRow dr in retailDs.Tables["RegulateInfoTable"].Rows)
+            foreach (DataRow drInfo in retailDs.Tables["RegulateInfoTable"].Rows)
             {
-                DateTime dt = Convert.ToDateTime(dr["dRegulateDate"].ToString());
+                DateTime dt = Convert.ToDateTime(drInfo["dRegulateDate"].ToString());
 
-                dr["dRegulateDate"] = dt.Date.ToShortDateString();
+                drInfo["dRegulateDate"] = dt.Date.ToShortDateString();
             }            
 
             DataTable dtCaliberCode = new DataTable();

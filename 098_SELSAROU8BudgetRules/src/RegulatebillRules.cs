@@ -33,7 +33,7 @@ namespace SELSARO.U8.Budget.Rules
 
         private Hashtable mItemAuthHash = null;
         private bool mItemAuthIsAdmin = true;
-		public RegulatebillRules(LoginData objLogin, TransactionWrapper objTrans) : base(objLogin,objTrans)
+		public RegulatebillRules(LoginData objLogin, TransactionWrapper objTrans = null) : base(objLogin,objTrans)
 		{
 
 		}

@@ -12,7 +12,7 @@ namespace SELSARO.U8.Budget.Rules
     {
         private UserFavouriteAccess mAccess;
 
-        public UserFavouriteRules(SELSARO.U8.Budget.SystemFramework.LoginData objLogin, SELSARO.U8.Budget.SystemFramework.TransactionWrapper objTrans)
+        public UserFavouriteRules(SELSARO.U8.Budget.SystemFramework.LoginData objLogin, SELSARO.U8.Budget.SystemFramework.TransactionWrapper objTrans = null)
             : base(objLogin, objTrans)
         {
         }

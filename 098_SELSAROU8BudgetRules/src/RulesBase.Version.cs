@@ -13,7 +13,7 @@ namespace SELSARO.U8.Budget.Rules
     {
         private VersionAccess m_verAccess;
 
-        public VersionRules(LoginData objLogin, TransactionWrapper objTrans)
+        public VersionRules(LoginData objLogin, TransactionWrapper objTrans = null)
             : base(objLogin, objTrans)
         {
             m_verAccess = new VersionAccess(objLogin,base.Transaction);

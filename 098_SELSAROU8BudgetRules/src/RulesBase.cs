@@ -12,7 +12,7 @@ namespace SELSARO.U8.Budget.Rules
 		}
 	}
 
-	public class RulesBase : TransactionBase,IDisposable
+	public partial class RulesBase : TransactionBase,IDisposable
 	{
 		private AuthType authtype;
 		/// <summary>

@@ -7,7 +7,7 @@ namespace SELSARO.U8.Budget.Rules
 {
     public class TargetRules:RulesBase
     {
-        public TargetRules(LoginData objLogin, TransactionWrapper objTrans)
+        public TargetRules(LoginData objLogin, TransactionWrapper objTrans = null)
             : base(objLogin, objTrans)
         {
         }

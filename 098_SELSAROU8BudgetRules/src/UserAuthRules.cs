@@ -17,7 +17,7 @@ namespace SELSARO.U8.Budget.Rules
 		/// Constructor for Control
 		/// </summary>
 		/// <param name="objLogin"></param>
-		public UserAuthRules(LoginData objLogin, TransactionWrapper objTrans) : base(objLogin, objTrans)
+		public UserAuthRules(LoginData objLogin, TransactionWrapper objTrans = null) : base(objLogin, objTrans)
 		{}
 		#endregion
 

@@ -23,7 +23,7 @@ namespace SELSARO.U8.Budget.Rules
 	/// </summary>
 	public class WorkFlowRules : RulesBase
 	{
-		public WorkFlowRules(SELSARO.U8.Budget.SystemFramework.LoginData objLogin, TransactionWrapper objTrans) : base(objLogin,objTrans)
+		public WorkFlowRules(SELSARO.U8.Budget.SystemFramework.LoginData objLogin, TransactionWrapper objTrans = null) : base(objLogin,objTrans)
 		{
 			
 		}

@@ -59,7 +59,7 @@ namespace SELSARO.U8.Budget.Access
 				mCommand = command;
 		}
 
-		protected LoginData Login
+		protected LoginData LoginInfo
 		{
 			get { return mLogin; }
 		}
@@ -206,6 +206,10 @@ namespace SELSARO.U8.Budget.Access
 				if (i < column.Length)
 					prop = GetProperty(type, column.Substring(i), flags);
 			}
+			// a column named after the entity (cFormCode, iFormType) holds its Code, Type ...
+			if (prop == null && i < column.Length && column.Substring(i).StartsWith(type.Name, StringComparison.OrdinalIgnoreCase)
+				&& column.Length > i + type.Name.Length)
+				prop = GetProperty(type, column.Substring(i + type.Name.Length), flags);
 			return prop;
 		}
 
@@ -281,6 +285,26 @@ namespace SELSARO.U8.Budget.Access
 					Execute("insert into " + TableName + " (" + string.Join(",", names) + ") values (" + string.Join(",", marks) + ")", values);
 				}
 			});
+		}
+
+		/// <summary>
+		/// 一行插入表中：各列按列名
+		/// </summary>
+		protected int Insert(string table, DataRow row)
+		{
+			ArrayList names = new ArrayList();
+			ArrayList values = new ArrayList();
+			foreach (DataColumn col in row.Table.Columns)
+			{
+				if (col.Expression != "")
+					continue;
+				names.Add(col.ColumnName);
+				values.Add(row[col]);
+			}
+			string[] marks = new string[names.Count];
+			for (int i = 0; i < marks.Length; i++)
+				marks[i] = "@p" + i;
+			return Execute("insert into " + table + " (" + string.Join(",", (string[])names.ToArray(typeof(string))) + ") values (" + string.Join(",", marks) + ")", values.ToArray());
 		}
 
 		private static string Where(object[] columnValues, ArrayList values)
@@ -449,6 +473,108 @@ namespace SELSARO.U8.Budget.Access
 		protected void FillInto(DataTable table, string sql, params object[] values)
 		{
 			table.Merge(Query(sql, values), true, MissingSchemaAction.Add);
+		}
+
+		private string mUsedMessage = "";
+
+		/// <summary>
+		/// 上次引用检查(ICaliberArchiveUsed)发现引用时的提示
+		/// </summary>
+		public string GetErrorMessage()
+		{
+			return mUsedMessage;
+		}
+
+		/// <summary>
+		/// 按查询数出的引用行判断是否被引用，被引用时记下提示
+		/// </summary>
+		protected bool Used(string message, string sql, params object[] values)
+		{
+			bool used = Convert.ToInt32(Scalar(sql, values)) > 0;
+			if (used)
+				mUsedMessage = message;
+			return used;
+		}
+
+		/// <summary>
+		/// 表的三组口径列(cCaliberKeyN、cCaliberCodeN)是否引用档案，给出成员时是否引用这些成员
+		/// </summary>
+		protected bool CaliberUsed(string table, string message, string key, ArrayList itemCodes)
+		{
+			ArrayList values = new ArrayList();
+			values.Add(key);
+			string codes = itemCodes == null ? null : InList(itemCodes, values);
+			string[] parts = new string[3];
+			for (int i = 1; i <= 3; i++)
+				parts[i - 1] = "(cCaliberKey" + i + "=@p0" + (codes == null ? "" : " and cCaliberCode" + i + " in " + codes) + ")";
+			return Used(message, "select count(*) from " + table + " where " + string.Join(" or ", parts), values.ToArray());
+		}
+
+		/// <summary>
+		/// 列表的 in 条件：参数从 @p{first} 起，值追加到 values 中
+		/// </summary>
+		protected static string InList(ICollection items, ArrayList values)
+		{
+			if (items == null || items.Count == 0)
+				return "(null)";
+			ArrayList marks = new ArrayList();
+			foreach (object item in items)
+			{
+				marks.Add("@p" + values.Count);
+				values.Add(item);
+			}
+			return "(" + string.Join(",", (string[])marks.ToArray(typeof(string))) + ")";
+		}
+
+		/// <summary>
+		/// 调用者拼好的引号括起、逗号分隔的编码列表('A','B')中的各编码
+		/// </summary>
+		protected static string[] SqlList(string list)
+		{
+			ArrayList codes = new ArrayList();
+			foreach (string part in (list ?? "").Split(','))
+			{
+				string code = part.Trim();
+				if (code.Length >= 2 && code[0] == '\'' && code[code.Length - 1] == '\'')
+					code = code.Substring(1, code.Length - 2).Replace("''", "'");
+				if (code != "")
+					codes.Add(code);
+			}
+			return (string[])codes.ToArray(typeof(string));
+		}
+
+		/// <summary>
+		/// 参照(IReference)：表中编码或名称含查询文字(没有时全部)的行，每行一个档案成员
+		/// </summary>
+		protected ArrayList MatchedItems(string table, string codeColumn, string nameColumn, QueryCondition condition, string where, params object[] values)
+		{
+			ArrayList args = new ArrayList(values);
+			string sql = "select " + codeColumn + " as cItemCode, " + nameColumn + " as cItemName from " + table + " where 1=1" + where;
+			if (condition != null && condition.MatchCodeOrName != null)
+			{
+				sql += " and (" + codeColumn + " like @p" + args.Count + " or " + nameColumn + " like @p" + args.Count + ")";
+				args.Add("%" + condition.MatchCodeOrName + "%");
+			}
+			ArrayList items = new ArrayList();
+			foreach (DataRow row in Query(sql + " order by " + codeColumn, args.ToArray()).Rows)
+				items.Add(ToObject(typeof(SELSARO.U8.Budget.BO.ArchiveItem), row));
+			return items;
+		}
+
+		/// <summary>
+		/// 参照：编码正是 text 的一行的编码与名称，没有时为 null
+		/// </summary>
+		protected CodeName CodeNameOf(string table, string codeColumn, string nameColumn, string text, string where, params object[] values)
+		{
+			ArrayList args = new ArrayList(values);
+			args.Add(text);
+			DataTable rows = Query("select " + codeColumn + ", " + nameColumn + " from " + table + " where " + codeColumn + "=@p" + (args.Count - 1) + where, args.ToArray());
+			if (rows.Rows.Count == 0)
+				return null;
+			CodeName codeName = new CodeName();
+			codeName.Code = Str(rows.Rows[0][0]);
+			codeName.Name = Str(rows.Rows[0][1]);
+			return codeName;
 		}
 
 		protected static string Str(object value)

@@ -8,7 +8,7 @@ using SELSARO.U8.Budget.BO;
 
 namespace SELSARO.U8.Budget.Access
 {
-	public class BudgetFormulaAccess : AccessBase
+	public class BudgetFormulaAccess : AccessBase, ICaliberArchiveUsed
 	{
 		public BudgetFormulaAccess(LoginData login, TransactionWrapper transaction)
 			: base(login, transaction)
@@ -48,6 +48,24 @@ namespace SELSARO.U8.Budget.Access
 		public void Update(string itemCode, SELSARO.U8.Budget.BO.BudgetFormulaCollection objs)
 		{
 			Save(objs, "cItemCode", itemCode);
+		}
+
+		public bool IsArchiveUsed(string key, string name)
+		{
+			return CaliberUsed("BG_BudgetFormula", "档案[" + name + "]已被预算公式使用", key, null);
+		}
+
+		public bool IsArchiveItemsUsed(string key, ArrayList itemCodes)
+		{
+			return CaliberUsed("BG_BudgetFormula", "档案[" + key + "]的成员已被预算公式使用", key, itemCodes);
+		}
+
+		/// <summary>
+		/// 项目、指标的预算公式，没有时为 null
+		/// </summary>
+		public BudgetFormula GetBudgetFormulaByItemTargetCode(string itemCode, string targetCode)
+		{
+			return ToEntity<BudgetFormula>(Query("select * from BG_BudgetFormula where cItemCode=@p0 and cTargetCode=@p1", itemCode, targetCode));
 		}
 	}
 }

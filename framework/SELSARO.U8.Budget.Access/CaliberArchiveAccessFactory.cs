@@ -17,13 +17,13 @@ namespace SELSARO.U8.Budget.Access
 
 		public ICaliberArchiveAccess GetCaliberAccessInstance(string caliberKey)
 		{
-			CustomArchiveAccess access = new CustomArchiveAccess(Login, Transaction);
+			CustomArchiveAccess access = new CustomArchiveAccess(LoginInfo, Transaction);
 			return access.ContainArchive(caliberKey) ? access : null;
 		}
 
 		public ArchiveCollection GetArchives()
 		{
-			return new CustomArchiveAccess(Login, Transaction).GetArchives();
+			return new CustomArchiveAccess(LoginInfo, Transaction).GetArchives();
 		}
 	}
 }

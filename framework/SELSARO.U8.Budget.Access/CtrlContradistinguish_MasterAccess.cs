@@ -8,7 +8,7 @@ using SELSARO.U8.Budget.BO;
 
 namespace SELSARO.U8.Budget.Access
 {
-	public class CtrlContradistinguish_MasterAccess : AccessBase
+	public class CtrlContradistinguish_MasterAccess : AccessBase, ICaliberArchiveUsed
 	{
 		public CtrlContradistinguish_MasterAccess(LoginData login, TransactionWrapper transaction)
 			: base(login, transaction)
@@ -38,6 +38,20 @@ namespace SELSARO.U8.Budget.Access
 		public void Update(SELSARO.U8.Budget.BO.CtrlContradistinguish_MasterCollection ObjCtrlContradistinguish_MasterCollection)
 		{
 			Save(ObjCtrlContradistinguish_MasterCollection);
+		}
+
+		public bool IsArchiveUsed(string key, string name)
+		{
+			return Used("档案[" + name + "]已被控制对照使用", "select count(*) from BG_CtrlContradistinguish_Master where cBudgetArchiveKey=@p0", key);
+		}
+
+		public bool IsArchiveItemsUsed(string key, ArrayList itemCodes)
+		{
+			ArrayList values = new ArrayList();
+			values.Add(key);
+			string codes = InList(itemCodes, values);
+			return Used("档案[" + key + "]的成员已被控制对照使用", "select count(*) from BG_CtrlContradistinguish_Detail d inner join BG_CtrlContradistinguish_Master m on d.cMasterID=m.cID"
+				+ " where m.cBudgetArchiveKey=@p0 and d.cBudgetArchiveCode in " + codes, values.ToArray());
 		}
 	}
 }

@@ -40,5 +40,13 @@ namespace SELSARO.U8.Budget.Access
 			Save(objCtrlAccountCollection, "cCtrlObjectsXML", sCtrlObjectsXML, "cLstVersion", lstVersion);
 			return "";
 		}
+
+		/// <summary>
+		/// 有已启用的控制规则
+		/// </summary>
+		public bool CheckForCtrlRuleStart()
+		{
+			return Exists("select count(*) from BG_CtrlRulesMaster where bStartCtrl=1");
+		}
 	}
 }

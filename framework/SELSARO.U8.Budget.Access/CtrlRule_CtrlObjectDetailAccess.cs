@@ -44,5 +44,13 @@ namespace SELSARO.U8.Budget.Access
 		{
 			Save(objCtrlRule_CtrlObjectDetailCollection);
 		}
+
+		/// <summary>
+		/// 控制规则在一个控制账套下的受控对象
+		/// </summary>
+		public CtrlRule_CtrlObjectDetailCollection GetCtrlRule_CtrlObjectDetails(string accountID, string ctrlRuleID)
+		{
+			return ToCollection<CtrlRule_CtrlObjectDetailCollection>(Query("select * from BG_CtrlRule_CtrlObjectDetail where cCtrlAccountId=@p0 and cCtrlRuleId=@p1", accountID, ctrlRuleID));
+		}
 	}
 }

@@ -24,5 +24,22 @@ namespace SELSARO.U8.Budget.Access
 		{
 			Save(objCtrlRulesCaliberGroup_MasterCollection);
 		}
+
+		public CtrlRulesCaliberGroup_MasterCollection GetCtrlRulesCaliberGroup_Masters()
+		{
+			return ToCollection<CtrlRulesCaliberGroup_MasterCollection>(Query("select * from BG_CtrlRulesCaliberGroup_Master order by cCode"));
+		}
+
+		/// <summary>
+		/// 删去口径组(及其明细)
+		/// </summary>
+		public void Delete(string code)
+		{
+			InTransaction(delegate
+			{
+				Execute("delete from BG_CtrlRulesCaliberGroup_Detail where cCode=@p0", code);
+				Execute("delete from BG_CtrlRulesCaliberGroup_Master where cCode=@p0", code);
+			});
+		}
 	}
 }

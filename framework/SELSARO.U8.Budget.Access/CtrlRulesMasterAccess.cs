@@ -39,5 +39,14 @@ namespace SELSARO.U8.Budget.Access
 		{
 			return ToCollection<SELSARO.U8.Budget.BO.CtrlRulesMasterCollection>(Find());
 		}
+
+		/// <summary>
+		/// 明细用到口径组的控制规则
+		/// </summary>
+		public CtrlRulesMasterCollection GetCtrlRulesMasterByCtrlCaliberGroupCode(string caliberGroupCode)
+		{
+			return ToCollection<CtrlRulesMasterCollection>(Query("select distinct m.* from BG_CtrlRulesMaster m inner join BG_CtrlRulesDetail d on m.cID=d.cCtrlRuleID"
+				+ " where d.cCtrlCaliberGroupCode=@p0", caliberGroupCode));
+		}
 	}
 }

@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Data;
 using SELSARO.U8.Budget.BO;
+using SELSARO.U8.Budget.SystemFramework;
 
 namespace SELSARO.U8.Budget.Access
 {
@@ -100,6 +101,65 @@ namespace SELSARO.U8.Budget.Access
 			archive.Name = Str(row["cName"]);
 			archive.SortKey = Str(row["cSortKey"]);
 			return archive;
+		}
+
+		/// <summary>
+		/// 档案是否是别的档案的分类档案
+		/// </summary>
+		public bool IsArchiveUsed(string key, string name)
+		{
+			return Used("档案[" + name + "]已被用作分类档案", "select count(*) from BG_CustomArchive where cSortKey=@p0 and cKey<>@p0", key);
+		}
+
+		/// <summary>
+		/// 这些成员是否被以本档案分类的档案成员用作分类
+		/// </summary>
+		public bool IsArchiveItemsUsed(string key, ArrayList itemCodes)
+		{
+			ArrayList values = new ArrayList();
+			values.Add(key);
+			string codes = InList(itemCodes, values);
+			return Used("档案[" + key + "]的成员已被用作分类", "select count(*) from BG_CustomArchiveItem i inner join BG_CustomArchive a on i.cKey=a.cKey"
+				+ " where a.cSortKey=@p0 and i.cSortCode in " + codes, values.ToArray());
+		}
+
+		/// <summary>
+		/// 档案中这些成员(按编码)的编码与名称
+		/// </summary>
+		public CaliberItemCollection GetCaliberItems(string caliberKey, CaliberItemCollection items)
+		{
+			CaliberItemCollection found = new CaliberItemCollection();
+			foreach (CaliberItem item in items)
+			{
+				CaliberItem current = GetCaliberItem(caliberKey, item.CaliberCode);
+				if (current != null)
+					found.Add(current);
+			}
+			return found;
+		}
+
+		/// <summary>
+		/// 参照：自定义档案 cKey 中编码或名称含查询文字的成员(带分类与所属机构)
+		/// </summary>
+		public ArrayList GetMatchedItems(string cKey, QueryCondition condition)
+		{
+			ArrayList values = new ArrayList();
+			values.Add(cKey);
+			string sql = "select * from BG_CustomArchiveItem where cKey=@p0";
+			if (condition != null && condition.MatchCodeOrName != null)
+			{
+				sql += " and (cItemCode like @p1 or cItemName like @p1)";
+				values.Add("%" + condition.MatchCodeOrName + "%");
+			}
+			ArrayList items = new ArrayList();
+			foreach (DataRow row in Query(sql + " order by cSortCode, cItemCode", values.ToArray()).Rows)
+				items.Add(ToObject<ArchiveItem>(row));
+			return items;
+		}
+
+		public CodeName GetCodeName(string cKey, string text)
+		{
+			return CodeNameOf("BG_CustomArchiveItem", "cItemCode", "cItemName", text, " and cKey=@p0", cKey);
 		}
 	}
 }

@@ -8,7 +8,7 @@ using SELSARO.U8.Budget.BO;
 
 namespace SELSARO.U8.Budget.Access
 {
-	public partial class CustomArchiveAccess : AccessBase, ICaliberArchiveAccess
+	public partial class CustomArchiveAccess : AccessBase, ICaliberArchiveAccess, ICaliberArchiveUsed, IReference
 	{
 		public CustomArchiveAccess(LoginData login, TransactionWrapper transaction)
 			: base(login, transaction)

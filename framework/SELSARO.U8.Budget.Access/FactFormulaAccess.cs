@@ -8,7 +8,7 @@ using SELSARO.U8.Budget.BO;
 
 namespace SELSARO.U8.Budget.Access
 {
-	public class FactFormulaAccess : AccessBase
+	public class FactFormulaAccess : AccessBase, ICaliberArchiveUsed
 	{
 		public FactFormulaAccess(LoginData login, TransactionWrapper transaction)
 			: base(login, transaction)
@@ -33,6 +33,16 @@ namespace SELSARO.U8.Budget.Access
 		public void Update(string itemCode, SELSARO.U8.Budget.BO.FactFormulaCollection objs)
 		{
 			Save(objs, "cItemCode", itemCode);
+		}
+
+		public bool IsArchiveUsed(string key, string name)
+		{
+			return CaliberUsed("BG_FactFormula", "档案[" + name + "]已被执行数公式使用", key, null);
+		}
+
+		public bool IsArchiveItemsUsed(string key, ArrayList itemCodes)
+		{
+			return CaliberUsed("BG_FactFormula", "档案[" + key + "]的成员已被执行数公式使用", key, itemCodes);
 		}
 	}
 }

@@ -59,5 +59,10 @@ namespace SELSARO.U8.Budget.Access
 		{
 			Save(jobData);
 		}
+
+		public FetchJobDataCollection GetAllFetchPlans()
+		{
+			return ToCollection<FetchJobDataCollection>(Query("select * from BG_FetchJob order by cPlanName"));
+		}
 	}
 }

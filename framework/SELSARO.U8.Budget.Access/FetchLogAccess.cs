@@ -19,5 +19,10 @@ namespace SELSARO.U8.Budget.Access
 		{
 			Save(logs);
 		}
+
+		public FetchLogCollection GetFetchLogs()
+		{
+			return ToCollection<FetchLogCollection>(Query("select * from BG_FetchLog order by dFetchDate desc"));
+		}
 	}
 }

@@ -89,5 +89,21 @@ namespace SELSARO.U8.Budget.Access
 		{
 			Save(objs, "bIsFormCodeKey", isFormCodeKey, "cKeyCode", keyCode);
 		}
+
+		/// <summary>
+		/// 下发给机构编制的预算表
+		/// </summary>
+		public ArrayList GetDownFormCodes(string organCode)
+		{
+			return Column(Query("select distinct cFormCode from BG_FormOrgan where cOrganCode=@p0 and iSource=@p1 order by cFormCode", organCode, (int)BGEnum.SourceEnum.Download));
+		}
+
+		/// <summary>
+		/// 机构是预算表的编制机构
+		/// </summary>
+		public bool IsLegalityMakingOrgan(string formCode, string organCode)
+		{
+			return Exists("select count(*) from BG_FormOrgan where cFormCode=@p0 and cOrganCode=@p1", formCode, organCode);
+		}
 	}
 }

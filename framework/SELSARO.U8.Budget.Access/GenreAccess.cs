@@ -8,7 +8,7 @@ using SELSARO.U8.Budget.BO;
 
 namespace SELSARO.U8.Budget.Access
 {
-	public class GenreAccess : AccessBase
+	public class GenreAccess : AccessBase, IReference
 	{
 		public GenreAccess(LoginData login, TransactionWrapper transaction)
 			: base(login, transaction)
@@ -75,6 +75,26 @@ namespace SELSARO.U8.Budget.Access
 		public void Update(SELSARO.U8.Budget.BO.GenreCollection objs)
 		{
 			Save(objs);
+		}
+
+		/// <summary>
+		/// 全部预算类型(旧数据层的表)
+		/// </summary>
+		public SELSARO.U8.Budget.Common.Data.GenreData GenreList()
+		{
+			SELSARO.U8.Budget.Common.Data.GenreData data = new SELSARO.U8.Budget.Common.Data.GenreData();
+			FillInto(data, "select * from BG_Genre order by cGenreCode");
+			return data;
+		}
+
+		public ArrayList GetMatchedItems(string cKey, QueryCondition condition)
+		{
+			return MatchedItems("BG_Genre", "cGenreCode", "cGenreName", condition, "");
+		}
+
+		public CodeName GetCodeName(string cKey, string text)
+		{
+			return CodeNameOf("BG_Genre", "cGenreCode", "cGenreName", text, "");
 		}
 	}
 }

@@ -55,5 +55,53 @@ namespace SELSARO.U8.Budget.Access
 		{
 			Save(objMutualLog);
 		}
+
+		/// <summary>
+		/// 上次删除互动日志时的出错信息
+		/// </summary>
+		public string ShareString { get; set; }
+
+		/// <summary>
+		/// 这些机构(逗号分隔，空为全部)的互动日志
+		/// </summary>
+		public MutualLogData GetMutualLogList(string organCodes)
+		{
+			MutualLogData data = new MutualLogData();
+			ArrayList values = new ArrayList();
+			string where = organCodes == "" ? "" : " where cOrganCode in " + InList(organCodes.Split(','), values);
+			FillInto(data.Tables[MutualLogData.MULUALLOG_TABLE], "select * from BG_MutualLog" + where + " order by dOperateDate desc", values.ToArray());
+			return data;
+		}
+
+		/// <summary>
+		/// 机构最近一次该类操作的日志
+		/// </summary>
+		public MutualLogData GetLastMutualLogData(string organCode, string opType)
+		{
+			MutualLogData data = new MutualLogData();
+			FillInto(data.Tables[MutualLogData.MULUALLOG_TABLE], "select top 1 * from BG_MutualLog where cOrganCode=@p0 and cOpType=@p1 order by dOperateDate desc", organCode, opType);
+			return data;
+		}
+
+		/// <summary>
+		/// 删去日志中的各行(按 cGLId)
+		/// </summary>
+		public bool DelMutalLogData(MutualLogData data)
+		{
+			try
+			{
+				InTransaction(delegate
+				{
+					foreach (DataRow row in data.Tables[MutualLogData.MULUALLOG_TABLE].Rows)
+						Execute("delete from BG_MutualLog where cGLId=@p0", row[MutualLogData.GUID]);
+				});
+				return true;
+			}
+			catch (SqlException e)
+			{
+				ShareString = e.Message;
+				return false;
+			}
+		}
 	}
 }

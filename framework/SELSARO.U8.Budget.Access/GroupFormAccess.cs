@@ -8,7 +8,7 @@ using SELSARO.U8.Budget.BO;
 
 namespace SELSARO.U8.Budget.Access
 {
-	public class GroupFormAccess : AccessBase
+	public class GroupFormAccess : FormAccess
 	{
 		public GroupFormAccess(LoginData login, TransactionWrapper transaction)
 			: base(login, transaction)

@@ -69,5 +69,21 @@ namespace SELSARO.U8.Budget.Access
 		{
 			Save(regulatebill);
 		}
+
+		/// <summary>
+		/// 全部集团调整单
+		/// </summary>
+		public RegulatebillCollection GetGroupRegulatebillCollection()
+		{
+			return ToCollection<RegulatebillCollection>(Query("select * from BG_GroupRegulateBill order by cBillCode"));
+		}
+
+		/// <summary>
+		/// 调整单上报后记下集团调整单已上报
+		/// </summary>
+		public void UpdateGroupRegulateState(SELSARO.U8.Budget.SystemFramework.DataExchange.DataExchange exchange)
+		{
+			Execute("update BG_GroupRegulateBill set iState=@p1 where cVersionCode=@p0 and iState<>@p1", exchange.Condition.VersionCode, (int)BGEnum.RegulateState.Up);
+		}
 	}
 }

@@ -26,5 +26,10 @@ namespace SELSARO.U8.Budget.Access
 		CaliberItem GetCaliberItem(string caliberKey, string caliberCode);
 
 		CaliberItemCollection GetCaliberItems(string caliberKey);
+
+		/// <summary>
+		/// 这些成员的编码与名称
+		/// </summary>
+		CaliberItemCollection GetCaliberItems(string caliberKey, CaliberItemCollection items);
 	}
 }

@@ -8,7 +8,7 @@ using SELSARO.U8.Budget.BO;
 
 namespace SELSARO.U8.Budget.Access
 {
-	public class ItemAccess : AccessBase
+	public class ItemAccess : AccessBase, IReference
 	{
 		public ItemAccess(LoginData login)
 			: base(login)
@@ -29,7 +29,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public bool Contains(string code)
 		{
-			return Count("cCode", code) > 0;
+			return Count("cItemCode", code) > 0;
 		}
 
 		public bool IsHasChild(string cItemCode)
@@ -75,6 +75,16 @@ namespace SELSARO.U8.Budget.Access
 		public void Update(SELSARO.U8.Budget.BO.ItemCollection items)
 		{
 			Save(items);
+		}
+
+		public ArrayList GetMatchedItems(string cKey, QueryCondition condition)
+		{
+			return MatchedItems("BG_Item", "cItemCode", "cItemName", condition, "");
+		}
+
+		public CodeName GetCodeName(string cKey, string text)
+		{
+			return CodeNameOf("BG_Item", "cItemCode", "cItemName", text, "");
 		}
 	}
 }

@@ -8,7 +8,7 @@ using SELSARO.U8.Budget.BO;
 
 namespace SELSARO.U8.Budget.Access
 {
-	public class ItemTypeAccess : AccessBase
+	public class ItemTypeAccess : AccessBase, IReference
 	{
 		public ItemTypeAccess(LoginData login, TransactionWrapper transaction)
 			: base(login, transaction)
@@ -53,6 +53,16 @@ namespace SELSARO.U8.Budget.Access
 		public void Update(SELSARO.U8.Budget.BO.ItemTypeCollection itemTypes)
 		{
 			Save(itemTypes);
+		}
+
+		public ArrayList GetMatchedItems(string cKey, QueryCondition condition)
+		{
+			return MatchedItems("BG_ItemType", "cItemTypeCode", "cItemTypeName", condition, "");
+		}
+
+		public CodeName GetCodeName(string cKey, string text)
+		{
+			return CodeNameOf("BG_ItemType", "cItemTypeCode", "cItemTypeName", text, "");
 		}
 	}
 }

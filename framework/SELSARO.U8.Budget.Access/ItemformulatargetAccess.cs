@@ -19,5 +19,13 @@ namespace SELSARO.U8.Budget.Access
 			: base(login, transaction)
 		{
 		}
+
+		/// <summary>
+		/// 项目公式(按名称)的取数指标
+		/// </summary>
+		public ItemformulatargetCollection GetItemformulatargetsByName(string formulaName)
+		{
+			return ToCollection<ItemformulatargetCollection>(Query("select t.* from BG_ItemFormulaTarget t inner join BG_ItemFormula f on t.cFormulaID=f.cID where f.cName=@p0", formulaName));
+		}
 	}
 }

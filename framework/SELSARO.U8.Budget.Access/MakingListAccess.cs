@@ -127,5 +127,28 @@ namespace SELSARO.U8.Budget.Access
 		{
 			Remove("cXml", xml, "cSubmitter", submitter);
 		}
+
+		/// <summary>
+		/// 删去预算表的全部流水数据
+		/// </summary>
+		public bool DelAllBudgetDatas(string formCode)
+		{
+			InTransaction(delegate
+			{
+				Execute("delete from BG_FormListBGDatas where cFormCode=@p0", formCode);
+				Execute("delete from BG_FormBGDatas where cFormCode=@p0", formCode);
+				Execute("delete from BG_FormBGTextDatas where cFormCode=@p0", formCode);
+			});
+			return true;
+		}
+
+		/// <summary>
+		/// 流水数据的周期类型，没有流水数据时为 -1
+		/// </summary>
+		public int GetPeriodType(string formCode)
+		{
+			object type = Scalar("select top 1 iPeriodType from BG_FormListBGDatas where cFormCode=@p0", formCode);
+			return type == null || type == DBNull.Value ? -1 : Convert.ToInt32(type);
+		}
 	}
 }

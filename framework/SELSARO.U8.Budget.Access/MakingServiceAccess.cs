@@ -8,7 +8,7 @@ using SELSARO.U8.Budget.BO;
 
 namespace SELSARO.U8.Budget.Access
 {
-	public class MakingServiceAccess : AccessBase
+	public class MakingServiceAccess : AccessBase, ICaliberArchiveUsed
 	{
 		public MakingServiceAccess(LoginData login, TransactionWrapper transaction)
 			: base(login, transaction)
@@ -22,27 +22,41 @@ namespace SELSARO.U8.Budget.Access
 			return First(Find("cItemTargets", itemTargets));
 		}
 
-		public object GroupBudgetDataUp(string versionCode, string p1, string versionCode2, SELSARO.U8.Budget.BO.BGEnum.BudgetDataType Number, string tableName, short formType)
+		/// <summary>
+		/// 上报的数据：版本(及上报机构)的数值(BudgetData)或文本(BudgetDataText)数据，取自 tableName；给出预算表时为该表的单元数据(BudgetDataCell)
+		/// </summary>
+		public object GroupBudgetDataUp(string versionCode, string formCode, string organCode, SELSARO.U8.Budget.BO.BGEnum.BudgetDataType type, string tableName, int formType)
 		{
-			Save(Number, "cVersionCode", versionCode, "cP1", p1, "cVersionCode2", versionCode2, "cTableName", tableName, "iFormType", formType);
-			return default(object);
-		}
-
-		public object GroupBudgetDataUp(string versionCode, string formCode, string organCode, object Budget, string strTbName, int p5)
-		{
-			return First(Find("cVersionCode", versionCode, "cFormCode", formCode, "cOrganCode", organCode, "iBudget", Budget, "cTbName", strTbName, "iP5", p5));
+			ArrayList values = new ArrayList();
+			string where = " where 1=1";
+			if (versionCode != "")
+			{
+				where += " and d.cVersionCode=@p" + values.Count;
+				values.Add(versionCode);
+			}
+			if (formCode != "")
+			{
+				where += " and d.cFormCode=@p" + values.Count;
+				values.Add(formCode);
+			}
+			if (organCode != "")
+			{
+				where += " and d.cOrganCode=@p" + values.Count;
+				values.Add(organCode);
+			}
+			where += " and d.cFormCode in (select cFormCode from BG_Form where iFormType=@p" + values.Count + ")";
+			values.Add(formType);
+			DataTable table = Query("select d.* from " + tableName + " d" + where, values.ToArray());
+			if (formCode != "")
+				return ToDataSet<SELSARO.U8.Budget.BO.MakingData.BudgetDataCell>(table);
+			if (type == SELSARO.U8.Budget.BO.BGEnum.BudgetDataType.Text)
+				return ToDataSet<SELSARO.U8.Budget.BO.MakingData.BudgetDataText>(table);
+			return ToDataSet<SELSARO.U8.Budget.BO.MakingData.BudgetData>(table);
 		}
 
 		public bool BudgetAuditingImport(SELSARO.U8.Budget.BO.MakingData.FormData dsForm)
 		{
 			Save(dsForm);
-			return true;
-		}
-
-		public bool BudgetDataImport(object NorReport, object p1, SELSARO.U8.Budget.BO.MakingData.BudgetData dsBGFormData, SELSARO.U8.Budget.BO.MakingData.BudgetDataText dsBGText, string p4, object SendOrgCode)
-		{
-			Save(dsBGFormData, "iNorReport", NorReport, "iP1", p1, "cP4", p4, "iSendOrgCode", SendOrgCode);
-			Save(dsBGText, "iNorReport", NorReport, "iP1", p1, "cP4", p4, "iSendOrgCode", SendOrgCode);
 			return true;
 		}
 
@@ -94,9 +108,12 @@ namespace SELSARO.U8.Budget.Access
 			return default(SELSARO.U8.Budget.BO.MakingData.BudgetDataCell);
 		}
 
+		/// <summary>
+		/// 预算表在机构的单元格(表的构成不随版本变)
+		/// </summary>
 		public SELSARO.U8.Budget.BO.MakingData.BudgetDataCell GetCoordinateConstitute(string VersionCode, string formCode, string OrganCode, bool p3)
 		{
-			return ToDataSet<SELSARO.U8.Budget.BO.MakingData.BudgetDataCell>(Find("cVersionCode", VersionCode, "cFormCode", formCode, "cOrganCode", OrganCode, "bP3", p3));
+			return new StaticFormQueryAccess(LoginInfo, Transaction).GetStructure(formCode, OrganCode);
 		}
 
 		public SELSARO.U8.Budget.BO.MakingData.FormData BudgetAuditingUp(string versionCode, string sendOrgCode, SELSARO.U8.Budget.BO.BGEnum.FormType p2)
@@ -132,17 +149,44 @@ namespace SELSARO.U8.Budget.Access
 			return ToEntity<System.Xml.XmlDocument>(Find("iVersionCode", VersionCode, "iDestinationOrgCode", DestinationOrgCode));
 		}
 
-		public void BudgetDataImport(object Aim_Budget, object p1, SELSARO.U8.Budget.BO.MakingData.BudgetData dsBGFormData, SELSARO.U8.Budget.BO.MakingData.BudgetDataText dsBGText, string p4, string p5)
+		/// <summary>
+		/// 导入收到的数据：预算表状态(给出时)、数值与文本数据；已有的同版本、同表、同机构数据先删去
+		/// </summary>
+		public bool BudgetDataImport(SELSARO.U8.Budget.BO.BGEnum.FormType formType, SELSARO.U8.Budget.BO.MakingData.FormData dsForm, SELSARO.U8.Budget.BO.MakingData.BudgetData dsBGFormData, SELSARO.U8.Budget.BO.MakingData.BudgetDataText dsBGText, string formCode, string sendOrgCode)
 		{
-			Save(dsBGFormData, "iAim_Budget", Aim_Budget, "iP1", p1, "cP4", p4, "cP5", p5);
-			Save(dsBGText, "iAim_Budget", Aim_Budget, "iP1", p1, "cP4", p4, "cP5", p5);
+			string numberTable = formType == SELSARO.U8.Budget.BO.BGEnum.FormType.NorReport ? "BG_FormFactDatas" : "BG_FormBGDatas";
+			string textTable = formType == SELSARO.U8.Budget.BO.BGEnum.FormType.NorReport ? "BG_FormFactTextDatas" : "BG_FormBGTextDatas";
+			InTransaction(delegate
+			{
+				if (dsForm != null)
+					ImportRows("BG_State", dsForm.BG_State);
+				ImportRows(numberTable, dsBGFormData.Tables[0]);
+				ImportRows(textTable, dsBGText.Tables[0]);
+			});
+			return true;
 		}
 
-		public void BudgetDataImport(object Aim_Budget, SELSARO.U8.Budget.BO.MakingData.FormData dsForm, SELSARO.U8.Budget.BO.MakingData.BudgetData dsBGFormData, SELSARO.U8.Budget.BO.MakingData.BudgetDataText dsBGText, string strFormCode, object SendOrgCode)
+		/// <summary>
+		/// 行按版本、预算表、机构替换到表里
+		/// </summary>
+		private void ImportRows(string table, DataTable rows)
 		{
-			Save(dsForm, "iAim_Budget", Aim_Budget, "cFormCode", strFormCode, "iSendOrgCode", SendOrgCode);
-			Save(dsBGFormData, "iAim_Budget", Aim_Budget, "cFormCode", strFormCode, "iSendOrgCode", SendOrgCode);
-			Save(dsBGText, "iAim_Budget", Aim_Budget, "cFormCode", strFormCode, "iSendOrgCode", SendOrgCode);
+			Hashtable done = new Hashtable();
+			foreach (DataRow row in rows.Rows)
+			{
+				if (row.RowState == DataRowState.Deleted)
+					continue;
+				string key = Str(row["cVersionCode"]) + "'" + Str(row["cFormCode"]) + "'" + (rows.Columns.Contains("cOrganCode") ? Str(row["cOrganCode"]) : "");
+				if (!done.Contains(key))
+				{
+					if (rows.Columns.Contains("cOrganCode"))
+						Execute("delete from " + table + " where cVersionCode=@p0 and cFormCode=@p1 and cOrganCode=@p2", row["cVersionCode"], row["cFormCode"], row["cOrganCode"]);
+					else
+						Execute("delete from " + table + " where cVersionCode=@p0 and cFormCode=@p1", row["cVersionCode"], row["cFormCode"]);
+					done[key] = true;
+				}
+				Insert(table, row);
+			}
 		}
 
 		public void DealConditionExpression(System.Data.DataTable p0)
@@ -185,6 +229,16 @@ namespace SELSARO.U8.Budget.Access
 		public void SetMakingPerson(string Version, string Form, string Organ, string Remark, object Check, object UserName)
 		{
 			Remove("cVersion", Version, "cForm", Form, "cOrgan", Organ, "cRemark", Remark, "iCheck", Check, "iUserName", UserName);
+		}
+
+		public bool IsArchiveUsed(string key, string name)
+		{
+			return CaliberUsed("BG_FormBGDatas", "档案[" + name + "]已被预算数据使用", key, null);
+		}
+
+		public bool IsArchiveItemsUsed(string key, ArrayList itemCodes)
+		{
+			return CaliberUsed("BG_FormBGDatas", "档案[" + key + "]的成员已被预算数据使用", key, itemCodes);
 		}
 	}
 }

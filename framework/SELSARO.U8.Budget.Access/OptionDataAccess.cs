@@ -44,5 +44,43 @@ namespace SELSARO.U8.Budget.Access
 		{
 			Save(objs);
 		}
+
+		/// <summary>
+		/// 上次清除导入数据不成功的原因
+		/// </summary>
+		public string ShareString { get; set; }
+
+		/// <summary>
+		/// 清除没有预算表或机构的废弃预算数据
+		/// </summary>
+		public void ClearWasteBudgetData()
+		{
+			InTransaction(delegate
+			{
+				foreach (string table in new string[] { "BG_FormBGDatas", "BG_FormBGTextDatas" })
+					Execute("delete from " + table + " where cFormCode not in (select cFormCode from BG_Form) or cVersionCode not in (select cVersionCode from BG_Version)");
+			});
+		}
+
+		/// <summary>
+		/// 清除导入(集团下发)的数据：有本地编制状态的数据时不清除
+		/// </summary>
+		public bool ClearImport()
+		{
+			if (Exists("select count(*) from BG_State s inner join BG_Form f on s.cFormCode=f.cFormCode where f.iSource=@p0 and s.iState>@p1",
+				(int)BGEnum.SourceEnum.Download, (int)BGEnum.FormStatusEnum.UnEdit))
+			{
+				ShareString = "导入的预算表已有编制数据，不能清除";
+				return false;
+			}
+			InTransaction(delegate
+			{
+				Execute("delete from BG_FormBGDatas where cFormCode in (select cFormCode from BG_Form where iSource=@p0)", (int)BGEnum.SourceEnum.Download);
+				Execute("delete from BG_FormBGTextDatas where cFormCode in (select cFormCode from BG_Form where iSource=@p0)", (int)BGEnum.SourceEnum.Download);
+				Execute("delete from BG_Form where iSource=@p0", (int)BGEnum.SourceEnum.Download);
+			});
+			ShareString = "";
+			return true;
+		}
 	}
 }

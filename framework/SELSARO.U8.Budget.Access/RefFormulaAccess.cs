@@ -8,7 +8,7 @@ using SELSARO.U8.Budget.BO;
 
 namespace SELSARO.U8.Budget.Access
 {
-	public class RefFormulaAccess : AccessBase
+	public class RefFormulaAccess : AccessBase, ICaliberArchiveUsed
 	{
 		public RefFormulaAccess(LoginData login, TransactionWrapper transaction)
 			: base(login, transaction)
@@ -33,6 +33,16 @@ namespace SELSARO.U8.Budget.Access
 		public void Update(string itemCode, SELSARO.U8.Budget.BO.RefFormulaCollection objs)
 		{
 			Save(objs, "cItemCode", itemCode);
+		}
+
+		public bool IsArchiveUsed(string key, string name)
+		{
+			return CaliberUsed("BG_RefFormula", "档案[" + name + "]已被参照公式使用", key, null);
+		}
+
+		public bool IsArchiveItemsUsed(string key, ArrayList itemCodes)
+		{
+			return CaliberUsed("BG_RefFormula", "档案[" + key + "]的成员已被参照公式使用", key, itemCodes);
 		}
 	}
 }

@@ -156,5 +156,13 @@ namespace SELSARO.U8.Budget.Access
 		{
 			Save(dtContent);
 		}
+
+		/// <summary>
+		/// 收到但还没有下发到本单位预算表的集团预算表
+		/// </summary>
+		public DataTable GetUnDownGroupForm()
+		{
+			return Query("select * from BG_GroupForm where cFormCode not in (select cFormCode from BG_Form) order by cFormCode");
+		}
 	}
 }

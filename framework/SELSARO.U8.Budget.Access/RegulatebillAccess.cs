@@ -124,5 +124,22 @@ namespace SELSARO.U8.Budget.Access
 		{
 			Remove("cBillCode", BillCode, "cP1", p1, "cSubmit", Submit, "iUserName", UserName, "cP4", p4);
 		}
+
+		/// <summary>
+		/// 调整单(XML)中动态行预算表的机构是否都有数据："true"，或缺数据的机构
+		/// </summary>
+		public string CheckOrganDatasForDynamic(string xml)
+		{
+			System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+			doc.LoadXml(xml);
+			foreach (System.Xml.XmlNode node in doc.DocumentElement.SelectNodes("//Bills"))
+			{
+				string formCode = node.SelectSingleNode("FormCode") == null ? "" : node.SelectSingleNode("FormCode").InnerText;
+				string organCode = node.SelectSingleNode("CaliberCode1") == null ? "" : node.SelectSingleNode("CaliberCode1").InnerText;
+				if (formCode != "" && !Exists("select count(*) from BG_FormBGDatas where cFormCode=@p0 and cCaliberCode1=@p1", formCode, organCode))
+					return "机构[" + organCode + "]在预算表[" + formCode + "]中没有数据";
+			}
+			return "true";
+		}
 	}
 }

@@ -1,8 +1,5 @@
-// Part of the budget data-access layer (see AccessBase.cs).
-using System;
-using System.Collections;
-using System.Data;
-using System.Data.SqlClient;
+// Part of the budget data-access layer (see AccessBase.cs): the summary styles that go through
+// approval (BG_SynStyle.bAudit, see SynAccess.cs).
 using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.BO;
 
@@ -14,10 +11,10 @@ namespace SELSARO.U8.Budget.Access
 			: base(login, transaction)
 		{
 		}
-	
-		public SELSARO.U8.Budget.BO.SynStyleCollection GetSynStylesForAudit()
+
+		public SynStyleCollection GetSynStylesForAudit()
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.SynStyleCollection>(Find());
+			return new SynAccess(LoginInfo, Transaction).Styles("select " + SynAccess.StyleColumns + " from BG_SynStyle where bAudit=1 order by cSynCode");
 		}
 	}
 }

@@ -25,6 +25,19 @@ namespace SELSARO.U8.Budget.Access
 			return ToEntity<SELSARO.U8.Budget.BO.BudgetTarget>(Find("cTargetCode", TargetCode));
 		}
 
+		/// <summary>
+		/// 指标表：给出编码时只取该指标
+		/// </summary>
+		public SELSARO.U8.Budget.Common.Data.TargetData GetTargetData(string targetCode)
+		{
+			SELSARO.U8.Budget.Common.Data.TargetData data = new SELSARO.U8.Budget.Common.Data.TargetData();
+			if (targetCode == "")
+				FillInto(data, "select * from BG_Target");
+			else
+				FillInto(data, "select * from BG_Target where cTargetCode=@p0", targetCode);
+			return data;
+		}
+
 		public SELSARO.U8.Budget.BO.TargetGroup GetTargetGroup(string TargetGroup)
 		{
 			return ToEntity<SELSARO.U8.Budget.BO.TargetGroup>(Find("cTargetGroup", TargetGroup));
@@ -55,6 +68,28 @@ namespace SELSARO.U8.Budget.Access
 		public void Update(SELSARO.U8.Budget.BO.TargetGroup targetGroup)
 		{
 			Save(targetGroup);
+		}
+
+		public TargetCollection GetTargets()
+		{
+			return ToCollection<TargetCollection>(Query("select * from BG_Target order by cTargetCode"));
+		}
+
+		public void Delete(string targetCode)
+		{
+			Execute("delete from BG_Target where cTargetCode=@p0", targetCode);
+		}
+
+		/// <summary>
+		/// 指标的别名
+		/// </summary>
+		public void UpdateAlias(TargetCollection targets)
+		{
+			InTransaction(delegate
+			{
+				foreach (BudgetTarget target in targets)
+					Execute("update BG_Target set cAlias=@p1 where cTargetCode=@p0", target.Code, target.Alias);
+			});
 		}
 	}
 }

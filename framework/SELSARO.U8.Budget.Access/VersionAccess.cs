@@ -89,5 +89,17 @@ namespace SELSARO.U8.Budget.Access
 		{
 			Save(xml, "cUpdateMode", updateMode);
 		}
+
+		/// <summary>
+		/// 删去版本(编辑状态的版本，连同它的数据)
+		/// </summary>
+		public void DeleteVersion(string versionCode)
+		{
+			InTransaction(delegate
+			{
+				foreach (string table in new string[] { "BG_FormBGDatas", "BG_FormBGTextDatas", "BG_State", "BG_CalcFlag", "BG_Version" })
+					Execute("delete from " + table + " where cVersionCode=@p0", versionCode);
+			});
+		}
 	}
 }

@@ -46,6 +46,11 @@ namespace SELSARO.U8.Budget.BO.MakingData
 				get { return Rows.Count; }
 			}
 
+			public BG_FormBGDatasRow this[int index]
+			{
+				get { return (BG_FormBGDatasRow)Rows[index]; }
+			}
+
 			public DataColumn fPeriod1Column
 			{
 				get { return Columns["fPeriod1"]; }

@@ -42,10 +42,41 @@ namespace SELSARO.U8.Budget.BO.MakingData
 				get { return Rows.Count; }
 			}
 
+			public BG_StateRow this[int index]
+			{
+				get { return (BG_StateRow)Rows[index]; }
+			}
+
+			protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+			{
+				return new BG_StateRow(builder);
+			}
+
+			protected override Type GetRowType()
+			{
+				return typeof(BG_StateRow);
+			}
+
+			protected override DataTable CreateInstance()
+			{
+				return new BG_StateDataTable();
+			}
+
 			public IEnumerator GetEnumerator()
 			{
 				return Rows.GetEnumerator();
 			}
+		}
+
+		public class BG_StateRow : DataRow
+		{
+			internal BG_StateRow(DataRowBuilder builder)
+				: base(builder)
+			{
+			}
+
+			public string cOrganCode { get { return Convert.ToString(this["cOrganCode"]); } set { this["cOrganCode"] = value; } }
+			public int iState { get { return Convert.ToInt32(this["iState"]); } set { this["iState"] = value; } }
 		}
 	}
 }

@@ -107,6 +107,74 @@ namespace SELSARO.U8.Budget.Rules.Calc
             }
         }
 
+        /// <summary>
+        /// 已存数据中调整单还没有的期间值(同项目、指标、口径、期间)作为不变的行(调整前后相同)并入调整单
+        /// </summary>
+        public void MergerBudgetData(RegulatebillsCollection target, BudgetData source)
+        {
+            if (target == null || source == null)
+                return;
+            Hashtable keys = new Hashtable();
+            foreach (Regulatebills bill in target)
+                keys[GetRegulatebillsKeyForNotPeriod(bill) + "'" + bill.Period] = bill;
+            foreach (DataRow row in source.BG_FormBGDatas.Rows)
+            {
+                if (row.RowState == DataRowState.Deleted)
+                    continue;
+                BGEnum.PeriodType type = (BGEnum.PeriodType)Convert.ToInt16(row["iPeriodType"]);
+                for (int period = 1; period <= GetPeriodCount(type); period++)
+                {
+                    string key = GetKey(row) + "'" + period;
+                    object value = row[GetPeriodColumn(type, period)];
+                    if (keys.Contains(key) || value == DBNull.Value)
+                        continue;
+                    Regulatebills bill = new Regulatebills();
+                    bill.RBId = Guid.NewGuid().ToString();
+                    bill.ItemCode = Convert.ToString(row["cItemCode"]);
+                    bill.TargetCode = Convert.ToString(row["cTargetCode"]);
+                    bill.CaliberKey1 = Convert.ToString(row["cCaliberKey1"]); bill.CaliberCode1 = Convert.ToString(row["cCaliberCode1"]);
+                    bill.CaliberKey2 = Convert.ToString(row["cCaliberKey2"]); bill.CaliberCode2 = Convert.ToString(row["cCaliberCode2"]);
+                    bill.CaliberKey3 = Convert.ToString(row["cCaliberKey3"]); bill.CaliberCode3 = Convert.ToString(row["cCaliberCode3"]);
+                    bill.PeriodType = (int)type;
+                    bill.Period = period;
+                    bill.DOldValue = Convert.ToDecimal(value);
+                    bill.DNewValue = bill.DOldValue;
+                    target.Add(bill);
+                    keys[key] = bill;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 把 source 的行按键(项目、指标、口径)盖到 target 上：同键的行取 source 的各列，没有的行加入
+        /// </summary>
+        public void OverlayBudgetData(DataTable target, DataTable source)
+        {
+            Hashtable keys = new Hashtable();
+            foreach (DataRow row in target.Rows)
+            {
+                if (row.RowState != DataRowState.Deleted)
+                    keys[GetKey(row)] = row;
+            }
+            foreach (DataRow row in source.Rows)
+            {
+                if (row.RowState == DataRowState.Deleted)
+                    continue;
+                DataRow to = (DataRow)keys[GetKey(row)];
+                if (to == null)
+                {
+                    to = target.NewRow();
+                    target.Rows.Add(to);
+                    keys[GetKey(row)] = to;
+                }
+                foreach (DataColumn col in source.Columns)
+                {
+                    if (target.Columns.Contains(col.ColumnName) && !target.Columns[col.ColumnName].ReadOnly)
+                        to[col.ColumnName] = row[col];
+                }
+            }
+        }
+
         #region 数据 → 计算树
         public CalcTree ConvertBudgetDataToCalcTree(BudgetData data)
         {

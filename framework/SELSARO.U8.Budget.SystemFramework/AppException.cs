@@ -27,6 +27,12 @@ namespace SELSARO.U8.Budget.SystemFramework
 			mErrorNumber = errorNumber.ToString();
 		}
 
+		public AppException(string errMsg, AppErrorSeverity severity)
+			: base(errMsg)
+		{
+			mErrorNumber = ((int)severity).ToString();
+		}
+
 		public AppException(string errMsg, Exception innerException)
 			: base(errMsg, innerException)
 		{
@@ -59,5 +65,14 @@ namespace SELSARO.U8.Budget.SystemFramework
 				return resCode;
 			}
 		}
+	}
+
+	/// <summary>
+	/// 出错的严重程度(作为错误号)
+	/// </summary>
+	public enum AppErrorSeverity
+	{
+		Warning = 1,
+		Error = 2
 	}
 }

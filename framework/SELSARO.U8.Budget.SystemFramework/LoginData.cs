@@ -18,5 +18,17 @@ namespace SELSARO.U8.Budget.SystemFramework
 		{
 			get { return CheckAuth("Admin"); }
 		}
+
+		/// <summary>
+		/// 许可是否含集团版加密(可控制 accountCount 个账套)；没有时原因在 TaskErrDescript
+		/// </summary>
+		public bool GetHasGroupEncrypt(string subId, short accountCount)
+		{
+			SelsaRo.U8.Framework.SecurityCommon.ModuleAuth moduleAuth
+				= new SelsaRo.U8.Framework.SecurityCommon.ModuleAuth(GetProductContext().calledContext);
+			bool b = moduleAuth.HasGroupEncrypt(subId, accountCount);
+			mTaskErrDescript = b ? "" : moduleAuth.ErrDescript;
+			return b;
+		}
 	}
 }

@@ -4,6 +4,8 @@ using Xunit;
 
 namespace Budget.Tests
 {
+    // The evaluator the budget sign-in hands out is part 111's engine with its standard functions
+    // (the engine's own behaviour is tested with part 111).
     public class FormulaTests
     {
         private static Expression Expr()
@@ -24,42 +26,12 @@ namespace Budget.Tests
         }
 
         [Fact]
-        public void CheckFormulaComparesAndBranches()
-        {
-            Expression expr = Expr();
-            expr.Parse("IIF(120>=100 and 3<>4, ROUND(2.345,2), 0) = 2.35");
-            Assert.True(expr.ToBoolean());
-        }
-
-        [Fact]
-        public void DivisionByZeroIsReportedAsError()
-        {
-            Expression expr = Expr();
-            expr.Parse("5/(2-2)");
-            Assert.Equal(0m, expr.ToDecimal());
-            Assert.True(expr.HasError());
-        }
-
-        [Fact]
         public void UnbalancedFormulaIsAParseError()
         {
             Expression expr = Expr();
             expr.Parse("(1+2");
             Assert.True(expr.HasError());
             Assert.NotEqual("", expr.GetErrorInfo());
-        }
-
-        [Fact]
-        public void FetchFunctionKeepsItsArgumentsLastFirstInTheTree()
-        {
-            Expression expr = Expr();
-            expr.Parse("FS(\"1001\",月,借)+1");
-            var sum = expr.GetParserTree().Nodes[0];
-            var fs = sum.Nodes[1];
-            Assert.Equal("FS", fs.Name);
-            Assert.Equal("1001", fs.Nodes[fs.Nodes.Count - 1].Name);
-            Assert.Equal("借", fs.Nodes[0].Name);
-            Assert.Equal(4, (int)fs.Nodes[0].Type);
         }
     }
 }

@@ -12,8 +12,7 @@ namespace Budget.Tests
         {
             var login = new LoginData();
             login.WebClient = "(localhost)";
-            // the budget start check opens the account database: no SQL Server runs here (and Mono's
-            // SqlClient refuses the "Connection Reset" keyword before it dials)
+            // the budget start check opens the account database: no SQL Server runs here
             Exception ex = Record.Exception(() =>
                 login.Login("BM", "(default)@001", "2024", "demo", "", "2024-01-01", "localhost", "", "(default)@001"));
             Assert.True(ex is SqlException || ex is NotSupportedException, ex == null ? "no error" : ex.ToString());
@@ -52,7 +51,7 @@ namespace Budget.Tests
         {
             var login = new LoginData();
             string conn = login.GetSqlConnStr("Provider=SQLOLEDB;Data Source=srv;User ID=sa;Password=\"a;b\";Initial Catalog=UFDATA_001_2020");
-            Assert.Equal("Persist Security Info=true;server=srv; User ID=sa; Password=\"a;b\"; database=UFDATA_001_2020;Connection Reset=FALSE", conn);
+            Assert.Equal("Persist Security Info=true;server=srv; User ID=sa; Password=\"a;b\"; database=UFDATA_001_2020", conn);
             Assert.Equal("a;b", login.SysPassword);
             Assert.Equal("srv", login.DbServer);
         }

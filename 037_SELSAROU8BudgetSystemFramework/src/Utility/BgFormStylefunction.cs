@@ -32,8 +32,8 @@ namespace SELSARO.U8.Budget.SystemFramework.Utility
         /// <param name="colNoteDocs">可能的列指标单元公式，ItemGroup</param>
         /// <param name="hypNoteDocs">假设条件单元公式，Hypothesis</param>
         /// <param name="dynamicRefRow">动态行起始行</param>
-        public void GetConstituteCellNote(out ArrayList rowNoteDocs, out ArrayList colNoteDocs,
-            out ArrayList hypNoteDocs, ref int dynamicRefRow)
+        public void GetConstituteCellNote(ref ArrayList rowNoteDocs, ref ArrayList colNoteDocs,
+            ref ArrayList hypNoteDocs, ref int dynamicRefRow)
         {
             // A new reader is built on every call, so lists from an earlier call are never reused.
             STAFormStyleFunction sta = new STAFormStyleFunction(cellBytes);
@@ -63,7 +63,7 @@ namespace SELSARO.U8.Budget.SystemFramework.Utility
         /// <param name="rowNoteDocs">可能的行指标单元公式，ItemGroup</param>
         /// <param name="colNoteDocs">可能的列指标单元公式，ItemGroup</param>
         /// <param name="dynamicRefRow">动态行起始行</param>
-        public void GetConstituteCellNote(out ArrayList rowNoteDocs, out ArrayList colNoteDocs, ref int dynamicRefRow)
+        public void GetConstituteCellNote(ref ArrayList rowNoteDocs, ref ArrayList colNoteDocs, ref int dynamicRefRow)
         {
             STAFormStyleFunction sta = new STAFormStyleFunction(cellBytes);
             // With hypothesis reading off, that list is never created on the reader.

@@ -11,6 +11,17 @@ namespace SELSARO.U8.Budget.SystemFramework.Utility
     public class XmlFunction
     {
         /// <summary>
+        /// The nodes keyed (and so ordered) by the integer value of an attribute.
+        /// </summary>
+        static public System.Collections.SortedList SortXmlXmlNodeListByAttribute(XmlNodeList nodes, string attributeName)
+        {
+            System.Collections.SortedList sorted = new System.Collections.SortedList();
+            foreach (XmlNode node in nodes)
+                sorted.Add(Convert.ToInt32(node.Attributes[attributeName].Value), node);
+            return sorted;
+        }
+
+        /// <summary>
         /// Swaps the text of two nodes.
         /// </summary>
         static public void ExchangeXmlNodeContent(XmlNode node1, XmlNode node2)

@@ -12,7 +12,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
     /// </summary>
     public class ConstCalculator : Calculator
     {
-        public ConstCalculator(LoginData objLogin, TransactionWrapper objTrans)
+        public ConstCalculator(LoginData objLogin, TransactionWrapper objTrans = null)
             : base(objLogin, objTrans)
         {
         }

@@ -1395,17 +1395,17 @@ namespace SELSARO.U8.Budget.Rules.Calc
             if (expr == "")
                 return false;
             GetLoginData().GetExpr().Parse(expr);
-            UFIDA.U8.Framework.Expr.Common.Data.ParserTree tree = GetLoginData().GetExpr().GetParserTree();
+            SelsaRo.U8.Framework.NEP.Common.Data.ParserTree tree = GetLoginData().GetExpr().GetParserTree();
             int count = formulaLists.Count;
             DoFactBillDetailConditionCyc(fetchObj, ref xmldoc, formulaLists, tree.Nodes);
             return formulaLists.Count != count;
         }
 
-        private void DoFactBillDetailConditionCyc(FactFetchStructure fetchObj, ref XmlDocument xmldoc, ArrayList formulaLists, UFIDA.U8.Framework.Expr.Common.Data.ParserTreeNodes pTreeNodes)
+        private void DoFactBillDetailConditionCyc(FactFetchStructure fetchObj, ref XmlDocument xmldoc, ArrayList formulaLists, SelsaRo.U8.Framework.NEP.Common.Data.ParserTreeNodes pTreeNodes)
         {
             for (int i = 0; i < pTreeNodes.Count; i++)
             {
-                UFIDA.U8.Framework.Expr.Common.Data.ParserTreeNode node = pTreeNodes[i];
+                SelsaRo.U8.Framework.NEP.Common.Data.ParserTreeNode node = pTreeNodes[i];
                 if ((int)node.Type == LeafNodeType && node.Nodes.Count == 0)
                     continue;
                 if (node.Nodes.Count > 0)

@@ -4,25 +4,10 @@ namespace SELSARO.U8.Budget
 	namespace Facade
 	{
         using System.Xml;
-        using SELSARO.U8.Budget.BO.Report;
-        using SELSARO.U8.Budget.BO.SimpleReport;
-        using SELSARO.U8.Budget.BO.Basic;
         using SELSARO.U8.Budget.Access;
-        using SELSARO.U8.Budget.Access.QMInterface;
-		using SELSARO.U8.Budget.BO.MakingList;
-		using SELSARO.U8.Budget.BO.SelectData;
-		using SELSARO.U8.Budget.BO.Basic.OpRegCustRelation;
-		using SELSARO.U8.Budget.BO.Basic.ReportStyle;
-		using UFIDA.U8.Budget.CommonBase.Dictionary;
-        using UFIDA.U8.Budget.CommonBase.BalanceFormula;
-        using SELSARO.U8.Budget.Rules.BalanceFormula.AggregateBalance;
-        using UFIDA.U8.Budget.CommonBase;
-		using UFIDA.U8.Budget.DimensionEntity;
-		using UFIDA.U8.Budget.SchemeEntity;
 		using System.Data.SqlClient;
         using System.Collections;
         using CELL50LibU;
-		using UFIDA.U8.Budget.CommonBase.ExerciseObjectpackage;
 
 
 		/// <summary>
