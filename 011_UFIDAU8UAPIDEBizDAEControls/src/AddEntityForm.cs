@@ -4,7 +4,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using UFIDA.U8.UAP.Services.BizDAE.Common;
 
 namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 {

@@ -2,10 +2,7 @@ using System;
 using System.Resources;
 using System.Windows.Forms;
 using System.ComponentModel;
-using UFIDA.U8.UAP.Services.BizDAE.Metadata;
-using UFIDA.U8.UAP.Services.BizDAE.MetaTemplate;
 using UFIDA.U8.UAP.Services.BizDAE.Elements;
-using UFIDA.U8.UAP.Services.BizDAE.Utility;
 
 namespace UFIDA.U8.UAP.IDE.BizDAE.Controls 
 {

@@ -233,7 +233,6 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 			// dgParams
 			// 
 			this.dgParams.CaptionVisible = false;
-			this.dgParams.DataMember = "Params";
 			this.dgParams.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.dgParams.HeaderForeColor = System.Drawing.SystemColors.ControlText;
 			this.dgParams.Location = new System.Drawing.Point(0, 0);
@@ -792,15 +791,14 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 
 			dt.Rows.Add(new object[]{DataTypeEnum.String.ToString(),DataTypeEnum.String});
 			dt.Rows.Add(new object[]{DataTypeEnum.Boolean.ToString(),DataTypeEnum.Boolean});
-			dt.Rows.Add(new object[]{DataTypeEnum.Date.ToString(),DataTypeEnum.Date});
 			dt.Rows.Add(new object[]{DataTypeEnum.DateTime.ToString(),DataTypeEnum.DateTime});
 			dt.Rows.Add(new object[]{DataTypeEnum.Decimal.ToString(),DataTypeEnum.Decimal});
 			dt.Rows.Add(new object[]{DataTypeEnum.Double.ToString(),DataTypeEnum.Double});
-			dt.Rows.Add(new object[]{DataTypeEnum.Float.ToString(),DataTypeEnum.Float});
+			dt.Rows.Add(new object[]{DataTypeEnum.Single.ToString(),DataTypeEnum.Single});
 			dt.Rows.Add(new object[]{DataTypeEnum.Int16.ToString(),DataTypeEnum.Int16});
 			dt.Rows.Add(new object[]{DataTypeEnum.Int32.ToString(),DataTypeEnum.Int32});
 			dt.Rows.Add(new object[]{DataTypeEnum.Int64.ToString(),DataTypeEnum.Int64});
-			dt.Rows.Add(new object[]{DataTypeEnum.Null.ToString(),DataTypeEnum.Null});
+			dt.Rows.Add(new object[]{DataTypeEnum.Object.ToString(),DataTypeEnum.Object});
 
 			return dt;
 		}
@@ -822,7 +820,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 			dcName.DefaultValue = "";
 			dcName.AllowDBNull = false;
 			_dtParams.Columns.Add(dcName);
-			// Bound through DefaultView; the grid's DataMember "Params" is set in the designer.
+			// Bound through DefaultView, whose table (Params) the grid's table style maps.
 			dgParams.DataSource = _dtParams.DefaultView;
 		}
 
@@ -877,11 +875,11 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 			DataCollectionTypeEnum rsType = DataCollectionTypeEnum.DataTable;
 			if(rdRecordset.Checked)
 			{
-				rsType = DataCollectionTypeEnum.Recordset;
+				rsType = DataCollectionTypeEnum.RecordSet;
 			}
 			else if(rbRSXml.Checked)
 			{
-				rsType = DataCollectionTypeEnum.RecordsetXml;
+				rsType = DataCollectionTypeEnum.RecordSetXml;
 			}
 			QueryRequest req = new QueryRequest((string)cmbBos.SelectedValue,cmbFunctions.Text,txtAppDBStr.Text.Trim(),BizDAEContext.Current.ConfigProxy.DBConnString,rsType);
 			// This value is replaced by the user ID text box before the request is sent.

@@ -296,17 +296,15 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 			dt.Columns.Add("ColumnName", typeof(string));
 			dt.Columns.Add("DataType", typeof(DataTypeEnum));
 			dt.Rows.Add(new object[]{DataTypeEnum.String.ToString(), DataTypeEnum.String});
-			dt.Rows.Add(new object[]{DataTypeEnum.Char.ToString(),   DataTypeEnum.Char});
-			dt.Rows.Add(new object[]{DataTypeEnum.Integer.ToString(),DataTypeEnum.Integer});
-			dt.Rows.Add(new object[]{DataTypeEnum.Long.ToString(),   DataTypeEnum.Long});
+			dt.Rows.Add(new object[]{DataTypeEnum.Int32.ToString(),DataTypeEnum.Int32});
+			dt.Rows.Add(new object[]{DataTypeEnum.Int64.ToString(),   DataTypeEnum.Int64});
 			dt.Rows.Add(new object[]{DataTypeEnum.Double.ToString(), DataTypeEnum.Double});
 			dt.Rows.Add(new object[]{DataTypeEnum.Decimal.ToString(),DataTypeEnum.Decimal});
-			dt.Rows.Add(new object[]{DataTypeEnum.Float.ToString(),  DataTypeEnum.Float});
+			dt.Rows.Add(new object[]{DataTypeEnum.Single.ToString(),  DataTypeEnum.Single});
 			dt.Rows.Add(new object[]{DataTypeEnum.Boolean.ToString(),DataTypeEnum.Boolean});
 			dt.Rows.Add(new object[]{DataTypeEnum.Byte.ToString(),DataTypeEnum.Byte});
-			dt.Rows.Add(new object[]{DataTypeEnum.XML.ToString(),    DataTypeEnum.XML});
 			dt.Rows.Add(new object[]{DataTypeEnum.DateTime.ToString(),DataTypeEnum.DateTime});
-			dt.Rows.Add(new object[]{DataTypeEnum.Binary.ToString(),  DataTypeEnum.Binary});
+			dt.Rows.Add(new object[]{DataTypeEnum.Array.ToString(),  DataTypeEnum.Array});
 			return dt;
 		}
 

@@ -2,13 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using UFIDA.U8.UAP.Services.BizDAE.ConfigProxy;
 using UFIDA.U8.UAP.Services.BizDAE;
 using UFIDA.U8.UAP.Services.BizDAE.Elements;
-using UFIDA.U8.UAP.Services.BizDAE.Utils;
-using UFIDA.U8.UAP.Services.BizDAE.Metadata;
-using UFIDA.U8.UAP.Services.UFDataService;
-using UFIDA.U8.UAP.Services.BizDAE.Common.BizDAEGenerator;
 using System.Collections;
 using System.Data.Common;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UFIDA.U8.UAP.Services.BizDAE;
 using UFIDA.U8.UAP.Services.BizDAE.Elements;
 using System.Windows.Forms;
-using UFIDA.U8.UAP.Services.BizDAE.Commands;
 using System.Data;
 using System.ComponentModel;
 
@@ -161,7 +160,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 			table.Columns["DataType"].AllowDBNull=false;
 			// Defaults give rows added in the grid a value for every column, so the casts in
 			// UpdateQueryInfo meet no DBNull for untouched cells.
-			table.Columns["DataType"].DefaultValue=DataTypeEnum.varchar;
+			table.Columns["DataType"].DefaultValue=DataTypeEnum.String;
 			table.Columns["DescriptionCN"].DefaultValue="";
 			table.Columns["DescriptionTW"].DefaultValue="";
 			table.Columns["DescriptionUS"].DefaultValue="";

@@ -407,7 +407,6 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             dgcolPropertyName.Width = 120;
 
             dgcolAuthBusObId.DataPropertyName = "AuthBusObId";
-            dgcolAuthBusObId.Width = 0;
             dgcolAuthBusObId.Visible = false;
 
             dgcolAuthBusObName.HeaderText = "权限业务对象";
@@ -419,7 +418,6 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             dgcolAuthClassCode.Width = 120;
 
             dgcolAuthFunctionId.DataPropertyName = "AuthFunctionId";
-            dgcolAuthFunctionId.Width = 0;
             dgcolAuthFunctionId.Visible = false;
 
             dgcolAuthFunctionName.HeaderText = "权限功能";
@@ -538,7 +536,6 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             dgcolRefEntityPropertyName.Width = 120;
 
             dgcolCustomSetting.DataPropertyName = "CustomSetting";
-            dgcolCustomSetting.Width = 0;
             dgcolCustomSetting.Visible = false;
 
             dgRelation.Columns.AddRange(new DataGridViewColumn[] { dgcolEntityAlias, dgcolEntityProperty, dgcolRefEntityAlias, dgcolRefEntityPropertyName, dgcolCustomSetting });
@@ -1589,13 +1586,13 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             DataView dvCol = new DataView(ds.Tables["Columns"]);
             // The ordinary and calculated column grids share one table and differ only by this
             // SourceType filter. A column name must therefore be unique across both grids.
-            dvCol.RowFilter = string.Format("SourceType = {0} ", (int)ERColumnSourceTypeEnum.Common);
+            dvCol.RowFilter = string.Format("SourceType = {0} ", (int)ERColumnSourceTypeEnum.Property);
             dvCol.AllowDelete = true;
             dvCol.AllowNew = false;
             dgCol.DataSource = dvCol;
 
             DataView dvCalcCol = new DataView(ds.Tables["Columns"]);
-            dvCalcCol.RowFilter = string.Format("SourceType = {0} ", (int)ERColumnSourceTypeEnum.Calc);
+            dvCalcCol.RowFilter = string.Format("SourceType = {0} ", (int)ERColumnSourceTypeEnum.CalculateFormula);
             dvCalcCol.AllowDelete = true;
             // The calc view allows new rows. New calculated rows get SourceType Calc from the
             // column default.
@@ -1725,7 +1722,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 
             dt.Columns["Name"].AllowDBNull = false;
             dt.Columns["Name"].Unique = true;
-            dt.Columns["SourceType"].DefaultValue = ERColumnSourceTypeEnum.Calc;
+            dt.Columns["SourceType"].DefaultValue = ERColumnSourceTypeEnum.CalculateFormula;
             dt.Columns["CalcFormula"].AllowDBNull = false;
             dt.Columns["DataType"].AllowDBNull = false;
             // The default of 12 is used as the data type code when a row gives none.
@@ -1742,7 +1739,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
                 dt.Rows.Add(new object[] { col.Name, col.SourceType, 
                     col.DataSourceAlias == "" ? "NullEntity" : col.DataSourceAlias, col.PropertyName, 
                     col.CalcFormula ==null? "" : col.CalcFormula, (int)col.DataType, col.DescriptionCN, col.DescriptionTW, col.DescriptionUS,
-                col.SecDevProjectNo});
+                ((IXmlFormatter)col).SecDevProjectNo});
             }
 
             return dt;
@@ -1782,7 +1779,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             }
             foreach (Condition con in conds)
             {
-                dt.Rows.Add(new object[] { con.BeSystemCondition, con.Content, con.SecDevProjectNo});
+                dt.Rows.Add(new object[] { con.BeSystemCondition, con.Content, ((IXmlFormatter)con).SecDevProjectNo});
             }
 
             return dt;
@@ -1808,7 +1805,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 
             foreach (SortItem item in _query.Sorts)
             {
-                dt.Rows.Add(new object[] { item.DataSourceAlias, item.PropertyName, item.Value, item.SecDevProjectNo});
+                dt.Rows.Add(new object[] { item.DataSourceAlias, item.PropertyName, item.Value, ((IXmlFormatter)item).SecDevProjectNo});
             }
 
             return dt;
@@ -1831,7 +1828,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 
             foreach (GroupItem item in _query.Groups)
             {
-                dt.Rows.Add(new object[] { item.DataSourceAlias, item.PropertyName, item.SecDevProjectNo});
+                dt.Rows.Add(new object[] { item.DataSourceAlias, item.PropertyName, ((IXmlFormatter)item).SecDevProjectNo});
             }
 
             return dt;
@@ -1878,7 +1875,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
                         strSecDevProjectNo = BizDAEContext.Current.SubHash[entity.SubNo].ToString();
                     }
                     dt.Rows.Add(new object[] { dsa.Alias, entity.Name, entity.MetaID, entity.DescriptionCN, entity.DescriptionTW, entity.DescriptionUS, entity.ProjectNo,entity.SubNo,
-                                               strSecDevProjectNo,dsa.SecDevProjectNo});
+                                               strSecDevProjectNo,((IXmlFormatter)dsa).SecDevProjectNo});
                 }
             }
 
@@ -1914,7 +1911,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 
             foreach (DataSourceRelation dsr in _query.BaseSetting.GetAllRelations())
             {
-                dt.Rows.Add(new object[] { dsr.DataSourceAlias, dsr.PropertyName, dsr.ReferenceDataSourceAlias, dsr.ReferencePropertyName, dsr.CustomSetting, dsr.SecDevProjectNo});
+                dt.Rows.Add(new object[] { dsr.DataSourceAlias, dsr.PropertyName, dsr.ReferenceDataSourceAlias, dsr.ReferencePropertyName, dsr.CustomSetting, ((IXmlFormatter)dsr).SecDevProjectNo});
             }
 
             return dt;
@@ -1968,7 +1965,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
                     item.RowAuthID = string.Format("{0}_{1}_{2}", item.EntityAlias, item.PropertyName, item.AuthBusObId);
                 }
                 dt.Rows.Add(new object[] { item.RowAuthID, item.EntityAlias, item.PropertyName, item.AuthBusObId, authBusObName,
-                                           item.AuthClassCode, item.AuthFunctionId, authFunName, item.Valid, item.SecDevProjectNo, item.NullIsAuthed});
+                                           item.AuthClassCode, item.AuthFunctionId, authFunName, item.Valid, ((IXmlFormatter)item).SecDevProjectNo, item.NullIsAuthed});
             }
 
             return dt;
@@ -2009,7 +2006,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             //1.检查一般属性列所属实体的属性是否被选择
             if (groupItems.Count > 0)
             {
-                ERColumnSourceTypeEnum columnSourceType = ERColumnSourceTypeEnum.Calc;
+                ERColumnSourceTypeEnum columnSourceType = ERColumnSourceTypeEnum.CalculateFormula;
                 string colUIName = "";
                 // This table also holds calculated rows. The SourceType test below limits the
                 // check to ordinary columns, so calculated columns are not required to be grouped.
@@ -2019,7 +2016,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
                 foreach (DataRow dr in dtCol.Rows)
                 {
                     columnSourceType = (ERColumnSourceTypeEnum)dr["SourceType"];
-                    if (columnSourceType == ERColumnSourceTypeEnum.Common)
+                    if (columnSourceType == ERColumnSourceTypeEnum.Property)
                     {
                         colUIName = string.Format("{0}{1}", (string)dr["DataSourceAlias"], (string)dr["PropertyName"]);
                         if (!groupItems.Contains(colUIName))
@@ -2114,7 +2111,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
                 {
                     ERColumnSourceTypeEnum sourceType = (ERColumnSourceTypeEnum)dr["SourceType"];
                     ERQueryResultColumn col = null;
-                    if (sourceType == ERColumnSourceTypeEnum.Common)
+                    if (sourceType == ERColumnSourceTypeEnum.Property)
                     {
                         col = new ERQueryResultColumn((string)dr["Name"], (string)dr["DataSourceAlias"], (string)dr["PropertyName"],
                         "", (DataTypeEnum)dr["DataType"],dr["DescriptionCN"].ToString());
@@ -2137,7 +2134,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
                 {
                     string itemUIName = "";
 
-                    if (item.SourceType == ERColumnSourceTypeEnum.Calc)
+                    if (item.SourceType == ERColumnSourceTypeEnum.CalculateFormula)
                     {
                         itemUIName = item.CalcFormula;
                     }
@@ -2512,7 +2509,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             DataRow dr = ((DataRowView)dgRelation.SelectedRows[0].DataBoundItem).Row;
 
             DataSourceRelation dru = new DataSourceRelation((string)dr["DataSourceAlias"], (string)dr["PropertyName"], (string)dr["ReferenceDataSourceAlias"], (string)dr["ReferencePropertyName"]);
-            dru.SecDevProjectNo = (string)dr["ProjectNo"];
+            ((IXmlFormatter)dru).SecDevProjectNo = (string)dr["ProjectNo"];
             RelationCustomSetting rcs = (RelationCustomSetting)dr["CustomSetting"];
             dru.CustomSetting.Enable = rcs.Enable;
             dru.CustomSetting.JoinObjectName = rcs.JoinObjectName;
@@ -3518,7 +3515,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
                     // the last save are not found and are skipped.
                     ERQueryResultColumn resultCol = (ERQueryResultColumn)this._query.QueryResultTable.Columns[dr["Name"].ToString()];
                     //如果结果列为非公式列且同实体属性绑定
-                    if (resultCol != null && resultCol.SourceType != ERColumnSourceTypeEnum.Calc)
+                    if (resultCol != null && resultCol.SourceType != ERColumnSourceTypeEnum.CalculateFormula)
                     {
                         // The indexer throws for an alias that is not among the query's saved data
                         // sources.

@@ -432,7 +432,6 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             // dgCalcProperties
             // 
             this.dgCalcProperties.CaptionVisible = false;
-            this.dgCalcProperties.DataMember = "CaclProperties";
             this.dgCalcProperties.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgCalcProperties.HeaderForeColor = System.Drawing.SystemColors.ControlText;
             this.dgCalcProperties.Location = new System.Drawing.Point(0, 24);
@@ -554,7 +553,6 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             // dgEnumProperties
             // 
             this.dgEnumProperties.CaptionVisible = false;
-            this.dgEnumProperties.DataMember = "EnumProperties";
             this.dgEnumProperties.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgEnumProperties.HeaderForeColor = System.Drawing.SystemColors.ControlText;
             this.dgEnumProperties.Location = new System.Drawing.Point(0, 24);
@@ -694,7 +692,6 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             // dgRowAuthInfo
             // 
             this.dgRowAuthInfo.CaptionVisible = false;
-            this.dgRowAuthInfo.DataMember = "RowAuthInfos";
             this.dgRowAuthInfo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgRowAuthInfo.HeaderForeColor = System.Drawing.SystemColors.ControlText;
             this.dgRowAuthInfo.Location = new System.Drawing.Point(0, 24);
@@ -830,7 +827,6 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             // dgTables
             // 
             this.dgTables.CaptionVisible = false;
-            this.dgTables.DataMember = "Tables";
             this.dgTables.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgTables.HeaderForeColor = System.Drawing.SystemColors.ControlText;
             this.dgTables.Location = new System.Drawing.Point(0, 24);
@@ -951,7 +947,6 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             // dgRelations
             // 
             this.dgRelations.CaptionVisible = false;
-            this.dgRelations.DataMember = "Relations";
             this.dgRelations.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgRelations.HeaderForeColor = System.Drawing.SystemColors.ControlText;
             this.dgRelations.Location = new System.Drawing.Point(0, 24);

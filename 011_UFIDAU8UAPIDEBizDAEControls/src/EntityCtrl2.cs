@@ -6,9 +6,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using UFIDA.U8.UAP.Services.BizDAE.Elements;
-using UFIDA.U8.UAP.Services.BizDAE.ModelMapping;
 using UFIDA.U8.UAP.Services.BizDAE.ConfigureServices;
-using UFIDA.U8.UAP.Services.BizDAE.Gtp;
 using UFIDA.U8.UAP.Services.BizDAE.Authorizations;
 
 namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
@@ -909,7 +907,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
         {
             DataTable dt = new DataTable("ColumnProperty");
             dt.Columns.Add("Name", System.Type.GetType("System.String"));
-            dt.Columns.Add("DataType", DataTypeEnum.VarWChar.GetType());
+            dt.Columns.Add("DataType", DataTypeEnum.String.GetType());
             dt.Columns.Add("TableAlias", System.Type.GetType("System.String"));
             dt.Columns.Add("Column", System.Type.GetType("System.String"));
             dt.Columns.Add("Description", System.Type.GetType("System.String"));
@@ -927,7 +925,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             dt.Columns["TableAlias"].ReadOnly = true;
             dt.Columns["Column"].ReadOnly = true;
             dt.Columns["DataType"].AllowDBNull = false;
-            dt.Columns["DataType"].DefaultValue = DataTypeEnum.VarWChar;
+            dt.Columns["DataType"].DefaultValue = DataTypeEnum.String;
             dt.Columns["Description"].AllowDBNull = false;
             dt.Columns["Description"].DefaultValue = "";
             dt.DefaultView.AllowDelete = true;
@@ -945,7 +943,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
         {
             DataTable dt = new DataTable("CalcProperty");
             dt.Columns.Add("Name", System.Type.GetType("System.String"));
-            dt.Columns.Add("DataType", DataTypeEnum.VarWChar.GetType());
+            dt.Columns.Add("DataType", DataTypeEnum.String.GetType());
             dt.Columns.Add("Formula", System.Type.GetType("System.String"));
             dt.Columns.Add("Description", System.Type.GetType("System.String"));
             dt.Columns.Add("Tag", System.Type.GetType("System.Object"));
@@ -961,7 +959,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             dt.Columns["Formula"].AllowDBNull = false;
             dt.Columns["Formula"].AllowDBNull = false;
 
-            dt.Columns["DataType"].DefaultValue = DataTypeEnum.VarWChar;
+            dt.Columns["DataType"].DefaultValue = DataTypeEnum.String;
             dt.Columns["Description"].AllowDBNull = false;
             dt.Columns["Description"].DefaultValue = "";
             dt.ColumnChanged += new DataColumnChangeEventHandler(CalcProperty_ColumnChanged);
@@ -977,7 +975,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             dt.Columns.Add("EnumID", System.Type.GetType("System.String"));
             dt.Columns.Add("ValueTable", System.Type.GetType("System.String"));
             dt.Columns.Add("ValueColumn", System.Type.GetType("System.String"));
-            dt.Columns.Add("DataType", DataTypeEnum.VarWChar.GetType());
+            dt.Columns.Add("DataType", DataTypeEnum.String.GetType());
             dt.Columns.Add("Description", System.Type.GetType("System.String"));
             dt.Columns.Add("Tag", System.Type.GetType("System.Object"));
             foreach (Property ept in Entity.Properties)
@@ -995,7 +993,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             dt.Columns["ValueColumn"].ReadOnly = true;
             dt.Columns["DataType"].AllowDBNull = false;
             // Enum properties default to Int, and EnumProperty_ColumnChanged keeps them at Int.
-            dt.Columns["DataType"].DefaultValue = DataTypeEnum.Int;
+            dt.Columns["DataType"].DefaultValue = DataTypeEnum.Int32;
             dt.Columns["Description"].AllowDBNull = false;
             dt.Columns["Description"].DefaultValue = "";
             dt.DefaultView.AllowDelete = true;
@@ -1315,12 +1313,12 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
                 else if (e.Column.ColumnName == "DataType")
                 {
                     //类型不能改变
-                    ep.DataType = DataTypeEnum.Int;
-                    if ((DataTypeEnum)e.ProposedValue != DataTypeEnum.Int)
+                    ep.DataType = DataTypeEnum.Int32;
+                    if ((DataTypeEnum)e.ProposedValue != DataTypeEnum.Int32)
                     {
                         // Writing Int back raises ColumnChanged again. That pass then takes this
                         // branch with Int as the proposed value and makes no further write.
-                        e.Row["DataType"] = DataTypeEnum.Int;
+                        e.Row["DataType"] = DataTypeEnum.Int32;
                     }
                 }
                 else if (e.Column.ColumnName == "Description")

@@ -24,7 +24,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 		/// </summary>
 		private System.ComponentModel.Container components = null;
 
-		private TableTypeEnum _tableType = TableTypeEnum.Physics;
+		private TableTypeEnum _tableType = TableTypeEnum.MainTable;
 		private System.Windows.Forms.ComboBox cbbType;
 		private System.Windows.Forms.Label label3;
 		
@@ -232,9 +232,9 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             this.cbbTables.DisplayMember = "Name";
             this.cbbTables.ValueMember = "MetaID";
 
-            cbbType.Items.Add(TableTypeEnum.Logic);
-            cbbType.Items.Add(TableTypeEnum.Physics);
-            cbbType.Items.Add(TableTypeEnum.Virtual);
+            cbbType.Items.Add(TableTypeEnum.FactTable);
+            cbbType.Items.Add(TableTypeEnum.MainTable);
+            cbbType.Items.Add(TableTypeEnum.DimensionalityTable);
 
             this.txtAlias.Text = this._alias;
             // SelectedValue is set only for a non-blank id. It must come after DataSource and

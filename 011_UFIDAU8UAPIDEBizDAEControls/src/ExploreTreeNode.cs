@@ -3,13 +3,7 @@ using System.Windows.Forms;
 using System.Collections ;
 using System.Xml.Serialization;
 using UFIDA.U8.UAP.Services.BizDAE.ConfigureServices;
-using UFIDA.U8.UAP.Services.BizDAE.DataDictionary;
-using UFIDA.U8.UAP.Services.BizDAE.DataDictionary.Data;
 using UFIDA.U8.UAP.Services.BizDAE.Elements;
-using UFIDA.U8.UAP.Services.BizDAE.Common.Services;
-using UFIDA.U8.UAP.Services.BizDAE.ModuleNodeService;
-using UFIDA.U8.UAP.Services.BizDAE.MetaManagerServices;
-using UFIDA.U8.UAP.Services.BizDAE.QueryDefine;
 
 namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 {

@@ -873,11 +873,11 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
                 this.dgFilters.DataSource = tmptable.DefaultView;
 
                 // Index 2 is used for a type that is neither a script nor a procedure.
-                if (_query.DataSourceType == DataSourceTypeEnum.SQLScript)
+                if (_query.DataSourceType == DataSourceTypeEnum.Script)
                 {
                     this.cbbSqlType.SelectedIndex = 0;
                 }
-                else if (_query.DataSourceType == DataSourceTypeEnum.StoredProcedure)
+                else if (_query.DataSourceType == DataSourceTypeEnum.Procedure)
                 {
                     this.cbbSqlType.SelectedIndex = 1;
                 }
@@ -933,11 +933,11 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
                     txtGroupBy.Text.Trim() == "" &&
                     txtHaving.Text.Trim() == "")
                 {
-                    this._query.SqlToolType = SqlStrToolType.Available;
+                    this._query.SqlToolType = SqlStrToolType.GraphTool;
                 }
                 else
                 {
-                    this._query.SqlToolType = SqlStrToolType.Yes;
+                    this._query.SqlToolType = SqlStrToolType.Manual;
                 }
             }
             else
@@ -952,11 +952,11 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
                     txtHaving.Text.Trim() != ""
                     )
                 {
-                    this._query.SqlToolType = SqlStrToolType.Yes;
+                    this._query.SqlToolType = SqlStrToolType.Manual;
                 }
             }
             
-            if (_query.DataSourceType == DataSourceTypeEnum.SQLScript)
+            if (_query.DataSourceType == DataSourceTypeEnum.Script)
             {
                 // A fresh SQLScript replaces the old one. Parts not copied here, such as FromPart,
                 // are not carried over from the previous script.
@@ -990,7 +990,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
                 string defaultValue = row["DefaultValue"] == System.DBNull.Value ? null : (string)row["DefaultValue"];
                 if (defaultValue != null)
                 {
-                    if (defaultValue.Trim() == "" && para.DataType == DataTypeEnum.Text)
+                    if (defaultValue.Trim() == "" && para.DataType == DataTypeEnum.String)
                     {
                         para.DefaultValue = "";
                     }
@@ -1027,7 +1027,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             }
             DataSourceTypeEnum dsType = GetCurrentDataSourceType();
             // Anything other than the SQL script choice is validated as a stored procedure.
-            if (dsType == DataSourceTypeEnum.SQLScript)
+            if (dsType == DataSourceTypeEnum.Script)
             {
                 if (txtSelect.Text.Trim() == "")
                 {
@@ -1114,7 +1114,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
                         string defaultValue = row["DefaultValue"] == System.DBNull.Value ? null : (string)row["DefaultValue"];
                         if (defaultValue != null)
                         {
-                            if (defaultValue.Trim() == "" && dt == DataTypeEnum.Text)
+                            if (defaultValue.Trim() == "" && dt == DataTypeEnum.String)
                             {
                                 para.Value = "";
                             }
@@ -1154,7 +1154,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             // Side effect: building the command text writes the screen contents into _query
             // without validating them first.
             this.UpdateQueryInfo(false);
-            if (this._query.DataSourceType == DataSourceTypeEnum.SQLScript)
+            if (this._query.DataSourceType == DataSourceTypeEnum.Script)
             {
                 return this._query.Script.ToString();
             }
@@ -1202,14 +1202,14 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
         {
             if (this.cbbSqlType.SelectedIndex == 0)
             {
-                return DataSourceTypeEnum.SQLScript;
+                return DataSourceTypeEnum.Script;
             }
             else if (this.cbbSqlType.SelectedIndex == 1)
             {
-                return DataSourceTypeEnum.StoredProcedure;
+                return DataSourceTypeEnum.Procedure;
             }
             // Any selection other than index 0 or 1, including no selection, maps to Undefine.
-            return DataSourceTypeEnum.Undefine;
+            return DataSourceTypeEnum.ScriptID;
         }
 
         protected void SetAllControlValid(bool valid)
@@ -1280,7 +1280,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             // The tab set is rebuilt on every change. Controls on removed pages keep their text,
             // and UpdateQueryInfo still reads them.
             this.tcSetting.TabPages.Clear();
-            if (tmpType == DataSourceTypeEnum.SQLScript)
+            if (tmpType == DataSourceTypeEnum.Script)
             {
                 // Button states are changed only for the current project, so InitCtrlState's
                 // disabling holds for other projects.
@@ -1331,7 +1331,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
         private void btn_RefreshParam_Click(object sender, EventArgs e)
         {
             DataSourceTypeEnum tmpType = this.GetCurrentDataSourceType();
-            if (tmpType == DataSourceTypeEnum.StoredProcedure)
+            if (tmpType == DataSourceTypeEnum.Procedure)
             {
 
                 // Parameters are read from the live database for the named procedure. The grid is
@@ -1409,7 +1409,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
                     // The existing Select text is handed to the graph tool only when the saved
                     // query is marked Available and the text is unchanged with the other clauses
                     // empty. Otherwise the tool starts from an empty string.
-                    if (_query.SqlToolType == SqlStrToolType.Available && this.txtSelect.Text.Trim() == _query.Script.SelectPart
+                    if (_query.SqlToolType == SqlStrToolType.GraphTool && this.txtSelect.Text.Trim() == _query.Script.SelectPart
                         && this.txtWhere.Text.Trim() == ""
                         && this.txtOrderBy.Text.Trim() == ""
                         && this.txtGroupBy.Text.Trim() == ""

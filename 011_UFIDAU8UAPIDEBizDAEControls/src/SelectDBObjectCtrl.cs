@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using UFIDA.U8.UAP.Services.BizDAE.Common;
 
 namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 {

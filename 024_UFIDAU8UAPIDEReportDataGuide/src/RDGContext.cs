@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
-using Crownwood.DotNetMagic.Forms;
 using UFIDA.U8.UAP.Services.BizDAE.Elements;
-using UFIDA.U8.UAP.Services.BizDAE.Common;
-using UFIDA.U8.UAP.Services.BizDAE.ServicesProxy;
 using UFIDA.U8.UAP.IDE.BizDAE;
 
 namespace UFIDA.U8.UAP.IDE.ReportDataGuide

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using UFIDA.U8.UAP.IDE.BizDAE.Controls;
 using UFIDA.U8.UAP.IDE.BizDAE;
-using Crownwood.DotNetMagic.Forms;
-using UFIDA.U8.UAP.IDE.BizDAE.Dialogs;
 using System.IO;
 
 namespace UFIDA.U8.UAP.IDE.ReportDataGuide

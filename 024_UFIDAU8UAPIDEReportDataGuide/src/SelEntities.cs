@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using UFIDA.U8.UAP.Services.BizDAE.Elements;
 using UFIDA.U8.UAP.IDE.BizDAE.Controls;
-using UFIDA.U8.UAP.Services.BizDAE.Common;
 
 namespace UFIDA.U8.UAP.IDE.ReportDataGuide
 {

@@ -2,10 +2,8 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using UFIDA.U8.UAP.Services.BizDAE.Common;
 using UFIDA.U8.UAP.Services.BizDAE;
 using UFIDA.U8.UAP.Services.BizDAE.Elements;
-using UFIDA.U8.UAP.Services.BizDAE.ServicesProxy.Elements;
 
 namespace UFIDA.U8.UAP.IDE.ReportDataGuide
 {

@@ -356,9 +356,8 @@ namespace UFIDA.U8.UAP.Services.BizDAE
             if(_htReplaces.Contains(OwnerTable))
             {
                 string key = (string)_htReplaces[OwnerTable];
-                // The rewritten placeholder is produced in the literal form "#[pP][...]", which
-                // the #[pP]\[ patterns in this class do not match again.
-                return string.Format("#[pP][{0}.{1}]",
+                // the placeholder keeps its own "#P" or "#p"
+                return string.Format("{0}[{1}.{2}]", match.Value.Substring(0, 2),
                     key,match.Result("${Child}"));
             }
             return match.Value;

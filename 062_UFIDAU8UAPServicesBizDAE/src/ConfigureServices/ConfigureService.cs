@@ -343,7 +343,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.ConfigureServices
 
 		public void UpdateTable(PhysicsTable table, InvokeExtensionInfo extensionInfo)
 		{
-			Save(extensionInfo, PhysicsTable, table.MetaID, table.Name, "", "", table.Serialize(), table.Description);
+			Save(extensionInfo, PhysicsTable, table.MetaID, table.Name, table.ProjectNo, table.SubNo, table.Serialize(), table.Description);
 		}
 
 		public void DeleteTable(string metaId, InvokeExtensionInfo extensionInfo)
@@ -359,7 +359,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.ConfigureServices
 
 		public DataTable GetAllTableBaseInfo(InvokeExtensionInfo extensionInfo)
 		{
-			return Query(extensionInfo, "SELECT MetaID,Name,Description FROM BD_Tables ORDER BY Name");
+			return Query(extensionInfo, "SELECT MetaID,Name,ProjectNo,SubNo,Description FROM BD_Tables ORDER BY Name");
 		}
 		#endregion
 
