@@ -164,9 +164,9 @@ namespace SelsaRo.U8.WELNOREN.UIP.PropertyProxy
                     __cmp.FVFlag = EnumFVFlag.NoUse;
                     return;
                 }
-                // Maps the displayed text back to its enum value through the enumFVFlag display
+                // Maps the displayed text back to its enum value through the EnumFVFlag display
                 // table.
-                int enumValue = _GetEnumValueFromDisplayValue(EnumDisplayType.enumFVFlag, value);
+                int enumValue = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumFVFlag, value);
                 __cmp.FVFlag = (EnumFVFlag)enumValue;
             }
         }
@@ -186,7 +186,7 @@ namespace SelsaRo.U8.WELNOREN.UIP.PropertyProxy
                     __option.WIPType = EnumWIPType.None;
                     return;
                 }
-                int enumValue = _GetEnumValueFromDisplayValue(EnumDisplayType.enumWIPType, value);
+                int enumValue = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumWIPType, value);
                 __option.WIPType = (EnumWIPType)enumValue;
             }
         }
@@ -308,7 +308,7 @@ namespace SelsaRo.U8.WELNOREN.UIP.PropertyProxy
                     __cmp.ProductType = EnumProductType._Joint;
                     return;
                 }
-                int enumValue = _GetEnumValueFromDisplayValue(EnumDisplayType.enumProductType, value);
+                int enumValue = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumProductType, value);
                 __cmp.ProductType = (EnumProductType)enumValue;
             }
         }
@@ -366,7 +366,7 @@ namespace SelsaRo.U8.WELNOREN.UIP.PropertyProxy
                     __option.MutexRule = EnumMutexRule.None;
                     return;
                 }
-                int enumValue = _GetEnumValueFromDisplayValue(EnumDisplayType.enumMutexRule, value);
+                int enumValue = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumMutexRule, value);
                 __option.MutexRule = (EnumMutexRule)enumValue;
             }
         }
@@ -582,7 +582,7 @@ namespace SelsaRo.U8.WELNOREN.UIP.PropertyProxy
                 {
                     // A unit code that no longer resolves to a valid group-metric unit is cleared
                     // in the entity during the read, so just showing the row can change it.
-                    if (GroupMetricRef.Instance.IsValidRefItem(__cmpQty.AuxUnit))
+                    if (MetricUnitRef.Instance.IsValidRefItem(__cmpQty.AuxUnit))
                         return __cmpQty.AuxUnitCode.ToString();
                     else
                     {
@@ -609,7 +609,7 @@ namespace SelsaRo.U8.WELNOREN.UIP.PropertyProxy
             {
                 // Checks the unit reference directly, without looking at whether AuxUnitCode is
                 // null.
-                if (GroupMetricRef.Instance.IsValidRefItem(__cmpQty.AuxUnit))
+                if (MetricUnitRef.Instance.IsValidRefItem(__cmpQty.AuxUnit))
                     return __cmpQty.AuxUnit.UnitName;
                 return string.Empty;
             }

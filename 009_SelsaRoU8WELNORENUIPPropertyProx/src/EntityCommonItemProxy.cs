@@ -1,5 +1,5 @@
 using SelsaRo.U8.Framework.BE;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 
 namespace SelsaRo.U8.WELNOREN.UIP.PropertyProxy
 {

@@ -1,6 +1,6 @@
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.WELNOREN.BE;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 
 namespace SelsaRo.U8.WELNOREN.UIP.PropertyProxy
 {
@@ -201,9 +201,7 @@ namespace SelsaRo.U8.WELNOREN.UIP.PropertyProxy
 		/// </summary>
 		public string GetUserDefinedItemProperty(int index)
 		{
-			// Validity is checked with PartRef here, unlike the other getters that use
-			// InventoryRef.
-			if(PartRef.Instance.IsValidRefItem(this.__inv))
+			if(SelsaRo.U8.BAS.BE.InventoryRef.Instance.IsValidRefItem(this.__inv))
 			{
 				return this.__invUserDefineItems[index].ToString();
 			}

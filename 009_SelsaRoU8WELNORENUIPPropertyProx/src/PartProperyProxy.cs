@@ -1,6 +1,6 @@
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.WELNOREN.BE;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 
 namespace SelsaRo.U8.WELNOREN.UIP.PropertyProxy
 {

@@ -10,7 +10,6 @@ using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.BR;
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.DO;
 using SelsaRo.U8.WELNOREN.DOSchema.BO;
 using BASBE = SelsaRo.U8.BAS.BE;
 using C = SelsaRo.U8.WELNOREN.BFDispatcher.BOMExecutor;
@@ -416,7 +415,7 @@ namespace SelsaRo.U8.BO.BE
             {
                 throw new CheckException(-1011096, this, CResource.CreateResource("U8.BOM.1011096")/*所替换的子件没有替代供应商，不能进行子件替换！*/);
             }
-            if (ComponentPart.Inventory.MpsFlag == 1)
+            if (ComponentPart.Inventory.MpsFlag == BASBE.EnumProMPSFlag.EnumMpsFlag)
             {
                 throw new CheckException(-1011097, this, CResource.CreateResource("U8.BOM.1011097")/*组件性质为虚项的不可替换*/);
             }

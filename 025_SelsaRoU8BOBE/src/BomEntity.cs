@@ -2,7 +2,6 @@ using System;
 using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.DO;
 using SelsaRo.U8.WELNOREN.DOSchema.BO;
 using SelsaRo.U8.Framework.BE.Exceptions;
 using SelsaRo.U8.Framework.Resource;
@@ -199,17 +198,6 @@ namespace SelsaRo.U8.BO.BE
             _bomEntity.EcnApply.SetEcnApplyDid(applyCode, applySeq);
         }
 
-    }
-
-    public interface IBomEntity : IBaseBom
-    {
-        ///<summary>自定义项</summary>
-        DocMasterUserDefinedItems UserDefinedItem { get; }
-
-        /// <summary>
-        /// 单据模板ID
-        /// </summary>
-        int VoucherTemplateID { get; set; }
     }
 
     public abstract class BomEntityBase : BusinessEntity, IBomEntity, IDocMasterUserDefinedItems

@@ -5,9 +5,6 @@ using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.Common;
 using static SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs;
-using SelsaRo.U8.WELNOREN.DOSchema.PM.GTRepository;
-using SelsaRo.U8.WELNOREN.DOSchema.PM.InvRepository;
-using SelsaRo.U8.WELNOREN.DOSchema.PM.PaRepository;
 using SelsaRo.U8.WELNOREN.BR;
 using System;
 using System.Data;
@@ -784,7 +781,7 @@ namespace SelsaRo.U8.BO.BE {
         {
             // The warehouse is tested only when it is a valid reference, so an empty or invalid
             // warehouse never blocks the by-product flag.
-            if (!PartRef.Instance.IsInvalidRefItem(this.ComponentOpt.Warehouse) &&
+            if (WarehouseRef.Instance.IsValidRefItem(this.ComponentOpt.Warehouse) &&
                 this.ComponentOpt.Warehouse.SMFlag && this.ByproductFlag)
             {
                 throw new CheckException(-1011810, this, 
@@ -950,7 +947,7 @@ namespace SelsaRo.U8.BO.BE {
                 throw new CheckException(-1011096, this,
                     CResource.CreateResource("U8.BOM.1011096"));
             }
-            if (this.ComponentPart.Inventory.MpsFlag == 1)
+            if (this.ComponentPart.Inventory.MpsFlag == EnumProMPSFlag.EnumMpsFlag)
             {
                 throw new CheckException(-1011097, this,
                     CResource.CreateResource("U8.BOM.1011097"));

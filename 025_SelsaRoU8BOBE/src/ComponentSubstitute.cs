@@ -261,7 +261,7 @@ namespace SelsaRo.U8.BO.BE
         {
             if(this.ReplaceFlag && PartRef.Instance.IsValidRefItem(this.Part))
             {
-                if(this.Part.Inventory.MpsFlag != EPlanMethod.Empty)
+                if(this.Part.Inventory.MpsFlag != EnumProMPSFlag.EnumProFlagNone)
                 {
                     ReferenceChangedItem item = new ReferenceChangedItem(this.Part.InvCode);
                     ReferenceChangedException refEx =

@@ -751,7 +751,7 @@ namespace SelsaRo.U8.BO.BE
 				throw new CheckException(-1011096, this, CResource.CreateResource("U8.BOM.1011096"));
 			}
 			// A part with MpsFlag equal to 1 cannot take this substitute replace setting.
-			if (this.ComponentPart.Inventory.MpsFlag == 1) 
+			if (this.ComponentPart.Inventory.MpsFlag == EnumProMPSFlag.EnumMpsFlag) 
 			{			
 				throw new CheckException(-1011097, this, CResource.CreateResource("U8.BOM.1011097"));
 			}

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using SelsaRo.U8.WELNOREN.DAC;
+using IDSrv = SelsaRo.U8.WELNOREN.DAC.IDSrv;
 using SelsaRo.U8.WELNOREN.Common;
 
 namespace SelsaRo.U8.MO.DAC

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using SelsaRo.U8.WELNOREN.DAC;
+using SelsaRo.U8.WELNOREN.Common;
 using System.Collections;
 
 namespace SelsaRo.U8.MO.DAC
@@ -11,6 +12,39 @@ namespace SelsaRo.U8.MO.DAC
     /// </summary>
     public class DACQcRejectGen : DACObject
     {
+        /// <summary>
+        /// The rejected inspection lines the filter of the screen selects (each value bounds its
+        /// range from both sides; an empty one leaves it open), within the user's and the
+        /// departments' data permissions; the number of lines.
+        /// </summary>
+        public int GetGenData(DataSet ds, Hashtable args)
+        {
+            ExecuteParameters ps = new ExecuteParameters();
+            foreach (string[] range in new string[][] {
+                new string[] { "QcCode", "QcCode" }, new string[] { "QcDate", "QcDate" }, new string[] { "SMoCode", "SMoCode" },
+                new string[] { "SMSortSeq", "SMSortSeq" }, new string[] { "SMDate", "SMDate" }, new string[] { "SMDept", "SMDept" },
+                new string[] { "InvCode", "InvCode" }, new string[] { "InvName", "InvName" }, new string[] { "InvStd", "InvStd" },
+                new string[] { "QcLotCode", "QcLotCode" }, new string[] { "QcReason", "QcReason" } })
+            {
+                object value = args[range[1]];
+                if (value is string && ((string)value).Length == 0) value = null;
+                ps.Add("@S" + range[0], value);
+                ps.Add("@E" + range[0], value);
+            }
+            string[] frees = args["InvFree"] as string[];
+            for (int i = 1; i <= 10; i++)
+            {
+                string free = frees != null && frees.Length >= i && !string.IsNullOrEmpty(frees[i - 1]) ? frees[i - 1] : null;
+                ps.Add("@SInvFree_" + i, free);
+                ps.Add("@EInvFree_" + i, free);
+            }
+            ps.Add("@IsOverQty", DataConvertor.ToBoolean(args["IsOverQty"]));
+            Hashtable auth = base._AddDataAuthControlParams(null, EnumAuthControlType.DataLeaf);
+            ps.Add("@v_str1", auth == null ? "" : Convert.ToString(auth["User"]));
+            ps.Add("@v_str2", auth == null ? "" : Convert.ToString(auth["Department"]));
+            return _Fill(ds, "MOQcRejectGenData", "MO", "SQLCQcRejectGenProcess", "GetGenData", EnumSqlFunctionType.StoredProcedure, ps);
+        }
+
         /// <summary>
         /// 保存生成报废信息
         /// </summary>

@@ -188,7 +188,8 @@ namespace SelsaRo.U8.WELNOREN.DP
             string returnValue = string.Empty;
             // The data is placed between a schema head and the closing xml tag; dataXml must
             // already be the z:row elements.
-            returnValue = SchemaReader.SchemaHead + SchemaReader.ReadSchema(ModuleName, schemaName) +
+            // the screen names its subsystem (SFC, MOM, ...); its schemas are in the module's assembly (SelsaRo.U8.SF.UIP, ...)
+            returnValue = SchemaReader.SchemaHead + SchemaReader.ReadSchema(BizModuleNamingConvertor.ConvertToWELNORENBizModuleName(ModuleName), schemaName) +
                 "\r\n<rs:data>\r\n" + dataXml + "\r\n</rs:data>\r\n</xml>";
             return returnValue;
         }

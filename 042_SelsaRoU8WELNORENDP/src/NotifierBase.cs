@@ -78,7 +78,15 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// <summary>
         /// 检验未通过信息
         /// </summary>
-        CheckError = 4
+        CheckError = 4,
+
+        // as the MPS screens name them
+        Error = CheckError,
+        Warn = Warning,
+        Warnings = Warning,
+        MessInfo = Information,
+        MessInfos = Information,
+        ExceptionInfos = CheckError,
     }
 
     /// <summary>
@@ -107,7 +115,25 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// <summary>
         /// 在文本框中显示
         /// </summary>
-        TextBox = 4        
+        TextBox = 4,
+
+        // as the shop-floor screens name them
+        MessageBox = Message,
+        WarningAndInfo = TextBox,
+        OneBatchDetail = TextBox,
+        // as the MO screens name them
+        Dialog = Message,
+        BillUIP = Grid,
+        // as the MPS screens name them
+        ShowAlways = Message,
+        Is_MessageBox = Message,
+        ModelessDialog = Message,
+        tips = TextBox,
+        None = UnKnown,
+        NotShowInMemo = UnKnown,
+        // as the engineering change screens name them
+        Default = Grid,
+        Simple = TextBox,
     }
 
     /// <summary>
@@ -128,7 +154,26 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// <summary>
         /// 入口数据必须
         /// </summary>
-        Required
+        Required,
+
+        // as the shop-floor screens name it: a sub screen takes its data from the screen that opens it
+        UICONTEXT = Required,
+        MustHave = Required,
+        HasEntryData = Required,
+        NeedMasterAndDetailData = Required,
+        RowsEnumerable = Required,
+        EditingRequired = Required,
+        // as the MO screens name them
+        Unsupport = NotRequired,
+        Forbid = NotRequired,
+        CanNotBeNull = Required,
+        // as the MPS screens name them
+        Nothing = NotRequired,
+        UpdateOnly = Optional,
+        // as the engineering change screens name them
+        Option = Optional,
+        EntryOptional = Optional,
+        MustInput = Required,
     }
 
     /// <summary>
@@ -150,6 +195,54 @@ namespace SelsaRo.U8.WELNOREN.DP
         /// 单据处于修改状态
         /// </summary>
         Modify = 0x03,
+
+        // as the MO screens name the modes
+        Browse = Display,
+        Browsed = Display,
+        Browsing = Display,
+        Query = Display,
+        Add = New,
+        AddNew = New,
+        DataInserting = New,
+        Edit = Modify,
+        EditMode = Modify,
+        Editing = Modify,
+        Update = Modify,
+        DataModifying = Modify,
+
+        // as the shop-floor screens name the modes
+        Show = Display,
+        ReadOnly = Display,
+        BROWSE = Display,
+        VIEW = Display,
+        emBrowser = Display,
+        NEW = New,
+        NewBill = New,
+        emNew = New,
+        EDIT = Modify,
+        emEdit = Modify,
+        MastTableEditing = Modify,
+        LocalEdit = Modify,
+        InstMod = Modify,
+        InEditMode = Modify,
+        EditingOne = Modify,
+        DetailOnly = Modify,
+        HeadOrBodyChanged = Modify,
+        EditDetailByQueryBrowseWindow = Modify,
+
+        // as the MPS screens name the modes
+        View = Display,
+        STATE_VIEWING_BILL = Display,
+        浏览 = Display,
+        STATE_NEW_BILL = New,
+        新建 = New,
+        STATE_MODIFY_BILL = Modify,
+        ModifyBill = Modify,
+        编辑 = Modify,
+        // as the engineering change screens name them
+        ReviewMode = Display,
+        Appending = New,
+        Modifying = Modify,
     }
     #endregion  相关的枚举类型定义
 

@@ -1,5 +1,6 @@
 using System;
 using SelsaRo.U8.WELNOREN.DAC.IDSrv;
+using SelsaRo.U8.WELNOREN.DAC.DataProviderSvr;
 using SelsaRo.U8.Framework.Common;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.Framework.ServiceMarkable;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.EnterpriseServices;
 using System.Runtime.InteropServices;
-using SelsaRo.U8.Framework.Services;
 using SelsaRo.U8.Framework.Common;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.Framework.ServiceMarkable;

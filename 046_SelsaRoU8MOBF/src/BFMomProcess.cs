@@ -302,12 +302,12 @@ namespace SelsaRo.U8.MO.BF {
                 return _WrapObject(param, result);
             }
            
-            // This is filled through the ref argument by the business object.
+            // This is filled through the out argument by the business object.
             DataSet XmlDs = null;
 
             // The cast assumes the business object returns a MOrderDs[]; any other array type
             // throws InvalidCastException.
-            MOrderDs[] MoDss = (MOrderDs[])obj.AMOProcess(ref XmlDs, DemandIdList, IsSub, IsRem, IsMerge, IsSp, movdprev);
+            MOrderDs[] MoDss = (MOrderDs[])obj.AMOProcess(out XmlDs, DemandIdList, IsSub, IsRem, IsMerge, IsSp, movdprev);
           
             result.Datas.DataObject = MoDss;
             ((U8NameValueCollection)result.Datas).Add("XmlDs", XmlDs);

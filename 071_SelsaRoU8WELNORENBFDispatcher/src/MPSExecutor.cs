@@ -23,7 +23,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
     /// used below). An unboxing cast such as (int) or (bool) throws if the service returns null or
     /// another type.
     /// </summary>
-    public class MPSExecutor : ExecutorObject
+    public partial class MPSExecutor : ExecutorObject
     {
         #region 批处理服务
 

@@ -15,7 +15,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
 	/// <summary>
 	/// 服务端调用的业务对象代理类
 	/// </summary>
-	public class MOMExecutor : ExecutorObject
+	public partial class MOMExecutor : ExecutorObject
 	{
         /// <summary>
         /// 私有构造函数，只提供静态方法调用
@@ -1343,7 +1343,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// </summary>
         public static void BFMomProcess_Reject(int moDId, string moCode, int sortSeq, IContextContainer caller)
         {
-            IClientActionBase _clientActionBase = __ConstructClientActionBase(EnterpriseServiceOption.Required);
+            IClientActionBase _clientActionBase = __ConstructClientActionBase(EnterpriseServiceOption.NotSupported);
             IPersistParameterBase _persistParameter = new PersistParameterBase();
             _persistParameter.Add("MoDId", moDId);
             _persistParameter.Add("MoCode", moCode);
@@ -1357,9 +1357,9 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// </summary>
         public static System.Collections.Hashtable BFMomProcess_Submit(int moDId, byte[] ufts, IContextContainer caller)
         {
-            // Passes Supported, as BFMomProcess_UnSubmit does, rather than Required or the
-            // AutoComplete default.
-            IClientActionBase _clientActionBase = __ConstructClientActionBase(EnterpriseServiceOption.Supported);
+            // Passes NotSupported, as BFMomProcess_UnSubmit and BFMomProcess_Reject do: the workflow
+            // actions are in the facade BFMomProcess_N.
+            IClientActionBase _clientActionBase = __ConstructClientActionBase(EnterpriseServiceOption.NotSupported);
             IPersistParameterBase _persistParameter = new PersistParameterBase();
             _persistParameter.Add("MoDId", moDId);
             _persistParameter.Add("Ufts", ufts);
@@ -1371,7 +1371,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// </summary>
         public static System.Collections.Hashtable BFMomProcess_UnSubmit(int moDId, string docCode, byte[] ufts, IContextContainer caller)
         {
-            IClientActionBase _clientActionBase = __ConstructClientActionBase(EnterpriseServiceOption.Supported);
+            IClientActionBase _clientActionBase = __ConstructClientActionBase(EnterpriseServiceOption.NotSupported);
             IPersistParameterBase _persistParameter = new PersistParameterBase();
             _persistParameter.Add("MoDId", moDId);
             _persistParameter.Add("Ufts", ufts);

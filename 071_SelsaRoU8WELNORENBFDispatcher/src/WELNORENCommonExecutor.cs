@@ -11,7 +11,7 @@ using System.Diagnostics;
 
 namespace SelsaRo.U8.WELNOREN.BFDispatcher
 {
-    public class WELNORENCommonExecutor : ExecutorObject
+    public partial class WELNORENCommonExecutor : ExecutorObject
     {
         /// <summary>
         /// These three dates are cached per process for the life of the app domain, and the caller

@@ -7,7 +7,6 @@ using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.Framework.BE.Exceptions;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.BR;
-using SelsaRo.U8.WELNOREN.BFDispatcher.MO;
 
 namespace SelsaRo.U8.MO.BE
 {

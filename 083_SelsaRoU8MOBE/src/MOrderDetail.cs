@@ -4,11 +4,9 @@ using System.Xml.Serialization;
 using System.Data;
 
 using SelsaRo.U8.Framework.BE;
-using SelsaRo.U8.Framework.BizComponents;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.Framework.BE.Exceptions;
 using SelsaRo.U8.WELNOREN.BE;
-using SelsaRo.U8.WELNOREN.BE.MO;
 using SelsaRo.U8.WELNOREN.Common;
 using MomParameterNmsp = SelsaRo.U8.WELNOREN.DOSchema.MO;
 

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.Data;
 
 using SelsaRo.U8.Framework.BE;
-using SelsaRo.U8.Framework.BizComponents;
 using SelsaRo.U8.WELNOREN.BE;
 
 namespace SelsaRo.U8.MO.BE

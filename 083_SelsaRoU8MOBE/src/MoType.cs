@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using System.Data;
 
 using SelsaRo.U8.Framework.BE;
-using SelsaRo.U8.Framework.BizComponents;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.Framework.BE.Exceptions;
 using SelsaRo.U8.WELNOREN.BE;

@@ -1028,7 +1028,7 @@ namespace SelsaRo.U8.MO.BE
             {
                 throw new CheckException(-1011096, this, CResource.CreateResource("U8.BOM.1011096"));
             }
-            if (ComponentPart.Inventory.MpsFlag == 1)//EnumMpsFlag.Yes
+            if ((int)ComponentPart.Inventory.MpsFlag == 1)//EnumMpsFlag.Yes
             {
                 throw new CheckException(-1011097, this, CResource.CreateResource("U8.BOM.1011097"));
             }

@@ -19,7 +19,7 @@ namespace SelsaRo.U8.MO.BE
     /// <summary>
     /// ReferenceItem: MoallocateSub
     /// </summary>
-    public class MoallocateSub : BusinessRowItem
+    public partial class MoallocateSub : BusinessRowItem
     {
         private DataRow __dataSource;
         /// <summary>

@@ -12,13 +12,13 @@ namespace SelsaRo.U8.MO.BE
     /// <summary>
     /// 生产订单明细
     /// </summary>
-    public abstract class OrderDetail : SelsaRo.U8.Framework.BE.BusinessRowItem, IOrderDetail
+    public abstract partial class OrderDetail : SelsaRo.U8.Framework.BE.BusinessRowItem, IOrderDetail
     {
         private DataRow __dataSource;
 
         private IOrderDetailsRow __detailRow;
 
-        public abstract void SetPartId(string invCode, string[] freeItem);
+        public abstract void SetPartId(string invCode, params string[] freeItem);
 
         private int __scale = int.MinValue;
 

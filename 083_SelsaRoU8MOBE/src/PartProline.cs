@@ -3,12 +3,10 @@ using System.Data;
 
 using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.WELNOREN.DOSchema.MO;
-using SelsaRo.U8.WELNOREN.DOSchema.BD;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.BR;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.BAS.BE;
-using SelsaRo.U8.Framework.BE.Common;
 using SelsaRo.U8.Framework.BE.Exceptions;
 using SelsaRo.U8.Framework.Resource;
 

@@ -8,7 +8,6 @@ using SelsaRo.U8.Framework.BE.Exceptions;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.DOSchema.MO;
 using SelsaRo.U8.WELNOREN.BR;
-using SelsaRo.U8.BAS.BE.Expression;
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.WELNORENCommon.GSetup;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
@@ -19,7 +18,7 @@ namespace SelsaRo.U8.MO.BE
     /// 存货产线明细业务实体
     /// </summary>
     [Serializable]
-    public class PartProlineDetail : BusinessRowItem
+    public partial class PartProlineDetail : BusinessRowItem
     {
         #region 对象初始化
 

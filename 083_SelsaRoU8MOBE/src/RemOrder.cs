@@ -5,7 +5,6 @@ using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.Framework.BE.Exceptions;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.DOSchema.MO;
-using SelsaRo.U8.WELNOREN.DOSchema.SF.C;
 using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNORENCommon.GSetup;

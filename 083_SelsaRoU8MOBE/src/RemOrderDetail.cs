@@ -18,7 +18,7 @@ namespace SelsaRo.U8.MO.BE
 	/// 生产订单明细-普通生产订单明细(auto created)
 	/// </summary>
     [WELNORENSortSeqAttribute()]
-    public class RemOrderDetail : OrderDetail
+    public partial class RemOrderDetail : OrderDetail
     {
         private System.Data.DataRow __dataSource;
         /// <summary>

@@ -1,10 +1,9 @@
 using System;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.Schema;
 using System.Collections;
 using SelsaRo.U8.WELNOREN.Common;
 using System.Data;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.Framework.BE.Exceptions;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.Framework.Exceptions;

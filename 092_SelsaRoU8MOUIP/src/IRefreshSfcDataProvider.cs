@@ -6,13 +6,10 @@ using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DOSchema;
 using SelsaRo.U8.WELNOREN.DOSchema.MO;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DataExchangeWrap;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.Exceptions;
-using SelsaRo.U8.WELNOREN.UIP.DataExchangeWrap;
-using SelsaRo.U8.WELNOREN.Exceptions.MOM;
 
 namespace SelsaRo.U8.MO.UIP
 {

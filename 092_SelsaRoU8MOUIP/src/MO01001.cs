@@ -17,6 +17,7 @@ using SelsaRo.U8.WELNORENCommon.GSetup;
 
 using SelsaRo.U8.MO.BE;
 using SelsaRo.U8.BAS.BE;
+using DisplayEnum = SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 
 /// 
 /// 制造参数控件后台处理类
@@ -313,7 +314,7 @@ namespace SelsaRo.U8.MO.UIP
                 // The rule is cast and read only after the validator accepts it. Otherwise the
                 // description is empty, which matches what _LoadData writes into ATPDesc.
                 if (BASBEValidater.IsValidATPRule(__MoOptions.ATP))
-                    return ((ATPRule)__MoOptions.ATP).Description;
+                    return ((ATPRuleRefItem)__MoOptions.ATP).Description;
                 else
                     return String.Empty;
             }
@@ -718,7 +719,7 @@ namespace SelsaRo.U8.MO.UIP
                     // is first turned into the YesOrNo enum value and then stored as text. Other
                     // columns take val exactly as given.
                     if (index == 3)//是否启用权限检查
-                        val = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.YesOrNo, val).ToString();
+                        val = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.Enum_BoolType, val).ToString();
                     // Writing into the table marks the row as changed. _Save relies on this,
                     // because HasChanges on this DataSet alone is enough to force a save.
                     this.__checkAuthFlagDS.Tables[0].Rows[i][index] = val;
@@ -992,8 +993,8 @@ namespace SelsaRo.U8.MO.UIP
                 // properties agree when the rule is missing or invalid.
                 if (BASBEValidater.IsValidATPRule(__MoOptions.ATP))
                 {
-                    ds.Tables[@"Parameter"].Rows[0]["ATPCode"] = ((ATPRule)__MoOptions.ATP).ATPCode;
-                    ds.Tables[@"Parameter"].Rows[0]["ATPDesc"] = ((ATPRule)__MoOptions.ATP).Description;
+                    ds.Tables[@"Parameter"].Rows[0]["ATPCode"] = ((ATPRuleRefItem)__MoOptions.ATP).ATPCode;
+                    ds.Tables[@"Parameter"].Rows[0]["ATPDesc"] = ((ATPRuleRefItem)__MoOptions.ATP).Description;
                 }
                 else
                 {

@@ -3,7 +3,7 @@ using System.Data;
 using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.Framework.ContextSrv;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.Framework.Exceptions;

@@ -1,7 +1,7 @@
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.MO.BE;
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.DOSchema.MO;
 
 

@@ -4,7 +4,7 @@ using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.MO.BE;
 using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.DOSchema.MO;
 using SelsaRo.U8.WELNOREN.DOSchema;
 using SelsaRo.U8.WELNOREN.BFDispatcher;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Collections;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DP.ExceptionWrap;
-using SelsaRo.U8.WELNOREN.DO.MO;
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.Framework.BE.Exceptions;
@@ -14,6 +13,7 @@ using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.MO.BE;
 using SelsaRo.U8.WELNOREN.DOSchema.MO;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
+using DisplayEnum = SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 
 
 namespace SelsaRo.U8.MO.UIP
@@ -73,7 +73,7 @@ namespace SelsaRo.U8.MO.UIP
             {
                 // The display text is mapped back to its Yes/No enum value, and only the value 1
                 // counts as true.
-                int n = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.YesOrNo, value);
+                int n = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.Enum_BoolType, value);
                 __isSub = DataConvertor.ToBoolean(n == 1);
 
             }
@@ -87,7 +87,7 @@ namespace SelsaRo.U8.MO.UIP
             }
             set
             {
-                int n = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.YesOrNo, value);
+                int n = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.Enum_BoolType, value);
                 __isRem = DataConvertor.ToBoolean(n == 1);
 
             }
@@ -102,7 +102,7 @@ namespace SelsaRo.U8.MO.UIP
             }
             set
             {
-                int n = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.YesOrNo, value);
+                int n = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.Enum_BoolType, value);
                 __isMerge = DataConvertor.ToBoolean(n == 1);
 
             }
@@ -117,7 +117,7 @@ namespace SelsaRo.U8.MO.UIP
             }
             set
             {
-                int n = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.YesOrNo, value);
+                int n = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.Enum_BoolType, value);
                 __isSp = DataConvertor.ToBoolean(n == 1);
 
             }
@@ -260,10 +260,10 @@ namespace SelsaRo.U8.MO.UIP
         protected override DataSet _LoadData()
         {
             #region --请写转型成明细实体类
-            // The service fills __xmlds by reference with the display rows and returns the order
+            // The service fills __xmlds (an out argument) with the display rows and returns the order
             // datasets. Both results are needed: a null __xmlds or zero datasets yields the empty
             // factory dataset.
-            __ds = MOMExecutor.BFMomProcess_AMOProcess(ref __xmlds,
+            __ds = MOMExecutor.BFMomProcess_AMOProcess(out __xmlds,
                 this.__type, this.__invCode.Start,
                 this.__invCode.End, this.__invFree.Start,
                 this.__invFree.End, this.__person.Start,

@@ -2,21 +2,16 @@
 
 using System.Collections;
 using System.Data;
-using UFida.U8.WELNORENManufactoringConstant;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.MO.BE;
 using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.WELNOREN;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.DO;
 using SelsaRo.U8.WELNOREN.DOSchema.MO;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum.LiaisonEnum;
-using SelsaRo.U8.WELNOREN.DP.DisplayEnum.OperationCodeEnum;
-using SelsaRo.U8.WELNOREN.DP.DisplayEnum.OrderStatusEnum;
-using SelsaRo.U8.WELNOREN.DPU8CollectionViewService;
-using SelsaRo.U8.WELNOREN.VoucherModule;
+using DisplayEnum = SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 
 #endregion
 namespace SelsaRo.U8.MO.UIP
@@ -45,7 +40,7 @@ namespace SelsaRo.U8.MO.UIP
             get { return _GetDisplayValue(__isProline); }
             set
             {
-                int v = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.CODE, value);
+                int v = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.Enum_BoolType, value);
                 // Only the display code for LiaisonType.Yes maps to true; any other code,
                 // including one that does not resolve, maps to false.
                 __isProline = DataConvertor.ToBoolean(v == (int)LiaisonType.Yes);
@@ -176,7 +171,7 @@ namespace SelsaRo.U8.MO.UIP
                 // This tests the row's own inventory group type, not the value just copied into
                 // QtyInfo. Auxiliary unit and quantity are copied only for grouped inventory, so a
                 // NoGroup item keeps its existing auxiliary values.
-                if (ddr.Inventory.GroupType != (int)InventoryGroupType.NoGroup)
+                if (ddr.Inventory.GroupType != (int)EnumInvGroupType.Normal)
                 {
                     if (!partline.IsPropertyNull("AuxUnitCode")) ddr.AuxUnitCode = partline.AuxUnitCode;
                     if (!partProlineDetail.QtyInfo.IsPropertyNull("AuxQty")) ddr.AuxDailyQty = partProlineDetail.QtyInfo.AuxQty;

@@ -82,7 +82,7 @@ namespace SelsaRo.U8.MO.UIP
         /// </summary>
         public void SetStatusProperty(int index, string value)
         {
-            int enumValue = _GetEnumValueFromDisplayValue(EnumDisplayType.BoolDescription, value);
+            int enumValue = _GetEnumValueFromDisplayValue(EnumDisplayType.Enum_BoolType, value);
             if (DataConvertor.ToBoolean(enumValue == 1))
                 __status[index - 1] = index;
             else
@@ -164,7 +164,7 @@ namespace SelsaRo.U8.MO.UIP
         }
         public string MoDId { set { __moDId = Convert.ToInt32(value); } }
         public string AuditStatusNA { set { __auditStatusNA = Convert.ToInt32(value); } }
-        public string IsAudit { set { __isaudit = _GetEnumValueFromDisplayValue(EnumDisplayType.BoolDescription, value); } }
+        public string IsAudit { set { __isaudit = _GetEnumValueFromDisplayValue(EnumDisplayType.Enum_BoolType, value); } }
         public string AuditStatusST { set { __auditStatusST = Convert.ToInt32(value); } }
 
         public string SAllCode { set { __allCode.SetStart(value); } }

@@ -6,14 +6,14 @@ using SelsaRo.U8.WELNOREN.DOSchema.MO;
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.WELNOREN.BR;
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.DOSchema.SFC;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNORENCommon.GSetup;
 using SelsaRo.U8.SF.BE;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.DOSchema.BAS;
+using DisplayEnum = SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 
 namespace SelsaRo.U8.MO.UIP
 {

@@ -268,7 +268,7 @@ namespace SelsaRo.U8.MO.UIP
                     // Head and detail XML always come from the same entry object, which is rebuilt
                     // for the row before it is read.
                     if (__PrepareEntryData(entryType))
-                        return __entryDics[entryType].HeadXml;
+                        return ((IBill)__entryDics[entryType]).HeadXml;
                 }
                 catch (UFNoDataException)
                 {
@@ -286,7 +286,7 @@ namespace SelsaRo.U8.MO.UIP
                 {
                     this._CurrentDetailPropertyRow = row;
                     if (__PrepareEntryData(entryType))
-                        return __entryDics[entryType].DetailXml;
+                        return ((IBill)__entryDics[entryType]).DetailXml;
                 }
                 catch (UFNoDataException)
                 {

@@ -1,6 +1,5 @@
 using SelsaRo.U8.WELNOREN.DOSchema.MO;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
-using SelsaRo.U8.WELNOREN.DP.DataExchangeWrap;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.DOSchema;
@@ -9,7 +8,6 @@ using SelsaRo.U8.WELNOREN.Exceptions;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.WELNOREN.UIP.Schema;
-using SelsaRo.U8.WELNOREN.BFDispatcher.MRPBillDispatcher;
 
 
 namespace SelsaRo.U8.MO.UIP

@@ -63,7 +63,7 @@ namespace SelsaRo.U8.MO.UIP
         {
             // The index is 1-based, from 1 to 3; any other index throws. A selected slot stores
             // its own index.
-            int selected = this._GetEnumValueFromDisplayValue(EnumDisplayType.enumDPSelectType, value);
+            int selected = this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumDPSelectType, value);
             if (selected == (int)EnumDPSelectType.enumDPSelected)
                 this.__status[index - 1] = index;
             else
@@ -134,7 +134,7 @@ namespace SelsaRo.U8.MO.UIP
                 // Changing the filter selects or clears every loaded row at once, and it also sets
                 // the default for the next load. Only the flags are reset; the DSelect text
                 // already written into the rows is not updated.
-                int selected = this._GetEnumValueFromDisplayValue(EnumDisplayType.enumDPSelectType, value);
+                int selected = this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumDPSelectType, value);
                 this.__filter = DataConvertor.ToBoolean(selected == (int)EnumDPSelectType.enumDPSelected);
                 if (this.__select != null && this.__select.Length > 0)
                 {
@@ -173,7 +173,7 @@ namespace SelsaRo.U8.MO.UIP
             }
             set
             {
-                int selected = this._GetEnumValueFromDisplayValue(EnumDisplayType.enumDPSelectType, value);
+                int selected = this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumDPSelectType, value);
                 this.__select[this._CurrentDetailPropertyRow] = DataConvertor.ToBoolean(selected == (int)EnumDPSelectType.enumDPSelected);
             }
         }

@@ -120,7 +120,7 @@ namespace SelsaRo.U8.MO.UIP
         public string SoType
         {
             get { return this._GetDisplayValue(this.__SoType); }
-            set { this.__SoType = (EnumMQSoType)this._GetEnumValueFromDisplayValue(EnumDisplayType.enumMPSoType, value); }
+            set { this.__SoType = (EnumMQSoType)this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumMPSoType, value); }
         }
         /// <summary>
         /// 设置来源单据号起始号,为字符串类型
@@ -232,7 +232,7 @@ namespace SelsaRo.U8.MO.UIP
         {
             // The index is 1-based, from 1 to 4; any other index throws. A selected slot stores
             // its own index.
-            int selected = this._GetEnumValueFromDisplayValue(EnumDisplayType.enumDPSelectType, value);
+            int selected = this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumDPSelectType, value);
             if (selected == (int)EnumDPSelectType.enumDPSelected)
                 this.__status[index - 1] = index;
             else

@@ -8,6 +8,7 @@ using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNORENCommon.GSetup;
 using SelsaRo.U8.Framework.ContextSrv;
 using SelsaRo.U8.BAS.BE;
+using DisplayEnum = SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 
 namespace SelsaRo.U8.MO.UIP
 {
@@ -382,7 +383,7 @@ namespace SelsaRo.U8.MO.UIP
             // index is 1-based (1 to 3), so 0 or 4 throws IndexOutOfRangeException. A selected
             // status stores its own index, not 1. For example, index 3 selected stores 3 in slot
             // 2.
-            int valueSelect = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.EnumBool, value);
+            int valueSelect = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.Enum_BoolType, value);
             if (DataConvertor.ToBoolean(valueSelect == 1))
                 this.__status[index - 1] = index;
             else

@@ -16,6 +16,7 @@ using SelsaRo.U8.Framework.LoginContext;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.WELNORENCommon.GSetup;
+using DisplayEnum = SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 
 namespace SelsaRo.U8.MO.UIP
 {
@@ -381,7 +382,7 @@ namespace SelsaRo.U8.MO.UIP
             }
             set
             {
-                Int32 tag = this._GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.BooleanValue, value);
+                Int32 tag = this._GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.Enum_BoolType, value);
                 // Stored as true only when the display value maps to enum value 1.
                 __isShow = SelsaRo.U8.WELNOREN.Common.DataConvertor.ToBoolean(tag == 1);
             }
@@ -396,7 +397,7 @@ namespace SelsaRo.U8.MO.UIP
             }
             set
             {
-                __MoSoType = (EnumMQSoType)_GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.MQSoType, value);
+                __MoSoType = (EnumMQSoType)_GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.EnumMQSoType, value);
             }
         }
 
@@ -585,7 +586,7 @@ namespace SelsaRo.U8.MO.UIP
             }
             set
             {
-                __GenQtyType = (EnumMoGenQtyType)_GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.MoGenQtyType, value);
+                __GenQtyType = (EnumMoGenQtyType)_GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.EnumMoGenQtyType, value);
             }
         }
 

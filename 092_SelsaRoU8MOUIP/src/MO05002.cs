@@ -11,7 +11,7 @@ using SelsaRo.U8.Framework.Resource;
 using System.Data;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.Framework.Exceptions;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.Exceptions;
 using SelsaRo.U8.WELNOREN;
 using SelsaRo.U8.WELNOREN.BR;
@@ -129,7 +129,7 @@ namespace SelsaRo.U8.MO.UIP
             set
             {
                 // Any display value that does not map to the Yes/No enum value 1 becomes false.
-                int value1 = this._GetEnumValueFromDisplayValue(EnumDisplayType.YesNo, value);
+                int value1 = this._GetEnumValueFromDisplayValue(EnumDisplayType.Enum_BoolType, value);
                 __isSp = DataConvertor.ToBoolean(value1 == 1);
             }
         }
@@ -142,7 +142,7 @@ namespace SelsaRo.U8.MO.UIP
             }
             set
             {
-                int value1 = this._GetEnumValueFromDisplayValue(EnumDisplayType.YesNo, value);
+                int value1 = this._GetEnumValueFromDisplayValue(EnumDisplayType.Enum_BoolType, value);
                 __isMerge = DataConvertor.ToBoolean(value1 == 1);
             }
         }

@@ -73,7 +73,7 @@ namespace SelsaRo.U8.MO.UIP
         public string Type
         {
             get { return _GetDisplayValue(__type); }
-            set { __type = (EnumMOSelType)_GetEnumValueFromDisplayValue(EnumDisplayType.MOSelType, value); }
+            set { __type = (EnumMOSelType)_GetEnumValueFromDisplayValue(EnumDisplayType.EnumMOSelType, value); }
         }
 
         /// <summary>
@@ -369,7 +369,7 @@ namespace SelsaRo.U8.MO.UIP
                 if (value.Length == 0)
                     _CurrentOrderDetail.MoClass = EnumMoClass.Normal;
                 else
-                    _CurrentOrderDetail.MoClass = (EnumMoClass)_GetEnumValueFromDisplayValue(EnumDisplayType.MoClass,value);
+                    _CurrentOrderDetail.MoClass = (EnumMoClass)_GetEnumValueFromDisplayValue(EnumDisplayType.EnumMoClass,value);
             }
         }
 
@@ -652,7 +652,7 @@ namespace SelsaRo.U8.MO.UIP
                     _CurrentOrderDetail.SoType = EnumSoType.Null;
                 else
                 {
-                    _CurrentOrderDetail.SoType = (EnumSoType)_GetEnumValueFromDisplayValue(EnumDisplayType.SoType, value);
+                    _CurrentOrderDetail.SoType = (EnumSoType)_GetEnumValueFromDisplayValue(EnumDisplayType.EnumSoType, value);
                 }
             }
         }
@@ -732,7 +732,7 @@ namespace SelsaRo.U8.MO.UIP
             }
             set
             {
-                _CurrentOrderDetail.CheckBomType(_GetEnumValueFromDisplayValue(EnumDisplayType.BomType, value));
+                _CurrentOrderDetail.CheckBomType(_GetEnumValueFromDisplayValue(EnumDisplayType.EnumBOMCatalogType, value));
             }
         }
 
@@ -957,7 +957,7 @@ namespace SelsaRo.U8.MO.UIP
                     _CurrentOrderDetail.WIPType = EnumMoComponentSupplyType.None;
                 else
                 {
-                    _CurrentOrderDetail.WIPType = (EnumMoComponentSupplyType)_GetEnumValueFromDisplayValue(EnumDisplayType.SupplyType, value);
+                    _CurrentOrderDetail.WIPType = (EnumMoComponentSupplyType)_GetEnumValueFromDisplayValue(EnumDisplayType.EnumMoComponentSupplyType, value);
                 }
             }
         }
@@ -1001,7 +1001,7 @@ namespace SelsaRo.U8.MO.UIP
                     _CurrentOrderDetail.OpScheduleType = EnumOpScheduleType.None;
                 else
                 {
-                    _CurrentOrderDetail.OpScheduleType = (EnumOpScheduleType)_GetEnumValueFromDisplayValue(EnumDisplayType.OpScheduleType, value);
+                    _CurrentOrderDetail.OpScheduleType = (EnumOpScheduleType)_GetEnumValueFromDisplayValue(EnumDisplayType.EnumOpScheduleType, value);
                 }
             }
         }

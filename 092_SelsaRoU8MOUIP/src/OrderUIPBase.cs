@@ -13,7 +13,7 @@ using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using SelsaRo.U8.MO.BE;
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.WELNORENCommon.GSetup;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.Framework.Resource;
@@ -257,7 +257,7 @@ namespace SelsaRo.U8.MO.UIP
 				if (value.Length == 0)
 					_CurrentOrderDetail.MoClass = EnumMoClass.VT_MoMain;
 				else
-					_CurrentOrderDetail.MoClass = (EnumMoClass)_GetEnumValueFromDisplayValue(EnumDisplayType.MoClass, value);
+					_CurrentOrderDetail.MoClass = (EnumMoClass)_GetEnumValueFromDisplayValue(EnumDisplayType.EnumMoClass, value);
 			}
 		}
 
@@ -490,7 +490,7 @@ namespace SelsaRo.U8.MO.UIP
 				if (value.Length == 0)
 					_CurrentOrderDetail.Status = MParameters.Instance.MoDefaultStatus;
 				else
-					_CurrentOrderDetail.Status = (EnumStatus)_GetEnumValueFromDisplayValue(EnumDisplayType.MoDetailStatus, value);
+					_CurrentOrderDetail.Status = (EnumStatus)_GetEnumValueFromDisplayValue(EnumDisplayType.EnumStatus, value);
 			}
 		}
 
@@ -731,7 +731,7 @@ namespace SelsaRo.U8.MO.UIP
 					// Allocations are loaded before the demand type changes, so any allocation
 					// logic triggered by the change has the stored rows to work on.
 					__LoadMoAllocateByModify(_CurrentOrderDetail);
-					_CurrentOrderDetail.SoType = (EnumSoType)_GetEnumValueFromDisplayValue(EnumDisplayType.SoType, value);
+					_CurrentOrderDetail.SoType = (EnumSoType)_GetEnumValueFromDisplayValue(EnumDisplayType.EnumSoType, value);
 				}
 			}
 		}
@@ -830,7 +830,7 @@ namespace SelsaRo.U8.MO.UIP
 			{
 				// CheckBomType receives the enum value parsed from the display text. It decides
 				// what happens to the current BomId.
-				_CurrentOrderDetail.CheckBomType(_GetEnumValueFromDisplayValue(EnumDisplayType.BOMCatalogType, value));
+				_CurrentOrderDetail.CheckBomType(_GetEnumValueFromDisplayValue(EnumDisplayType.EnumBOMCatalogType, value));
 			}
 		}
 
@@ -1189,7 +1189,7 @@ namespace SelsaRo.U8.MO.UIP
 				if (value.Length == 0)
 					_CurrentOrderDetail.IsQc = false;
 				else
-					_CurrentOrderDetail.IsQc = DataConvertor.ToBoolean((_GetEnumValueFromDisplayValue(EnumDisplayType.Allornever, value) == 1) ? true : false);
+					_CurrentOrderDetail.IsQc = DataConvertor.ToBoolean((_GetEnumValueFromDisplayValue(EnumDisplayType.Enum_BoolType, value) == 1) ? true : false);
 			}
 		}
 
@@ -1207,7 +1207,7 @@ namespace SelsaRo.U8.MO.UIP
 				if (value.Length == 0)
 					_CurrentOrderDetail.WIPType = EnumMoComponentSupplyType.VT_WIPNone;
 				else
-					_CurrentOrderDetail.WIPType = (EnumMoComponentSupplyType)_GetEnumValueFromDisplayValue(EnumDisplayType.MOMOComponentCompType, value);
+					_CurrentOrderDetail.WIPType = (EnumMoComponentSupplyType)_GetEnumValueFromDisplayValue(EnumDisplayType.EnumMoComponentSupplyType, value);
 			}
 		}
 
@@ -1254,7 +1254,7 @@ namespace SelsaRo.U8.MO.UIP
 				if (value.Length == 0)
 					_CurrentOrderDetail.OpScheduleType = EnumOpScheduleType.VT_NoneOpSchedule;
 				else
-					_CurrentOrderDetail.OpScheduleType = (EnumOpScheduleType)_GetEnumValueFromDisplayValue(EnumDisplayType.MoReconcilType, value);
+					_CurrentOrderDetail.OpScheduleType = (EnumOpScheduleType)_GetEnumValueFromDisplayValue(EnumDisplayType.EnumOpScheduleType, value);
 			}
 		}
 
@@ -1587,7 +1587,7 @@ namespace SelsaRo.U8.MO.UIP
 			}
 			set
 			{
-				_CurrentOrderDetail.AuditStatus = (EnumAuditStatus)_GetEnumValueFromDisplayValue(EnumDisplayType.AuditFlag, value);
+				_CurrentOrderDetail.AuditStatus = (EnumAuditStatus)_GetEnumValueFromDisplayValue(EnumDisplayType.EnumAuditStatus, value);
 			}
 		}
 
@@ -1605,7 +1605,7 @@ namespace SelsaRo.U8.MO.UIP
 				if (value.Length == 0)
 					_CurrentOrderDetail.OrgStatus = MParameters.Instance.MoDefaultStatus;
 				else
-					_CurrentOrderDetail.OrgStatus = (EnumStatus)_GetEnumValueFromDisplayValue(EnumDisplayType.MoDetailStatus, value);
+					_CurrentOrderDetail.OrgStatus = (EnumStatus)_GetEnumValueFromDisplayValue(EnumDisplayType.EnumStatus, value);
 			}
 		}
 

@@ -3,7 +3,6 @@ using System.Collections;
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.MO.BE;
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.DO;
 using SelsaRo.U8.WELNOREN.DOSchema.BO;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.WELNORENCommon.GSetup;

@@ -8,7 +8,7 @@ using SelsaRo.U8.WELNOREN.DOSchema.MO;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.Framework.BE.Exceptions;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
@@ -254,7 +254,7 @@ namespace SelsaRo.U8.MO.UIP
                     _CComponent.FVFlag = default(EnumFVFlag);
                 else
                 {
-                    int val = _GetEnumValueFromDisplayValue(EnumDisplayType.MoComponentFixedFlag, value);
+                    int val = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumFVFlag, value);
                     _CComponent.FVFlag = (EnumFVFlag)val;
                 }
             }
@@ -272,7 +272,7 @@ namespace SelsaRo.U8.MO.UIP
                     this._CComponent.IsByproduct = false;
                 else
                 {
-                    int val = _GetEnumValueFromDisplayValue(EnumDisplayType.YesOrNo, value);
+                    int val = _GetEnumValueFromDisplayValue(EnumDisplayType.Enum_BoolType, value);
                     // In the YesOrNo display list the value 1 means yes. Every other value stores
                     // false.
                     this._CComponent.IsByproduct = DataConvertor.ToBoolean(val == 1);
@@ -288,7 +288,7 @@ namespace SelsaRo.U8.MO.UIP
                     this._CComponent.ProductType = EnumProductType.Normal;
                 else
                 {
-                    int val = _GetEnumValueFromDisplayValue(EnumDisplayType.ProductType, value);
+                    int val = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumProductType, value);
                     this._CComponent.ProductType = (EnumProductType)val;
                 }
             }
@@ -301,7 +301,7 @@ namespace SelsaRo.U8.MO.UIP
                 if (value.Length == 0)
                     this._CComponent.WIPType = EnumWIPType.NoReserve;
                 else
-                    this._CComponent.WIPType = (EnumWIPType)_GetEnumValueFromDisplayValue(EnumDisplayType.MoComponentFVFlag, value);
+                    this._CComponent.WIPType = (EnumWIPType)_GetEnumValueFromDisplayValue(EnumDisplayType.EnumWIPType, value);
             }
         }
         protected string __detailDWhCode
@@ -363,7 +363,7 @@ namespace SelsaRo.U8.MO.UIP
         protected string __detailDQcFlag
         {
             get { return !_CComponent.IsPropertyNull("IsQc") ? _GetDisplayValue(this._CComponent.IsQc) : ""; }
-            set { if (value.Length == 0) this._CComponent.IsQc = false; else this._CComponent.IsQc = DataConvertor.ToBoolean(_GetEnumValueFromDisplayValue(EnumDisplayType.YesOrNo,value)==1); }
+            set { if (value.Length == 0) this._CComponent.IsQc = false; else this._CComponent.IsQc = DataConvertor.ToBoolean(_GetEnumValueFromDisplayValue(EnumDisplayType.Enum_BoolType,value)==1); }
         }
         protected string __GetDetailDDefineProperty(int index)
         {

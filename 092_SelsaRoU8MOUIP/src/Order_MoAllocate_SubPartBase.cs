@@ -12,7 +12,7 @@ using SelsaRo.U8.WELNOREN;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.Exceptions;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 
@@ -97,7 +97,7 @@ namespace SelsaRo.U8.MO.UIP
                 // If either the part id or the figure number is null, the figure number shows as
                 // empty.
                 return !(_CSubs.IsPropertyNull(MoallocateSub.PartIdStr) || _CSubs.Part.IsPropertyNull
-                    (Part.BasEngineerFigNoStr)) ? _CSubs.Part.BasEngineerFigNo : string.Empty;
+                    (PartRefItem.BasEngineerFigNoStr)) ? _CSubs.Part.BasEngineerFigNo : string.Empty;
             }
         }
 

@@ -13,14 +13,13 @@ using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.WELNOREN.Common;
 
 using SelsaRo.U8.WELNOREN.UIP.Schema;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.UIP.PropertyProxy;
 using SelsaRo.U8.WELNOREN.DOSchema.MO;
 
 using m_BFDispatcher = SelsaRo.U8.WELNOREN.BFDispatcher.MOMExecutor;
 using m_BASDispatcher = SelsaRo.U8.WELNOREN.BFDispatcher.BASExecutor;
 
-using SelsaRo.U8.MO.Common;
 using SelsaRo.U8.MO.BE;
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.BO.BE;
@@ -298,7 +297,7 @@ namespace SelsaRo.U8.MO.UIP
         {
             get
             {
-                return !(remOrderDetail.QtyInfo.IsPropertyNull(BomItemQty.QtyStr)) ? remOrderDetail.QtyInfo.Qty.ToString() : string.Empty;
+                return !(remOrderDetail.QtyInfo.IsPropertyNull(QtyInfo.__Property.Qty)) ? remOrderDetail.QtyInfo.Qty.ToString() : string.Empty;
             }
             set
             {
@@ -319,7 +318,7 @@ namespace SelsaRo.U8.MO.UIP
         {
             get
             {
-                return !(remOrderDetail.QtyInfo.IsPropertyNull(BomItemQty.AuxQtyStr)) ? remOrderDetail.QtyInfo.AuxQty.ToString() : string.Empty;
+                return !(remOrderDetail.QtyInfo.IsPropertyNull(QtyInfo.__Property.AuxQty)) ? remOrderDetail.QtyInfo.AuxQty.ToString() : string.Empty;
             }
             set
             {
@@ -642,7 +641,7 @@ namespace SelsaRo.U8.MO.UIP
 
                 // Conversion rate, auxiliary unit and auxiliary daily quantity are copied, and the
                 // quantity is recomputed, only for parts that have a unit group.
-                if (ddr.Inventory.GroupType != (int)EnumGroupType.None)
+                if (ddr.Inventory.GroupType != (int)EnumInvGroupType.Normal)
                 {
                     ddr.QtyInfo.GroupType = ddr.Inventory.GroupType;
                     ddr.AuxUnitCode = _Partline.AuxUnitCode;

@@ -37,7 +37,7 @@ namespace SelsaRo.U8.MOM.Plugins
                     break;
                 case "reject":
                     //退回
-                    Util.Instance.IncreaseReturnCount(voucherType, voucherCode, voucherId, context);
+                    CommonOperate.Instance.IncreaseReturnCount(voucherType, voucherCode, voucherId, context);
                     break;
                 default :
                     // Unlike the final plugin, an unknown action escapes as an exception instead
@@ -50,7 +50,7 @@ namespace SelsaRo.U8.MOM.Plugins
 
         public bool HandleBizException(ref string primBizData, string auditAction, ref string handleResult, ref string bizdata, object calledCtx, ref string errMsg)
         {
-            Util.ReplyMessage(1);
+            CommonOperate.ReplyMessage(1);
             MessageBox.Show(primBizData);
             throw new Exception("MOAuditPlugin.HandleBizException");
         }

@@ -45,11 +45,11 @@ namespace SelsaRo.U8.MOM.Plugins
                     case "disagree"://审核不通过
                         // Flow state -1 marks the order failed; UndoAudition looks for this value
                         // to reset it.
-                        Util.Instance.UpdateFlowState(voucherType, voucherCode, voucherId, -1, context);
+                        CommonOperate.Instance.UpdateFlowState(voucherType, voucherCode, voucherId, -1, context);
                         break;
 
                     case "reject"://退回
-                        Util.Instance.IncreaseReturnCount(voucherType, voucherCode, voucherId, context);
+                        CommonOperate.Instance.IncreaseReturnCount(voucherType, voucherCode, voucherId, context);
                         break;
                     default:
                         // Caught below, so an unknown action reaches the caller as bizdata text
@@ -70,7 +70,7 @@ namespace SelsaRo.U8.MOM.Plugins
 
         public bool HandleBizException(ref string primBizData, string auditAction, ref string handleResult, ref string bizdata, object calledCtx, ref string errMsg)
         {
-            Util.ReplyMessage(1);
+            CommonOperate.ReplyMessage(1);
             MessageBox.Show(primBizData);
             return true;
         }
@@ -99,7 +99,7 @@ namespace SelsaRo.U8.MOM.Plugins
                     // A disagreed order (-1) is reset to state 1 without touching the order
                     // status.
                     case -1:
-                        Util.Instance.UpdateFlowState(voucherType, voucherCode, voucherId, 1, context);
+                        CommonOperate.Instance.UpdateFlowState(voucherType, voucherCode, voucherId, 1, context);
                         break;
                     // A released order (state 2, as set on approval) is reversed through an "UNR"
                     // request.

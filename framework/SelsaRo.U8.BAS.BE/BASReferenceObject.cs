@@ -12,6 +12,8 @@ namespace SelsaRo.U8.BAS.BE
     public abstract class BASReferenceObject : IContextContainer
     {
         private static readonly ArrayList __all = ArrayList.Synchronized(new ArrayList());
+        [ThreadStatic]
+        private static bool __keep;
         private readonly Hashtable __items = Hashtable.Synchronized(new Hashtable());
 
         protected BASReferenceObject()
@@ -34,8 +36,15 @@ namespace SelsaRo.U8.BAS.BE
             {
                 item = _LoadItem(key);
                 if (item != null) __items[key] = item;
+                if (item is BASReferenceItem) ((BASReferenceItem)item).Reference = this;
             }
             return item;
+        }
+
+        /// <summary>Keeps an item loaded with others (a load of many keys) under its key.</summary>
+        protected void _AddItem(object key, object item)
+        {
+            if (item != null) __items[key] = item;
         }
 
         /// <summary>Loads one item from the archive; null when there is none.</summary>
@@ -59,8 +68,21 @@ namespace SelsaRo.U8.BAS.BE
             foreach (object key in itemKeys) __items.Remove(key);
         }
 
+        /// <summary>Whether an item of this cache is no longer the one it holds (cleared, removed or reloaded since).</summary>
+        public bool IsInvalidRefItem(BASReferenceItem item)
+        {
+            return item == null || !__items.ContainsValue(item);
+        }
+
+        /// <summary>While set (a batch of saves), ClearAll keeps the caches, so each save reuses what the others loaded.</summary>
+        public static void SetKeepBufferBoxFlag(bool keep)
+        {
+            __keep = keep;
+        }
+
         public static void ClearAll()
         {
+            if (__keep) return;
             foreach (BASReferenceObject reference in __all.ToArray()) reference.Clear();
         }
     }

@@ -28,5 +28,23 @@ namespace SelsaRo.U8.BAS.BE
         WorkShift,
         UserDefine,
         User,
+        Machine,
+        Employee,
+        Crule,
+        // the references of the production orders
+        Bom,
+        Routing,
+        Reason,
+        ATPRule,
+        TrdSalesOrder,
+        // the references of the BOMs
+        EcnApply,
+        CommonPart,
+        // the references of the MPS/MRP screens
+        PlanCode,
+        MpsPlanProject,
+        EnumInventory = Inventory,
+        Part = PartsBom,
+        InvPart = PartsBom,
     }
 }

@@ -44,7 +44,7 @@ namespace SelsaRo.U8.BAS.BE
 
     /// <summary>One inventory: the columns of the BAS inventory commands.</summary>
     [Serializable]
-    public class InventoryRefItem : BusinessRowItem
+    public partial class InventoryRefItem : BASReferenceItem
     {
         public InventoryRefItem(DataRow data)
             : base("InventoryRefItem", data)
@@ -62,7 +62,7 @@ namespace SelsaRo.U8.BAS.BE
         }
 
         /// <summary>Whether free item 1 to 10 is a structure (configuration) item; index 0 is unused.</summary>
-        public bool[] StrFreeItemDefinition
+        public FreeItemDef StrFreeItemDefinition
         {
             get
             {
@@ -72,7 +72,7 @@ namespace SelsaRo.U8.BAS.BE
                     object v = DataRow["StrFree" + i];
                     flags[i] = !(v is DBNull) && Convert.ToBoolean(v);
                 }
-                return flags;
+                return new FreeItemDef(flags);
             }
         }
     }

@@ -7,7 +7,7 @@ using SelsaRo.U8.WELNOREN.DOSchema.BAS;
 namespace SelsaRo.U8.BAS.BO
 {
     /// <summary>A work calendar: looked up by its code, its days loaded for a date range.</summary>
-    public class BOCalendar : BusinessObject
+    public partial class BOCalendar : BusinessObject
     {
         private DACCalendar __NewDAC()
         {

@@ -5,7 +5,7 @@ using SelsaRo.U8.WELNOREN.DOSchema.BAS;
 namespace SelsaRo.U8.BAS.DAC
 {
     /// <summary>The work calendars (bas_calendar) and their days (bas_calendardetail).</summary>
-    public class DACCalendar : DACObject
+    public partial class DACCalendar : DACObject
     {
         /// <summary>The id of the calendar of the code; -1 when there is none.</summary>
         public int GetCalendarIdByCode(string code)

@@ -3,6 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
+using SelsaRo.U8.Framework.BizBase;
+using SelsaRo.U8.Framework.ContextSrv;
 using SelsaRo.U8.Framework.BE.Exceptions;
 
 namespace SelsaRo.U8.Framework.BE
@@ -26,40 +28,79 @@ namespace SelsaRo.U8.Framework.BE
     /// constructor arguments.</item>
     /// </list>
     /// </summary>
-    public abstract class BusinessItem : IDisposable
+    public abstract class BusinessItem : IDisposable, IContextContainer, IBusinessDataItem, IBusinessItem
     {
         private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         private readonly string _name;
-        private object _owner;
+        private BusinessItem _owner;
         private DataRow _row;
         private readonly Hashtable _items = new Hashtable();
+        private readonly ArrayList _warnings = new ArrayList();
+        private Hashtable _columns;
 
         protected BusinessItem(string name)
         {
             _name = name;
         }
 
+        /// <summary>An item without a name (a context item of rules).</summary>
+        protected BusinessItem()
+            : this((string)null)
+        {
+        }
+
+        /// <summary>An item over a row of its owner's data (the columns are all of the row's).</summary>
+        protected BusinessItem(object name, DataRow data)
+            : this(name, data, null)
+        {
+        }
+
+        protected BusinessItem(object name, DataRow data, string[] dataColumnNames)
+            : this(name == null ? null : name.ToString())
+        {
+            _Init(data);
+        }
+
         public string Name { get { return _name; } }
 
         /// <summary>The collection or item this one belongs to, or null for a top item.</summary>
-        public object Owner
+        public BusinessItem Owner
         {
             get { return _owner; }
             set { _owner = value; }
+        }
+
+        /// <summary>The context of the calls the item makes to the facades: the signed-in user's.</summary>
+        public Context context
+        {
+            get { return UserContextGetter.UserContext; }
+            set { }
         }
 
         protected DataRow _DataSource { get { return _row; } }
 
         public DataRowState ItemState { get { return _row.RowState; } }
 
-        protected void _Init(DataRow row)
+        protected virtual void _Init(DataRow row)
         {
             _row = row;
         }
 
+        /// <summary>Readies an item that stands over no single row (an archive of many rows).</summary>
+        protected void _Init()
+        {
+            _Init(null);
+        }
+
+        /// <summary>The name of the data object descriptor of the item: by default its type's.</summary>
+        protected virtual string _GetDODescriptorName()
+        {
+            return GetType().FullName;
+        }
+
         public bool IsPropertyNull(string name)
         {
-            return _row.IsNull(name);
+            return _row.IsNull(Column(name));
         }
 
         public void SetPropertyNull(string name)
@@ -70,26 +111,27 @@ namespace SelsaRo.U8.Framework.BE
         /// <summary>The column's value, null for DBNull.</summary>
         protected object _GetPropertyValue(string name)
         {
-            object value = _row[name];
+            object value = _row[Column(name)];
             return value == DBNull.Value ? null : value;
         }
 
         /// <summary>Writes the column with no check and no event.</summary>
         protected void _SetPropertyValue(string name, object value)
         {
-            _row[name] = value ?? DBNull.Value;
+            _row[Column(name)] = value ?? DBNull.Value;
         }
 
-        /// <summary>Writes the column and runs its checks; see the class summary.</summary>
-        protected void _SetProperty(string name, object value)
+        /// <summary>Writes the column and runs its checks; see the class summary. False when the value was already there.</summary>
+        protected virtual bool _SetProperty(string name, object value)
         {
             object newValue = value ?? DBNull.Value;
-            object oldValue = _row[name];
+            string column = Column(name);
+            object oldValue = _row[column];
             if (Equals(oldValue, newValue))
             {
-                return;
+                return false;
             }
-            _row[name] = newValue;
+            _row[column] = newValue;
             try
             {
                 ArrayList events = new ArrayList();
@@ -110,12 +152,35 @@ namespace SelsaRo.U8.Framework.BE
                 {
                     RaiseToOwner(e);
                 }
+                // the warnings the checks and the owners' handlers gave, for the screen to show
+                _warnings.AddRange(args.Warnings);
+                foreach (ItemChangeEventArgs e in events)
+                {
+                    _warnings.AddRange(e.Warnings);
+                }
             }
             catch
             {
-                _row[name] = oldValue;
+                _row[column] = oldValue;
                 throw;
             }
+            return true;
+        }
+
+        /// <summary>
+        /// Names the column a property of the item is stored in where the two differ: the
+        /// property's reads, changes and nulls go to that column; its checks keep the property's name.
+        /// </summary>
+        protected void BindPropertyToColumn(string propertyName, string columnName)
+        {
+            if (_columns == null) _columns = new Hashtable();
+            _columns[propertyName] = columnName;
+        }
+
+        private string Column(string name)
+        {
+            string column = _columns == null ? null : (string)_columns[name];
+            return column ?? name;
         }
 
         private static object Nullable(object value)
@@ -131,6 +196,20 @@ namespace SelsaRo.U8.Framework.BE
             }
         }
 
+        /// <summary>The number of warnings the checks of the item's changes gave since they were last taken.</summary>
+        public int CountOfCheckWarnnings
+        {
+            get { return _warnings.Count; }
+        }
+
+        /// <summary>The warnings the checks of the item's changes gave; clear forgets them.</summary>
+        public object[] GetCheckWarnnings(bool clear)
+        {
+            object[] warnings = _warnings.ToArray();
+            if (clear) _warnings.Clear();
+            return warnings;
+        }
+
         /// <summary>Raises an event of this item to its owner, and on up.</summary>
         protected void RaiseToOwner(ItemChangeEventArgs args)
         {
@@ -139,10 +218,9 @@ namespace SelsaRo.U8.Framework.BE
             {
                 coll.OnElementEvent(this, args);
             }
-            BusinessItem parent = _owner as BusinessItem;
-            if (parent != null)
+            else if (_owner != null)
             {
-                parent.OnChildEvent(args);
+                _owner.OnChildEvent(args);
             }
         }
 
@@ -219,7 +297,15 @@ namespace SelsaRo.U8.Framework.BE
             MethodInfo prepare = Find("__PrepareInnerItemDataSource_" + name, 3);
             if (prepare == null)
             {
-                throw new MissingMethodException(GetType().FullName, "__PrepareInnerItemDataSource_" + name);
+                // an inner item of one row (no collection): built from the row _PrepareInnerItemDataSource gives
+                object rowName;
+                object row;
+                string[] rowCols;
+                _PrepareInnerItemDataSource(name, out rowName, out row, out rowCols);
+                object rowItem = Activator.CreateInstance(PropertyType(name), Members, null, new object[] { row }, null);
+                Adopt(rowItem);
+                _items["inner:" + name] = rowItem;
+                return rowItem;
             }
             Invoke(prepare, outs);
             object[] param = outs[2] as object[] ?? new object[0];
@@ -244,7 +330,11 @@ namespace SelsaRo.U8.Framework.BE
             object data;
             string[] cols;
             _PrepareInnerItemDataSource(name, out objName, out data, out cols);
-            object item = Activator.CreateInstance(PropertyType(name), Members, null, new object[] { data, cols }, null);
+            // an item built as (name, data, columns) gets its name too; the others get (data, columns)
+            Type type = PropertyType(name);
+            object[] ctorArgs = type.GetConstructor(Members, null, new Type[] { typeof(object), typeof(DataRow), typeof(string[]) }, null) != null
+                ? new object[] { objName, data, cols } : new object[] { data, cols };
+            object item = Activator.CreateInstance(type, Members, null, ctorArgs, null);
             Adopt(item);
             _items["direct:" + name] = item;
             return item;
@@ -273,10 +363,6 @@ namespace SelsaRo.U8.Framework.BE
             if (item is BusinessItem)
             {
                 ((BusinessItem)item).Owner = this;
-            }
-            else if (item is BusinessRowCollection)
-            {
-                ((BusinessRowCollection)item).Owner = this;
             }
         }
 
@@ -377,6 +463,38 @@ namespace SelsaRo.U8.Framework.BE
         /// <summary>The item's own save-time rules; none by default.</summary>
         protected virtual void _CheckCoherence()
         {
+        }
+
+        /// <summary>
+        /// Whether the item holds nothing to save: no row, or one whose columns (its key aside) are
+        /// empty or at their default, and only blank rows in the inner items made so far.
+        /// </summary>
+        public virtual bool IsBlank()
+        {
+            if (_row != null && _row.RowState != DataRowState.Deleted && _row.RowState != DataRowState.Detached)
+            {
+                foreach (DataColumn column in _row.Table.Columns)
+                {
+                    if (Array.IndexOf(_row.Table.PrimaryKey, column) < 0 && !_row.IsNull(column) && !Equals(_row[column], column.DefaultValue))
+                    {
+                        return false;
+                    }
+                }
+            }
+            foreach (object item in _items.Values)
+            {
+                if (item is BusinessItem && !((BusinessItem)item).IsBlank()) return false;
+            }
+            return true;
+        }
+
+        /// <summary>Readies the item to be saved: blank rows added to its inner collections are dropped.</summary>
+        public virtual void Pack()
+        {
+            foreach (object item in _items.Values)
+            {
+                if (item is BusinessItem) ((BusinessItem)item).Pack();
+            }
         }
 
         /// <summary>Deletes the item's row.</summary>

@@ -12,29 +12,16 @@ namespace SelsaRo.U8.Framework.BE
     /// have run. An item's event E reaches __CheckElement_Factor_E(item, args), and what that
     /// returns goes on to the collection's owner.
     /// </summary>
-    public class BusinessRowCollection : IBusinessRowItemContainer, IEnumerable, IDisposable
+    public class BusinessRowCollection : BusinessItem, IBusinessRowItemContainer, IEnumerable
     {
         private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-        private readonly object _name;
         private DataView _view;
-        private object _owner;
         private readonly Hashtable _items = new Hashtable();
 
         public BusinessRowCollection(object name, DataView data)
+            : base(name == null ? null : name.ToString())
         {
-            _name = name;
             _view = data;
-        }
-
-        public string Name
-        {
-            get { return _name == null ? null : _name.ToString(); }
-        }
-
-        public object Owner
-        {
-            get { return _owner; }
-            set { _owner = value; }
         }
 
         public DataView DataView
@@ -75,13 +62,13 @@ namespace SelsaRo.U8.Framework.BE
             throw new MissingMemberException(GetType().FullName, "this[int]");
         }
 
-        BusinessRowItem IBusinessRowItemContainer.this[int index]
+        public BusinessRowItem this[int index]
         {
             get { return ItemOf(_view[index].Row); }
         }
 
         /// <summary>The item whose row has this key in its first primary key column.</summary>
-        BusinessRowItem IBusinessRowItemContainer.this[Guid id]
+        public BusinessRowItem this[Guid id]
         {
             get
             {
@@ -111,7 +98,7 @@ namespace SelsaRo.U8.Framework.BE
             return ItemOf(row);
         }
 
-        void IBusinessRowItemContainer.Remove(BusinessRowItem item)
+        public void Remove(BusinessRowItem item)
         {
             ItemChangeEventArgs args = new ItemChangeEventArgs(item.Name);
             foreach (MethodInfo handler in Handlers(ItemChangeEventArgs.EventTypes.ElementRemoving))
@@ -120,6 +107,13 @@ namespace SelsaRo.U8.Framework.BE
             }
             _items.Remove(item.DataRow);
             item.Delete();
+        }
+
+        /// <summary>Removes the item at the position, as Remove(item) does.</summary>
+        public void Remove(int index)
+        {
+            IBusinessRowItemContainer container = this;
+            container.Remove(container[index]);
         }
 
         private ArrayList Handlers(ItemChangeEventArgs.EventTypes type)
@@ -155,9 +149,9 @@ namespace SelsaRo.U8.Framework.BE
                 return;
             }
             ItemChangeEventArgs result = Invoke(handler, item, args) as ItemChangeEventArgs;
-            if (result != null && _owner is BusinessItem)
+            if (result != null && Owner != null)
             {
-                ((BusinessItem)_owner).OnChildEvent(result);
+                Owner.OnChildEvent(result);
             }
         }
 
@@ -183,7 +177,7 @@ namespace SelsaRo.U8.Framework.BE
         }
 
         /// <summary>Checks each item's structure; failures are gathered into one exception.</summary>
-        public virtual void CheckStructureIntegrity()
+        public override void CheckStructureIntegrity()
         {
             ArrayList invalid = new ArrayList();
             for (int i = 0; i < Count; i++)
@@ -204,7 +198,7 @@ namespace SelsaRo.U8.Framework.BE
         }
 
         /// <summary>Checks each item's data, then the collection's own rules.</summary>
-        public virtual void CheckDataIntegrity()
+        public override void CheckDataIntegrity()
         {
             for (int i = 0; i < Count; i++)
             {
@@ -213,11 +207,35 @@ namespace SelsaRo.U8.Framework.BE
             _CheckCoherence();
         }
 
-        protected virtual void _CheckCoherence()
+        protected override void _CheckCoherence()
         {
         }
 
-        public virtual void Dispose()
+        /// <summary>Blank when each of its rows is.</summary>
+        public override bool IsBlank()
+        {
+            foreach (BusinessItem item in this)
+            {
+                if (!item.IsBlank()) return false;
+            }
+            return true;
+        }
+
+        /// <summary>Drops the blank rows added to the collection, and readies the others.</summary>
+        public override void Pack()
+        {
+            ArrayList items = new ArrayList();
+            foreach (BusinessRowItem item in this) items.Add(item);
+            foreach (BusinessRowItem item in items)
+            {
+                if (item.ItemState == DataRowState.Added && item.IsBlank())
+                    ((IBusinessRowItemContainer)this).Remove(item);
+                else
+                    item.Pack();
+            }
+        }
+
+        public override void Dispose()
         {
             _items.Clear();
             _view = null;

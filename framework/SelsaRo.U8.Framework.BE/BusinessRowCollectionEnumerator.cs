@@ -1,9 +1,10 @@
+using System;
 using System.Collections;
 
 namespace SelsaRo.U8.Framework.BE
 {
     /// <summary>Walks a business collection by position.</summary>
-    public class BusinessRowCollectionEnumerator : IEnumerator
+    public class BusinessRowCollectionEnumerator : IEnumerator, IDisposable
     {
         protected BusinessRowCollection _coll;
         protected int _nIndex = -1;
@@ -27,6 +28,11 @@ namespace SelsaRo.U8.Framework.BE
         public void Reset()
         {
             _nIndex = -1;
+        }
+
+        /// <summary>Holds nothing to free; a walk may end in a using block.</summary>
+        public void Dispose()
+        {
         }
     }
 }

@@ -7,7 +7,7 @@ using SelsaRo.U8.Framework.Resource;
 namespace SelsaRo.U8.WELNOREN.BR
 {
     /// <summary>Rules on the parts and inventories a document uses.</summary>
-    public sealed class BRPartBizChecker
+    public sealed partial class BRPartBizChecker
     {
         public const int ErrorNo_InventoryAbate = -1019947;
 

@@ -4,7 +4,7 @@ using SelsaRo.U8.BAS.BE.Exceptions;
 namespace SelsaRo.U8.WELNOREN.BR
 {
     /// <summary>A referred basic archive item must exist.</summary>
-    public sealed class BRReferenceBEChecker
+    public sealed partial class BRReferenceBEChecker
     {
         private BRReferenceBEChecker() { }
 

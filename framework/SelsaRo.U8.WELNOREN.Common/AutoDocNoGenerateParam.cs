@@ -28,6 +28,9 @@ namespace SelsaRo.U8.WELNOREN.Common
 
         public EnumAutoDocNoType AutoDocNoType { get { return __autoDocNoType; } }
 
+        /// <summary>Whether the save gives the document its number (a generated one).</summary>
+        public bool NeedAutoDocNo { get { return __autoDocNoType == EnumAutoDocNoType.Auto; } }
+
         public string VoucherType { get { return __voucherType; } }
 
         public bool DocNoChanged { get { return __docNoChanged; } }

@@ -30,6 +30,16 @@ namespace SelsaRo.U8.WELNOREN.Common
             return __IsEmpty(value) ? (short)0 : Convert.ToInt16(value);
         }
 
+        public static byte ToByte(object value)
+        {
+            return __IsEmpty(value) ? (byte)0 : Convert.ToByte(value);
+        }
+
+        public static sbyte ToSByte(object value)
+        {
+            return __IsEmpty(value) ? (sbyte)0 : Convert.ToSByte(value);
+        }
+
         public static decimal ToDecimal(object value)
         {
             return __IsEmpty(value) ? 0m : Convert.ToDecimal(value);

@@ -22,6 +22,15 @@ namespace SelsaRo.U8.WELNORENCommon.BF
             return _WrapObject(param, serviceReturn);
         }
 
+        /// <summary>Waits the seconds asked ("Seconds") and says so.</summary>
+        public IServiceReturn TestThreadSleeps(IQueryParameterBase param)
+        {
+            _UnWrapObject(param);
+            int seconds = (int)param["Seconds"];
+            System.Threading.Thread.Sleep(seconds * 1000);
+            return __Return(param, "Slept " + seconds + " seconds.");
+        }
+
         /// <summary>The business date of the account.</summary>
         public IServiceReturn GetSystemDate(IQueryParameterBase param)
         {

@@ -1,10 +1,14 @@
 // Stand-in for the product's UI engine, the host that loads the manufacturing screens. It does the
 // engine's part only: signs in through the sign-in stand-in (settings in UIEngine.exe.config),
-// opens the program through UIPController and the default flow (DPFlowObject), runs the tasks on
+// opens the program through its controller (UIPController, or the one the settings name for the
+// program) and the default flow (DPFlowObject), runs the tasks on
 // that screen one after the other, and prints each task's state, values and errors.
 // Arguments: a program code, then tasks; a name=value argument is a value of the task before it.
 using System;
 using System.Collections;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
 using SelsaRo.U8.Framework.Login.UI;
 using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.WELNOREN.DP;
@@ -20,6 +24,9 @@ namespace UIEngine
                 Console.Error.WriteLine("usage: UIEngine <program code> <task> [name=value ...] [<task> [name=value ...] ...]");
                 return 2;
             }
+            // what the screens and the engine trace (a failure's whole exception) goes to UIEngine.log beside the engine
+            Trace.AutoFlush = true;
+            Trace.Listeners.Add(new TextWriterTraceListener(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UIEngine.log")));
             string program = args[0];
             string module = program.Length >= 2 ? program.Substring(0, 2) : program;
             clsLogin login = new clsLogin();
@@ -37,7 +44,7 @@ namespace UIEngine
                 else if (arg != program || tasks.Count > 0)
                     tasks.Add(new Task(arg));
             }
-            using (UIPController controller = new UIPController())
+            using (UIPController controller = NewController(program))
             {
                 Task open = new Task("ShowProgram");
                 open["ModuleName"] = module;
@@ -49,6 +56,12 @@ namespace UIEngine
                 }
             }
             return 0;
+        }
+
+        private static UIPController NewController(string program)
+        {
+            string type = ConfigurationManager.AppSettings["Controller." + program];
+            return type == null ? new UIPController() : (UIPController)Activator.CreateInstance(Type.GetType(type, true));
         }
 
         private static void Print(string taskName, TaskResult result)

@@ -1429,6 +1429,7 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MPS {
                 base.Columns.Add(this.columnTBId);
                 this.columnActiveFlag = new global::System.Data.DataColumn("ActiveFlag", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnActiveFlag);
+                base.Columns.Add("DemandCode", typeof(string));
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("ForecastDsKey2", new global::System.Data.DataColumn[] {
                                 this.columnForecastDId}, true));
                 this.columnForecastDId.AutoIncrement = true;

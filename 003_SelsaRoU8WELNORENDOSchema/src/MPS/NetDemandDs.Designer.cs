@@ -1317,6 +1317,10 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MPS {
                 base.Columns.Add(this.columnSafeQty);
                 this.columnSoId = new global::System.Data.DataColumn("SoId", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSoId);
+                base.Columns.Add("DemandCode", typeof(string));
+                base.Columns.Add("ProcQty", typeof(decimal));
+                base.Columns.Add("SupplyingPCode", typeof(string));
+                base.Columns.Add("SupplyingRCode", typeof(string));
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("NetDemandDsKey1", new global::System.Data.DataColumn[] {
                                 this.columnDemandId}, true));
                 this.columnDemandId.AutoIncrement = true;

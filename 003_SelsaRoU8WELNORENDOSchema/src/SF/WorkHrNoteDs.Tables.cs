@@ -451,6 +451,17 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.SF {
                 base.Columns.Add(this.columnReasonCode);
                 this.columnWorkHrId = new global::System.Data.DataColumn("WorkHrId", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnWorkHrId);
+                // a new note numbers itself until the save gives it its id, as the other document keys do
+                this.columnWorkHrId.AutoIncrement = true;
+                // the head columns of sfc_workhrnote that the shipped rows do not name
+                base.Columns.Add("DocCode", typeof(string));
+                base.Columns.Add("DocDate", typeof(global::System.DateTime));
+                base.Columns.Add("MoId", typeof(int));
+                base.Columns.Add("MoDId", typeof(int));
+                base.Columns.Add("MoRoutingId", typeof(int));
+                base.Columns.Add("CreateDate", typeof(global::System.DateTime));
+                base.Columns.Add("CreateUser", typeof(string));
+                base.Columns.Add("ModifyDate", typeof(global::System.DateTime));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

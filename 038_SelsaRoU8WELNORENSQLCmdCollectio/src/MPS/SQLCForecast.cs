@@ -11,7 +11,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
 	/// 此类由代码生成器自动生成。请不要修改任何代码
 	///SQLCForecast 的摘要说明。
 	/// </summary>
-	public class SQLCForecast:SqlCmdCollection
+	public partial class SQLCForecast:SqlCmdCollection
 	{
 		public SQLCForecast()
 		{

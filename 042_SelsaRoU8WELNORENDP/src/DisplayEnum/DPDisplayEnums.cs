@@ -97,7 +97,8 @@ namespace SelsaRo.U8.WELNOREN.DP.DisplayEnum
         EnumATPDemType = 84,
         EnumAvgRounded = 85,
         EnumTFPrioty = 86,
-        EnumOpeningStock = 87
+        EnumOpeningStock = 87,
+        EnumDPSelectType = 88,
     }
     #endregion
 

@@ -161,8 +161,14 @@ namespace SelsaRo.U8.WELNOREN.DP.DisplayEnum
 			// The display type's name must also name an enum in the common assembly and namespace;
 			// Enum.GetName returns null for an undefined value, which then finds no row and raises
 			// the out-of-range error.
-			string enumName = Enum.GetName (__GetEnumClassType(DefaultDisplayEnumService.ConDefaultEnumAssembly, DefaultDisplayEnumService.ConDefaultEnumNamespace, type), id);
+			Type enumType = __GetEnumClassType(DefaultDisplayEnumService.ConDefaultEnumAssembly, DefaultDisplayEnumService.ConDefaultEnumNamespace, type);
+			string enumName = Enum.GetName (enumType, id);
 			DisplayEnumDs.DisplayEnumResRow row = dt.FindById (enumName);
+			// a member the screens name in several ways is listed under one of its names
+			foreach (string name in Enum.GetNames (enumType))
+			{
+				if (row == null && Convert.ToInt64 (Enum.Parse (enumType, name)) == Convert.ToInt64 (id)) row = dt.FindById (name);
+			}
 			if (row == null)
 				__PopUpOutOfRangeException (type, "EnumID", id.ToString());
             return row.DisplayString;

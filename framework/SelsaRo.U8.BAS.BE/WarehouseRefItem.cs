@@ -1,0 +1,15 @@
+using System;
+using System.Data;
+using SelsaRo.U8.Framework.BE;
+
+namespace SelsaRo.U8.BAS.BE
+{
+    [Serializable]
+    public partial class WarehouseRefItem : BusinessRowItem
+    {
+        public WarehouseRefItem(DataRow data)
+            : base("WarehouseRefItem", data)
+        {
+        }
+    }
+}
