@@ -11,6 +11,11 @@ namespace SelsaRo.U8.SF.BE {
 	/// 组件工艺路线
 	/// </summary>
 	public class CommonPRouting : BusinessRowItem {
+		/// <summary>The names of the properties the screens ask about.</summary>
+		public static class Properties {
+			public const string PartId = "PartId";
+		}
+
 		private CommonPRoutingDs.CommonPRoutingsRow __dataSource;
 		/// <summary>
 		/// The row is kept for typed reads; writes go through _SetProperty so checks and change

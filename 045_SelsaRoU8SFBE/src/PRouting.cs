@@ -18,6 +18,12 @@ namespace SelsaRo.U8.SF.BE
     /// </summary>
     public class PRouting : BusinessRowItem
     {
+        /// <summary>The names of the properties the screens ask about.</summary>
+        public static class Properties
+        {
+            public const string PartId = "PartId";
+        }
+
         private PRoutingDs.ProutingPartRow __dataSource;
         
         public PRouting(PRoutingDs.ProutingPartRow data) : base(data)

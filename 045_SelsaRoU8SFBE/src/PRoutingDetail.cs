@@ -11,7 +11,7 @@ namespace SelsaRo.U8.SF.BE {
 	using SelsaRo.U8.WELNOREN.Common;
 	using SelsaRo.U8.WELNOREN.BFDispatcher;
 	using SelsaRo.U8.WELNOREN.DOSchema.SF;
-	using SelsaRo.U8.WELNOREN.DOSchema.SF.PRoutingDs;
+	using static SelsaRo.U8.WELNOREN.DOSchema.SF.PRoutingDs;
 	using SelsaRo.U8.WELNOREN.BR;
 	
 	

@@ -769,6 +769,16 @@ namespace SelsaRo.U8.SF.BE
 
     public class WorkCenterItem : BEArchiveItem
     {
+        /// <summary>The names of the properties the screens ask about.</summary>
+        public static class Properties
+        {
+            public const string WcCode = "WcCode";
+            public const string Description = "Description";
+            public const string CalendarId = "CalendarId";
+            public const string ProductLineFlag = "ProductLineFlag";
+            public const string DeptCode = "DeptCode";
+        }
+
         private WorkCenterDs.WorkCenterRow __dataSource;
         public WorkCenterItem(WorkCenterDs.WorkCenterRow data)
             : base(data)

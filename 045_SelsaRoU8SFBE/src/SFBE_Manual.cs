@@ -460,7 +460,7 @@ namespace SelsaRo.U8.SF.BE {
 	#endregion
 	#region /*  MoRoutingDetailCollection 枚举类型 */
 
-	public class MoRoutingDetailEnumerator: BusinessRowCollectionEnumerator {
+	public class MoRoutingDetailEnumerator: BusinessRowCollectionEnumerator, System.Collections.IEnumerator {
 		public MoRoutingDetailEnumerator(MoRoutingDetailCollection coll)
 			: base(coll) { 
 		}

@@ -9,7 +9,6 @@ using System.Collections;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.DOSchema.SF;
-using SelsaRo.U8.WELNOREN.DOSchema.SF.PRoutingDsTableAdapters;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.BR;
 using SelsaRo.U8.BAS.BE;

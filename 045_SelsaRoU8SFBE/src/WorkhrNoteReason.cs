@@ -3,23 +3,15 @@ using System.Collections;
 using System.Data;
 
 using SelsaRo.U8.Framework.BE;
-using SelsaRo.U8.Framework.BE.Util;
-using SelsaRo.U8.Framework.BusinessEntity;
-using SelsaRo.U8.Framework.BusinessEntity.Manager;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.Framework.Exceptions;
-using SelsaRo.U8.WELNOREN.WELNORENCommon;
-using SelsaRo.U8.WELNOREN.WELNORENCommon.Exceptions;
-using SelsaRo.U8.WELNOREN.WELNORENCommon.Util;
-using SelsaRo.U8.WELNOREN.WELNORENCommon.BaseClass;
 using SelsaRo.U8.BAS;
 using SelsaRo.U8.BAS.BE;
 
 
 using SelsaRo.U8.WELNOREN.BE;
-using SelsaRo.U8.WELNOREN.BE.Util;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.BFDispatcher.BFDiscriptors;
 using SelsaRo.U8.WELNOREN.DOSchema;
