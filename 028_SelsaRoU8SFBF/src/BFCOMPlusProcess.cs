@@ -5,7 +5,6 @@ using System.Collections;
 using System.Runtime.InteropServices;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.WELNOREN.DOSchema.SF;
-using SelsaRo.U8.WELNOREN.DOSchema.MOM;
 using SelsaRo.U8.WELNOREN.DOSchema.BAS;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.Framework.DBConnection;

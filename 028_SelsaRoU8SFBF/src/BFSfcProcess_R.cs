@@ -12,6 +12,7 @@ using SelsaRo.U8.WELNOREN.BF;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DAC.IDSrv;
+using SelsaRo.U8.WELNOREN.DAC.DataProviderSvr;
 using SelsaRo.U8.WELNOREN.DOSchema.SF;
 using SelsaRo.U8.WELNOREN.BO;
 using SelsaRo.U8.WELNOREN.BE;

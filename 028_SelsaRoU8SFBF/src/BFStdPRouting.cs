@@ -12,7 +12,6 @@ using SelsaRo.U8.SF.BO;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DOSchema;
 using SelsaRo.U8.WELNOREN.DOSchema.SF;
-using SelsaRo.U8.WELNOREN.BO.Query;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.WELNOREN.Exceptions;
 using SelsaRo.U8.Framework.Exceptions;
@@ -353,7 +352,7 @@ namespace SelsaRo.U8.SF.BF
             UserContextHelper.TransUserContext(this, boSfc);
             #endregion
             // The result is not used below; the call still runs against the database.
-            int cmnid = boSfc.GetCmnPRoutingPartIdBySharingId(partId);
+            int[] cmnid = boSfc.GetCmnPRoutingPartIdBySharingId(partId);
             #region 2005/9/20 增加代码 将BF中Context传给BO层
             BOSubPRouting boSubPRouting = new BOSubPRouting();
             UserContextHelper.TransUserContext(this, boSubPRouting);

@@ -10,7 +10,6 @@ using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.SF.DAC;
 using SelsaRo.U8.SF.BE;
 using SelsaRo.U8.WELNOREN.DOSchema.SF;
-using SelsaRo.U8.WELNOREN.DOSchema.SF.Query;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.BAS.DAC;

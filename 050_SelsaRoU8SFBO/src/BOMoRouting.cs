@@ -6,7 +6,6 @@ using SelsaRo.U8.WELNOREN.BO;
 using SelsaRo.U8.SF.DAC;
 using SelsaRo.U8.SF.BE;
 using SelsaRo.U8.WELNOREN.DOSchema.SF;
-using SelsaRo.U8.WELNOREN.DOSchema.SF.Query;
 using System.Data;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using System.Collections;

@@ -21,7 +21,7 @@ using WELNOREN_COMMON = SelsaRo.U8.WELNOREN.Common;
 
 namespace SelsaRo.U8.SF.BO
 {
-    public class BOWorkCenter : WELNOREN.BusinessObject
+    public class BOWorkCenter : SelsaRo.U8.WELNOREN.BO.BusinessObject
     {
         public BOWorkCenter()
             : base()

@@ -5,12 +5,9 @@ using System.Data;
 using System.Data.SqlClient;
 using SelsaRo.U8.WELNOREN.DAC;
 using SelsaRo.U8.WELNOREN.DAC.IDSrv;
-using SelsaRo.U8.Framework.ExceptionEx;
 
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.Framework.Common;
-using SelsaRo.U8.WELNOREN.WELNORENCommon.DataObject;
-using SelsaRo.U8.WELNOREN.Util;
 namespace SelsaRo.U8.SF.DAC
 {
     /// <summary>

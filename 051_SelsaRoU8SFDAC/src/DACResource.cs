@@ -1,10 +1,7 @@
 using System;
 using System.Data;
 using SelsaRo.U8;
-using SelsaRo.U8.Framework.Login.UI;
-using UAP = SelsaRo.U8.Framework.Actions;
 
-using SelsaRo.U8.Framework.Services;
 using SelsaRo.U8.WELNOREN.DAC;
 using SelsaRo.U8.WELNOREN.DAC.IDSrv;
 

@@ -365,7 +365,7 @@ namespace SelsaRo.U8.SF.DAC {
             ExecuteParameters paras = new ExecuteParameters();
             paras.Add("@PRoutingId", pRoutingId);
             paras.Add("@EffDate", effDate);
-            Object obj = _ExecuteNonQuery("SF", "SQLCSfcProcess", "UpdVersionEffDateByBomId", paras);
+            Object obj = _ExecuteNonQuery("SF", "SQLCSfcProcess", "UpdVersionEffDateByPRoutingId", paras);
             if (Object.Equals(obj, null)) {
                 return 0;
             }

@@ -8,7 +8,7 @@ using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.Framework.LoginContext;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 
 using SelsaRo.U8.WELNOREN.DOSchema.SF;
 using SelsaRo.U8.SF.BE;

@@ -1,9 +1,8 @@
 using System;
 using SelsaRo.U8.Framework.Resource;
-using SelsaRo.U8.WELNOREN.DO;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.UIP.PropertyProxy;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using SelsaRo.U8.WELNOREN.DOSchema.SF;

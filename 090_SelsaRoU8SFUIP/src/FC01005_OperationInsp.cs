@@ -57,7 +57,7 @@ namespace SelsaRo.U8.SF.UIP
                 }
                 else 
                 {
-                    int tmp = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.QTMethod, value);
+                    int tmp = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumQTMethod, value);
                     __op.OperationInsp.QTMethod = (EnumQTMethod)tmp;
                 }
                 //置空抽样方法
@@ -125,7 +125,7 @@ namespace SelsaRo.U8.SF.UIP
                     __op.OperationInsp.SetPropertyNull("DtMethod");
                     return;
                 }
-                int tmp = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.DtMethod, value);
+                int tmp = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumDtMethod, value);
                 __op.OperationInsp.DtMethod = (EnumDtMethod)tmp;
 
                 // A percentage sample uses only the rate, so quantity, level, AQL and scheme are
@@ -233,7 +233,7 @@ namespace SelsaRo.U8.SF.UIP
                     __op.OperationInsp.SetPropertyNull("DtStyle");
                     return;
                 }
-                int tmp = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.DtStyle, value);
+                int tmp = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumDtStyle, value);
                 __op.OperationInsp.DtStyle = (EnumDtStyle)tmp;
             }
         }
@@ -283,7 +283,7 @@ namespace SelsaRo.U8.SF.UIP
                     __op.OperationInsp.SetPropertyNull("QtLevel");
                     return;
                 }
-                int tmp = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.QTLevel, value);
+                int tmp = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumQTLevel, value);
                 __op.OperationInsp.QtLevel = (EnumQTLevel)tmp;
             }
         }

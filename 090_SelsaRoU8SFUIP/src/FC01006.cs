@@ -14,7 +14,7 @@ using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DOSchema.SF;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using SelsaRo.U8.WELNOREN.UIP.PropertyProxy;
 using SelsaRo.U8.WELNORENCommon.GSetup;
@@ -65,7 +65,7 @@ namespace SelsaRo.U8.SF.UIP
             }
             set
             {
-                int type = _GetEnumValueFromDisplayValue(EnumDisplayType.RountingType, value);
+                int type = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumRountingType, value);
                 __PRoutingEntity.PRoutingType = (EnumRountingType)type;
             }
         }
@@ -372,7 +372,7 @@ namespace SelsaRo.U8.SF.UIP
                     return;
                 }
 
-                int currentState = _GetEnumValueFromDisplayValue(EnumDisplayType.RoutingState, value);
+                int currentState = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumRoutingState, value);
                 __PRoutingEntity.Status = (EnumRoutingState)currentState;
             }
         }

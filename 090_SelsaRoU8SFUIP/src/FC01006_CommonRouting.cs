@@ -9,7 +9,7 @@ using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.Framework.LoginContext;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.DOSchema.SF;
 
 using SelsaRo.U8.SF.BE;
@@ -155,7 +155,7 @@ namespace SelsaRo.U8.SF.UIP
             {
                 string value = "";
                 // The part is tested first so that Part is read only when PartId is set.
-                if (!__PRouting.PRouting.IsPropertyNull(PRouting.Properties.PartId) && !__PRouting.PRouting.Part.IsPropertyNull(Part.Properties.BasEngineerFigNo))
+                if (!__PRouting.PRouting.IsPropertyNull(PRouting.Properties.PartId) && !__PRouting.PRouting.Part.IsPropertyNull(PartRefItem.Properties.BasEngineerFigNo))
                 {
                     value = __PRouting.PRouting.Part.BasEngineerFigNo;
                 }
@@ -326,7 +326,7 @@ namespace SelsaRo.U8.SF.UIP
             {
                 CommonPRouting commonPRouting = __commonPRoutingEntity.CommonPRoutings[_CurrentDetailPropertyRow];
                 string value = "";
-                if (!commonPRouting.IsPropertyNull(CommonPRouting.Properties.PartId) && !commonPRouting.Part.IsPropertyNull(Part.Properties.BasEngineerFigNo))
+                if (!commonPRouting.IsPropertyNull(CommonPRouting.Properties.PartId) && !commonPRouting.Part.IsPropertyNull(PartRefItem.Properties.BasEngineerFigNo))
                 {
                     value = commonPRouting.Part.BasEngineerFigNo;
                 }

@@ -6,8 +6,8 @@ namespace SelsaRo.U8.SF.UIP {
     using SelsaRo.U8.WELNOREN.Common;
     using SelsaRo.U8.SF.BE;
     using SelsaRo.U8.WELNOREN.DP;
-    using SelsaRo.U8.WELNOREN.DP.DPObject;
-    using SelsaRo.U8.WELNOREN.DO;
+    using static SelsaRo.U8.WELNOREN.DP.DPObject;
+    using SelsaRo.U8.WELNOREN.DOSchema.SF;
     using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
     
     /// <summary>
@@ -49,7 +49,7 @@ namespace SelsaRo.U8.SF.UIP {
                     __detail.PRoutingDInsp.QtMethod = EnumQTMethod.N;
                 }
                 else {
-                    _value = this._GetEnumValueFromDisplayValue(EnumDisplayType.QTDisplayStyle, value);
+                    _value = this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumQTMethod, value);
                     __detail.PRoutingDInsp.QtMethod = (EnumQTMethod)_value;
                 }
                 // Methods N and A clear every sampling field, including the custom rule code. Only
@@ -121,7 +121,7 @@ namespace SelsaRo.U8.SF.UIP {
                     return;
                 }
                 int _value;
-                _value = this._GetEnumValueFromDisplayValue(EnumDisplayType.DTDisplayStyle, value);
+                _value = this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumDtMethod, value);
                 __detail.PRoutingDInsp.DtMethod = (EnumDtMethod)_value;
                 // Each sampling method keeps only its own fields. N keeps the rate, All keeps the
                 // number, ByRate keeps style, level and AQL, and CUSTOM keeps the rule code; the
@@ -219,7 +219,7 @@ namespace SelsaRo.U8.SF.UIP {
                     return;
                 }
                 int _value;
-                _value = this._GetEnumValueFromDisplayValue(EnumDisplayType.DTStyleDisplayStyle, value);
+                _value = this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumDtStyle, value);
                 __detail.PRoutingDInsp.DtStyle = (EnumDtStyle)_value;
             }
         }
@@ -258,7 +258,7 @@ namespace SelsaRo.U8.SF.UIP {
                     return;
                 }
                 int _value;
-                _value = this._GetEnumValueFromDisplayValue(EnumDisplayType.AQLDisplayStyle, value);
+                _value = this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumQTLevel, value);
                 __detail.PRoutingDInsp.QtLevel = (EnumQTLevel)_value;
             }
         }
@@ -368,7 +368,7 @@ namespace SelsaRo.U8.SF.UIP {
                     return;
                 }
                 int _value;
-                _value = this._GetEnumValueFromDisplayValue(EnumDisplayType.OpTransTypeDisplayStyle, value);
+                _value = this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumOpTranslateType, value);
                 __detail.PRoutingDInsp.OpTransType = (EnumOpTranslateType)_value;
             }
         }
@@ -408,7 +408,7 @@ namespace SelsaRo.U8.SF.UIP {
                     return;
                 }
                 int _value;
-                _value = this._GetEnumValueFromDisplayValue(EnumDisplayType.eppArchiveArrt, value);
+                _value = this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumQTRule, value);
                 __detail.PRoutingDInsp.QTRule = (EnumQTRule)_value;
             }
         }

@@ -6,7 +6,7 @@ using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.Framework.BE.Exceptions;
 using SelsaRo.U8.WELNOREN;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.Framework.Resource;
@@ -453,7 +453,7 @@ namespace SelsaRo.U8.SF.UIP
             // and warnings are then checked for the changed row.
             set
             {
-                int i = _GetEnumValueFromDisplayValue(EnumDisplayType.PRoutingDetail_BaseType, value);
+                int i = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumBaseType, value);
                 __detail.PRoutingDRess[_CurrentDetailPropertyRow].BaseType = (EnumBaseType)i;
                 GetWarning();
             }
@@ -527,7 +527,7 @@ namespace SelsaRo.U8.SF.UIP
                     return;
                 }
 
-                int i = _GetEnumValueFromDisplayValue(EnumDisplayType.MPSPlan_PlanFlag, value);
+                int i = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumPlanFlag, value);
                 __detail.PRoutingDRess[_CurrentDetailPropertyRow].PlanFlag = (EnumPlanFlag)i;
             }
         }
@@ -596,7 +596,7 @@ namespace SelsaRo.U8.SF.UIP
                     return;
                 }
 
-                int i = _GetEnumValueFromDisplayValue(EnumDisplayType.PRoutingDRes_FeeType, value);
+                int i = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumFeeType, value);
                 __detail.PRoutingDRess[_CurrentDetailPropertyRow].FeeType = (EnumFeeType)i;
             }
         }

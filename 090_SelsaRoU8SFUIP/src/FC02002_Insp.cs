@@ -7,7 +7,7 @@ using SelsaRo.U8.Framework.BE.Exceptions;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DOSchema.SF;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using SelsaRo.U8.SF.BE;
 using SelsaRo.U8.BAS.BE;

@@ -8,10 +8,8 @@ namespace SelsaRo.U8.SF.UIP
 	using System;
 	using System.Collections;
 	using SelsaRo.U8.WELNOREN.DP;
-	using SelsaRo.U8.WELNOREN.DP.DPObject;
-	using SelsaRo.U8.WELNOREN.DP.Library;
+	using static SelsaRo.U8.WELNOREN.DP.DPObject;
 	using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
-	using SelsaRo.U8.WELNOREN.DP.ReferAssist;
 	using System.Data;
     using SelsaRo.U8.WELNOREN.BFDispatcher;
 	/// <summary>
@@ -593,7 +591,7 @@ namespace SelsaRo.U8.SF.UIP
 			}
 			set
 			{
-				int enumValue = _GetEnumValueFromDisplayValue(EnumDisplayType.ActFeeBaseType,value);
+				int enumValue = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumBaseType,value);
 				 __detail.MoRoutingDRess[_CurrentDetailPropertyRow].BaseType =(WELNOREN.Common.EnumBaseType)enumValue;
                  GetWarning();
 			}
@@ -641,7 +639,7 @@ namespace SelsaRo.U8.SF.UIP
                 }
                 else
                 {
-                    int enumValue = _GetEnumValueFromDisplayValue(EnumDisplayType.PlanFlag, value);
+                    int enumValue = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumPlanFlag, value);
                     __detail.MoRoutingDRess[_CurrentDetailPropertyRow].PlanFlag = (WELNOREN.Common.EnumPlanFlag)enumValue;
                 }
 			}
@@ -709,7 +707,7 @@ namespace SelsaRo.U8.SF.UIP
                 }
                 else
                 {
-                    int enumValue = this._GetEnumValueFromDisplayValue(EnumDisplayType.FeeType, value);
+                    int enumValue = this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumFeeType, value);
                     __detail.MoRoutingDRess[_CurrentDetailPropertyRow].FeeType = (WELNOREN.Common.EnumFeeType)enumValue;
                 }
             }

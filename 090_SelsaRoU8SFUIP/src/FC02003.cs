@@ -11,12 +11,10 @@ namespace SelsaRo.U8.SF.UIP {
     using SelsaRo.U8.WELNOREN;
     using SelsaRo.U8.WELNOREN.BFDispatcher;
     using SelsaRo.U8.WELNOREN.Common;
-    using SelsaRo.U8.WELNOREN.DO.MO;
-    using SelsaRo.U8.WELNOREN.DO.SF;
     using SelsaRo.U8.WELNOREN.DOSchema.MO;
     using SelsaRo.U8.WELNOREN.DOSchema.SF;
     using SelsaRo.U8.WELNOREN.DP;
-    using SelsaRo.U8.WELNOREN.DP.DPObject;
+    using static SelsaRo.U8.WELNOREN.DP.DPObject;
     using SelsaRo.U8.WELNOREN.Exceptions;
     using SelsaRo.U8.WELNOREN.UIP.PropertyProxy;
     using SelsaRo.U8.WELNORENCommon.GSetup;

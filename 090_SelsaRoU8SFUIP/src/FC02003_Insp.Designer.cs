@@ -38,7 +38,7 @@ namespace SelsaRo.U8.SF.UIP
                 }
                 else
                 {
-                    int e = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.QT_METHOD, value);
+                    int e = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumQTMethod, value);
                     __detail.MoRoutingDInsp.QtMethod = (SelsaRo.U8.WELNOREN.Common.EnumQTMethod)e;
                 }
                 if (__detail.MoRoutingDInsp.QtMethod == SelsaRo.U8.WELNOREN.Common.EnumQTMethod.Nooperating
@@ -111,7 +111,7 @@ namespace SelsaRo.U8.SF.UIP
                 }
                 int e =
                     _GetEnumValueFromDisplayValue(
-                        SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.DT_METHOD, value);
+                        SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumDtMethod, value);
                 __detail.MoRoutingDInsp.DtMethod = (SelsaRo.U8.WELNOREN.Common.EnumDtMethod)e;
                 if (__detail.MoRoutingDInsp.DtMethod == SelsaRo.U8.WELNOREN.Common.EnumDtMethod.Complete)
                 {
@@ -223,7 +223,7 @@ namespace SelsaRo.U8.SF.UIP
                     __detail.MoRoutingDInsp.SetPropertyNull("DtStyle");
                     return;
                 }
-                int e = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.DT_STYLE, value);
+                int e = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumDtStyle, value);
                 __detail.MoRoutingDInsp.DtStyle = (SelsaRo.U8.WELNOREN.Common.EnumDtStyle)e;
             }
         }
@@ -329,7 +329,7 @@ namespace SelsaRo.U8.SF.UIP
                 }
                 int e =
                     _GetEnumValueFromDisplayValue(
-                        SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.DT_LEVEL, value);
+                        SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumQTLevel, value);
                 __detail.MoRoutingDInsp.QtLevel = (SelsaRo.U8.WELNOREN.Common.EnumQTLevel)e;
             }
         }
@@ -406,7 +406,7 @@ namespace SelsaRo.U8.SF.UIP
                     __detail.MoRoutingDInsp.OpTransType = SelsaRo.U8.WELNOREN.Common.EnumOpTranslateType.Number;
                     return;
                 }
-                int e = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.FC02_OPTRANS_TYPE, value);
+                int e = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumOpTranslateType, value);
                 __detail.MoRoutingDInsp.OpTransType = (SelsaRo.U8.WELNOREN.Common.EnumOpTranslateType)e;
             }
         }
@@ -477,7 +477,7 @@ namespace SelsaRo.U8.SF.UIP
                     __detail.MoRoutingDInsp.QTRule = SelsaRo.U8.WELNOREN.Common.EnumQTRule.ExamineByItem;
                     return;
                 }
-                int e = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.FC02_DTRULE_TYPE, value);
+                int e = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumQTRule, value);
                 __detail.MoRoutingDInsp.QTRule = (SelsaRo.U8.WELNOREN.Common.EnumQTRule)e;
             }
         }

@@ -11,10 +11,11 @@ using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.Exceptions;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.WELNOREN.DP;
+using DisplayEnum = SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.DOSchema.SF;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 
 namespace SelsaRo.U8.SF.UIP
 {

@@ -4,6 +4,7 @@ using System.Data;
 using SelsaRo.U8.WELNOREN;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DP;
+using DisplayEnum = SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.Exceptions;
@@ -93,7 +94,7 @@ namespace SelsaRo.U8.SF.UIP
                     __condition["MoClass"] = 0;
                     return;
                 }
-                __condition["MoClass"] = this._GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.EDT_EnumMoClassQuery, value);
+                __condition["MoClass"] = this._GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.EnumMoClassQuery, value);
             }
         }
         /// <summary>
@@ -108,7 +109,7 @@ namespace SelsaRo.U8.SF.UIP
                     __condition["MoClassStd"] = 0;
                     return;
                 }
-                __condition["MoClassStd"] = this._GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.EDT_EnumMoClassQuery, value);
+                __condition["MoClassStd"] = this._GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.EnumMoClassQuery, value);
             }
         }
         /// <summary>
@@ -123,7 +124,7 @@ namespace SelsaRo.U8.SF.UIP
                     __condition["MoClassNonStd"] = 0;
                     return;
                 }
-                __condition["MoClassNonStd"] = this._GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.EDT_EnumMoClassQuery, value);
+                __condition["MoClassNonStd"] = this._GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.EnumMoClassQuery, value);
             }
         }
         /// <summary>
@@ -138,7 +139,7 @@ namespace SelsaRo.U8.SF.UIP
                     __condition["MoClassRept"] = 0;
                     return;
                 }
-                __condition["MoClassRept"] = this._GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.EDT_EnumMoClassQuery, value);
+                __condition["MoClassRept"] = this._GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.EnumMoClassQuery, value);
             }
         }
         /// <summary>
@@ -161,7 +162,7 @@ namespace SelsaRo.U8.SF.UIP
                 }
                 // The "include closed" choice is stored as 4 or 0, not as a boolean, and the
                 // getter treats any value greater than 0 as true.
-                __condition["IsClosed"] = this._GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.EDT_BoolValue, value) > 0 ? 4 : 0;
+                __condition["IsClosed"] = this._GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.Enum_BoolType, value) > 0 ? 4 : 0;
             }
         }
         /// <summary>
@@ -792,10 +793,10 @@ namespace SelsaRo.U8.SF.UIP
             // returns the numeric form.
             string strClass = _GetColumnData(drv, "DMoClass", "String");
             EnumMoClassQuery ityp = (EnumMoClassQuery)Convert.ToInt16(strClass);
-            strGetNodeData = strGetNodeData + DisplayEnum.DisplayEnumConvert.Instance.GetDisplayValue(ityp) + ";";
+            strGetNodeData = strGetNodeData + DisplayEnumConvert.Instance.GetDisplayValue(ityp) + ";";
             strClass = _GetColumnData(drv, "DStatus", "String");
             EnumStatus ityp1 = (EnumStatus)Convert.ToInt16(strClass);
-            strGetNodeData = strGetNodeData + DisplayEnum.DisplayEnumConvert.Instance.GetDisplayValue(ityp1) + ";";
+            strGetNodeData = strGetNodeData + DisplayEnumConvert.Instance.GetDisplayValue(ityp1) + ";";
             strGetNodeData = strGetNodeData + _GetColumnData(drv, "SoCodeSeq", "String") + ";";
             strGetNodeData += _GetColumnData(drv, "CanEdit", "String") + ";";
             strGetNodeData += _GetColumnData(drv, "Status", "String") + ";";

@@ -5,6 +5,7 @@ using System.Data;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.WELNOREN;
 using SelsaRo.U8.WELNOREN.DP;
+using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using SelsaRo.U8.WELNOREN.DOSchema.MPS;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.Exceptions;
@@ -34,7 +35,7 @@ namespace SelsaRo.U8.SF.UIP
 			// as "Guid". The Guid getter and the server calls read it from there.
 			if( __guid == "" )
 			{
-				__guid = Convert.ToString(Guid.NewGuid());
+				__guid = Convert.ToString(System.Guid.NewGuid());
 			}
 
 			__condition = new Hashtable();
@@ -150,7 +151,7 @@ namespace SelsaRo.U8.SF.UIP
                     __condition["SoType"] = 0 ;
 	                return;
 	            } 
-                int v = _GetEnumValueFromDisplayValue(EnumDisplayType.B2B_Type, value);
+                int v = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumMQSoType, value);
                 __condition["SoType"] = Convert.ToByte(v);
 	        }
 	    }
@@ -374,7 +375,7 @@ namespace SelsaRo.U8.SF.UIP
 					__condition["OverLoad"] = true;
 					return;
 				}
-				__condition["OverLoad"] = (_GetEnumValueFromDisplayValue(EnumDisplayType.YesOrNo,value) > 0);
+				__condition["OverLoad"] = (_GetEnumValueFromDisplayValue(EnumDisplayType.Enum_BoolType,value) > 0);
 			}
 		}
 

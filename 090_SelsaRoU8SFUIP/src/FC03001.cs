@@ -13,11 +13,10 @@ namespace SelsaRo.U8.SF.UIP
     using SelsaRo.U8.SF.BE;
     using SelsaRo.U8.WELNOREN.BFDispatcher;
     using SelsaRo.U8.WELNOREN.Common;
-    using SelsaRo.U8.WELNOREN.DO;
     using SelsaRo.U8.WELNOREN.DOSchema.SF;
     using SelsaRo.U8.WELNOREN.DP;
     using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
-    using SelsaRo.U8.WELNOREN.DP.DPObject;
+    using static SelsaRo.U8.WELNOREN.DP.DPObject;
     using SelsaRo.U8.WELNOREN.UIP.PropertyProxy;
     using SelsaRo.U8.WELNORENCommon.GSetup;
     using SelsaRo.U8.U8VBInterface;
@@ -1198,7 +1197,7 @@ namespace SelsaRo.U8.SF.UIP
                 {
                     // The display text is mapped back to its enum value. Text that is not a known
                     // display value depends on how _GetEnumValueFromDisplayValue handles it.
-                    int enum_value = base._GetEnumValueFromDisplayValue(EnumDisplayType.OpStatus, value);
+                    int enum_value = base._GetEnumValueFromDisplayValue(EnumDisplayType.EnumOpStatus, value);
                     this.__opTransform.OpStatus = (EnumOpStatus)enum_value;
                 }
                 // Changing the status can make the chosen operations invalid, because subcontract
@@ -1821,7 +1820,7 @@ namespace SelsaRo.U8.SF.UIP
                 }
                 else
                 {
-                    int enum_value = base._GetEnumValueFromDisplayValue(EnumDisplayType.TransformType, value);
+                    int enum_value = base._GetEnumValueFromDisplayValue(EnumDisplayType.EnumTransformType, value);
                     this.__opTransform.TransformType = (EnumTransformType)enum_value;
                 }
                 // Switching the transfer direction clears both operation selections, because the

@@ -9,11 +9,10 @@ using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.DOSchema.SF;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.UIP.PropertyProxy;
-using SelsaRo.U8.WELNOREN.DOSchema.Common;
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.SF.BE;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 namespace SelsaRo.U8.SF.UIP
@@ -619,7 +618,7 @@ namespace SelsaRo.U8.SF.UIP
             // the ticket has none yet.
             set
             {
-                int temp = _GetEnumValueFromDisplayValue(EnumDisplayType.IsGetDetails, value);
+                int temp = _GetEnumValueFromDisplayValue(EnumDisplayType.Enum_BoolType, value);
                 __select = (EnumRoutingImportType)temp;
                 GetDetails();
             }

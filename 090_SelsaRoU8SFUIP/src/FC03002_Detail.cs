@@ -9,7 +9,7 @@ using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.Framework.BE.Exceptions;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.BAS.BE;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.DOSchema.SF;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.WELNOREN.BFDispatcher;

@@ -6,7 +6,7 @@ using SelsaRo.U8.SF.BE;
 using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.Framework.BE.Exceptions;
 using SelsaRo.U8.Framework.Exceptions;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.BAS.BE;
 

@@ -125,7 +125,7 @@ namespace SelsaRo.U8.SF.UIP
                 }
                 else
                 {
-                    __condition["MoClass"] = _GetEnumValueFromDisplayValue(EnumDisplayType.enumMoClassQuery, value);
+                    __condition["MoClass"] = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumMoClassQuery, value);
                 }
             }
         }
@@ -143,7 +143,7 @@ namespace SelsaRo.U8.SF.UIP
                 }
                 else
                 {
-                    __condition["MoClassStd"] = _GetEnumValueFromDisplayValue(EnumDisplayType.enumMoClassQuery, value);
+                    __condition["MoClassStd"] = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumMoClassQuery, value);
                 }
             }
 
@@ -162,7 +162,7 @@ namespace SelsaRo.U8.SF.UIP
                 }
                 else
                 {
-                    __condition["MoClassNonStd"] = _GetEnumValueFromDisplayValue(EnumDisplayType.enumMoClassQuery, value);
+                    __condition["MoClassNonStd"] = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumMoClassQuery, value);
                 }
             }
 
@@ -181,7 +181,7 @@ namespace SelsaRo.U8.SF.UIP
                 }
                 else
                 {
-                    __condition["MoClassRept"] = _GetEnumValueFromDisplayValue(EnumDisplayType.enumMoClassQuery, value);
+                    __condition["MoClassRept"] = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumMoClassQuery, value);
                 }
             }
         }
@@ -202,7 +202,7 @@ namespace SelsaRo.U8.SF.UIP
                 else
                 {
                     // A true display value is stored as 4, not 1; false is stored as 0.
-                    __condition["IsClosed"] = _GetEnumValueFromDisplayValue(EnumDisplayType.enumBoolean, value) > 0 ? 4 : 0;
+                    __condition["IsClosed"] = _GetEnumValueFromDisplayValue(EnumDisplayType.Enum_BoolType, value) > 0 ? 4 : 0;
                 }
             }
         }
@@ -286,7 +286,7 @@ namespace SelsaRo.U8.SF.UIP
                 }
                 else
                 {
-                    int v = _GetEnumValueFromDisplayValue(EnumDisplayType.enumIsATOOptions, value);
+                    int v = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumMQSoType, value);
                     __condition["SoType"] = System.Convert.ToByte(v);
                 }
             }

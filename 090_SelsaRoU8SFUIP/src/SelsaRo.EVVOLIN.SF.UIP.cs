@@ -5,6 +5,7 @@ using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DP;
+using DisplayEnum = SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using SelsaRo.U8.WELNOREN.Exceptions;
 
 
@@ -200,7 +201,7 @@ namespace SelsaRo.U8.SF.UIP {
                 }
                 else
                 {
-                    __rountingSelect = (EnumRoutingRange)_GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.FC01007RountingSelect, value);
+                    __rountingSelect = (EnumRoutingRange)_GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.EnumRoutingRange, value);
                 }
 
                 // RType holds 1/2 for "process included" and "routing included", with 0 meaning
@@ -336,7 +337,7 @@ namespace SelsaRo.U8.SF.UIP {
             }
             set
             {
-                int returnValue = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.DefaultBool, value);
+                int returnValue = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.Enum_BoolType, value);
                 __statusNA = DataConvertor.ToBoolean(returnValue == 1);
                 // Slot 0 of __status holds NotActive or 0. The three slots are independent, and 0
                 // means the state is not requested.
@@ -358,7 +359,7 @@ namespace SelsaRo.U8.SF.UIP {
             }
             set
             {
-                int returnValue = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.DefaultBool, value);
+                int returnValue = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.Enum_BoolType, value);
                 __statusOP = DataConvertor.ToBoolean(returnValue == 1);
 
                 // The default slot value 3 in the constructor stands for the published filter,
@@ -381,7 +382,7 @@ namespace SelsaRo.U8.SF.UIP {
             }
             set
             {
-                int returnValue = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.DefaultBool, value);
+                int returnValue = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.Enum_BoolType, value);
                 __statusCL = DataConvertor.ToBoolean(returnValue == 1);
                 if (__statusCL)
                     __status[2] = (int)EnumRoutingState.Close;
@@ -803,7 +804,7 @@ namespace SelsaRo.U8.SF.UIP {
                 }
                 else
                 {
-                    __condition["Pur"] = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.InvAttr, value);
+                    __condition["Pur"] = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.Enum_BoolType, value);
                 }
             }
         }
@@ -821,7 +822,7 @@ namespace SelsaRo.U8.SF.UIP {
                 }
                 else
                 {
-                    __condition["Self"] = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.InvAttr, value);
+                    __condition["Self"] = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.Enum_BoolType, value);
                 }
             }
         }
@@ -839,7 +840,7 @@ namespace SelsaRo.U8.SF.UIP {
                 }
                 else
                 {
-                    __condition["Sub"] = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.InvAttr, value);
+                    __condition["Sub"] = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.Enum_BoolType, value);
                 }
             }
         }
@@ -857,7 +858,7 @@ namespace SelsaRo.U8.SF.UIP {
                 }
                 else
                 {
-                    __condition["Plan"] = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.InvAttr, value);
+                    __condition["Plan"] = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.Enum_BoolType, value);
                 }
             }
         }

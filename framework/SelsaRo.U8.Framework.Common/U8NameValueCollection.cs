@@ -8,7 +8,7 @@ namespace SelsaRo.U8.Framework.Common
     /// single value) beside them: the body of the parameters and returns of a service call.
     /// </summary>
     [Serializable]
-    public class U8NameValueCollection : IParameterBase
+    public class U8NameValueCollection : IParameterBase, IU8NameValueCollection
     {
         private readonly Hashtable values = new Hashtable();
         private readonly System.Collections.Specialized.StringCollection keys = new System.Collections.Specialized.StringCollection();

@@ -7,7 +7,6 @@ namespace SelsaRo.U8.Framework.ServiceMarkable
         AutoComplete,
         Available,
         BFProhibitIdempotence,
-        BFProhibitTransaction,
         Client,
         DataNotNeed,
         Disable,
@@ -16,7 +15,6 @@ namespace SelsaRo.U8.Framework.ServiceMarkable
         EntCommonQuery,
         EntMainOper,
         Functionality,
-        GLBussinessObjectTransaction,
         IsolationReadCommited,
         Local,
         NoTrackability,
@@ -39,5 +37,10 @@ namespace SelsaRo.U8.Framework.ServiceMarkable
         TransactionRequired,
         UseServicedComponentInJ2EE,
         Vote,
+
+        // as the shop-floor executor names them: a facade that runs in a transaction (its _R class),
+        // and one that runs without (its _N class)
+        GLBussinessObjectTransaction = Required,
+        BFProhibitTransaction = NotSupported,
     }
 }

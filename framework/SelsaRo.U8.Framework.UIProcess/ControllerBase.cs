@@ -11,6 +11,9 @@ namespace SelsaRo.U8.Framework.UIProcess
     /// </summary>
     public class ControllerBase : IDisposable
     {
+        /// <summary>The state of a task that went through (TaskResultCode.OK).</summary>
+        protected const string OK = TaskResultCode.OK;
+
         /// <summary>The task being run.</summary>
         protected Task task;
 
