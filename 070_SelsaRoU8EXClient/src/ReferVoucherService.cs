@@ -5,12 +5,10 @@ using SelsaRo.U8.Framework.DataModel;
 //logwrite
 using SelsaRo.U8.EX.Common;
 using System.Collections.Specialized;
-using SelsaRo.U8.EX.Framework.DataComponents;
 using SelsaRo.U8.EX.Framework.Rule;
 using System.Data;
 using System.Xml;
 using SelsaRo.U8.EX.Framework.SystemInfo;
-using SelsaRo.U8.EX.Framework.Rule.Bom;
 
 
 namespace SelsaRo.U8.EX.Client

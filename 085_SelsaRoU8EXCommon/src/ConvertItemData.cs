@@ -35,6 +35,12 @@ namespace SelsaRo.U8.EX.Common
 
         }
 
+        /// <summary>Sets a plain row's value, converted to the column's type (blank text is DBNull).</summary>
+        public static void SetValue(DataRow row, string column, object svalue)
+        {
+            row[column] = svalue == null || svalue.ToString().Trim().Length == 0 ? DBNull.Value : Convert.ChangeType(svalue, row.Table.Columns[column].DataType);
+        }
+
         private static void SetValue(UFDataRowView rowView, string column, object value)
         {
             // Writes only on change, so an unchanged value does not mark the row as modified.

@@ -469,6 +469,7 @@ namespace SelsaRo.U8.EX.Common
 		Edit = 1,
 		Add = 2,
 		Change = 3,
+		Draft = 4,
 	}
 	
 	public  enum VoucherSectionType
@@ -551,7 +552,8 @@ namespace SelsaRo.U8.EX.Common
         Order2Order = 70,
         Consignment2Invoice = 71,
         Unconsignment2Invoice = 72,
-        Uninvoice2Invoice = 73
+        Uninvoice2Invoice = 73,
+        UnHoldWholeGroup = 74
 	}
     enum ConvertorType
     {

@@ -67,6 +67,12 @@ namespace SelsaRo.U8.Framework.DataModel
 			_refreshCache(index);
 		}
 
+		/// <summary>The row at a position counted as Count counts (a long).</summary>
+		public UFDataRow this[long index]
+		{
+			get { return this[(int)index]; }
+		}
+
 		public UFDataRow this[int index]
 		{
 			get

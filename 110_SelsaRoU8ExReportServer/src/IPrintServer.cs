@@ -138,6 +138,23 @@ namespace SelsaRo.U8.Ex.ReportServer
 			}
 		}
 
+		/// <summary>
+		/// Outputs to a report file of its own (in the temporary folder) instead of asking where;
+		/// its name, or "" when no template was chosen.
+		/// </summary>
+		public string OutPutEx()
+		{
+			if(ChooseTemplate())
+			{
+				string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), pc.Report.Text + ".xml");
+				ReportFile.Save(pc.Report, file);
+				return file;
+			}
+			if(bfromvoucher)
+				throw new CanceledException();
+			return string.Empty;
+		}
+
 		private bool ChooseTemplate()
 		{
 			try

@@ -2,7 +2,7 @@ namespace SelsaRo.U8.Framework.QuickImport
 {
     using System;
     using System.Collections;
-    using System.Data.OleDb;
+    using Mono.Data.Sqlite;
     using System.IO;
     using System.Windows.Forms;
     using System.Xml;
@@ -313,9 +313,7 @@ namespace SelsaRo.U8.Framework.QuickImport
         /// </summary>
         private void writelog(string[,] strLog, string id, string logpath, U8Login.clsLogin u8login, string filename, string name, int count, int scount, string token, string proctype, string[] rxmlstr)
         {
-            string logmdbstr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + MDIMain.g_InstallPath + @"\log\loglist.mdb;";
-            OleDbConnection logmdb = new OleDbConnection(logmdbstr);
-            logmdb.Open();
+            SqliteConnection logmdb = MDIMain.OpenLog();
 
             // Date parts are joined without padding, like the token. Copy uses overwrite, so a
             // name collision replaces the earlier copy.
@@ -375,10 +373,10 @@ namespace SelsaRo.U8.Framework.QuickImport
                     deletetagstr = "1";
                     break;
             }
-            // OLE DB binds these placeholders by position, so the order of AddWithValue calls must
+            // The placeholders are bound by position, so the order of AddWithValue calls must
             // match this column list.
             string logsql = "insert into log(importtime,type,name,filename,succeeded,failed,username,token,ImportType,DeleteTag) values(?,?,?,?,?,?,?,?,?,?)";
-            OleDbCommand logcommand = new OleDbCommand(logsql, logmdb);
+            SqliteCommand logcommand = new SqliteCommand(logsql, logmdb);
             logcommand.Parameters.AddWithValue("@importtime", curdate);
             logcommand.Parameters.AddWithValue("@type", (object)id ?? "");
             logcommand.Parameters.AddWithValue("@name", (object)name ?? "");
@@ -394,7 +392,7 @@ namespace SelsaRo.U8.Framework.QuickImport
             {
                 logcommand.ExecuteNonQuery();
             }
-            catch (OleDbException e)
+            catch (SqliteException e)
             {
                 MessageBox.Show("日志数据库操作错误:" + e.Message);
             }

@@ -3,7 +3,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using System.IO;
-using System.Data.OleDb;
+using Mono.Data.Sqlite;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.Framework.Log;
 using Interop.MultiLangPkg;
@@ -285,13 +285,9 @@ namespace SelsaRo.U8.Framework.QuickImport
                 // Each menu node's number attribute is the log entry number; a value that does not
                 // parse as a long is skipped instead of failing the loop.
                 XmlNodeList nlist = doc.SelectNodes("//menu");
-                // The log database is the Jet file log\loglist.mdb under the install path set in
-                // InitWnd.
-                string strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source="
-                    + MDIMain.g_InstallPath + "\\log\\loglist.mdb;";
-                OleDbConnection conn = new OleDbConnection(strConn);
-                conn.Open();
-                OleDbCommand cmd = new OleDbCommand();
+                // The log database is log\loglist.db under the install path set in InitWnd.
+                SqliteConnection conn = MDIMain.OpenLog();
+                SqliteCommand cmd = new SqliteCommand();
                 cmd.Connection = conn;
                 //按日志编号更新日志，将删除标记改为1
                 foreach (XmlNode menu in nlist)
@@ -619,7 +615,7 @@ namespace SelsaRo.U8.Framework.QuickImport
             IntPtr lpBrowseInfo = IntPtr.Zero;
             try
             {
-                pidl = (int)Win32Api.BrowseFolderType.CSIDL_DRIVES;
+                pidl = (int)Win32Api.FolderID.MyComputer;
                 Win32Api.SHGetSpecialFolderLocation(pForm.Handle, pidl, out pidlPtr);
                 Win32Api.BROWSEINFO browseInfo = new Win32Api.BROWSEINFO();
                 // The display-name buffer is sized from MAX_PATH and is released right after the

@@ -6,7 +6,7 @@ using SelsaRo.U8.Framework.DataModel;
 
 namespace SelsaRo.U8.EX.Framework.DataModel
 {
-    /// <summary>A consignment (goods shipped out): ConsignmentHeader, ConsignmentDetail.</summary>
+    /// <summary>A consignment (goods shipped out): ConsignmentHeader, ConsignmentDetail, FaceMark, SideMark.</summary>
     [Serializable]
     public partial class Consignment : UFDataSet
     {
@@ -39,6 +39,18 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             set { DataValue.SetTable(this, "ConsignmentDetail", value); }
         }
 
+        public FaceMark FaceMark
+        {
+            get { return (FaceMark)Tables["FaceMark"]; }
+            set { DataValue.SetTable(this, "FaceMark", value); }
+        }
+
+        public SideMark SideMark
+        {
+            get { return (SideMark)Tables["SideMark"]; }
+            set { DataValue.SetTable(this, "SideMark", value); }
+        }
+
         /// <summary>A copy of the Consignment whose rows are all new (Added).</summary>
         public new Consignment Colone()
         {
@@ -53,6 +65,10 @@ namespace SelsaRo.U8.EX.Framework.DataModel
                     return new ConsignmentHeader(table, _bCloseAllEvents);
                 case "ConsignmentDetail":
                     return new ConsignmentDetail(table, _bCloseAllEvents);
+                case "FaceMark":
+                    return new FaceMark(table, _bCloseAllEvents);
+                case "SideMark":
+                    return new SideMark(table, _bCloseAllEvents);
             }
             return base.OnBuildDataTable(tableName, table);
         }
@@ -62,6 +78,8 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             DataSet data = new DataSet("Consignment");
             data.Tables.Add(ConsignmentHeader.NewTable());
             data.Tables.Add(ConsignmentDetail.NewTable());
+            data.Tables.Add(FaceMark.NewTable());
+            data.Tables.Add(SideMark.NewTable());
             return data;
         }
     }
@@ -104,6 +122,7 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             table.Columns.Add("ccbvencode", typeof(string));
             table.Columns.Add("ccbvenname", typeof(string));
             table.Columns.Add("cchinesesummoney", typeof(string));
+            table.Columns.Add("ccloser", typeof(string));
             table.Columns.Add("ccode", typeof(string));
             table.Columns.Add("ccontainer", typeof(string));
             table.Columns.Add("ccontainersize", typeof(string));
@@ -167,7 +186,9 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             table.Columns.Add("cincotermremark", typeof(string));
             table.Columns.Add("cinvgeneraldesc", typeof(string));
             table.Columns.Add("cinvoicecode", typeof(string));
+            table.Columns.Add("cmaker", typeof(string));
             table.Columns.Add("cmemos", typeof(string));
+            table.Columns.Add("cmodifier", typeof(string));
             table.Columns.Add("cordercusabbname", typeof(string));
             table.Columns.Add("cordercuscode", typeof(string));
             table.Columns.Add("cordercusenname", typeof(string));
@@ -213,11 +234,13 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             table.Columns.Add("cunittel", typeof(string));
             table.Columns.Add("cverifier", typeof(string));
             table.Columns.Add("cverifystate", typeof(string));
+            table.Columns.Add("cvouchtype", typeof(string));
             table.Columns.Add("darrivedate", typeof(DateTime));
             table.Columns.Add("dconsignmentdate", typeof(DateTime));
             table.Columns.Add("ddate", typeof(DateTime));
             table.Columns.Add("dendbrokerdate", typeof(DateTime));
             table.Columns.Add("dlastedshippingdate", typeof(DateTime));
+            table.Columns.Add("dmodifydate", typeof(DateTime));
             table.Columns.Add("dtime", typeof(DateTime));
             table.Columns.Add("dverifierdate", typeof(DateTime));
             table.Columns.Add("fcontainerqty", typeof(decimal));
@@ -234,6 +257,7 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             table.Columns.Add("fnatsummoney", typeof(decimal));
             table.Columns.Add("fstatsummoney", typeof(decimal));
             table.Columns.Add("fsummoney", typeof(decimal));
+            table.Columns.Add("guid", typeof(string));
             table.Columns.Add("iaportid", typeof(int));
             table.Columns.Add("ibatchshippingid", typeof(int));
             table.Columns.Add("ibustypeid", typeof(int));
@@ -243,11 +267,14 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             table.Columns.Add("iincotermid", typeof(int));
             table.Columns.Add("iprearriveday", typeof(int));
             table.Columns.Add("isportid", typeof(int));
+            table.Columns.Add("iswfcontrolled", typeof(bool));
             table.Columns.Add("itmid", typeof(int));
             table.Columns.Add("itportid", typeof(int));
             table.Columns.Add("itransportid", typeof(int));
             table.Columns.Add("iverifystate", typeof(int));
+            table.Columns.Add("iyear", typeof(int));
             table.Columns.Add("processguid", typeof(string));
+            table.Columns.Add("ufts", typeof(string));
             return table;
         }
 
@@ -345,6 +372,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel
         {
             get { return DataValue.ToString(GetValue("cchinesesummoney")); }
             set { SetValue("cchinesesummoney", value); }
+        }
+
+        public string ccloser
+        {
+            get { return DataValue.ToString(GetValue("ccloser")); }
+            set { SetValue("ccloser", value); }
         }
 
         public string ccode
@@ -725,10 +758,22 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             set { SetValue("cinvoicecode", value); }
         }
 
+        public string cmaker
+        {
+            get { return DataValue.ToString(GetValue("cmaker")); }
+            set { SetValue("cmaker", value); }
+        }
+
         public string cmemos
         {
             get { return DataValue.ToString(GetValue("cmemos")); }
             set { SetValue("cmemos", value); }
+        }
+
+        public string cmodifier
+        {
+            get { return DataValue.ToString(GetValue("cmodifier")); }
+            set { SetValue("cmodifier", value); }
         }
 
         public string cordercusabbname
@@ -1001,6 +1046,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             set { SetValue("cverifystate", value); }
         }
 
+        public string cvouchtype
+        {
+            get { return DataValue.ToString(GetValue("cvouchtype")); }
+            set { SetValue("cvouchtype", value); }
+        }
+
         public DateTime darrivedate
         {
             get { return DataValue.ToDateTime(GetValue("darrivedate")); }
@@ -1029,6 +1080,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel
         {
             get { return DataValue.ToDateTime(GetValue("dlastedshippingdate")); }
             set { SetValue("dlastedshippingdate", value); }
+        }
+
+        public DateTime dmodifydate
+        {
+            get { return DataValue.ToDateTime(GetValue("dmodifydate")); }
+            set { SetValue("dmodifydate", value); }
         }
 
         public DateTime dtime
@@ -1127,6 +1184,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             set { SetValue("fsummoney", value); }
         }
 
+        public string guid
+        {
+            get { return DataValue.ToString(GetValue("guid")); }
+            set { SetValue("guid", value); }
+        }
+
         public int iaportid
         {
             get { return DataValue.ToInt(GetValue("iaportid")); }
@@ -1181,6 +1244,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             set { SetValue("isportid", value); }
         }
 
+        public bool iswfcontrolled
+        {
+            get { return DataValue.ToBool(GetValue("iswfcontrolled")); }
+            set { SetValue("iswfcontrolled", value); }
+        }
+
         public int itmid
         {
             get { return DataValue.ToInt(GetValue("itmid")); }
@@ -1205,10 +1274,22 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             set { SetValue("iverifystate", value); }
         }
 
+        public int iyear
+        {
+            get { return DataValue.ToInt(GetValue("iyear")); }
+            set { SetValue("iyear", value); }
+        }
+
         public string processguid
         {
             get { return DataValue.ToString(GetValue("processguid")); }
             set { SetValue("processguid", value); }
+        }
+
+        public string ufts
+        {
+            get { return DataValue.ToString(GetValue("ufts")); }
+            set { SetValue("ufts", value); }
         }
     }
 
@@ -1340,6 +1421,7 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             table.Columns.Add("funsaleqty", typeof(decimal));
             table.Columns.Add("fvolume", typeof(decimal));
             table.Columns.Add("fwidth", typeof(decimal));
+            table.Columns.Add("guid_source", typeof(string));
             table.Columns.Add("guids", typeof(string));
             table.Columns.Add("iconsignmentrowno", typeof(int));
             table.Columns.Add("iexecutetime", typeof(int));
@@ -1351,6 +1433,7 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             table.Columns.Add("iorderautoid", typeof(int));
             table.Columns.Add("irowno", typeof(int));
             table.Columns.Add("iststatus", typeof(int));
+            table.Columns.Add("objectid_source", typeof(string));
             return table;
         }
 
@@ -2042,6 +2125,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             set { SetValue("fwidth", value); }
         }
 
+        public string guid_source
+        {
+            get { return DataValue.ToString(GetValue("guid_source")); }
+            set { SetValue("guid_source", value); }
+        }
+
         public string guids
         {
             get { return DataValue.ToString(GetValue("guids")); }
@@ -2106,6 +2195,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel
         {
             get { return DataValue.ToInt(GetValue("iststatus")); }
             set { SetValue("iststatus", value); }
+        }
+
+        public string objectid_source
+        {
+            get { return DataValue.ToString(GetValue("objectid_source")); }
+            set { SetValue("objectid_source", value); }
         }
     }
 }

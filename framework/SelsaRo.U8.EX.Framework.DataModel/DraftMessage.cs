@@ -1,6 +1,11 @@
 namespace SelsaRo.U8.EX.Framework.DataModel
 {
     /// <summary>A voucher saved as a draft keeps the message of the check it failed.</summary>
+    public partial class Consignment
+    {
+        public string cDraftMsg { get; set; }
+    }
+
     public partial class Order
     {
         public string cDraftMsg { get; set; }

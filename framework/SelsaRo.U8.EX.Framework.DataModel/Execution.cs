@@ -89,7 +89,18 @@ namespace SelsaRo.U8.EX.Framework.DataModel
         {
             DataTable table = new DataTable("ExecutionHeader");
             table.Columns.Add("id", typeof(int));
+            table.Columns.Add("cprocesscode", typeof(string));
+            table.Columns.Add("cprocessdepcode", typeof(string));
+            table.Columns.Add("cprocessdepname", typeof(string));
+            table.Columns.Add("cprocessname", typeof(string));
+            table.Columns.Add("cprocesspersoncode", typeof(string));
+            table.Columns.Add("cprocesspersonname", typeof(string));
+            table.Columns.Add("cprocessremark", typeof(string));
+            table.Columns.Add("cvouchtype", typeof(string));
+            table.Columns.Add("dplanbegin", typeof(DateTime));
+            table.Columns.Add("dplanend", typeof(DateTime));
             table.Columns.Add("guids", typeof(string));
+            table.Columns.Add("iplanperiod", typeof(int));
             return table;
         }
 
@@ -99,10 +110,76 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             set { SetValue("id", value); }
         }
 
+        public string cprocesscode
+        {
+            get { return DataValue.ToString(GetValue("cprocesscode")); }
+            set { SetValue("cprocesscode", value); }
+        }
+
+        public string cprocessdepcode
+        {
+            get { return DataValue.ToString(GetValue("cprocessdepcode")); }
+            set { SetValue("cprocessdepcode", value); }
+        }
+
+        public string cprocessdepname
+        {
+            get { return DataValue.ToString(GetValue("cprocessdepname")); }
+            set { SetValue("cprocessdepname", value); }
+        }
+
+        public string cprocessname
+        {
+            get { return DataValue.ToString(GetValue("cprocessname")); }
+            set { SetValue("cprocessname", value); }
+        }
+
+        public string cprocesspersoncode
+        {
+            get { return DataValue.ToString(GetValue("cprocesspersoncode")); }
+            set { SetValue("cprocesspersoncode", value); }
+        }
+
+        public string cprocesspersonname
+        {
+            get { return DataValue.ToString(GetValue("cprocesspersonname")); }
+            set { SetValue("cprocesspersonname", value); }
+        }
+
+        public string cprocessremark
+        {
+            get { return DataValue.ToString(GetValue("cprocessremark")); }
+            set { SetValue("cprocessremark", value); }
+        }
+
+        public string cvouchtype
+        {
+            get { return DataValue.ToString(GetValue("cvouchtype")); }
+            set { SetValue("cvouchtype", value); }
+        }
+
+        public DateTime dplanbegin
+        {
+            get { return DataValue.ToDateTime(GetValue("dplanbegin")); }
+            set { SetValue("dplanbegin", value); }
+        }
+
+        public DateTime dplanend
+        {
+            get { return DataValue.ToDateTime(GetValue("dplanend")); }
+            set { SetValue("dplanend", value); }
+        }
+
         public string guids
         {
             get { return DataValue.ToString(GetValue("guids")); }
             set { SetValue("guids", value); }
+        }
+
+        public int iplanperiod
+        {
+            get { return DataValue.ToInt(GetValue("iplanperiod")); }
+            set { SetValue("iplanperiod", value); }
         }
     }
 
@@ -132,7 +209,9 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             table.Columns.Add("id", typeof(int));
             table.Columns.Add("baudit", typeof(bool));
             table.Columns.Add("cexecutedepcode", typeof(string));
+            table.Columns.Add("cexecutedepname", typeof(string));
             table.Columns.Add("cexecutepersoncode", typeof(string));
+            table.Columns.Add("cexecutepersonname", typeof(string));
             table.Columns.Add("cmaker", typeof(string));
             table.Columns.Add("cordercode", typeof(string));
             table.Columns.Add("cquotationcode", typeof(string));
@@ -144,6 +223,7 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             table.Columns.Add("dactualend", typeof(DateTime));
             table.Columns.Add("dverifydate", typeof(DateTime));
             table.Columns.Add("dvouchdate", typeof(DateTime));
+            table.Columns.Add("guids", typeof(string));
             table.Columns.Add("iactualperiod", typeof(int));
             table.Columns.Add("iexecutetime", typeof(int));
             table.Columns.Add("iorderrowno", typeof(int));
@@ -231,10 +311,22 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             set { SetValue("cexecutedepcode", value); }
         }
 
+        public string cexecutedepname
+        {
+            get { return DataValue.ToString(GetValue("cexecutedepname")); }
+            set { SetValue("cexecutedepname", value); }
+        }
+
         public string cexecutepersoncode
         {
             get { return DataValue.ToString(GetValue("cexecutepersoncode")); }
             set { SetValue("cexecutepersoncode", value); }
+        }
+
+        public string cexecutepersonname
+        {
+            get { return DataValue.ToString(GetValue("cexecutepersonname")); }
+            set { SetValue("cexecutepersonname", value); }
         }
 
         public string cmaker
@@ -301,6 +393,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel
         {
             get { return DataValue.ToDateTime(GetValue("dvouchdate")); }
             set { SetValue("dvouchdate", value); }
+        }
+
+        public string guids
+        {
+            get { return DataValue.ToString(GetValue("guids")); }
+            set { SetValue("guids", value); }
         }
 
         public int iactualperiod

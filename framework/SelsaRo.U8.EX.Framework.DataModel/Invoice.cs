@@ -108,9 +108,11 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             DataTable table = new DataTable("InvoiceHeader");
             table.Columns.Add("id", typeof(int));
             table.Columns.Add("bcal", typeof(bool));
+            table.Columns.Add("bcommisiontype", typeof(int));
             table.Columns.Add("bcredit", typeof(int));
             table.Columns.Add("cbustype", typeof(string));
             table.Columns.Add("ccode", typeof(string));
+            table.Columns.Add("ccompensate", typeof(string));
             table.Columns.Add("cconsignmentcode", typeof(string));
             table.Columns.Add("ccreditbank", typeof(string));
             table.Columns.Add("ccreditcode", typeof(string));
@@ -141,6 +143,7 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             table.Columns.Add("fsummoney", typeof(decimal));
             table.Columns.Add("guid", typeof(string));
             table.Columns.Add("ibatchshippingid", typeof(int));
+            table.Columns.Add("ibustypeid", typeof(int));
             table.Columns.Add("icompensate", typeof(int));
             table.Columns.Add("icreditdays", typeof(int));
             table.Columns.Add("idec", typeof(int));
@@ -159,9 +162,11 @@ namespace SelsaRo.U8.EX.Framework.DataModel
         {
             public static readonly DataField id = new DataField("id", typeof(int));
             public static readonly DataField bcal = new DataField("bcal", typeof(bool));
+            public static readonly DataField bcommisiontype = new DataField("bcommisiontype", typeof(int));
             public static readonly DataField bcredit = new DataField("bcredit", typeof(int));
             public static readonly DataField cbustype = new DataField("cbustype", typeof(string));
             public static readonly DataField ccode = new DataField("ccode", typeof(string));
+            public static readonly DataField ccompensate = new DataField("ccompensate", typeof(string));
             public static readonly DataField cconsignmentcode = new DataField("cconsignmentcode", typeof(string));
             public static readonly DataField ccreditbank = new DataField("ccreditbank", typeof(string));
             public static readonly DataField ccreditcode = new DataField("ccreditcode", typeof(string));
@@ -192,6 +197,7 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             public static readonly DataField fsummoney = new DataField("fsummoney", typeof(decimal));
             public static readonly DataField guid = new DataField("guid", typeof(string));
             public static readonly DataField ibatchshippingid = new DataField("ibatchshippingid", typeof(int));
+            public static readonly DataField ibustypeid = new DataField("ibustypeid", typeof(int));
             public static readonly DataField icompensate = new DataField("icompensate", typeof(int));
             public static readonly DataField icreditdays = new DataField("icreditdays", typeof(int));
             public static readonly DataField idec = new DataField("idec", typeof(int));
@@ -216,6 +222,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             set { SetValue("bcal", value); }
         }
 
+        public int bcommisiontype
+        {
+            get { return DataValue.ToInt(GetValue("bcommisiontype")); }
+            set { SetValue("bcommisiontype", value); }
+        }
+
         public int bcredit
         {
             get { return DataValue.ToInt(GetValue("bcredit")); }
@@ -232,6 +244,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel
         {
             get { return DataValue.ToString(GetValue("ccode")); }
             set { SetValue("ccode", value); }
+        }
+
+        public string ccompensate
+        {
+            get { return DataValue.ToString(GetValue("ccompensate")); }
+            set { SetValue("ccompensate", value); }
         }
 
         public string cconsignmentcode
@@ -412,6 +430,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel
         {
             get { return DataValue.ToInt(GetValue("ibatchshippingid")); }
             set { SetValue("ibatchshippingid", value); }
+        }
+
+        public int ibustypeid
+        {
+            get { return DataValue.ToInt(GetValue("ibustypeid")); }
+            set { SetValue("ibustypeid", value); }
         }
 
         public int icompensate

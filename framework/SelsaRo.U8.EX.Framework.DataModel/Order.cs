@@ -154,6 +154,7 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             table.Columns.Add("ccloser", typeof(string));
             table.Columns.Add("ccode", typeof(string));
             table.Columns.Add("ccuscode", typeof(string));
+            table.Columns.Add("ccusname", typeof(string));
             table.Columns.Add("cdepcode", typeof(string));
             table.Columns.Add("cengaddress1", typeof(string));
             table.Columns.Add("cengaddress2", typeof(string));
@@ -306,6 +307,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel
         {
             get { return DataValue.ToString(GetValue("ccuscode")); }
             set { SetValue("ccuscode", value); }
+        }
+
+        public string ccusname
+        {
+            get { return DataValue.ToString(GetValue("ccusname")); }
+            set { SetValue("ccusname", value); }
         }
 
         public string cdepcode
@@ -812,6 +819,16 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             table.Columns.Add("ccomcriterion", typeof(string));
             table.Columns.Add("ccomrule", typeof(string));
             table.Columns.Add("cconfigstatus", typeof(string));
+            table.Columns.Add("cfree1", typeof(string));
+            table.Columns.Add("cfree10", typeof(string));
+            table.Columns.Add("cfree2", typeof(string));
+            table.Columns.Add("cfree3", typeof(string));
+            table.Columns.Add("cfree4", typeof(string));
+            table.Columns.Add("cfree5", typeof(string));
+            table.Columns.Add("cfree6", typeof(string));
+            table.Columns.Add("cfree7", typeof(string));
+            table.Columns.Add("cfree8", typeof(string));
+            table.Columns.Add("cfree9", typeof(string));
             table.Columns.Add("cinvcode", typeof(string));
             table.Columns.Add("clinecloser", typeof(string));
             table.Columns.Add("dcompletedate", typeof(DateTime));
@@ -819,6 +836,8 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             table.Columns.Add("dshippingdate", typeof(DateTime));
             table.Columns.Add("foverflowrange", typeof(decimal));
             table.Columns.Add("fprekeepchdqty", typeof(decimal));
+            table.Columns.Add("fquantity", typeof(decimal));
+            table.Columns.Add("ftaxprice", typeof(decimal));
             table.Columns.Add("ftaxrate", typeof(decimal));
             table.Columns.Add("guids", typeof(string));
             table.Columns.Add("icomcriterionid", typeof(int));
@@ -925,6 +944,66 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             set { SetValue("cconfigstatus", value); }
         }
 
+        public string cfree1
+        {
+            get { return DataValue.ToString(GetValue("cfree1")); }
+            set { SetValue("cfree1", value); }
+        }
+
+        public string cfree10
+        {
+            get { return DataValue.ToString(GetValue("cfree10")); }
+            set { SetValue("cfree10", value); }
+        }
+
+        public string cfree2
+        {
+            get { return DataValue.ToString(GetValue("cfree2")); }
+            set { SetValue("cfree2", value); }
+        }
+
+        public string cfree3
+        {
+            get { return DataValue.ToString(GetValue("cfree3")); }
+            set { SetValue("cfree3", value); }
+        }
+
+        public string cfree4
+        {
+            get { return DataValue.ToString(GetValue("cfree4")); }
+            set { SetValue("cfree4", value); }
+        }
+
+        public string cfree5
+        {
+            get { return DataValue.ToString(GetValue("cfree5")); }
+            set { SetValue("cfree5", value); }
+        }
+
+        public string cfree6
+        {
+            get { return DataValue.ToString(GetValue("cfree6")); }
+            set { SetValue("cfree6", value); }
+        }
+
+        public string cfree7
+        {
+            get { return DataValue.ToString(GetValue("cfree7")); }
+            set { SetValue("cfree7", value); }
+        }
+
+        public string cfree8
+        {
+            get { return DataValue.ToString(GetValue("cfree8")); }
+            set { SetValue("cfree8", value); }
+        }
+
+        public string cfree9
+        {
+            get { return DataValue.ToString(GetValue("cfree9")); }
+            set { SetValue("cfree9", value); }
+        }
+
         public string cinvcode
         {
             get { return DataValue.ToString(GetValue("cinvcode")); }
@@ -965,6 +1044,18 @@ namespace SelsaRo.U8.EX.Framework.DataModel
         {
             get { return DataValue.ToDecimal(GetValue("fprekeepchdqty")); }
             set { SetValue("fprekeepchdqty", value); }
+        }
+
+        public decimal fquantity
+        {
+            get { return DataValue.ToDecimal(GetValue("fquantity")); }
+            set { SetValue("fquantity", value); }
+        }
+
+        public decimal ftaxprice
+        {
+            get { return DataValue.ToDecimal(GetValue("ftaxprice")); }
+            set { SetValue("ftaxprice", value); }
         }
 
         public decimal ftaxrate

@@ -173,6 +173,7 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             table.Columns.Add("cfree9", typeof(string));
             table.Columns.Add("cinvccode", typeof(string));
             table.Columns.Add("cinvcode", typeof(string));
+            table.Columns.Add("cpricecomunitcode", typeof(string));
             table.Columns.Add("dinvaliddate", typeof(DateTime));
             table.Columns.Add("dvaliddate", typeof(DateTime));
             table.Columns.Add("flowerqty", typeof(decimal));
@@ -334,6 +335,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel
         {
             get { return DataValue.ToString(GetValue("cinvcode")); }
             set { SetValue("cinvcode", value); }
+        }
+
+        public string cpricecomunitcode
+        {
+            get { return DataValue.ToString(GetValue("cpricecomunitcode")); }
+            set { SetValue("cpricecomunitcode", value); }
         }
 
         public DateTime dinvaliddate

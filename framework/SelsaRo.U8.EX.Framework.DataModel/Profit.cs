@@ -102,11 +102,13 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             table.Columns.Add("cexch_code", typeof(string));
             table.Columns.Add("cexch_name", typeof(string));
             table.Columns.Add("cvouchtype", typeof(string));
+            table.Columns.Add("factualdrawback", typeof(decimal));
             table.Columns.Add("fcargocost", typeof(decimal));
             table.Columns.Add("fcharge", typeof(decimal));
             table.Columns.Add("fdrawback", typeof(decimal));
             table.Columns.Add("fexchrate", typeof(decimal));
             table.Columns.Add("fforeigncharge", typeof(decimal));
+            table.Columns.Add("fnatactualdrawback", typeof(decimal));
             table.Columns.Add("fnatcargocost", typeof(decimal));
             table.Columns.Add("fnatdrawback", typeof(decimal));
             table.Columns.Add("fnatsaleincome", typeof(decimal));
@@ -150,6 +152,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             set { SetValue("cvouchtype", value); }
         }
 
+        public decimal factualdrawback
+        {
+            get { return DataValue.ToDecimal(GetValue("factualdrawback")); }
+            set { SetValue("factualdrawback", value); }
+        }
+
         public decimal fcargocost
         {
             get { return DataValue.ToDecimal(GetValue("fcargocost")); }
@@ -178,6 +186,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel
         {
             get { return DataValue.ToDecimal(GetValue("fforeigncharge")); }
             set { SetValue("fforeigncharge", value); }
+        }
+
+        public decimal fnatactualdrawback
+        {
+            get { return DataValue.ToDecimal(GetValue("fnatactualdrawback")); }
+            set { SetValue("fnatactualdrawback", value); }
         }
 
         public decimal fnatcargocost

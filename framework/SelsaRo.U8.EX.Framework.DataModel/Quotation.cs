@@ -139,14 +139,17 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             table.Columns.Add("caportcode", typeof(string));
             table.Columns.Add("cbatchshipping", typeof(string));
             table.Columns.Add("cbustype", typeof(string));
+            table.Columns.Add("cchinesesummoney", typeof(string));
             table.Columns.Add("ccloser", typeof(string));
             table.Columns.Add("ccode", typeof(string));
             table.Columns.Add("ccuscode", typeof(string));
+            table.Columns.Add("ccusname", typeof(string));
             table.Columns.Add("cdepcode", typeof(string));
             table.Columns.Add("cengaddress1", typeof(string));
             table.Columns.Add("cengaddress2", typeof(string));
             table.Columns.Add("cengaddress3", typeof(string));
             table.Columns.Add("cengaddress4", typeof(string));
+            table.Columns.Add("cenglishsummoney", typeof(string));
             table.Columns.Add("cexch_code", typeof(string));
             table.Columns.Add("cexch_name", typeof(string));
             table.Columns.Add("cincotermcode", typeof(string));
@@ -253,6 +256,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             set { SetValue("cbustype", value); }
         }
 
+        public string cchinesesummoney
+        {
+            get { return DataValue.ToString(GetValue("cchinesesummoney")); }
+            set { SetValue("cchinesesummoney", value); }
+        }
+
         public string ccloser
         {
             get { return DataValue.ToString(GetValue("ccloser")); }
@@ -269,6 +278,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel
         {
             get { return DataValue.ToString(GetValue("ccuscode")); }
             set { SetValue("ccuscode", value); }
+        }
+
+        public string ccusname
+        {
+            get { return DataValue.ToString(GetValue("ccusname")); }
+            set { SetValue("ccusname", value); }
         }
 
         public string cdepcode
@@ -299,6 +314,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel
         {
             get { return DataValue.ToString(GetValue("cengaddress4")); }
             set { SetValue("cengaddress4", value); }
+        }
+
+        public string cenglishsummoney
+        {
+            get { return DataValue.ToString(GetValue("cenglishsummoney")); }
+            set { SetValue("cenglishsummoney", value); }
         }
 
         public string cexch_code

@@ -124,6 +124,7 @@ namespace SelsaRo.U8.EX.Framework.DataModel
             table.Columns.Add("dtime", typeof(DateTime));
             table.Columns.Add("fexchrate", typeof(decimal));
             table.Columns.Add("guid", typeof(string));
+            table.Columns.Add("ibustypeid", typeof(int));
             table.Columns.Add("idec", typeof(int));
             table.Columns.Add("iflowstate", typeof(int));
             table.Columns.Add("ireturncount", typeof(int));
@@ -240,6 +241,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel
         {
             get { return DataValue.ToString(GetValue("guid")); }
             set { SetValue("guid", value); }
+        }
+
+        public int ibustypeid
+        {
+            get { return DataValue.ToInt(GetValue("ibustypeid")); }
+            set { SetValue("ibustypeid", value); }
         }
 
         public int idec

@@ -99,6 +99,7 @@ namespace SelsaRo.U8.EX.Framework.ExceptionProNet
             resourceFile = info.GetString("resourceFile");
             moduleName = info.GetString("moduleName");
             Section = info.GetString("section");
+            ErrState = info.GetString("errState");
         }
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
@@ -109,6 +110,7 @@ namespace SelsaRo.U8.EX.Framework.ExceptionProNet
             info.AddValue("resourceFile", resourceFile);
             info.AddValue("moduleName", moduleName);
             info.AddValue("section", Section);
+            info.AddValue("errState", ErrState);
         }
 
         public ErrorCollection Errors
@@ -123,6 +125,17 @@ namespace SelsaRo.U8.EX.Framework.ExceptionProNet
 
         /// <summary>The voucher section (table) the errors are about.</summary>
         public string Section { get; set; }
+
+        /// <summary>
+        /// What the user was told of this exception's errors and went on past (the client hands it
+        /// back with the next save). The errors stay, so the checks that raised them are not run again.
+        /// </summary>
+        public string ErrState { get; private set; }
+
+        public void SetErrState(string errState)
+        {
+            ErrState = errState;
+        }
 
         public string ResourceFile
         {

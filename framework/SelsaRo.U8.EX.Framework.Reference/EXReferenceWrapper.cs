@@ -70,10 +70,13 @@ namespace SelsaRo.U8.EX.Framework.Reference
         }
 
         /// <summary>Shows the pick list of the field's archive (one choice, or several); the chosen records.</summary>
-        private DataTable Pick(FieldInfo f, bool multiSelect, out string[] archive)
+        private DataTable Pick(FieldInfo f, bool multiSelect, int style, int referenceId, out string[] archive)
         {
             archive = Archive(f.FieldName);
             SetExtentedFilterArg arg = new SetExtentedFilterArg(archive[1]);
+            arg.fieldInfo = f;
+            arg.ReferType = style;
+            arg.ReferenceArg = new ReferenceArg(referenceId);
             if (SetExtentedFilter != null)
             {
                 SetExtentedFilter(arg);
@@ -81,7 +84,15 @@ namespace SelsaRo.U8.EX.Framework.Reference
             UFReferClient client = new UFReferClient();
             object context = login;
             int retCode = 0;
-            client.EnumRefInit(ref context, DisplayMode.eDisplayGrid, multiSelect, archive[2], arg.extentedFilter, false, 0, ref retCode, 0);
+            if (arg.extendedOrder.Length == 0)
+            {
+                client.EnumRefInit(ref context, DisplayMode.eDisplayGrid, multiSelect, archive[2], arg.extentedFilter, false, 0, ref retCode, style);
+            }
+            else
+            {
+                string sql = "select * from " + archive[2] + (arg.extentedFilter.Length == 0 ? string.Empty : " where " + arg.extentedFilter) + " order by " + arg.extendedOrder;
+                client.StrRefInit_SetColWidth(ref context, multiSelect, string.Empty, sql, string.Empty, string.Empty, false, 0, ref retCode, style);
+            }
             client.Show();
             ADODB.Recordset chosen = client.recmx as ADODB.Recordset;
             if (chosen == null || chosen.EOF)
@@ -103,6 +114,10 @@ namespace SelsaRo.U8.EX.Framework.Reference
             if (CheckReturnValidate != null)
             {
                 CheckReturnValidate(new ReferFieldInfo(f.Section, f.FieldName), ref returned, 0);
+                if (returned.GetRowCount() == 0)
+                {
+                    throw new NoMatchingContentException();
+                }
             }
             return rows;
         }
@@ -111,7 +126,7 @@ namespace SelsaRo.U8.EX.Framework.Reference
         public ChangedItems EXReference(ref FieldInfo f, int style)
         {
             string[] archive;
-            DataRow chosen = Pick(f, false, out archive).Rows[0];
+            DataRow chosen = Pick(f, false, style, 0, out archive).Rows[0];
             return Fill(f, archive, chosen, f.Row);
         }
 
@@ -120,17 +135,19 @@ namespace SelsaRo.U8.EX.Framework.Reference
             return EXReference(ref f, style);
         }
 
-        /// <summary>The price reference: the record, as the plain reference gives it (the business conditions narrow the list by the caller's filter).</summary>
-        public ChangedItems EXPriceReference(ref FieldInfo f, int style, BizFields fields, int recordCount)
+        /// <summary>The price reference (the reference referenceId): the record, as the plain reference gives it (the business conditions narrow the list by the caller's filter).</summary>
+        public ChangedItems EXPriceReference(ref FieldInfo f, int style, BizFields fields, int referenceId)
         {
-            return EXReference(ref f, style);
+            string[] archive;
+            DataRow chosen = Pick(f, false, style, referenceId, out archive).Rows[0];
+            return Fill(f, archive, chosen, f.Row);
         }
 
         /// <summary>A reference that fills a line from the chosen record (a new line when the cell's row is past the last).</summary>
         public ChangedItems ExMultiReturnReference(ref FieldInfo f)
         {
             string[] archive;
-            DataTable chosen = Pick(f, true, out archive);
+            DataTable chosen = Pick(f, true, 0, 0, out archive);
             UFDataSet vdo = data;
             if (BeforeSetMultiReturnData != null)
             {

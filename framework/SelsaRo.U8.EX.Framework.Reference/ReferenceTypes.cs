@@ -16,16 +16,48 @@ namespace SelsaRo.U8.EX.Framework.Reference
         }
     }
 
-    /// <summary>The archive a reference lists (archiveName) and the condition a caller adds to narrow it (extentedFilter).</summary>
+    /// <summary>
+    /// The archive a reference lists (archiveName) for a voucher cell (fieldInfo), how it is shown
+    /// (ReferType, the reference's style) and the reference it is (ReferenceArg); a caller narrows the
+    /// list (extentedFilter) and orders it (extendedOrder).
+    /// </summary>
     public class SetExtentedFilterArg : EventArgs
     {
         public string archiveName;
         public string extentedFilter = string.Empty;
+        public string extendedOrder = string.Empty;
+        public FieldInfo fieldInfo;
+        public int ReferType;
+        public ReferenceArg ReferenceArg;
 
         public SetExtentedFilterArg(string archiveName)
         {
             this.archiveName = archiveName;
         }
+    }
+
+    /// <summary>A reference by its number (the business condition a price reference matches, else 0).</summary>
+    public class ReferenceArg
+    {
+        public readonly int Id;
+
+        public ReferenceArg(int id)
+        {
+            Id = id;
+        }
+    }
+
+    /// <summary>How a reference shows its list: Refer_ShowMasterDetail lists the records with their lines.</summary>
+    public enum UFReferenceStyle
+    {
+        Refer_Default = 0,
+        Refer_ShowMasterDetail = 1
+    }
+
+    /// <summary>The data permission a reference's list keeps to.</summary>
+    public enum DomainQueryRightType
+    {
+        VENDOR = 0
     }
 
     public delegate void SetExtentedFilterEventHandler(SetExtentedFilterArg e);
@@ -35,6 +67,10 @@ namespace SelsaRo.U8.EX.Framework.Reference
     {
         public string Section;
         public string FieldName;
+        /// <summary>The sub-system, row and value of the cell (an IM screen hands them on with the cell).</summary>
+        public string SysId;
+        public int Row;
+        public object FieldValue;
 
         public ReferFieldInfo(string section, string fieldName)
         {
@@ -46,9 +82,16 @@ namespace SelsaRo.U8.EX.Framework.Reference
     /// <summary>The record(s) a reference returned: their values by column.</summary>
     public interface IReturnData
     {
-        int Count { get; }
+        int GetRowCount();
 
-        object GetValue(int index, string column);
+        /// <summary>The record's value of the column (DBNull when the reference returned no such column).</summary>
+        object GetItem(int index, string column);
+
+        /// <summary>Changes what the reference returned (null clears the value).</summary>
+        void SetItem(int index, string column, object value);
+
+        /// <summary>Drops the records, so that nothing is returned.</summary>
+        void Clear();
     }
 
     /// <summary>Lets a caller check (and change) what a reference returned for a cell before it is used.</summary>
@@ -97,14 +140,27 @@ namespace SelsaRo.U8.EX.Framework.Reference
             this.table = table;
         }
 
-        public int Count
+        public int GetRowCount()
         {
-            get { return table.Rows.Count; }
+            return table.Rows.Count;
         }
 
-        public object GetValue(int index, string column)
+        public object GetItem(int index, string column)
         {
             return table.Columns.Contains(column) ? table.Rows[index][column] : DBNull.Value;
+        }
+
+        public void SetItem(int index, string column, object value)
+        {
+            if (table.Columns.Contains(column))
+            {
+                table.Rows[index][column] = value ?? DBNull.Value;
+            }
+        }
+
+        public void Clear()
+        {
+            table.Rows.Clear();
         }
     }
 }

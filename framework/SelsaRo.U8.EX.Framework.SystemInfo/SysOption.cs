@@ -239,6 +239,18 @@ namespace SelsaRo.U8.EX.Framework.SystemInfo.SystemOption
         {
             get { return GetBool("bDJMBControl", false); }
         }
+
+        /// <summary>The order batches are taken in when lines are split by batch: 0 by expiry date, else by batch code.</summary>
+        public int iSpecifyBatch
+        {
+            get { return GetInt("iSpecifyBatch", 0); }
+        }
+
+        /// <summary>The order inbound records are taken in: 0 the earliest first, else the latest first.</summary>
+        public int iSpecifyInStorageCode
+        {
+            get { return GetInt("iSpecifyInStorageCode", 0); }
+        }
     }
 
     /// <summary>Decimal places: money, prices, pack parameters, rates, quantities.</summary>
@@ -316,6 +328,24 @@ namespace SelsaRo.U8.EX.Framework.SystemInfo.SystemOption
         public int iTradeTime
         {
             get { return option.GetInt("iTradeTime", 0); }
+        }
+
+        /// <summary>Whose price an inquiry takes: the inventory's own, the customer's, the customer class's or the district's.</summary>
+        public SelsaRo.U8.EX.Common.PriceFromEnum iPriceFrom
+        {
+            get { return (SelsaRo.U8.EX.Common.PriceFromEnum)option.GetInt("iPriceFrom", 0); }
+        }
+
+        /// <summary>Whether the price reference lists only the customer's prices.</summary>
+        public bool bFilterCustomer
+        {
+            get { return option.GetBool("bFilterCustomer", false); }
+        }
+
+        /// <summary>Whether the price reference lists only the customer class's prices.</summary>
+        public bool bFilterIntercom
+        {
+            get { return option.GetBool("bFilterIntercom", false); }
         }
     }
 
@@ -446,9 +476,9 @@ namespace SelsaRo.U8.EX.Framework.SystemInfo.SystemOption
             this.option = option;
         }
 
-        public int iControlTypeSave
+        public SelsaRo.U8.EX.Common.LowestPriceControlType iControlTypeSave
         {
-            get { return option.GetInt("iControlTypeSave", 0); }
+            get { return (SelsaRo.U8.EX.Common.LowestPriceControlType)option.GetInt("iControlTypeSave", 0); }
         }
     }
 }

@@ -61,6 +61,30 @@ namespace SelsaRo.U8.EX.Server.Persist
             return Fill(data, filter ?? string.Empty);
         }
 
+        /// <summary>The id of the first, last, next or previous (to id) record the filter selects, in the order of their ids; -1 when there is none.</summary>
+        public int GetIdAt(VoucherPosition position, int id, string filter)
+        {
+            string where = " where " + (string.IsNullOrEmpty(filter) || filter.Trim().Length == 0 ? "1 = 1" : "(" + filter + ")");
+            string sql;
+            switch (position)
+            {
+                case VoucherPosition.First:
+                    sql = "select min(" + idColumn + ") from " + table + where;
+                    break;
+                case VoucherPosition.Last:
+                    sql = "select max(" + idColumn + ") from " + table + where;
+                    break;
+                case VoucherPosition.Next:
+                    sql = "select min(" + idColumn + ") from " + table + where + " and " + idColumn + " > @p0";
+                    break;
+                default:
+                    sql = "select max(" + idColumn + ") from " + table + where + " and " + idColumn + " < @p0";
+                    break;
+            }
+            object found = Scalar(sql, id);
+            return found == null || found == DBNull.Value ? -1 : Convert.ToInt32(found);
+        }
+
         /// <summary>The id of the record with the code; -1 when there is none.</summary>
         public int GetIdByCode(string code)
         {

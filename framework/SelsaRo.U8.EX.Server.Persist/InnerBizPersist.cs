@@ -69,6 +69,30 @@ namespace SelsaRo.U8.EX.Server.Persist
             return status;
         }
 
+        /// <summary>
+        /// The vouchers of type targetObjectId (their ids, in the table "Table" with the column ID) linked
+        /// to the lines (by their guids) of a voucher of type objectId: those made from the lines and
+        /// those the lines were made from.
+        /// </summary>
+        public DataTable GetLinkedVoucherIds(string objectId, string[] guids, string targetObjectId)
+        {
+            string[] names = new string[guids.Length];
+            object[] args = new object[guids.Length + 2];
+            args[0] = objectId;
+            args[1] = targetObjectId;
+            for (int i = 0; i < guids.Length; i++)
+            {
+                names[i] = "@p" + (i + 2);
+                args[i + 2] = guids[i];
+            }
+            string list = names.Length == 0 ? "null" : string.Join(", ", names);
+            DataTable ids = Query("select distinct d.id as ID from " + VoucherPersistService.Tables(targetObjectId)[1] + " d where d.guids in ("
+                + "select r.guid from ex_innerrelation r where r.objectid_source = @p0 and r.objectid = @p1 and r.guid_source in (" + list + ")"
+                + " union select r.guid_source from ex_innerrelation r where r.objectid = @p0 and r.objectid_source = @p1 and r.guid in (" + list + "))", args);
+            ids.TableName = "Table";
+            return ids;
+        }
+
         /// <summary>The later vouchers made from the voucher's lines.</summary>
         public DataTable GetExecutions(string objectid, int id)
         {

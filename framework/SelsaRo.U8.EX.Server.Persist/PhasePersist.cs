@@ -8,12 +8,41 @@ using SelsaRo.U8.Framework.DataModel;
 
 namespace SelsaRo.U8.EX.Server.Persist
 {
-    /// <summary>The process phases (ex_process_phase) and the vouchers each phase is carried out with (ex_process_phasetovouchs).</summary>
-    public class PhasePersist : PersistBase
+    /// <summary>
+    /// The process phases (ex_process_phase) and the vouchers each phase is carried out with
+    /// (ex_process_phasetovouchs). The phases are kept as one voucher (EX50): whatever id is asked
+    /// for, the voucher is all the phases.
+    /// </summary>
+    public class PhasePersist : VoucherPersist
     {
         public PhasePersist(LoginService login)
             : base(login)
         {
+        }
+
+        protected override string MainTable
+        {
+            get { return "ex_process_phase"; }
+        }
+
+        protected override string DetailTable
+        {
+            get { return "ex_process_phasetovouchs"; }
+        }
+
+        protected override string ObjectID
+        {
+            get { return "EX50"; }
+        }
+
+        protected override UFDataSet NewData()
+        {
+            return new Phase();
+        }
+
+        public override UFDataSet GetData(int id)
+        {
+            return GetData();
         }
 
         public UFDataSet GetData()
@@ -55,7 +84,7 @@ namespace SelsaRo.U8.EX.Server.Persist
             return phases;
         }
 
-        public void Persist(ref UFDataSet data)
+        public override void Persist(ref UFDataSet data)
         {
             using (SqlConnection conn = new SqlConnection(ConnectionString))
             {

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using SelsaRo.U8.Framework.UIProcess;
-using SelsaRo.U8.EX.ServerInterface.Archives ;
 using SelsaRo.U8.EX.Server.BusinessFacade.Archives ;
-using SelsaRo.U8.EX.Framework.DataModel.BillC ;
-using LoginProductContext;
 using SelsaRo.U8.EX.Framework.DataModel.Archives;
 using SelsaRo.U8.EX.ServerInterface.BF;
 using SelsaRo.U8.EX.Common;
@@ -93,7 +90,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             LogInfo.Log("---Archive Efficiency Test----ArcIncotermsEditController---ArcIncotermsObserver.Attach--Begin ");
             // Registers under "EX41" so that notifications from other screens editing the same
             // records reach ItemChanged.
-            this.ControlObservers.ArcIncotermsObserver.Attach(this, "EX41");
+            ControlObservers.ArcIncotermsObserver.Attach(this, "EX41");
             LogInfo.Log("---Archive Efficiency Test----ArcIncotermsEditController---ArcIncotermsObserver.Attach--End ");
             InputArcID = result.GetProperty("SelectedArcID").ToString();
             InputGuid = result.GetProperty("SelectedArcufts").ToString();
@@ -153,7 +150,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             try
             {
                 LogInfo.Log("---Archive Efficiency Test----ArcIncotermsEditController---Save--Begin ");
-                string tmpSaveType = TaskObject["SaveType"].ToString();
+                string tmpSaveType = Task["SaveType"].ToString();
                 UFBizException tmpUFBE = new UFBizException();
                 // All validation messages are gathered into one exception and returned together;
                 // nothing is saved when any check fails.
@@ -176,7 +173,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     FillRow(CArc, newrow);
                     ufdt.Rows.Add(newrow);
                     LogInfo.Log("---Archive Efficiency Test----ArcIncotermsEditController-Save--Add--End FillRow  and Before ArcIncotermsObserver Notify");
-                    this.ControlObservers.ArcIncotermsObserver.Notify("EX41", this, new ItemChangeArg(CArc.arcIncotermsHeader.iincotermid, Observer.Action.Add));
+                    ControlObservers.ArcIncotermsObserver.Notify("EX41", this, new ItemChangeArg(CArc.arcIncotermsHeader.iincotermid, Observer.Action.Add));
                     LogInfo.Log("---Archive Efficiency Test----ArcIncotermsEditController-Save--Add-- End ArcIncotermsObserver Notify");
                 }
                 else if (tmpSaveType == "Modify")
@@ -197,7 +194,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     {
                         SetNotDefault(CArc.arcIncotermsHeader.iincotermid.ToString());
                     }
-                    this.ControlObservers.ArcIncotermsObserver.Notify("EX41", this, new ItemChangeArg(CArc.arcIncotermsHeader.iincotermid, Observer.Action.Modify));
+                    ControlObservers.ArcIncotermsObserver.Notify("EX41", this, new ItemChangeArg(CArc.arcIncotermsHeader.iincotermid, Observer.Action.Modify));
                     LogInfo.Log("---Archive Efficiency Test----ArcIncotermsEditController-Save--Modify--End  激发观察者");
                 }
                 RemoveItemFromTaskResult(taskResult, "EditArcInfo");
@@ -238,8 +235,8 @@ namespace SelsaRo.U8.EX.Client.Controller
         [TaskAttribute("Next")]
         public string Next()
         {
-            string tmpArcID = TaskObject["ArcID"].ToString();
-            string tmpNextType = TaskObject["NextType"].ToString();
+            string tmpArcID = Task["ArcID"].ToString();
+            string tmpNextType = Task["NextType"].ToString();
             // Moves to another record from the cached list without saving pending changes to CArc.
             CArc = GetNextArchive(tmpArcID, tmpNextType);
             RemoveItemFromTaskResult(taskResult, "EditArcInfo");
@@ -259,8 +256,8 @@ namespace SelsaRo.U8.EX.Client.Controller
         [TaskAttribute("PropertyChange")]
         public string PropertyChange()
         {
-            string PName = TaskObject["PName"].ToString();
-            object PValue = TaskObject["PValue"];
+            string PName = Task["PName"].ToString();
+            object PValue = Task["PValue"];
             // Unknown property names are ignored, and the record is still sent back.
             CArcValueChange(PName, PValue);
             RemoveItemFromTaskResult(TaskResult, "EditArcInfo");

@@ -3,14 +3,12 @@ using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.EX.Server.BusinessFacade.Archives;
 using SelsaRo.U8.EX.Framework.DataModel.Archives;
 using SelsaRo.U8.EX.Framework.DataModel;
-using SelsaRo.U8.EX.Server.BusinessFacade.PriceManagement;
 using SelsaRo.U8.Framework.DataModel;
 using ADODB;
 using SelsaRo.U8.Framework.LoginContext;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.EX.Framework.Memento;
 using SelsaRo.U8.EX.Framework.Rule;
-using SelsaRo.U8.EX.Server.BusinessFacade.Base;
 
 namespace SelsaRo.U8.EX.Client.Controller
 {

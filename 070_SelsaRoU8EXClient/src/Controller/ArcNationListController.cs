@@ -3,11 +3,9 @@ using ADODB;
 using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.EX.Server.BusinessFacade.Archives;
 using SelsaRo.U8.Framework.DataModel;
-using SelsaRo.U8.EX.Server.BusinessFacade.PriceManagement;
 using SelsaRo.U8.Framework.LoginContext;
 using SelsaRo.U8.EX.Framework.DataModel.Archives;
 using SelsaRo.U8.EX.Framework.DataModel;
-using SelsaRo.U8.EX.Server.BusinessFacade.Base;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 
 

@@ -11,6 +11,8 @@ using SelsaRo.U8.EX.ServerInterface.BF;
 using SelsaRo.U8.Framework.DataModel;
 using SelsaRo.U8.Framework.UIProcess;
 
+using Action = SelsaRo.U8.EX.Client.Controller.Observer.Action;
+
 namespace SelsaRo.U8.EX.Client.Controller
 {
     public class ArcTradeModeEditController : EXControlBase, IItemChangeObserver

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.Framework.DataModel;
 using SelsaRo.U8.Framework.LoginContext;
-using SelsaRo.U8.Framework.Rule;
 
 using SelsaRo.U8.EX.Common;
 using SelsaRo.U8.EX.Framework.DataModel;
@@ -12,18 +11,10 @@ using SelsaRo.U8.EX.Framework.DataModel.Archives;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.EX.Framework.Memento;
 using SelsaRo.U8.EX.Server.BusinessFacade.Archives;
-using SelsaRo.U8.EX.ServerInterface.Archives;
 
 using SelsaRo.U8.EX.Client.Controller;
-using SelsaRo.U8.EX.Client.Instrument;
-using SelsaRo.U8.EX.Framework.ListProcess;
 using SelsaRo.U8.EX.Client.Controller.Observer;
-using SelsaRo.U8.EX.Framework.SystemInfo.SysDataInit;
-using SelsaRo.U8.EX.Server.BusinessFacade.Common;
-using SelsaRo.U8.EX.ServerInterface.Common;
-using SelsaRo.U8.EX.Server.BusinessFacade.Common.PermissionMgr;
 using SelsaRo.U8.EX.Framework.Auth;
-using DODataTypeConvert;
 
 
 namespace SelsaRo.U8.EX.Client.Controller

@@ -2,14 +2,8 @@ using System;
 using System.Data;
 using System.Collections;
 using System.Text;
-using SelsaRo.U8.Framework.ReportEngine;
 using SelsaRo.U8.Framework.UIProcess;
-using SelsaRo.U8.Framework.UFEnumType.Shared;
-using SelsaRo.U8.Framework.BusinessEntity.Shared;
-using SelsaRo.U8.Framework.Common;
-using SelsaRo.U8.Framework.ReportEngine.Shared;
 using SelsaRo.U8.Framework.DataModel;
-using SelsaRo.U8.Framework.UIPub;
 using SelsaRo.U8.EX.Common;
 using SelsaRo.U8.EX.Framework.Rule;
 using SelsaRo.U8.EX.Framework.Memento;
@@ -18,8 +12,6 @@ using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.EX.Framework.DataModel;
 using SelsaRo.U8.EX.Framework.SystemInfo;
 using SelsaRo.U8.EX.Framework.SystemInfo.SystemOption;
-using SelsaRo.U8.EX.Framework.SystemInfo.DataModel;
-using SelsaRo.U8.EX.ServerInterface.SystemInfo;
 using SelsaRo.U8.EX.ServerInterface.BF;
 using SelsaRo.U8.EX.Server.BusinessFacade;
 using U8Login;
@@ -40,11 +32,11 @@ namespace SelsaRo.U8.EX.Client.Controller
             // is set to retrieve so that version paging is read-only.
             base.Initialize(result);
             //如果以修订方式查询单据，就先解绑事件再绑定事件，然后修改状态为检索
-            if (OperationType == UFBizOperationTypeEnum.History)
+            if (OperationType == UFBizOperationTypeEnum.QueryHistory)
             {
                 UnBindingEvents();
                 BindingEvents();
-                status = VoucherStatus.Retrieve;
+                status = VoucherStatus.Browse;
             }
             //预先设置cell状态，比如锁定。
             PreSetCellState();
@@ -163,7 +155,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 // A price exception becomes a prompt only under forced lowest-price control; a
                 // stock-check exception always becomes a prompt. Anything else is a plain error.
                 // The exception is kept in errState for the next try.
-                if (havePriceException && OptionRepManager.Option(LoginProductContext.ProductContext.calledContext).lowestPriceOpt.iControlTypeSave == LowestPriceControlType.Force)
+                if (havePriceException && OptionRepManager.Option(LoginProductContext.ProductContext.calledContext).lowestPriceOpt.iControlTypeSave == LowestPriceControlType.PromptAndControl)
                 {
                     this.TaskResult.AddError("PROMPTERROR", GetPriceCheckPrompMessage(exception.Message));
                     return "OK";
@@ -451,7 +443,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 havePreviousRecord = false;
                 // Mirror of the next-history loop, walking from the last row back to the first so
                 // the row found is the one before the current version.
-                for (int i = listdata.Rows.Count - 1; i >= 0; i--)
+                for (int i = (int)listdata.Rows.Count - 1; i >= 0; i--)
                 {
                     listdataid = (int)listdata.Rows[i]["iversion"];
                     if (haveVariationField)

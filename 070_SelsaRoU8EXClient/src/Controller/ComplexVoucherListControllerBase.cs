@@ -4,7 +4,6 @@ using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.EX.Common;
 using SelsaRo.U8.EX.Common.Args;
 using SelsaRo.U8.EX.ServerInterface.BF;
-using SelsaRo.U8.EX.ServerInterface.DataModel;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using System.Data;
 using System.Collections;
@@ -328,7 +327,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 }
                 // The operation type is set before the query because it is passed into both
                 // history calls.
-                OperationType = UFBizOperationTypeEnum.GetHistory;                
+                OperationType = UFBizOperationTypeEnum.QueryHistory;                
                 string strListType = string.Empty;
                 if (((NamedValue)this.Task).Contains("listType"))
                 {
@@ -457,7 +456,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 UFDataSet aDataSet = bf.GetDataHistory(id, iversion, variationlogid);
                 //合并回填数据
                 this.SetListDataToVoucher(aDataSet);
-                ((NamedValue)this.TaskResult).Add("Operation", UFBizOperationTypeEnum.GetHistory);
+                ((NamedValue)this.TaskResult).Add("Operation", UFBizOperationTypeEnum.QueryHistory);
                 ((NamedValue)this.TaskResult).Add("id", id.ToString());
                 // The selected row id is echoed back so the caller can restore its row selection
                 // after the history view loads.

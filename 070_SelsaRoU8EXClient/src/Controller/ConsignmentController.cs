@@ -6,16 +6,9 @@ using System.Data;
 using System.Xml;
 using U8Login;
 
-using SelsaRo.U8.Framework.BusinessEntity;
 using SelsaRo.U8.EX.ServerInterface.CommonBF;
-using SelsaRo.U8.EX.ServerInterface.SA;
-using SelsaRo.U8.EX.ServerInterface.SA.BF;
 using SelsaRo.U8.Framework.UIProcess;
-using SelsaRo.U8.Framework.UIProcess.TaskContexts;
 using SelsaRo.U8.Framework.DataModel;
-using SelsaRo.U8.Framework.UICompDataModel;
-using SelsaRo.U8.Framework.CurrentContext;
-using SelsaRo.U8.Framework.XMLUtility;
 using SelsaRo.U8.EX.ServerInterface.BF;
 using SelsaRo.U8.EX.Common;
 using SelsaRo.U8.EX.Common.ChangedItems;
@@ -25,19 +18,8 @@ using SelsaRo.U8.EX.Framework.Reference;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.EX.Framework.CommonArchives.BF;
 using SelsaRo.U8.EX.Common.Args;
-using SelsaRo.U8.EX.ServerInterface.CommonBF.DataModel;
-using SelsaRo.U8.EX.ServerInterface.CommonBF.PriceManagement;
-using SelsaRo.U8.EX.ServerInterface.BF.DataModel.SA;
-using SelsaRo.U8.Framework.UIProcess.TaskContexts.Decorator;
-using SelsaRo.U8.Framework.XMLUtility.Interface;
-using SelsaRo.U8.EX.Framework.DataModel.SA;
-using SelsaRo.U8.Ex.QueryDefinition.Base;
 using SelsaRo.U8.EX.Framework.SystemInfo.SystemOption;
-using SelsaRo.U8.EX.ServerInterface.BF.DataModel.UA;
-using SelsaRo.U8.EX.ServerInterface.BF.DataModel.SM;
-using SelsaRo.U8.EX.ServerInterface.BF.DataModel;
 using SelsaRo.U8.EX.Framework.Rule;
-using SelsaRo.U8.Framework.Security;
 
 namespace SelsaRo.U8.EX.Client.Controller
 {
@@ -93,10 +75,10 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             if (this.status == SelsaRo.U8.EX.Common.VoucherStatus.Draft)
             {
-                this.headerView[0].SetCellEditState("ccusname", CellEditState.ReadOnly);
-                this.headerView[0].SetCellEditState("cincotermcode", CellEditState.ReadOnly);
-                this.headerView[0].SetCellEditState("cbustype", CellEditState.ReadOnly);
-                this.headerView[0].SetCellEditState("cexch_name", CellEditState.ReadOnly);
+                this.headerView[0].SetCellEditState("ccusname", CellEditState.Readonly);
+                this.headerView[0].SetCellEditState("cincotermcode", CellEditState.Readonly);
+                this.headerView[0].SetCellEditState("cbustype", CellEditState.Readonly);
+                this.headerView[0].SetCellEditState("cexch_name", CellEditState.Readonly);
             }
         }
 
@@ -115,7 +97,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     && Convert.ToString(detailTable.PrimaryView[row]["clinecloser"]).Trim() != ""
                     )
                 {
-                    state = CellEditState.ReadOnly;
+                    state = CellEditState.Readonly;
                     return;
                 }
             }
@@ -135,7 +117,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                         //如果业务类型为直运业务类型
                         if (headerView[0]["ibustypeid"] != System.DBNull.Value && int.Parse(headerView[0]["ibustypeid"].ToString()) == 5)
                         {
-                            state = CellEditState.ReadOnly;
+                            state = CellEditState.Readonly;
                             return;
                         }
 
@@ -148,19 +130,19 @@ namespace SelsaRo.U8.EX.Client.Controller
                             {
                                 if (headerView[0]["imuststockup"].ToString() == string.Empty || Convert.ToInt32(headerView[0]["imuststockup"]) == 0)
                                 {
-                                    state = CellEditState.Editable;
+                                    state = CellEditState.CanModify;
                                     break;
                                 }
                                 else
                                 {
-                                    state = CellEditState.ReadOnly;
+                                    state = CellEditState.Readonly;
                                     break;
                                 }
                             }
-                            state = CellEditState.Editable;
+                            state = CellEditState.CanModify;
                             break;
                         }
-                        state = CellEditState.ReadOnly;
+                        state = CellEditState.Readonly;
                     }
                     break;
                 case "fexchrate":
@@ -203,7 +185,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     //如果是从单据中的价格项目、工具等引用过来，则置为不可编辑
                     if (detailTable.PrimaryView[row]["guid_source"] != System.DBNull.Value && ((string)detailTable.PrimaryView[row]["guid_source"]).ToString() != string.Empty)
                     {
-                        state = CellEditState.ReadOnly;
+                        state = CellEditState.Readonly;
                         return;
                     }
 
@@ -244,7 +226,7 @@ namespace SelsaRo.U8.EX.Client.Controller
 
                     // A field that the inventory rule leaves editable is still locked when the
                     // source voucher supplies a value for it through GetSourceVoucherFree.
-                    if (state == CellEditState.Editable)
+                    if (state == CellEditState.CanModify)
                     {
                         string source = "";
 
@@ -252,9 +234,9 @@ namespace SelsaRo.U8.EX.Client.Controller
                             source = GetSourceVoucherFree("ex_free", columnname, "guid", detailTable.PrimaryView[row]["guid_source"].ToString());
 
                         if (source == "")
-                            state = CellEditState.Editable;
+                            state = CellEditState.CanModify;
                         else
-                            state = CellEditState.ReadOnly;
+                            state = CellEditState.Readonly;
 
                     }
                     break;
@@ -276,9 +258,9 @@ namespace SelsaRo.U8.EX.Client.Controller
                     // a summary order code. That code is filled whenever any line came from an
                     // order.
                     if (headerTable.Rows[0]["cgeneralordercode"] != System.DBNull.Value && ((string)headerTable.Rows[0]["cgeneralordercode"]).ToString() != string.Empty)
-                        state = CellEditState.ReadOnly;
+                        state = CellEditState.Readonly;
                     else
-                        state = CellEditState.Editable;
+                        state = CellEditState.CanModify;
                     break;
                 case "dprodate":
                 case "dvdate":
@@ -291,35 +273,35 @@ namespace SelsaRo.U8.EX.Client.Controller
                     if ((headerTable.Rows[0]["ibustypeid"] != System.DBNull.Value && int.Parse(headerTable.Rows[0]["ibustypeid"].ToString()) == 5) ||
                        (detailView[row]["bservice"].ToString() == "True" || detailView[row]["binvtype"].ToString() == "True"))
                     {
-                        state = CellEditState.ReadOnly;
+                        state = CellEditState.Readonly;
                     }
 
-                    if (state == CellEditState.Editable)
+                    if (state == CellEditState.CanModify)
                     {
-                        state = LineExecuted(row) ? CellEditState.ReadOnly : CellEditState.Editable;
+                        state = LineExecuted(row) ? CellEditState.Readonly : CellEditState.CanModify;
                     }
 
                     break;
                 case "cincode":
                     // The inbound code and batch lock after execution, except for business type id
                     // 5, which reopens them.
-                    state = LineExecuted(row) ? CellEditState.ReadOnly : CellEditState.Editable;
+                    state = LineExecuted(row) ? CellEditState.Readonly : CellEditState.CanModify;
 
                     //当业务类型为直运业务时，允许编辑
-                    if (state == CellEditState.ReadOnly && headerTable.Rows[0]["ibustypeid"] != System.DBNull.Value && int.Parse(headerTable.Rows[0]["ibustypeid"].ToString()) == 5)
-                        state = CellEditState.Editable;
+                    if (state == CellEditState.Readonly && headerTable.Rows[0]["ibustypeid"] != System.DBNull.Value && int.Parse(headerTable.Rows[0]["ibustypeid"].ToString()) == 5)
+                        state = CellEditState.CanModify;
 
                     break;
                 case "cbatch":
-                    state = LineExecuted(row) ? CellEditState.ReadOnly : CellEditState.Editable;
+                    state = LineExecuted(row) ? CellEditState.Readonly : CellEditState.CanModify;
 
                     //当业务类型为直运业务时，允许编辑
-                    if (state == CellEditState.ReadOnly && headerTable.Rows[0]["ibustypeid"] != System.DBNull.Value && int.Parse(headerTable.Rows[0]["ibustypeid"].ToString()) == 5)
-                        state = CellEditState.Editable;
+                    if (state == CellEditState.Readonly && headerTable.Rows[0]["ibustypeid"] != System.DBNull.Value && int.Parse(headerTable.Rows[0]["ibustypeid"].ToString()) == 5)
+                        state = CellEditState.CanModify;
 
                     // Even when editable by execution state, the batch still passes through the
                     // inventory rule, which may lock it.
-                    if (state == CellEditState.Editable)
+                    if (state == CellEditState.CanModify)
                     {
                         Inventory helper = new Inventory(headerTable,detailTable, LoginProductContext.ProductContext.calledContext,GetInventoryIBF());
                         helper.GetCellEditStateSimple(row, columnname, ref state);
@@ -497,20 +479,20 @@ namespace SelsaRo.U8.EX.Client.Controller
                     // warehouse. Any other type reopens them.
                     if (headerView[0]["ibustypeid"] != System.DBNull.Value && int.Parse(headerView[0]["ibustypeid"].ToString()) == 5)
                     {
-                        headerView[0].SetCellEditState("cmuststockup",CellEditState.ReadOnly);
+                        headerView[0].SetCellEditState("cmuststockup",CellEditState.Readonly);
                         foreach (UFDataRow row in detailTable.Rows)
                         {
-                            row.SetCellEditState("coutwhcode", CellEditState.ReadOnly);
-                            row.SetCellEditState("coutwhname", CellEditState.ReadOnly);
+                            row.SetCellEditState("coutwhcode", CellEditState.Readonly);
+                            row.SetCellEditState("coutwhname", CellEditState.Readonly);
                         }
                     }
                     else
                     {
-                        headerView[0].SetCellEditState("cmuststockup", CellEditState.Editable);
+                        headerView[0].SetCellEditState("cmuststockup", CellEditState.CanModify);
                         foreach (UFDataRow row in detailTable.Rows)
                         {
-                            row.SetCellEditState("coutwhcode", CellEditState.Editable);
-                            row.SetCellEditState("coutwhname", CellEditState.Editable);
+                            row.SetCellEditState("coutwhcode", CellEditState.CanModify);
+                            row.SetCellEditState("coutwhname", CellEditState.CanModify);
                         }
                     }
                     break;
@@ -1897,17 +1879,17 @@ namespace SelsaRo.U8.EX.Client.Controller
 
                         if (!bRefer)
                         {
-                            bizFields.Add(new OutBizFieldInfo((int)MulitReturnMode.MulitReturnModeAll));
+                            bizFields.Add(new OutBizFieldInfo((int)EXReferenceWrapper.WhareResultType.resultMultiUnitManageType));
                         }
 
                     }
                     else //快速定位
                     {
-                        bizFields.Add(new OutBizFieldInfo((int)MulitReturnMode.MulitReturnModeOne));
-                        style = (int)ReferType.CreateCard;
+                        bizFields.Add(new OutBizFieldInfo((int)EXReferenceWrapper.WhareResultType.resultDefault));
+                        style = (int)UFReferenceStyle.Refer_ShowMasterDetail;
                     }
                     Refer = new EXReferenceWrapper(login, _data);
-                    Refer.EXPriceReference(ref f, style, bizFields, (int)FuncSet.CommArch);
+                    Refer.EXPriceReference(ref f, style, bizFields, (int)DomainQueryRightType.VENDOR);
 
                     NotifyCellChange(_data);
 
@@ -1926,11 +1908,11 @@ namespace SelsaRo.U8.EX.Client.Controller
                 {
                     if (!task.Contains("refer")) //快速定位
                     {
-                        bizFields.Add(new OutBizFieldInfo((int)MulitReturnMode.MulitReturnModeOne));
-                        style = (int)ReferType.CreateCard;
+                        bizFields.Add(new OutBizFieldInfo((int)EXReferenceWrapper.WhareResultType.resultDefault));
+                        style = (int)UFReferenceStyle.Refer_ShowMasterDetail;
                     }
                     Refer = new EXReferenceWrapper(login, _data);
-                    Refer.EXPriceReference(ref f, style, bizFields, (int)FuncSet.CommArch);
+                    Refer.EXPriceReference(ref f, style, bizFields, (int)DomainQueryRightType.VENDOR);
 
                     NotifyCellChange(_data);
                     return "OK";

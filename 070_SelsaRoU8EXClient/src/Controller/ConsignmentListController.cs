@@ -3,12 +3,9 @@ using System.Data;
 
 using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.Framework.DataModel;
-using SelsaRo.U8.Framework.BusinessDomain;
 using SelsaRo.U8.Framework.Login.UI;
-using SelsaRo.U8.Framework.Login.DomainObject;
 
 using SelsaRo.U8.EX.Server.BusinessFacade;
-using SelsaRo.U8.EX.Server.ServerRule.PriceManagement.DTO;
 using SelsaRo.U8.EX.Framework.DataModel;
 using SelsaRo.U8.EX.Common;
 

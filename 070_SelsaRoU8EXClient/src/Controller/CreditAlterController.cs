@@ -3,7 +3,6 @@ using System.Data;
 using SelsaRo.U8.EX.Server.BusinessFacade;
 using ADODB;
 using SelsaRo.U8.Framework.UIProcess;
-using SelsaRo.U8.Framework.BusinessDomain;
 using SelsaRo.U8.EX.Framework.DataModel;
 using SelsaRo.U8.Framework.DataModel;
 using SelsaRo.U8.EX.Common;

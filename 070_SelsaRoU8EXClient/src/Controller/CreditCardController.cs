@@ -6,7 +6,6 @@ using SelsaRo.U8.EX.Common.ChangedItems;
 using SelsaRo.U8.EX.Common.Args;
 using SelsaRo.U8.EX.Framework.CommonArchives.BF;
 using SelsaRo.U8.EX.Framework.DataModel;
-using SelsaRo.U8.EX.Framework.DataModel.ICommonArchives;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.EX.Framework.Memento;
 using SelsaRo.U8.EX.Framework.Reference;
@@ -16,12 +15,11 @@ using SelsaRo.U8.EX.ServerInterface;
 using SelsaRo.U8.EX.ServerInterface.BF;
 using SelsaRo.U8.EX.ServerInterface.CommonBF;
 using SelsaRo.U8.EX.Server.BusinessFacade;
-using SelsaRo.U8.EX.Server.BusinessFacade.UniQuery;
 using SelsaRo.U8.Framework.DataModel;
 using SelsaRo.U8.Framework.UIProcess;
 using U8Login;
-using DODataTypeConvert;
 
+using SystemOption = SelsaRo.U8.EX.Framework.SystemInfo.SystemOption;
 namespace SelsaRo.U8.EX.Client.Controller
 {
     /// <summary>
@@ -240,13 +238,13 @@ namespace SelsaRo.U8.EX.Client.Controller
                     // Browse and Add leave binding to the base class.
                     this.UnBindingEvents();
                     this.BindingEvents();
-                    this.status = VoucherStatus.EditState;
+                    this.status = VoucherStatus.Edit;
                     OperationType = operationtype;
                     PreSetCellState();
                 }
                 else if (operationtype == UFBizOperationTypeEnum.Browse)
                 {
-                    this.status = VoucherStatus.BrowseState;
+                    this.status = VoucherStatus.Browse;
                     OperationType = operationtype;
                     PreSetCellState();
                 }
@@ -377,11 +375,11 @@ namespace SelsaRo.U8.EX.Client.Controller
                     {
                         if (_data.Tables[section].PrimaryView[row]["irowno"].ToString() == string.Empty)
                         {
-                            state = CellEditState.Disable;
+                            state = CellEditState.Readonly;
                             return;
                         }
                     }
-                    state = CellEditState.Restrict;
+                    state = CellEditState.CanModify;
                     return;
 
                 // Columns not listed keep whatever state the caller passed in.
@@ -745,21 +743,21 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 CCredit.creditHeader.cconsignmentcode = "";
                 // Tables[0], row 0, is taken to be the single header row.
-                _data.Tables[0].Rows[0].SetCellEditState("cgeneralordercode",CellEditState.Disable);
-                _data.Tables[0].Rows[0].SetCellEditState("cconsignmentcode",CellEditState.Disable);
-                _data.Tables[0].Rows[0].SetCellEditState("ccuscode",CellEditState.Disable);
-                _data.Tables[0].Rows[0].SetCellEditState("ccusname",CellEditState.Disable);
-                _data.Tables[0].Rows[0].SetCellEditState("cexch_code",CellEditState.Disable);
-                _data.Tables[0].Rows[0].SetCellEditState("cexch_name",CellEditState.Disable);
+                _data.Tables[0].Rows[0].SetCellEditState("cgeneralordercode",CellEditState.Readonly);
+                _data.Tables[0].Rows[0].SetCellEditState("cconsignmentcode",CellEditState.Readonly);
+                _data.Tables[0].Rows[0].SetCellEditState("ccuscode",CellEditState.Readonly);
+                _data.Tables[0].Rows[0].SetCellEditState("ccusname",CellEditState.Readonly);
+                _data.Tables[0].Rows[0].SetCellEditState("cexch_code",CellEditState.Readonly);
+                _data.Tables[0].Rows[0].SetCellEditState("cexch_name",CellEditState.Readonly);
             }
             else
             {
-                _data.Tables[0].Rows[0].SetCellEditState("cgeneralordercode", CellEditState.Enable);
-                _data.Tables[0].Rows[0].SetCellEditState("cconsignmentcode", CellEditState.Enable);
-                _data.Tables[0].Rows[0].SetCellEditState("ccuscode", CellEditState.Enable);
-                _data.Tables[0].Rows[0].SetCellEditState("ccusname", CellEditState.Enable);
-                _data.Tables[0].Rows[0].SetCellEditState("cexch_code", CellEditState.Enable);
-                _data.Tables[0].Rows[0].SetCellEditState("cexch_name", CellEditState.Enable);
+                _data.Tables[0].Rows[0].SetCellEditState("cgeneralordercode", CellEditState.CanModify);
+                _data.Tables[0].Rows[0].SetCellEditState("cconsignmentcode", CellEditState.CanModify);
+                _data.Tables[0].Rows[0].SetCellEditState("ccuscode", CellEditState.CanModify);
+                _data.Tables[0].Rows[0].SetCellEditState("ccusname", CellEditState.CanModify);
+                _data.Tables[0].Rows[0].SetCellEditState("cexch_code", CellEditState.CanModify);
+                _data.Tables[0].Rows[0].SetCellEditState("cexch_name", CellEditState.CanModify);
             }
             // The cell-state changes reach the UI only through this notification.
             NotifyEditCellChange(_data.Tables[0]);
@@ -1500,7 +1498,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     {
                         // This mirrors the fquantity path in DetailPropertyChanged: conversion
                         // first, then commission, then price on the converted quantity.
-                        int rowIndex = this.GetRowIndex(detailTable, e.Row, VoucherSectionType.Body);
+                        int rowIndex = this.GetRowIndex(detailTable, e.Row, VoucherSectionType.Detail);
                         this.ComUnitConvert(rowIndex, e.ColumnName, e.ProposedValue);
                         this.ComissionCalculate(rowIndex, e.ColumnName, e.ProposedValue);
                         PriceCalculate(new DetailPropertyChangedArgs("fquantity", rowIndex,"CreditDetail", e.Row["fquantity"],_dataSet));
@@ -1509,7 +1507,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 case "ccomrule":
                     {
                         //修改佣金规则名称时，重新计算佣金
-                        this.ComissionCalculate(this.GetRowIndex(detailTable, e.Row, VoucherSectionType.Body),
+                        this.ComissionCalculate(this.GetRowIndex(detailTable, e.Row, VoucherSectionType.Detail),
                             e.ColumnName, e.ProposedValue);
                         break;
                     }
@@ -1517,7 +1515,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     {
                         //修改件装量时，重新计算包装参数和体积
                         this.CalculatePackParameter(e.Row, e.ColumnName, e.ProposedValue);
-                        this.VolumeCalculate(this.GetRowIndex(detailTable, e.Row, VoucherSectionType.Body), e.ColumnName, e.ProposedValue);
+                        this.VolumeCalculate(this.GetRowIndex(detailTable, e.Row, VoucherSectionType.Detail), e.ColumnName, e.ProposedValue);
                         break;
                     }
 	            #endregion
@@ -1749,113 +1747,113 @@ namespace SelsaRo.U8.EX.Client.Controller
                 // columns enabled. Rows without one have the same columns disabled.
                 if (rows["irowno"] != System.DBNull.Value)
                 {
-                    rows.SetCellEditState("cfree1", CellEditState.Enable);
-                    rows.SetCellEditState("cfree2", CellEditState.Enable);
-                    rows.SetCellEditState("cfree3", CellEditState.Enable);
-                    rows.SetCellEditState("cfree4", CellEditState.Enable);
-                    rows.SetCellEditState("cfree5", CellEditState.Enable);
-                    rows.SetCellEditState("cfree6", CellEditState.Enable);
-                    rows.SetCellEditState("cfree7", CellEditState.Enable);
-                    rows.SetCellEditState("cfree8", CellEditState.Enable);
-                    rows.SetCellEditState("cfree9", CellEditState.Enable);
-                    rows.SetCellEditState("cfree10", CellEditState.Enable);
+                    rows.SetCellEditState("cfree1", CellEditState.CanModify);
+                    rows.SetCellEditState("cfree2", CellEditState.CanModify);
+                    rows.SetCellEditState("cfree3", CellEditState.CanModify);
+                    rows.SetCellEditState("cfree4", CellEditState.CanModify);
+                    rows.SetCellEditState("cfree5", CellEditState.CanModify);
+                    rows.SetCellEditState("cfree6", CellEditState.CanModify);
+                    rows.SetCellEditState("cfree7", CellEditState.CanModify);
+                    rows.SetCellEditState("cfree8", CellEditState.CanModify);
+                    rows.SetCellEditState("cfree9", CellEditState.CanModify);
+                    rows.SetCellEditState("cfree10", CellEditState.CanModify);
 
-                    rows.SetCellEditState("cdefine22", CellEditState.Enable);
-                    rows.SetCellEditState("cdefine23", CellEditState.Enable);
-                    rows.SetCellEditState("cdefine24", CellEditState.Enable);
-                    rows.SetCellEditState("cdefine25", CellEditState.Enable);
-                    rows.SetCellEditState("cdefine26", CellEditState.Enable);
-                    rows.SetCellEditState("cdefine27", CellEditState.Enable);
-                    rows.SetCellEditState("cdefine28", CellEditState.Enable);
-                    rows.SetCellEditState("cdefine29", CellEditState.Enable);
-                    rows.SetCellEditState("cdefine30", CellEditState.Enable);
-                    rows.SetCellEditState("cdefine31", CellEditState.Enable);
-                    rows.SetCellEditState("cdefine32", CellEditState.Enable);
-                    rows.SetCellEditState("cdefine33", CellEditState.Enable);
-                    rows.SetCellEditState("cdefine34", CellEditState.Enable);
-                    rows.SetCellEditState("cdefine35", CellEditState.Enable);
-                    rows.SetCellEditState("cdefine36", CellEditState.Enable);
-                    rows.SetCellEditState("cdefine37", CellEditState.Enable);
+                    rows.SetCellEditState("cdefine22", CellEditState.CanModify);
+                    rows.SetCellEditState("cdefine23", CellEditState.CanModify);
+                    rows.SetCellEditState("cdefine24", CellEditState.CanModify);
+                    rows.SetCellEditState("cdefine25", CellEditState.CanModify);
+                    rows.SetCellEditState("cdefine26", CellEditState.CanModify);
+                    rows.SetCellEditState("cdefine27", CellEditState.CanModify);
+                    rows.SetCellEditState("cdefine28", CellEditState.CanModify);
+                    rows.SetCellEditState("cdefine29", CellEditState.CanModify);
+                    rows.SetCellEditState("cdefine30", CellEditState.CanModify);
+                    rows.SetCellEditState("cdefine31", CellEditState.CanModify);
+                    rows.SetCellEditState("cdefine32", CellEditState.CanModify);
+                    rows.SetCellEditState("cdefine33", CellEditState.CanModify);
+                    rows.SetCellEditState("cdefine34", CellEditState.CanModify);
+                    rows.SetCellEditState("cdefine35", CellEditState.CanModify);
+                    rows.SetCellEditState("cdefine36", CellEditState.CanModify);
+                    rows.SetCellEditState("cdefine37", CellEditState.CanModify);
 
-                    rows.SetCellEditState("ccusinvcode", CellEditState.Enable);
-                    rows.SetCellEditState("csacomunitcode", CellEditState.Enable);
-                    rows.SetCellEditState("cinvcode", CellEditState.Enable);
-                    rows.SetCellEditState("cinvname", CellEditState.Enable);
-                    rows.SetCellEditState("cinvaddcode", CellEditState.Enable);
-                    rows.SetCellEditState("ccusinvname", CellEditState.Enable);
-                    rows.SetCellEditState("cinvstd", CellEditState.Enable);
-                    rows.SetCellEditState("cinvdefine1", CellEditState.Enable);
-                    rows.SetCellEditState("cinvdefine2", CellEditState.Enable);
-                    rows.SetCellEditState("cinvdefine3", CellEditState.Enable);
-                    rows.SetCellEditState("cinvdefine4", CellEditState.Enable);
-                    rows.SetCellEditState("cinvdefine5", CellEditState.Enable);
-                    rows.SetCellEditState("cinvdefine6", CellEditState.Enable);
-                    rows.SetCellEditState("cinvdefine7", CellEditState.Enable);
-                    rows.SetCellEditState("cinvdefine8", CellEditState.Enable);
-                    rows.SetCellEditState("cinvdefine9", CellEditState.Enable);
-                    rows.SetCellEditState("cinvdefine10", CellEditState.Enable);
-                    rows.SetCellEditState("cinvdefine11", CellEditState.Enable);
-                    rows.SetCellEditState("cinvdefine12", CellEditState.Enable);
-                    rows.SetCellEditState("cinvdefine13", CellEditState.Enable);
-                    rows.SetCellEditState("cinvdefine14", CellEditState.Enable);
-                    rows.SetCellEditState("cinvdefine15", CellEditState.Enable);
-                    rows.SetCellEditState("cinvdefine16", CellEditState.Enable);
-                    rows.SetCellEditState("ccomunitname", CellEditState.Enable);
+                    rows.SetCellEditState("ccusinvcode", CellEditState.CanModify);
+                    rows.SetCellEditState("csacomunitcode", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvcode", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvname", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvaddcode", CellEditState.CanModify);
+                    rows.SetCellEditState("ccusinvname", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvstd", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvdefine1", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvdefine2", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvdefine3", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvdefine4", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvdefine5", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvdefine6", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvdefine7", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvdefine8", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvdefine9", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvdefine10", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvdefine11", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvdefine12", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvdefine13", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvdefine14", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvdefine15", CellEditState.CanModify);
+                    rows.SetCellEditState("cinvdefine16", CellEditState.CanModify);
+                    rows.SetCellEditState("ccomunitname", CellEditState.CanModify);
                 }
                 else
                 {
-                    rows.SetCellEditState("cfree1", CellEditState.Disable);
-                    rows.SetCellEditState("cfree2", CellEditState.Disable);
-                    rows.SetCellEditState("cfree3", CellEditState.Disable);
-                    rows.SetCellEditState("cfree4", CellEditState.Disable);
-                    rows.SetCellEditState("cfree5", CellEditState.Disable);
-                    rows.SetCellEditState("cfree6", CellEditState.Disable);
-                    rows.SetCellEditState("cfree7", CellEditState.Disable);
-                    rows.SetCellEditState("cfree8", CellEditState.Disable);
-                    rows.SetCellEditState("cfree9", CellEditState.Disable);
-                    rows.SetCellEditState("cfree10", CellEditState.Disable);
+                    rows.SetCellEditState("cfree1", CellEditState.Readonly);
+                    rows.SetCellEditState("cfree2", CellEditState.Readonly);
+                    rows.SetCellEditState("cfree3", CellEditState.Readonly);
+                    rows.SetCellEditState("cfree4", CellEditState.Readonly);
+                    rows.SetCellEditState("cfree5", CellEditState.Readonly);
+                    rows.SetCellEditState("cfree6", CellEditState.Readonly);
+                    rows.SetCellEditState("cfree7", CellEditState.Readonly);
+                    rows.SetCellEditState("cfree8", CellEditState.Readonly);
+                    rows.SetCellEditState("cfree9", CellEditState.Readonly);
+                    rows.SetCellEditState("cfree10", CellEditState.Readonly);
 
-                    rows.SetCellEditState("cdefine22", CellEditState.Disable);
-                    rows.SetCellEditState("cdefine23", CellEditState.Disable);
-                    rows.SetCellEditState("cdefine24", CellEditState.Disable);
-                    rows.SetCellEditState("cdefine25", CellEditState.Disable);
-                    rows.SetCellEditState("cdefine26", CellEditState.Disable);
-                    rows.SetCellEditState("cdefine27", CellEditState.Disable);
-                    rows.SetCellEditState("cdefine28", CellEditState.Disable);
-                    rows.SetCellEditState("cdefine29", CellEditState.Disable);
-                    rows.SetCellEditState("cdefine30", CellEditState.Disable);
-                    rows.SetCellEditState("cdefine31", CellEditState.Disable);
-                    rows.SetCellEditState("cdefine32", CellEditState.Disable);
-                    rows.SetCellEditState("cdefine33", CellEditState.Disable);
-                    rows.SetCellEditState("cdefine34", CellEditState.Disable);
-                    rows.SetCellEditState("cdefine35", CellEditState.Disable);
-                    rows.SetCellEditState("cdefine36", CellEditState.Disable);
-                    rows.SetCellEditState("cdefine37", CellEditState.Disable); 
+                    rows.SetCellEditState("cdefine22", CellEditState.Readonly);
+                    rows.SetCellEditState("cdefine23", CellEditState.Readonly);
+                    rows.SetCellEditState("cdefine24", CellEditState.Readonly);
+                    rows.SetCellEditState("cdefine25", CellEditState.Readonly);
+                    rows.SetCellEditState("cdefine26", CellEditState.Readonly);
+                    rows.SetCellEditState("cdefine27", CellEditState.Readonly);
+                    rows.SetCellEditState("cdefine28", CellEditState.Readonly);
+                    rows.SetCellEditState("cdefine29", CellEditState.Readonly);
+                    rows.SetCellEditState("cdefine30", CellEditState.Readonly);
+                    rows.SetCellEditState("cdefine31", CellEditState.Readonly);
+                    rows.SetCellEditState("cdefine32", CellEditState.Readonly);
+                    rows.SetCellEditState("cdefine33", CellEditState.Readonly);
+                    rows.SetCellEditState("cdefine34", CellEditState.Readonly);
+                    rows.SetCellEditState("cdefine35", CellEditState.Readonly);
+                    rows.SetCellEditState("cdefine36", CellEditState.Readonly);
+                    rows.SetCellEditState("cdefine37", CellEditState.Readonly); 
 
-                    rows.SetCellEditState("ccusinvcode", CellEditState.Disable);
-                    rows.SetCellEditState("csacomunitcode", CellEditState.Disable);
-                    rows.SetCellEditState("cinvcode", CellEditState.Disable);
-                    rows.SetCellEditState("cinvname", CellEditState.Disable);
-                    rows.SetCellEditState("cinvaddcode", CellEditState.Disable);
-                    rows.SetCellEditState("ccusinvname", CellEditState.Disable);
-                    rows.SetCellEditState("cinvstd", CellEditState.Disable);
-                    rows.SetCellEditState("cinvdefine1", CellEditState.Disable);
-                    rows.SetCellEditState("cinvdefine2", CellEditState.Disable);
-                    rows.SetCellEditState("cinvdefine3", CellEditState.Disable);
-                    rows.SetCellEditState("cinvdefine4", CellEditState.Disable);
-                    rows.SetCellEditState("cinvdefine5", CellEditState.Disable);
-                    rows.SetCellEditState("cinvdefine6", CellEditState.Disable);
-                    rows.SetCellEditState("cinvdefine7", CellEditState.Disable);
-                    rows.SetCellEditState("cinvdefine8", CellEditState.Disable);
-                    rows.SetCellEditState("cinvdefine9", CellEditState.Disable);
-                    rows.SetCellEditState("cinvdefine10", CellEditState.Disable);
-                    rows.SetCellEditState("cinvdefine11", CellEditState.Disable);
-                    rows.SetCellEditState("cinvdefine12", CellEditState.Disable);
-                    rows.SetCellEditState("cinvdefine13", CellEditState.Disable);
-                    rows.SetCellEditState("cinvdefine14", CellEditState.Disable);
-                    rows.SetCellEditState("cinvdefine15", CellEditState.Disable);
-                    rows.SetCellEditState("cinvdefine16", CellEditState.Disable);
-                    rows.SetCellEditState("ccomunitname", CellEditState.Disable);
+                    rows.SetCellEditState("ccusinvcode", CellEditState.Readonly);
+                    rows.SetCellEditState("csacomunitcode", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvcode", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvname", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvaddcode", CellEditState.Readonly);
+                    rows.SetCellEditState("ccusinvname", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvstd", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvdefine1", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvdefine2", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvdefine3", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvdefine4", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvdefine5", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvdefine6", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvdefine7", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvdefine8", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvdefine9", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvdefine10", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvdefine11", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvdefine12", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvdefine13", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvdefine14", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvdefine15", CellEditState.Readonly);
+                    rows.SetCellEditState("cinvdefine16", CellEditState.Readonly);
+                    rows.SetCellEditState("ccomunitname", CellEditState.Readonly);
                 } 
             }
         }

@@ -3,20 +3,20 @@ using System.Collections.Generic;
 using U8Login;
 using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.EX.Common;
-using LoginProductContext;
 using ADODB;
-using SelsaRo.U8.EX.ServerInterface.ArchWA.RangeRule;
 using SelsaRo.U8.EX.Client.Controller.Observer;
 using SelsaRo.U8.Framework.DataModel;
 using SelsaRo.U8.EX.ServerInterface.CommonBF;
-using SelsaRo.U8.EX.ServerInterface.ReferBF;
 using System.Reflection;
 using SelsaRo.U8.EX.Framework.Rule;
+using EnumData = SelsaRo.U8.EX.Framework.Rule.EnumData;
 using SelsaRo.U8.EX.Framework.CommonArchives.BF;
 using SelsaRo.U8.EX.Framework.SystemInfo;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using log4net;
 
+using SystemOption = SelsaRo.U8.EX.Framework.SystemInfo.SystemOption;
+using static SelsaRo.U8.EX.Client.LoginProductContext;
 namespace SelsaRo.U8.EX.Client.Controller
 {
     /// <summary>
@@ -26,6 +26,9 @@ namespace SelsaRo.U8.EX.Client.Controller
     public abstract class EXControlBase : ControllerBase
     {
             protected ILog _log;
+            /// <summary>What a task returns when it has run; its errors travel in the TaskResult.</summary>
+            protected const string OK = "OK";
+            protected const string STR_OK = OK;
             UFBizOperationTypeEnum _operationType = UFBizOperationTypeEnum.融资;
 
             public EXControlBase()
@@ -220,7 +223,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             try
             {
-                string _fieldname = TaskObject["FIELDNAME"].ToString();
+                string _fieldname = Task["FIELDNAME"].ToString();
                 // These two field names skip the lookup entirely: only the subclass hook runs, on
                 // a one-slot array, and nothing is added to the result.
                 if (_fieldname == "cplandatefield" || _fieldname == "cplandatefieldname")
@@ -302,7 +305,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             try
             {
-                string enumTable = TaskObject["enumTable"].ToString();
+                string enumTable = Task["enumTable"].ToString();
                 string[] enum1 = this.enumdata.GetEnumDataArray(enumTable);
                 TaskResult.Add("ENUMDATA", enum1);
                 return "OK";

@@ -238,14 +238,14 @@ namespace SelsaRo.U8.EX.Client.Controller
                 // switch below can still override this for listed columns.
                 if (row >=detailView.Count)
                 {
-                    state = CellEditState.ReadOnly;
+                    state = CellEditState.Readonly;
                 }
                 switch (columnname)
                 {
                     // Maker and state are never editable.
                     case "cmaker":
                     case "cvouchstate":
-                        state = CellEditState.ReadOnly;
+                        state = CellEditState.Readonly;
                         break;
                     case "cvouchcode":
                     case "dactualbegin":
@@ -259,11 +259,11 @@ namespace SelsaRo.U8.EX.Client.Controller
                         // editable, overriding the read-only default set above.
                         if (detailView[row]["ivouchstate"].ToString() == "1")
                         {
-                            state = CellEditState.ReadOnly;
+                            state = CellEditState.Readonly;
                         }
                         else
                         {
-                            state = CellEditState.Normal;
+                            state = CellEditState.CanModify;
                         }
                         break;
                     // Unlisted columns keep whatever state the caller passed in.

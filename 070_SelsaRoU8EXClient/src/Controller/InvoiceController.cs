@@ -10,15 +10,12 @@ using SelsaRo.U8.EX.ServerInterface.BF;
 using SelsaRo.U8.EX.ServerInterface.CommonBF;
 using SelsaRo.U8.EX.Server.BusinessFacade;
 using SelsaRo.U8.EX.Framework.CommonArchives.BF;
-using SelsaRo.U8.EX.Framework.BillDefine.New;
-using SelsaRo.U8.EX.Framework.DataService;
 using SelsaRo.U8.EX.Framework.DataModel;
 using SelsaRo.U8.EX.Framework.Reference;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.EX.Framework.Rule;
 using SelsaRo.U8.EX.Common.ChangedItems;
 using SelsaRo.U8.EX.Common.Args;
-using SelsaRo.U8.EX.Common.DataAccess;
 
 namespace SelsaRo.U8.EX.Client.Controller
 {
@@ -60,7 +57,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 // Every read creates a new InvoiceBF and sets the login context on it. The field
                 // only holds the most recent instance, and callers never share one across reads.
                 _invoiceBF = new InvoiceBF();
-                SelsaRo.U8.EX.Common.LoginProductContext.SetContext(_invoiceBF);
+                LoginProductContext.SetContext(_invoiceBF);
                 return this._invoiceBF;
             }
         }
@@ -76,7 +73,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 // As with BF, every read returns a fresh query object that already carries the
                 // login context.
                 _queryBF = new InvoiceQueryBF();
-                SelsaRo.U8.EX.Common.LoginProductContext.SetContext(_queryBF);
+                LoginProductContext.SetContext(_queryBF);
                 return _queryBF;
             }
         }
@@ -224,7 +221,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 case "cgeneralordercode":
                     if (Invoice.invoiceHeader.icompensate == 1)
                     {
-                        state = CellEditState.Empty;
+                        state = CellEditState.CanModify;
                         break;
                     }           
                      state = CellEditState.Readonly;   
@@ -235,14 +232,14 @@ namespace SelsaRo.U8.EX.Client.Controller
                         state = CellEditState.Readonly;
                         break;
                     }
-                    state = CellEditState.Empty;
+                    state = CellEditState.CanModify;
                     break;
                 case "coutwhcode":                               //增加"服务行"和辅项
                 case "coutwhname":
                     // The warehouse is locked when ibustypeid is 5 or when the row's bservice or
                     // binvtype reads "True". A DBNull flag converts to an empty string and does
                     // not lock the cell.
-                    if (Invoice.invoiceHeader.ibustypeid == 5 || ((DataRowView)detailView[row])["bservice"].ToString() == "True" || ((DataRowView)detailView[row])["binvtype"].ToString() == "True")
+                    if (Invoice.invoiceHeader.ibustypeid == 5 || detailView[row]["bservice"].ToString() == "True" || detailView[row]["binvtype"].ToString() == "True")
                         state = CellEditState.Readonly;
                     break;
                 case "fstatsummoney":                                //核算金额计算
@@ -319,7 +316,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 {
                     if (columnname == detailField[i])
                     {
-                        state = CellEditState.Empty;
+                        state = CellEditState.CanModify;
                         return 1;
                     }
                 }
@@ -365,7 +362,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 headerView[0]["bcredit"] = 1;
                 headerView[0]["ccredit"] = GetEnumDataValue("ex_boolean", 1);
                 GatheringPlanBF gpBF = new GatheringPlanBF();
-                SelsaRo.U8.EX.Common.LoginProductContext.SetContext(gpBF);
+                LoginProductContext.SetContext(gpBF);
                 GatheringPlanRule gpr = new GatheringPlanRule(GetObjectID(), _dataSet, LoginProductContext.ProductContext.calledContext, gpBF, enumdata);
                 // Re-applying the copied plan code recomputes the gathering fields from the plan
                 // instead of keeping the source document's values.
@@ -563,7 +560,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 case "dshippingdate":
                     // arg.Row indexes the view. CheckComplateDate receives the row's index in
                     // detailTable instead, which can differ when the view is sorted or filtered.
-                    CheckComplateDate(GetRowIndex(detailTable, ((DataRowView)detailView[arg.Row]).Row, VoucherSectionType.Detail));
+                    CheckComplateDate(GetRowIndex(detailTable, detailView[arg.Row].Row, VoucherSectionType.Detail));
                     break;
                 //包装物参数变化时触发
                 case "fnweight":
@@ -572,7 +569,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 case "fnweights":
                     // The packing calculation takes the underlying DataRow taken from the view
                     // row, not the view index.
-                    CalculatePackParameter(((DataRowView)detailView[arg.Row]).Row, arg.PropertyName, arg.NewValue);
+                    CalculatePackParameter(detailView[arg.Row].Row, arg.PropertyName, arg.NewValue);
                     break;
                 case "flength":
                 case "fwidth":
@@ -719,7 +716,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 // information here. A column that is also listed in the switch below refreshes it
                 // a second time.
                 GatheringPlanBF gpBF = new GatheringPlanBF();
-                SelsaRo.U8.EX.Common.LoginProductContext.SetContext(gpBF);
+                LoginProductContext.SetContext(gpBF);
                 GatheringPlanRule gpr = new GatheringPlanRule(GetObjectID(), _dataSet, LoginProductContext.ProductContext.calledContext, gpBF, enumdata);
                 gpr.SetGatheringInfoToVoucher(e.ColumnName, e.ProposedValue);
             }
@@ -730,7 +727,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 case "dcreditstart":
                 case "icreditdays":
                     GatheringPlanBF gpBF = new GatheringPlanBF();
-                    SelsaRo.U8.EX.Common.LoginProductContext.SetContext(gpBF);
+                    LoginProductContext.SetContext(gpBF);
                     GatheringPlanRule gpr = new GatheringPlanRule(GetObjectID(), _dataSet, LoginProductContext.ProductContext.calledContext, gpBF, enumdata);
                     gpr.SetGatheringInfoToVoucher(e.ColumnName, e.ProposedValue);
                     break;
@@ -1742,7 +1739,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             SelsaRo.U8.EX.Server.BusinessFacade.InvoiceQueryBF _invoiceQueryBF =
                 new SelsaRo.U8.EX.Server.BusinessFacade.InvoiceQueryBF();
-            SelsaRo.U8.EX.Common.LoginProductContext.SetContext(_invoiceQueryBF);
+            LoginProductContext.SetContext(_invoiceQueryBF);
             return _invoiceQueryBF;
         }
 
@@ -1786,7 +1783,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 SetDataToResult(this._data);
                 // The status moves to Maintenance only when creation succeeded. Both catch paths
                 // return "OK" with the status unchanged and the message in TaskResult.
-                this.status = VoucherStatus.Maintenance;
+                this.status = VoucherStatus.Edit;
                 return "OK";
             }
             catch (UFBizException uex)
@@ -1885,7 +1882,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             string strSpearator = ";";
             // The separator comes from the system option cSeparator for the current login context.
             // It overwrites the initial ";".
-            strSpearator = EX.Framework.SystemInfo.SystemOption.OptionRepManager.Option(SelsaRo.U8.EX.Common.LoginProductContext.ProductContext.calledContext).cSeparator;
+            strSpearator = EX.Framework.SystemInfo.SystemOption.OptionRepManager.Option(LoginProductContext.ProductContext.calledContext).cSeparator;
             return strSpearator;
         }
 

@@ -3,11 +3,7 @@ using SelsaRo.U8.EX.Framework.Rule;
 using SelsaRo.U8.EX.Framework.DataModel;
 using SelsaRo.U8.EX.Common;
 using System.Data.SqlTypes;
-using SelsaRo.U8.Framework.BusinessDomain.BusinessEntity;
 using SelsaRo.U8.Framework.Login;
-using SelsaRo.U8.Framework.BusinessDomain;
-using SelsaRo.U8.Framework.DataModel.DataSerializer;
-using SelsaRo.U8.Framework.BusinessDomain.DataPackage;
 
 namespace SelsaRo.U8.EX.Client.Controller
 {

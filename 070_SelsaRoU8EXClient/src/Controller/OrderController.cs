@@ -243,31 +243,31 @@ namespace SelsaRo.U8.EX.Client.Controller
         protected override void PreSetCellState()
         {
             // 根据订单的状态修改
-            if (status == VoucherStatus.Display)
+            if (status == VoucherStatus.Browse)
             {
-                this.headerView[0].SetCellEditState("ccusname", CellEditState.NE);
-                this.headerView[0].SetCellEditState("ccusabbname", CellEditState.NE);
-                this.headerView[0].SetCellEditState("ccusenname", CellEditState.NE);
-                this.headerView[0].SetCellEditState("ccuscode", CellEditState.NE);
-                this.headerView[0].SetCellEditState("ctmcode", CellEditState.NE);
-                this.headerView[0].SetCellEditState("ctmname", CellEditState.NE);
-                this.headerView[0].SetCellEditState("cincotermcode", CellEditState.NE);
-                this.headerView[0].SetCellEditState("cbustype", CellEditState.NE);
-                this.headerView[0].SetCellEditState("cexch_name", CellEditState.NE);
-                this.headerView[0].SetCellEditState("cprocesscode", CellEditState.NE);
-                this.headerView[0].SetCellEditState("ccode", CellEditState.NE);
+                this.headerView[0].SetCellEditState("ccusname", CellEditState.Readonly);
+                this.headerView[0].SetCellEditState("ccusabbname", CellEditState.Readonly);
+                this.headerView[0].SetCellEditState("ccusenname", CellEditState.Readonly);
+                this.headerView[0].SetCellEditState("ccuscode", CellEditState.Readonly);
+                this.headerView[0].SetCellEditState("ctmcode", CellEditState.Readonly);
+                this.headerView[0].SetCellEditState("ctmname", CellEditState.Readonly);
+                this.headerView[0].SetCellEditState("cincotermcode", CellEditState.Readonly);
+                this.headerView[0].SetCellEditState("cbustype", CellEditState.Readonly);
+                this.headerView[0].SetCellEditState("cexch_name", CellEditState.Readonly);
+                this.headerView[0].SetCellEditState("cprocesscode", CellEditState.Readonly);
+                this.headerView[0].SetCellEditState("ccode", CellEditState.Readonly);
             }
             // 根据订单的状态修改
-            if (status == VoucherStatus.Modify || status == VoucherStatus.Alert)
+            if (status == VoucherStatus.Edit || status == VoucherStatus.Change)
             {
-                CellEditState cellState = CellEditState.Edit;
+                CellEditState cellState = CellEditState.CanModify;
 
                 // From version 2 on, the customer, trade mode, incoterm, sale type, business type,
                 // currency and processor fields lock even in Modify and Alert. int.Parse throws if
                 // iversion is empty.
                 if (int.Parse(this.headerView[0]["iversion"].ToString()) > 1)
                 {
-                    cellState = CellEditState.NE;
+                    cellState = CellEditState.Readonly;
                 }
 
                 this.headerView[0].SetCellEditState("ccusname", cellState);
@@ -283,11 +283,11 @@ namespace SelsaRo.U8.EX.Client.Controller
                 this.headerView[0].SetCellEditState("cprocesscode", cellState);
                 // The voucher code is locked only in Modify, and only when some current row
                 // already has purchase or import quantities recorded against it.
-                if (status == VoucherStatus.Modify)
+                if (status == VoucherStatus.Edit)
                 {
                     if (IsExcuteByIMorPU())
                     {
-                        this.headerView[0].SetCellEditState("ccode", CellEditState.NE);
+                        this.headerView[0].SetCellEditState("ccode", CellEditState.Readonly);
                     }
                 }
             }
@@ -301,7 +301,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             if (section == "OrderDetail"
                     && this.order.orderDetail.PrimaryView[row]["clinecloser"].ToString() != string.Empty)
             {
-                state = CellEditState.NE;
+                state = CellEditState.Readonly;
                 return;
             }
             // The column name is lower-cased before the switch, so the case labels must be written
@@ -318,7 +318,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     // price-change permission fields are then locked on every row.
                     if (order.orderHeader.cquotationcodes != "")//存货是否已经引用报价单
                     {
-                        state = CellEditState.NE;
+                        state = CellEditState.Readonly;
                         return;
                     }
                     break;
@@ -362,7 +362,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                             || ((this.detailView[row]["fimqty"] != System.DBNull.Value && System.Convert.ToDecimal(this.detailView[row]["fimqty"]) != 0)
                             || (this.detailView[row]["fprekeepprtqty"] != System.DBNull.Value && System.Convert.ToDecimal(this.detailView[row]["fprekeepprtqty"]) != 0)))
                         {
-                            state = CellEditState.NE;
+                            state = CellEditState.Readonly;
                             return;
                         }
                         ICellEditState invCellState = new Inventory(this.headerTable, this.detailTable, LoginProductContext.ProductContext.calledContext, GetInventoryIBF());
@@ -396,7 +396,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                             && (this.detailView[row]["fprekeepprtqty"] != System.DBNull.Value
                             && System.Convert.ToDecimal(this.detailView[row]["fprekeepprtqty"]) != 0))
                         {
-                            state = CellEditState.NE;
+                            state = CellEditState.Readonly;
                             return;
                         }
                         ICellEditState invCellState2 = new Inventory(this.headerTable, this.detailTable, LoginProductContext.ProductContext.calledContext, GetInventoryIBF());
@@ -410,7 +410,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                         // set on the header.
                         if (this.order.orderHeader.ccusname == UFNull.StringEmptyValue)
                         {
-                            state = CellEditState.NE;
+                            state = CellEditState.Readonly;
                             return;
                         }
                         ICellEditState invCellState3 = new Inventory(this.headerTable, this.detailTable, LoginProductContext.ProductContext.calledContext, GetInventoryIBF());
@@ -419,7 +419,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     }
             }
             // Any column not handled above is forced editable, whatever state came in.
-            state = CellEditState.Edit;
+            state = CellEditState.CanModify;
         }
         // 创建订单BF对象
         public override object CreateBF()
@@ -610,9 +610,9 @@ namespace SelsaRo.U8.EX.Client.Controller
             // A blank or whitespace-only customer value locks the customer inventory code.
             if (string.Empty == fieldValue.Trim())
             {
-                return CellEditState.NE;
+                return CellEditState.Readonly;
             }
-            return CellEditState.Edit;      
+            return CellEditState.CanModify;      
         }
 
         //行列数据发生变化，方法体需要重载为具体业务

@@ -5,21 +5,14 @@ using SelsaRo.U8.EX.Server.BusinessFacade;
 using SelsaRo.U8.Framework.DataModel;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.Framework.UIProcess;
-using SelsaRo.U8.EX.Client.Context.DataContext;
 using SelsaRo.U8.EX.Common;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using System.Collections;
 using SelsaRo.U8.EX.Common.ChangedItems;
-using SelsaRo.U8.EX.Server.BusinessFacade.SourceIDToDestIDBase.SourceIDToDestIDCollect;
 using SelsaRo.U8.EX.Client;
-using SelsaRo.U8.Framework.AsyncTask;
-using SelsaRo.U8.Framework.UI;
 using SelsaRo.U8.EX.Framework.Rule;
-using SelsaRo.U8.Framework.RealBizCtrl;
 using SelsaRo.U8.Ex.QueryDefinition;
 using SelsaRo.U8.EX.Framework.Reference;
-using SelsaRo.U8.EX.Client.Application.ComplexVouchMain;
-using SelsaRo.U8.EX.Client.Application.ComplexVouchMain.ArchiveReference;
 
 namespace SelsaRo.U8.EX.Client.Controller
 {

@@ -6,23 +6,16 @@ using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.Framework.UIProcess;
 using System;
 using System.Collections.Generic;
-using SelsaRo.U8.EX.Client.Context.DataContext;
-using System.Reflection;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using System.Collections;
 using SelsaRo.U8.EX.Common.ChangedItems;
+using SelsaRo.U8.EX.Client.Utils;
 using System.Data;
 using ADODB;
 using System.Text;
-using SelsaRo.U8.EX.Server.BusinessFacade.SourceIDToDestIDBase.SourceIDToDestIDCollect;
 using SelsaRo.U8.EX.Client;
-using SelsaRo.U8.Framework.AsyncTask;
-using SelsaRo.U8.Framework.UI;
 using SelsaRo.U8.EX.Framework.Rule;
 using SelsaRo.U8.EX.Framework.Reference;
-using SelsaRo.U8.EX.Client.Application.ComplexVouchMain;
-using SelsaRo.U8.EX.Client.Application.ComplexVouchMain.ArchiveReference;
-using SelsaRo.U8.EX.Client.Application.ComplexVouchMain.ArchiveReference.ReferenceSimpleDataSource;
 
 
 namespace SelsaRo.U8.EX.Client.Controller
@@ -201,10 +194,10 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 case "cprocedurevouchs":
                 case "crelatevouchs":
-                    state = CellEditState.NoEdit;
+                    state = CellEditState.Readonly;
                     break;
                 default:
-                    state = CellEditState.NoEdit;
+                    state = CellEditState.Readonly;
                     break;
             }
         }
@@ -571,7 +564,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 return;
             if (e.ColumnName == "cphasecode" || e.ColumnName == "cphasename" || e.ColumnName == "imenuid")
             {
-                int row = GetRowIndex(detailTable, e.Row, VoucherSectionType.ChildgeData);
+                int row = GetRowIndex(detailTable, e.Row, VoucherSectionType.Detail);
                 if (row >= 0)
                 {
                     // Row-number rule for code, name and menu id; GetRowIndex returns a negative
@@ -603,7 +596,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             if (null == e.ProposedValue || e.ProposedValue is System.DBNull)
                 return;
             CheckBodyNegative(GetDetailTablename(), e.ColumnName, e.ProposedValue);
-            int row = GetRowIndex(detailTable, e.Row, VoucherSectionType.ChildgeData);
+            int row = GetRowIndex(detailTable, e.Row, VoucherSectionType.Detail);
             if (e.ColumnName == "cprocedurevouchs")
             {
                 if (e.ProposedValue is DBNull || e.ProposedValue == null || e.ProposedValue.ToString() == string.Empty)

@@ -5,13 +5,10 @@ using System.Windows.Forms;
 using SelsaRo.U8.Framework.DataModel;
 using SelsaRo.U8.Framework.LoginContext;
 
-using SelsaRo.U8.EX.Client.MDIController;
-using SelsaRo.U8.EX.Core.Const;
 using SelsaRo.U8.EX.Common.Args;
 using SelsaRo.U8.EX.Common.ChangedItems;
 using SelsaRo.U8.EX.Framework.DataModel;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
-using SelsaRo.U8.EX.Framework.MetaData;
 using SelsaRo.U8.EX.Framework.Rule;
 using SelsaRo.U8.EX.Framework.SystemInfo;
 using SelsaRo.U8.EX.Server.BusinessFacade;
@@ -341,7 +338,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 case "cpricecomunitname":
                     {
-                        state = CellEditState.ReadOnly;
+                        state = CellEditState.Readonly;
                         break;
                     }
                 case "cinvcode":
@@ -353,8 +350,8 @@ namespace SelsaRo.U8.EX.Client.Controller
                         s.GetCellEditState(row, columnname, ref state);
                         // Whatever the helper decides for the inventory cell, the pricing unit
                         // code and name on that row are always set read-only afterwards.
-                        detailTable.PrimaryView[row].SetCellEditState("cpricecomunitcode", CellEditState.ReadOnly);
-                        detailTable.PrimaryView[row].SetCellEditState("cpricecomunitname", CellEditState.ReadOnly);
+                        detailTable.PrimaryView[row].SetCellEditState("cpricecomunitcode", CellEditState.Readonly);
+                        detailTable.PrimaryView[row].SetCellEditState("cpricecomunitname", CellEditState.Readonly);
                         break;
                     }
                 default:
@@ -373,8 +370,8 @@ namespace SelsaRo.U8.EX.Client.Controller
                         // inventory values are in place.
                         SetInventory(arg.Row, arg.PropertyName, arg.NewValue);
 
-                        detailTable.PrimaryView[arg.Row].SetCellEditState("cpricecomunitcode", CellEditState.ReadOnly);
-                        detailTable.PrimaryView[arg.Row].SetCellEditState("cpricecomunitname", CellEditState.ReadOnly);
+                        detailTable.PrimaryView[arg.Row].SetCellEditState("cpricecomunitcode", CellEditState.Readonly);
+                        detailTable.PrimaryView[arg.Row].SetCellEditState("cpricecomunitname", CellEditState.Readonly);
                         break;
                     }
                 case "ccccode":
@@ -507,7 +504,7 @@ namespace SelsaRo.U8.EX.Client.Controller
 
         private void PriceArchiveController_UpperQTYChanged(object sender, UFDataColumnChangeEventArgs e)
         {
-            DataRowState currentState = e.Row.RowState;
+            UFDataRowState currentState = e.Row.RowState;
             try
             {
                 //判断数量上限是否大于数量下限
@@ -528,7 +525,7 @@ namespace SelsaRo.U8.EX.Client.Controller
 
         private void PriceArchiveController_LowerQTYChanged(object sender, UFDataColumnChangeEventArgs e)
         {
-            DataRowState currentState = e.Row.RowState;
+            UFDataRowState currentState = e.Row.RowState;
             //判断数量下限是否大于数量上限
             try
             {
@@ -557,7 +554,7 @@ namespace SelsaRo.U8.EX.Client.Controller
 
         private void PriceArchiveController_ValidDateChanged(object sender, UFDataColumnChangeEventArgs e)
         {
-            DataRowState currentState = e.Row.RowState;
+            UFDataRowState currentState = e.Row.RowState;
             try
             {
                 //判断有效日期是否小于失效日期
@@ -577,7 +574,7 @@ namespace SelsaRo.U8.EX.Client.Controller
 
         private void PriceArchiveController_InvalidDateChanged(object sender, UFDataColumnChangeEventArgs e)
         {
-            DataRowState currentState = e.Row.RowState;
+            UFDataRowState currentState = e.Row.RowState;
             try
             {
                 //判断有效日期是否小于失效日期
@@ -629,11 +626,11 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 // An empty or null inventory code sets the unit name cell to ReadOnly. Any other
                 // value sets it to NoEdit.
-                e.Row.SetCellEditState("cpricecomunitname", CellEditState.ReadOnly);
+                e.Row.SetCellEditState("cpricecomunitname", CellEditState.Readonly);
             }
             else
             {
-                e.Row.SetCellEditState("cpricecomunitname", CellEditState.NoEdit);
+                e.Row.SetCellEditState("cpricecomunitname", CellEditState.Readonly);
             }
         }
 

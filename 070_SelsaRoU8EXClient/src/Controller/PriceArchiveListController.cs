@@ -1,7 +1,6 @@
 using SelsaRo.U8.EX.Framework.Reference;
 using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.EX.Client;
-using SelsaRo.U8.EX.Client.UFTabCtrls;
 using SelsaRo.U8.Framework.Login.UI;
 using SelsaRo.U8.EX.ServerInterface.BF;
 using SelsaRo.U8.EX.Server.BusinessFacade;
@@ -15,14 +14,12 @@ using SelsaRo.U8.EX.Framework.DataModel;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 
 using SelsaRo.U8.Ex.QueryDefinition;
-using SelsaRo.U8.Ex.QueryDefinition.Definition;
 using SelsaRo.U8.Ex.ReportServer;
 using U8Login;
 using log4net;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.EX.ServerInterface.BF;
 using SelsaRo.U8.EX.Server.BusinessFacade;
-using SelsaRo.U8.EX.Server.BusinessFacade.PriceManagement;
 
 namespace SelsaRo.U8.EX.Client.Controller
 {

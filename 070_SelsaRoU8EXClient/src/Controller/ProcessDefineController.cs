@@ -127,7 +127,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 if (detailView[row]["cphasecode"].ToString().ToUpper() == "DD" || detailView[row]["cphasecode"].ToString().ToUpper() == "BJ")
                 {
-                    state = CellEditState.ReadOnly;
+                    state = CellEditState.Readonly;
                 }
             }
 
@@ -136,11 +136,11 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 if (bNullOrFirstIOrder(row))
                 {
-                    state = CellEditState.Edit;
+                    state = CellEditState.CanModify;
                 }
                 else
                 {
-                    state = CellEditState.Edit;
+                    state = CellEditState.CanModify;
                 }
             }
 
@@ -152,17 +152,17 @@ namespace SelsaRo.U8.EX.Client.Controller
                 // that date.
                 if (bNullOrFirstIOrder(row))
                 {
-                    state = CellEditState.Edit;
+                    state = CellEditState.CanModify;
                 }
                 else
                 {
                     if (detailView[row]["cplandatefield"].ToString() == "")
                     {
-                        state = CellEditState.ReadOnly;
+                        state = CellEditState.Readonly;
                     }
                     else
                     {
-                        state = CellEditState.Edit;
+                        state = CellEditState.CanModify;
                     }
                 }
             }
@@ -175,17 +175,17 @@ namespace SelsaRo.U8.EX.Client.Controller
                 // is editable for a later row.
                 if (bNullOrFirstIOrder(row))
                 {
-                    state = CellEditState.ReadOnly;
+                    state = CellEditState.Readonly;
                 }
                 else
                 {
                     if (detailView[row]["cplandatefield"].ToString() == "")
                     {
-                        state = CellEditState.Edit;
+                        state = CellEditState.CanModify;
                     }
                     else
                     {
-                        state = CellEditState.ReadOnly;
+                        state = CellEditState.Readonly;
                     }
                 }
             }
@@ -412,11 +412,11 @@ namespace SelsaRo.U8.EX.Client.Controller
                     if (arg.NewValue.ToString().ToUpper() == "DD")
                     {
                         detailView[arg.Row]["iorder"] = DBNull.Value;
-                        detailView[arg.Row].SetCellEditState("iorder", CellEditState.ReadOnly);
+                        detailView[arg.Row].SetCellEditState("iorder", CellEditState.Readonly);
                     }
                     else
                     {
-                        detailView[arg.Row].SetCellEditState("iorder", CellEditState.Edit);
+                        detailView[arg.Row].SetCellEditState("iorder", CellEditState.CanModify);
                     }
                     break;
                 // Users pick the display value; it is mapped through Ht to the stored id in
@@ -452,17 +452,17 @@ namespace SelsaRo.U8.EX.Client.Controller
                     if (detailView[arg.Row]["cplandatefield"].ToString() == "")
                     {
                         detailView[arg.Row]["iplandateshift"] = DBNull.Value;
-                        detailView[arg.Row].SetCellEditState("iplandateshift", CellEditState.ReadOnly);
+                        detailView[arg.Row].SetCellEditState("iplandateshift", CellEditState.Readonly);
                         if (!bNullOrFirstIOrder(arg.Row))
                         {
-                            detailView[arg.Row].SetCellEditState("iplansplit", CellEditState.Edit);
+                            detailView[arg.Row].SetCellEditState("iplansplit", CellEditState.CanModify);
                         }
                     }
                     else
                     {
                         detailView[arg.Row]["iplansplit"] = DBNull.Value;
-                        detailView[arg.Row].SetCellEditState("iplandateshift", CellEditState.Edit);
-                        detailView[arg.Row].SetCellEditState("iplansplit", CellEditState.ReadOnly);
+                        detailView[arg.Row].SetCellEditState("iplandateshift", CellEditState.CanModify);
+                        detailView[arg.Row].SetCellEditState("iplansplit", CellEditState.Readonly);
                     }                    
                     break;
                 case "iplandateshift":

@@ -5,15 +5,12 @@ using SelsaRo.U8.EX.Common;
 using SelsaRo.U8.EX.Server.BusinessFacade;
 using SelsaRo.U8.EX.ServerInterface.BF;
 using SelsaRo.U8.EX.Common.ChangedItems;
+using SelsaRo.U8.EX.Client.Utils;
 using SelsaRo.U8.EX.Framework.DataModel;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.EX.Framework.Rule;
-using SelsaRo.U8.EX.Common.Client.Strategies;
-using SelsaRo.U8.EX.Client.Utils;
-using SelsaRo.U8.EX.Helper.Client;
 using SelsaRo.U8.Framework.DataModel;
 using SelsaRo.U8.Framework.UIProcess;
-using SelsaRo.U8.FrameworkHelper.Client;
 
 namespace SelsaRo.U8.EX.Client.Controller
 {
@@ -155,7 +152,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 columnname == Consts.Cols_clineclosed ||
                 columnname == Consts.Cols_blineclosed)
             {
-                state = CellEditState.ReadOnly;
+                state = CellEditState.Readonly;
                 _data.Tables[section].PrimaryView[row].SetCellEditState(columnname, state);
                 return;
             }
@@ -167,7 +164,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 if (_data.Tables[section].PrimaryView[row]["blineclosed"].ToString().ToLower() == "true" ||
                     _data.Tables[section].PrimaryView[row]["blineclosed"].ToString() == "1")
                 {
-                    state = CellEditState.ReadOnly;
+                    state = CellEditState.Readonly;
                     _data.Tables[section].PrimaryView[row].SetCellEditState(columnname, state);
                     return;
                 }
@@ -179,9 +176,9 @@ namespace SelsaRo.U8.EX.Client.Controller
             CellEditState tempstate = _data.Tables[section].PrimaryView[row].GetCellEditState(columnname);
             // Only the Editall default is narrowed to Edit. An explicitly set state is left as it
             // is.
-            if (tempstate == CellEditState.Editall)
+            if (tempstate == CellEditState.UnKnown)
             {
-                state = CellEditState.Edit;
+                state = CellEditState.CanModify;
                 _data.Tables[section].PrimaryView[row].SetCellEditState(columnname, state);
             }
         }

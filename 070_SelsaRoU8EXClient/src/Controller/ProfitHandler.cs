@@ -5,10 +5,7 @@ using SelsaRo.U8.EX.Common.Args;
 using SelsaRo.U8.EX.Framework.Rule;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.EX.ServerInterface.BF;
-using SelsaRo.U8.EX.Common.DataTranslation.Reference;
-using SelsaRo.U8.EX.Common.QueryDefinition;
 using SelsaRo.U8.EX.ServerInterface.CommonBF;
-using SelsaRo.U8.EX.ServerInterface.SystemInfo;
 using SelsaRo.U8.EX.Framework.CommonArchives.BF;
 namespace SelsaRo.U8.EX.Client.Controller
 {

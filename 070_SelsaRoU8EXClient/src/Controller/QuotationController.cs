@@ -6,23 +6,18 @@ namespace SelsaRo.U8.EX.Client.Controller
     using System.Resources;
     using System.Windows.Forms;
     using U8Login;
+    using clsLogin = U8Login.clsLogin;
     using SelsaRo.U8.EX.Common;
     using SelsaRo.U8.EX.Common.Args;
     using SelsaRo.U8.EX.Common.ChangedItems;
-    using SelsaRo.U8.EX.Common.Collections;
     using SelsaRo.U8.EX.Common.PriceManagement;
-    using SelsaRo.U8.EX.Framework.DBAccess;
+    using SelsaRo.U8.EX.Framework.DataModel;
     using SelsaRo.U8.EX.Framework.ExceptionProNet;
-    using SelsaRo.U8.EX.Framework.LogManager;
     using SelsaRo.U8.EX.Framework.Reference;
     using SelsaRo.U8.EX.Framework.Rule;
     using SelsaRo.U8.EX.Framework.SystemInfo;
-    using SelsaRo.U8.EX.Reference;
-    using SelsaRo.U8.EX.Reference.View;
-    using SelsaRo.U8.EX.Reference.View.CommonDocument;
     using SelsaRo.U8.EX.ServerInterface.BF;
     using SelsaRo.U8.EX.Server.BusinessFacade;
-    using SelsaRo.U8.Framework.BusinessEntity;
     using SelsaRo.U8.Framework.DataModel;
     using SelsaRo.U8.Framework.Login.UI;
     using SelsaRo.U8.Framework.UIProcess;
@@ -380,11 +375,11 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             if (string.Empty == fieldValue.Trim())
             {
-                return CellEditState.Disable;
+                return CellEditState.Readonly;
             }
             else
             {
-                return CellEditState.Editable;
+                return CellEditState.CanModify;
             }
         }
 
@@ -419,8 +414,8 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             // Only header and detail edits run the pricing pipeline. Profit-table edits are
             // delegated to the profit handler and do not touch the timestamp.
-            if (arg.Section == QuotationHeaderRow.DefaultTableName ||
-                arg.Section == QuotationDetailRow.DefaultTableName)
+            if (arg.Section == QuotationHeader.DefaultTableName ||
+                arg.Section == QuotationDetail.DefaultTableName)
             {
                 //更新时间戳
                 quotation.quotationHeader.dtime = System.DateTime.Now.ToLocalTime();
@@ -481,13 +476,13 @@ namespace SelsaRo.U8.EX.Client.Controller
                         if (arg.GetNewPrice)
                             this.SetInventoryPrice(quotation.quotationDetail.PrimaryView[arg.Row].Row, arg.Row);
                         //处理 2次报价
-                        this.PriceCalculate(new DetailPropertyChangedArgs("fquantity", arg.Row, QuotationDetailRow.DefaultTableName, quotation.quotationDetail.PrimaryView[arg.Row]["fquantity"], this._dataSet));
+                        this.PriceCalculate(new DetailPropertyChangedArgs("fquantity", arg.Row, QuotationDetail.DefaultTableName, quotation.quotationDetail.PrimaryView[arg.Row]["fquantity"], this._dataSet));
                         break;
                     case "fchangrate":
                         if (arg.GetNewPrice)
                             this.SetInventoryPrice(quotation.quotationDetail.PrimaryView[arg.Row].Row, arg.Row);
                         //处理 2次报价
-                        this.PriceCalculate(new DetailPropertyChangedArgs("fquantity", arg.Row, QuotationDetailRow.DefaultTableName, quotation.quotationDetail.PrimaryView[arg.Row]["fquantity"], this._dataSet));
+                        this.PriceCalculate(new DetailPropertyChangedArgs("fquantity", arg.Row, QuotationDetail.DefaultTableName, quotation.quotationDetail.PrimaryView[arg.Row]["fquantity"], this._dataSet));
                         break;
                     case "citem_class":
                     case "citem_cname":
@@ -533,11 +528,11 @@ namespace SelsaRo.U8.EX.Client.Controller
                 }
                 SetFoBMoney();
             }
-            else if (arg.Section == ForeignProfitRow.DefaultTableName)
+            else if (arg.Section == ForeignProfit.DefaultTableName)
             {
                 profitHandler.ForeignProfitDetailTextChanged(arg);
             }
-            else if (arg.Section == LocalProfitRow.DefaultTableName)
+            else if (arg.Section == LocalProfit.DefaultTableName)
             {
                 profitHandler.LocalProfitDetailTextChanged(arg);
             }
@@ -933,12 +928,12 @@ namespace SelsaRo.U8.EX.Client.Controller
 
         protected override string GetDetailTablename()
         {
-            return QuotationDetailRow.DefaultTableName;
+            return QuotationDetail.DefaultTableName;
         }
 
         protected override string GetHeaderTableName()
         {
-            return QuotationHeaderRow.DefaultTableName;
+            return QuotationHeader.DefaultTableName;
         }
 
         protected override void SetDataToResult(UFDataSet data)
@@ -958,17 +953,17 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 sidemark = ConvertDataForDisplay(data.Tables["SideMark"]);
             }
-            if (data != null && data.Tables.Contains(ProfitMainRow.DefaultTableName))
+            if (data != null && data.Tables.Contains(ProfitMain.DefaultTableName))
             {
-                pm = ConvertDataForDisplay(data.Tables[ProfitMainRow.DefaultTableName]);
+                pm = ConvertDataForDisplay(data.Tables[ProfitMain.DefaultTableName]);
             }
-            if (data != null && data.Tables.Contains(ForeignProfitRow.DefaultTableName))
+            if (data != null && data.Tables.Contains(ForeignProfit.DefaultTableName))
             {
-                foreignprofit = ConvertDataForDisplay(data.Tables[ForeignProfitRow.DefaultTableName]);
+                foreignprofit = ConvertDataForDisplay(data.Tables[ForeignProfit.DefaultTableName]);
             }
-            if (data != null && data.Tables.Contains(LocalProfitRow.DefaultTableName))
+            if (data != null && data.Tables.Contains(LocalProfit.DefaultTableName))
             {
-                localprofit = ConvertDataForDisplay(data.Tables[LocalProfitRow.DefaultTableName]);
+                localprofit = ConvertDataForDisplay(data.Tables[LocalProfit.DefaultTableName]);
             }
             this.TaskResult.Add("PROFITMAINXML", pm);
             this.TaskResult.Add("FACEMARKXML", facemark);
@@ -988,17 +983,17 @@ namespace SelsaRo.U8.EX.Client.Controller
             if (_data == null)
                 return;
             UnBindingEvents();
-            if (_data.Tables[QuotationDetailRow.DefaultTableName] != null)
+            if (_data.Tables[QuotationDetail.DefaultTableName] != null)
             {
-                _data.Tables[QuotationDetailRow.DefaultTableName].ColumnChanged += detailColumnchangedEvent;
-                _data.Tables[QuotationDetailRow.DefaultTableName].ColumnChanging += detailColumnchangingEvent;
+                _data.Tables[QuotationDetail.DefaultTableName].ColumnChanged += detailColumnchangedEvent;
+                _data.Tables[QuotationDetail.DefaultTableName].ColumnChanging += detailColumnchangingEvent;
 
 
             }
-            if (_data.Tables[QuotationHeaderRow.DefaultTableName] != null)
+            if (_data.Tables[QuotationHeader.DefaultTableName] != null)
             {
-                _data.Tables[QuotationHeaderRow.DefaultTableName].ColumnChanged += headerColumnchangedEvent;
-                _data.Tables[QuotationHeaderRow.DefaultTableName].ColumnChanging += headerColumnchangingEvent;
+                _data.Tables[QuotationHeader.DefaultTableName].ColumnChanged += headerColumnchangedEvent;
+                _data.Tables[QuotationHeader.DefaultTableName].ColumnChanging += headerColumnchangingEvent;
             }
             profitHandler.BindingEvents();
             base.BindingEvents();
@@ -1014,15 +1009,15 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             if (_data == null)
                 return;
-            if (_data.Tables[QuotationDetailRow.DefaultTableName] != null)
+            if (_data.Tables[QuotationDetail.DefaultTableName] != null)
             {
-                _data.Tables[QuotationDetailRow.DefaultTableName].ColumnChanged -= detailColumnchangedEvent;
-                _data.Tables[QuotationDetailRow.DefaultTableName].ColumnChanging -= detailColumnchangingEvent;
+                _data.Tables[QuotationDetail.DefaultTableName].ColumnChanged -= detailColumnchangedEvent;
+                _data.Tables[QuotationDetail.DefaultTableName].ColumnChanging -= detailColumnchangingEvent;
             }
-            if (_data.Tables[QuotationHeaderRow.DefaultTableName] != null)
+            if (_data.Tables[QuotationHeader.DefaultTableName] != null)
             {
-                _data.Tables[QuotationHeaderRow.DefaultTableName].ColumnChanged -= headerColumnchangedEvent;
-                _data.Tables[QuotationHeaderRow.DefaultTableName].ColumnChanging -= headerColumnchangingEvent;
+                _data.Tables[QuotationHeader.DefaultTableName].ColumnChanged -= headerColumnchangedEvent;
+                _data.Tables[QuotationHeader.DefaultTableName].ColumnChanging -= headerColumnchangingEvent;
 
             }
          
@@ -1039,9 +1034,9 @@ namespace SelsaRo.U8.EX.Client.Controller
             tableFilter.Add(this.GetDetailTablename(), "v_ex_quotationdetail");
             tableFilter.Add("FaceMark", "v_ex_mark_face");
             tableFilter.Add("SideMark", "v_ex_mark_side");
-            tableFilter.Add(ProfitMainRow.DefaultTableName, "v_ex_profit");
-            tableFilter.Add(ForeignProfitRow.DefaultTableName, "v_ex_profit_charge_f");
-            tableFilter.Add(LocalProfitRow.DefaultTableName, "v_ex_profit_charge");
+            tableFilter.Add(ProfitMain.DefaultTableName, "v_ex_profit");
+            tableFilter.Add(ForeignProfit.DefaultTableName, "v_ex_profit_charge_f");
+            tableFilter.Add(LocalProfit.DefaultTableName, "v_ex_profit_charge");
             tableFilter.Add("QuotationList", "v_ex_quotationlist");
             return tableFilter;
         }
@@ -1202,7 +1197,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 case "fcost":
                 case "fnatcommoney":
                     index = GetRowIndex(detailTable, e.Row, VoucherSectionType.Detail);
-                    PriceCalculate(new DetailPropertyChangedArgs(e.ColumnName, index, QuotationDetailRow.DefaultTableName, e.Row[e.ColumnName], _dataSet));
+                    PriceCalculate(new DetailPropertyChangedArgs(e.ColumnName, index, QuotationDetail.DefaultTableName, e.Row[e.ColumnName], _dataSet));
                     break;
                 case "icomruleid":
                     // Null ids leave the display text untouched. A non-null id must parse as a
@@ -1248,7 +1243,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     break;
                 case "ftaxrate":
                     //重算表头应税金额外币和本币
-                    PriceCalculate(new DetailPropertyChangedArgs(e.ColumnName, GetRowIndex(detailTable, e.Row, VoucherSectionType.Detail), QuotationDetailRow.DefaultTableName, e.ProposedValue, _data));
+                    PriceCalculate(new DetailPropertyChangedArgs(e.ColumnName, GetRowIndex(detailTable, e.Row, VoucherSectionType.Detail), QuotationDetail.DefaultTableName, e.ProposedValue, _data));
                     break;
                 default:
                     break;
@@ -1533,7 +1528,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             // This literal is passed as the field value to Reference and drives the lookup for
             // this row.
             string fieldValue = "!@!";
-            FieldInfo field = new FieldInfo(QuotationDetailRow.DefaultTableName, "ccusinvcode", rowIndex, fieldValue);
+            FieldInfo field = new FieldInfo(QuotationDetail.DefaultTableName, "ccusinvcode", rowIndex, fieldValue);
             try
             {
                 Reference(login, _data, field, 1);
@@ -1769,11 +1764,11 @@ namespace SelsaRo.U8.EX.Client.Controller
            
             // Closed lines are locked before any rule runs. A non-empty clinecloser disables every
             // cell on the row.
-            if (section == QuotationDetailRow.DefaultTableName)
+            if (section == QuotationDetail.DefaultTableName)
             {
                 if (!string.IsNullOrEmpty(quotation.quotationDetail[row].clinecloser))//行关闭状态
                 {
-                    state = CellEditState.Disable;
+                    state = CellEditState.Readonly;
                     return;
                 }
             }
@@ -1844,12 +1839,12 @@ namespace SelsaRo.U8.EX.Client.Controller
                 case "ccusinvcode":
                     if (quotation.quotationHeader.ccusname == UFNull.StringEmptyValue)
                     {
-                        state = CellEditState.Disable;
+                        state = CellEditState.Readonly;
                         return;
                     }
                     else
                     {
-                        state = CellEditState.Editable;
+                        state = CellEditState.CanModify;
                         return;
                     }
                 // Columns without a rule keep the state passed in by the caller.

@@ -8,7 +8,6 @@ using SelsaRo.U8.Framework.LoginContext;
 using SelsaRo.U8.EX.Client;
 using SelsaRo.U8.EX.Common;
 using SelsaRo.U8.EX.ServerInterface;
-using SelsaRo.U8.EX.ServerInterface.Util;
 using SelsaRo.U8.EX.ServerInterface.BF;
 using SelsaRo.U8.EX.Framework.DataModel;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;

@@ -11,7 +11,6 @@ using SelsaRo.U8.Framework.LoginContext;
 using SelsaRo.U8.EX.Client;
 using SelsaRo.U8.EX.Common;
 using SelsaRo.U8.EX.ServerInterface;
-using SelsaRo.U8.EX.ServerInterface.Util;
 using SelsaRo.U8.EX.ServerInterface.BF;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.EX.Server.BusinessFacade;
@@ -69,7 +68,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 AppSvrDAC.DODataTypeConvert.DOCollection col = DS.ToRecordset(_listdata.InnerDataSet as DataSet);
                 // The conversion gives back a one-based collection, so item 1 is the first
                 // recordset.
-                Recordset retrs = col.get_Item(1) as ADODB.Recordset;
+                Recordset retrs = col.Item(1) as ADODB.Recordset;
                 return retrs;
             }
             catch (UFBizException bizexp)

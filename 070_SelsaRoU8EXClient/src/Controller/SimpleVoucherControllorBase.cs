@@ -4,31 +4,25 @@ using System.Collections;
 using System.Text;
 using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.Framework.DataModel;
-using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.EX.ServerInterface.BF;
 using SelsaRo.U8.EX.Common;
-using SelsaRo.U8.EX.DataSourceService;
 using SelsaRo.U8.EX.Common.ChangedItems;
 using SelsaRo.U8.EX.Common.Args;
-using SelsaRo.U8.EX.Framework.SecurityAudit;
 using SelsaRo.U8.EX.Framework.Memento;
 using System.Data;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.Ex.ReportServer;
 using SelsaRo.U8.Framework.LoginContext;
-using SelsaRo.U8.EX.Server.BusinessFacade.PriceManagement;
-using SelsaRo.U8.EX.Server.BusinessFacade.UniQuery;
 using System.Xml;
 using SelsaRo.U8.EX.Framework.Auth;
 using SelsaRo.U8.EX.Framework.Reference;
 using SelsaRo.U8.EX.Framework.CommonArchives;
 using SelsaRo.U8.EX.Framework.Rule;
 using SelsaRo.U8.EX.ServerInterface.CommonBF;
-using SelsaRo.U8.EX.Client.UniQuery;
-using System.Reflection;
 using SelsaRo.U8.EX.Framework.SystemInfo;
 using log4net;
 
+using SystemOption = SelsaRo.U8.EX.Framework.SystemInfo.SystemOption;
 namespace SelsaRo.U8.EX.Client.Controller
 {
     /// <summary>
@@ -439,7 +433,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 LogInfo.Log("clientsave through bf end");
                 SetReturnDataToDataSet();
                 this.SetDataToResult(this._data);
-                this.status = VoucherStatus.Nothing;
+                this.status = VoucherStatus.Browse;
                 LogInfo.Log("efficiency test-SimpleVoucherControllorBase.Save end");
 
                 return "OK";
@@ -621,7 +615,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 this.AfterCreate();
                 LogInfo.Log("efficiency test-AfterCreate end");
                 this.SetDataToResult(this._data);
-                this.status = VoucherStatus.Insert;
+                this.status = VoucherStatus.Add;
                 return "OK";
             }
             catch (SelsaRo.U8.EX.Framework.ExceptionProNet.UFBizException ex)
@@ -669,7 +663,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 this._data.Tables[0].Rows[0][GetVoucherCodeFieldName().ToLower()] = billnumber;
 
                 this.SetDataToResult(this._data);
-                this.status = VoucherStatus.Insert;
+                this.status = VoucherStatus.Add;
                 this.PreSetCellState();
                 return "OK";
             }
@@ -741,7 +735,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     this.BindingEvents();
                 }
                 this.AfterModify();
-                this.status = VoucherStatus.Modify;
+                this.status = VoucherStatus.Edit;
                 this.PreSetCellState();
                 NotifyOtherUFdataSet();
 
@@ -795,7 +789,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 {
                     this.BindingEvents();
                 }
-                this.status = VoucherStatus.Nothing;
+                this.status = VoucherStatus.Browse;
                 NotifyOtherUFdataSet();
                 return "OK";
             }
@@ -1046,7 +1040,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             BizFields bizFields = new BizFields();            //精确匹配条件
             CalledContext calledContext = LoginProductContext.ProductContext.calledContext;
             //逻辑代码块
-            PriceOpt priceOption = SystemOption.OptionRepManager.Option(calledContext).priceOpt;
+            SystemOption.PriceOpt priceOption = SystemOption.OptionRepManager.Option(calledContext).priceOpt;
             #region  精确匹配条件
             if (priceOption.bFilterCustomer)//是否按客户过滤,则把客户作为条件
             {
@@ -1554,7 +1548,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             get
             {
                 //是否有权限控制
-                if (OperationType == UFBizOperationTypeEnum.LIST)
+                if (OperationType == UFBizOperationTypeEnum.QueryList)
                 {
                     return true;
                 }
@@ -2114,9 +2108,9 @@ namespace SelsaRo.U8.EX.Client.Controller
                 {
                     int rowindex = -1;
 
-                    if (VoucherSections.SectionType(table.TableName) == VoucherSectionType.DETAIL)
+                    if (VoucherSections.SectionType(table.TableName) == VoucherSectionType.Detail)
                     {
-                        rowindex = GetRowIndex(table, drv.Row, VoucherSectionType.DETAIL);
+                        rowindex = GetRowIndex(table, drv.Row, VoucherSectionType.Detail);
                     }
                     ChangedItems ci = new ChangedItems();
                     foreach (SelsaRo.U8.Framework.DataModel.ChangeCell cell in drv.ChangeCells)
@@ -2212,9 +2206,9 @@ namespace SelsaRo.U8.EX.Client.Controller
                 if (drv.Row.RowState != UFDataRowState.Detached)
                 {
                     int rowindex = -1;
-                    if (VoucherSections.SectionType(table.TableName) == VoucherSectionType.DETAIL)
+                    if (VoucherSections.SectionType(table.TableName) == VoucherSectionType.Detail)
                     {
-                        rowindex = GetRowIndex(table, drv.Row, VoucherSectionType.DETAIL);
+                        rowindex = GetRowIndex(table, drv.Row, VoucherSectionType.Detail);
                     }
                     ChangedItems ci = new ChangedItems();
                     foreach (SelsaRo.U8.Framework.DataModel.EditChangeCell cell in drv.EditChangeCells)
@@ -2225,7 +2219,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                             AChangedItem aci = new AChangedItem(fi);
                             ci.Add(aci);
                         }
-                        else if (cell.State == CellEditState.Hidden)
+                        else if (cell.State == CellEditState.CanModify)
                         {
                             FieldInfo fi = new FieldInfo(table.TableName, cell.ColumnName, false, rowindex);
                             AChangedItem aci = new AChangedItem(fi);
@@ -2271,11 +2265,11 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 kname = "guid";
             }
-            else if (section == VoucherSectionType.HEADER)
+            else if (section == VoucherSectionType.Header)
             {
                 kname = "guid";
             }
-            else if (section == VoucherSectionType.DETAIL)
+            else if (section == VoucherSectionType.Detail)
             {
                 kname = "guids";
             }
@@ -2297,13 +2291,13 @@ namespace SelsaRo.U8.EX.Client.Controller
 
         protected void GetRowKey(string section, UFDataRow r, ref string key, ref object keyValue)
         {
-            if (VoucherSections.SectionType(section) == VoucherSectionType.HEADER)
+            if (VoucherSections.SectionType(section) == VoucherSectionType.Header)
             {
                 key = "";
                 keyValue = "";
                 return;
             }
-            if (VoucherSections.SectionType(section) == VoucherSectionType.DETAIL)
+            if (VoucherSections.SectionType(section) == VoucherSectionType.Detail)
             {
                 if (section == "Phase" || section == "FaceMark" || section == "SideMark")
                 {
@@ -2330,7 +2324,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             string section = task.GetProperty("section").ToString();
             string columnname = task.GetProperty("columnname").ToString();
             bool bedit = bool.Parse(task.GetProperty("bedit").ToString());
-            CellEditState state = CellEditState.Enabled;
+            CellEditState state = CellEditState.UnKnown;
             // The flag chooses the state to apply: true means read-only, false means hidden.
             if (bedit)
             {
@@ -2338,7 +2332,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             }
             else
             {
-                state = CellEditState.Hidden;
+                state = CellEditState.CanModify;
             }
 
             int row = -1;
@@ -2355,7 +2349,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 }
                 // The state is evaluated for a specific row, or for sections other than detail. A
                 // detail request without a row returns the flag the caller sent.
-                if (row != -1 || VoucherSections.SectionType(section) != VoucherSectionType.DETAIL)
+                if (row != -1 || VoucherSections.SectionType(section) != VoucherSectionType.Detail)
                 {
                     GetEditState(section, row, columnname, ref state);
                     if (state == CellEditState.Readonly)
@@ -2420,22 +2414,22 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 if (this._data.Tables[section].PrimaryView[row]["clinecloser"].ToString() != string.Empty)
                 {
-                    state = CellEditState.Hidden;
+                    state = CellEditState.CanModify;
                     return;
                 }
             }
-            var orgState = CellEditState.Enabled;
+            var orgState = CellEditState.UnKnown;
             if ((this._data.Tables[section].InnerTable as DataTable).Columns.Contains(columnname))
             {
                 orgState = this._data.Tables[section].PrimaryView[row].GetCellEditState(columnname);
                 // When the stored state allows editing, the subclass override decides first. Its
                 // non-enabled answer wins; otherwise the requested state is written back to the
                 // cell.
-                if (orgState == CellEditState.Enabled)//原控制状态是可编辑
+                if (orgState == CellEditState.UnKnown)//原控制状态是可编辑
                 {
                     //自定义控制优先
                     GetCellEditState(section, row, columnname, ref orgState);
-                    if (orgState == CellEditState.Enabled)
+                    if (orgState == CellEditState.UnKnown)
                     {
                         this._data.Tables[section].PrimaryView[row].SetCellEditState(columnname, state);
                     }
@@ -2464,13 +2458,13 @@ namespace SelsaRo.U8.EX.Client.Controller
             else  //自定义控制优先
             {
                 GetCellEditState(section, row, columnname, ref orgState);
-                if (orgState != CellEditState.Enabled)
+                if (orgState != CellEditState.UnKnown)
                 {
                     state = orgState;
                 }
                 // A column not in the table falls back to read-only whenever nothing else
                 // restricts it.
-                if (state == CellEditState.Enabled)
+                if (state == CellEditState.UnKnown)
                 {
                     state = CellEditState.Readonly;
                 }
@@ -2507,7 +2501,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 string DBName = task.GetProperty("DBName").ToString();
                 string code = GetObjectID();
-                SelsaRo.U8.EX.DataSourceService.BillComponent billcomponent = new SelsaRo.U8.EX.DataSourceService.BillComponent();
+                BillComponent billcomponent = new BillComponent();
                 string result = billcomponent.GetBillNumberRule(DBName, code);
                 this.TaskResult.Add("BillNumberRule", result);
                 return "OK";
@@ -2536,7 +2530,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 string DBName = task.GetProperty("DBName").ToString();
                 string code = GetObjectID();
-                SelsaRo.U8.EX.DataSourceService.BillComponent billcomponent = new SelsaRo.U8.EX.DataSourceService.BillComponent();
+                BillComponent billcomponent = new BillComponent();
                 //获取编码规则
                 string rule = billcomponent.GetBillNumberRule(DBName, code);
                 //配置种子节点
@@ -2596,7 +2590,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 LogInfo.Log("GetBillNumber-1" + DateTime.Now);
                 string code = GetObjectID();
-                SelsaRo.U8.EX.DataSourceService.BillComponent billcomponent = new SelsaRo.U8.EX.DataSourceService.BillComponent();
+                BillComponent billcomponent = new BillComponent();
                 //获取编码规则
                 string rule = billcomponent.GetBillNumberRule(DBName, code);
                 //配置种子节点
@@ -3519,7 +3513,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         protected virtual void CarryOverFlowRange()
         {
             SelsaRo.U8.EX.Framework.Rule.CommonRule.CarryProperty(
-                this.headerTable, "fgeneraloverflowrange", SelsaRo.U8.EX.Common.RowOperationType.NONE,
+                this.headerTable, "fgeneraloverflowrange", 0,
                 this.detailTable, "foverflowrange");
         }
 

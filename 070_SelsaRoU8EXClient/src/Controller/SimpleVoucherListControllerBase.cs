@@ -11,7 +11,6 @@ using SelsaRo.U8.EX.ServerInterface.BF;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.EX.Framework.Rule;
 using SelsaRo.U8.Framework.DataModel;
-using SelsaRo.U8.EX.Framework.SystemInfo.BF;
 using System.Data;
 using SelsaRo.U8.EX.Common.Args;
 using System.Reflection;

@@ -5,17 +5,13 @@ using SelsaRo.U8.EX.Framework.DataModel;
 using SelsaRo.U8.Framework.DataModel;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.EX.Server.BusinessFacade;
-using SelsaRo.U8.EX.ServerInterface.SystemOption;
 using SelsaRo.U8.EX.Framework.Reference;
-using SelsaRo.U8.EX.Server.BusinessFacade.PriceManagement;
-using SelsaRo.U8.EX.Framework.SystemInfo.BF.SystemOption;
-using SelsaRo.U8.EX.Framework.SystemInfo.BF;
 using SelsaRo.U8.EX.Framework.SystemInfo;
 using SelsaRo.U8.EX.Framework.SystemInfo.SystemOption;
+using SelsaRo.U8.EX.Framework.SystemInfo.BF.SystemOption;
 using SelsaRo.U8.Framework.UIProcess;
 using U8Login;
 using SelsaRo.U8.Ex.QueryDefinition;
-using SelsaRo.U8.EX.Server.BusinessFacade.UniQuery;
 
 
 namespace SelsaRo.U8.EX.Client.Controller

@@ -6,7 +6,6 @@ using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.EX.Common;
 using SelsaRo.U8.EX.Framework.DataModel;
 using SelsaRo.U8.Framework.DataModel;
-using SelsaRo.U8.EX.Common.EntityHelper;
 using SelsaRo.U8.EX.Framework.Rule;
 using Rule = SelsaRo.U8.EX.Framework.Rule;
 
@@ -308,7 +307,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                         if ((this as UnInvoiceController).UnInvoice.unInvoiceHeader.ibustypeid == 5)
                         {
                             //如果为费用发票，则表体未到库数量，未到库件数不可以修改
-                            state = CellEditState.READONLY;
+                            state = CellEditState.Readonly;
                             return;
                         }
                         else if (detailView[row]["bservice"].ToString() == "True"
@@ -316,7 +315,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                         {
                             //如果为费用品或者是折让品
                             //则表体未到库数量，未到库件数，换算率不可以修改
-                            state = CellEditState.READONLY;
+                            state = CellEditState.Readonly;
                             return;
                         }
 
@@ -486,7 +485,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     // the view. The two differ when the view is sorted or filtered.
                     CheckComplateDate(GetRowIndex(detailTable,
                     detailView[arg.Row].Row,
-                    VoucherSectionType.Body));
+                    VoucherSectionType.Detail));
                     break;
                 default:
                     base.DetailPropertyChanged(arg);
@@ -691,7 +690,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 case "fprice":
                     // Price-change authority is checked against the row's index in the detail
                     // table, not in the view.
-                    this.CheckChangPriceAuth(this.GetRowIndex(detailTable, e.Row, VoucherSectionType.Body), e.ColumnName, e.ProposedValue);
+                    this.CheckChangPriceAuth(this.GetRowIndex(detailTable, e.Row, VoucherSectionType.Detail), e.ColumnName, e.ProposedValue);
                     break;
 
                 // The non-zero check on the FOB total is skipped when binvtype is null or converts
@@ -716,7 +715,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 case "ffreight":
                 case "finsurance":
-                    row = GetRowIndex(detailTable, e.Row, VoucherSectionType.Body);
+                    row = GetRowIndex(detailTable, e.Row, VoucherSectionType.Detail);
                     this.PriceCalculate(new SelsaRo.U8.EX.Common.Args.DetailPropertyChangedArgs(e.ColumnName, row, "QuotationDetail", e.Row[e.ColumnName], _dataSet));
                     break;
                 case "icomruleid": //佣金类型
@@ -731,7 +730,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     // This follows the same order as a piece-count change in
                     // DetailPropertyChanged. Units are converted and commission recalculated
                     // before prices are rerun from the row's current fquantity.
-                    row = GetRowIndex(detailTable, e.Row, VoucherSectionType.Body);
+                    row = GetRowIndex(detailTable, e.Row, VoucherSectionType.Detail);
                     ComUnitConvert(row, e.ColumnName, e.ProposedValue);
                     ComissionCalculate(row, e.ColumnName, e.ProposedValue);
                     this.PriceCalculate(new SelsaRo.U8.EX.Common.Args.DetailPropertyChangedArgs("fquantity", row, UnInvoiceDetail.DETAIL_TABLE_NAME, e.Row["fquantity"], _dataSet));
@@ -746,7 +745,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 case "ffobmoney"://FOB总价
                 case "ftaxmoney"://含税
                     ComissionCalculate(GetRowIndex(detailTable, e.Row,
-                        VoucherSectionType.Body), e.ColumnName, e.ProposedValue);
+                        VoucherSectionType.Detail), e.ColumnName, e.ProposedValue);
                     break;
 
                 default:

@@ -1,4 +1,3 @@
-using SelsaRo.U8.EX.Framework.UIProcess;
 using SelsaRo.U8.EX.Framework.DataModel;
 using SelsaRo.U8.EX.Server.BusinessFacade;
 using SelsaRo.U8.EX.Common;
@@ -93,7 +92,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             // The filter is built from the login's called context, so the list narrows by the
             // current user.
             SelsaRo.U8.EX.Common.LoginService o = new SelsaRo.U8.EX.Common.LoginService(
-                        SelsaRo.U8.EX.Common.LoginProductContext.ProductContext.calledContext);
+                        LoginProductContext.ProductContext.calledContext);
             
             return new SelsaRo.U8.EX.Framework.Rule.UnInvoiceFilterString(o);
         }

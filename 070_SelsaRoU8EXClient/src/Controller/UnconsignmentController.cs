@@ -11,13 +11,8 @@ using SelsaRo.U8.EX.Server.BusinessFacade;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.EX.Framework.Rule;
 using SelsaRo.U8.EX.Framework.Reference;
-using DomainVariables = SelsaRo.U8.EX.Common.DomainVariables;
-using BusinessFacadeCommon = SelsaRo.U8.EX.Common.BusinessFacadeCommon;
 using SelsaRo.U8.EX.Common.ChangedItems;
-using SelsaRo.U8.EX.Common.ChangedItems.Factory;
-using SelsaRo.U8.EX.Framework.SystemInfo.BF;
 using U8Login;
-using SelsaRo.U8.EX.Client.Common;
 
 namespace SelsaRo.U8.EX.Client.Controller
 {
@@ -159,7 +154,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     // Otherwise the return leaves the state as passed in; it is not forced to
                     // Edit.
                     if (detailTable.PrimaryView[row]["guid_source"] != DBNull.Value && !detailTable.PrimaryView[row]["guid_source"].ToString().Trim().Equals(""))
-                        state = CellEditState.NotEdit;
+                        state = CellEditState.Readonly;
                     else
                         return;
                     break;
@@ -173,7 +168,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                         && (int.Parse(this.headerTable.Rows[0]["ibustypeid"].ToString()) == 5
                         || (detailView[row]["bservice"].ToString() == "True"
                             || detailView[row]["binvtype"].ToString() == "True")))
-                        state = CellEditState.NotEdit;
+                        state = CellEditState.Readonly;
                     break;
                 case "cinvcode":
                 case "cinvname":
@@ -183,7 +178,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     if (detailTable.PrimaryView[row]["guid_source"] != DBNull.Value)
                     {
                         if (detailTable.PrimaryView[row]["guid_source"].ToString().Trim() != "")
-                            state = CellEditState.NotEdit;
+                            state = CellEditState.Readonly;
                         return;
                     }
                     Inventory cinvcode = new Inventory(headerTable, detailTable, LoginProductContext.ProductContext.calledContext,
@@ -236,11 +231,11 @@ namespace SelsaRo.U8.EX.Client.Controller
                         value = GetSourceVoucherFree("v_ex_consignmentdetail", columnname, "guids", ((string)detailTable.PrimaryView[row]["guid_source"]).ToString());
                         if (value != "")
                         {
-                            state = CellEditState.NotEdit;
+                            state = CellEditState.Readonly;
                             iscontrol = true;
                         }
                         else
-                            state = CellEditState.Edit;
+                            state = CellEditState.CanModify;
                         break;
                     }
                     // This point is reached only for lines without a source or lines from EX23.
@@ -253,7 +248,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                         if (_invdataset1 != null && _invdataset1.Tables.Count > 0 && _invdataset1.Tables[0].Rows.Count > 0
                             && _invdataset1.Tables[0].Rows[0]["cMassUnit"] == DBNull.Value)
                         {
-                            state = CellEditState.NotEdit;
+                            state = CellEditState.Readonly;
                             iscontrol = true;
                         }
                     }
@@ -284,9 +279,9 @@ namespace SelsaRo.U8.EX.Client.Controller
                     // Adding or clearing a sourced line therefore changes these header fields at
                     // once.
                     if (!this._unconsignmentIsRefer())
-                        state = CellEditState.NotEdit;
+                        state = CellEditState.Readonly;
                     else
-                        state = CellEditState.Edit;
+                        state = CellEditState.CanModify;
                     break;
                 //以下字段主要是为了处理账期年月日根据账套期初日期精确控制
                 case "cgatheringplan":
@@ -298,7 +293,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     gatheringPlanRule.GetCellEditState(row, columnname, ref state);
                     break;
                 default:
-                    state = CellEditState.Edit;
+                    state = CellEditState.CanModify;
                     break;
 
             }
@@ -310,19 +305,19 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             base.AfterRefer(SourceObjectID, DestObjectID, sourceId);
             //置灰
-            this.headerView[0].SetCellEditState("cprocesscode", CellEditState.NotEdit);
-            this.headerView[0].SetCellEditState("cprocessname", CellEditState.NotEdit);
-            this.headerView[0].SetCellEditState("ccusabbname", CellEditState.NotEdit);
-            this.headerView[0].SetCellEditState("ccuscode", CellEditState.NotEdit);
-            this.headerView[0].SetCellEditState("ccusname", CellEditState.NotEdit);
-            this.headerView[0].SetCellEditState("cexch_name", CellEditState.NotEdit);
-            this.headerView[0].SetCellEditState("cordercuscode", CellEditState.NotEdit);
-            this.headerView[0].SetCellEditState("cordercusenname", CellEditState.NotEdit);
-            this.headerView[0].SetCellEditState("cordercusname", CellEditState.NotEdit);
-            this.headerView[0].SetCellEditState("cincotermcode", CellEditState.NotEdit);
-            this.headerView[0].SetCellEditState("cbustype", CellEditState.NotEdit);
-            this.headerView[0].SetCellEditState("cstcode", CellEditState.NotEdit);
-            this.headerView[0].SetCellEditState("cstname", CellEditState.NotEdit);
+            this.headerView[0].SetCellEditState("cprocesscode", CellEditState.Readonly);
+            this.headerView[0].SetCellEditState("cprocessname", CellEditState.Readonly);
+            this.headerView[0].SetCellEditState("ccusabbname", CellEditState.Readonly);
+            this.headerView[0].SetCellEditState("ccuscode", CellEditState.Readonly);
+            this.headerView[0].SetCellEditState("ccusname", CellEditState.Readonly);
+            this.headerView[0].SetCellEditState("cexch_name", CellEditState.Readonly);
+            this.headerView[0].SetCellEditState("cordercuscode", CellEditState.Readonly);
+            this.headerView[0].SetCellEditState("cordercusenname", CellEditState.Readonly);
+            this.headerView[0].SetCellEditState("cordercusname", CellEditState.Readonly);
+            this.headerView[0].SetCellEditState("cincotermcode", CellEditState.Readonly);
+            this.headerView[0].SetCellEditState("cbustype", CellEditState.Readonly);
+            this.headerView[0].SetCellEditState("cstcode", CellEditState.Readonly);
+            this.headerView[0].SetCellEditState("cstname", CellEditState.Readonly);
         }
         #endregion
         #region 设置生成单据编号字段
@@ -444,7 +439,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 case "ddate":
                     // A blank date skips the start-date check.
                     if (arg.NewValue.ToString().Trim() != "")
-                        OrderCommonRule.DateCheckStart(arg.NewValue.ToString().Trim(), this.LoginProductContext.ProductContext.calledContext);
+                        OrderCommonRule.DateCheckStart(arg.NewValue.ToString().Trim(), LoginProductContext.ProductContext.calledContext);
                     break;
                 // A blank currency name throws before CurrencyChanged runs, so the currency can
                 // never be cleared through this path.
@@ -587,7 +582,7 @@ namespace SelsaRo.U8.EX.Client.Controller
 
         private void SetFareControl(string columnname, object v)
         {
-            SelsaRo.U8.EX.Framework.Rule.FareControl fc = new SelsaRo.U8.EX.Framework.Rule.FareControl(headerTable, this.LoginProductContext.ProductContext.calledContext);
+            SelsaRo.U8.EX.Framework.Rule.FareControl fc = new SelsaRo.U8.EX.Framework.Rule.FareControl(headerTable, LoginProductContext.ProductContext.calledContext);
             fc.FareControlChanged();
         }
 
@@ -601,7 +596,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         /// </summary>
         private void SetIncotermRemark(string columnname)
         {
-            Incoterm incotermRule = new Incoterm(this.headerTable, this.detailTable, this.LoginProductContext.ProductContext.calledContext);
+            Incoterm incotermRule = new Incoterm(this.headerTable, this.detailTable, LoginProductContext.ProductContext.calledContext);
             incotermRule.SetIncotermRemark(columnname);
         }
         /// <summary>
@@ -620,7 +615,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         /// </summary>
         private void SetInventory(int row, string propertyname, object o)
         {
-            SelsaRo.U8.EX.Framework.Rule.Inventory cinvcode = new SelsaRo.U8.EX.Framework.Rule.Inventory(headerTable, detailTable, this.LoginProductContext.ProductContext.calledContext,
+            SelsaRo.U8.EX.Framework.Rule.Inventory cinvcode = new SelsaRo.U8.EX.Framework.Rule.Inventory(headerTable, detailTable, LoginProductContext.ProductContext.calledContext,
                         this.GetInventoryIBF());
             cinvcode.InvCodeChanged(row);
         }
@@ -630,7 +625,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         /// </summary>
         private void PriceCalculate(DetailPropertyChangedArgs arg)
         {
-            SelsaRo.U8.EX.Framework.Rule.PriceCalculate pricecalculate = new SelsaRo.U8.EX.Framework.Rule.PriceCalculate(headerTable, detailTable, this.LoginProductContext.ProductContext.calledContext);
+            SelsaRo.U8.EX.Framework.Rule.PriceCalculate pricecalculate = new SelsaRo.U8.EX.Framework.Rule.PriceCalculate(headerTable, detailTable, LoginProductContext.ProductContext.calledContext);
             pricecalculate.PriceCalculation(arg.Row, arg.PropertyName, arg.NewValue);
         }
 
@@ -667,7 +662,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         /// </summary>
         private void ComUnitConvert(int row, string propertyname, object v)
         {
-            SelsaRo.U8.EX.Framework.Rule.ComUnitConvertion comConvert = new SelsaRo.U8.EX.Framework.Rule.ComUnitConvertion(detailTable, this.LoginProductContext.ProductContext.calledContext);
+            SelsaRo.U8.EX.Framework.Rule.ComUnitConvertion comConvert = new SelsaRo.U8.EX.Framework.Rule.ComUnitConvertion(detailTable, LoginProductContext.ProductContext.calledContext);
             comConvert.Calculate(row, propertyname, v);
         }
 
@@ -680,7 +675,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         /// </summary>
         private void ComissionCalculate(int row, string propertyname, object v)
         {
-            SelsaRo.U8.EX.Framework.Rule.Commission commission = new SelsaRo.U8.EX.Framework.Rule.Commission(headerTable, detailTable, this.LoginProductContext.ProductContext.calledContext);
+            SelsaRo.U8.EX.Framework.Rule.Commission commission = new SelsaRo.U8.EX.Framework.Rule.Commission(headerTable, detailTable, LoginProductContext.ProductContext.calledContext);
             // A row of -1 means header-level commission; any other value is a detail line index.
             if (row == -1) { commission.ComissionCalculate(propertyname, v); return; }
             commission.CommissionDetailCalculate(row, propertyname, v);
@@ -697,7 +692,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         /// <param name="ProposedValue"></param>
         private void CalculatePackParameter(UFDataRow Row, string ColumnName, object ProposedValue)
         {
-            SelsaRo.U8.EX.Framework.Rule.PackParameter packparam = new SelsaRo.U8.EX.Framework.Rule.PackParameter(Row, this.LoginProductContext.ProductContext.calledContext);
+            SelsaRo.U8.EX.Framework.Rule.PackParameter packparam = new SelsaRo.U8.EX.Framework.Rule.PackParameter(Row, LoginProductContext.ProductContext.calledContext);
             packparam.PackParameterChanged(ColumnName, ProposedValue);
         }
 
@@ -2181,7 +2176,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 SelsaRo.U8.EX.Framework.CommonArchives.BF.GatheringPlanBF gatheringPlanBF = new SelsaRo.U8.EX.Framework.CommonArchives.BF.GatheringPlanBF();
                 LoginProductContext.SetContext(gatheringPlanBF);
-                SelsaRo.U8.EX.Framework.Rule.GatheringPlanRule gatheringPlanRule = new SelsaRo.U8.EX.Framework.Rule.GatheringPlanRule(this.GetObjectID(), this._dataSet, this.LoginProductContext.ProductContext.calledContext, gatheringPlanBF, this.enumdata);
+                SelsaRo.U8.EX.Framework.Rule.GatheringPlanRule gatheringPlanRule = new SelsaRo.U8.EX.Framework.Rule.GatheringPlanRule(this.GetObjectID(), this._dataSet, LoginProductContext.ProductContext.calledContext, gatheringPlanBF, this.enumdata);
                 gatheringPlanRule.SetGatheringInfoToVoucher(e.ColumnName, e.ProposedValue);
             }
             switch (e.ColumnName)
@@ -2192,7 +2187,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 case "icreditdays"://账期'
                     SelsaRo.U8.EX.Framework.CommonArchives.BF.GatheringPlanBF gatheringPlanBF = new SelsaRo.U8.EX.Framework.CommonArchives.BF.GatheringPlanBF();
                     LoginProductContext.SetContext(gatheringPlanBF);
-                    SelsaRo.U8.EX.Framework.Rule.GatheringPlanRule gatheringPlanRule = new SelsaRo.U8.EX.Framework.Rule.GatheringPlanRule(this.GetObjectID(), this._dataSet, this.LoginProductContext.ProductContext.calledContext, gatheringPlanBF, this.enumdata);
+                    SelsaRo.U8.EX.Framework.Rule.GatheringPlanRule gatheringPlanRule = new SelsaRo.U8.EX.Framework.Rule.GatheringPlanRule(this.GetObjectID(), this._dataSet, LoginProductContext.ProductContext.calledContext, gatheringPlanBF, this.enumdata);
                     gatheringPlanRule.SetGatheringInfoToVoucher(e.ColumnName, e.ProposedValue);
                     break;
                 case "caportenglish":

@@ -3,7 +3,6 @@ using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.EX.Common;
 using SelsaRo.U8.Framework.DataModel;
-using SelsaRo.U8.EX.Common.Menu;
 using SelsaRo.U8.EX.Framework.DataModel;
 using SelsaRo.U8.EX.ServerInterface;
 

@@ -1,13 +1,11 @@
 using System;
 using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.Framework.LoginContext;
-using SelsaRo.U8.EX.Common.Client.Product;
 using SelsaRo.U8.EX.Framework.Rule;
+using EnumData = SelsaRo.U8.EX.Framework.Rule.EnumData;
 using SelsaRo.U8.EX.Server.BusinessFacade;
 using SelsaRo.U8.EX.Common;
 using SelsaRo.U8.EX.Client;
-using SelsaRo.U8.EX.Framework.Client;
-using SelsaRo.U8.EX.Framework.Client.ExceptionHandle;
 
 namespace SelsaRo.U8.EX.Client.Flow
 {

@@ -81,10 +81,17 @@ namespace SelsaRo.U8.EX.Framework.DataModel.Archives
         {
             DataTable table = new DataTable("ArcIncotermsHeader");
             table.Columns.Add("id", typeof(int));
+            table.Columns.Add("bprefab", typeof(bool));
+            table.Columns.Add("cdefault", typeof(string));
             table.Columns.Add("cincotermcode", typeof(string));
             table.Columns.Add("cincotermsmemo", typeof(string));
             table.Columns.Add("cincotermsremark", typeof(string));
+            table.Columns.Add("cstartused", typeof(string));
+            table.Columns.Add("guid", typeof(string));
+            table.Columns.Add("idefault", typeof(int));
             table.Columns.Add("iincotermid", typeof(int));
+            table.Columns.Add("istartused", typeof(int));
+            table.Columns.Add("ufts", typeof(string));
             return table;
         }
 
@@ -92,6 +99,18 @@ namespace SelsaRo.U8.EX.Framework.DataModel.Archives
         {
             get { return DataValue.ToInt(GetValue("id")); }
             set { SetValue("id", value); }
+        }
+
+        public bool bprefab
+        {
+            get { return DataValue.ToBool(GetValue("bprefab")); }
+            set { SetValue("bprefab", value); }
+        }
+
+        public string cdefault
+        {
+            get { return DataValue.ToString(GetValue("cdefault")); }
+            set { SetValue("cdefault", value); }
         }
 
         public string cincotermcode
@@ -112,10 +131,40 @@ namespace SelsaRo.U8.EX.Framework.DataModel.Archives
             set { SetValue("cincotermsremark", value); }
         }
 
+        public string cstartused
+        {
+            get { return DataValue.ToString(GetValue("cstartused")); }
+            set { SetValue("cstartused", value); }
+        }
+
+        public string guid
+        {
+            get { return DataValue.ToString(GetValue("guid")); }
+            set { SetValue("guid", value); }
+        }
+
+        public int idefault
+        {
+            get { return DataValue.ToInt(GetValue("idefault")); }
+            set { SetValue("idefault", value); }
+        }
+
         public int iincotermid
         {
             get { return DataValue.ToInt(GetValue("iincotermid")); }
             set { SetValue("iincotermid", value); }
+        }
+
+        public int istartused
+        {
+            get { return DataValue.ToInt(GetValue("istartused")); }
+            set { SetValue("istartused", value); }
+        }
+
+        public string ufts
+        {
+            get { return DataValue.ToString(GetValue("ufts")); }
+            set { SetValue("ufts", value); }
         }
     }
 }

@@ -91,6 +91,7 @@ namespace SelsaRo.U8.EX.Framework.DataModel.Archives
             DataTable table = new DataTable("ArcMarkHeader");
             table.Columns.Add("id", typeof(int));
             table.Columns.Add("cmarkcode", typeof(string));
+            table.Columns.Add("ufts", typeof(string));
             return table;
         }
 
@@ -104,6 +105,12 @@ namespace SelsaRo.U8.EX.Framework.DataModel.Archives
         {
             get { return DataValue.ToString(GetValue("cmarkcode")); }
             set { SetValue("cmarkcode", value); }
+        }
+
+        public string ufts
+        {
+            get { return DataValue.ToString(GetValue("ufts")); }
+            set { SetValue("ufts", value); }
         }
     }
 

@@ -84,6 +84,9 @@ namespace SelsaRo.U8.EX.Framework.DataModel.Archives
             table.Columns.Add("cnationcode", typeof(string));
             table.Columns.Add("cnationenglish", typeof(string));
             table.Columns.Add("cnationname", typeof(string));
+            table.Columns.Add("guid", typeof(string));
+            table.Columns.Add("inationid", typeof(int));
+            table.Columns.Add("ufts", typeof(string));
             return table;
         }
 
@@ -109,6 +112,24 @@ namespace SelsaRo.U8.EX.Framework.DataModel.Archives
         {
             get { return DataValue.ToString(GetValue("cnationname")); }
             set { SetValue("cnationname", value); }
+        }
+
+        public string guid
+        {
+            get { return DataValue.ToString(GetValue("guid")); }
+            set { SetValue("guid", value); }
+        }
+
+        public int inationid
+        {
+            get { return DataValue.ToInt(GetValue("inationid")); }
+            set { SetValue("inationid", value); }
+        }
+
+        public string ufts
+        {
+            get { return DataValue.ToString(GetValue("ufts")); }
+            set { SetValue("ufts", value); }
         }
     }
 }

@@ -81,11 +81,19 @@ namespace SelsaRo.U8.EX.Framework.DataModel.Archives
         {
             DataTable table = new DataTable("ArcPortHeader");
             table.Columns.Add("id", typeof(int));
+            table.Columns.Add("cdccode", typeof(string));
+            table.Columns.Add("cdcname", typeof(string));
+            table.Columns.Add("cnationname", typeof(string));
             table.Columns.Add("cportattr", typeof(string));
             table.Columns.Add("cportcode", typeof(string));
             table.Columns.Add("cportenglish", typeof(string));
             table.Columns.Add("cportname", typeof(string));
             table.Columns.Add("cportremark", typeof(string));
+            table.Columns.Add("guid", typeof(string));
+            table.Columns.Add("inationid", typeof(int));
+            table.Columns.Add("iportattrid", typeof(int));
+            table.Columns.Add("iportid", typeof(int));
+            table.Columns.Add("ufts", typeof(string));
             return table;
         }
 
@@ -93,6 +101,24 @@ namespace SelsaRo.U8.EX.Framework.DataModel.Archives
         {
             get { return DataValue.ToInt(GetValue("id")); }
             set { SetValue("id", value); }
+        }
+
+        public string cdccode
+        {
+            get { return DataValue.ToString(GetValue("cdccode")); }
+            set { SetValue("cdccode", value); }
+        }
+
+        public string cdcname
+        {
+            get { return DataValue.ToString(GetValue("cdcname")); }
+            set { SetValue("cdcname", value); }
+        }
+
+        public string cnationname
+        {
+            get { return DataValue.ToString(GetValue("cnationname")); }
+            set { SetValue("cnationname", value); }
         }
 
         public string cportattr
@@ -123,6 +149,36 @@ namespace SelsaRo.U8.EX.Framework.DataModel.Archives
         {
             get { return DataValue.ToString(GetValue("cportremark")); }
             set { SetValue("cportremark", value); }
+        }
+
+        public string guid
+        {
+            get { return DataValue.ToString(GetValue("guid")); }
+            set { SetValue("guid", value); }
+        }
+
+        public int inationid
+        {
+            get { return DataValue.ToInt(GetValue("inationid")); }
+            set { SetValue("inationid", value); }
+        }
+
+        public int iportattrid
+        {
+            get { return DataValue.ToInt(GetValue("iportattrid")); }
+            set { SetValue("iportattrid", value); }
+        }
+
+        public int iportid
+        {
+            get { return DataValue.ToInt(GetValue("iportid")); }
+            set { SetValue("iportid", value); }
+        }
+
+        public string ufts
+        {
+            get { return DataValue.ToString(GetValue("ufts")); }
+            set { SetValue("ufts", value); }
         }
     }
 }

@@ -82,13 +82,23 @@ namespace SelsaRo.U8.EX.Framework.DataModel.Archives
             DataTable table = new DataTable("ArcTradeModeHeader");
             table.Columns.Add("id", typeof(int));
             table.Columns.Add("cbustype", typeof(string));
+            table.Columns.Add("cdefault", typeof(string));
+            table.Columns.Add("cimbustype", typeof(string));
+            table.Columns.Add("cprocessmode", typeof(string));
+            table.Columns.Add("cptcode", typeof(string));
+            table.Columns.Add("cptname", typeof(string));
             table.Columns.Add("cstcode", typeof(string));
             table.Columns.Add("cstname", typeof(string));
             table.Columns.Add("ctmcode", typeof(string));
             table.Columns.Add("ctmname", typeof(string));
             table.Columns.Add("ctmremark", typeof(string));
+            table.Columns.Add("guid", typeof(string));
             table.Columns.Add("ibustype", typeof(int));
+            table.Columns.Add("idefault", typeof(int));
+            table.Columns.Add("iimbustype", typeof(int));
             table.Columns.Add("itmid", typeof(int));
+            table.Columns.Add("itpmid", typeof(int));
+            table.Columns.Add("ufts", typeof(string));
             return table;
         }
 
@@ -102,6 +112,36 @@ namespace SelsaRo.U8.EX.Framework.DataModel.Archives
         {
             get { return DataValue.ToString(GetValue("cbustype")); }
             set { SetValue("cbustype", value); }
+        }
+
+        public string cdefault
+        {
+            get { return DataValue.ToString(GetValue("cdefault")); }
+            set { SetValue("cdefault", value); }
+        }
+
+        public string cimbustype
+        {
+            get { return DataValue.ToString(GetValue("cimbustype")); }
+            set { SetValue("cimbustype", value); }
+        }
+
+        public string cprocessmode
+        {
+            get { return DataValue.ToString(GetValue("cprocessmode")); }
+            set { SetValue("cprocessmode", value); }
+        }
+
+        public string cptcode
+        {
+            get { return DataValue.ToString(GetValue("cptcode")); }
+            set { SetValue("cptcode", value); }
+        }
+
+        public string cptname
+        {
+            get { return DataValue.ToString(GetValue("cptname")); }
+            set { SetValue("cptname", value); }
         }
 
         public string cstcode
@@ -134,16 +174,46 @@ namespace SelsaRo.U8.EX.Framework.DataModel.Archives
             set { SetValue("ctmremark", value); }
         }
 
+        public string guid
+        {
+            get { return DataValue.ToString(GetValue("guid")); }
+            set { SetValue("guid", value); }
+        }
+
         public int ibustype
         {
             get { return DataValue.ToInt(GetValue("ibustype")); }
             set { SetValue("ibustype", value); }
         }
 
+        public int idefault
+        {
+            get { return DataValue.ToInt(GetValue("idefault")); }
+            set { SetValue("idefault", value); }
+        }
+
+        public int iimbustype
+        {
+            get { return DataValue.ToInt(GetValue("iimbustype")); }
+            set { SetValue("iimbustype", value); }
+        }
+
         public int itmid
         {
             get { return DataValue.ToInt(GetValue("itmid")); }
             set { SetValue("itmid", value); }
+        }
+
+        public int itpmid
+        {
+            get { return DataValue.ToInt(GetValue("itpmid")); }
+            set { SetValue("itpmid", value); }
+        }
+
+        public string ufts
+        {
+            get { return DataValue.ToString(GetValue("ufts")); }
+            set { SetValue("ufts", value); }
         }
     }
 }

@@ -11,7 +11,7 @@ namespace SelsaRo.U8.EX.Server.BusinessFacade.Eai.Vouchers
     /// The integration's (EAI) facade of a voucher type: a new voucher, its lines, and the save of an
     /// imported voucher (whose archives are given by code, which the voucher's EaiSave turns into ids).
     /// </summary>
-    public abstract class EaiVoucherBF<TBO> : BFBase where TBO : IBO, IEaiBO
+    public abstract class EaiVoucherBF<TBO> : BusinessFacadeBase where TBO : IBO, IEaiBO
     {
         protected abstract TBO NewBO(LoginService login);
 
@@ -45,7 +45,7 @@ namespace SelsaRo.U8.EX.Server.BusinessFacade.Eai.Vouchers
     }
 
     /// <summary>The integration's queries of a voucher type: a voucher by id, and the list of those a condition selects.</summary>
-    public abstract class EaiVoucherQueryBF : BFBase
+    public abstract class EaiVoucherQueryBF : BusinessFacadeBase
     {
         protected abstract VoucherPersist NewPersist(LoginService login);
 

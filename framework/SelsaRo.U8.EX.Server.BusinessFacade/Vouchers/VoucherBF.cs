@@ -14,7 +14,7 @@ namespace SelsaRo.U8.EX.Server.BusinessFacade
     /// come back). A voucher type's facade declares the facade interfaces its business object
     /// supports (auditable, closeable, ...); the steps here serve them.
     /// </summary>
-    public abstract class VoucherBF<TBO> : BFBase where TBO : BOBase, IBO
+    public abstract class VoucherBF<TBO> : BusinessFacadeBase where TBO : BOBase, IBO
     {
         protected abstract TBO NewBO(LoginService login);
 
@@ -33,6 +33,20 @@ namespace SelsaRo.U8.EX.Server.BusinessFacade
         }
 
         #region IBF
+        /// <summary>A new voucher (the business object's defaults).</summary>
+        public UFDataSet Create()
+        {
+            return NewBO(login).Create();
+        }
+
+        /// <summary>Opens the voucher for editing (the business object's checks that it may be changed).</summary>
+        public void Modify(ref UFDataSet data)
+        {
+            TBO bo = BO(data);
+            bo.Modify();
+            data = bo.data;
+        }
+
         public void Save(ref UFDataSet data)
         {
             TBO bo = BO(data);
@@ -342,6 +356,14 @@ namespace SelsaRo.U8.EX.Server.BusinessFacade
             TBO bo = BO(data);
             ((IProfitBO)bo).RemoveLocalProfitDetail(row);
             data = bo.data;
+        }
+
+        public int Charge(ref UFDataSet data)
+        {
+            TBO bo = BO(data);
+            int lines = ((IProfitBO)bo).Charge();
+            data = bo.data;
+            return lines;
         }
         #endregion
     }

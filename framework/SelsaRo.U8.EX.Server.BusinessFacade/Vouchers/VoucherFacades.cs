@@ -1,4 +1,6 @@
 using SelsaRo.U8.EX.Common;
+using SelsaRo.U8.EX.Framework.Auth;
+using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.EX.Server.BusinessObject;
 using SelsaRo.U8.EX.Server.Persist;
 using SelsaRo.U8.EX.ServerInterface.BF;
@@ -15,7 +17,7 @@ namespace SelsaRo.U8.EX.Server.BusinessFacade
         protected override VoucherPersist NewPersist(LoginService login) { return new QuotationPersist(login); }
     }
 
-    public class QuotationQueryBF : VoucherQueryBF<QuotationBO>, IQueryBF
+    public class QuotationQueryBF : VoucherQueryBF<QuotationBO>, IQueryBF, IPriceCheckBF
     {
         protected override QuotationBO NewBO(LoginService login) { return new QuotationBO(login); }
         protected override VoucherPersist NewPersist(LoginService login) { return new QuotationPersist(login); }
@@ -28,11 +30,36 @@ namespace SelsaRo.U8.EX.Server.BusinessFacade
         protected override VoucherPersist NewPersist(LoginService login) { return new OrderPersist(login); }
     }
 
-    public class OrderQueryBF : VoucherQueryBF<OrderBO>, IQueryBF, IProfitQueryBF
+    public class OrderQueryBF : VoucherQueryBF<OrderBO>, IQueryBF, IProfitQueryBF, IPriceCheckBF
     {
         protected override OrderBO NewBO(LoginService login) { return new OrderBO(login); }
         protected override VoucherPersist NewPersist(LoginService login) { return new OrderPersist(login); }
         protected override string ObjectId { get { return "EX23"; } }
+    }
+
+    public class ConsignmentBF : VoucherBF<ConsignmentBO>, IBF, ICommonVoucherBF, IAuditableBF, ICloseableBF, ILockableBF, IChangeableBF, IDraftableBF, IMarkBF
+    {
+        protected override ConsignmentBO NewBO(LoginService login) { return new ConsignmentBO(login); }
+        protected override VoucherPersist NewPersist(LoginService login) { return new ConsignmentPersist(login); }
+    }
+
+    public class ConsignmentQueryBF : VoucherQueryBF<ConsignmentBO>, IQueryBF, IPriceCheckBF
+    {
+        protected override ConsignmentBO NewBO(LoginService login) { return new ConsignmentBO(login); }
+        protected override VoucherPersist NewPersist(LoginService login) { return new ConsignmentPersist(login); }
+        protected override string ObjectId { get { return "EX24"; } }
+
+        /// <summary>The stock records (batches, inbound records) the client's select lists, to split the lines by.</summary>
+        public UFDataSet GetBatchRecords(string sql)
+        {
+            return new ConsignmentPersist(login).GetBatchRecords(sql);
+        }
+
+        /// <summary>The warehouses the user may use (the permission list "(...)"; all when it is empty).</summary>
+        public UFDataSet GetWarehouseWithAuth(string authList)
+        {
+            return new ConsignmentPersist(login).GetWarehouseWithAuth(authList);
+        }
     }
 
     public class UnconsignmentBF : VoucherBF<UnconsignmentBO>, IBF, ICommonVoucherBF, IAuditableBF, ICloseableBF, ILockableBF, IDraftableBF, IMarkBF
@@ -54,7 +81,7 @@ namespace SelsaRo.U8.EX.Server.BusinessFacade
         protected override VoucherPersist NewPersist(LoginService login) { return new InvoicePersist(login); }
     }
 
-    public class InvoiceQueryBF : VoucherQueryBF<InvoiceBO>, IQueryBF
+    public class InvoiceQueryBF : VoucherQueryBF<InvoiceBO>, IQueryBF, IPriceCheckBF
     {
         protected override InvoiceBO NewBO(LoginService login) { return new InvoiceBO(login); }
         protected override VoucherPersist NewPersist(LoginService login) { return new InvoicePersist(login); }
@@ -78,6 +105,18 @@ namespace SelsaRo.U8.EX.Server.BusinessFacade
     {
         protected override CreditBO NewBO(LoginService login) { return new CreditBO(login); }
         protected override VoucherPersist NewPersist(LoginService login) { return new CreditPersist(login); }
+
+        /// <summary>The checks a letter of credit passes before it may be kept as a draft.</summary>
+        public void DraftSaveCheck(UFDataSet data)
+        {
+            BO(data).DraftSaveCheck();
+        }
+
+        /// <summary>Keeps a new value of a field's own list (pay styles, pay days) the user typed in.</summary>
+        public void SaveStrToDB(string fieldname, string fieldvalue)
+        {
+            NewBO(login).SaveStrToDB(fieldname, fieldvalue);
+        }
     }
 
     public class CreditQueryBF : VoucherQueryBF<CreditBO>, IQueryBF
@@ -85,6 +124,19 @@ namespace SelsaRo.U8.EX.Server.BusinessFacade
         protected override CreditBO NewBO(LoginService login) { return new CreditBO(login); }
         protected override VoucherPersist NewPersist(LoginService login) { return new CreditPersist(login); }
         protected override string ObjectId { get { return "EX28"; } }
+
+        /// <summary>The letters of credit that were altered (have versions), within the filter and the user's permissions.</summary>
+        public UFDataSet GetChangeListData(string filter)
+        {
+            string changed = "isnull(h.iversion, 0) > 0";
+            return NewPersist(login).GetListData(WithAuth(string.IsNullOrEmpty(filter) || filter.Trim().Length == 0 ? changed : "(" + filter + ") and " + changed, UFBizOperationTypeEnum.CreditAdjust), string.Empty, 0, false);
+        }
+
+        /// <summary>Whether the user may read any letter of credit (the read permissions leave some).</summary>
+        public bool ApplyQueryAuthForOpen()
+        {
+            return DataAuthManager.GetAuthString(login, ObjectId, UFBizOperationTypeEnum.Query, AuthStringType.ausType_Static).IndexOf("(null)") < 0;
+        }
     }
 
     public class FareBF : VoucherBF<FareBO>, IBF, ICommonVoucherBF, IAuditableBF
@@ -152,8 +204,45 @@ namespace SelsaRo.U8.EX.Server.BusinessFacade
         protected override string ObjectId { get { return "EX51"; } }
     }
 
+    public class PhaseBF : VoucherBF<PhaseBO>, IBF, ICommonVoucherBF
+    {
+        protected override PhaseBO NewBO(LoginService login) { return new PhaseBO(login); }
+        protected override VoucherPersist NewPersist(LoginService login) { return new PhasePersist(login); }
+    }
+
+    /// <summary>The phases are one voucher: whichever is asked for, it is all the phases.</summary>
+    public class PhaseQueryBF : VoucherQueryBF<PhaseBO>, IQueryBF
+    {
+        protected override PhaseBO NewBO(LoginService login) { return new PhaseBO(login); }
+        protected override VoucherPersist NewPersist(LoginService login) { return new PhasePersist(login); }
+        protected override string ObjectId { get { return "EX50"; } }
+
+        public override UFDataSet GetDefault(UFBizOperationTypeEnum operation)
+        {
+            return GetData(0);
+        }
+    }
+
+    public class ProcessPlanBF : VoucherBF<ProcessPlanBO>, IBF, ICommonVoucherBF, ICloseableBF, ICopyableBF
+    {
+        protected override ProcessPlanBO NewBO(LoginService login) { return new ProcessPlanBO(login); }
+        protected override VoucherPersist NewPersist(LoginService login) { return new ProcessPlanPersist(login); }
+
+        public UFDataSet CopyVoucher(string sourceObjectId, string destObjectId, object[] sourceDataInfo, object[] destDataInfo, ref UFBizException errInfo)
+        {
+            return NewBO(login).CopyVoucher(sourceObjectId, destObjectId, sourceDataInfo, destDataInfo, ref errInfo);
+        }
+    }
+
+    public class ProcessPlanQueryBF : VoucherQueryBF<ProcessPlanBO>, IQueryBF
+    {
+        protected override ProcessPlanBO NewBO(LoginService login) { return new ProcessPlanBO(login); }
+        protected override VoucherPersist NewPersist(LoginService login) { return new ProcessPlanPersist(login); }
+        protected override string ObjectId { get { return "EX52"; } }
+    }
+
     /// <summary>The executions of the process plans: those of an order's phase, and those a quotation's order carried out.</summary>
-    public class ExecutionBF : BFBase, IPlanExecutionBF
+    public class ExecutionBF : BusinessFacadeBase, IPlanExecutionBF
     {
         public UFDataSet QueryPlanExecution(string ordercode, string processguid, int iexecutetime, string objectid)
         {

@@ -14,7 +14,7 @@ namespace SelsaRo.U8.EX.Server.BusinessFacade
     /// those a filter selects, the lists of vouchers and their versions. The lists and the checked
     /// reads keep to the user's data permissions for the voucher type.
     /// </summary>
-    public abstract class VoucherQueryBF<TBO> : BFBase where TBO : BOBase, IBO
+    public abstract class VoucherQueryBF<TBO> : BusinessFacadeBase where TBO : BOBase, IBO
     {
         private UFBizOperationTypeEnum _operationType = UFBizOperationTypeEnum.OPERATION;
 
@@ -69,12 +69,29 @@ namespace SelsaRo.U8.EX.Server.BusinessFacade
 
         #region vouchers
         /// <summary>The voucher a window opens with: the last one the user may see, else the empty voucher.</summary>
-        public UFDataSet GetDefault(UFBizOperationTypeEnum operation)
+        public virtual UFDataSet GetDefault(UFBizOperationTypeEnum operation)
         {
             return GetLast(string.Empty, operation);
         }
 
         public UFDataSet GetData(int id)
+        {
+            return NewPersist(login).GetData(id);
+        }
+
+        /// <summary>Checks the voucher's line prices against the lowest prices (see PriceManagementBF).</summary>
+        public void PriceCheck(UFDataSet data)
+        {
+            PriceManagementBF.CheckLowestPrices(login, data);
+        }
+
+        /// <summary>The window closes; the facade keeps nothing between calls.</summary>
+        public void Exit()
+        {
+        }
+
+        /// <summary>The voucher as it is printed: its header and all its lines.</summary>
+        public UFDataSet GetListPrintData(int id)
         {
             return NewPersist(login).GetData(id);
         }

@@ -6,9 +6,11 @@ using SelsaRo.U8.Framework.DataModel;
 
 namespace SelsaRo.U8.EX.ServerInterface.BF
 {
-    /// <summary>The editing facade of a voucher type: saving, deleting and leaving an edited voucher (passed by ref: the server's changes come back).</summary>
+    /// <summary>The editing facade of a voucher type (or archive): a new one, opening one for editing, saving, deleting and leaving an edited voucher (passed by ref: the server's changes come back).</summary>
     public interface IBF : IContextContainer
     {
+        UFDataSet Create();
+        void Modify(ref UFDataSet data);
         void Save(ref UFDataSet data);
         void Save(ref UFDataSet data, string accessory);
         void Save(ref UFDataSet data, UFBizException errState);
@@ -37,6 +39,9 @@ namespace SelsaRo.U8.EX.ServerInterface.BF
         UFDataSet GetListData(string filter, string orderBy, int pageSize, UFBizOperationTypeEnum operation);
         UFDataSet GetListData(string filter, string oqlFilter, int rowOffset, UFBizOperationTypeEnum operation, bool withAuth);
         UFDataSet GetHeaderListData(string filter, string orderBy, int pageSize, UFBizOperationTypeEnum operation);
+        UFDataSet GetHeaderListData(string filter, UFBizOperationTypeEnum operation);
+        /// <summary>The voucher as it is printed (its header and all its lines).</summary>
+        UFDataSet GetListPrintData(int id);
         UFDataSet GetListDataHistory(int id, string filter, string orderBy, int pageSize, UFBizOperationTypeEnum operation);
         UFDataSet GetHeaderListDataHistory(int id, string filter, string orderBy, int pageSize, UFBizOperationTypeEnum operation);
         UFDataSet GetDataHistory(int id, int iversion, int variationlogid);
@@ -124,6 +129,8 @@ namespace SelsaRo.U8.EX.ServerInterface.BF
         int AddLocalProfitDetail(ref UFDataSet data);
         void RemoveForeignProfitLine(ref UFDataSet data, int row);
         void RemoveLocalProfitLine(ref UFDataSet data, int row);
+        /// <summary>Accrues the voucher's charges into its profit; the number of profit lines it made.</summary>
+        int Charge(ref UFDataSet data);
     }
 
     /// <summary>The queries the profit calculation of a voucher reads.</summary>
@@ -141,6 +148,12 @@ namespace SelsaRo.U8.EX.ServerInterface.BF
     public interface IUniQueryBF : IContextContainer
     {
         UFDataSet UniQuery(string objectId, UFDataSet data, string uniQueryType);
+    }
+
+    /// <summary>Copies vouchers of one type into vouchers of another (the source and destination vouchers as the screen lists them); what could not be copied goes into errInfo.</summary>
+    public interface ICopyableBF : IContextContainer
+    {
+        UFDataSet CopyVoucher(string sourceObjectId, string destObjectId, object[] sourceDataInfo, object[] destDataInfo, ref UFBizException errInfo);
     }
 
     /// <summary>The executions of a process plan.</summary>

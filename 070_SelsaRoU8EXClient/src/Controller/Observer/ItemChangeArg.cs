@@ -1,5 +1,4 @@
 using System;
-using SelsaRo.U8.EX.Framework.DataComponents;
 
 namespace SelsaRo.U8.EX.Client.Controller.Observer
 {

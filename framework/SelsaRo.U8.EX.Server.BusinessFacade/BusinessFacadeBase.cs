@@ -4,7 +4,7 @@ using SelsaRo.U8.Framework.BizBase;
 namespace SelsaRo.U8.EX.Server.BusinessFacade
 {
     /// <summary>Base of the EX facades: the caller sets the context (the signed-in user's CalledContext) before a call.</summary>
-    public abstract class BFBase : IContextContainer
+    public abstract class BusinessFacadeBase : IContextContainer
     {
         private Context _context;
 

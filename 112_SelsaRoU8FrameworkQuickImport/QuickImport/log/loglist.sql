@@ -1,0 +1,1 @@
+create table if not exists log(编号 integer primary key autoincrement, importtime text, type text, name text, filename text, succeeded int, failed int, username text, token text, ImportType text, DeleteTag int)
