@@ -8,6 +8,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
     using System.Text;
     using SelsaRo.U8.EX.Common.Args;
     using SelsaRo.U8.EX.Framework.ExceptionProNet;
+    using SelsaRo.U8.EX.Server.BusinessObject;
     using SelsaRo.U8.EX.Server.BusinessObject.CommanArchives;
     using SelsaRo.U8.Framework.DAC.Exceptions;
     using SelsaRo.U8.IM.Common;

@@ -6,6 +6,7 @@ using System.Data;
 using SelsaRo.U8.EX.Common.Args;
 using SelsaRo.U8.EX.Framework.Auth;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
+using SelsaRo.U8.EX.Server.BusinessObject;
 using SelsaRo.U8.EX.Server.BusinessObject.CommanArchives;
 using SelsaRo.U8.Framework.DAC.Provider;
 using SelsaRo.U8.IM.Common;
@@ -246,13 +247,13 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
             // foreach cast fails.
             foreach (IMInventoryItem item in arcitems)
             {
-                if (item.CheckResult == ArciveCheckResult.NoExist)
+                if (item.CheckResult == ArciveCheckResult.UnExist)
                 {
                     // Inventory uses the ".Detail" message keys and separates missing records from
                     // invalid ones.
                     ufe.AddInnerUFBizException(new UFBizException("", "", "SelsaRo.U8.EX.CommonArchives.NoExist.Detail", item.TableName, item.FieldName, item.rowno));
                 }
-                else if (item.CheckResult == ArciveCheckResult.InValid)
+                else if (item.CheckResult == ArciveCheckResult.InvalidDate)
                 {
                     ufe.AddInnerUFBizException(new UFBizException("", "", "SelsaRo.U8.EX.CommonArchives.Invalid.Detail", item.TableName, item.FieldName, item.rowno));
                 }
@@ -266,10 +267,10 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         /// <param name="arcitems">取出的人员集合</param>
         public static void PersonArchivePeriodValidCheck(UFBizException ufe, ArchiveItemCollection arcitems)
         {
-            // Only NoExist is reported for persons. An InValid result adds nothing.
+            // Only UnExist is reported for persons. An InvalidDate result adds nothing.
             foreach (IMPersonItem item in arcitems)
             {
-                if (item.CheckResult == ArciveCheckResult.NoExist)
+                if (item.CheckResult == ArciveCheckResult.UnExist)
                 {
                     ufe.AddInnerUFBizException(new UFBizException("", "", "SelsaRo.U8.EX.CommonArchives.NoExist", item.TableName, item.FieldName, item.rowno));
                 }
@@ -283,14 +284,14 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         /// <param name="arcitems">取出的供应商集合</param>
         public static void VenderArchivePeriodValidCheck(UFBizException ufe, ArchiveItemCollection arcitems)
         {
-            // Both NoExist and InValid are reported with the same NoExist key.
+            // Both UnExist and InvalidDate are reported with the same NoExist key.
             foreach (IMVendorItem item in arcitems)
             {
-                if (item.CheckResult == ArciveCheckResult.NoExist)
+                if (item.CheckResult == ArciveCheckResult.UnExist)
                 {
                     ufe.AddInnerUFBizException(new UFBizException("", "", "SelsaRo.U8.EX.CommonArchives.NoExist", item.TableName, item.FieldName, item.rowno));
                 }
-                else if (item.CheckResult == ArciveCheckResult.InValid)
+                else if (item.CheckResult == ArciveCheckResult.InvalidDate)
                 {
                     ufe.AddInnerUFBizException(new UFBizException("", "", "SelsaRo.U8.EX.CommonArchives.NoExist", item.TableName, item.FieldName, item.rowno));
                 }
@@ -304,10 +305,10 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         /// <param name="arcitems">取出的部门集合</param>
         public static void DepartmentArchivePeriodValidCheck(UFBizException ufe, ArchiveItemCollection arcitems)
         {
-            // Only NoExist is reported for departments.
+            // Only UnExist is reported for departments.
             foreach (IMDepartmentItem item in arcitems)
             {
-                if (item.CheckResult == ArciveCheckResult.NoExist)
+                if (item.CheckResult == ArciveCheckResult.UnExist)
                 {
                     ufe.AddInnerUFBizException(new UFBizException("", "", "SelsaRo.U8.EX.CommonArchives.NoExist", item.TableName, item.FieldName, item.rowno));
                 }

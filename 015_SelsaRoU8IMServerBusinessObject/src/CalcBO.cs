@@ -66,7 +66,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         public void Delete(DataSet data)
         {     
             // The data permission check for deletion runs before anything is removed.
-            IMDataAuthManager.ApplyDataAuth(login, data, "IM29", OperationType.Delete);            
+            IMDataAuthManager.ApplyDataAuth(login, data, "IM29", new OperationType.Delete());            
             this.PersistDAC.Delete(data);
         }
 

@@ -7,6 +7,7 @@ using System.Text;
 using System.Collections.Specialized;
 using SelsaRo.U8.EX.Common.Args;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
+using SelsaRo.U8.EX.Server.BusinessObject;
 using SelsaRo.U8.EX.Server.BusinessObject.CommanArchives;
 using SelsaRo.U8.Framework.DAC.Exceptions;
 using SelsaRo.U8.Framework.LoginContext;
@@ -159,7 +160,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                     if (credit.CreditHeader[0].IscalterNull() || credit.CreditHeader[0].calter.ToString() == String.Empty)
                     {
                         LogInfo.Log("Credit BO Save -SetFlowControlledInfo");
-                        SelsaRo.U8.IM.Server.Rule.BOService.SetFlowControlledInfo("IM28",
+                        BOService.SetFlowControlledInfo("IM28",
                                                                                                    credit.CreditHeader,
                                                                                                    this.login);
                     }
@@ -264,7 +265,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                 if (credit.CreditHeader[0].iswfcontrolled)
                 {
                     _AuditorContext _context =
-                        SelsaRo.U8.IM.Server.Rule.BOService.GetWorkFlowAuditor(this.login.Context.token);
+                        BOService.GetWorkFlowAuditor(this.login.Context.token);
                     if (_context == null)
                         credit.CreditHeader[0].cverifier = GetUser().name;
                     else
@@ -1611,8 +1612,8 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
             if (credit.CreditHeader[0].IsireturncountNull() || credit.CreditHeader[0].ireturncount == 0)
             {
                 retBool
-                    = SelsaRo.U8.IM.Server.Rule.BOService.SubmitApplicationMessage("IM28",
-                                                                       SelsaRo.U8.IM.Server.Rule.BOService.
+                    = BOService.SubmitApplicationMessage("IM28",
+                                                                       BOService.
                                                                            GetSubmitFlag("IM28"),
                                                                        credit.CreditHeader[0].id.ToString(),
 
@@ -1624,7 +1625,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                     ufbe.Raise();
                 }
                 //处理表头
-                SelsaRo.U8.IM.Server.Rule.BOService.
+                BOService.
                     MarkWorkFlowField("IM28", credit.CreditHeader[0].id, 1, -100,
                                       System.Convert.ToInt32(isContinue), credit.CreditHeader[0].ufts.ToString());
             }
@@ -1632,8 +1633,8 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
             {
                 //单据为驳回后的重新提交，调用SubmitRejectedMessage
                 retBool
-                    = SelsaRo.U8.IM.Server.Rule.BOService.SubmitRejectedMessage("IM28",
-                                                                       SelsaRo.U8.IM.Server.Rule.BOService.
+                    = BOService.SubmitRejectedMessage("IM28",
+                                                                       BOService.
                                                                            GetSubmitFlag("IM28"),
                                                                        credit.CreditHeader[0].id.ToString(),
                                                                        "IM28",
@@ -1646,7 +1647,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                     ufbe.Raise();
                 }
                 //处理表头
-                SelsaRo.U8.IM.Server.Rule.BOService.
+                BOService.
                     MarkWorkFlowField("IM28", credit.CreditHeader[0].id, 1, -1,
                                       System.Convert.ToInt32(isContinue), credit.CreditHeader[0].ufts.ToString());
 
@@ -1669,8 +1670,8 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
             }
             string guid = "";
             retBool
-                = SelsaRo.U8.IM.Server.Rule.BOService.RevokeAudition("IM28", 
-                                                                       SelsaRo.U8.IM.Server.Rule.BOService.
+                = BOService.RevokeAudition("IM28", 
+                                                                       BOService.
                                                                            GetSubmitFlag("IM28"),
                                                                        credit.CreditHeader[0].id.ToString(),
                                                                        
@@ -1684,7 +1685,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                 ufbe.Raise();
             }
             //处理表头
-            SelsaRo.U8.IM.Server.Rule.BOService.
+            BOService.
                 MarkWorkFlowField("IM28", credit.CreditHeader[0].id, 0, -100, -100, "");
             IVoucherServiceDAC DAC = DACFactory.CreateVoucherServiceDAC();
             credit.CreditHeader[0].ufts = DAC.QueryUfts("IM28", credit.CreditHeader[0].id);

@@ -6,19 +6,12 @@ using SelsaRo.U8.IM.Framework.DataModle;
 using SelsaRo.U8.IM.Framework.LoginService;
 using System.Collections;
 using System.Data;
-using SelsaRo.U8.IM.Framework.VoucherCode.Rule;
-using SelsaRo.U8.IM.Framework.SystemInfo.Rule;
 using SelsaRo.U8.IM.Framework.VoucherCode;
-using SelsaRo.U8.EX.Framework.Auth.Auth;
 using SelsaRo.U8.IM.Framework.Auth;
-using SelsaRo.U8.IM.Framework.Auth.Common;
-using SelsaRo.U8.IM.Framework.Auth.Rule;
 using SelsaRo.U8.EX.Server.BusinessObject.CommanArchives;
 using SelsaRo.U8.IM.Server.DAC;
 using SelsaRo.U8.IM.Server.Rule;
 using SelsaRo.U8.IM.Server.Rule.Interfaces;
-using SelsaRo.U8.IM.PreSource.Rule;
-using SelsaRo.U8.Server.BusinessObject.Archives;
 namespace SelsaRo.U8.IM.Server.BusinessObject
 {
     /// <summary>
@@ -199,7 +192,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         private void InventoryValidCheck(DataSet ds,UFBizException ufe)
         {
             //费用发票 - 必须录入发票表体行的存货
-            EX.Server.BusinessObject.CommanArchives.ArchiveItemCollection invProductLine = BOService.GetInventoryItemsCollection(
+            EX.Server.BusinessObject.ArchiveItemCollection invProductLine = BOService.GetInventoryItemsCollection(
             "IM92", ds, "cinvcode", "cinvname", false);
             InventoryRule invRule = new InventoryRule(null);
             invRule.ArchiveValidCheck(login, invProductLine);

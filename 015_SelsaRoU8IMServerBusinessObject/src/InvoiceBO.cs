@@ -6,20 +6,12 @@ using SelsaRo.U8.Framework.LoginContext;
 using SelsaRo.U8.IM.Common;
 using SelsaRo.U8.IM.Framework.DataModle;
 using SelsaRo.U8.IM.Framework.LoginService;
-using SelsaRo.U8.IM.Framework.VoucherCode.Rule;
-using SelsaRo.U8.IM.Framework.SystemInfo.Rule;
 using SelsaRo.U8.IM.Framework.VoucherCode;
-using SelsaRo.U8.EX.Framework.Auth.Auth;
 using SelsaRo.U8.IM.Framework.Auth;
-using SelsaRo.U8.IM.Framework.Auth.Common;
-using SelsaRo.U8.IM.Framework.Auth.Rule;
 using SelsaRo.U8.IM.Server.DAC;
 using SelsaRo.U8.IM.Server.Rule;
 using System.Data;
 using SelsaRo.U8.IM.Server.Rule.Interfaces;
-using SelsaRo.U8.IM.PreSource.Rule;
-using SelsaRo.U8.IM.UserAuth;
-using SelsaRo.U8.Server.BusinessObject.Archives;
 namespace SelsaRo.U8.IM.Server.BusinessObject
 {
     /// <summary>

@@ -12,6 +12,7 @@ using SelsaRo.U8.IM.Framework.SystemInfo;
 using SelsaRo.U8.IM.Framework.VoucherCode;
 using SelsaRo.U8.IM.Framework.Auth;
 using SelsaRo.U8.IM.Server.Rule;
+using SelsaRo.U8.EX.Server.BusinessObject;
 using SelsaRo.U8.EX.Server.BusinessObject.CommanArchives;
 using SelsaRo.U8.IM.Framework.DataModle;
 using SelsaRo.U8.Framework.DAC.Exceptions;
@@ -147,7 +148,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                     string s = e.InnerException.Message;
                     string errNumber = "";
                     string errAppend = "";
-                    BOService.SplitErrInfo(s, out errNumber, out errAppend);
+                    BOService.SplitErrInfo(s, ref errNumber, ref errAppend);
                    
 
                     switch (errNumber.ToUpper())
@@ -183,7 +184,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                     string s = e.Message;
                     string errNumber = "";
                     string errAppend = "";
-                    BOService.SplitErrInfo(s, out errNumber, out errAppend);
+                    BOService.SplitErrInfo(s, ref errNumber, ref errAppend);
                     switch (errNumber.ToUpper())
                     {
                         case "SELSARO.U8.IM.COMMON.CODEREPEATEDINDB":
@@ -273,7 +274,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                     string s = e.InnerException.Message;
                     string errNumber = "";
                     string errAppend = "";
-                    BOService.SplitErrInfo(s, out errNumber, out errAppend);
+                    BOService.SplitErrInfo(s, ref errNumber, ref errAppend);
                     switch (errNumber.ToUpper())
                     {                     
                         case "SELSARO.U8.IM.INVOICE.SOURCEORDERHASCLOSED":
@@ -293,7 +294,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                     string s = e.Message;
                     string errNumber = "";
                     string errAppend = "";
-                    BOService.SplitErrInfo(s, out errNumber, out errAppend);
+                    BOService.SplitErrInfo(s, ref errNumber, ref errAppend);
                     switch (errNumber.ToUpper())
                     {                       
 

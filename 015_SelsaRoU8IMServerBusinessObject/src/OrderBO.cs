@@ -24,7 +24,9 @@ using SelsaRo.U8.IM.Framework.Auth;
 using SelsaRo.U8.IM.Framework.VoucherCode;
 
 using SelsaRo.U8.IM.Framework.LoginService;
+using LoginService = SelsaRo.U8.IM.Framework.LoginService.LoginService;
 using SelsaRo.U8.Framework.LoginContext;
+using SelsaRo.U8.EX.Server.BusinessObject;
 using SelsaRo.U8.EX.Server.BusinessObject.CommanArchives;
 
 namespace SelsaRo.U8.IM.Server.BusinessObject
@@ -1663,11 +1665,11 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         private string MakerFilterString(string filter, OperationType operation)
         {
             string dac = "IM23";
-            if (operation.OperationEnum == UFBizOperationTypeEnum.Im_OrderReferExOrder)
+            if (operation.OperationEnum == UFBizOperationTypeEnum.ImOrderReferExOrder)
                 dac = "im_ckddtojkdd";
-            else if (operation.OperationEnum == UFBizOperationTypeEnum.Im_OrderReferSaOrder)
+            else if (operation.OperationEnum == UFBizOperationTypeEnum.ImOrderReferSaOrder)
                 dac = "im_xsddtojkdd";
-            else if (operation.OperationEnum == UFBizOperationTypeEnum.Im_OrderImReferMrp)
+            else if (operation.OperationEnum == UFBizOperationTypeEnum.ImOrderReferMRP)
                 dac = "im_mrptojkdd";
 
             string authString = IMDataAuthManager.GetAuthString(login, dac, operation);

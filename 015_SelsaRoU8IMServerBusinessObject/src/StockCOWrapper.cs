@@ -2,6 +2,7 @@ using System;
 using MSXML2;
 using ADODB;
 using SelsaRo.U8.IM.Framework.LoginService;
+using LoginService = SelsaRo.U8.IM.Framework.LoginService.LoginService;
 using SelsaRo.U8.EX.Common;
 using U8Login;
 

@@ -1,5 +1,4 @@
 using System;
-using SelsaRo.U8.Server.BusinessObject.Archives;
 using SelsaRo.U8.IM.Server.DAC;
 using SelsaRo.U8.IM.Common;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;

@@ -5,19 +5,12 @@ using SelsaRo.U8.Framework.LoginContext;
 using SelsaRo.U8.IM.Framework.DataModle;
 using SelsaRo.U8.IM.Framework.LoginService;
 using System.Data;
-using SelsaRo.U8.IM.Framework.VoucherCode.Rule;
-using SelsaRo.U8.IM.Framework.SystemInfo.Rule;
 using SelsaRo.U8.IM.Framework.VoucherCode;
-using SelsaRo.U8.EX.Framework.Auth.Auth;
 using SelsaRo.U8.IM.Framework.Auth;
-using SelsaRo.U8.IM.Framework.Auth.Common;
-using SelsaRo.U8.IM.Framework.Auth.Rule;
 using SelsaRo.U8.EX.Server.BusinessObject.CommanArchives;
 using SelsaRo.U8.IM.Server.DAC;
 using SelsaRo.U8.IM.Server.Rule;
 using SelsaRo.U8.IM.Server.Rule.Interfaces;
-using SelsaRo.U8.IM.PreSource.Rule;
-using SelsaRo.U8.Server.BusinessObject.Archives;
 using System.Collections;
 
 namespace SelsaRo.U8.IM.Server.BusinessObject

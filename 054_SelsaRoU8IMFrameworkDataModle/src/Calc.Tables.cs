@@ -632,6 +632,10 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             
             private global::System.Data.DataColumn columnirdsid;
             
+            private global::System.Data.DataColumn columnid;
+            
+            private global::System.Data.DataColumn columnguids;
+            
             private global::System.Data.DataColumn columnibsid;
             
             private global::System.Data.DataColumn columnrd_ufts;
@@ -732,6 +736,18 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             public global::System.Data.DataColumn irdsidColumn {
                 get {
                     return this.columnirdsid;
+                }
+            }
+            
+            public global::System.Data.DataColumn idColumn {
+                get {
+                    return this.columnid;
+                }
+            }
+            
+            public global::System.Data.DataColumn guidsColumn {
+                get {
+                    return this.columnguids;
                 }
             }
             
@@ -1005,6 +1021,8 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             internal void InitVars() {
                 this.columnpsvid = base.Columns["psvid"];
                 this.columnirdsid = base.Columns["irdsid"];
+                this.columnid = base.Columns["id"];
+                this.columnguids = base.Columns["guids"];
                 this.columnibsid = base.Columns["ibsid"];
                 this.columnrd_ufts = base.Columns["rd_ufts"];
                 this.columninvoice_ufts = base.Columns["invoice_ufts"];
@@ -1117,6 +1135,34 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
                 }
                 set {
                     this[this.tableCalcDetails.irdsidColumn] = value;
+                }
+            }
+            
+            public int id {
+                get {
+                    try {
+                        return ((int)(this[this.tableCalcDetails.idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("无法获取值，因为它是 DBNull。", e);
+                    }
+                }
+                set {
+                    this[this.tableCalcDetails.idColumn] = value;
+                }
+            }
+            
+            public string guids {
+                get {
+                    try {
+                        return ((string)(this[this.tableCalcDetails.guidsColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("无法获取值，因为它是 DBNull。", e);
+                    }
+                }
+                set {
+                    this[this.tableCalcDetails.guidsColumn] = value;
                 }
             }
             

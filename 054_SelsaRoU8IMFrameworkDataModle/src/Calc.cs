@@ -53,6 +53,10 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
                 base.Columns.Add(this.columnpsvid);
                 this.columnirdsid = new global::System.Data.DataColumn("irdsid", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnirdsid);
+                this.columnid = new global::System.Data.DataColumn("id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid);
+                this.columnguids = new global::System.Data.DataColumn("guids", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnguids);
                 this.columnibsid = new global::System.Data.DataColumn("ibsid", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnibsid);
                 this.columnrd_ufts = new global::System.Data.DataColumn("rd_ufts", typeof(string), null, global::System.Data.MappingType.Element);

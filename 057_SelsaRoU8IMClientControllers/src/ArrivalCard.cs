@@ -10,7 +10,6 @@ using SelsaRo.U8.EX.Common;
 
 using SelsaRo.U8.IM.Common;
 using SelsaRo.U8.IM.Client.Rule;
-using SelsaRo.U8.IM.Client.ProductContext;
 using SelsaRo.U8.IM.Server.BusinessFacade;
 using SelsaRo.U8.IM.Common.Interface;
 using SelsaRo.U8.IM.Client.Controllers.Service;

@@ -8,12 +8,9 @@ using SelsaRo.U8.IM.Framework.Reference;
 using SelsaRo.U8.IM.Framework.Auth;
 using SelsaRo.U8.IM.Common;
 using SelsaRo.U8.IM.Client.Controllers.Service;
-using SelsaRo.U8.IM.Client.ProductContext;
 using SelsaRo.U8.EX.Common.Args;
 using ADODB;
 using SelsaRo.U8.EX.Framework.Reference;
-using SelsaRo.U8.IM.Client.Controllers.RefForm;
-using SelsaRo.U8.IM.Client.EnumService;
 
 namespace SelsaRo.U8.IM.Client.Controllers
 {

@@ -1,4 +1,5 @@
 using System;
+using UpperCaseConvert = SelsaRo.U8.EX.Framework.Rule.UpperCaseConvert;
 using System.Data;
 using System.Collections;
 using SelsaRo.U8.Framework.UIProcess;
@@ -11,7 +12,6 @@ using SelsaRo.U8.IM.Client.Rule;
 using SelsaRo.U8.IM.Client.Rule.Interfaces;
 using SelsaRo.U8.IM.Client.Controllers.Service;
 using SelsaRo.U8.IM.Client.Enum;
-using SelsaRo.U8.IM.Client.ProductContext;
 using SelsaRo.U8.IM.Framework.Reference;
 using SelsaRo.U8.IM.Framework.SystemInfo;
 using SelsaRo.U8.IM.Client.Generate;

@@ -1,4 +1,5 @@
 using System;
+using UFVoucherListDisplayConvertor = SelsaRo.U8.IM.Common.UFVoucherListDisplayConvertor;
 using System.Collections.Generic;
 using System.Data;
 using ADODB;
@@ -6,7 +7,6 @@ using SelsaRo.U8.EX.Common.Args;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.IM.Client.Controllers.Service;
-using SelsaRo.U8.IM.Client.ProductContext;
 using SelsaRo.U8.IM.Common;
 using SelsaRo.U8.IM.Common.args;
 using SelsaRo.U8.IM.Framework.Auth;
@@ -390,7 +390,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
                     VoucherServiceBF service = new VoucherServiceBF();
                     LoginProductContext.SetContext(service);
                     bool succeed = service.CheckAuth(id, "IM28",
-                        UFBizOperationTypeEnum.None);
+                        UFBizOperationTypeEnum.Nothing);
                     if (!succeed)
                     {
                         UFBizException ex = new UFBizException("", "", "SELSARO.U8.IM.COMMON.UNHOLDWHOLEAUTH");

@@ -47,14 +47,14 @@ namespace SelsaRo.U8.IM.Client.Controllers
                 System.Data.DataSet ds = new System.Data.DataSet();
 
                 if (sviewname == "IMInApportion")
-                    BF.GetAllIMInData(ref ds, sfilter);
+                    BF.GetAllIMInData(out ds, sfilter);
                 else
                 {
                     if (sfilter == "") sfilter += "bcostsettle=1";
                     else
                         sfilter += " and bcostsettle=1";
 
-                    BF.GetColData(ref ds, sfrom, sfilter, sorder, sviewname, bselect);
+                    BF.GetColData(out ds, sfrom, sfilter, sorder, sviewname, bselect);
                 }
 
                 Recordset rs = UFVoucherListDisplayConvertor.GetVoucherListRecordSet(ds, sviewname);
@@ -91,7 +91,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
                 string autoInIDs = doc.DocumentElement.GetAttribute("ImINAutoID");
                 string autoFeeIDs = doc.DocumentElement.GetAttribute("ImFeeAutoID");
                 DataSet ds = new DataSet();
-                BF.GetIMSettleMatch(ref ds, autoInIDs, autoFeeIDs,"2");
+                BF.GetIMSettleMatch(out ds, autoInIDs, autoFeeIDs,"2");
 
                 Recordset IMInrs = new RecordsetClass();
                 Recordset ImFeers = new RecordsetClass();

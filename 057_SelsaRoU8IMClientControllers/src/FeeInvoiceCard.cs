@@ -8,7 +8,6 @@ using SelsaRo.U8.EX.Framework.Reference;
 using SelsaRo.U8.IM.Framework.Reference;
 using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.IM.Framework.SystemInfo;
-using SelsaRo.U8.IM.Client.ProductContext;
 using SelsaRo.U8.IM.Client.Generate;
 using SelsaRo.U8.IM.Client.Rule;
 

@@ -17,7 +17,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
     /// </summary>
     public class IMControllerBase : ControllerBase
     {
-        public const string TransferedErrName = "Error";
+        public readonly string TransferedErrName = "Error";
         public IMControllerBase()
         {
         }

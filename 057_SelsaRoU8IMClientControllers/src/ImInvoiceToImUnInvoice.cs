@@ -1,7 +1,6 @@
 using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.Framework.LoginContext;
 using SelsaRo.U8.IM.Server.BusinessFacade;
-using SelsaRo.U8.IM.Client.Common;
 using ADODB;
 using System.Data;
 using SelsaRo.U8.IM.Client.Generate;

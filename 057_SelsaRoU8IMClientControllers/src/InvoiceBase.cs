@@ -148,7 +148,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
                     else
                     {
                         //最后页
-                        SysInfo iSysInfo = OptionRepManager.Option(LoginProductContext.Login.Context);
+                        SelsaRo.U8.IM.Framework.SystemInfo.SysInfo iSysInfo = OptionRepManager.Option(LoginProductContext.Login.Context);
                         // With no ID, the mode option decides between opening on the last voucher
                         // and opening blank.
                         if (iSysInfo.EnterVoucherMode.ToLower() == "thelast")
@@ -308,7 +308,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
                 data.Tables[GetDSDetailName()],
                 InvoiceObjectId);
 
-            SysInfo sysInfo = OptionRepManager.Option(LoginProductContext.Login.Context);
+            SelsaRo.U8.IM.Framework.SystemInfo.SysInfo sysInfo = OptionRepManager.Option(LoginProductContext.Login.Context);
             QuantityCaculate qtyCal = new QuantityCaculate(
                   data.Tables[GetDSHeaderName()],
                   data.Tables[GetDSDetailName()],

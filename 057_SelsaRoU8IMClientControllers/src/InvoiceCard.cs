@@ -1,4 +1,5 @@
 using System;
+using SelsaRo.U8.IM.Client.Controllers.Service;
 using System.Collections.Generic;
 using System.Collections;
 using SelsaRo.U8.Framework.UIProcess;
@@ -7,10 +8,8 @@ using SelsaRo.U8.IM.Framework.DataModle;
 using SelsaRo.U8.Framework.LoginContext;
 using System.Data;
 using SelsaRo.U8.IM.Client.Rule;
-using SelsaRo.U8.IM.Framework.Reference.Auxiliary;
 using SelsaRo.U8.IM.Framework.Reference;
 using SelsaRo.U8.IM.Framework.SystemInfo;
-using SelsaRo.U8.IM.Common.Attributes;
 using SelsaRo.U8.IM.Client.Generate;
 using SelsaRo.U8.IM.Framework.VoucherCode;
 using SelsaRo.U8.IM.Server.BusinessFacade;

@@ -1,12 +1,11 @@
 using System;
+using SelsaRo.U8.IM.Server.BusinessFacade.Service;
 using SelsaRo.U8.Framework.UIProcess;
 using System.Data;
 using SelsaRo.U8.IM.Common;
-using SelsaRo.U8.IM.Framework.Reference.Auxiliary;
 using SelsaRo.U8.IM.Framework.SystemInfo;
 using SelsaRo.U8.IM.Framework.Auth;
 using SelsaRo.U8.IM.Framework.VoucherCode;
-using SelsaRo.U8.IM.Framework.Reference.Invoice;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.IM.Client.Controllers.Service;
 using SelsaRo.U8.IM.Framework.DataModle;
@@ -91,7 +90,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
 
             // The data-permission clause for querying the IM90 list is merged with the user's
             // filter. The caller receives the merged string, not the original one.
-            string auth = IMDataAuthManager.GetAuthString(LoginProductContext.Login, "IM90", OperationType.QueryList);
+            string auth = IMDataAuthManager.GetAuthString(LoginProductContext.Login, "IM90", new OperationType.QueryList());
             string retFilterString = MakeFilterString(m_FilterString, auth);
             taskResult.Add("FilterString", retFilterString);
             return "OK";

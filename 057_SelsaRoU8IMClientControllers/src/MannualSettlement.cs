@@ -4,13 +4,12 @@ using SelsaRo.U8.EX.Common;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.EX.Framework.Reference;
 using SelsaRo.U8.IM.Common;
-using SelsaRo.U8.IM.Common.OperationType;
+using static SelsaRo.U8.IM.Common.OperationType;
 using SelsaRo.U8.IM.Framework.SystemInfo;
 using SelsaRo.U8.IM.Framework.Reference;
-using SelsaRo.U8.IM.Client.EnumService;
-using SelsaRo.U8.IM.Client.ProductContext;
 using SelsaRo.U8.IM.Client.Rule;
 using System;
+using LogInfo = SelsaRo.U8.IM.Common.LogInfo;
 using System.IO;
 using System.Text;
 using System.Data;
@@ -215,7 +214,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
 				Hashtable attrList=new Hashtable();
 				if(originalValue.ToString() != "")//cnlosttype编辑后内容为空时不做校验，避免无法保存
 				{
-					BF.GetColData(ref ds,"Wastage","CWSTName='"+originalValue.Replace("'", "''")+"'","","Wastage",true);
+					BF.GetColData(out ds,"Wastage","CWSTName='"+originalValue.Replace("'", "''")+"'","","Wastage",true);
 					int count = ds.Tables[0].Rows.Count;
 					if(count<=0)
 					{

@@ -1,4 +1,5 @@
 using System;
+using UFVoucherDisplayConvertor = SelsaRo.U8.IM.Common.UFVoucherDisplayConvertor;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
@@ -11,7 +12,6 @@ using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.IM.Client.Controllers.Service;
 using SelsaRo.U8.IM.Client.Enum;
 using SelsaRo.U8.IM.Client.Generate;
-using SelsaRo.U8.IM.Client.ProductContext;
 using SelsaRo.U8.IM.Client.Rule;
 using SelsaRo.U8.IM.Common;
 using SelsaRo.U8.IM.Framework.Auth;
@@ -1518,13 +1518,13 @@ namespace SelsaRo.U8.IM.Client.Controllers
             IMReferenceWrapper imRef = new IMReferenceWrapper(login, data);
             imRef.SetExtentedFilter += new SetExtentedFilterEventHandler(Refer_SetExtentedFilter);
 
-            imRef.BeforeSetMultiReturnData += new BeforeSetMultiReturnDataEventHandler(Refer_BeforeSetMultiReturnData);
+            imRef.BeforeSetMultiReturnData += Refer_BeforeSetMultiReturnData;
 
-            imRef.AddMultiLine += new AddMultiLineEventHandler(Refer_AddMultiLine);
+            imRef.AddMultiLine += Refer_AddMultiLine;
 
-            imRef.BeforeAddFillOneLine += new BeforeAddFillOneLineEventHandler(Refer_BeforeAddFillOneLine);
+            imRef.BeforeAddFillOneLine += Refer_BeforeAddFillOneLine;
 
-            imRef.AfterAddFillOneLine += new AfterAddFillOneLineEventHandler(Refer_AfterAddFillOneLine);
+            imRef.AfterAddFillOneLine += Refer_AfterAddFillOneLine;
 
             imRef.IMInventoryReference(ref f);
             AfterRefer(data, f);
@@ -2254,7 +2254,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
             {
                 return;
             }
-            OptionRep option = OptionRepManager.Option(LoginProductContext.Login.Context);
+            SelsaRo.U8.IM.Framework.SystemInfo.SysInfo option = OptionRepManager.Option(LoginProductContext.Login.Context);
             if (option.bInputPriceByHand)
             {
                 return ;
@@ -2283,7 +2283,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
         /// </summary>
         private void SetDetailVendorInventoryPrice(SelsaRo.U8.IM.Framework.DataModle.Order.OrderHeaderDataTable header, SelsaRo.U8.IM.Framework.DataModle.Order.OrderDetailsRow detail)
         {
-            OptionRep option = OptionRepManager.Option(LoginProductContext.Login.Context);
+            SelsaRo.U8.IM.Framework.SystemInfo.SysInfo option = OptionRepManager.Option(LoginProductContext.Login.Context);
             if (option.bInputPriceByHand)
             {
                 return;

@@ -39,7 +39,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
             get
             {
                 OrderBF order = new OrderBF();
-                this.LoginProductContext.SetContext(order);
+                LoginProductContext.SetContext(order);
                 return order;
             }
         }
@@ -49,7 +49,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
             get
             {
                 NoTransOrderBF order = new NoTransOrderBF();
-                this.LoginProductContext.SetContext(order);
+                LoginProductContext.SetContext(order);
                 return order;
             }
         }
@@ -506,7 +506,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
                 try
                 {
                     VoucherServiceBF vServiceBF = new VoucherServiceBF();
-                    this.LoginProductContext.SetContext(vServiceBF);
+                    LoginProductContext.SetContext(vServiceBF);
                     bool viewAuth = vServiceBF.CheckAuth(id, "IM23", SelsaRo.U8.EX.Common.UFBizOperationTypeEnum.View);
                     if (!viewAuth)
                     {
@@ -577,7 +577,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
             }
 
             //权限控制
-            string filterAuth = IMDataAuthManager.GetAuthString(LoginProductContext.Login, "IM23", SelsaRo.U8.IM.Common.OperationType.QueryList);
+            string filterAuth = IMDataAuthManager.GetAuthString(LoginProductContext.Login, "IM23", new SelsaRo.U8.IM.Common.OperationType.QueryList());
 
             string filter = MakeFilterString(frmString, filterAuth);
 

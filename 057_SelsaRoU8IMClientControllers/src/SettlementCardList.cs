@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.Framework.UIProcess;
-using SelsaRo.U8.IM.Client.ProductContext;
 using SelsaRo.U8.IM.Client.Controllers.Service;
 using SelsaRo.U8.IM.Client.Rule;
 using SelsaRo.U8.IM.Common;
@@ -31,7 +30,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
             get
             {
                 SelsaRo.U8.IM.Server.BusinessFacade.SettlementBF bf = new SelsaRo.U8.IM.Server.BusinessFacade.SettlementBF();
-                this.LoginProductContext.SetContext(bf);
+                LoginProductContext.SetContext(bf);
                 return bf;
             }
         }
@@ -108,7 +107,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
             {
                 filter1 = this.Task.GetProperty("FilterString").ToString();
             }
-            string filter2 = IMDataAuthManager.GetAuthString(this.LoginProductContext.Login, "IM29", new OperationType.QueryList());
+            string filter2 = IMDataAuthManager.GetAuthString(LoginProductContext.Login, "IM29", new OperationType.QueryList());
             string filterResult = MakeFilterString(filter1, filter2);
             this.TaskResult.Add("FilterString", filterResult);
             return "OK";

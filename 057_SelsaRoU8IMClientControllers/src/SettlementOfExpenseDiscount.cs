@@ -28,7 +28,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
             get
             {
                 SelsaRo.U8.IM.Server.BusinessFacade.SettlementBF bf = new SelsaRo.U8.IM.Server.BusinessFacade.SettlementBF();
-                this.LoginProductContext.SetContext(bf);
+                LoginProductContext.SetContext(bf);
                 return bf;
             }
         }

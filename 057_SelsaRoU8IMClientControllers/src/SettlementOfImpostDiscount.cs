@@ -12,7 +12,6 @@ using SelsaRo.U8.IM.Client.Controllers;
 using SelsaRo.U8.IM.Server.BusinessFacade;
 using SelsaRo.U8.IM.Client.Rule;
 using SelsaRo.U8.IM.Framework.Reference;
-using SelsaRo.U8.IM.Client.EnumService;
 using SelsaRo.U8.EX.Framework.Reference;
 using SelsaRo.U8.EX.Framework.Auth;
 
@@ -64,7 +63,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
 
 
                 DataSet tempdata = new DataSet();
-                BF.GetColData(ref tempdata, form, filter, order, viewname, bselect);
+                BF.GetColData(out tempdata, form, filter, order, viewname, bselect);
 
                 Recordset rsdata = UFVoucherListDisplayConvertor.GetVoucherListRecordSet(tempdata, viewname);
                 TaskResult.Add("coldata", rsdata);
@@ -128,7 +127,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
                         strauth = strauth.Trim() == "" ? "" : " and " + strauth;
 
                         string likevalue = fieldvalue.Replace("'", "''");
-                        BF.GetColData(ref tempdata, "Inventory", " bpurchase=1 and (cinvname like '%" + likevalue + "%' or cinvcode like '%" + likevalue + "%')" + strauth, "", "Inventory", true);
+                        BF.GetColData(out tempdata, "Inventory", " bpurchase=1 and (cinvname like '%" + likevalue + "%' or cinvcode like '%" + likevalue + "%')" + strauth, "", "Inventory", true);
                         int iCount = tempdata.Tables[0].Rows.Count;
                         if (iCount > 0)
                         {
@@ -217,7 +216,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
                     if (fieldvalue.ToString() != "")
                     {
                         string likevalue = fieldvalue.Replace("'", "''");
-                        BF.GetColData(ref tempdata, "Warehouse", " (cWhCode like '%" + likevalue + "%' or cWhName like '%" + likevalue + "%') and bproxywh=0 ", "", "Warehouse", true);
+                        BF.GetColData(out tempdata, "Warehouse", " (cWhCode like '%" + likevalue + "%' or cWhName like '%" + likevalue + "%') and bproxywh=0 ", "", "Warehouse", true);
                         if (tempdata.Tables[0].Rows.Count > 0)
                         {
                             returnedvalue = tempdata.Tables[0].Rows[0][field].ToString();

@@ -2,14 +2,12 @@ using System;
 using System.Collections;
 using System.Data;
 using SelsaRo.U8.Framework.UIProcess;
-using SelsaRo.U8.IM.Client.Controllers.RefForm;
 using SelsaRo.U8.IM.Client.Controllers.Service;
 using SelsaRo.U8.IM.Common;
 using SelsaRo.U8.IM.Framework.DataModle;
 using SelsaRo.U8.IM.Server.BusinessFacade;
 using SelsaRo.U8.IM.Client.Rule;
 using SelsaRo.U8.IM.Framework.SystemInfo;
-using SelsaRo.U8.IM.Client.ProductContext;
 using SelsaRo.U8.IM.Client.Generate;
 using SelsaRo.U8.IM.Common.Interface;
 

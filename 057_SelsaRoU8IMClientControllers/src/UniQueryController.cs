@@ -1,6 +1,5 @@
 using System;
 using SelsaRo.U8.Framework.UIProcess;
-using SelsaRo.U8.IM.Framework.VoucherCode.DataModel;
 using SelsaRo.U8.IM.Client.Controllers.Service;
 using SelsaRo.U8.IM.Common;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;

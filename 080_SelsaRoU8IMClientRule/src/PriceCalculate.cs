@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using SelsaRo.U8.IM.Framework.SystemInfo;
-using SelsaRo.U8.IM.Client.ProductContext;
+using SelsaRo.U8.EX.Framework.Rule;
 
 namespace SelsaRo.U8.IM.Client.Rule
 {

@@ -1,3 +1,4 @@
+using SelsaRo.U8.EX.Server.BusinessObject;
 using SelsaRo.U8.EX.Server.BusinessObject.CommanArchives;
 using SelsaRo.U8.IM.Server.Rule.Interfaces;
 using SelsaRo.U8.IM.Framework.LoginService;

@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 
 using SelsaRo.U8.IM.Framework.DataModle;
+using SelsaRo.U8.EX.Server.BusinessObject;
 using SelsaRo.U8.EX.Server.BusinessObject.CommanArchives;
 using SelsaRo.U8.IM.Framework.LoginService;
 using SelsaRo.U8.IM.Server.DAC;
@@ -91,13 +92,13 @@ namespace SelsaRo.U8.IM.Server.Rule
             // Only the first matching row is used.
             DataRow[] datarows = this.Archive.Select("code = '" + (cItem.Code ?? string.Empty).Replace("'", "''") + "'");
             if (datarows.Length == 0)
-                return ArciveCheckResult.NotFound;
+                return ArciveCheckResult.UnExist;
             // The end date is exclusive and the start date is inclusive; a null on either side
             // leaves that side open.
             if ((datarows[0]["dedate"] != System.DBNull.Value && cItem.ddate >= DateTime.Parse(datarows[0]["dedate"].ToString()))
                 || (datarows[0]["dsdate"] != System.DBNull.Value && cItem.ddate < DateTime.Parse(datarows[0]["dsdate"].ToString())))
-                return ArciveCheckResult.OutOfPeriod;
-            return ArciveCheckResult.Checked;
+                return ArciveCheckResult.InvalidDate;
+            return ArciveCheckResult.Valid;
         }
     }
 }

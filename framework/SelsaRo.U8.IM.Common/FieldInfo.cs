@@ -15,6 +15,10 @@ namespace SelsaRo.U8.IM.Common
         private object fieldValue;
         private EditState editState;
 
+        public FieldInfo()
+        {
+        }
+
         public FieldInfo(string section, string fieldName)
         {
             this.section = section;
@@ -64,6 +68,9 @@ namespace SelsaRo.U8.IM.Common
             get { return fieldValue; }
             set { fieldValue = value; }
         }
+
+        /// <summary>The sub-system the field's voucher belongs to.</summary>
+        public string SysId { get; set; }
 
         public EditState EditState
         {

@@ -1,4 +1,4 @@
-namespace SelsaRo.U8.IM.Server.DAC
+namespace SelsaRo.U8.IM.Common
 {
     /// <summary>The result of writing an import order line back to its source (the line's iflag).</summary>
     public enum WriteFlag

@@ -1,3 +1,4 @@
+using System.Collections.Specialized;
 using System.Data;
 using SelsaRo.U8.IM.Framework.LoginService;
 using SelsaRo.U8.IM.Server.DAC.Interfaces;
@@ -11,9 +12,15 @@ namespace SelsaRo.U8.IM.Server.DAC
         {
         }
 
-        public DataSet GetArchive(string codes)
+        public DataSet GetArchive(string code)
         {
-            return Query("company", "select * from ex_company where code in " + codes);
+            return GetArchive(new StringCollection { code });
+        }
+
+        public DataSet GetArchive(StringCollection codes)
+        {
+            object[] args;
+            return Query("company", "select * from ex_company where code in " + InList(codes, out args), args);
         }
 
         public DataTable GetDefault()

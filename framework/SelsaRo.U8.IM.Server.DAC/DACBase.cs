@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Specialized;
 using System.Data;
 using System.Data.SqlClient;
 using SelsaRo.U8.IM.Framework.LoginService;
@@ -85,6 +86,19 @@ namespace SelsaRo.U8.IM.Server.DAC
         protected static string Where(string filter)
         {
             return filter == null || filter.Trim().Length == 0 ? "1=1" : filter;
+        }
+
+        /// <summary>The codes as an "in" list of parameters (@p0, @p1, ...), their values in args; "(null)" when there are none.</summary>
+        protected static string InList(StringCollection codes, out object[] args)
+        {
+            args = new object[codes.Count];
+            string[] names = new string[codes.Count];
+            for (int i = 0; i < codes.Count; i++)
+            {
+                args[i] = codes[i];
+                names[i] = "@p" + i;
+            }
+            return names.Length == 0 ? "(null)" : "(" + string.Join(",", names) + ")";
         }
 
         /// <summary>A comma-separated list of ids, checked to hold numbers only.</summary>

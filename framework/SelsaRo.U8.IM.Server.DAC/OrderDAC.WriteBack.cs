@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using SelsaRo.U8.IM.Common;
 using SelsaRo.U8.IM.Framework.DataModle;
 
 namespace SelsaRo.U8.IM.Server.DAC

@@ -113,5 +113,50 @@ namespace SelsaRo.U8.IM.Server.DAC
                 }
             }
         }
+
+        /// <summary>
+        /// Marks an invoice line (kind 1, with its losses) or a fee line (kind 2) settled on calcDate. A ufts is given with the
+        /// first line of each invoice: the invoice must still have it, else the write-back fails.
+        /// </summary>
+        public void SettleWriteBackInvoice(int autoid, string calcDate, decimal lostQuan, decimal inLostQuan, decimal inLostMoney, string lostType, decimal lostTax, int kind, string ufts)
+        {
+            CheckUfts("select count(*) from im_invoice h join im_invoicedetail d on d.id = h.id where d.autoid = @p0 and h.ufts = convert(timestamp, convert(money, @p1))", autoid, ufts);
+            Execute("update im_invoicedetail set dcalcdate = @p1" + (kind == 1 ? ", ilostquan = @p2, inlostquan = @p3, inlostmoney = @p4, cnlosttype = @p5, mnlosttax = @p6" : "") + " where autoid = @p0",
+                autoid, calcDate, lostQuan, inLostQuan, inLostMoney, lostType, lostTax);
+        }
+
+        /// <summary>Writes the settled price-tax total and the settlement date to a receipt line (the receipt's ufts as above).</summary>
+        public void SettleWriteBackRKD(int autoid, decimal quantity, decimal priceTaxTotal, string cinvcode, string ufts, string calcDate)
+        {
+            CheckUfts("select count(*) from rdrecord h join rdrecords d on d.id = h.id where d.autoid = @p0 and h.ufts = convert(timestamp, convert(money, @p1))", autoid, ufts);
+            Execute("update rdrecords set fsettletaxmoney = isnull(fsettletaxmoney, 0) + @p1, dsettledate = @p3 where autoid = @p0 and cinvcode = @p2",
+                autoid, priceTaxTotal, cinvcode, calcDate);
+        }
+
+        /// <summary>Marks a fee line settled against receipts (an expense settlement) on calcDate.</summary>
+        public void EXSettleWriteBK(int autoid, string calcDate, string ufts)
+        {
+            SettleWriteBackInvoice(autoid, calcDate, 0m, 0m, 0m, string.Empty, 0m, 2, ufts);
+        }
+
+        /// <summary>The codes (ccode) of the invoices and fee invoices of the first table (ID, ufts) that changed since they were read.</summary>
+        public DataSet GetProofState(DataSet ds)
+        {
+            DataSet result = new DataSet();
+            result.Tables.Add("ProofState").Columns.Add("ccode", typeof(string));
+            foreach (DataRow row in ds.Tables[0].Rows)
+            {
+                Fill(result, "ProofState", "select ccode from im_invoice where id = @p0 and ufts <> convert(timestamp, convert(money, @p1))", row["ID"], row["ufts"]);
+            }
+            return result;
+        }
+
+        private void CheckUfts(string sql, int autoid, string ufts)
+        {
+            if (ufts != null && ufts.Length > 0 && Convert.ToInt32(Scalar(sql, autoid, ufts)) == 0)
+            {
+                throw new ApplicationException("SelsaRo.U8.IM.Common.Settle.WriteBackFail");
+            }
+        }
     }
 }

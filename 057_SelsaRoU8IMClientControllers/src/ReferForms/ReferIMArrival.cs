@@ -1,8 +1,6 @@
 using System.Data;
 using SelsaRo.U8.EX.Framework.Reference;
 using SelsaRo.U8.Framework.UIProcess;
-using SelsaRo.U8.IM.Client.Controllers.RefForm;
-using SelsaRo.U8.IM.Client.ProductContext;
 using SelsaRo.U8.IM.Common;
 using SelsaRo.U8.IM.Common.Interface;
 using SelsaRo.U8.IM.Server.BusinessFacade;

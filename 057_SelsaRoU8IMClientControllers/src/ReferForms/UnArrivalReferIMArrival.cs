@@ -4,9 +4,8 @@ using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.IM.Server.BusinessFacade;
 using SelsaRo.U8.IM.Server.BusinessFacade.Service;
 using SelsaRo.U8.IM.Common;
-using SelsaRo.U8.IM.Common.OperationType;
+using static SelsaRo.U8.IM.Common.OperationType;
 using SelsaRo.U8.IM.Common.Interface;
-using SelsaRo.U8.IM.Client.ProductContext;
 using System;
 using System.Data;
 namespace SelsaRo.U8.IM.Client.Controllers.ReferForms

@@ -7,6 +7,6 @@ namespace SelsaRo.U8.IM.Server.Rule.Interfaces
         /// <summary>
         /// Fills in the check result of each item in the collection.
         /// </summary>
-        void ArchiveValidCheck(LoginService login, SelsaRo.U8.EX.Server.BusinessObject.CommanArchives.ArchiveItemCollection items);
+        void ArchiveValidCheck(LoginService login, SelsaRo.U8.EX.Server.BusinessObject.ArchiveItemCollection items);
     }
 }

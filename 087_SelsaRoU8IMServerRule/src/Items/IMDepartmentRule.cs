@@ -4,6 +4,7 @@ using SelsaRo.U8.IM.Common;
 using SelsaRo.U8.IM.Server.Rule.Items;
 
 using System.Data;
+using SelsaRo.U8.EX.Server.BusinessObject;
 using SelsaRo.U8.EX.Server.BusinessObject.CommanArchives;
 using SelsaRo.U8.IM.Server.DAC.Service;
 using SelsaRo.U8.IM.Framework.LoginService;
@@ -171,16 +172,16 @@ namespace SelsaRo.U8.IM.Server.Rule
             DataRow[] rows = Archive.Select("code = '" + (checkedItem.Code ?? "").Replace("'", "''") + "'");
             if (rows.Length == 0)
             {
-                return ArciveCheckResult.NoEffective;
+                return ArciveCheckResult.UnExist;
             }
             // The start date is inclusive and the end date is exclusive: a document dated on
             // dedate is out of period. A null date on either side leaves that side open.
             if (((rows[0]["dedate"] != DBNull.Value) && (checkedItem.ddate >= DateTime.Parse(rows[0]["dedate"].ToString()))) ||
                     ((rows[0]["dsdate"] != DBNull.Value) && (checkedItem.ddate < DateTime.Parse(rows[0]["dsdate"].ToString()))))
             {
-                return ArciveCheckResult.Out;
+                return ArciveCheckResult.InvalidDate;
             }
-            return ArciveCheckResult.OK;
+            return ArciveCheckResult.Valid;
         }
 
         #endregion

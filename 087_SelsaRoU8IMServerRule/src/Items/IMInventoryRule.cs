@@ -1,4 +1,5 @@
 using System;
+using SelsaRo.U8.EX.Server.BusinessObject;
 using SelsaRo.U8.EX.Server.BusinessObject.CommanArchives;
 using SelsaRo.U8.IM.Framework.DataModle;
 using System.Data;

@@ -159,16 +159,16 @@ namespace SelsaRo.U8.IM.Server.Rule
             DataRow[] rows = Archive.Select("code = '" + (checkedItem.Code ?? "").Replace("'", "''") + "'");
             if (rows.Length == 0)
             {
-                return ArciveCheckResult.NoEffective;
+                return ArciveCheckResult.UnExist;
             }
             // The start date is inclusive and the end date is exclusive. A null date leaves that
-            // side open, and a code that is not found gives NoEffective.
+            // side open, and a code that is not found gives UnExist.
             if (((rows[0]["dedate"] != DBNull.Value) && (checkedItem.ddate >= DateTime.Parse(rows[0]["dedate"].ToString()))) ||
                     ((rows[0]["dsdate"] != DBNull.Value) && (checkedItem.ddate < DateTime.Parse(rows[0]["dsdate"].ToString()))))
             {
-                return ArciveCheckResult.Out;
+                return ArciveCheckResult.InvalidDate;
             }
-            return ArciveCheckResult.OK;
+            return ArciveCheckResult.Valid;
         }     
     }
 }

@@ -114,16 +114,56 @@ namespace SelsaRo.U8.IM.Server.DAC.Service
             return value == null ? null : value.ToString().Trim();
         }
 
-        /// <summary>The voucher templates of the object id: template id to name.</summary>
-        public Hashtable GetVoucherAllVtid(string objectId, string filter)
+        /// <summary>The voucher templates of the object id the user may use (templates: the permitted ids "(1,2)", "" for all): template id to name.</summary>
+        public Hashtable GetVoucherAllVtid(string objectId, string templates)
         {
             Hashtable result = new Hashtable();
-            DataTable dt = Query("vouchertemplates", "select vt_id, vt_name from vouchertemplates where vt_cardnumber = @p0 and (" + Where(filter) + ")", objectId).Tables[0];
+            string permitted = templates == null || templates.Trim().Length == 0 ? "" : " and vt_id in " + templates;
+            DataTable dt = Query("vouchertemplates", "select vt_id, vt_name from vouchertemplates where vt_cardnumber = @p0" + permitted, objectId).Tables[0];
             foreach (DataRow row in dt.Rows)
             {
                 result[row["vt_id"]] = row["vt_name"];
             }
             return result;
+        }
+
+        /// <summary>The items (fields) of the voucher type's display or print template, as the list's table "table".</summary>
+        public DataSet GetTempletItems(string objectId, bool print)
+        {
+            return Query("table", "select i.* from voucheritems i join vouchertemplates t on t.vt_id = i.vt_id where t.vt_cardnumber = @p0 and t.vt_templatemode = @p1 order by i.cardsection, i.cardinum",
+                objectId, print ? 1 : 0);
+        }
+
+        /// <summary>
+        /// The vouchers a voucher's lines came from (sources) or went on to (the lines of other IM vouchers whose
+        /// objectid_source and autoid_source name them): ID, ccode and cvouchtype of each, in the table "UniQuery".
+        /// </summary>
+        public DataSet UniQuery(string objectId, DataTable lines, bool sources)
+        {
+            DataSet ds = new DataSet();
+            ds.Tables.Add("UniQuery");
+            string[] kinds = { "IM23", "IM28", "IM25", "IM26", "IM27", "IM90", "IM91", "IM92", "IM93" };
+            foreach (string kind in kinds)
+            {
+                string[] tables = Tables(kind);
+                string autoids = "";
+                foreach (DataRow line in lines.Rows)
+                {
+                    string key = sources ? "autoid_source" : "autoid";
+                    if (line.RowState != DataRowState.Deleted && line.Table.Columns.Contains(key) && line[key] != DBNull.Value
+                        && (!sources || string.Equals(Convert.ToString(line["objectid_source"]), kind, StringComparison.OrdinalIgnoreCase)))
+                    {
+                        autoids += (autoids.Length == 0 ? "" : ",") + Convert.ToInt32(line[key]);
+                    }
+                }
+                if (autoids.Length == 0)
+                {
+                    continue;
+                }
+                Fill(ds, "UniQuery", "select distinct h.id as ID, h.ccode, @p0 as cvouchtype from " + tables[0] + " h join " + tables[1] + " d on d.id = h.id where "
+                    + (sources ? "d.autoid in (" + IdList(autoids) + ")" : "d.objectid_source = @p1 and d.autoid_source in (" + IdList(autoids) + ")"), kind, objectId);
+            }
+            return ds;
         }
 
         /// <summary>Rows (code, name, dsdate, dedate) of a vendor, department or person archive for the codes "(N'a',N'b')".</summary>
