@@ -1,7 +1,7 @@
 using System;
-using SelsaRo.U8.WELNOREN.Base;
 using SelsaRo.U8.BO.BE;
 using SelsaRo.U8.WELNOREN.Common;
+using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.Framework.BizBase;
@@ -23,7 +23,7 @@ namespace SelsaRo.U8.BO.UIP
             set
             {
                 //设置了BOM类型
-                EnumBOMCatalogType emVal = BOMCatalogType.STANDARD;
+                EnumBOMCatalogType emVal = EnumBOMCatalogType.Standard;
                 // An empty display value falls back to STANDARD rather than being looked up, so
                 // clearing the field never fails the enum conversion.
                 if (value.Length == 0)
@@ -31,7 +31,7 @@ namespace SelsaRo.U8.BO.UIP
                 else
                     _bom.BomType =
                         (EnumBOMCatalogType)_GetEnumValueFromDisplayValue(
-                            EnumDisplayType.BOMCatalogType, value);
+                            EnumDisplayType.EnumBOMCatalogType, value);
             }
         }
         #endregion
@@ -55,7 +55,7 @@ namespace SelsaRo.U8.BO.UIP
             _SetBomParentId(invCode, freeItem);
 
             //2、处理版本号
-            if (_bom.BomType == BOMCatalogType.STANDARD && !_bom.Bom.IsPropertyNull("ParentId") && this.Version=="")
+            if (_bom.BomType == EnumBOMCatalogType.Standard && !_bom.Bom.IsPropertyNull("ParentId") && this.Version=="")
             {
                 //BOM类型是标准BOM,母件有值，版本号为空。
                 //2-1、 基于BOM母件、获得版本号信息
@@ -108,11 +108,11 @@ namespace SelsaRo.U8.BO.UIP
         {
             get
             {
-                return _CurrentCmpPropertyProxy.WIPType;
+                return _CurrentCmpProxy.WIPType;
             }
             set
             {
-                _CurrentCmpPropertyProxy.WIPType = value;
+                _CurrentCmpProxy.WIPType = value;
             }
         }
 
@@ -120,11 +120,11 @@ namespace SelsaRo.U8.BO.UIP
         {
             get
             {
-                return _CurrentCmpPropertyProxy.ByproductFlag;
+                return _CurrentCmpProxy.ByproductFlag;
             }
             set
             {
-                _CurrentCmpPropertyProxy.ByproductFlag = value;
+                _CurrentCmpProxy.ByproductFlag = value;
             }
         }
 
@@ -132,11 +132,11 @@ namespace SelsaRo.U8.BO.UIP
         {
             get
             {
-                return _CurrentCmpPropertyProxy.ProductType;
+                return _CurrentCmpProxy.ProductType;
             }
             set
             {
-                _CurrentCmpPropertyProxy.ProductType = value;
+                _CurrentCmpProxy.ProductType = value;
             }
         }
 
@@ -144,11 +144,11 @@ namespace SelsaRo.U8.BO.UIP
         {
             get
             {
-                return _CurrentCmpPropertyProxy.AccuCostFlag;
+                return _CurrentCmpProxy.AccuCostFlag;
             }
             set
             {
-                _CurrentCmpPropertyProxy.AccuCostFlag = value;
+                _CurrentCmpProxy.AccuCostFlag = value;
             }
         }
 
@@ -177,7 +177,7 @@ namespace SelsaRo.U8.BO.UIP
             }
             set
             {
-                _CurrentCmpPropertyProxy.OptionalFlag =value;
+                _CurrentCmpProxy.OptionalFlag =value;
             }
         }
 
@@ -185,11 +185,11 @@ namespace SelsaRo.U8.BO.UIP
         {
             get
             {
-                return _CurrentCmpPropertyProxy.MutexRule;
+                return _CurrentCmpProxy.MutexRule;
             }
             set
             {
-                _CurrentCmpPropertyProxy.MutexRule = value;
+                _CurrentCmpProxy.MutexRule = value;
             }
         }
         #endregion
@@ -223,7 +223,7 @@ namespace SelsaRo.U8.BO.UIP
         {
             get
             {
-                return _CurrentCmpPropertyProxy.SubFlag;
+                return _CurrentCmpProxy.SubFlag;
             }
         }
 
@@ -259,7 +259,7 @@ namespace SelsaRo.U8.BO.UIP
             // The proxy call runs after the id is stored so that properties depending on the
             // parent are recalculated against the new value.
             _bom.Bom.ParentId = parentid;
-            _bomPropertyProxy.SetParentId(null,null);   //执行被依赖属性改变时所需执行的语句
+            _bomProxy.SetParentId(null,null);   //执行被依赖属性改变时所需执行的语句
         }
 
 

@@ -602,7 +602,7 @@ namespace SelsaRo.U8.BO.UIP
             {
                 // Maps the display text back to its enum value through the BOMState display table,
                 // the reverse of the getter.
-                int val = this._GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.BOMState, value);
+                int val = this._GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumBomState, value);
                 this._bom.BomState = (EnumBomState)val;
             }
         }
@@ -1084,10 +1084,11 @@ namespace SelsaRo.U8.BO.UIP
         /// <summary>
         /// 联副产品标识
         /// </summary>
-        protected abstract string __detailDByDocType
+        protected virtual string __detailDByDocType
         {
-            get;
-            set;
+            // the co-/by-product flag is the line's product type
+            get { return __detailDProductType; }
+            set { __detailDProductType = value; }
         }
 
         /// <summary>
@@ -1744,7 +1745,7 @@ namespace SelsaRo.U8.BO.UIP
         {
             get
             {
-                return EnumRequirmentOfEntryData.NoNeed;
+                return EnumRequirmentOfEntryData.NotRequired;
             }
         }
 

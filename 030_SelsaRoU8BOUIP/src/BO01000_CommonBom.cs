@@ -5,7 +5,6 @@ using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.Framework.Exceptions;
 using System.Collections;
 using SelsaRo.U8.WELNOREN.BE;
-using SelsaRo.U8.WELNOREN.DO;
 using SelsaRo.U8.WELNOREN.BR;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.BO.BE;
@@ -13,8 +12,9 @@ using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.WELNOREN.Exceptions;
 using SelsaRo.U8.WELNOREN.DOSchema.BO;
+using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.Framework.BE.Exceptions;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.UIP.PropertyProxy;
 using SelsaRo.U8.BAS.BE;
 
@@ -279,7 +279,7 @@ namespace SelsaRo.U8.BO.UIP
 
         public override EnumRequirmentOfEntryData IsEntryDataRequired
         {
-            get { return EnumRequirmentOfEntryData.nessesary; }
+            get { return EnumRequirmentOfEntryData.Required; }
         }
 
         #endregion
@@ -370,7 +370,7 @@ namespace SelsaRo.U8.BO.UIP
             // Rebuilds the entity from the returned dataset, so that ids and values assigned by
             // the server are used from here on.
             this.__commonBomEntity = new CommonBomEntity(dData);
-            this._BillEditingMode = EnumBillEditingMode.Browing;
+            this._BillEditingMode = EnumBillEditingMode.Display;
 
             return 1;
         }

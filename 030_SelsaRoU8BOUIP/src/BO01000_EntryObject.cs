@@ -8,7 +8,7 @@ using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.Framework.Resource;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.Framework.BE.Exceptions;
 using SelsaRo.U8.WELNOREN.Common;
@@ -465,7 +465,7 @@ namespace SelsaRo.U8.BO.UIP
 
         public override EnumRequirmentOfEntryData IsEntryDataRequired
         {
-            get { return EnumRequirmentOfEntryData.nessesary; }
+            get { return EnumRequirmentOfEntryData.Required; }
         }
 
         #endregion

@@ -7,19 +7,14 @@ using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.WELNOREN.UIP.PropertyProxy;
 using SelsaRo.U8.BO.BE;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DialogParam;
 using SelsaRo.U8.WELNOREN.DP.Exceptions;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.DP.DObject;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.BR;
-using SelsaRo.U8.Framework.Services;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.DOSchema.BO;
-using SelsaRo.U8.BO.BE.Filters;
-using SelsaRo.U8.Framework.Security;
 using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.Exceptions;
 
@@ -212,7 +207,7 @@ namespace SelsaRo.U8.BO.UIP
                 }
                 else
                 {
-                   int code= _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.BomCode, value);
+                   int code= _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumBomTypeSelection, value);
                    // Convert.ToByte throws an OverflowException if the enum value is outside 0 to
                    // 255.
                    __bomTpye = Convert.ToByte(code);
@@ -232,7 +227,7 @@ namespace SelsaRo.U8.BO.UIP
                 }
                 else
                 {
-                    int code= _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.BOMApplyCode, value);
+                    int code= _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumBomRangeSelection, value);
                     __select = Convert.ToByte(code);
                     
                 }

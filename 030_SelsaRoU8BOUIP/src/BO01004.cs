@@ -6,17 +6,12 @@ using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.WELNOREN.UIP.PropertyProxy;
 using SelsaRo.U8.BO.BE;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DialogParam;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.DP.DObject;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
-using SelsaRo.U8.Framework.Services;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.DOSchema.BO;
-using SelsaRo.U8.BO.BE.Filters;
-using SelsaRo.U8.Framework.Security;
 using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.Exceptions;
 

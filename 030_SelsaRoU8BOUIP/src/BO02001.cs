@@ -247,17 +247,17 @@ namespace SelsaRo.U8.BO.UIP
             // The attribute checks run in a fixed order of precedence, so an item that is both
             // self-made and purchased is shown as self-made.
             if (partRefItem.Inventory.InvAttr.IsMom)
-                localBuilder.Append("InvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.BaseDocEnumType_PartType, EnumPartType.SelfMade.ToString()) + "\" ");
+                localBuilder.Append("InvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.EnumPartType, EnumPartType.SelfMade.ToString()) + "\" ");
             else if (partRefItem.Inventory.InvAttr.IsSub)
-                localBuilder.Append("InvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.BaseDocEnumType_PartType, EnumPartType.OutSource.ToString()) + "\" ");
+                localBuilder.Append("InvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.EnumPartType, EnumPartType.OutSource.ToString()) + "\" ");
             else if (partRefItem.Inventory.InvAttr.IsPur)
-                localBuilder.Append("InvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.BaseDocEnumType_PartType, EnumPartType.Purchase.ToString()) + "\" ");
+                localBuilder.Append("InvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.EnumPartType, EnumPartType.Purchase.ToString()) + "\" ");
             else if (partRefItem.Inventory.InvAttr.IsPlan)
-                localBuilder.Append("InvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.BaseDocEnumType_PartType, EnumPartType.Plan.ToString()) + "\" ");
+                localBuilder.Append("InvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.EnumPartType, EnumPartType.Plan.ToString()) + "\" ");
             else if (partRefItem.Inventory.InvAttr.IsPto)
-                localBuilder.Append("InvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.BaseDocEnumType_PartType, EnumPartType.PTO.ToString()) + "\" ");
+                localBuilder.Append("InvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.EnumPartType, EnumPartType.PTO.ToString()) + "\" ");
             else if (partRefItem.Inventory.InvAttr.IsOptionClass)
-                localBuilder.Append("InvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.BaseDocEnumType_PartType, EnumPartType.OptionClass.ToString()) + "\" ");
+                localBuilder.Append("InvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.EnumPartType, EnumPartType.OptionClass.ToString()) + "\" ");
             else
                 localBuilder.Append("InvAttr=\"\" ");
 
@@ -321,7 +321,7 @@ namespace SelsaRo.U8.BO.UIP
                     else
                         localBuilder.Append(ReplaceXMLInvalidChar(parentRow["Define" + i5.ToString()]) + "\" ");
                 }
-                localBuilder.Append("Status=\"" + enumSerivce.TransValue2Display(EnumDisplayType.BaseDocEnumType_RoutingState, (EnumRoutingState)Convert.ToInt16(parentRow["Status"])) + "\" ");
+                localBuilder.Append("Status=\"" + enumSerivce.TransValue2Display(EnumDisplayType.EnumRoutingState, (EnumRoutingState)Convert.ToInt16(parentRow["Status"])) + "\" ");
             }
             else
             {
@@ -425,7 +425,7 @@ namespace SelsaRo.U8.BO.UIP
                     else
                         builder.Append("EffEndDate=\"" + ((DateTime)dr["EffEndDate"]).ToShortDateString() + "\" ");
 
-                    builder.Append("ReplaceFlag=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.BaseDocEnumType_SysBool, dr["ReplaceFlag"].ToString()) + "\" ");
+                    builder.Append("ReplaceFlag=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.Enum_BoolType, dr["ReplaceFlag"].ToString()) + "\" ");
                     // The component-level user-defined columns are numbered 22 to 37, sixteen of
                     // them, so the attribute names follow that numbering rather than starting at
                     // 1.
@@ -504,25 +504,25 @@ namespace SelsaRo.U8.BO.UIP
                 switch (Convert.ToInt16(dr["InvAttr"]))
                 {
                     case 6:
-                        builder.Append("DInvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.BaseDocEnumType_PartType, EnumPartType.Phantom.ToString()) + "\" ");
+                        builder.Append("DInvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.EnumPartType, EnumPartType.Phantom.ToString()) + "\" ");
                         break;
                     case 3:
-                        builder.Append("DInvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.BaseDocEnumType_PartType, EnumPartType.SelfMade.ToString()) + "\" ");
+                        builder.Append("DInvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.EnumPartType, EnumPartType.SelfMade.ToString()) + "\" ");
                         break;
                     case 2:
-                        builder.Append("DInvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.BaseDocEnumType_PartType, EnumPartType.OutSource.ToString()) + "\" ");
+                        builder.Append("DInvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.EnumPartType, EnumPartType.OutSource.ToString()) + "\" ");
                         break;
                     case 1:
-                        builder.Append("DInvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.BaseDocEnumType_PartType, EnumPartType.Purchase.ToString()) + "\" ");
+                        builder.Append("DInvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.EnumPartType, EnumPartType.Purchase.ToString()) + "\" ");
                         break;
                     case 7:
-                        builder.Append("DInvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.BaseDocEnumType_PartType, EnumPartType.Plan.ToString()) + "\" ");
+                        builder.Append("DInvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.EnumPartType, EnumPartType.Plan.ToString()) + "\" ");
                         break;
                     case 5:
-                        builder.Append("DInvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.BaseDocEnumType_PartType, EnumPartType.PTO.ToString()) + "\" ");
+                        builder.Append("DInvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.EnumPartType, EnumPartType.PTO.ToString()) + "\" ");
                         break;
                     case 4:
-                        builder.Append("DInvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.BaseDocEnumType_PartType, EnumPartType.OptionClass.ToString()) + "\" ");
+                        builder.Append("DInvAttr=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.EnumPartType, EnumPartType.OptionClass.ToString()) + "\" ");
                         break;
                     default:
                         builder.Append("DInvAttr=\"\" ");
@@ -567,9 +567,9 @@ namespace SelsaRo.U8.BO.UIP
                     strTree.Append(ccSplit + Math.Round((decimal)dr["Qty"], __scale).ToString());
                 }
                 #endregion
-                builder.Append("FVFlag=\"" + enumSerivce.TransValue2Display(EnumDisplayType.BaseDocEnumType_FVFlag, (EnumFVFlag)Convert.ToInt16(dr["FVFlag"])) + "\" ");
+                builder.Append("FVFlag=\"" + enumSerivce.TransValue2Display(EnumDisplayType.EnumFVFlag, (EnumFVFlag)Convert.ToInt16(dr["FVFlag"])) + "\" ");
 
-                builder.Append("WIPType=\"" + enumSerivce.TransValue2Display(EnumDisplayType.BaseDocEnumType_WIPType, (EnumWIPType)Convert.ToInt16(dr["WIPType"])) + "\" ");
+                builder.Append("WIPType=\"" + enumSerivce.TransValue2Display(EnumDisplayType.EnumWIPType, (EnumWIPType)Convert.ToInt16(dr["WIPType"])) + "\" ");
 
                 ///DateTime时间类型也显示
                 builder.Append("EffBegDate=\"" + ((DateTime)dr["EffBegDate"]).ToShortDateString() + "\" ");
@@ -578,23 +578,23 @@ namespace SelsaRo.U8.BO.UIP
                 builder.Append("PlanFactor=\"" + dr["PlanFactor"].ToString() + "\" ");
 
                 //副产品标志 添加数据访问和转换函数（2006-07-27）
-                builder.Append("ByProductFlag=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.BaseDocEnumType_SysBool, dr["ByProductFlag"].ToString()) + "\" ");
+                builder.Append("ByProductFlag=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.Enum_BoolType, dr["ByProductFlag"].ToString()) + "\" ");
                 strTree.Append(ccSplit.ToString() + Convert.ToBoolean(dr["ByProductFlag"]));
                 strTree.Append(ccSplit.ToString() + __purExpand + "\" ");
                 if (dr.IsNull("ProductType"))
                     builder.Append("ProductType=\"\" ");
                 else
-                    builder.Append("ProductType=\"" + enumSerivce.TransValue2Display(EnumDisplayType.BaseDocEnumType_ProductType, (EnumProductType)Convert.ToInt16(dr["ProductType"])) + "\" ");
+                    builder.Append("ProductType=\"" + enumSerivce.TransValue2Display(EnumDisplayType.EnumProductType, (EnumProductType)Convert.ToInt16(dr["ProductType"])) + "\" ");
 
                 //累计成本标志
-                builder.Append("AccuCostFlag=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.BaseDocEnumType_SysBool, dr["AccuCostFlag"].ToString()) + "\" ");
+                builder.Append("AccuCostFlag=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.Enum_BoolType, dr["AccuCostFlag"].ToString()) + "\" ");
 
                 //可选项标志
-                builder.Append("OptionalFlag=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.BaseDocEnumType_SysBool, dr["OptionalFlag"].ToString()) + "\" ");
+                builder.Append("OptionalFlag=\"" + enumSerivce.TransStringValue2Display(EnumDisplayType.Enum_BoolType, dr["OptionalFlag"].ToString()) + "\" ");
 
 
                 //互斥标志
-                builder.Append("MutexRule=\"" + enumSerivce.TransValue2Display(EnumDisplayType.BaseDocEnumType_MutexRule, (EnumMutexRule)Convert.ToInt16(dr["MutexRule"])) + "\" ");
+                builder.Append("MutexRule=\"" + enumSerivce.TransValue2Display(EnumDisplayType.EnumMutexRule, (EnumMutexRule)Convert.ToInt16(dr["MutexRule"])) + "\" ");
                 //仓库
                 builder.Append("WhCode=\"" + dr["WhCode"].ToString() + "\" ");
                 builder.Append("WhName=\"" + ReplaceXMLInvalidChar(dr["WhName"]) + "\" ");

@@ -8,7 +8,6 @@ using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.DO;
 using SelsaRo.U8.WELNOREN.DOSchema;
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
@@ -302,7 +301,7 @@ namespace SelsaRo.U8.BO.UIP
                     sXml.Append("EffEndDate=\"\" ");
                 else
                     sXml.Append("EffEndDate=\"" + ((DateTime)row1["EffEndDate"]).ToShortDateString() + "\" ");
-                sXml.Append("ReplaceFlag=\"" + loDisp.TransStringValue2Display(EnumDisplayType.EnumCommonYesOrNo, row1["ReplaceFlag"].ToString()) + "\" ");
+                sXml.Append("ReplaceFlag=\"" + loDisp.TransStringValue2Display(EnumDisplayType.Enum_BoolType, row1["ReplaceFlag"].ToString()) + "\" ");
                 // The define columns on BOM rows are numbered 22 to 37. This is a different range
                 // from the inventory defines, which run from 1 to 16.
                 for (int j = 22; j <= 37; j++)
@@ -485,19 +484,19 @@ namespace SelsaRo.U8.BO.UIP
                         sXml.Append("PlanFactor=\"100\" ");
                     else
                         sXml.Append("PlanFactor=\"" + row1["PlanFactor"].ToString() + "\" ");
-                    sXml.Append("ByProductFlag=\"" + loDisp.TransStringValue2Display(EnumDisplayType.EnumCommonYesOrNo, row1["ByProductFlag"].ToString()) + "\" ");
+                    sXml.Append("ByProductFlag=\"" + loDisp.TransStringValue2Display(EnumDisplayType.Enum_BoolType, row1["ByProductFlag"].ToString()) + "\" ");
                     if (row1.IsNull("ProductType"))
                         sXml.Append("ProductType=\"\" ");
                     else
-                        sXml.Append("ProductType=\"" + loDisp.TransValue2Display(EnumDisplayType.EnumByProductType, (EnumProductType)Convert.ToInt16(row1["ProductType"])) + "\" ");
+                        sXml.Append("ProductType=\"" + loDisp.TransValue2Display(EnumDisplayType.EnumProductType, (EnumProductType)Convert.ToInt16(row1["ProductType"])) + "\" ");
                     if (row1.IsNull("AccuCostFlag"))
                         sXml.Append("AccuCostFlag=\"\" ");
                     else
-                        sXml.Append("AccuCostFlag=\"" + loDisp.TransStringValue2Display(EnumDisplayType.EnumCommonYesOrNo, row1["AccuCostFlag"].ToString()) + "\" ");
+                        sXml.Append("AccuCostFlag=\"" + loDisp.TransStringValue2Display(EnumDisplayType.Enum_BoolType, row1["AccuCostFlag"].ToString()) + "\" ");
                     if (row1.IsNull("OptionalFlag"))
                         sXml.Append("OptionalFlag=\"\" ");
                     else
-                        sXml.Append("OptionalFlag=\"" + loDisp.TransStringValue2Display(EnumDisplayType.EnumCommonYesOrNo, row1["OptionalFlag"].ToString()) + "\" ");
+                        sXml.Append("OptionalFlag=\"" + loDisp.TransStringValue2Display(EnumDisplayType.Enum_BoolType, row1["OptionalFlag"].ToString()) + "\" ");
                     if (row1.IsNull("MutexRule"))
                         sXml.Append("MutexRule=\"\" ");
                     else

@@ -5,7 +5,6 @@ using BE = SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.Base;
 using SelsaRo.U8.WELNOREN.DOSchema.BO;
 
 using SelsaRo.U8.WELNOREN.BFDispatcher;

@@ -4,7 +4,6 @@ using BE = SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.Base;
 
 namespace SelsaRo.U8.BO.UIP
 {

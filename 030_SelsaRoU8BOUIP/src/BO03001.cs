@@ -61,7 +61,7 @@ namespace SelsaRo.U8.BO.UIP
                 }
 
                 __filter.BomTypeRange = (EnumBomTypeSelection)_GetEnumValueFromDisplayValue(
-                    DisplayEnum.EnumDisplayType.MRPOutPlanEnum, value);
+                    SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumBomTypeSelection, value);
             }
         }
 
@@ -173,7 +173,29 @@ namespace SelsaRo.U8.BO.UIP
 
         public void SetComponentId(string invCode, string[] freeItem)
         {
-            __filter.Component.SetPartId(invCode, freeItem);
+            // the filter holds the part's id and codes; an empty code clears it
+            if (invCode.Length > 0)
+            {
+                SelsaRo.U8.WELNOREN.BR.BRReferenceBEChecker.PartCheck(invCode, freeItem);
+                __filter.Component.PartId = PartRef.Instance.GetPartRefItem(invCode, freeItem).PartId;
+            }
+            else
+            {
+                __filter.Component.PartId = 0;
+            }
+            __filter.Component.InvCode = invCode;
+            for (int i = 0; freeItem != null && i < freeItem.Length && i < 10; i++) __filter.Component.SetInvFree(i + 1, freeItem[i]);
+        }
+
+        /// <summary>The part and inventory of the filter's component, from the reference caches; null when none is chosen.</summary>
+        private PartRefItem __ComponentPart
+        {
+            get { return __filter.Component.PartId == 0 ? null : PartRef.Instance[__filter.Component.PartId]; }
+        }
+
+        private InventoryRefItem __ComponentInventory
+        {
+            get { return __ComponentPart == null ? null : __ComponentPart.Inventory; }
         }
 
         public void SetEInvFreeProperty(int index, string value)
@@ -327,9 +349,9 @@ namespace SelsaRo.U8.BO.UIP
             {
                 // Inventory fields read as empty until the component refers to a valid inventory
                 // item.
-                if (InventoryRef.Instance.IsValidRefItem(__filter.Component.Inventory))
+                if (InventoryRef.Instance.IsValidRefItem(__ComponentInventory))
                 {
-                    return __filter.Component.Inventory.InvName;
+                    return __ComponentInventory.InvName;
                 }
                 return string.Empty;
             }
@@ -339,9 +361,9 @@ namespace SelsaRo.U8.BO.UIP
         {
             get
             {
-                if (InventoryRef.Instance.IsValidRefItem(__filter.Component.Inventory))
+                if (InventoryRef.Instance.IsValidRefItem(__ComponentInventory))
                 {
-                    return __filter.Component.Inventory.InvStd;
+                    return __ComponentInventory.InvStd;
                 }
                 return string.Empty;
             }
@@ -351,9 +373,9 @@ namespace SelsaRo.U8.BO.UIP
         {
             get
             {
-                if (PartRef.Instance.IsValidRefItem(__filter.Component.Part))
+                if (PartRef.Instance.IsValidRefItem(__ComponentPart))
                 {
-                    return __filter.Component.Part.BasEngineerFigNo;
+                    return __ComponentPart.BasEngineerFigNo;
                 }
                 return string.Empty;
             }
@@ -361,9 +383,9 @@ namespace SelsaRo.U8.BO.UIP
 
         public string GetBStrFreeItemDefProperty(int index)
         {
-            if (InventoryRef.Instance.IsValidRefItem(__filter.Component.Inventory))
+            if (InventoryRef.Instance.IsValidRefItem(__ComponentInventory))
             {
-                return _GetDisplayValue(__filter.Component.Inventory.StrFreeItemDefinition[index]);
+                return _GetDisplayValue(__ComponentInventory.StrFreeItemDefinition[index]);
             }
             return _GetDisplayValue(false);
         }
@@ -626,7 +648,7 @@ namespace SelsaRo.U8.BO.UIP
                     __CheckComponentReady();
 
                     __mdiComp = new ModifyComponentDefine();
-                    __mdiComp.ComponentId = __filter.Component.Part.PartId;
+                    __mdiComp.ComponentId = __ComponentPart.PartId;
 
                     rValue.Add("ParentPara", __mdiComp);
                     break;
@@ -635,7 +657,7 @@ namespace SelsaRo.U8.BO.UIP
                     __CheckComponentReady();
 
                     __repComp = new ComponentReplaceFilter();
-                    __repComp.PartID = __filter.Component.Part.PartId;
+                    __repComp.PartID = __ComponentPart.PartId;
 
                     rValue.Add("ParentPara", __repComp);
                     break;
@@ -643,7 +665,7 @@ namespace SelsaRo.U8.BO.UIP
                     __CheckComponentReady();
 
                     __delComp = new ComponentDeleteFilter();
-                    __delComp.PartID = __filter.Component.Part.PartId;
+                    __delComp.PartID = __ComponentPart.PartId;
 
                     rValue.Add("ParentPara", __delComp);
                     break;
@@ -654,9 +676,9 @@ namespace SelsaRo.U8.BO.UIP
 
                     // The part was already validated above; this check only guards the id
                     // assignment.
-                    if (SelsaRo.U8.BAS.BE.PartRef.Instance.IsValidRefItem(__filter.Component.Part))
+                    if (SelsaRo.U8.BAS.BE.PartRef.Instance.IsValidRefItem(__ComponentPart))
                     {
-                        __addSubs.ComponentId = __filter.Component.Part.PartId;
+                        __addSubs.ComponentId = __ComponentPart.PartId;
                     }
 
                     rValue.Add("ParentPara", __addSubs);
@@ -670,7 +692,7 @@ namespace SelsaRo.U8.BO.UIP
 
         private void __CheckComponentReady()
         {
-            if (PartRef.Instance.IsInvalidRefItem(__filter.Component.Part))
+            if (PartRef.Instance.IsInvalidRefItem(__ComponentPart))
             {
                 throw new UFBusinessException(CResource.CreateResource("U8.BOM.1020015"));
             }

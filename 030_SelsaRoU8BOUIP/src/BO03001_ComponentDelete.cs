@@ -1,6 +1,6 @@
 using SelsaRo.U8.BO.BE;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.UIP.PropertyProxy;
 using System.Collections;
 using SelsaRo.U8.WELNOREN.FilterStructs.BOM;

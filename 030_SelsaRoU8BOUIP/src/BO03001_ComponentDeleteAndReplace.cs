@@ -4,7 +4,7 @@ using SelsaRo.U8.BO.BE;
 using SelsaRo.U8.Framework.BE.Exceptions;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.BE;

@@ -340,7 +340,7 @@ namespace SelsaRo.U8.BO.UIP
         {
             // Entry data is mandatory because every property goes through __cmpProxy, which exists
             // only after InitEntryData has run.
-            get { return EnumRequirmentOfEntryData.Must; }
+            get { return EnumRequirmentOfEntryData.Required; }
         }
 
         #endregion
@@ -601,7 +601,7 @@ namespace SelsaRo.U8.BO.UIP
                     return;
                 }
                 _ModifyComponent.DateRange = (EnumDateSelectRange)this.
-                    _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.BOM_batch_EffDate, value);
+                    _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumDateSelectRange, value);
             }
         }
         /// <summary>
@@ -927,7 +927,7 @@ namespace SelsaRo.U8.BO.UIP
                     return;
                 }
                 _BatchSubstitutes.DateRange = (EnumDateSelectRange)this.
-                    _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.BOM_batch_EffDate, value);
+                    _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumDateSelectRange, value);
             }
         }
         /// <summary>

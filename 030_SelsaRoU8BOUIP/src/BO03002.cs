@@ -59,7 +59,7 @@ namespace SelsaRo.U8.BO.UIP
             {
                 __bomSel =
                     (EnumBomTypeSelection)_GetEnumValueFromDisplayValue(
-                    DisplayEnum.EnumDisplayType.MRPOutPlanEnum, value);
+                    SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumBomTypeSelection, value);
             }
         }
 
@@ -166,7 +166,7 @@ namespace SelsaRo.U8.BO.UIP
         {
             // The display value is read as a yes/no value: 1 keeps the slot's default of Created,
             // anything else marks it Disuse.
-            int _state = _GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.PersonEnum, value);
+            int _state = _GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.Enum_BoolType, value);
 
             if (DataConvertor.ToBoolean(_state == 1))
             {

@@ -1,17 +1,13 @@
 using System.Data;
 using SelsaRo.U8.WELNORENCommon.GSetup;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.Framework.BizBase.Log;
-using SelsaRo.U8.WELNOREN.BE.Base;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.WELNOREN.BR;
-using SelsaRo.U8.BO.BE.BOM;
 using SelsaRo.U8.WELNOREN.UIP.Schema;
 using SelsaRo.U8.WELNOREN.FilterStructs.BOM;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN;
-using SelsaRo.U8.WELNOREN.DP.DPFilter;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 
 namespace SelsaRo.U8.BO.UIP

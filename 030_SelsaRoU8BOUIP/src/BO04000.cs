@@ -13,7 +13,6 @@ using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.BR;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using SelsaRo.U8.WELNOREN.UIP.Schema;
-using SelsaRo.U8.BO.BE.BOM;
 # endregion
 
 namespace SelsaRo.U8.BO.UIP
@@ -493,11 +492,11 @@ namespace SelsaRo.U8.BO.UIP
             xml.AddData("EffEndDate", ((DateTime)cmpRow["EffEndDate"]).ToShortDateString());
             xml.AddData("Offset", cmpRow["Offset"]);
             xml.AddData("PlanFactor", cmpRow["PlanFactor"]);
-            xml.AddData("ByProductFlag", e2d.TransStringValue2Display(EnumDisplayType.ResBool, cmpRow["ByProductFlag"].ToString()));
+            xml.AddData("ByProductFlag", e2d.TransStringValue2Display(EnumDisplayType.Enum_BoolType, cmpRow["ByProductFlag"].ToString()));
             xml.AddData("ProductType", cmpRow.IsNull("ProductType") ? string.Empty
                     : e2d.TransValue2Display(EnumDisplayType.EnumProductType, (EnumProductType)DataConvertor.ToInt16(cmpRow["ProductType"])));
-            xml.AddData("AccuCostFlag", e2d.TransStringValue2Display(EnumDisplayType.ResBool, cmpRow["AccuCostFlag"].ToString()));
-            xml.AddData("OptionalFlag", e2d.TransStringValue2Display(EnumDisplayType.ResBool, cmpRow["OptionalFlag"].ToString()));
+            xml.AddData("AccuCostFlag", e2d.TransStringValue2Display(EnumDisplayType.Enum_BoolType, cmpRow["AccuCostFlag"].ToString()));
+            xml.AddData("OptionalFlag", e2d.TransStringValue2Display(EnumDisplayType.Enum_BoolType, cmpRow["OptionalFlag"].ToString()));
             xml.AddData("MutexRule", e2d.TransValue2Display(EnumDisplayType.EnumMutexRule, (EnumMutexRule)DataConvertor.ToInt16(cmpRow["MutexRule"])));
             xml.AddData("WhCode", cmpRow["WhCode"]);
             xml.AddData("WhName", cmpRow["WhName"]);

@@ -1,6 +1,6 @@
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using SelsaRo.U8.BAS.BE;
 using System.Text;
@@ -239,7 +239,7 @@ namespace SelsaRo.U8.BO.UIP
 						//失效日期
 						creator.AddData("EffEndDate", row1.IsNull("EffEndDate") ? string.Empty : ((DateTime)row1["EffEndDate"]).ToShortDateString());
 						//替代类型
-						creator.AddData("ReplaceFlag", m_dpBom.TransStringValue2Display(EnumDisplayType.EDTEmptyFlag, row1["ReplaceFlag"].ToString()));
+						creator.AddData("ReplaceFlag", e2d.TransStringValue2Display(EnumDisplayType.Enum_BoolType, row1["ReplaceFlag"].ToString()));
 						//替代件自定义项
 						for (int i = 22; i <= 37; i++)
 						{

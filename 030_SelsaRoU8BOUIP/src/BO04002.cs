@@ -1,6 +1,6 @@
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.BAS.BE;
@@ -123,7 +123,7 @@ namespace SelsaRo.U8.BO.UIP
 				//失效日期
 				creator.AddData("EffEndDate", bomRow.IsNull("EffEndDate") ? string.Empty : ((DateTime)bomRow["EffEndDate"]).ToShortDateString());
 				//替代类型
-				creator.AddData("ReplaceFlag", m_dpBom.TransStringValue2Display(EnumDisplayType.EDTEmptyFlag, bomRow["ReplaceFlag"].ToString()));
+				creator.AddData("ReplaceFlag", e2d.TransStringValue2Display(EnumDisplayType.Enum_BoolType, bomRow["ReplaceFlag"].ToString()));
 				//替代件自定义项
 				for (int i = 22; i <= 37; i++)
 				{
@@ -180,7 +180,7 @@ namespace SelsaRo.U8.BO.UIP
 					dataXml.AddData("VersionEffDate", item.IsNull("VersionEffDate") ? string.Empty : Convert.ToDateTime(item["VersionEffDate"].ToString()).ToShortDateString());
 					// The numeric status is cast to EnumRoutingState before it is turned into
 					// display text.
-					dataXml.AddData("Status", item.IsNull("Status") ? string.Empty : m_dpBom.TransValue2Display(EnumDisplayType.EDTEnumDefine, (EnumRoutingState)Convert.ToInt16(item["Status"])));
+					dataXml.AddData("Status", item.IsNull("Status") ? string.Empty : e2d.TransValue2Display(EnumDisplayType.EnumRoutingState, (EnumRoutingState)Convert.ToInt16(item["Status"])));
 					dataXml.AddData("ParentScrap", item["ParentScrap"]);
 					dataXml.AddData("PartId", item["PartId"]);
 

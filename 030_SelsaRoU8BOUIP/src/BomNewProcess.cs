@@ -2,7 +2,6 @@ using System;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.DOSchema.BO;
-using SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDsTableAdapters;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNORENCommon.GSetup;
 

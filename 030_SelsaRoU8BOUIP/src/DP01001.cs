@@ -41,7 +41,7 @@ namespace SelsaRo.U8.BO.UIP
                 else
                 {
                     //限制类型只有 标准型BOM
-                    EnumBOMCatalogType aType = (EnumBOMCatalogType)this._GetEnumValueFromDisplayValue(EnumDisplayType.BomCatalogType, value);
+                    EnumBOMCatalogType aType = (EnumBOMCatalogType)this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumBOMCatalogType, value);
                     // Any type other than standard is refused, so a standard-BOM object never
                     // holds another catalog type.
                     if (aType != EnumBOMCatalogType.Standard)
@@ -180,7 +180,7 @@ namespace SelsaRo.U8.BO.UIP
                 }
                 else
                 {
-                    EnumWIPType aType = (EnumWIPType)this._GetEnumValueFromDisplayValue(EnumDisplayType.WIPType, value);
+                    EnumWIPType aType = (EnumWIPType)this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumWIPType, value);
                     opt.WIPType = aType;
                 }
             }
@@ -243,7 +243,7 @@ namespace SelsaRo.U8.BO.UIP
                 }
                 // This lookup also runs after the empty-value default, so the empty string is
                 // still passed to the display lookup.
-                EnumProductType aType = (EnumProductType)this._GetEnumValueFromDisplayValue(EnumDisplayType.ProductType, value);
+                EnumProductType aType = (EnumProductType)this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumProductType, value);
                 if (aType != EnumProductType.Co_prod)
                 {
                     throw new U8MUIPException(-1011806, CResource.CreateResource("U8.BOM.1020016"));
@@ -367,7 +367,7 @@ namespace SelsaRo.U8.BO.UIP
                 }
                 else
                 {
-                    EnumMutexRule aType = (EnumMutexRule)this._GetEnumValueFromDisplayValue(EnumDisplayType.MutexRule, value);
+                    EnumMutexRule aType = (EnumMutexRule)this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumMutexRule, value);
                     // Any rule other than None is refused, since mutex rules cannot be set on a
                     // standard BOM.
                     if (aType != EnumMutexRule.None)

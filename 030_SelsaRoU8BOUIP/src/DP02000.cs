@@ -9,7 +9,6 @@ using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.DO;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.WELNOREN.Exceptions;
 using SelsaRo.U8.WELNOREN.FilterStructs;

@@ -1,6 +1,4 @@
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.BO.BO;
-using SelsaRo.U8.WELNOREN.BE.BE;
 using SelsaRo.U8.WELNOREN.BF;
 using SelsaRo.U8.Framework.ServiceMarkable;
 using SelsaRo.U8.Framework.Common;

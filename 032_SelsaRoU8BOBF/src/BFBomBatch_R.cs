@@ -5,10 +5,8 @@ using SelsaRo.U8.Framework.Common;
 using SelsaRo.U8.Framework.DBConnection;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DAC;
-using SelsaRo.U8.WELNOREN.BE.BE;
 using SelsaRo.U8.WELNOREN.BF;
 using SelsaRo.U8.Framework.ServiceMarkable;
-using SelsaRo.U8.WELNOREN.BO.BO;
 using SelsaRo.U8.WELNOREN.DOSchema.BO;
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.Framework.Exceptions;
@@ -16,7 +14,6 @@ using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.WELNOREN.Exceptions;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.Framework.BizBase;
-using SelsaRo.U8.WELNOREN.DO;
 
 namespace SelsaRo.U8.BO.BF
 {

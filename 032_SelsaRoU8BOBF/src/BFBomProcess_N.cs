@@ -10,7 +10,6 @@ namespace SelsaRo.U8.BO.BF
     using SelsaRo.U8.WELNOREN.DAC;
     using SelsaRo.U8.WELNOREN.Common;
     using SelsaRo.U8.WELNOREN.DOSchema.BO;
-    using SelsaRo.U8.WELNOREN.DO;
     using SelsaRo.U8.Framework;
     using SelsaRo.U8.Framework.Exceptions;
     using SelsaRo.U8.Framework.BE;

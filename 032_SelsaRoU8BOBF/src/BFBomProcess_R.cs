@@ -7,7 +7,6 @@ namespace SelsaRo.U8.BO.BF
     using SelsaRo.U8.BO.BE;
 
     using SelsaRo.U8.WELNOREN.BF;
-    using SelsaRo.U8.WELNOREN.DO;
     using SelsaRo.U8.WELNOREN.DAC;
     using SelsaRo.U8.WELNOREN.BFDispatcher;
     using SelsaRo.U8.WELNOREN.Common;

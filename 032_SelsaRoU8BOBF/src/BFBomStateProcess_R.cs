@@ -1,7 +1,6 @@
 using SelsaRo.U8.Framework.Common;
 using SelsaRo.U8.BO.BO;
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.BE.BE;
 using SelsaRo.U8.WELNOREN.DAC;
 using SelsaRo.U8.Framework.ServiceMarkable;
 using SelsaRo.U8.WELNOREN.BF;

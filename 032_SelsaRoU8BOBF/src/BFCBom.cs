@@ -3,7 +3,6 @@ namespace SelsaRo.U8.BO.BF
 	using System.Data;
 
     using SelsaRo.U8.WELNOREN.BF;
-    using SelsaRo.U8.WELNOREN.DO;
 	using SelsaRo.U8.WELNOREN.DAC;
     using SelsaRo.U8.WELNOREN.Common;
     using SelsaRo.U8.WELNOREN.DOSchema.BO;

@@ -249,7 +249,7 @@ namespace SelsaRo.U8.BO.BF
 			return true;
 		}
 
-		private BomEntity __CreateBomEntity(int aBomID)
+		protected virtual BomEntity __CreateBomEntity(int aBomID)
 		{
 			try
 			{
@@ -268,7 +268,7 @@ namespace SelsaRo.U8.BO.BF
 			return null;
 		}
 
-		private void __SaveBomEntity(BomEntity bomEntity)
+		protected virtual void __SaveBomEntity(BomEntity bomEntity)
 		{
 			// A deleted bill skips the structure, packing and date-overlap checks, and only its
 			// deletion is saved.

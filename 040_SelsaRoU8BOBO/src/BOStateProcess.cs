@@ -121,7 +121,7 @@ namespace SelsaRo.U8.BO.BO
                 int[] iBomIds;                                   //件号被使用
                 // Both lookups pass in-edit, approved and the enum default as states; the last
                 // argument chooses the kind of use (1 here, 2 for the sub-bill lookup below).
-                iBomIds = bom.GetBomIdsByPartIdStatus(boBE.Bom.ParentId, new EnumBomState[] { EnumBomState.SpBOMInEdit, EnumBomState.SpBOMApproved, default(EnumBomState) }, 1); //该件被使用
+                iBomIds = bom.GetBomIdsByPartIdStatus(boBE.Bom.ParentId, new int[] { (int)EnumBomState.SpBOMInEdit, (int)EnumBomState.SpBOMApproved, (int)default(EnumBomState) }, 1); //该件被使用
                 // With exactly one bill using the part and at least one sharing bill, closing is
                 // refused.
                 if (iBomIds.Length == 1 && iSharingIds.Length > 0)  // U8.BOM.1020005=该物料存在共享BOM，而且没有被其他BOM使用，不能禁用
@@ -129,7 +129,7 @@ namespace SelsaRo.U8.BO.BO
                     throw new UFBusinessException(CResource.CreateResource("U8.BOM.1020005"));
                 }
                 int[] iSubBomIds;                                   //子BOM被使用
-                iSubBomIds = bom.GetBomIdsByPartIdStatus(boBE.Bom.ParentId, new EnumBomState[] { EnumBomState.SpBOMInEdit, EnumBomState.SpBOMApproved, default(EnumBomState) }, 2);  //子 BOM 被使用
+                iSubBomIds = bom.GetBomIdsByPartIdStatus(boBE.Bom.ParentId, new int[] { (int)EnumBomState.SpBOMInEdit, (int)EnumBomState.SpBOMApproved, (int)default(EnumBomState) }, 2);  //子 BOM 被使用
                 // Same single-use condition, refused when the part is also in use as a sub-bill.
                 if (iBomIds.Length == 1 && iSubBomIds.Length > 0)  //U8.BOM.1020006=该自制件在替代 BOM 上被使用，不能禁用
                 {
@@ -217,7 +217,7 @@ namespace SelsaRo.U8.BO.BO
                 BOBom bom = new BOBom();
                 UserContextHelper.TransUserContext(this, bom);
                 //直接共享件不允许反解
-                int[] bomId = bom.GetBomIdsByPartIdStatus(boBE.Bom.ParentId, new EnumBomState[] { EnumBomState.SpBOMInEdit, EnumBomState.SpBOMApproved, default(EnumBomState) }, 1);
+                int[] bomId = bom.GetBomIdsByPartIdStatus(boBE.Bom.ParentId, new int[] { (int)EnumBomState.SpBOMInEdit, (int)EnumBomState.SpBOMApproved, (int)default(EnumBomState) }, 1);
                 // A substitute bill is reopened only when at least one bill of the chosen states
                 // uses its parent part.
                 if (bomId.Length < 1)

@@ -694,8 +694,8 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns></returns>
         public static int BFStandardBom_Save(StandardBomDs standardBomDs, IContextContainer caller)
         {
-            // The save runs with NotRequired, while the lookups use DataNotNeed.
-            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.NotRequired);
+            // The save runs with Required (the facade BFxxx_R), while the lookups use DataNotNeed.
+            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.Required);
             IPersistParameterBase parameter = new PersistParameterBase();
             // The typed dataset is sent as the persist payload itself, not under a named key.
             parameter.DataObject = standardBomDs;
@@ -712,7 +712,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         {
             // This uses the same transaction option as the overload without warnings, so both
             // paths behave alike.
-            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.NotRequired);
+            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.Required);
             IPersistParameterBase parameter = new PersistParameterBase();
             parameter.DataObject = standardBomDs;
             IServiceReturn serviceReturn = BFDExecutor.Execute(clientAction, parameter, caller);
@@ -919,7 +919,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         {
             // The dataset type is the same as for the standard save, but a separate service name
             // routes the call.
-            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.NotRequired);
+            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.Required);
             IPersistParameterBase parameter = new PersistParameterBase();
             parameter.DataObject = standardBomDs;
             IServiceReturn serviceReturn = BFDExecutor.Execute(clientAction, parameter, caller);
@@ -932,7 +932,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// </summary>
         public static int BFSubstituteBom_Save(StandardBomDs standardBomDs, IContextContainer caller, out CResource warnings)
         {
-            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.NotRequired);
+            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.Required);
             IPersistParameterBase parameter = new PersistParameterBase();
             parameter.DataObject = standardBomDs;
             IServiceReturn serviceReturn = BFDExecutor.Execute(clientAction, parameter, caller);
@@ -998,8 +998,8 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns></returns>
         public static DataSet BFBomProcess_BomComponentReplace(int oId, int nId, int bomType, int sel, DateTime date, string sinvcode, string einvcode, IContextContainer caller)
         {
-            // Required is used so that the replacement runs inside a transaction.
-            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.Required);
+            // NotSupported reaches the facade BFBomProcess_N, which holds the replacement.
+            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.NotSupported);
             IQueryParameterBase parameter = new QueryParameterBase();
             // The oId and nId arguments become OldId and NewId. Swapping them reverses the
             // replacement.
@@ -1031,8 +1031,8 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns></returns>
         public static int BFBomProcess_BomPartDelete(int id, IContextContainer caller)
         {
-            // This delete runs with Required.
-            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.Required);
+            // This delete runs with NotSupported (BFBomProcess_N).
+            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.NotSupported);
             IQueryParameterBase parameter = new QueryParameterBase();
             // The id parameter, which the summary describes as a parts-list ID, is sent under the
             // key PartId.
@@ -1052,7 +1052,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns></returns>
         public static int BFBomProcess_CalLowLevelCode(bool errorFlag, IContextContainer caller)
         {
-            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.Required);
+            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.NotSupported);
             IQueryParameterBase parameter = new QueryParameterBase();
             // ErrorFlag is sent as a bool. Per the summary, it maps to 0 for continue and 1 for
             // stop.
@@ -1071,7 +1071,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns></returns>
         public static CommonBomDs BFBomProcess_LoadCommonBom(int bomId, IContextContainer caller)
         {
-            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.NotRequired);
+            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.Required);
             IQueryParameterBase parameter = new QueryParameterBase();
             parameter.Add("BomId", bomId);
             IServiceReturn serviceReturn = BFDExecutor.Execute(clientAction, parameter, caller);
@@ -1088,7 +1088,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns></returns>
         public static DataSet BFBomProcess_SaveCommonBom(CommonBomDs commonBomDs, IContextContainer caller)
         {
-            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.NotRequired);
+            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.Required);
             IPersistParameterBase parameter = new PersistParameterBase();
             // The common BOM dataset is the persist payload itself.
             parameter.DataObject = commonBomDs;
@@ -1113,8 +1113,8 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns></returns>
         public static DataSet BFBomProcess_LogicCheckForComponentSub(int llc, IContextContainer caller)
         {
-            // The logic check runs with Required.
-            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.Required);
+            // The logic check runs with NotSupported (BFBomProcess_N).
+            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.NotSupported);
             IQueryParameterBase parameter = new QueryParameterBase();
             parameter.Add("LLC", llc);
             IServiceReturn serviceReturn = BFDExecutor.Execute(clientAction, parameter, caller);
@@ -1229,8 +1229,8 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns>获得的物料清单对象</returns>
         public static object BFBomStateProcess_ChangeState(int aBomId, EnumStateProcessType aProcessType, IContextContainer caller)
         {
-            // The state change persists with NotRequired.
-            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.NotRequired);
+            // The state change persists with Required (BFBomStateProcess_R).
+            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.Required);
             IPersistParameterBase parameter = new PersistParameterBase();
             // The key is spelled BomID, with a capital D, unlike the BomId used elsewhere.
             parameter.Add("BomID", aBomId);
@@ -1258,7 +1258,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns>获得的物料清单对象</returns>
         public static object BFBomStateProcess_ChangeState(int aBomId, EnumStateProcessType aProcessType, byte[] aUfts, IContextContainer caller)
         {
-            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.NotRequired);
+            IClientActionBase clientAction = __ConstructClientActionBase(EnterpriseServiceOption.Required);
             IPersistParameterBase parameter = new PersistParameterBase();
             parameter.Add("BomID", aBomId);
             parameter.Add("ProcessType", aProcessType);
@@ -1279,8 +1279,8 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns></returns>
         public static DataSet BFBomBatch_RetrieveBomList(BatchBomFilter aFilter, IContextContainer aCaller)
         {
-            // Unlike the other read-only lookups, this retrieval uses Required.
-            IClientActionBase client = __ConstructClientActionBase(EnterpriseServiceOption.Required);
+            // Unlike the other read-only lookups, this retrieval uses NotSupported (BFBomBatch_N).
+            IClientActionBase client = __ConstructClientActionBase(EnterpriseServiceOption.NotSupported);
             IQueryParameterBase parameter = new QueryParameterBase();
             parameter.Add("BatchBomFilter", aFilter);
             IServiceReturn serviceReturn = BFDExecutor.Execute(client, parameter, aCaller);
@@ -1300,9 +1300,9 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns></returns>
         public static BatchProcessResult BFBomBatch_BatchComponentAdd(int[] aSelectedBom, object aAddComponentDefine, IContextContainer aCaller)
         {
-            // All batch edits persist with NotRequired and read their result with as. A
+            // All batch edits persist with Required (BFBomBatch_R) and read their result with as. A
             // non-BatchProcessResult result therefore becomes null.
-            IClientActionBase client = __ConstructClientActionBase(EnterpriseServiceOption.NotRequired);
+            IClientActionBase client = __ConstructClientActionBase(EnterpriseServiceOption.Required);
             IPersistParameterBase parameter = new PersistParameterBase();
             parameter.Add("SelectedBom", aSelectedBom);
             // The definition is typed as object and forwarded unchanged. The service checks its
@@ -1323,7 +1323,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns></returns>
         public static BatchProcessResult BFBomBatch_BatchComponentDelete(int[] aSelectedBom, object aComponentDeleteFilter, IContextContainer aCaller)
         {
-            IClientActionBase client = __ConstructClientActionBase(EnterpriseServiceOption.NotRequired);
+            IClientActionBase client = __ConstructClientActionBase(EnterpriseServiceOption.Required);
             IPersistParameterBase parameter = new PersistParameterBase();
             parameter.Add("SelectedBom", aSelectedBom);
             // The delete filter goes under ComponentDeleteFilter, and the selected BOM IDs under
@@ -1344,7 +1344,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns></returns>
         public static BatchProcessResult BFBomBatch_BatchComponentReplace(int[] aSelectedBom, object aComponentReplaceFilter, IContextContainer aCaller)
         {
-            IClientActionBase client = __ConstructClientActionBase(EnterpriseServiceOption.NotRequired);
+            IClientActionBase client = __ConstructClientActionBase(EnterpriseServiceOption.Required);
             IPersistParameterBase parameter = new PersistParameterBase();
             parameter.Add("SelectedBom", aSelectedBom);
             // The replace filter is forwarded as an untyped object.
@@ -1364,7 +1364,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns></returns>
         public static BatchProcessResult BFBomBatch_BatchComponentModify(int[] aSelectedBom, object aModifyComponentDefine, IContextContainer aCaller)
         {
-            IClientActionBase client = __ConstructClientActionBase(EnterpriseServiceOption.NotRequired);
+            IClientActionBase client = __ConstructClientActionBase(EnterpriseServiceOption.Required);
             IPersistParameterBase parameter = new PersistParameterBase();
             parameter.Add("SelectedBom", aSelectedBom);
             // The modify definition is forwarded as an untyped object.
@@ -1383,7 +1383,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns></returns>
         public static BatchProcessResult BFBomBatch_BatchBomDelete(int[] aSelectedBom, IContextContainer aCaller)
         {
-            IClientActionBase client = __ConstructClientActionBase(EnterpriseServiceOption.NotRequired);
+            IClientActionBase client = __ConstructClientActionBase(EnterpriseServiceOption.Required);
             IPersistParameterBase parameter = new PersistParameterBase();
             // Only the BOM IDs are sent, and no filter. The service deletes exactly the selected
             // BOMs.
@@ -1403,7 +1403,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns></returns>
         public static BatchProcessResult BFBomBatch_BatchSubstitutes(int[] aSelectedBom, object aSubstitutesDefine, IContextContainer aCaller)
         {
-            IClientActionBase client = __ConstructClientActionBase(EnterpriseServiceOption.NotRequired);
+            IClientActionBase client = __ConstructClientActionBase(EnterpriseServiceOption.Required);
             IPersistParameterBase parameter = new PersistParameterBase();
             parameter.Add("SelectedBom", aSelectedBom);
             // The aSubstitutesDefine argument is sent under the key BatchSubstitutesDefine.
@@ -1423,7 +1423,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns></returns>
         public static BatchProcessResult BFBomBatch_BatchBomStateChange(int[] aSelectedBom, EnumStateProcessType aProcessType, IContextContainer aCaller)
         {
-            IClientActionBase client = __ConstructClientActionBase(EnterpriseServiceOption.NotRequired);
+            IClientActionBase client = __ConstructClientActionBase(EnterpriseServiceOption.Required);
             IPersistParameterBase parameter = new PersistParameterBase();
             parameter.Add("SelectedBom", aSelectedBom);
             // The process type is the same enum that BFBomStateProcess_ChangeState uses for a
@@ -1491,7 +1491,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
             // intermediate's name.
             string executorName = new StackTrace(1, false).GetFrame(0).GetMethod().Name;
             // Overloads without a transaction option always pass DataNotNeed. Methods that need
-            // NotRequired or Required must call the other overload.
+            // Required or NotSupported must call the other overload.
             return ExecutorObject._ConstructClientActionBase("SelsaRo.U8.BO.BF", executorName, EnterpriseServiceOption.DataNotNeed);
         }
 

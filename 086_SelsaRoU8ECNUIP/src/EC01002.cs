@@ -7,10 +7,8 @@ using SelsaRo.U8.Framework.BE.Exceptions;// For exception que str and its argume
 
 using SelsaRo.U8.WELNOREN.DP; // For BO framework
 using SelsaRo.U8.WELNOREN.Common; // For interfaces about language resource
-using SelsaRo.U8.WELNOREN.Common.Misc;// For 3 uncommon util, UFDataUtils, UFMathUtils, UFStringUtils
 
 using SelsaRo.U8.WELNOREN.BFDispatcher;// About BF dispatcher
-using SelsaRo.U8.WELNOREN.BFDispatcher.Exceptions;// About BF dispatcher
 
 using SelsaRo.U8.ECN.BE; // For BE of ECN module
 using SelsaRo.U8.WELNOREN.FilterStructs.ECN;// For filter structures of ECN data library

@@ -7,7 +7,7 @@ using System.Collections;
 using SelsaRo.U8.WELNOREN.Exceptions;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.UIP.PropertyProxy;
 using SelsaRo.U8.WELNOREN.DOSchema.ECN;
 using SelsaRo.U8.WELNOREN.FilterStructs;
@@ -406,7 +406,7 @@ namespace SelsaRo.U8.ECN.UIP
                 if (value.Equals(string.Empty))
                     __apply.Status = EnumStatus.ecnaNew;
                 else
-                    __apply.Status = (EnumStatus)this._GetEnumValueFromDisplayValue(EnumDisplayType.ecnStatus, value);
+                    __apply.Status = (EnumStatus)this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumEcnStatus, value);
             }
         }
         public string AuditStatus
@@ -419,7 +419,7 @@ namespace SelsaRo.U8.ECN.UIP
             {
                 // The display text is mapped back to the enum through the audit-status display
                 // table.
-                __apply.AuditStatus = (EnumAuditStatus)this._GetEnumValueFromDisplayValue(EnumDisplayType.ecnAuditStatus, value);
+                __apply.AuditStatus = (EnumAuditStatus)this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumAuditStatus, value);
             }
         }
         public string AuditTime
@@ -605,7 +605,7 @@ namespace SelsaRo.U8.ECN.UIP
                     __Detail.SetPropertyNull("EcnType");
                 else
                 {
-                    __Detail.EcnType = (EnumEcnType)this._GetEnumValueFromDisplayValue(EnumDisplayType.ecnEcnApplyDetailEcnType, value);
+                    __Detail.EcnType = (EnumEcnType)this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumEcnType, value);
                 }
             }
         }
@@ -621,7 +621,7 @@ namespace SelsaRo.U8.ECN.UIP
             {
                 // No empty-string branch here: every value goes through the display-to-enum
                 // mapping.
-                __Detail.Type = (EnumType)this._GetEnumValueFromDisplayValue(EnumDisplayType.ecnEcnApplyDetailType, value);
+                __Detail.Type = (EnumType)this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumType, value);
             }
         }
         private string __detailDPartId

@@ -11,7 +11,7 @@ namespace SelsaRo.U8.ECN.UIP {
     using SelsaRo.U8.Framework.Resource;
     using SelsaRo.U8.Framework.ContextSrv;
     using SelsaRo.U8.WELNOREN.DP;
-    using SelsaRo.U8.WELNOREN.DP.DPObject;
+    using static SelsaRo.U8.WELNOREN.DP.DPObject;
     using SelsaRo.U8.WELNOREN.Common;
     using SelsaRo.U8.WELNOREN.Exceptions;
     

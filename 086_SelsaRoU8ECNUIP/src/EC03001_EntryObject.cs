@@ -13,7 +13,7 @@ namespace SelsaRo.U8.ECN.UIP {
     using SelsaRo.U8.Framework.BE.Exceptions;
     using SelsaRo.U8.BAS.BE;
     using SelsaRo.U8.WELNOREN.DP;
-    using SelsaRo.U8.WELNOREN.DP.DPObject;
+    using static SelsaRo.U8.WELNOREN.DP.DPObject;
     
     using SelsaRo.U8.WELNOREN.UIP.PropertyProxy;
     using SelsaRo.U8.WELNOREN.BE;

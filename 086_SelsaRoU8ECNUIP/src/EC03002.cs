@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using SelsaRo.U8.WELNOREN;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.ECN.BE;
 using SelsaRo.U8.SF.BE;
@@ -14,7 +14,6 @@ using SelsaRo.U8.WELNOREN.FilterStructs;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.Framework.BE.Exceptions;
 using SelsaRo.U8.WELNOREN.BE;
-using SelsaRo.U8.WELNOREN.DO;
 using SelsaRo.U8.WELNOREN.DOSchema;
 using SelsaRo.U8.WELNOREN.DOSchema.SF;
 using SelsaRo.U8.WELNOREN.DOSchema.ECN;
@@ -1545,8 +1544,8 @@ namespace SelsaRo.U8.ECN.UIP
             __SetNullPartInfo();
         }
 
-        private SystemDateSettings __dateSettings = null;
-        private SystemDateSettings __systemDateSettings
+        private WELNORENDateSettings __dateSettings = null;
+        private WELNORENDateSettings __systemDateSettings
         {
             get
             {

@@ -57,7 +57,7 @@ namespace SelsaRo.U8.ECN.UIP
                     this.__detail.PRoutingDInsp.QtMethod = EnumQTMethod.value1;
                 else
                 {
-                    int _value = this._GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.DISPLAY_CLAACTION_QTMETHOD, value);
+                    int _value = this._GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumQTMethod, value);
                     this.__detail.PRoutingDInsp.QtMethod = (EnumQTMethod)_value;
                 }
 
@@ -144,7 +144,7 @@ namespace SelsaRo.U8.ECN.UIP
                     this.__detail.PRoutingDInsp.SetPropertyNull("DtMethod");
                 else
                 {
-                    int _value = this._GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.DISPLAY_CLAACTION_DTMETHOD, value);
+                    int _value = this._GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumDtMethod, value);
                     this.__detail.PRoutingDInsp.DtMethod = (EnumDtMethod)_value;
                     // Each sampling method keeps only its own fields and blanks the others. value0
                     // keeps the rate, value1 keeps the count, value2 keeps scheme, level and AQL,
@@ -254,7 +254,7 @@ namespace SelsaRo.U8.ECN.UIP
                 if (value.Equals(""))
                     this.__detail.PRoutingDInsp.SetPropertyNull("DtStyle");
                 else
-                    this.__detail.PRoutingDInsp.DtStyle = (EnumDtStyle)this._GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.DISPLAY_CLASSCATION_DTSTYLE, value);
+                    this.__detail.PRoutingDInsp.DtStyle = (EnumDtStyle)this._GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumDtStyle, value);
             }
         }
         /// <summary>质检项目</summary>
@@ -300,7 +300,7 @@ namespace SelsaRo.U8.ECN.UIP
                 if (value.Equals(""))
                     this.__detail.PRoutingDInsp.SetPropertyNull("QtLevel");
                 else
-                    this.__detail.PRoutingDInsp.QtLevel = (EnumQTLevel)this._GetEnumValueFromDisplayValue( DisplayEnum.EnumDisplayType.DISPLAY_CLAACTION_QTLEVEL, value);
+                    this.__detail.PRoutingDInsp.QtLevel = (EnumQTLevel)this._GetEnumValueFromDisplayValue( SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumQTLevel, value);
             }
         }
         /// <summary>合格品质量Aql</summary>
@@ -434,7 +434,7 @@ namespace SelsaRo.U8.ECN.UIP
                     this.__detail.PRoutingDInsp.OpTransType = EnumOpTranslateType.value1;
                 else
                 {
-                    int _value = this._GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.DISPLAY_CLAACTION_OPTRANSTYPE, value);
+                    int _value = this._GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumOpTranslateType, value);
                     this.__detail.PRoutingDInsp.OpTransType = (EnumOpTranslateType)_value;
 
                 }
@@ -489,7 +489,7 @@ namespace SelsaRo.U8.ECN.UIP
                     this.__detail.PRoutingDInsp.QTRule = EnumQTRule.value1;
                 else
                 {
-                    int _value = this._GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.DISPLAY_CLAACTION_QTRULE, value);
+                    int _value = this._GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumQTRule, value);
                     this.__detail.PRoutingDInsp.QTRule = (EnumQTRule)_value;
                 }
             }

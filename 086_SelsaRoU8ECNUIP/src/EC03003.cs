@@ -13,7 +13,6 @@ using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.BO.BE;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.WELNOREN.DP.Exceptions;
-using SelsaRo.U8.WELNOREN.DO;
 using SelsaRo.U8.WELNOREN.Exceptions;
 using SelsaRo.U8.WELNOREN.FilterStructs.ECN;
 
@@ -35,7 +34,7 @@ namespace SelsaRo.U8.ECN.UIP
         private ComponentReplaceFilter __repComp = null;
         private ComponentDeleteFilter __delComp = null;
         private BatchSubstitutesDefine __addSubs = null;
-        private SystemDateSettings __dateSettings = null;
+        private WELNORENDateSettings __dateSettings = null;
         /// <summary>
         /// Summary description for EC03003.
         /// </summary>
@@ -53,7 +52,7 @@ namespace SelsaRo.U8.ECN.UIP
                 if (value.Length == 0)
                     ((BatchBomFilter)__filter).BomTypeRange = EnumBomTypeSelection.ALL;
                 else
-                    ((BatchBomFilter)__filter).BomTypeRange = (EnumBomTypeSelection)_GetEnumValueFromDisplayValue(EnumDisplayType.BOMTypeSelection, value);
+                    ((BatchBomFilter)__filter).BomTypeRange = (EnumBomTypeSelection)_GetEnumValueFromDisplayValue(EnumDisplayType.EnumBomTypeSelection, value);
             }
         }
         /// <summary>起始母件2：料品编号</summary>
@@ -133,7 +132,30 @@ namespace SelsaRo.U8.ECN.UIP
         /// <param name="freeItem">自由项</param>
         public void SetComponentId(string invCode, string[] freeItem)
         {
-            ((BatchBomFilter)__filter).Component.SetPartId(invCode, freeItem);
+            // the filter holds the part's id and codes; an empty code clears it
+            ComponentFilterItem component = ((BatchBomFilter)__filter).Component;
+            if (invCode.Length > 0)
+            {
+                SelsaRo.U8.WELNOREN.BR.BRReferenceBEChecker.PartCheck(invCode, freeItem);
+                component.PartId = PartRef.Instance.GetPartRefItem(invCode, freeItem).PartId;
+            }
+            else
+            {
+                component.PartId = 0;
+            }
+            component.InvCode = invCode;
+            for (int i = 0; freeItem != null && i < freeItem.Length && i < 10; i++) component.SetInvFree(i + 1, freeItem[i]);
+        }
+
+        /// <summary>The part and inventory of the filter's component, from the reference caches; null when none is chosen.</summary>
+        private PartRefItem __ComponentPart
+        {
+            get { return ((BatchBomFilter)__filter).Component.PartId == 0 ? null : PartRef.Instance[((BatchBomFilter)__filter).Component.PartId]; }
+        }
+
+        private InventoryRefItem __ComponentInventory
+        {
+            get { return __ComponentPart == null ? null : __ComponentPart.Inventory; }
         }
         /// <summary>截至母件2：设置自由项属性(value)</summary>
         /// <param name="index">自由项索引(从1开始)</param>
@@ -333,7 +355,7 @@ namespace SelsaRo.U8.ECN.UIP
         public string EcnStatus
         {
             get { return _GetDisplayValue(__filter.EcnStatus); }
-            set { __filter.EcnStatus = (EnumEcnStatus)_GetEnumValueFromDisplayValue(EnumDisplayType.EcnStatus, value); }
+            set { __filter.EcnStatus = (EnumEcnStatus)_GetEnumValueFromDisplayValue(EnumDisplayType.EnumEcnStatus, value); }
         }
         /// <summary>被替代件：料品编号</summary>
         public string CInvCode
@@ -348,7 +370,7 @@ namespace SelsaRo.U8.ECN.UIP
             {
                 if (((BatchBomFilter)__filter).Component.InvAddCode == null)
                     return string.Empty;
-                return ((BatchBomFilter)__filter).Component.Inventory.InvAddCode;
+                return __ComponentInventory.InvAddCode;
             }
             set { ((BatchBomFilter)__filter).Component.InvAddCode = value; }
         }
@@ -373,9 +395,9 @@ namespace SelsaRo.U8.ECN.UIP
             {
                 // Name, specification, figure number and free item definitions are empty until the
                 // component resolves to a valid inventory or part.
-                if (!BASBEValidater.IsValidInventory(((BatchBomFilter)__filter).Component.Inventory))
+                if (!BASBEValidater.IsValidInventory(__ComponentInventory))
                     return string.Empty;
-                return ((BatchBomFilter)__filter).Component.Inventory.InvName;
+                return __ComponentInventory.InvName;
             }
         }
         /// <summary>被替代件：规格型号</summary>
@@ -383,9 +405,9 @@ namespace SelsaRo.U8.ECN.UIP
         {
             get
             {
-                if (!BASBEValidater.IsValidInventory(((BatchBomFilter)__filter).Component.Inventory))
+                if (!BASBEValidater.IsValidInventory(__ComponentInventory))
                     return string.Empty;
-                return ((BatchBomFilter)__filter).Component.Inventory.InvStd;
+                return __ComponentInventory.InvStd;
             }
         }
         /// <summary>被替代件：获取自由项属性定义(用于显示需要)</summary>
@@ -393,9 +415,9 @@ namespace SelsaRo.U8.ECN.UIP
         /// <returns>属性值</returns>
         public string GetBStrFreeItemDefProperty(int index)
         {
-            if (!BASBEValidater.IsValidInventory(((BatchBomFilter)__filter).Component.Inventory))
+            if (!BASBEValidater.IsValidInventory(__ComponentInventory))
                 return _GetDisplayValue(false);
-            return _GetDisplayValue(((BatchBomFilter)__filter).Component.Inventory.StrFreeItemDefinition[index]);
+            return _GetDisplayValue(__ComponentInventory.StrFreeItemDefinition[index]);
         }
         /// <summary>全选</summary>
         public string SelectAll
@@ -424,9 +446,9 @@ namespace SelsaRo.U8.ECN.UIP
         {
             get
             {
-                if (!BASBEValidater.IsValidPart(((BatchBomFilter)__filter).Component.Part))
+                if (!BASBEValidater.IsValidPart(__ComponentPart))
                     return string.Empty;
-                return ((BatchBomFilter)__filter).Component.Part.BasEngineerFigNo;
+                return __ComponentPart.BasEngineerFigNo;
             }
         }
         #region 1.0.8 选择列进行批量操作
@@ -613,25 +635,25 @@ namespace SelsaRo.U8.ECN.UIP
                     __CheckComponentReady();
                     __mdiComp = new ModifyComponentDefine();
                     data.Add("ParentPara", __mdiComp);
-                    __mdiComp.ComponentId = ((BatchBomFilter)__filter).Component.Part.PartId;
+                    __mdiComp.ComponentId = __ComponentPart.PartId;
                     break;
                 case "ComponentReplace":
                     __CheckComponentReady();
                     __repComp = new ComponentReplaceFilter();
                     data.Add("ParentPara", __repComp);
-                    __repComp.PartID = ((BatchBomFilter)__filter).Component.Part.PartId;
+                    __repComp.PartID = __ComponentPart.PartId;
                     break;
                 case "ComponentDelete":
                     __CheckComponentReady();
                     __delComp = new ComponentDeleteFilter();
                     data.Add("ParentPara", __delComp);
-                    __delComp.PartID = ((BatchBomFilter)__filter).Component.Part.PartId;
+                    __delComp.PartID = __ComponentPart.PartId;
                     break;
                 case "Substitute":
                     __CheckComponentReady();
                     __addSubs = new BatchSubstitutesDefine();
-                    if (BASBEValidater.IsValidPart(((BatchBomFilter)__filter).Component.Part))
-                        __addSubs.ComponentId = ((BatchBomFilter)__filter).Component.Part.PartId;
+                    if (BASBEValidater.IsValidPart(__ComponentPart))
+                        __addSubs.ComponentId = __ComponentPart.PartId;
                     data.Add("ParentPara", __addSubs);
                     break;
             }
@@ -641,7 +663,7 @@ namespace SelsaRo.U8.ECN.UIP
         #region 组建是否就绪
         private void __CheckComponentReady()
         {
-            if (!BASBEValidater.IsValidPart(((BatchBomFilter)__filter).Component.Part))
+            if (!BASBEValidater.IsValidPart(__ComponentPart))
                 throw new UFBusinessException(CResource.CreateResource("U8.BOM.1020015"));
         }
         #endregion
@@ -753,7 +775,7 @@ namespace SelsaRo.U8.ECN.UIP
                 return row[0]["InvCode"] + "," + (row[0]["BomType"] as string) + "," + row[0]["IdentCode"].ToString();
         }
 
-        private SystemDateSettings __systemDateSettings
+        private WELNORENDateSettings __systemDateSettings
         {
             get
             {

@@ -6,7 +6,7 @@ using SelsaRo.U8.WELNOREN.UIP.PropertyProxy;
 using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.Framework.BE.Exceptions;
 using SelsaRo.U8.Framework.Resource;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.Common;
 

@@ -3,7 +3,7 @@ using System.Collections;
 using SelsaRo.U8.BO.BE;
 using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.WELNOREN.Common;

@@ -2,7 +2,7 @@ using System;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using SelsaRo.U8.Framework.BE;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.UIP.PropertyProxy;
 using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.FilterStructs.BOM;
@@ -132,7 +132,7 @@ namespace SelsaRo.U8.ECN.UIP
                 if (value == string.Empty)
                     _Filter.DateRange = EnumDateSelectRange.EffBegDateBefore;
                 else
-                    _Filter.DateRange = (EnumDateSelectRange)_GetEnumValueFromDisplayValue(EnumDisplayType.DateSelectRange, value);
+                    _Filter.DateRange = (EnumDateSelectRange)_GetEnumValueFromDisplayValue(EnumDisplayType.EnumDateSelectRange, value);
             }
         }
 

@@ -40,7 +40,7 @@ namespace SelsaRo.U8.ECN.UIP
                 if (value == string.Empty)
                     _ModifyComponent.DateRange = EnumDateSelectRange.BeforeDate;
                 else
-                    _ModifyComponent.DateRange = (EnumDateSelectRange)_GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.DateRange, value);
+                    _ModifyComponent.DateRange = (EnumDateSelectRange)_GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumDateSelectRange, value);
             }
         }
 

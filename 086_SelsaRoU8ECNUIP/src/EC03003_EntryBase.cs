@@ -5,7 +5,7 @@ using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.BO.BE;
 using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.Framework.Exceptions;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.WELNOREN.UIP.PropertyProxy;
 using SelsaRo.U8.WELNOREN.BE;

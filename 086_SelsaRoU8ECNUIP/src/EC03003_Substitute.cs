@@ -38,7 +38,7 @@ namespace SelsaRo.U8.ECN.UIP
                 if (value == string.Empty)
                     _BatchSubstitutes.DateRange = EnumDateSelectRange.BeforeDate;
                 else
-                    _BatchSubstitutes.DateRange = (EnumDateSelectRange)_GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.DateRange, value);
+                    _BatchSubstitutes.DateRange = (EnumDateSelectRange)_GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumDateSelectRange, value);
             }
         }
         //生效日期

@@ -35,7 +35,7 @@ namespace SelsaRo.U8.ECN.Plugins
                 case "disagree":
                     break;
                 case "reject":
-                    WELNOREN.Util.Instance.IncreaseReturnCount(voucherType, voucherCode, voucherId, u8contxt);
+                    CommonOperate.Instance.IncreaseReturnCount(voucherType, voucherCode, voucherId, u8contxt);
                     break;
                 default:
                     throw new NotSupportedException("无法识别的 审核动作" + auditAction);
@@ -47,7 +47,7 @@ namespace SelsaRo.U8.ECN.Plugins
         {
             // Replies False to the workflow, shows the raw data, then rethrows errMsg, so this
             // method never returns normally.
-            WELNOREN.Util.ReplyMessage(AuditInfo.False);
+            CommonOperate.ReplyMessage(AuditInfo.False);
             System.Windows.Forms.MessageBox.Show(primBizData);
             throw new Exception(errMsg);
         }

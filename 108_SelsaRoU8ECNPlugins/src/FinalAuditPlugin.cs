@@ -43,10 +43,10 @@ namespace SelsaRo.U8.ECN.Plugins
                         __DoAudit(voucherType, voucherId, voucherCode, ufts, contxt);
                         break;
                     case "disagree":
-                        WELNOREN.Util.Instance.UpdateFlowState(voucherType, voucherCode, voucherId, -1, contxt);
+                        CommonOperate.Instance.UpdateFlowState(voucherType, voucherCode, voucherId, -1, contxt);
                         break;
                     case "reject":
-                        WELNOREN.Util.Instance.IncreaseReturnCount(voucherType, voucherCode, voucherId, contxt);
+                        CommonOperate.Instance.IncreaseReturnCount(voucherType, voucherCode, voucherId, contxt);
                         break;
                     default:
                         throw new NotSupportedException("无法识别的 审核动作" + auditAction);
@@ -64,7 +64,7 @@ namespace SelsaRo.U8.ECN.Plugins
         public bool HandleBizException(ref string primBizData, string auditAction, ref string handleResult, ref string bizdata, object calledCtx, ref string errMsg)
         {
             #region 判断操作
-            WELNOREN.Util.ReplyMessage(AuditInfo.False);
+            CommonOperate.ReplyMessage(AuditInfo.False);
             System.Windows.Forms.MessageBox.Show(bizdata);
             return true;
             #endregion
@@ -95,7 +95,7 @@ namespace SelsaRo.U8.ECN.Plugins
                     case -1:
 
                         // Reopens a disagreed flow without touching the audit fields.
-                        WELNOREN.Util.Instance.UpdateFlowState(voucherType, voucherCode, voucherId, 1, contxt);
+                        CommonOperate.Instance.UpdateFlowState(voucherType, voucherCode, voucherId, 1, contxt);
                         break;
                     case 2:
                         __DoUnAudit(voucherType, voucherId, voucherCode, ufts, contxt);

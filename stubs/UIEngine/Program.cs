@@ -52,7 +52,8 @@ namespace UIEngine
                 Print(open.ID, controller.Start(new DPFlowObject(), open));
                 foreach (Task task in tasks)
                 {
-                    Print(task.ID, controller.Execute(task, task.ID));
+                    // a task the controller does not declare is a method of the screen, which the engine runs through GeneralTask
+                    Print(task.ID, controller.Execute(task, controller.GetType().GetMember(task.ID).Length > 0 ? task.ID : "GeneralTask"));
                 }
             }
             return 0;

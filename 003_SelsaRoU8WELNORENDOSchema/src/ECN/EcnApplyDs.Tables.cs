@@ -67,7 +67,7 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.ECN
             public EcnApplyDataTable()
                 : base("EcnApply")
             {
-                Columns.Add("ApplyId", typeof(int));
+                Columns.Add("ApplyId", typeof(int)).AutoIncrement = true;
                 Columns.Add("DocCode", typeof(string));
                 Columns.Add("DocDate", typeof(DateTime));
                 Columns.Add("GradeId", typeof(int));

@@ -1,0 +1,25 @@
+using SelsaRo.U8.Framework.Common;
+using SelsaRo.U8.WELNOREN.BF;
+using SelsaRo.U8.WELNOREN.BO;
+using SelsaRo.U8.WELNOREN.Common;
+
+namespace SelsaRo.U8.ECN.BF
+{
+    /// <summary>What the ECN facades share: a business object with the call's context, and a value returned to the caller.</summary>
+    public abstract class BFEcnObject : BFObject
+    {
+        protected T _BO<T>() where T : BusinessObject, new()
+        {
+            T bo = new T();
+            UserContextHelper.TransUserContext(this, bo);
+            return bo;
+        }
+
+        protected IServiceReturn _Return(IParameterBase param, object value)
+        {
+            IServiceReturn serviceReturn = new ServiceReturn();
+            serviceReturn.Datas.DataObject = value;
+            return _WrapObject(param, serviceReturn);
+        }
+    }
+}

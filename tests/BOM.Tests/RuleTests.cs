@@ -1,0 +1,65 @@
+using System;
+using System.Collections;
+using SelsaRo.U8.BO.UIP;
+using SelsaRo.U8.WELNOREN.BFDispatcher;
+using SelsaRo.U8.WELNOREN.Common;
+using SelsaRo.U8.WELNOREN.DP.Exceptions;
+using SelsaRo.U8.WELNOREN.Exceptions;
+using SelsaRo.U8.WELNOREN.Exceptions.DAC;
+using SelsaRo.U8.WELNOREN.FilterStructs.BOM;
+using Xunit;
+
+namespace BOM.Tests
+{
+    /// <summary>The rules and error paths the BOM jobs rest on: the checks before a mass change, the batch's per-BOM outcome, the facades' routes.</summary>
+    public class RuleTests
+    {
+        public RuleTests()
+        {
+            JobTests.SignIn();
+        }
+
+        [Fact]
+        public void ChangeScreensAskForWhatTheyWorkOnBeforeTheServerIsCalled()
+        {
+            // replace a part in all BOMs: the old part first; retire a part: the part
+            Assert.Equal(-1011201, Assert.Throws<U8MUIPException>(() => new BO01002().Process()).ErrorNo);
+            Assert.Equal(-1011222, Assert.Throws<U8MUIPException>(() => new BO01003().Process()).ErrorNo);
+            // batch maintenance opens its component screens only for the BOMs chosen in its list
+            Assert.Equal(-1019600, Assert.Throws<U8MUIPException>(() => new BO03001().GetEntryData("ComponentAdd", 0)).ErrorNo);
+        }
+
+        [Fact]
+        public void ABatchRecordsTheFailureOfEachBomAndGoesOn()
+        {
+            BatchProcessResult result = BOMExecutor.BFBomBatch_BatchBomDelete(new int[] { 7, 9 }, new BO01001_Query());
+            Assert.Equal(2, result.ErrorResult.Count);
+            Assert.Equal(new object[] { 7, 9 }, result.ErrorResult.Keys);
+            Assert.Equal(0, result.SuccessResult.Count);
+            // each BOM is first checked against the user's data permissions, which the account database holds
+            Assert.Contains("could not open the account database of user demo", ((Exception)((DictionaryEntry)result.ErrorResult.Values[1]).Value).Message);
+        }
+
+        [Fact]
+        public void EachBomFacadeIsReachedUnderItsTransactionOption()
+        {
+            BO01001_Query caller = new BO01001_Query();
+            Action[] calls =
+            {
+                () => BOMExecutor.BFBomStateProcess_ChangeState(1, EnumStateProcessType.SpBOMAuditing, caller),
+                () => BOMExecutor.BFBomProcess_BomComponentReplace(1, 2, 1, 0, new DateTime(2024, 2, 1), "", "", caller),
+                () => BOMExecutor.BFBomProcess_LoadCommonBom(1, caller),
+                () => BOMExecutor.BFBomProcess_LogClear(new Hashtable(), caller),
+                () => BOMExecutor.BFBomBatch_RetrieveBomList(new BatchBomFilter(), caller),
+                () => BOMExecutor.BFSubstituteBom_GetIdByParentIdent(1, "S01", caller),
+                () => BOMExecutor.BFCBom_IsCodeExist("C01", caller),
+            };
+            foreach (Action call in calls)
+            {
+                // the facade, its business object and DAC open the account database (or the data permissions of the user, which it holds)
+                Exception e = Assert.ThrowsAny<Exception>(call);
+                Assert.True(e is U8MDACConnectionException || e.Message.Contains("could not open the account database of user demo"), e.ToString());
+            }
+        }
+    }
+}
