@@ -15,7 +15,7 @@ using SelsaRo.U8.WELNOREN.DP;
 
 namespace UIEngine
 {
-    internal static class Program
+    internal static partial class Program
     {
         private static int Main(string[] args)
         {
@@ -28,13 +28,14 @@ namespace UIEngine
             Trace.AutoFlush = true;
             Trace.Listeners.Add(new TextWriterTraceListener(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UIEngine.log")));
             string program = args[0];
-            string module = program.Length >= 2 ? program.Substring(0, 2) : program;
+            string module = program.IndexOf('.') > 0 ? FlowSession(program)[0] : program.Length >= 2 ? program.Substring(0, 2) : program;
             clsLogin login = new clsLogin();
             if (!login.login(module))
             {
                 Console.Error.WriteLine("sign-in failed: " + login.ErrDescript);
                 return 1;
             }
+            if (program.IndexOf('.') > 0) return RunFlow(args, login, module);
             ArrayList tasks = new ArrayList();
             foreach (string arg in args)
             {
