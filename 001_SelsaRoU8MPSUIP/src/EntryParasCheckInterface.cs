@@ -17,4 +17,9 @@ namespace SelsaRo.U8.MPS.UIP
     {
         bool CheckSchPartQueryParas(Hashtable Paras);
     }
+
+    /// <summary>The checks of a query screen's entry parameters, both of them.</summary>
+    interface IEntryParasCheck : IEntryProjectParasCheck, IEntrySchPartQueryCheck
+    {
+    }
 }

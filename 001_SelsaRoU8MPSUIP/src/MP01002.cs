@@ -8,7 +8,7 @@ using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DOSchema.MPS;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.Framework.Resource;
 
 namespace SelsaRo.U8.MPS.UIP
@@ -191,7 +191,7 @@ namespace SelsaRo.U8.MPS.UIP
                     return;
                 }
 			    __temp.DemOrgType = (EnumDemOrgType)_GetEnumValueFromDisplayValue(
-				    SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.DemOrgType,value);
+				    SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumDemOrgType,value);
             }
         }
         #endregion

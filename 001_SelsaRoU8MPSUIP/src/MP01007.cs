@@ -121,7 +121,7 @@ namespace SelsaRo.U8.MPS.UIP
                     {
                         // The display text is turned back into the enum; it must be one of the
                         // display values for PlanType.
-                        item.PlanType = (SelsaRo.U8.WELNOREN.Common.EnumPlanType)_GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.PlanType, value);
+                        item.PlanType = (SelsaRo.U8.WELNOREN.Common.EnumPlanType)_GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumPlanType, value);
                     }
 
                 }
@@ -186,7 +186,7 @@ namespace SelsaRo.U8.MPS.UIP
                     ((BusinessItem)__plancode).CheckStructureIntegrity();
                     //DataObject与视图实体保持一致
 
-                    ((BusinessRowItem)__plancode).Pack();
+                    ((BusinessItem)__plancode).Pack();
                 }
 
                 // Saves the whole dataset, including deleted rows, in one call.

@@ -16,7 +16,7 @@ namespace SelsaRo.U8.MPS.UIP
     using SelsaRo.U8.Framework.Exceptions;
     using SelsaRo.U8.Framework.Resource;
     using SelsaRo.U8.WELNOREN.BFDispatcher;
-    using SelsaRo.U8.WELNOREN.DP.DPObject;
+    using static SelsaRo.U8.WELNOREN.DP.DPObject;
     using SelsaRo.U8.WELNOREN.Exceptions;
     using SelsaRo.U8.Framework.ContextSrv;
 

@@ -5,9 +5,8 @@ using System.Data;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.Framework.Exceptions;
 
-using SelsaRo.U8.WELNOREN.DO;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.BR;

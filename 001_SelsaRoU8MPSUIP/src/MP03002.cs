@@ -3,7 +3,7 @@ using System.Data;
 
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 
 namespace SelsaRo.U8.MPS.UIP
 {

@@ -5,7 +5,7 @@ using SelsaRo.U8.Framework.Resource;
 
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.Exceptions;
 namespace SelsaRo.U8.MPS.UIP

@@ -626,7 +626,7 @@ namespace SelsaRo.U8.MPS.UIP
             {
                 // The display text is mapped back to the enum number; the cast does not check that
                 // the number is a defined member.
-                int tmpai = _GetEnumValueFromDisplayValue(EnumDisplayType.TFPriority,value);
+                int tmpai = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumTFPrioty,value);
                 __project.TFPrioty =(EnumTFPrioty) tmpai;
             }
         }
@@ -642,7 +642,7 @@ namespace SelsaRo.U8.MPS.UIP
             }
             set
             {
-                int tmpai = _GetEnumValueFromDisplayValue(EnumDisplayType.OpeningStock,value);
+                int tmpai = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumOpeningStock,value);
                 __project.OpeningStock = (EnumOpeningStock)tmpai;
             }
         }

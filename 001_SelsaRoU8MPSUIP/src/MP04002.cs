@@ -4,7 +4,7 @@ using System.Collections;
 
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.Common;
 using WELNORENException= SelsaRo.U8.WELNOREN.Exceptions;
 using SelsaRo.U8.Framework.Resource;

@@ -8,11 +8,9 @@ using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.Framework.ContextSrv;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
-using SelsaRo.U8.WELNOREN.BR.ETL;
 using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
-using SelsaRo.U8.WELNOREN.DP.DPSchema;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.DOSchema;
 using SelsaRo.U8.BAS.BE;
@@ -405,7 +403,7 @@ namespace SelsaRo.U8.MPS.UIP
                 {
                     return;
                 }
-                EnumMoSoType soType = (EnumMoSoType)_GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.SOTYPE, value);
+                EnumMoSoType soType = (EnumMoSoType)_GetEnumValueFromDisplayValue(SelsaRo.U8.WELNOREN.DP.DisplayEnum.EnumDisplayType.EnumMoSoType, value);
                 
                 _dsRow["sSoType"] = value;
                 // The display text is stored together with its enum value, and the enum value is
@@ -909,7 +907,7 @@ namespace SelsaRo.U8.MPS.UIP
                 return;
             }
             InventoryRefItem item = InventoryRef.Instance[this.sCode];
-            if (item.MpsFlag == (int)EnumPlanType.ProductPlan)
+            if ((int)item.MpsFlag == (int)EnumPlanType.ProductPlan)
             {
                 this.__mpsFlag = EnumPlanType.ProductPlan;
             }

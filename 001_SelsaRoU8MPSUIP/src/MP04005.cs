@@ -10,7 +10,7 @@ using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DOSchema.MPS;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.UIP.PropertyProxy;
 
 using SelsaRo.U8.Framework.BE;
@@ -87,7 +87,7 @@ namespace SelsaRo.U8.MPS.UIP
             DetailQueryParaSchema detailPara = new DetailQueryParaSchema();
             // Needs both a loaded project and loaded lines. Either being null throws.
             detailPara.ProjectItem = MpsPlanProjectRef.Instance[__mProject.ProjectId];
-            detailPara.AboveDetailData = __netDemand.NetDemandItems._DataSource;
+            detailPara.AboveDetailData = __netDemand.NetDemandItems.DataView;
             detailPara.AboveDetailCurrentRowIndex = _CurrentDetailPropertyRow;
             detailPara.Version = EnumScheduleVersion.MDP;
             detailPara.DataSortMgr = this.DataSortMgr;
@@ -323,7 +323,7 @@ namespace SelsaRo.U8.MPS.UIP
                 // A warning is raised when editing and the code already has a stored project,
                 // because that project is loaded in place of the current one.
                 if(_BillEditingMode != EnumBillEditingMode.Browse && ProjectId > 0)
-                    this._PushWarnings(CResource.CreateResource("U8.MPS.1015099"));
+                    this._PushWarnings(null, CResource.CreateResource("U8.MPS.1015099"));
 
                 __CreateProjectBE(ProjectId);
                 //如果策略记录简易录入时，没有预存Id，则修改下计划编码
@@ -518,7 +518,7 @@ namespace SelsaRo.U8.MPS.UIP
                 }
                 else
                 {
-                    this._DDemand.SoType = (EnumSoType)_GetEnumValueFromDisplayValue(EnumDisplayType.SoTypeSelector, value);
+                    this._DDemand.SoType = (EnumSoType)_GetEnumValueFromDisplayValue(EnumDisplayType.EnumSoType, value);
                 }
                 this._DDemand.SetSoDId(EnumSoType.None, String.Empty, 0);
             }
@@ -697,7 +697,7 @@ namespace SelsaRo.U8.MPS.UIP
                 }
 
                 this._DDemand.SupplyType = (EnumSupplyType)_GetEnumValueFromDisplayValue(
-                    EnumDisplayType.SupplyType, value);
+                    EnumDisplayType.EnumSupplyType, value);
             }
         }
 
@@ -1010,6 +1010,11 @@ namespace SelsaRo.U8.MPS.UIP
         {
             if(!_DDemand.IsPropertyNull("PartId"))
                 this._DDemand.Part.PartFreeItems[index] = val;
+        }
+        public void SetDetailDDefine(Int32 index, String value)
+        {
+            if(!_DDemand.IsPropertyNull("PartId"))
+                this._DDemand.UserDefinedItem[index] = value;
         }
         protected void __SetDetailDInvDefineProperty(Int32 index, String value)
         {
@@ -1534,7 +1539,7 @@ namespace SelsaRo.U8.MPS.UIP
             if(seq != String.Empty)
                 iSeq = Convert.ToInt32(seq);
             detailRow.SetSoDId((EnumSoType)_GetEnumValueFromDisplayValue(
-                EnumDisplayType.SoTypeByOutSideAndSystem, type), code, iSeq);
+                EnumDisplayType.EnumSoType, type), code, iSeq);
         }
 
         public void SetCondition(string[] info, string[] sinvfree, string[] einvfree)

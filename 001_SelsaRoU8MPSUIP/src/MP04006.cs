@@ -1,5 +1,4 @@
 using SelsaRo.U8.WELNOREN.BFDispatcher;
-using SelsaRo.U8.WELNOREN.BFBase;
 namespace SelsaRo.U8.MPS.UIP
 {
     /// <summary>

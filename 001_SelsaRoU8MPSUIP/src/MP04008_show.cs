@@ -1,8 +1,7 @@
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.BFBase;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 
 namespace SelsaRo.U8.MPS.UIP

@@ -2,7 +2,6 @@ using System;
 using SelsaRo.U8.MPS.UIP.ScheduleQuery;
 using System.Data;
 using System.Collections;
-using SelsaRo.U8.WELNOREN.BFBase;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DOSchema.MPS;
 using SelsaRo.U8.WELNOREN.BFDispatcher;

@@ -8,7 +8,7 @@ using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.Framework.BizBase;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.Framework.Resource;
 

@@ -1,14 +1,13 @@
 using System;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.DOSchema.MPS;
 using SelsaRo.U8.WELNOREN.DOSchema;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.Framework.Resource;
-using SelsaRo.U8.WELNOREN.DP.DODescriptor;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.BAS.BE;

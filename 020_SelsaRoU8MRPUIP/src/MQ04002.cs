@@ -3,16 +3,13 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Data;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
-using SelsaRo.U8.WELNOREN.DOSchema.MRP;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.DOSchema.MPS;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
-using SelsaRo.U8.WELNOREN.DOSchema.BasicsProject;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN;
-using SelsaRo.U8.WELNOREN.BE.BasicsProject;
 using SelsaRo.U8.MPS.BE;
 using SelsaRo.U8.Framework.BE;
 

@@ -1,6 +1,5 @@
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
-using SelsaRo.U8.WELNOREN.DOSchema.MRP;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.Framework.Exceptions; 

@@ -353,8 +353,8 @@ namespace SelsaRo.U8.MRP.DAC
         /// </summary>
         public void SaveMrpDemandDs(DataSet doObj)
         {
-            // Persists the "Demand" table with the Delete function type, not Save.
-            this._Persist(doObj, "Demand", "MRP", "SQLCMrpProcess", "SaveMrpDemandDs", EnumSqlFunctionType.Delete, null);
+            // Persists the changed rows of the "Demand" table: the command only updates NetQty.
+            this._Persist(doObj, "Demand", "MRP", "SQLCMrpProcess", "SaveMrpDemandDs", EnumSqlFunctionType.Update, null);
 
         }
 
@@ -763,10 +763,10 @@ namespace SelsaRo.U8.MRP.DAC
             ExecuteParameters sqlParas = new ExecuteParameters();
 
 
-            // Persists the "Demand" table with the Delete function type into "SaveToSchedule". It
-            // returns the count from _Persist.
+            // Persists the changed rows of the "Demand" table into "SaveToSchedule", which only
+            // updates. It returns the count from _Persist.
             int intRst = this._Persist(doObj, "Demand", "MRP", "SQLCMrpProcess", "SaveToSchedule",
-                                        EnumSqlFunctionType.Delete, null);
+                                        EnumSqlFunctionType.Update, null);
 
             return intRst;
 

@@ -168,7 +168,7 @@ namespace SelsaRo.U8.WELNOREN.DP
         Forbid = NotRequired,
         CanNotBeNull = Required,
         // as the MPS screens name them
-        Nothing = NotRequired,
+        Nothing = Optional,
         UpdateOnly = Optional,
         // as the engineering change screens name them
         Option = Optional,

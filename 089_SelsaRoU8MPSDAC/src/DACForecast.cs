@@ -11,7 +11,7 @@ namespace SelsaRo.U8.MPS.DAC
     /// <summary>
     /// 需求预测
     /// </summary>
-    public class DACForecast : DACObject, IDataNavigateDAC
+    public partial class DACForecast : DACObject, IDataNavigateDAC
     {
         /// <summary>
         /// 按照Id查询

@@ -10,7 +10,7 @@ namespace SelsaRo.U8.MPS.DAC
     /// <summary>
     /// U8 MPS DAC
     /// </summary>
-    public class DACMps : DACObject
+    public partial class DACMps : DACObject
     {
         /// <summary>
         /// 获取需求单货品情况,参照

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using SelsaRo.U8.WELNOREN.DAC;
-using SelsaRo.U8.WELNOREN.DAC.Events;
 using System.Collections;
 
 namespace SelsaRo.U8.MPS.DAC

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using SelsaRo.U8.WELNOREN.DAC;
+using IDSrv = SelsaRo.U8.WELNOREN.DAC.IDSrv;
 
 namespace SelsaRo.U8.MPS.DAC
 {

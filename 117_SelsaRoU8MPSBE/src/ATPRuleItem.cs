@@ -1,5 +1,6 @@
 using System;
 using SelsaRo.U8.Framework.BE;
+using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.DOSchema.MPS;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.Framework.Exceptions;

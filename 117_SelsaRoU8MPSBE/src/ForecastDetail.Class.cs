@@ -408,9 +408,9 @@ namespace SelsaRo.U8.MPS.BE
 				{
 					// Without a part, the inventory's sales unit gives both group and secondary
 					// unit when valid; otherwise only the inventory group is used.
-					GroupMetricRefItem groupMetricRefItem = RefInventory.SAComMetricUnit;
+					MetricUnitRefItem groupMetricRefItem = RefInventory.SAComMetricUnit;
 
-					if (BASBEValidater.IsValidGroupMetric(groupMetricRefItem))
+					if (BASBEValidater.IsValidMetricUnit(groupMetricRefItem))
 					{
 						unitInfo.GroupCode = groupMetricRefItem.GroupCode;
 						unitInfo.AuxUnitCode = groupMetricRefItem.UnitCode;
@@ -553,7 +553,7 @@ namespace SelsaRo.U8.MPS.BE
                     UnitCode.AuxUnitCode = invRefItem.SAComUnitCode;
                     // A missing sales unit or rate leaves the rate at 0, which later makes
                     // quantity conversion yield 0.
-                    if (BASBEValidater.IsValidGroupMetric(invRefItem.SAComMetricUnit) == false
+                    if (BASBEValidater.IsValidMetricUnit(invRefItem.SAComMetricUnit) == false
                              || invRefItem.SAComMetricUnit.IsPropertyNull("ChangeRate") == true)
                     {
                         UnitCode.ChangeRate = 0;
@@ -594,6 +594,12 @@ namespace SelsaRo.U8.MPS.BE
         /// 设置数量，辅数量，换算率的关系。
         /// </summary>
         /// <param name="PropertyName"></param>
+        /// <summary>Recalculates the line's quantities after the property changed.</summary>
+        public void SetQty(string PropertyName)
+        {
+            __SetQty(PropertyName);
+        }
+
         private void __SetQty(string PropertyName)
         {
             // Precisions are read once and cached in the fields, since every quantity edit calls
@@ -745,7 +751,7 @@ namespace SelsaRo.U8.MPS.BE
 				throw new UFBusinessException(CResource.CreateResource( "U8.MPS.1019909" ));
 			}
 			//  验证存货是否维护了正确的预测信息
-			if ( !Checker.BusinessCheckInventoryMpsFlag(this._fc.MpsFlag, RefInventory.MpsFlag) )
+			if ( !Checker.BusinessCheckInventoryMpsFlag(this._fc.MpsFlag, (short)RefInventory.MpsFlag) )
 			{
 				throw new UFBusinessException(CResource.CreateResource( "U8.MPS.1015008" ));
 			}

@@ -115,7 +115,7 @@ namespace SelsaRo.U8.MPS.BE
             NetDemandItem item = (NetDemandItem)args.NewData["DetailObject"];
             // This throws when the part's inventory MPS flag does not suit the plan type in
             // MPSFlag, so MPSFlag must be set before lines are added.
-            if (!SelsaRo.U8.MPS.BE.Checker.BusinessCheckInventoryMpsFlag(MPSFlag, item.Part.Inventory.MpsFlag))
+            if (!SelsaRo.U8.MPS.BE.Checker.BusinessCheckInventoryMpsFlag(MPSFlag, (short)item.Part.Inventory.MpsFlag))
             {
                 throw new SelsaRo.U8.Framework.Exceptions.UFBusinessException(SelsaRo.U8.Framework.Resource.CResource.CreateResource("U8.MPS.1015008"));
             }

@@ -13,7 +13,6 @@ using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DOSchema.MPS;
 using SelsaRo.U8.BAS.BE;
-using SelsaRo.U8.WELNOREN.Base;
 namespace SelsaRo.U8.MPS.BE
 {
 	public class NetDemandItem : BEArchiveItem
@@ -49,31 +48,39 @@ namespace SelsaRo.U8.MPS.BE
         public int PartId
         {
             get { return __dataSource.PartId; }
-            set { this._SetProperty(NetDemandDs.NetDemand.PartIdProperty, value); }
+            set { this._SetProperty(NetDemandDs.NetDemandDataTable.PartIdProperty, value); }
         }
 
         public EnumSoType SoType
         {
             get { return (EnumSoType)__dataSource.SoType; }
-            set { this._SetProperty(NetDemandDs.NetDemand.SoTypeProperty, value); }
+            set { this._SetProperty(NetDemandDs.NetDemandDataTable.SoTypeProperty, value); }
         }
 
         public string SoDId
         {
-            get { return __dataSource.SoDId; }
-            set { this._SetProperty(NetDemandDs.NetDemand.SoDIdProperty, value); }
+            get { return __dataSource.SoDId.ToString(); }
+            set { this._SetProperty(NetDemandDs.NetDemandDataTable.SoDIdProperty, value); }
         }
 
         public string SoCode
         {
             get { return __dataSource.SoCode; }
-            set { this._SetProperty(NetDemandDs.NetDemand.SoCodeProperty, value); }
+            set { this._SetProperty(NetDemandDs.NetDemandDataTable.SoCodeProperty, value); }
         }
 
         public int SoSeq
         {
             get { return __dataSource.SoSeq; }
-            set { this._SetProperty(NetDemandDs.NetDemand.SoSeqProperty, value); }
+            set { this._SetProperty(NetDemandDs.NetDemandDataTable.SoSeqProperty, value); }
+        }
+
+        /// <summary>Sets the order the demand is traced to: its kind, then its code, then its line (each checked as it is set).</summary>
+        public void SetSoDId(EnumSoType type, string code, int seq)
+        {
+            this.SoType = type;
+            this.SoCode = code;
+            this.SoSeq = seq;
         }
 
         public int SoId
@@ -84,7 +91,7 @@ namespace SelsaRo.U8.MPS.BE
         public string PlanCode
         {
             get { return __dataSource.PlanCode; }
-            set { this._SetProperty(NetDemandDs.NetDemand.PlanCodeProperty, value); }
+            set { this._SetProperty(NetDemandDs.NetDemandDataTable.PlanCodeProperty, value); }
         }
 
         public DateTime DueDate//LUCD
@@ -92,7 +99,7 @@ namespace SelsaRo.U8.MPS.BE
             get { return __dataSource.LUCD; }
             set 
             {
-                this._SetProperty(NetDemandDs.NetDemand.LUCDProperty, value); 
+                this._SetProperty(NetDemandDs.NetDemandDataTable.LUCDProperty, value); 
                 // A start date later than the minimum system date is kept as entered, so changing
                 // the due date derives a start date only when none has been set. This guard also
                 // ends the back-and-forth with the StartDate setter, because the start date
@@ -138,7 +145,7 @@ namespace SelsaRo.U8.MPS.BE
             get { return __dataSource.StartDate; }
             set 
             {
-                this._SetProperty(NetDemandDs.NetDemand.StartDateProperty, value); 
+                this._SetProperty(NetDemandDs.NetDemandDataTable.StartDateProperty, value); 
                 // This is the mirror of the DueDate setter. A due date later than the minimum
                 // system date is kept as it is, and only a missing due date is derived forward
                 // from the start. Assigning DueDate below then stops at that setter's own guard,
@@ -187,7 +194,7 @@ namespace SelsaRo.U8.MPS.BE
             get { return __dataSource.PlanQty; }
             set 
             {
-                this._SetProperty(NetDemandDs.NetDemand.PlanQtyProperty, value); 
+                this._SetProperty(NetDemandDs.NetDemandDataTable.PlanQtyProperty, value); 
             }
         }
 
@@ -199,7 +206,7 @@ namespace SelsaRo.U8.MPS.BE
         public EnumSupplyType SupplyType
         {
             get { return (EnumSupplyType)__dataSource.SupplyType; }
-            set { this._SetProperty(NetDemandDs.NetDemand.SupplyTypeProperty, value); }
+            set { this._SetProperty(NetDemandDs.NetDemandDataTable.SupplyTypeProperty, value); }
         }
 
         public int SchId
@@ -238,7 +245,7 @@ namespace SelsaRo.U8.MPS.BE
                 __dataSource.DueDate = _MinSystemDate;
                 if (this.IsRem)
                 {
-                    if (!this.IsPropertyNull(NetDemandDs.NetDemand.StartDateProperty))
+                    if (!this.IsPropertyNull(NetDemandDs.NetDemandDataTable.StartDateProperty))
                     {
                         // For repetitive parts, the lead time is moved one day further from zero
                         // before the calendar offset. For example, 3 becomes 4, -2 becomes -3, and
@@ -259,7 +266,7 @@ namespace SelsaRo.U8.MPS.BE
                 else
                 {
                     // For parts that are not repetitive, FUCD simply mirrors LUCD.
-                    if (!this.IsPropertyNull(NetDemandDs.NetDemand.LUCDProperty))
+                    if (!this.IsPropertyNull(NetDemandDs.NetDemandDataTable.LUCDProperty))
                     {
                         __dataSource.DueDate = __dataSource.LUCD;
                     }
@@ -278,7 +285,7 @@ namespace SelsaRo.U8.MPS.BE
                 __dataSource.LUSD = _MinSystemDate;
                 if (this.IsRem)
                 {
-                    if (!this.IsPropertyNull(NetDemandDs.NetDemand.LUCDProperty))
+                    if (!this.IsPropertyNull(NetDemandDs.NetDemandDataTable.LUCDProperty))
                     {
                         // The lead time is widened by one away from zero, as in FUCD, and counted
                         // back from the due date.
@@ -297,7 +304,7 @@ namespace SelsaRo.U8.MPS.BE
                 }
                 else
                 {
-                    if (!this.IsPropertyNull(NetDemandDs.NetDemand.StartDateProperty))
+                    if (!this.IsPropertyNull(NetDemandDs.NetDemandDataTable.StartDateProperty))
                     {
                         __dataSource.LUSD = this.StartDate;
                     }
@@ -316,8 +323,8 @@ namespace SelsaRo.U8.MPS.BE
                 {
                     if (this.IsRem)
                     {
-                        if (!this.IsPropertyNull(NetDemandDs.NetDemand.StartDateProperty)
-                            && !this.IsPropertyNull(NetDemandDs.NetDemand.LUSDProperty))
+                        if (!this.IsPropertyNull(NetDemandDs.NetDemandDataTable.StartDateProperty)
+                            && !this.IsPropertyNull(NetDemandDs.NetDemandDataTable.LUSDProperty))
                             return BASExecutor.BFCalendar_GetDaysByDate(StartDate, LUSD,this);
                     }
                 }
@@ -341,7 +348,7 @@ namespace SelsaRo.U8.MPS.BE
         public bool IsManual
         {
             get { return __dataSource.ManualFlag; }
-            set { this._SetProperty(NetDemandDs.NetDemand.ManualFlagProperty, value); }
+            set { this._SetProperty(NetDemandDs.NetDemandDataTable.ManualFlagProperty, value); }
         }
 
         public bool IsRem
@@ -358,32 +365,32 @@ namespace SelsaRo.U8.MPS.BE
         public int ProjectId
         {
             get { return __dataSource.ProjectId; }
-            set { this._SetProperty(NetDemandDs.NetDemand.ProjectIdProperty, value); }
+            set { this._SetProperty(NetDemandDs.NetDemandDataTable.ProjectIdProperty, value); }
         }
 
         public EnumStatus Status
         {
             get { return (EnumStatus)__dataSource.Status; }
-            set { this._SetProperty(NetDemandDs.NetDemand.StatusProperty, value); }
+            set { this._SetProperty(NetDemandDs.NetDemandDataTable.StatusProperty, value); }
         }
 
         
         public string FirmUser
         {
             get { return __dataSource.FirmUser; }
-            set { this._SetProperty(NetDemandDs.NetDemand.FirmUserProperty, value); }
+            set { this._SetProperty(NetDemandDs.NetDemandDataTable.FirmUserProperty, value); }
         }
 
         public DateTime FirmDate
         {
             get { return __dataSource.FirmDate; }
-            set { this._SetProperty(NetDemandDs.NetDemand.FirmDateProperty, value); }
+            set { this._SetProperty(NetDemandDs.NetDemandDataTable.FirmDateProperty, value); }
         }
 
         public string DemandCode
         {
             get { return __dataSource.DemandCode; }
-            set { this._SetProperty(NetDemandDs.NetDemand.DemandCodeProperty, value); }
+            set { this._SetProperty(NetDemandDs.NetDemandDataTable.DemandCodeProperty, value); }
         }
 
         private DemandCodeRefItem _DemandCodeItem;
@@ -391,7 +398,7 @@ namespace SelsaRo.U8.MPS.BE
         {
             get
             {
-                if (this.IsPropertyNull(NetDemandDs.NetDemand.DemandCodeProperty) ||
+                if (this.IsPropertyNull(NetDemandDs.NetDemandDataTable.DemandCodeProperty) ||
                     this.DemandCode == string.Empty)
                 {
                     return null;
@@ -409,13 +416,13 @@ namespace SelsaRo.U8.MPS.BE
         public string SupplyingRCode
         {
             get { return __dataSource.SupplyingRCode; }
-            set { this._SetProperty(NetDemandDs.NetDemand.SupplyingRCodeProperty, value); }
+            set { this._SetProperty(NetDemandDs.NetDemandDataTable.SupplyingRCodeProperty, value); }
         }
 
         public string SupplyingPCode
         {
             get { return __dataSource.SupplyingPCode; }
-            set { this._SetProperty(NetDemandDs.NetDemand.SupplyingPCodeProperty, value); }
+            set { this._SetProperty(NetDemandDs.NetDemandDataTable.SupplyingPCodeProperty, value); }
         }
 
          public SelsaRo.U8.WELNOREN.BE.UserDefinedItems UserDefinedItem
@@ -433,7 +440,7 @@ namespace SelsaRo.U8.MPS.BE
          public decimal ProcQty
          {
              get { return __dataSource.ProcQty; }
-             set { this._SetProperty(NetDemandDs.NetDemand.ProcQtyProperty, value); }
+             set { this._SetProperty(NetDemandDs.NetDemandDataTable.ProcQtyProperty, value); }
          }
 		#endregion
 
@@ -452,7 +459,7 @@ namespace SelsaRo.U8.MPS.BE
         private ItemChangeEventArgs __CheckPropertyPartId(object oldVal, object newVal)
 		{
             // A cleared PartId is accepted without checks.
-            if (this.IsPropertyNull(NetDemandDs.NetDemand.PartIdProperty))
+            if (this.IsPropertyNull(NetDemandDs.NetDemandDataTable.PartIdProperty))
                 return null;
             if(!Checker.BusinessCheckIsPartExist(this.PartId))
                 throw new CheckException(-1011222, this, CResource.CreateResource("U8.BOM.1011222"));
@@ -461,8 +468,8 @@ namespace SelsaRo.U8.MPS.BE
             {
                 throw new CheckException(-1015060, this, CResource.CreateResource("U8.MPS.1015060"));
             }
-            ItemChangeEventArgs args = new ItemChangeEventArgs(NetDemandDs.NetDemand.PartIdProperty);
-            args.OldData[NetDemandDs.NetDemand.PartIdProperty] = oldVal;
+            ItemChangeEventArgs args = new ItemChangeEventArgs(NetDemandDs.NetDemandDataTable.PartIdProperty);
+            args.OldData[NetDemandDs.NetDemandDataTable.PartIdProperty] = oldVal;
             return args;
 		}
 
@@ -471,11 +478,11 @@ namespace SelsaRo.U8.MPS.BE
         {
             // Changing the order type makes every order and demand-code reference invalid, so all
             // of them are cleared along with the cached order.
-            this._SetPropertyValue(NetDemandDs.NetDemand.SoCodeProperty, null);
-            this._SetPropertyValue(NetDemandDs.NetDemand.SoSeqProperty, null);
-            this._SetPropertyValue(NetDemandDs.NetDemand.SoDIdProperty, null);
-            this._SetPropertyValue(NetDemandDs.NetDemand.SoIdProperty, null);
-            this._SetPropertyValue(NetDemandDs.NetDemand.DemandCodeProperty, null);
+            this._SetPropertyValue(NetDemandDs.NetDemandDataTable.SoCodeProperty, null);
+            this._SetPropertyValue(NetDemandDs.NetDemandDataTable.SoSeqProperty, null);
+            this._SetPropertyValue(NetDemandDs.NetDemandDataTable.SoDIdProperty, null);
+            this._SetPropertyValue(NetDemandDs.NetDemandDataTable.SoIdProperty, null);
+            this._SetPropertyValue(NetDemandDs.NetDemandDataTable.DemandCodeProperty, null);
             _SaleOrder = null;
             return null;
         }
@@ -484,12 +491,12 @@ namespace SelsaRo.U8.MPS.BE
         {
             CResource cr = null;
             // An empty order code clears the sequence and detail links. No check is made.
-            if (IsPropertyNull(NetDemandDs.NetDemand.SoCodeProperty) ||
+            if (IsPropertyNull(NetDemandDs.NetDemandDataTable.SoCodeProperty) ||
                 this.SoCode == string.Empty)
             {
-                this._SetPropertyValue(NetDemandDs.NetDemand.SoSeqProperty, null);
-                this._SetPropertyValue(NetDemandDs.NetDemand.SoDIdProperty, null);
-                this._SetPropertyValue(NetDemandDs.NetDemand.SoIdProperty, null);
+                this._SetPropertyValue(NetDemandDs.NetDemandDataTable.SoSeqProperty, null);
+                this._SetPropertyValue(NetDemandDs.NetDemandDataTable.SoDIdProperty, null);
+                this._SetPropertyValue(NetDemandDs.NetDemandDataTable.SoIdProperty, null);
                 _SaleOrder = null;
                 return null;
             }
@@ -537,22 +544,22 @@ namespace SelsaRo.U8.MPS.BE
                 case EnumSoType.MTD:
                 case EnumSoType.MOD:
                     // MTD and MOD link at order level and store the order code as SoDId.
-                    this._SetPropertyValue(NetDemandDs.NetDemand.SoDIdProperty, _SaleOrder.OrderCode);
-                    this._SetPropertyValue(NetDemandDs.NetDemand.SoIdProperty, _SaleOrder.OrderId);
+                    this._SetPropertyValue(NetDemandDs.NetDemandDataTable.SoDIdProperty, _SaleOrder.OrderCode);
+                    this._SetPropertyValue(NetDemandDs.NetDemandDataTable.SoIdProperty, _SaleOrder.OrderId);
                     break;
                 // For DRP the code itself serves as the detail id and the demand code, and there
                 // is no order id.
                 case EnumSoType.DRP:
-                    _SetPropertyValue(NetDemandDs.NetDemand.SoDIdProperty, this.SoCode);
-                    _SetPropertyValue(NetDemandDs.NetDemand.DemandCodeProperty, this.SoCode);
-                    _SetPropertyValue(NetDemandDs.NetDemand.SoIdProperty, null);
+                    _SetPropertyValue(NetDemandDs.NetDemandDataTable.SoDIdProperty, this.SoCode);
+                    _SetPropertyValue(NetDemandDs.NetDemandDataTable.DemandCodeProperty, this.SoCode);
+                    _SetPropertyValue(NetDemandDs.NetDemandDataTable.SoIdProperty, null);
                     break;
                 case EnumSoType.MPS:
                 case EnumSoType.PlanTOD:
-                    this._SetPropertyValue(NetDemandDs.NetDemand.SoIdProperty, _SaleOrder.OrderId);
+                    this._SetPropertyValue(NetDemandDs.NetDemandDataTable.SoIdProperty, _SaleOrder.OrderId);
                     // For MPS and PlanTOD the line is resolved only once a positive sequence is
                     // present. Until then, only SoId is set.
-                    if (this.IsPropertyNull(NetDemandDs.NetDemand.SoSeqProperty) ||
+                    if (this.IsPropertyNull(NetDemandDs.NetDemandDataTable.SoSeqProperty) ||
                         this.SoSeq <= 0)
                     {
                         return null;
@@ -570,14 +577,14 @@ namespace SelsaRo.U8.MPS.BE
                     }
                     // The line's demand code follows the order line's demand code, or is cleared
                     // when that has none.
-                    this._SetPropertyValue(NetDemandDs.NetDemand.SoDIdProperty, _SaleOrder.OrderDId.ToString());
+                    this._SetPropertyValue(NetDemandDs.NetDemandDataTable.SoDIdProperty, _SaleOrder.OrderDId.ToString());
                     if (!_SaleOrder.IsPropertyNull(SalesOrderRef.SalesOrder.DemandCodeProperty))
                     {
-                        this._SetPropertyValue(NetDemandDs.NetDemand.DemandCodeProperty, _SaleOrder.DemandCode);
+                        this._SetPropertyValue(NetDemandDs.NetDemandDataTable.DemandCodeProperty, _SaleOrder.DemandCode);
                     }
                     else
                     {
-                        this._SetPropertyValue(NetDemandDs.NetDemand.DemandCodeProperty, null);
+                        this._SetPropertyValue(NetDemandDs.NetDemandDataTable.DemandCodeProperty, null);
                     }
 
                     CopyUserDefineItem();
@@ -591,7 +598,7 @@ namespace SelsaRo.U8.MPS.BE
         private ItemChangeEventArgs __CheckPropertySoSeq(object oldVal, object newVal)
         {
             CResource cr = null;
-            if (IsPropertyNull(NetDemandDs.NetDemand.SoCodeProperty) ||
+            if (IsPropertyNull(NetDemandDs.NetDemandDataTable.SoCodeProperty) ||
                 this.SoCode == string.Empty)
             {
                 return null;
@@ -599,8 +606,8 @@ namespace SelsaRo.U8.MPS.BE
             // A sequence of zero or below clears the line link instead of being looked up.
             if (this.SoSeq <= 0)
             {
-                this._SetPropertyValue(NetDemandDs.NetDemand.SoSeqProperty, null);
-                this._SetPropertyValue(NetDemandDs.NetDemand.SoDIdProperty, null);
+                this._SetPropertyValue(NetDemandDs.NetDemandDataTable.SoSeqProperty, null);
+                this._SetPropertyValue(NetDemandDs.NetDemandDataTable.SoDIdProperty, null);
                 _SaleOrder = null;
                 return null;
             }
@@ -615,14 +622,14 @@ namespace SelsaRo.U8.MPS.BE
                     CResource.CreateResource("U8.MOM.1013063", this.SoCode, this.SoSeq);
                 throw new UFBusinessException(cr);
             }
-            this._SetPropertyValue(NetDemandDs.NetDemand.SoDIdProperty, _SaleOrder.OrderDId);
+            this._SetPropertyValue(NetDemandDs.NetDemandDataTable.SoDIdProperty, _SaleOrder.OrderDId);
             if (!_SaleOrder.IsPropertyNull(SalesOrderRef.SalesOrder.DemandCodeProperty))
             {
-                this._SetPropertyValue(NetDemandDs.NetDemand.DemandCodeProperty, _SaleOrder.DemandCode);
+                this._SetPropertyValue(NetDemandDs.NetDemandDataTable.DemandCodeProperty, _SaleOrder.DemandCode);
             }
             else
             {
-                this._SetPropertyValue(NetDemandDs.NetDemand.DemandCodeProperty, null);
+                this._SetPropertyValue(NetDemandDs.NetDemandDataTable.DemandCodeProperty, null);
             }
 
             CopyUserDefineItem();
@@ -645,7 +652,7 @@ namespace SelsaRo.U8.MPS.BE
                 CResource cr = CResource.CreateResource("U8.MPS.1013062", this.DemandCode);
                 throw new UFBusinessException(cr);
             }
-            this._SetPropertyValue(NetDemandDs.NetDemand.SoDIdProperty, this.DemandCode);
+            this._SetPropertyValue(NetDemandDs.NetDemandDataTable.SoDIdProperty, this.DemandCode);
 
             _DemandCodeItem = item;
             return null;   
@@ -665,7 +672,7 @@ namespace SelsaRo.U8.MPS.BE
 
         private ItemChangeEventArgs __CheckPropertyPlanQty(object oldVal, object newVal)
         {
-            if (IsPropertyNull(NetDemandDs.NetDemand.PlanQtyProperty))
+            if (IsPropertyNull(NetDemandDs.NetDemandDataTable.PlanQtyProperty))
             {
                 return null;
             }
@@ -707,8 +714,8 @@ namespace SelsaRo.U8.MPS.BE
         {
             // Dates are compared only when both are present. For repetitive parts, the derived
             // FUCD must also not come after the due date.
-            if (!this.IsPropertyNull(NetDemandDs.NetDemand.StartDateProperty)
-                && !this.IsPropertyNull(NetDemandDs.NetDemand.LUCDProperty))
+            if (!this.IsPropertyNull(NetDemandDs.NetDemandDataTable.StartDateProperty)
+                && !this.IsPropertyNull(NetDemandDs.NetDemandDataTable.LUCDProperty))
             {
                 if (!Checker.ValidationCheckStartEndDateCompare(this.StartDate, this.DueDate))
                 {
@@ -741,18 +748,18 @@ namespace SelsaRo.U8.MPS.BE
 
         #region 操作
 
-        protected override System.Collections.ArrayList _SetProperty(string propertyName, object val)
+        protected override bool _SetProperty(string propertyName, object val)
         {
-            ArrayList arr = base._SetProperty(propertyName, val);
+            bool arr = base._SetProperty(propertyName, val);
             // FirmUser and FirmDate are left out so that SetFirmInfo can write them without
             // starting the firm logic again.
             switch (propertyName)
             {
-                case NetDemandDs.NetDemand.FirmUserProperty:
-                case NetDemandDs.NetDemand.FirmDateProperty:
+                case NetDemandDs.NetDemandDataTable.FirmUserProperty:
+                case NetDemandDs.NetDemandDataTable.FirmDateProperty:
                     break;
                 // Changing Status runs SetFirmInfo, which fills or clears the firm stamp.
-                case NetDemandDs.NetDemand.StatusProperty:
+                case NetDemandDs.NetDemandDataTable.StatusProperty:
                     SetFirmInfo();
                     break;
                 default:
@@ -795,8 +802,8 @@ namespace SelsaRo.U8.MPS.BE
                 //设为运算状态
                 if (this.Status != EnumStatus.Running)
                     this.Status = EnumStatus.Running;
-                this.SetPropertyNull(NetDemandDs.NetDemand.FirmUserProperty);
-                this.SetPropertyNull(NetDemandDs.NetDemand.FirmDateProperty);
+                this.SetPropertyNull(NetDemandDs.NetDemandDataTable.FirmUserProperty);
+                this.SetPropertyNull(NetDemandDs.NetDemandDataTable.FirmDateProperty);
             }
         }
 
@@ -813,27 +820,27 @@ namespace SelsaRo.U8.MPS.BE
                 {
                     // The copy is always manual and firmed, carries the given user and date, and
                     // starts with CrdQty at 0.
-                    case NetDemandDs.NetDemand.ManualFlagProperty:
+                    case NetDemandDs.NetDemandDataTable.ManualFlagProperty:
                         dest.__dataSource[col.ColumnName] = true;
                         break;
-                    case NetDemandDs.NetDemand.CrdQtyProperty:
+                    case NetDemandDs.NetDemandDataTable.CrdQtyProperty:
                         dest.__dataSource[col.ColumnName] = 0;
                         break;
-                    case NetDemandDs.NetDemand.FirmUserProperty:
+                    case NetDemandDs.NetDemandDataTable.FirmUserProperty:
                         dest.__dataSource[col.ColumnName] = userName;
                         break;
-                    case NetDemandDs.NetDemand.FirmDateProperty:
+                    case NetDemandDs.NetDemandDataTable.FirmDateProperty:
                         dest.__dataSource[col.ColumnName] = curDate;
                         break;
-                    case NetDemandDs.NetDemand.StatusProperty:
+                    case NetDemandDs.NetDemandDataTable.StatusProperty:
                         dest.__dataSource[col.ColumnName] = (Byte)EnumStatus.Firmed;
                         break;
                     // Ufts, DemandId and PlanCode keep the destination's own values.
                     case "Ufts":
                         break;
-                    case NetDemandDs.NetDemand.DemandIdProperty:
+                    case NetDemandDs.NetDemandDataTable.DemandIdProperty:
                         break;
-                    case NetDemandDs.NetDemand.PlanCodeProperty:
+                    case NetDemandDs.NetDemandDataTable.PlanCodeProperty:
                         break;
                     default:
                         dest.__dataSource[col.ColumnName] = source.__dataSource[col.ColumnName];
@@ -865,27 +872,27 @@ namespace SelsaRo.U8.MPS.BE
             // An empty code clears PartId and leaves SupplyType unchanged.
             if (invCode.Length == 0)
             {
-                this.SetPropertyNull(NetDemandDs.NetDemand.PartIdProperty);
+                this.SetPropertyNull(NetDemandDs.NetDemandDataTable.PartIdProperty);
                 return;
             }
             // PartCheck runs before the lookup, so an unknown code or free-item combination is
             // rejected before PartId changes.
             SelsaRo.U8.WELNOREN.BR.BRReferenceBEChecker.PartCheck(invCode, freeItem);
             PartRefItem part = PartRef.Instance.GetPartRefItem(invCode, freeItem);
-            this._SetProperty(NetDemandDs.NetDemand.PartIdProperty, part.PartId);
+            this._SetProperty(NetDemandDs.NetDemandDataTable.PartIdProperty, part.PartId);
             // The repetitive flag is cached right away, so IsRem has a value even if the part
             // later fails to resolve.
             if (BASBEValidater.IsValidPart(Part))
                 __isrem = Part.Inventory.InvAttr.IsReM;
             // A Wipin part is planned as internal supply. Every other part takes its own supply
             // type.
-            if (this.Part.Inventory.SupplyType == EnumPartType.Wipin)
+            if ((int)this.Part.Inventory.SupplyType == (int)EnumPartType.Wipin)
             {
                 this.SupplyType = EnumSupplyType.Internal;
             }
             else
             {
-                this.SupplyType = this.Part.Inventory.SupplyType;
+                this.SupplyType = (EnumSupplyType)this.Part.Inventory.SupplyType;
             }
         }
 

@@ -41,7 +41,7 @@ namespace SelsaRo.U8.MPS.BE
                 if (_minSystemDate == DateTime.MinValue)
                 {
 
-                    _minSystemDate = SelsaRo.U8.WELNOREN.Base.WELNORENApp.Instance.SystemContext.DateSettings.MinSystemDate;
+                    _minSystemDate = SelsaRo.U8.WELNOREN.WELNORENApp.Instance.SystemContext.DateSettings.MinSystemDate;
                 }
                 return _minSystemDate;
             }

@@ -8,7 +8,7 @@ using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DOSchema.MPS;
-using SelsaRo.U8.WELNOREN.Base;
+using SelsaRo.U8.WELNOREN;
 
 namespace SelsaRo.U8.MPS.BE
 {

@@ -276,6 +276,13 @@ namespace SelsaRo.U8.MPS.BE
         /// <summary>
         /// 判断时区的有效性
         /// </summary>
+        public static TimeBucketRefItem CheckTimeBucket(BusinessEntity source, String code)
+        {
+            TimeBucketRefItem item = TimeBucketRef.Instance[code];
+            CheckTimeBucket(item, code);
+            return item;
+        }
+
         public static void CheckTimeBucket(TimeBucketRefItem item, object para1)
         {
             //检查引用对象的有效性。

@@ -4,7 +4,7 @@ using System.Collections;
 using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.BE;
-using SelsaRo.U8.WELNOREN.Base;
+using SelsaRo.U8.WELNOREN;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DOSchema.MPS;
 using System.Collections.Generic;

@@ -249,79 +249,79 @@ namespace SelsaRo.U8.WELNOREN.DTF
             BASReferenceObject refObject = null;
             switch (enumRefType)
             {
-                case EnumBASRefType.DepartmentRef:
+                case EnumBASRefType.Department:
                     refObject = DepartmentRef.Instance;
                     break;
-                case EnumBASRefType.InventoryRef:
+                case EnumBASRefType.Inventory:
                     refObject = InventoryRef.Instance;
                     break;
-                case EnumBASRefType.InvFreeRef:
+                case EnumBASRefType.InvFree:
                     refObject = InvFreeRef.Instance;
                     break;
-                case EnumBASRefType.MetricUnitRef:
+                case EnumBASRefType.MetricUnit:
                     refObject = MetricUnitRef.Instance;
                     break;
-                case EnumBASRefType.PartRef:
+                case EnumBASRefType.PartsBom:
                     refObject = PartRef.Instance;
                     break;
-                case EnumBASRefType.QCheckProjectRef:
+                case EnumBASRefType.QCheckProject:
                     refObject = QCheckProjectRef.Instance;
                     break;
-                case EnumBASRefType.SalesOrderRef:
+                case EnumBASRefType.SalesOrder:
                     refObject = SalesOrderRef.Instance;
                     break;
-                case EnumBASRefType.VendorRef:
+                case EnumBASRefType.Vendor:
                     refObject = VendorRef.Instance;
                     break;
-                case EnumBASRefType.WarehouseRef:
+                case EnumBASRefType.Warehouse:
                     refObject = WarehouseRef.Instance;
                     break;
-                case EnumBASRefType.WorkCenterRef:
+                case EnumBASRefType.WorkCenter:
                     refObject = WorkCenterRef.Instance;
                     break;
-                case EnumBASRefType.CalendarRef:
+                case EnumBASRefType.Calendar:
                     refObject = CalendarRef.Instance;
                     break;
-                case EnumBASRefType.EcnGradeRef:
+                case EnumBASRefType.EcnGrade:
                     refObject = EcnGradeRef.Instance;
                     break;
-                case EnumBASRefType.EcnReasonRef:
+                case EnumBASRefType.EcnReason:
                     refObject = EcnReasonRef.Instance;
                     break;
-                case EnumBASRefType.ForecastRef:
+                case EnumBASRefType.Forecast:
                     refObject = ForecastRef.Instance;
                     break;
-                case EnumBASRefType.ForecastVersionRef:
+                case EnumBASRefType.ForecastVersion:
                     refObject = ForecastVersionRef.Instance;
                     break;
-                case EnumBASRefType.MOTypeRef:
+                case EnumBASRefType.MoType:
                     refObject = MoTypeRef.Instance;
                     break;
-                case EnumBASRefType.OperationRef:
+                case EnumBASRefType.Operation:
                     refObject = OperationRef.Instance;
                     break;
-                case EnumBASRefType.ProLineRef:
+                case EnumBASRefType.ProLine:
                     refObject = ProLineRef.Instance;
                     break;
-                case EnumBASRefType.ResourceRef:
+                case EnumBASRefType.Resource:
                     refObject = ResourceRef.Instance;
                     break;
-                case EnumBASRefType.SubPRoutingRef:
+                case EnumBASRefType.SubPRouting:
                     refObject = SubPRoutingRef.Instance;
                     break;
-                case EnumBASRefType.TimeBucketRef:
+                case EnumBASRefType.TimeBucket:
                     refObject = TimeBucketRef.Instance;
                     break;
-                case EnumBASRefType.TimeFenceRef:
+                case EnumBASRefType.TimeFence:
                     refObject = TimeFenceRef.Instance;
                     break;
-                case EnumBASRefType.WorkShiftRef:
+                case EnumBASRefType.WorkShift:
                     refObject = WorkShiftRef.Instance;
                     break;
-                case EnumBASRefType.UserDefineRef:
+                case EnumBASRefType.UserDefine:
                     refObject = UserDefineRef.Instance;
                     break;
-                case EnumBASRefType.UserRef:
+                case EnumBASRefType.User:
                     refObject = UserRef.Instance;
                     break;
             }

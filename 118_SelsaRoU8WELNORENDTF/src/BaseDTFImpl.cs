@@ -27,7 +27,7 @@ namespace SelsaRo.U8.WELNOREN.DTF
 				this._CheckUserTokenAbate();
 				// The token is checked first so that the context helper is built from the
 				// refreshed context.
-				this.__cHelper = new UserContextHelper(ClientUserContext.Instance.Context.token);
+				this.__cHelper = new UserContextHelper(ClientUserContext.Instance.Context);
 			}
 			catch (Exception e)
 			{

@@ -34,7 +34,7 @@ namespace SelsaRo.U8.WELNOREN.DTF
             this._CheckUserTokenAbate();
             //创建上下文工具对象
             __cHelper = new UserContextHelper(
-                    SelsaRo.U8.Framework.ContextSrv.ClientUserContext.Instance.Context.token);
+                    SelsaRo.U8.Framework.ContextSrv.ClientUserContext.Instance.Context);
         }
 
       

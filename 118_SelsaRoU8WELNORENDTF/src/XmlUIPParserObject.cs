@@ -15,6 +15,7 @@ using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.DTF.DataSchema;
 using System.Reflection;
 using SelsaRo.U8.WELNOREN.Base;
+using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using System.IO;
 namespace SelsaRo.U8.WELNOREN.DTF
 {
@@ -44,10 +45,10 @@ namespace SelsaRo.U8.WELNOREN.DTF
         private string __uipObjectName = string.Empty;
 
 
-        private readonly SelsaRo.U8.WELNOREN.Base.IDisplayEnumService DisplayEnum =
-(SelsaRo.U8.WELNOREN.Base.IDisplayEnumService)UFIDA.U8.WELNOREN.AppContext.Instance.GetObject("DisplayEnumService");
-        private SelsaRo.U8.WELNOREN.Base.IEnumConvert EnumConvert =
-(SelsaRo.U8.WELNOREN.Base.IEnumConvert)UFIDA.U8.WELNOREN.AppContext.Instance.GetObject("IntEnumConvert");
+        private readonly SelsaRo.U8.WELNOREN.DP.DisplayEnum.IDisplayEnumService DisplayEnum =
+(SelsaRo.U8.WELNOREN.DP.DisplayEnum.IDisplayEnumService)UFIDA.U8.WELNOREN.AppContext.Instance.GetObject("DisplayEnumService");
+        private SelsaRo.U8.WELNOREN.DP.DisplayEnumConvert EnumConvert =
+(SelsaRo.U8.WELNOREN.DP.DisplayEnumConvert)UFIDA.U8.WELNOREN.AppContext.Instance.GetObject("IntEnumConvert");
 
         /// <summary>
         /// 处理错误信息
@@ -319,7 +320,7 @@ namespace SelsaRo.U8.WELNOREN.DTF
             }
             else
             {
-                return (EnumConvert.GetEnumValueFromDisplayValue(EnumDisplayType.YesNo, displayValue) == 1);
+                return (EnumConvert.GetEnumValueFromDisplayValue(EnumDisplayType.Enum_BoolType, displayValue) == 1);
             }
         }
         /// <summary>
@@ -336,7 +337,7 @@ namespace SelsaRo.U8.WELNOREN.DTF
             }
             catch
             {
-                if (enumType == EnumDisplayType.YesNo)//bool型
+                if (enumType == EnumDisplayType.Enum_BoolType)//bool型
                 {
                     return DataConvertor.ToInt32(_GetBoolValue(displayValue));
                 }

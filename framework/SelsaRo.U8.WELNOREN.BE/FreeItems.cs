@@ -23,6 +23,8 @@ namespace SelsaRo.U8.WELNOREN.BE
             SetPropertyNull("Free" + index);
         }
 
+        public bool IsPropertyNull(int index) { return IsPropertyNull("Free" + index); }
+
         public string this[int index]
         {
             get { return (string)_GetPropertyValue("Free" + index); }

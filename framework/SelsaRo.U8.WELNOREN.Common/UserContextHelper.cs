@@ -22,6 +22,8 @@ namespace SelsaRo.U8.WELNOREN.Common
 
         public string UserId { get { return UserContextGetter.U8LoginInfo.UserId; } }
 
+        public string ConnectionString { get { return UserContextGetter.U8LoginInfo.ConnectionString; } }
+
         public DateTime OperDate { get { return UserContextGetter.U8LoginInfo.OperDate; } }
 
         /// <summary>The workflow auditor acting for the user; empty when none.</summary>

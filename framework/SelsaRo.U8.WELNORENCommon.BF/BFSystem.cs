@@ -6,7 +6,7 @@ using SelsaRo.U8.WELNORENCommon.DAC;
 namespace SelsaRo.U8.WELNORENCommon.BF
 {
     /// <summary>The dates and the site of the signed-in account, as its database gives them.</summary>
-    public class BFSystem : BFObject
+    public partial class BFSystem : BFObject
     {
         private DACSystem __NewDAC()
         {

@@ -1,6 +1,6 @@
 using System;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using System.Data;
 using System.Collections;
 using SelsaRo.U8.WELNOREN.Common;

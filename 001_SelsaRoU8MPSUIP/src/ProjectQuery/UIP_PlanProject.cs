@@ -1,20 +1,15 @@
 using System;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.Framework.BE;
-using SelsaRo.U8.WELNOREN.Common.Utility;
 using System.Collections;
-using SelsaRo.U8.MPE;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
-using SelsaRo.U8.WELNOREN.DO;
 using SelsaRo.U8.WELNOREN.UIP;
 using SelsaRo.U8.WELNOREN.Exceptions;
-using SelsaRo.U8.WELNOREN.DOSchema.Description;
 using SelsaRo.U8.WELNOREN.BR;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.Framework.ContextSrv;
 using SelsaRo.U8.WELNOREN.DOSchema.MPS;
 using SelsaRo.U8.MPS.BE;
-using SelsaRo.U8.MPS.BR;
 using SelsaRo.U8.BAS.BE;
 
 

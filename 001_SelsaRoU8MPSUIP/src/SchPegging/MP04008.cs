@@ -3,9 +3,8 @@ using System.Collections;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.BFBase;
 using System.Data;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using System.Xml;
 using SelsaRo.U8.Framework.Exceptions;
@@ -763,7 +762,7 @@ namespace SelsaRo.U8.MPS.UIP.SchPegging
             get { return _selType.ToString(); }
             set
             {
-                EnumPlanType newType = (EnumPlanType)this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumDisplayType_EnumPlanType, value);
+                EnumPlanType newType = (EnumPlanType)this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumPlanType, value);
                 // Changing the plan type resets the plan code and selected document, because a
                 // project belongs to a single plan type.
                 if (_selType != newType)

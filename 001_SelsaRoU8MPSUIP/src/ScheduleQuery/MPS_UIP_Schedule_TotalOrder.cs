@@ -4,7 +4,7 @@ using System.Data;
 
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.DOSchema.MPS;
 

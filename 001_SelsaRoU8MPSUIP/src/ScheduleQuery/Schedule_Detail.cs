@@ -4,7 +4,6 @@ using System.Collections;
 using SelsaRo.U8.MPS.BE;
 using SelsaRo.U8.Framework.BE;
 using SelsaRo.U8.WELNOREN.UIP;
-using SelsaRo.U8.Framework.Services;
 using SelsaRo.U8.WELNOREN.DOSchema.MPS;
 using SelsaRo.U8.MPS.UIP.ScheduleQuery.ParaSchema;
 
@@ -88,7 +87,7 @@ namespace SelsaRo.U8.MPS.UIP.ScheduleQuery
             DetailQueryParaSchema dataPara = new DetailQueryParaSchema();
             dataPara.AboveHeadRow = HeadRow;
             dataPara.ProjectItem = this.ParaSchema.ProjectItem;
-            dataPara.AboveDetailData = __sch.ScheduleItems._DataSource;
+            dataPara.AboveDetailData = __sch.ScheduleItems.DataView;
             dataPara.AboveDetailCurrentRowIndex = _CurrentDetailPropertyRow;
             dataPara.Version = this.ParaSchema.Version;
             dataPara.DataSortMgr = this.DataSortMgr;

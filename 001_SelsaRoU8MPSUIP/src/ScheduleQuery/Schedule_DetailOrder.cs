@@ -2,7 +2,7 @@ using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.MPS.BE;
 using SelsaRo.U8.WELNOREN.DOSchema.MPS;
 using SelsaRo.U8.Framework.BE;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using System;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.WELNOREN.BFDispatcher;

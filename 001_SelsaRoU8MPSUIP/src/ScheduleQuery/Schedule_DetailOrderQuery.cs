@@ -3,7 +3,6 @@ using System;
 using SelsaRo.U8.MPS.BE;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DOSchema.MPS;
-using SelsaRo.U8.MPS.UIP.WithValue;
 using System.Collections;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using System.Data;

@@ -4,27 +4,17 @@ using System.Resources;
 using SelsaRo.U8.Framework.Exceptions;
 using SelsaRo.U8.Framework.ContextSrv;
 using SelsaRo.U8.Framework.BE;
-using SelsaRo.U8.Framework.UIP;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN;
-using SelsaRo.U8.WELNOREN.AOP.UIBase;
 using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPDataSet;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.BR;
 using SelsaRo.U8.WELNOREN.UIP.PropertyProxy;
-using SelsaRo.U8.WELNOREN.AOP;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.Exceptions;
-using SelsaRo.U8.WELNOREN.Interfaces;
 using SelsaRo.U8.WELNOREN.UIP;
-using SelsaRo.U8.WELNOREN.DOSchema.Basic.BReport;
-using SelsaRo.U8.WELNOREN.DOSchema.BR.Data.BReport;
-using SelsaRo.U8.WELNOREN.DOSchema.Basic.ReportTool;
-using SelsaRo.U8.WELNOREN.DOSchema.Basic.EXCEL;
 using SelsaRo.U8.WELNOREN.DOSchema.MPS;
-using SelsaRo.U8.WELNOREN.DOSchema.BR;
 using SelsaRo.U8.MPS.UIP.ScheduleQuery.ParaSchema;
 
 namespace SelsaRo.U8.MPS.UIP.ScheduleQuery

@@ -1,9 +1,8 @@
 using System;
 using System.Data;
 using SelsaRo.U8.WELNOREN.DP;
-using SelsaRo.U8.WELNOREN.DP.DPObject;
+using static SelsaRo.U8.WELNOREN.DP.DPObject;
 using SelsaRo.U8.WELNOREN.Common;
-using SelsaRo.U8.WELNOREN.DP.UAP;
 using SelsaRo.U8.WELNOREN.DP.ToADO;
 
 

@@ -6,10 +6,8 @@ using SelsaRo.U8.Framework.Login.UI;
 using SelsaRo.U8.WELNOREN.UIP;
 using SelsaRo.U8.WELNOREN.DOSchema.MPS;
 using SelsaRo.U8.Framework.ContextSrv;
-using SelsaRo.U8.WELNOREN.DataSort;
 using SelsaRo.U8.MPS.UIP.ScheduleQuery;
 using SelsaRo.U8.MPS.UIP.ScheduleQuery.ParaSchema;
-using SelsaRo.U8.MPS.UIP.LoadUIP;
 
 namespace SelsaRo.U8.MPS.UIP.ScheduleQuery
 {

@@ -22,7 +22,7 @@ namespace SelsaRo.U8.MPS.BE.InternalClass
             {
                 if (_IContext == null)
                 {
-                    _IContext = new Internalclass.ContextBE();
+                    _IContext = new InternalClass.ContextBE();
                 }
                 return _IContext;
             }

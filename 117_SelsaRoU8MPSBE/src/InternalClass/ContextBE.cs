@@ -1,4 +1,4 @@
-namespace SelsaRo.U8.MPS.BE.Internalclass
+namespace SelsaRo.U8.MPS.BE.InternalClass
 {
     /// <summary>
     /// 上下文 业务实体类。

@@ -9,6 +9,7 @@ using SelsaRo.U8.WELNOREN.Base;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DP;
+using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using SelsaRo.U8.WELNOREN.DP.Exceptions;
 using SelsaRo.U8.WELNOREN.DTF.DataSchema;
 
@@ -62,7 +63,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                 // Parent row leaves p null, and the first use of p then throws.
                 BomDS.ParentRow p = __bomData.Parent.FindByBomId(v.BomId);
 
-                EnumBOMCatalogType bType = (EnumBOMCatalogType)_GetEnumValue(EnumDisplayType.BOM_Type, v.BomType);
+                EnumBOMCatalogType bType = (EnumBOMCatalogType)_GetEnumValue(EnumDisplayType.EnumBOMCatalogType, v.BomType);
 
                 #region Delete
                 if (OperationType == EnumDocOpType.Delete)
@@ -85,7 +86,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
 
                     // A standard BOM is keyed by its version, and any other catalog type by its
                     // ident code. The same split decides the lookup in __GetBomId.
-                    if (bType == EnumBOMCatalogType.StandardBom)
+                    if (bType == EnumBOMCatalogType.Standard)
                     {
                         bomBO.Version = v.Version;
                         bomBO.VersionDesc = v.VersionDesc;
@@ -120,7 +121,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                     // re-added from index 0 as a full replacement.
                     for (int i = dCount - 1; i >= 0; i--)
                         bomBO.DeleteDetail(i);
-                    if (bType == EnumBOMCatalogType.StandardBom)
+                    if (bType == EnumBOMCatalogType.Standard)
                     {
                         bomBO.VersionDesc = v.VersionDesc;
                         bomBO.VersionEffDate = v.VersionEffDate;
@@ -286,12 +287,12 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                 // Auxiliary unit data applies only to items that are not scalar. A change rate is
                 // set only for the FalseFloating metric type, and only when an auxiliary unit code
                 // is given.
-                if (invRef.MetricType != EnumMetricType.Scalar)
+                if (invRef.MetricType != EnumMetricType.Single)
                 {
                     ind.SetDetailProperty(k, "DAuxUnitCode", cRow.AuxUnitCode);
                     if (cRow.AuxUnitCode.Length != 0)
                     {
-                        if (invRef.MetricType == EnumMetricType.FalseFloating)
+                        if (invRef.MetricType == EnumMetricType.Float)
                         {   //ChangeRate(浮动)
                             ind.SetDetailProperty(k, "DChangeRate", cRow.ChangeRate);
                         }
@@ -334,7 +335,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                 pRow, "InvCode", "InvFree", "EngineerFigNo", out partCode, out partFreeCollection);
             PartRefItem part = PartRef.Instance.GetPartRefItem(partCode, partFreeCollection);
             int iret = Int32.MinValue;
-            if (bomType == EnumBOMCatalogType.StandardBom)
+            if (bomType == EnumBOMCatalogType.Standard)
                 iret = BOMExecutor.BFStandardBom_GetIdByParentVersion(
                     part.PartId, DataConvertor.ToInt32(bRow.Version), this);
             else
@@ -391,30 +392,30 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
             PreReferenceDefine[] predRefs = new PreReferenceDefine[6];
 
 
-            predRefs[0] = new PreReferenceDefine(EnumBASRefType.PartRef,
+            predRefs[0] = new PreReferenceDefine(EnumBASRefType.PartsBom,
                 "LoadByInvCodes", "Parent", "InvCode");
             predRefs[0].SetLoadMethodDelegate(
                 new DelegateLoadRefObjectDataByCodes(SelsaRo.U8.BAS.BE.PartRef.Instance.LoadByInvCodes));
-            predRefs[1] = new PreReferenceDefine(EnumBASRefType.InventoryRef,
+            predRefs[1] = new PreReferenceDefine(EnumBASRefType.Inventory,
                 "LoadByInvCodes", "Parent", "InvCode");
             predRefs[1].SetLoadMethodDelegate(
                 new DelegateLoadRefObjectDataByCodes(SelsaRo.U8.BAS.BE.InventoryRef.Instance.LoadByInvCodes));
 
 
-            predRefs[2] = new PreReferenceDefine(EnumBASRefType.PartRef,
+            predRefs[2] = new PreReferenceDefine(EnumBASRefType.PartsBom,
                 "LoadByInvCodes", "Component", "InvCode");
             predRefs[2].SetLoadMethodDelegate(
                 new DelegateLoadRefObjectDataByCodes(SelsaRo.U8.BAS.BE.PartRef.Instance.LoadByInvCodes));
-            predRefs[3] = new PreReferenceDefine(EnumBASRefType.InventoryRef,
+            predRefs[3] = new PreReferenceDefine(EnumBASRefType.Inventory,
                 "LoadByInvCodes", "Component", "InvCode");
             predRefs[3].SetLoadMethodDelegate(
                 new DelegateLoadRefObjectDataByCodes(SelsaRo.U8.BAS.BE.InventoryRef.Instance.LoadByInvCodes));
 
-            predRefs[4] = new PreReferenceDefine(EnumBASRefType.PartRef,
+            predRefs[4] = new PreReferenceDefine(EnumBASRefType.PartsBom,
                 "LoadByInvCodes", "ComponentSub", "InvCode");
             predRefs[4].SetLoadMethodDelegate(
                 new DelegateLoadRefObjectDataByCodes(SelsaRo.U8.BAS.BE.PartRef.Instance.LoadByInvCodes));
-            predRefs[5] = new PreReferenceDefine(EnumBASRefType.InventoryRef,
+            predRefs[5] = new PreReferenceDefine(EnumBASRefType.Inventory,
                 "LoadByInvCodes", "ComponentSub", "InvCode");
             predRefs[5].SetLoadMethodDelegate(
                 new DelegateLoadRefObjectDataByCodes(SelsaRo.U8.BAS.BE.InventoryRef.Instance.LoadByInvCodes));

@@ -54,7 +54,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
 
                 MP02001 bill = new MP02001();
 
-                SelsaRo.U8.MPS.UIP.InternalClass.EditableBill _bill = bill;
+                IBillCommand _bill = bill;
                 // New() must run before any property is set, or the values land on no open bill.
                 _bill.New();
                 IBill orgProp = bill;

@@ -6,15 +6,11 @@ using System.Data;
 
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.Framework.LoginContext;
-using UFIDA.U8;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.DTF.DataSchema;
 using SelsaRo.U8.WELNOREN.DTF.Biz;
-using SelsaRo.U8.WELNOREN.DTF.UIP;
-using SelsaRo.U8.WELNOREN.DTF.Core;
-using SelsaRo.U8.WELNOREN.DTF.BE;
 using SelsaRo.U8.WELNOREN.DTF.Exceptions;
 using zkz = SelsaRo.U8.MO.UIP;
 //------------------------------------------------------
@@ -89,7 +85,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                 // User-defined header fields run from 1 through 16; a DBNull value becomes an
                 // empty string through ToString.
                 int n; for (n = 1; n <= 16; n++)
-                    mOrder2UFKz1.PMOrder.UserDefineItem[n] = topTableRow["Define_" + n].ToString();
+                    mOrder2UFKz1.SetDefineProperty(n, topTableRow["Define_" + n].ToString());
                 #endregion
                 #region    第二部分：生产订单表体信息
 
@@ -130,10 +126,10 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                     SelsaRo.U8.BAS.BE.InventoryRefItem item = SelsaRo.U8.BAS.BE.InventoryRef.Instance[Row.InvCode];
                     // Aux unit and aux quantity apply only to items that are not fixed-conversion;
                     // the change rate is passed only for floating conversion.
-                    if (item.MetricType != SelsaRo.U8.WELNOREN.Common.EnumMetricType.FixedConversion)
+                    if (item.MetricType != SelsaRo.U8.WELNOREN.Common.EnumMetricType.Fixed)
                     {
                         mO21_Bill.SetDetailProperty(j, "DAuxUnitCode", Row.AuxUnitCode);
-                        if (item.MetricType == SelsaRo.U8.WELNOREN.Common.EnumMetricType.FloatConversion)
+                        if (item.MetricType == SelsaRo.U8.WELNOREN.Common.EnumMetricType.Float)
                         {
                             mO21_Bill.SetDetailProperty(j, "DChangeRate", Row.ChangeRate);
                         }
@@ -298,10 +294,10 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                             //修改增加辅单位以及定额独立的情况;
                             //非固定数，需要生成辅单位数据
                             SelsaRo.U8.BAS.BE.InventoryRefItem allocateItem = SelsaRo.U8.BAS.BE.InventoryRef.Instance[Row1.InvCode];
-                            if (allocateItem.MetricType != SelsaRo.U8.WELNOREN.Common.EnumMetricType.FixedConversion)
+                            if (allocateItem.MetricType != SelsaRo.U8.WELNOREN.Common.EnumMetricType.Fixed)
                             {
                                 mO21_AllocateBill.SetDetailProperty(k, "DAuxUnitCode", Row1.AuxUnitCode);
-                                if (allocateItem.MetricType == SelsaRo.U8.WELNOREN.Common.EnumMetricType.FloatConversion)
+                                if (allocateItem.MetricType == SelsaRo.U8.WELNOREN.Common.EnumMetricType.Float)
                                 {
                                     mO21_AllocateBill.SetDetailProperty(k, "DChangeRate", Row1.ChangeRate);
                                 }
@@ -358,7 +354,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                 // true.
                 if (mOrder2UFBill1.DetailCount > 0)
                 {
-                    mOrder2UFKz1.PMOrder.VTid = DataConvertor.ToInt(this._GetDefaultVTID());
+                    mOrder2UFKz1.VTid = this._GetDefaultVTID();
 
                     if (hasMoAllocate)
                     {

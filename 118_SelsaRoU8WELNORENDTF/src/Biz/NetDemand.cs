@@ -4,15 +4,11 @@ using System.Data;
 
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.Framework.LoginContext;
-using UFIDA.U8;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.DTF.DataSchema;
 using SelsaRo.U8.WELNOREN.DTF.Biz;
-using SelsaRo.U8.WELNOREN.DTF.UIP;
-using SelsaRo.U8.WELNOREN.DTF.Core;
-using SelsaRo.U8.WELNOREN.DTF.BE;
 using ufsk = SelsaRo.U8.MPS.UIP;
 //------------------------------------------------------
 //=====   描述：EnumBillType.NetDemand
@@ -197,7 +193,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
 
                 {
                     // This call passes true, unlike the order and operation imports.
-                    mp04005UFKz1.VTid = DataConvertor.ToInt(this._GetDefaultVTID(true));
+                    mp04005UFKz1.VTid = this._GetDefaultVTID(true);
                     mp04005UFKz1.Save();
                 }
 

@@ -4,15 +4,11 @@ using System.Data;
 
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.Framework.LoginContext;
-using UFIDA.U8;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.DTF.DataSchema;
 using SelsaRo.U8.WELNOREN.DTF.Biz;
-using SelsaRo.U8.WELNOREN.DTF.UIP;
-using SelsaRo.U8.WELNOREN.DTF.Core;
-using SelsaRo.U8.WELNOREN.DTF.Proxy;
 using qwe = SelsaRo.U8.SF.UIP;
 //------------------------------------------------------
 //= 描述：EnumBillType.OperationUIP ================
@@ -159,7 +155,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                 #endregion
                 #region    生成UI类数据
 
-                fc01005UFKz1.VTid = DataConvertor.ToInt(this._GetDefaultVTID());
+                fc01005UFKz1.VTid = this._GetDefaultVTID();
                 fc01005UFKz1.Save();
 
                 #endregion

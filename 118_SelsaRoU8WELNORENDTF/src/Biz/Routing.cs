@@ -1,6 +1,7 @@
 using System;
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DP;
+using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.DTF.DataSchema;
 using SelsaRo.U8.SF.UIP;
@@ -59,7 +60,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                 IBill iB = __operDoc;
                 // A value of 1 means a version-keyed routing; any other value is treated as
                 // identity-code keyed.
-                int routeType = _GetEnumValue(EnumDisplayType.SF_PrdOrMold, topRow.RountingType);
+                int routeType = _GetEnumValue(EnumDisplayType.EnumRountingType, topRow.RountingType);
 
                 if (this.OperationType == EnumDocOpType.Delete)
                 {

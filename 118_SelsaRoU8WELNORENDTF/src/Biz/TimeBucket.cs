@@ -1,5 +1,6 @@
 using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.DP;
+using SelsaRo.U8.WELNOREN.DP.DisplayEnum;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.WELNOREN.DTF.DataSchema;
 using SelsaRo.U8.MPS.UIP;
@@ -55,11 +56,11 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                 // StartLoc, and any other value or a blank type writes neither.
                 if (!row.IsTbTypeNull() && row.TbType.Length > 0)
                 {
-                    if (_GetEnumValue(EnumDisplayType.MPS_BucketRange, row.TbType) == 1)
+                    if (_GetEnumValue(EnumDisplayType.EnumTbType, row.TbType) == 1)
                     {
                         iB.SetDetailProperty(j, "DDays", row.Days);
                     }
-                    if (_GetEnumValue(EnumDisplayType.MPS_BucketRange, row.TbType) == 2)
+                    if (_GetEnumValue(EnumDisplayType.EnumTbType, row.TbType) == 2)
                     {
                         iB.SetDetailProperty(j, "DStartLoc", row.StartLoc);
                     }

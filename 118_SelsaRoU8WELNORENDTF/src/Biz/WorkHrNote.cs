@@ -1,12 +1,7 @@
 using System;
 
-using SelsaRo.U8.Framework.BusinessEntity.BillControls;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.SF.UIP;
-using SelsaRo.U8.Framework.Integration;
-using SelsaRo.U8.Framework.Integration.Common;
-using SelsaRo.U8.Framework.BusinessEntity;
-using SelsaRo.U8.Framework.BusinessEntity.BillModels;
 using System.Xml.Schema;
 using System.Data;
 using SelsaRo.U8.WELNOREN.DTF.DataSchema;
@@ -123,7 +118,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                         {
                             __AddSum(uip, k, dRows[k] as WorkHrNoteDS.WorkhrNoteSumRow);
                         }
-                        bill.VTid = _GetDefaultVTID();
+                        uip.VTid = _GetDefaultVTID();
                         int ret = uip.Save();
                         // A Save result of -1 is raised as resource U8.SFC.8712003.
                         if (ret == -1)

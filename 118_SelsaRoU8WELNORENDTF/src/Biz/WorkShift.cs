@@ -1,10 +1,5 @@
-using SelsaRo.U8.Framework.BusinessEntity.BillControls;
 using SelsaRo.U8.WELNOREN.DP;
 using SelsaRo.U8.SF.UIP;
-using SelsaRo.U8.Framework.Integration;
-using SelsaRo.U8.Framework.Integration.Common;
-using SelsaRo.U8.Framework.BusinessEntity;
-using SelsaRo.U8.Framework.BusinessEntity.BillModels;
 using System.Xml.Schema;
 using SelsaRo.U8.WELNOREN.DTF.DataSchema;
 using SelsaRo.U8.WELNOREN.Common;

@@ -651,7 +651,6 @@ namespace SelsaRo.U8.WELNOREN.DTF.DataSchema {
             }
         }
         
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class AllocateSubRow : global::System.Data.DataRow {
             
             /// <summary>

@@ -523,8 +523,6 @@ namespace SelsaRo.U8.WELNOREN.DTF.DataSchema {
         ///</summary>
         public partial class RoutingResRow : DataRow {
             
-            private RoutingResDataTable tableRoutingRes;
-            
             [DebuggerNonUserCode()]
             public void SetPRoutingDIdNull() {
                 this[this.tableRoutingRes.PRoutingDIdColumn] = System.Convert.DBNull;

@@ -3,7 +3,7 @@ using System.Data;
 using System.Collections;
 
 using SelsaRo.U8.WELNOREN.DP.Sort;
-using SelsaRo.U8.WELNOREN.DP.Sort.DPSortDs;
+using static SelsaRo.U8.WELNOREN.DP.Sort.DPSortDs;
 
 using SelsaRo.U8.BAS.BE;
 using SelsaRo.U8.WELNOREN.Common;
