@@ -34,14 +34,13 @@ namespace UIEngine
             throw new TypeLoadException("no class " + name);
         }
 
-        private static int RunFlow(string[] args, clsLogin login, string module)
+        private static int RunFlow(string[] args, clsLogin login, string[] session)
         {
             try
             {
-                string[] session = FlowSession(args[0]);
                 ProductContext context = new ProductContext();
                 context.calledContext.token = login.userToken;
-                context.calledContext.subId = module;
+                context.calledContext.subId = session[0];
                 Type taker = Type.GetType(session[1], true);
                 if (typeof(IFlow).IsAssignableFrom(taker))
                 {
@@ -53,15 +52,7 @@ namespace UIEngine
                     taker.GetProperty(session[2]).SetValue(null, context, null);
 
                 IFlow flow = args.Length > 2 && args[1].IndexOf('.') > 0 ? (IFlow)Activator.CreateInstance(FindType(args[1])) : null;
-                ArrayList tasks = new ArrayList();
-                for (int i = flow == null ? 1 : 2; i < args.Length; i++)
-                {
-                    int eq = args[i].IndexOf('=');
-                    if (tasks.Count > 0 && eq > 0)
-                        ((Task)tasks[tasks.Count - 1])[args[i].Substring(0, eq)] = args[i].Substring(eq + 1);
-                    else
-                        tasks.Add(new Task(args[i]));
-                }
+                ArrayList tasks = Tasks(args, flow == null ? 1 : 2);
                 using (ControllerBase controller = (ControllerBase)Activator.CreateInstance(FindType(args[0])))
                 {
                     foreach (Task task in tasks)

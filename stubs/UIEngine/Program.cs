@@ -28,23 +28,16 @@ namespace UIEngine
             Trace.AutoFlush = true;
             Trace.Listeners.Add(new TextWriterTraceListener(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UIEngine.log")));
             string program = args[0];
-            string module = program.IndexOf('.') > 0 ? FlowSession(program)[0] : program.Length >= 2 ? program.Substring(0, 2) : program;
+            string[] session = program.IndexOf('.') > 0 ? FlowSession(program) : null;
+            string module = session != null ? session[0] : program.Length >= 2 ? program.Substring(0, 2) : program;
             clsLogin login = new clsLogin();
             if (!login.login(module))
             {
                 Console.Error.WriteLine("sign-in failed: " + login.ErrDescript);
                 return 1;
             }
-            if (program.IndexOf('.') > 0) return RunFlow(args, login, module);
-            ArrayList tasks = new ArrayList();
-            foreach (string arg in args)
-            {
-                int eq = arg.IndexOf('=');
-                if (tasks.Count > 0 && eq > 0)
-                    ((Task)tasks[tasks.Count - 1])[arg.Substring(0, eq)] = arg.Substring(eq + 1);
-                else if (arg != program || tasks.Count > 0)
-                    tasks.Add(new Task(arg));
-            }
+            if (session != null) return RunFlow(args, login, session);
+            ArrayList tasks = Tasks(args, 1);
             using (UIPController controller = NewController(program))
             {
                 Task open = new Task("ShowProgram");
@@ -58,6 +51,21 @@ namespace UIEngine
                 }
             }
             return 0;
+        }
+
+        /// <summary>The tasks from args[first] on: a name=value argument is a value of the task before it.</summary>
+        private static ArrayList Tasks(string[] args, int first)
+        {
+            ArrayList tasks = new ArrayList();
+            for (int i = first; i < args.Length; i++)
+            {
+                int eq = args[i].IndexOf('=');
+                if (tasks.Count > 0 && eq > 0)
+                    ((Task)tasks[tasks.Count - 1])[args[i].Substring(0, eq)] = args[i].Substring(eq + 1);
+                else
+                    tasks.Add(new Task(args[i]));
+            }
+            return tasks;
         }
 
         private static UIPController NewController(string program)
