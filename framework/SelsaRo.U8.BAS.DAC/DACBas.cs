@@ -4,8 +4,13 @@ using SelsaRo.U8.WELNOREN.DAC;
 namespace SelsaRo.U8.BAS.DAC
 {
     /// <summary>The account settings the manufacturing documents read (AccInformation, SQLCBas).</summary>
-    public partial class DACBas : DACObject
+    public partial class DACBas : DACBasObject
     {
+        public DACBas()
+            : base("SQLCBas")
+        {
+        }
+
         /// <summary>Whether the account's HY system is started (its setting 603 holds a value).</summary>
         public bool IsHYStart()
         {

@@ -4,8 +4,13 @@ using SelsaRo.U8.WELNOREN.DAC;
 namespace SelsaRo.U8.BAS.DAC
 {
     /// <summary>The plan codes and ATP rules as the reference caches read them (SQLC870), and the lead time accumulation of the items.</summary>
-    public class DACBas870 : DACObject
+    public partial class DACBas870 : DACBasObject
     {
+        public DACBas870()
+            : base("SQLC870")
+        {
+        }
+
         public int LoadPlanCodeRefByCode(DataSet ds, string code)
         {
             ExecuteParameters parameters = new ExecuteParameters();

@@ -4,8 +4,13 @@ using SelsaRo.U8.WELNOREN.DAC;
 namespace SelsaRo.U8.BAS.DAC
 {
     /// <summary>The basic-archive processes over the commands of SQLCBasProcess.</summary>
-    public partial class DACBasProcess : DACObject
+    public partial class DACBasProcess : DACBasObject
     {
+        public DACBasProcess()
+            : base("SQLCBasProcess")
+        {
+        }
+
         /// <summary>How many equipment work records use the shift code.</summary>
         public int GetWorkshiftCntByEQWork(string code)
         {

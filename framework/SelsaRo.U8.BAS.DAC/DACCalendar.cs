@@ -5,8 +5,13 @@ using SelsaRo.U8.WELNOREN.DOSchema.BAS;
 namespace SelsaRo.U8.BAS.DAC
 {
     /// <summary>The work calendars (bas_calendar) and their days (bas_calendardetail).</summary>
-    public partial class DACCalendar : DACObject
+    public partial class DACCalendar : DACBasObject
     {
+        public DACCalendar()
+            : base("SQLCCalendar")
+        {
+        }
+
         /// <summary>The id of the calendar of the code; -1 when there is none.</summary>
         public int GetCalendarIdByCode(string code)
         {
@@ -35,6 +40,23 @@ namespace SelsaRo.U8.BAS.DAC
             parameters.Add("@eDate", eDate);
             _Fill(ds, "CalendarDetail", "BAS", "SQLCCalendar", "CalendarDetail", EnumSqlFunctionType.Select, parameters);
             return count;
+        }
+
+        /// <summary>Fills the calendar and all its days; the number of calendars found.</summary>
+        public int RetrieveAll(CalendarDs ds, int calendarId)
+        {
+            int count = Fill(ds, "Calendar", "Calendar", "@CalendarId", calendarId);
+            Fill(ds, "CalendarDetail", "SelectCalendarDetail_ALL", "@CalendarId", calendarId);
+            return count;
+        }
+
+        /// <summary>Writes the changed calendars and days: removed days and calendars first, then calendars and days.</summary>
+        public void Save(CalendarDs ds)
+        {
+            _Persist(ds, "CalendarDetail", "BAS", "SQLCCalendar", "CalendarDetail", EnumSqlFunctionType.Delete);
+            _Persist(ds, "Calendar", "BAS", "SQLCCalendar", "Calendar", EnumSqlFunctionType.Delete);
+            _Persist(ds, "Calendar", "BAS", "SQLCCalendar", "Calendar", EnumSqlFunctionType.Insert);
+            _Persist(ds, "CalendarDetail", "BAS", "SQLCCalendar", "CalendarDetail", EnumSqlFunctionType.Insert);
         }
     }
 }
