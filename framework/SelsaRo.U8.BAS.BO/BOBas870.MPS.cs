@@ -6,7 +6,7 @@ using SelsaRo.U8.WELNOREN.DOSchema.BAS;
 namespace SelsaRo.U8.BAS.BO
 {
     /// <summary>The plan codes of the reference cache, and the lead time accumulation of the items.</summary>
-    public class BOBas870 : BusinessObject
+    public partial class BOBas870 : BusinessObject
     {
         private T __NewDAC<T>() where T : SelsaRo.U8.WELNOREN.DAC.DACObject, new()
         {
