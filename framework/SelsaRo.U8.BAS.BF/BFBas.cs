@@ -6,7 +6,7 @@ using SelsaRo.U8.WELNOREN.Common;
 namespace SelsaRo.U8.BAS.BF
 {
     /// <summary>The account settings facade (BASExecutor's BFBas calls).</summary>
-    public partial class BFBas : BFObject
+    public partial class BFBas : BFBasObject
     {
         public IServiceReturn IsHYStart(IQueryParameterBase param)
         {

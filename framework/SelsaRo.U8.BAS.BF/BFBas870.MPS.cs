@@ -6,7 +6,7 @@ using SelsaRo.U8.WELNOREN.Common;
 namespace SelsaRo.U8.BAS.BF
 {
     /// <summary>The plan code references of the MPS screens ("Code", "ID").</summary>
-    public class BFBAS870 : BFObject
+    public partial class BFBAS870 : BFBasObject
     {
         private BOBas870 __NewBO()
         {
@@ -33,7 +33,7 @@ namespace SelsaRo.U8.BAS.BF
     }
 
     /// <summary>The lead time accumulation of the items (MP03001).</summary>
-    public class BFBasProcess : BFObject
+    public partial class BFBasProcess : BFBasObject
     {
         public IServiceReturn AccuLeadTimeProcess(IQueryParameterBase param)
         {

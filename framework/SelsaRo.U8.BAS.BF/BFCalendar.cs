@@ -7,7 +7,7 @@ using SelsaRo.U8.WELNOREN.Common;
 namespace SelsaRo.U8.BAS.BF
 {
     /// <summary>The work calendar facade: "Code" names the calendar, "sDate" and "eDate" the days to load.</summary>
-    public class BFCalendar : BFObject
+    public partial class BFCalendar : BFBasObject
     {
         private BOCalendar __NewBO()
         {
