@@ -6,9 +6,9 @@ using SelsaRo.U8.WELNOREN.DAC;
 namespace SelsaRo.U8.BAS.DAC
 {
     /// <summary>
-    /// What the BAS DACs share: the commands of their SQL command collection (module BAS) by name,
-    /// with values by parameter name ("@Code", code, ...); a command that takes a list of keys gets
-    /// it as its control parameter of the name it reads ("PartIds", ...).
+    /// What the BAS DACs share: the commands of their SQL command collection (of module BAS unless
+    /// named) by name, with values by parameter name ("@Code", code, ...); a command that takes a
+    /// list of keys gets it as its control parameter of the name it reads ("PartIds", ...).
     /// </summary>
     public abstract class DACBasObject : DACObject
     {
@@ -77,9 +77,9 @@ namespace SelsaRo.U8.BAS.DAC
         public T RetrieveByBomId<T>(string table, int bomId, bool ecn) where T : DataSet, new()
         {
             T ds = new T();
-            foreach (string rows in new string[] { "Parent", "Component", "ComponentSub" })
+            foreach (string kind in new string[] { "Parent", "Component", "ComponentSub" })
             {
-                Fill(ds, table, "Retrieve" + (ecn ? "Ecn" : "") + rows + "ByBomId", "@BomId", bomId);
+                Fill(ds, table, "Retrieve" + (ecn ? "Ecn" : "") + kind + "ByBomId", "@BomId", bomId);
             }
             return ds;
         }
