@@ -4,7 +4,7 @@ using System.Xml;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.Framework.ContextSrv;
 using SelsaRo.U8.WELNOREN.Common;
-using U8InterfaceNet;
+using UFBillComponent;
 
 namespace SelsaRo.U8.WELNOREN.U8COM
 {
@@ -22,20 +22,16 @@ namespace SelsaRo.U8.WELNOREN.U8COM
             set { __context = value; }
         }
 
-        private static clsBillComponent __OpenBill(string voucherType)
+        private static _clsBillComponent __OpenBill(string voucherType)
         {
-            clsBillComponent bill = new clsBillComponentClass();
-            if (!bill.InitBill(UserContextGetter.U8LoginInfo.ConnectionString, voucherType))
-            {
-                throw new ApplicationException("The document number service did not open voucher type " + voucherType
-                    + " (error " + bill.GetLastErrorA() + ").");
-            }
+            _clsBillComponent bill = new clsBillComponentClass();
+            bill.InitBill(UserContextGetter.U8LoginInfo.ConnectionString, ref voucherType);
             return bill;
         }
 
         /// <summary>
-        /// The numbering formula: "Formula" the service's number format, "GenType" Auto, and no
-        /// prefix fields ("Field") or repeat ("RepeatDo").
+        /// The numbering formula: "Formula" the service's number format, "GenType" Auto, the
+        /// prefixes' source fields ("Field") and no repeat ("RepeatDo").
         /// </summary>
         public Hashtable GetVoucherIDFormula(string voucherType)
         {
@@ -43,39 +39,32 @@ namespace SelsaRo.U8.WELNOREN.U8COM
             formula["Formula"] = __OpenBill(voucherType).GetBillFormat();
             formula["GenType"] = EnumAutoDocNoType.Auto;
             formula["RepeatDo"] = false;
-            formula["Field"] = new string[0];
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml((string)formula["Formula"]);
+            ArrayList fields = new ArrayList();
+            foreach (XmlElement prefix in doc.DocumentElement.SelectNodes("前缀[@源表字段名!='']"))
+                fields.Add(prefix.GetAttribute("源表字段名"));
+            formula["Field"] = (string[])fields.ToArray(typeof(string));
             return formula;
         }
 
         /// <summary>
-        /// The next number of the voucher type for the prefix field values; isRealID takes the
-        /// number (saves it) rather than previewing it.
+        /// The next number of the voucher type for the prefix field values (each the seed of the
+        /// prefix whose source field it is); formula is the number format, or null to read it.
+        /// isRealID takes the number (saves it) rather than previewing it.
         /// </summary>
         public string GetVoucherIDUsingBillField(string voucherType, string formula, Hashtable prefixFields, bool isRealID)
         {
+            _clsBillComponent service = __OpenBill(voucherType);
             XmlDocument doc = new XmlDocument();
-            XmlElement bill = doc.CreateElement("Bill");
-            bill.SetAttribute("VoucherType", voucherType);
-            bill.SetAttribute("Formula", formula);
-            if (prefixFields != null)
+            doc.LoadXml(string.IsNullOrEmpty(formula) ? service.GetBillFormat() : formula);
+            foreach (XmlElement prefix in doc.DocumentElement.SelectNodes("前缀"))
             {
-                foreach (DictionaryEntry field in prefixFields)
-                {
-                    XmlElement e = doc.CreateElement("Field");
-                    e.SetAttribute("Name", (string)field.Key);
-                    e.SetAttribute("Value", Convert.ToString(field.Value));
-                    bill.AppendChild(e);
-                }
+                object value = prefixFields == null ? null : prefixFields[prefix.GetAttribute("源表字段名")];
+                if (value != null)
+                    prefix.SetAttribute("种子", value is DateTime ? ((DateTime)value).ToString("yyyyMMdd") : Convert.ToString(value));
             }
-            doc.AppendChild(bill);
-            clsBillComponent service = __OpenBill(voucherType);
-            string number = service.GetNumber(doc.OuterXml, isRealID);
-            if (service.GetLastErrorA() != 0)
-            {
-                throw new ApplicationException("The document number service gave no number for voucher type " + voucherType
-                    + " (error " + service.GetLastErrorA() + ").");
-            }
-            return number;
+            return service.GetNumber(doc.OuterXml, isRealID);
         }
     }
 }

@@ -43,9 +43,19 @@ namespace AuditEngine
             string action = KeySet(new string[] { "Action=" + args[3] });
             string bizData = string.Empty;
             string errMsg = string.Empty;
-            bool done = args[2] == "do"
-                ? plugin.DoAudition(ref keySet, action, ref bizData, ClientUserContext.Instance.Context, ref errMsg)
-                : plugin.UndoAudition(ref keySet, action, ref bizData, ClientUserContext.Instance.Context, ref errMsg);
+            bool done;
+            try
+            {
+                done = args[2] == "do"
+                    ? plugin.DoAudition(ref keySet, action, ref bizData, ClientUserContext.Instance.Context, ref errMsg)
+                    : plugin.UndoAudition(ref keySet, action, ref bizData, ClientUserContext.Instance.Context, ref errMsg);
+            }
+            catch (Exception e)
+            {
+                // a plug-in that throws has not handled the step: the engine reports the exception as its error
+                done = false;
+                errMsg = e.GetType().FullName + ": " + e.Message;
+            }
             Console.WriteLine("== " + args[2] + " " + args[3] + ": " + (done ? "handled" : "not handled"));
             if (bizData.Length > 0) Console.WriteLine("bizdata = " + bizData);
             if (errMsg.Length > 0) Console.WriteLine("error = " + errMsg);
