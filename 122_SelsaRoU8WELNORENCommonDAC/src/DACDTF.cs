@@ -416,5 +416,46 @@ namespace SelsaRo.U8.WELNORENCommon.DAC
             }
             return aiId.Length;
         }
+
+        public int RetrieveWorkHrNoteByCondition(DataSet ds, string whereCondition)
+        {
+            ExecuteParameters ep = new ExecuteParameters();
+            Hashtable htHashtable = new Hashtable();
+            htHashtable["Condition"] = whereCondition;
+            ArrayList aryId = this._FillArrayUsingColumn("WELNOREN", "DTFSQLC",
+                "WorkHrNote_GetIDsByCondition", 0, EnumSqlFunctionType.Execute, ep, htHashtable);
+            if (aryId == null) return -1;
+            int[] aiId = (int[])aryId.ToArray(typeof(int));
+
+            foreach (int iId in aiId)
+            {
+                ep = new ExecuteParameters();
+                ep.Add("@WorkHrId", iId);
+                this._Fill(ds, "WorkhrNote", "WELNOREN", "DTFSQLC", "WorkHrNote_GetWorkhrNote", EnumSqlFunctionType.Execute, ep);
+                this._Fill(ds, "WorkhrNoteSum", "WELNOREN", "DTFSQLC", "WorkHrNote_GetWorkhrNoteSum", EnumSqlFunctionType.Execute, ep);
+                this._Fill(ds, "WorkhrNoteReason", "WELNOREN", "DTFSQLC", "WorkHrNote_GetWorkhrNoteReason", EnumSqlFunctionType.Execute, ep);
+                this._Fill(ds, "WorkhrNoteDetail", "WELNOREN", "DTFSQLC", "WorkHrNote_GetWorkhrNoteDetail", EnumSqlFunctionType.Execute, ep);
+            }
+            return aiId.Length;
+        }
+
+        public int RetrieveOpTransformByCondition(DataSet ds, string whereCondition)
+        {
+            ExecuteParameters ep = new ExecuteParameters();
+            Hashtable htHashtable = new Hashtable();
+            htHashtable["Condition"] = whereCondition;
+            ArrayList aryId = this._FillArrayUsingColumn("WELNOREN", "DTFSQLC",
+                "OpTransform_GetIDsByCondition", 0, EnumSqlFunctionType.Execute, ep, htHashtable);
+            if (aryId == null) return -1;
+            int[] aiId = (int[])aryId.ToArray(typeof(int));
+
+            foreach (int iId in aiId)
+            {
+                ep = new ExecuteParameters();
+                ep.Add("@TransformId", iId);
+                this._Fill(ds, "OpTransform", "WELNOREN", "DTFSQLC", "OpTransform_GetOpTransform", EnumSqlFunctionType.Execute, ep);
+            }
+            return aiId.Length;
+        }
     }
 }

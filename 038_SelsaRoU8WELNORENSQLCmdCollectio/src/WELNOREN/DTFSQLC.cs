@@ -493,6 +493,62 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.WELNOREN{
 			return cmd;
 		}
 
+		// The work-hour notes and operation transfers of DACDTF, in the shape their import reads
+		// (WorkHrNoteDS, OpTransformDS): the order's code and line, the operation sequences and the
+		// shift and machine codes in place of their ids.
+		private const String __cmdText_WorkHrNote_GetIDsByCondition = "SELECT WorkHrId AS WorkHrId FROM sfc_workhrnote WorkhrNote WHERE ";
+		protected SqlCommand _newWorkHrNote_GetIDsByCondition(Hashtable param){
+			SqlCommand cmd = new SqlCommand();
+			cmd.CommandText = __cmdText_WorkHrNote_GetIDsByCondition + (String)param["Condition"] + " ";
+			return cmd;
+		}
+		
+		private const String __cmdText_WorkHrNote_GetWorkhrNote = "SELECT WorkhrNote.WorkHrId AS WorkHrId, WorkhrNote.DocCode AS DocCode, WorkhrNote.DocDate AS DocDate, h.MoCode AS MoCode, d.SortSeq AS MoSeq, WorkhrNote.ReasonCode AS ReasonCode "+
+			",WorkhrNote.Define1 AS Define_1, WorkhrNote.Define2 AS Define_2, WorkhrNote.Define3 AS Define_3, WorkhrNote.Define4 AS Define_4, WorkhrNote.Define5 AS Define_5, WorkhrNote.Define6 AS Define_6, WorkhrNote.Define7 AS Define_7, WorkhrNote.Define8 AS Define_8, WorkhrNote.Define9 AS Define_9, WorkhrNote.Define10 AS Define_10, WorkhrNote.Define11 AS Define_11, WorkhrNote.Define12 AS Define_12, WorkhrNote.Define13 AS Define_13, WorkhrNote.Define14 AS Define_14, WorkhrNote.Define15 AS Define_15, WorkhrNote.Define16 AS Define_16 "+
+			" FROM sfc_workhrnote WorkhrNote inner join mom_order h on WorkhrNote.MoId = h.MoId inner join mom_orderdetail d on WorkhrNote.MoDId = d.MoDId WHERE (WorkhrNote.WorkHrId = @WorkHrId)";
+		protected SqlCommand _newWorkHrNote_GetWorkhrNote(){ return __WorkHrNoteCommand(__cmdText_WorkHrNote_GetWorkhrNote); }
+		
+		private const String __cmdText_WorkHrNote_GetWorkhrNoteSum = "SELECT aa.WorkHrSumId AS WorkHrSumId, aa.WorkHrId AS WorkHrId, aa.SortSeq AS SortSeq, r.OpSeq AS OpSeq, aa.AuxUnitCode AS AuxUnitCode, aa.ChangeRate AS ChangeRate, aa.PerWorkHr AS PerWorkHr, aa.QualifiedQty AS QualifiedQty, aa.ScrapQty AS ScrapQty, aa.RefusedQty AS RefusedQty, aa.WorkHr AS WorkHr, aa.Remark AS Remark "+
+			",aa.Define22 AS Define_22, aa.Define23 AS Define_23, aa.Define24 AS Define_24, aa.Define25 AS Define_25, aa.Define26 AS Define_26, aa.Define27 AS Define_27, aa.Define28 AS Define_28, aa.Define29 AS Define_29, aa.Define30 AS Define_30, aa.Define31 AS Define_31, aa.Define32 AS Define_32, aa.Define33 AS Define_33, aa.Define34 AS Define_34, aa.Define35 AS Define_35, aa.Define36 AS Define_36, aa.Define37 AS Define_37 "+
+			" FROM sfc_workhrnotesum aa inner join sfc_moroutingdetail r on aa.MoRoutingDId = r.MoRoutingDId WHERE (aa.WorkHrId = @WorkHrId)";
+		protected SqlCommand _newWorkHrNote_GetWorkhrNoteSum(){ return __WorkHrNoteCommand(__cmdText_WorkHrNote_GetWorkhrNoteSum); }
+		
+		private const String __cmdText_WorkHrNote_GetWorkhrNoteReason = "SELECT aa.WorkHrReasonDId AS WorkHrReasonDId, aa.WorkHrSumId AS WorkHrSumId, aa.SortSeq AS SortSeq, aa.QualifiedQty AS QualifiedQty, aa.ScrapQty AS ScrapQty, aa.RefusedQty AS RefusedQty, aa.WorkHr AS WorkHr, aa.ReasonCode AS ReasonCode "+
+			",aa.Define22 AS Define_22, aa.Define23 AS Define_23, aa.Define24 AS Define_24, aa.Define25 AS Define_25, aa.Define26 AS Define_26, aa.Define27 AS Define_27, aa.Define28 AS Define_28, aa.Define29 AS Define_29, aa.Define30 AS Define_30, aa.Define31 AS Define_31, aa.Define32 AS Define_32, aa.Define33 AS Define_33, aa.Define34 AS Define_34, aa.Define35 AS Define_35, aa.Define36 AS Define_36, aa.Define37 AS Define_37 "+
+			" FROM sfc_WorkhrNoteReason aa inner join sfc_workhrnotesum s on aa.WorkHrSumId = s.WorkHrSumId WHERE (s.WorkHrId = @WorkHrId)";
+		protected SqlCommand _newWorkHrNote_GetWorkhrNoteReason(){ return __WorkHrNoteCommand(__cmdText_WorkHrNote_GetWorkhrNoteReason); }
+		
+		private const String __cmdText_WorkHrNote_GetWorkhrNoteDetail = "SELECT aa.WorkHrDId AS WorkHrDId, aa.WorkHrReasonDId AS WorkHrReasonDId, aa.SortSeq AS SortSeq, ws.Code AS ShiftCode, eq.cEQCode AS EQCode, aa.EmployCode AS EmployCode, aa.QualifiedQty AS QualifiedQty, aa.ScrapQty AS ScrapQty, aa.RefusedQty AS RefusedQty, aa.WorkHr AS WorkHr "+
+			",aa.ReasonCode AS ReasonCode, aa.QualifiedReasonCode AS QualifiedReasonCode, aa.RefusedReasonCode AS RefusedReasonCode, aa.ScrapReasonCode AS ScrapReasonCode "+
+			",aa.Define22 AS Define_22, aa.Define23 AS Define_23, aa.Define24 AS Define_24, aa.Define25 AS Define_25, aa.Define26 AS Define_26, aa.Define27 AS Define_27, aa.Define28 AS Define_28, aa.Define29 AS Define_29, aa.Define30 AS Define_30, aa.Define31 AS Define_31, aa.Define32 AS Define_32, aa.Define33 AS Define_33, aa.Define34 AS Define_34, aa.Define35 AS Define_35, aa.Define36 AS Define_36, aa.Define37 AS Define_37 "+
+			" FROM sfc_workhrnotedetail aa inner join sfc_WorkhrNoteReason rea on aa.WorkHrReasonDId = rea.WorkHrReasonDId inner join sfc_workhrnotesum s on rea.WorkHrSumId = s.WorkHrSumId "+
+			" left outer join sfc_workshift ws on aa.WorkShiftId = ws.WorkShiftId left outer join EQ_EQData eq on aa.EQId = eq.AutoID WHERE (s.WorkHrId = @WorkHrId)";
+		protected SqlCommand _newWorkHrNote_GetWorkhrNoteDetail(){ return __WorkHrNoteCommand(__cmdText_WorkHrNote_GetWorkhrNoteDetail); }
+		private static SqlCommand __WorkHrNoteCommand(String text){
+			SqlCommand cmd = new SqlCommand(text);
+			CommonCMDParameters.Add_QueryParam(cmd,"@WorkHrId",SqlDbType.Int,4);
+			return cmd;
+		}
+		
+		private const String __cmdText_OpTransform_GetIDsByCondition = "SELECT TransformId AS TransformId FROM sfc_optransform OpTransform WHERE ";
+		protected SqlCommand _newOpTransform_GetIDsByCondition(Hashtable param){
+			SqlCommand cmd = new SqlCommand();
+			cmd.CommandText = __cmdText_OpTransform_GetIDsByCondition + (String)param["Condition"] + " ";
+			return cmd;
+		}
+		
+		private const String __cmdText_OpTransform_GetOpTransform = "SELECT OpTransform.DocCode AS DocCode, OpTransform.DocDate AS DocDate, OpTransform.TransformType AS TransformType, h.MoCode AS MoCode, d.SortSeq AS MoSeq, OpTransform.OpStatus AS OpStatus, r1.OpSeq AS OpSeq, r.OpSeq AS InOpSeq "+
+			",OpTransform.InAuxUnitCode AS InAuxUnitCode, OpTransform.InChangeRate AS InChangeRate, OpTransform.MachiningQty AS MachiningQty, OpTransform.QualifiedQty AS QualifiedQty, OpTransform.OutQcFlag AS QcFlag, OpTransform.DeclareQty AS DeclareQty, OpTransform.RefusedQty AS RefusedQty, OpTransform.ScrapQty AS ScrapQty "+
+			",OpTransform.QualifiedReasonCode AS QualifiedReasonCode, OpTransform.RefusedReasonCode AS RefusedReasonCode, OpTransform.ScrapReasonCode AS ScrapReasonCode, OpTransform.ReasonCode AS ReasonCode, OpTransform.Remark AS Remark "+
+			",OpTransform.Define1 AS Define_1, OpTransform.Define2 AS Define_2, OpTransform.Define3 AS Define_3, OpTransform.Define4 AS Define_4, OpTransform.Define5 AS Define_5, OpTransform.Define6 AS Define_6, OpTransform.Define7 AS Define_7, OpTransform.Define8 AS Define_8, OpTransform.Define9 AS Define_9, OpTransform.Define10 AS Define_10, OpTransform.Define11 AS Define_11, OpTransform.Define12 AS Define_12, OpTransform.Define13 AS Define_13, OpTransform.Define14 AS Define_14, OpTransform.Define15 AS Define_15, OpTransform.Define16 AS Define_16 "+
+			" FROM sfc_optransform OpTransform inner join mom_order h on OpTransform.MoId = h.MoId inner join mom_orderdetail d on OpTransform.MoDId = d.MoDId "+
+			" inner join sfc_moroutingdetail r1 on OpTransform.MoRoutingDId = r1.MoRoutingDId inner join sfc_moroutingdetail r on OpTransform.InMoRoutingDId = r.MoRoutingDId WHERE (OpTransform.TransformId = @TransformId)";
+		protected SqlCommand _newOpTransform_GetOpTransform(){
+			SqlCommand cmd = new SqlCommand(__cmdText_OpTransform_GetOpTransform);
+			CommonCMDParameters.Add_QueryParam(cmd,"@TransformId",SqlDbType.Int,4);
+			return cmd;
+		}
+
 		// The shop-made recipes (sale BOMs) of DACDTF.RetrieveRMBomByCondition: the condition also
 		// tests the parent's inventory, so the id query joins it; their versions, parents and
 		// components are read as those of any BOM.
