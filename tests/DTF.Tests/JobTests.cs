@@ -6,8 +6,8 @@ namespace DTF.Tests
 {
     /// <summary>
     /// The two entries as an outside system calls them: an order imported through the order entry
-    /// screen, time fences exported by a filter. No SQL Server runs here: each gets as far as the
-    /// account database the sign-in names.
+    /// screen, time fences and work-hour notes exported by a filter. No SQL Server runs here: each
+    /// gets as far as the account database the sign-in names.
     /// </summary>
     public class JobTests
     {
@@ -37,6 +37,15 @@ namespace DTF.Tests
             IExport export = new GeneralExport();
             U8MDACConnectionException e = Assert.Throws<U8MDACConnectionException>(() =>
                 export.Export(EnumDocType.TimeFence, "<TimeFence><field name=\"TfCode\" operation=\"=\" value=\"TF01\" logic=\"\" /></TimeFence>"));
+            Assert.Contains(AccountDatabase, e.Message);
+        }
+
+        [Fact]
+        public void WorkHourNotesAreExportedByTheirCodeThroughTheExportFacade()
+        {
+            IExport export = new GeneralExport();
+            U8MDACConnectionException e = Assert.Throws<U8MDACConnectionException>(() =>
+                export.Export(EnumDocType.WorkHrNote, "<WorkHrNote><field name=\"DocCode\" operation=\"=\" value=\"W01\" logic=\"\" /></WorkHrNote>"));
             Assert.Contains(AccountDatabase, e.Message);
         }
     }

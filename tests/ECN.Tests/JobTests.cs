@@ -70,7 +70,7 @@ namespace ECN.Tests
         }
 
         /// <summary>What the screens trace while the action runs (a failed open traces its whole exception).</summary>
-        private static string Traced(Action action)
+        internal static string Traced(Action action)
         {
             StringWriter log = new StringWriter();
             TextWriterTraceListener listener = new TextWriterTraceListener(log);

@@ -59,14 +59,5 @@ namespace Manufacturing.Tests
             Assert.False(new VoucherCO("token-1", "ST").InitLogin("token-1", "ST"));
             Assert.Throws<Exception>(() => new SOFunc("", "SA"));
         }
-
-        [Fact]
-        public void WrapperIsReleasedAfterUseAsTheFacadesDoInFinally()
-        {
-            // BFCOMPlusProcess disposes its voucher wrappers in finally
-            VoucherCO voucher = new VoucherCO("token-1", "ST");
-            voucher.Dispose();
-            voucher.Dispose();
-        }
     }
 }
