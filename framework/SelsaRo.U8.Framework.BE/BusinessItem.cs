@@ -22,10 +22,9 @@ namespace SelsaRo.U8.Framework.BE
     /// <item>_CreateInnerDataItem(N) builds the collection of property N from
     /// __PrepareInnerItemDataSource_N(out name, out DataView, out object[] param), with
     /// (name, view, param...) as its constructor arguments.</item>
-    /// <item>_CreateDirectDataItem(N) builds the item of property N from
-    /// _PrepareInnerItemDataSource(N, ...), by default this item's row and the columns of
-    /// __PrepareDirectItemDataSource_N(out name, out string[] cols), with (data, cols) as its
-    /// constructor arguments.</item>
+    /// <item>_CreateDirectDataItem(N) builds the item of property N from this item's row and
+    /// the columns of __PrepareDirectItemDataSource_N(out name, out string[] cols), with
+    /// (data, cols) as its constructor arguments.</item>
     /// </list>
     /// </summary>
     public abstract class BusinessItem : IDisposable, IContextContainer, IBusinessDataItem, IBusinessItem
@@ -329,7 +328,7 @@ namespace SelsaRo.U8.Framework.BE
             object objName;
             object data;
             string[] cols;
-            _PrepareInnerItemDataSource(name, out objName, out data, out cols);
+            PrepareDirectItemDataSource(name, out objName, out data, out cols);
             // an item built as (name, data, columns) gets its name too; the others get (data, columns)
             Type type = PropertyType(name);
             object[] ctorArgs = type.GetConstructor(Members, null, new Type[] { typeof(object), typeof(DataRow), typeof(string[]) }, null) != null
@@ -341,10 +340,19 @@ namespace SelsaRo.U8.Framework.BE
         }
 
         /// <summary>
-        /// Where the direct item of property itemName reads its data: by default this item's row
-        /// and the columns __PrepareDirectItemDataSource_itemName gives.
+        /// Where the inner item of one row of property itemName reads its data: by default as a
+        /// direct item does.
         /// </summary>
         protected virtual void _PrepareInnerItemDataSource(string itemName, out object objName, out object data, out string[] cols)
+        {
+            PrepareDirectItemDataSource(itemName, out objName, out data, out cols);
+        }
+
+        /// <summary>
+        /// Where the direct item of property itemName reads its data: this item's row and the
+        /// columns __PrepareDirectItemDataSource_itemName gives.
+        /// </summary>
+        private void PrepareDirectItemDataSource(string itemName, out object objName, out object data, out string[] cols)
         {
             MethodInfo prepare = Find("__PrepareDirectItemDataSource_" + itemName, 2);
             if (prepare == null)

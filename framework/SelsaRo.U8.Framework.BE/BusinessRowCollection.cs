@@ -62,9 +62,10 @@ namespace SelsaRo.U8.Framework.BE
             throw new MissingMemberException(GetType().FullName, "this[int]");
         }
 
+        /// <summary>The item at the position; at or beyond Count, a new row (as Insert adds it).</summary>
         public BusinessRowItem this[int index]
         {
-            get { return ItemOf(_view[index].Row); }
+            get { return index < Count ? ItemOf(_view[index].Row) : Insert(index); }
         }
 
         /// <summary>The item whose row has this key in its first primary key column.</summary>
