@@ -53,20 +53,21 @@ namespace UIEngine
 
                 IFlow flow = args.Length > 2 && args[1].IndexOf('.') > 0 ? (IFlow)Activator.CreateInstance(FindType(args[1])) : null;
                 ArrayList tasks = Tasks(args, flow == null ? 1 : 2);
+                int failed = 0;
                 using (ControllerBase controller = (ControllerBase)Activator.CreateInstance(FindType(args[0])))
                 {
                     foreach (Task task in tasks)
-                        Print(task.ID, flow != null && (object)task == tasks[0] ? controller.Start(flow, task) : controller.Execute(task, task.ID));
+                        failed |= Run(task.ID, delegate { return flow != null && (object)task == tasks[0] ? controller.Start(flow, task) : controller.Execute(task, task.ID); });
                 }
+                return failed;
             }
             catch (Exception e)
             {
-                // a session the module refuses, or a task that fails outside its result: the message here, the whole exception in UIEngine.log
+                // a session the module refuses: the message here, the whole exception in UIEngine.log
                 Trace.WriteLine(e);
                 Console.Error.WriteLine("error " + e.GetType().FullName + ": " + e.Message);
                 return 1;
             }
-            return 0;
         }
     }
 }

@@ -3,12 +3,15 @@
 // opens the program through its controller (UIPController, or the one the settings name for the
 // program) and the default flow (DPFlowObject), runs the tasks on
 // that screen one after the other, and prints each task's state, values and errors.
-// Arguments: a program code, then tasks; a name=value argument is a value of the task before it.
+// Arguments: a program code, then tasks; a name=value argument is a value of the task before it,
+// handed on in the type the task reads it (Typed); an array's items are separated by commas.
 using System;
 using System.Collections;
 using System.Configuration;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
+using System.Reflection;
 using SelsaRo.U8.Framework.Login.UI;
 using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.WELNOREN.DP;
@@ -38,6 +41,7 @@ namespace UIEngine
             }
             if (session != null) return RunFlow(args, login, session);
             ArrayList tasks = Tasks(args, 1);
+            int failed = 0;
             using (UIPController controller = NewController(program))
             {
                 Task open = new Task("ShowProgram");
@@ -47,10 +51,62 @@ namespace UIEngine
                 foreach (Task task in tasks)
                 {
                     // a task the controller does not declare is a method of the screen, which the engine runs through GeneralTask
-                    Print(task.ID, controller.Execute(task, controller.GetType().GetMember(task.ID).Length > 0 ? task.ID : "GeneralTask"));
+                    bool own = controller.GetType().GetMember(task.ID).Length > 0;
+                    failed |= Run(task.ID, delegate { return controller.Execute(Typed(task, own ? null : controller.UIPInstance), own ? task.ID : "GeneralTask"); });
                 }
             }
-            return 0;
+            return failed;
+        }
+
+        /// <summary>The values UIPController's own tasks read as other than text.</summary>
+        private static readonly Hashtable ReadAs = new Hashtable { { "Row", typeof(int) }, { "IsOKClose", typeof(bool) },
+            { "FieldList", typeof(string[]) }, { "TypeList", typeof(string[]) }, { "OrderList", typeof(string[]) } };
+
+        /// <summary>
+        /// The task with its values in the types the task reads: a method of the screen takes them in
+        /// the order of its parameters, the controller's own tasks by name (ReadAs); the rest stay text.
+        /// </summary>
+        private static Task Typed(Task task, object screen)
+        {
+            MethodInfo method = screen == null ? null : screen.GetType().GetMethod(task.ID);
+            ParameterInfo[] parameters = method == null ? new ParameterInfo[0] : method.GetParameters();
+            for (int i = 0; i < task.Count; i++)
+            {
+                string name = task.GetName(i);
+                Type type = screen != null ? (i < parameters.Length ? parameters[i].ParameterType : typeof(string)) : (Type)ReadAs[name] ?? typeof(string);
+                task[name] = Value((string)task.GetItem(i), type);
+            }
+            return task;
+        }
+
+        private static object Value(string text, Type type)
+        {
+            if (!type.IsArray)
+                return type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+            string[] items = text.Split(',');
+            Array array = Array.CreateInstance(type.GetElementType(), items.Length);
+            for (int i = 0; i < items.Length; i++) array.SetValue(Value(items[i], type.GetElementType()), i);
+            return array;
+        }
+
+        /// <summary>
+        /// Runs one task and prints its result. A task that throws is printed as a task in error (its
+        /// message here, the whole exception in UIEngine.log) and the next task runs: 1 when it threw.
+        /// </summary>
+        private static int Run(string taskName, Func<TaskResult> task)
+        {
+            try
+            {
+                Print(taskName, task());
+                return 0;
+            }
+            catch (Exception e)
+            {
+                Trace.WriteLine(e);
+                Console.WriteLine("== " + taskName + ": " + TaskResultCode.Error);
+                Console.WriteLine("error " + e.GetType().FullName + ": " + e.Message);
+                return 1;
+            }
         }
 
         /// <summary>The tasks from args[first] on: a name=value argument is a value of the task before it.</summary>
