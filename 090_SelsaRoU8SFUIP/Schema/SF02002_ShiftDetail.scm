@@ -1,5 +1,37 @@
 <s:Schema id='RowsetSchema'>
 <s:ElementType name='row' content='eltOnly' rs:updatable='true'>
+<s:AttributeType name='DSortSeq'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='DCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DWsDescription'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DQty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='DCompletedQty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='DEmployCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DEmployeeName'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DEQId'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='DEQCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DMachineName'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DMachineStd'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DMachineType'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DPgRemark'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DAuxQty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='DAuxCompletedQty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='DDefine_22'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_23'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_24'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_25'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_26'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_27'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_28'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_29'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_30'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_31'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_32'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_33'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_34'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_35'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_36'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_37'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='editprop'><s:datatype dt:type='string'/></s:AttributeType>
 <s:extends type='rs:rowbase'/>
 </s:ElementType>
 </s:Schema>

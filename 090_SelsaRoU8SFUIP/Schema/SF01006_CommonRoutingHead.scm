@@ -1,0 +1,38 @@
+<s:Schema id='RowsetSchema'>
+<s:ElementType name='row' content='eltOnly' rs:updatable='true'>
+<s:AttributeType name='cInvCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_1'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_2'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_3'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_4'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_5'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_6'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_7'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_8'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_9'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_10'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='cInvAddCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='cInvName'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='cInvStd'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='BasEngineerFigNo'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='cInvUnit'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_1'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_2'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_3'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_4'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_5'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_6'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_7'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_8'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_9'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_10'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_11'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_12'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_13'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_14'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_15'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_16'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='editprop'><s:datatype dt:type='string'/></s:AttributeType>
+<s:extends type='rs:rowbase'/>
+</s:ElementType>
+</s:Schema>

@@ -1,0 +1,53 @@
+<s:Schema id='RowsetSchema'>
+<s:ElementType name='row' content='eltOnly' rs:updatable='true'>
+<s:AttributeType name='InvCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvAddCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvName'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvStd'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='BasEngineerFigNo'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_1'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_2'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_3'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_4'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_5'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_6'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_7'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_8'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_9'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_10'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_1'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_2'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_3'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_4'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_5'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_6'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_7'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_8'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_9'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_10'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_11'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_12'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_13'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_14'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_15'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_16'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvUnit'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Policy'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='SubDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='BaseQtyD'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='BaseQtyN'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='BaseQty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='CompScrap'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='StartDemDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='FVFlag'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='IssQty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='Qty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='UnIssQty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='ATPQty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='InfiniteSupplyDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='ReplenishQty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='Remark'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='editprop'><s:datatype dt:type='string'/></s:AttributeType>
+<s:extends type='rs:rowbase'/>
+</s:ElementType>
+</s:Schema>

@@ -1,0 +1,65 @@
+<s:Schema id='RowsetSchema'>
+<s:ElementType name='row' content='eltOnly' rs:updatable='true'>
+<s:AttributeType name='DInvCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvAddCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvName'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvStd'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DBasEngineerFigNo'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_1'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_2'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_3'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_4'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_5'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_6'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_7'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_8'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_9'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_10'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_1'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_2'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_3'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_4'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_5'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_6'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_7'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_8'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_9'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_10'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_11'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_12'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_13'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_14'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_15'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_16'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvUnit'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DPolicy'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DEffBegDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DEffEndDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DFactor'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='DSequence'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='DReplaceFlag'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DSubIssQty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='DSubQty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='DATPFlag'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DATPQty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='DInfiniteSupplyDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_22'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_23'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_24'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_25'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_26'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_27'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_28'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_29'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_30'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_31'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_32'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_33'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_34'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_35'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_36'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_37'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='editprop'><s:datatype dt:type='string'/></s:AttributeType>
+<s:extends type='rs:rowbase'/>
+</s:ElementType>
+</s:Schema>
