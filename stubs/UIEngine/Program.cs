@@ -81,8 +81,7 @@ namespace UIEngine
 
         private static object Value(string text, Type type)
         {
-            if (!type.IsArray)
-                return type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+            if (!type.IsArray) return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
             string[] items = text.Split(',');
             Array array = Array.CreateInstance(type.GetElementType(), items.Length);
             for (int i = 0; i < items.Length; i++) array.SetValue(Value(items[i], type.GetElementType()), i);
