@@ -20,13 +20,15 @@ namespace SelsaRo.U8.Framework.Login.UI
 
 		/// <summary>
 		/// Signs in to a data source "source@account" (or "account") for a sub-system; the account
-		/// connection is built from the server and the account of that year.
+		/// connection is built from the server and the account of that year: the year of the date
+		/// "yyyy-MM-dd", or the one named after it ("date@year", the date may be empty).
 		/// </summary>
 		public bool login(string subId, string userId, string password, string appServer, string operDate, string dataSource, string serial)
 		{
 			errDescript = "";
 			string account = dataSource == null ? "" : dataSource.Substring(dataSource.IndexOf('@') + 1);
-			string year = operDate != null && operDate.Length >= 4 ? operDate.Substring(0, 4) : "";
+			string[] dates = (operDate ?? "").Split('@');
+			string year = dates.Length > 1 && dates[1].Length != 0 ? dates[1] : dates[0].Length >= 4 ? dates[0].Substring(0, 4) : "";
 			userData = new UserData();
 			userData.cSubID = subId;
 			userData.UserId = userId;

@@ -1,6 +1,6 @@
 // Stand-in for the U8Login COM class clsLoginClass: the members the HR parts read. ConstructLogin takes the
-// session of the process's portal sign-in (SelsaRo.U8.Framework.Login.UI.Cryptography, found by name as the
-// COM object finds the portal) when the token is its token. TaskExec is the licence seat: no licence server
+// session of the portal sign-in in this process that handed out the token (SelsaRo.U8.Framework.Login.UI.clsLogin,
+// found by name as the COM object finds the portal). TaskExec is the licence seat: no licence server
 // runs here, so it always refuses.
 using System;
 using System.Reflection;
@@ -31,9 +31,9 @@ namespace U8Login
 
 		public bool ConstructLogin(string userToken)
 		{
-			Type signIn = Type.GetType("SelsaRo.U8.Framework.Login.UI.Cryptography, SelsaRo.U8.Framework.Login.UI");
-			object session = signIn == null ? null : signIn.GetField("LoginInfo").GetValue(null);
-			if (session == null || userToken == null || userToken != (string)signIn.GetField("m_userToken").GetValue(null))
+			Type signIn = Type.GetType("SelsaRo.U8.Framework.Login.UI.clsLogin, SelsaRo.U8.Framework.Login.UI");
+			object session = signIn == null ? null : signIn.GetMethod("GetLoginInfo", new[] { typeof(string) }).Invoke(Activator.CreateInstance(signIn), new object[] { userToken });
+			if (session == null)
 			{
 				shareString = "登录令牌无效。";
 				return false;

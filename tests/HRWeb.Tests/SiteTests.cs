@@ -1,3 +1,4 @@
+using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -44,6 +45,24 @@ namespace HRWeb.Tests
 		public void EmployeeSelfServicePageReachesTheAccountDatabase()
 		{
 			Assert.Contains(ReachesAccountDatabase, SignedIn().Get("DesktopModules/HR/SS/ESS/PsnInfo.aspx"));
+		}
+
+		[Fact]
+		public void FirstUserKeepsTheSessionWhenASecondSignsIn()
+		{
+			Browser first = SignedIn();
+			SignedIn();
+			Assert.Contains(ReachesAccountDatabase, first.Get("DesktopModules/HR/SS/ESS/PsnInfo.aspx"));
+		}
+
+		// the "…" button of a reference box opens the reference page: the key and name of its table's rows in the account
+		[Fact]
+		public void ReferenceButtonListsTheRowsOfItsTableFromTheAccountDatabase()
+		{
+			Browser browser = SignedIn();
+			string page = WebUtility.HtmlDecode(browser.Post("DesktopModules/HR/SS/ESS/PsnFamilyQuery.aspx", null));
+			string refer = Regex.Match(page, "window.open\\('/([^']*)'").Groups[1].Value;
+			Assert.Contains("执行语句（SELECT [vtraincode], [vtrainname] FROM [hr_tr_activity]）", browser.Get(refer));
 		}
 
 		[Fact]

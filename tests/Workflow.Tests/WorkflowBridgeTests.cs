@@ -7,6 +7,8 @@ using System.Net.Sockets;
 using System.Security;
 using System.Text;
 using System.Xml;
+using SelsaRo.U8.Framework.LoginContext;
+using UFIDA.U8.Audit.BusinessService;
 using U8Workflow.NORTATIA.Adapter;
 using Xunit;
 
@@ -129,6 +131,22 @@ namespace Workflow.Tests
 		public void HttpRequestsAreNotImplemented()
 		{
 			Assert.Contains("System.Exception: The method or operation is not implemented.", host.Execute(Request("http", "waitwork.worklist")));
+		}
+
+		// the adapter signs in with the request's date and year: a to-do request dated in another year opens the year it names
+		[Fact]
+		public void RequestOpensTheAccountDatabaseOfItsYear()
+		{
+			CalledContext context = new Adapter().SignIn("001", "2024", "2026-05-06 09:00:00");
+			Assert.Contains("Initial Catalog=UFDATA_001_2024;", Utility.BuildContext(context).AccConnectionString);
+		}
+
+		private class Adapter : WorkFlowAdapter
+		{
+			public CalledContext SignIn(string account, string year, string date)
+			{
+				return BuildCalledContext(account, year, "127.0.0.1", "127.0.0.1", date, "0101", "waitwork.worklist");
+			}
 		}
 
 		[Fact]
