@@ -577,6 +577,23 @@ namespace SELSARO.U8.Budget.Access
 			return codeName;
 		}
 
+		/// <summary>
+		/// 编码及其各级上级的编码(编码的各个前缀)，作 Find 的 in 条件
+		/// </summary>
+		protected static string[] CodesWithParents(ICollection codes)
+		{
+			ArrayList list = new ArrayList();
+			foreach (string code in codes)
+			{
+				for (int i = 1; i <= code.Length; i++)
+				{
+					if (!list.Contains(code.Substring(0, i)))
+						list.Add(code.Substring(0, i));
+				}
+			}
+			return (string[])list.ToArray(typeof(string));
+		}
+
 		protected static string Str(object value)
 		{
 			return value == null || value == DBNull.Value ? "" : value.ToString();

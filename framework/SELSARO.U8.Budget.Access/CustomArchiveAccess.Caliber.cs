@@ -100,6 +100,7 @@ namespace SELSARO.U8.Budget.Access
 			archive.Key = Str(row["cKey"]);
 			archive.Name = Str(row["cName"]);
 			archive.SortKey = Str(row["cSortKey"]);
+			archive.CodingRule = Str(row["cCodingRule"]);
 			return archive;
 		}
 

@@ -41,9 +41,12 @@ namespace SELSARO.U8.Budget.Access
 			return true;
 		}
 
+		/// <summary>
+		/// 下发的预算类型及其各级上级
+		/// </summary>
 		public SELSARO.U8.Budget.BO.GenreCollection GetDownGenres(SELSARO.U8.Budget.BO.GenreCollection genres)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.GenreCollection>(Find());
+			return ToCollection<SELSARO.U8.Budget.BO.GenreCollection>(Find("cGenreCode", CodesWithParents(genres.Keys)));
 		}
 
 		public SELSARO.U8.Budget.BO.GenreCollection GetGenres()

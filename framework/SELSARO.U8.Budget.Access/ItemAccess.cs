@@ -20,11 +20,18 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 	
+		/// <summary>
+		/// 项目是否都还存在；已被删除的放进 existItems
+		/// </summary>
 		public bool Contains(SELSARO.U8.Budget.BO.ItemCollection Items, out  SELSARO.U8.Budget.BO.ItemCollection existItems)
 		{
-			existItems = default(SELSARO.U8.Budget.BO.ItemCollection);
-			Save(Items);
-			return true;
+			existItems = new SELSARO.U8.Budget.BO.ItemCollection();
+			foreach (Item item in Items)
+			{
+				if (!Contains(item.ItemCode))
+					existItems.Add(item);
+			}
+			return existItems.Count == 0;
 		}
 
 		public bool Contains(string code)
@@ -32,9 +39,12 @@ namespace SELSARO.U8.Budget.Access
 			return Count("cItemCode", code) > 0;
 		}
 
+		/// <summary>
+		/// 项目有没有下级(编码以它开头的项目)
+		/// </summary>
 		public bool IsHasChild(string cItemCode)
 		{
-			return Count("cItemCode", cItemCode) > 0;
+			return Exists("select count(*) from BG_Item where cItemCode like @p0 and cItemCode<>@p1", cItemCode + "%", cItemCode);
 		}
 
 		public SELSARO.U8.Budget.BO.Item GetItem(string cItemCode)
@@ -42,14 +52,20 @@ namespace SELSARO.U8.Budget.Access
 			return ToEntity<SELSARO.U8.Budget.BO.Item>(Find("cItemCode", cItemCode));
 		}
 
+		/// <summary>
+		/// 项目的各级下级
+		/// </summary>
 		public SELSARO.U8.Budget.BO.ItemCollection GetChildItem(string cItemCode)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.ItemCollection>(Find("cItemCode", cItemCode));
+			return ToCollection<SELSARO.U8.Budget.BO.ItemCollection>(Query("select * from BG_Item where cItemCode like @p0 and cItemCode<>@p1 order by cItemCode", cItemCode + "%", cItemCode));
 		}
 
+		/// <summary>
+		/// 下发的项目及其各级上级
+		/// </summary>
 		public SELSARO.U8.Budget.BO.ItemCollection GetDownItems(SELSARO.U8.Budget.BO.ItemCollection bgItems)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.ItemCollection>(Find());
+			return ToCollection<SELSARO.U8.Budget.BO.ItemCollection>(Find("cItemCode", CodesWithParents(bgItems.ItemCodes)));
 		}
 
 		public SELSARO.U8.Budget.BO.ItemCollection GetItems()
@@ -59,7 +75,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public SELSARO.U8.Budget.BO.ItemCollection GetItems(System.Collections.ArrayList itemCodes)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.ItemCollection>(Find());
+			return ToCollection<SELSARO.U8.Budget.BO.ItemCollection>(Find("cItemCode", itemCodes.ToArray()));
 		}
 
 		public void ConvertGroupItemsToCustom()

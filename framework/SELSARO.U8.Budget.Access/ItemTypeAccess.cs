@@ -25,9 +25,12 @@ namespace SELSARO.U8.Budget.Access
 			return ToEntity<SELSARO.U8.Budget.BO.ItemType>(Find("cItemtypecode", itemtypecode));
 		}
 
+		/// <summary>
+		/// 下发的项目类型及其各级上级
+		/// </summary>
 		public SELSARO.U8.Budget.BO.ItemTypeCollection GetDownItemTypes(SELSARO.U8.Budget.BO.ItemTypeCollection itemTypes)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.ItemTypeCollection>(Find());
+			return ToCollection<SELSARO.U8.Budget.BO.ItemTypeCollection>(Find("cItemTypeCode", CodesWithParents(itemTypes.Keys)));
 		}
 
 		public SELSARO.U8.Budget.BO.ItemTypeCollection GetItemTypes()

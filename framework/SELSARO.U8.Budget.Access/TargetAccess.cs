@@ -43,11 +43,18 @@ namespace SELSARO.U8.Budget.Access
 			return ToEntity<SELSARO.U8.Budget.BO.TargetGroup>(Find("cTargetGroup", TargetGroup));
 		}
 
+		/// <summary>
+		/// 指标是否都还存在；已被删除的放进 existTargets
+		/// </summary>
 		public bool Contains(SELSARO.U8.Budget.BO.TargetCollection Targets, out  SELSARO.U8.Budget.BO.TargetCollection existTargets)
 		{
-			existTargets = default(SELSARO.U8.Budget.BO.TargetCollection);
-			Save(Targets);
-			return true;
+			existTargets = new SELSARO.U8.Budget.BO.TargetCollection();
+			foreach (BudgetTarget target in Targets)
+			{
+				if (Count("cTargetCode", target.Code) == 0)
+					existTargets.Add(target);
+			}
+			return existTargets.Count == 0;
 		}
 
 		public SELSARO.U8.Budget.BO.TargetCollection GetAnalysisTargets()
