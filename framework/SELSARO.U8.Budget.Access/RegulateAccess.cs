@@ -41,16 +41,60 @@ namespace SELSARO.U8.Budget.Access
 			return true;
 		}
 
+		/// <summary>
+		/// 调整单各行的单元格是否已在别的未审核调整单里：占用它的单据号填进该行的 cBillCode，
+		/// 按集团审批权限(p1)时已上报集团、还未审批下达的本单位调整单号填进 cBillCode2；读完即为 true
+		/// </summary>
 		public bool IsUniqueData(System.Data.DataTable dt, bool p1)
 		{
-			Save(dt, "bP1", p1);
+			AddColumns(dt, "cBillCode", "cBillCode2");
+			foreach (DataRow dr in dt.Rows)
+			{
+				dr["cBillCode"] = BillOfCell("BG_RegulateBill", "BG_Regulatebills", " and h.iState in (1, 2) and h.cFormCode=@p8 and h.cVersionCode=@p9 and h.cOrganCode=@p10", dr,
+					dr["cFormCode"], dr["cVersionCode"], dr["cOrganCode"]);
+				dr["cBillCode2"] = !p1 ? "" : BillOfCell("BG_RegulateBill", "BG_Regulatebills", " and h.iState=@p8 and h.cFormCode=@p9 and h.cVersionCode=@p10 and h.cOrganCode=@p11", dr,
+					(int)SELSARO.U8.Budget.BO.BGEnum.RegulateState.Up, dr["cFormCode"], dr["cVersionCode"], dr["cOrganCode"]);
+			}
 			return true;
 		}
 
+		/// <summary>
+		/// 上报的各行是否已在集团版本 p1 里还未审批下达的集团调整单中：占用它的单据号填进该行的 cBillCode；读完即为 true
+		/// </summary>
 		public bool IsUniqueUpData(System.Data.DataTable dtContent, string p1)
 		{
-			Save(dtContent, "cP1", p1);
+			AddColumns(dtContent, "cBillCode");
+			foreach (DataRow dr in dtContent.Rows)
+			{
+				dr["cBillCode"] = BillOfCell("BG_GroupRegulateBill", "BG_GroupRegulatebills", " and h.iState not in (7, 8) and h.cVersionCode=@p8 and h.cOrganCode=@p9", dr,
+					p1, dr["cOrganCode"]);
+			}
 			return true;
+		}
+
+		private static void AddColumns(DataTable table, params string[] names)
+		{
+			foreach (string name in names)
+			{
+				if (!table.Columns.Contains(name))
+					table.Columns.Add(name, typeof(string));
+			}
+		}
+
+		/// <summary>
+		/// 调整单(单头 head、单身 body)中调整该行单元格(项目、指标、三组口径、期间)的第一张单据号，没有时为空；
+		/// 单头条件 where 的参数从 @p8 起
+		/// </summary>
+		private string BillOfCell(string head, string body, string where, DataRow dr, params object[] headValues)
+		{
+			ArrayList values = new ArrayList(new object[] { dr["cItemCode"], dr["cTargetCode"], Str(dr["cCaliberKey1"]), Str(dr["cCaliberCode1"]),
+				Str(dr["cCaliberKey2"]), Str(dr["cCaliberCode2"]), Str(dr["cCaliberKey3"]), Str(dr["cCaliberCode3"]) });
+			values.AddRange(headValues);
+			values.Add(dr["iPeriod"]);
+			return Str(Scalar("select top 1 h.cBillCode from " + head + " h inner join " + body + " b on h.cBillCode=b.cBillCode"
+				+ " where b.cItemCode=@p0 and b.cTargetCode=@p1 and isnull(b.cCaliberKey1,'')=@p2 and isnull(b.cCaliberCode1,'')=@p3"
+				+ " and isnull(b.cCaliberKey2,'')=@p4 and isnull(b.cCaliberCode2,'')=@p5 and isnull(b.cCaliberKey3,'')=@p6 and isnull(b.cCaliberCode3,'')=@p7"
+				+ where + " and b.iPeriod=@p" + (values.Count - 1) + " order by h.cBillCode", values.ToArray()));
 		}
 
 		public bool UpdateRegualteForm(SELSARO.U8.Budget.Common.Data.RegulateData ds)
@@ -59,9 +103,14 @@ namespace SELSARO.U8.Budget.Access
 			return true;
 		}
 
+		/// <summary>
+		/// 在调用者的事务里记下提交人：有提交人时为已提交，没有时为编辑中
+		/// </summary>
 		public bool UpdateRegualteSubmit(System.Data.SqlClient.SqlConnection sqlConn, System.Data.SqlClient.SqlTransaction sqlTran, string strBillCode, string cSubmit)
 		{
-			return Count("cBillCode", strBillCode, "cSubmit", cSubmit) > 0;
+			Use(new SqlCommand(null, sqlConn, sqlTran));
+			SELSARO.U8.Budget.BO.BGEnum.RegulateState state = cSubmit == "" ? SELSARO.U8.Budget.BO.BGEnum.RegulateState.Edit : SELSARO.U8.Budget.BO.BGEnum.RegulateState.Submit;
+			return Execute("update BG_RegulateBill set cSubmit=@p1, iState=@p2 where cBillCode=@p0", strBillCode, cSubmit, (int)state) > 0;
 		}
 
 		public bool UpdateRegulateAudit(System.Data.SqlClient.SqlConnection sqlConn, System.Data.SqlClient.SqlTransaction sqlTran, System.Data.DataTable dtTemp)
@@ -70,9 +119,14 @@ namespace SELSARO.U8.Budget.Access
 			return true;
 		}
 
+		/// <summary>
+		/// 这些调整单(逗号分隔的单据号)记为已上报
+		/// </summary>
 		public bool UpdateRegulateUpReportFlag(string strBillCodes)
 		{
-			return Count("cBillCodes", strBillCodes) > 0;
+			ArrayList values = new ArrayList();
+			values.Add((int)SELSARO.U8.Budget.BO.BGEnum.RegulateState.Up);
+			return Execute("update BG_RegulateBill set iState=@p0 where cBillCode in " + InList(SqlList(strBillCodes), values), values.ToArray()) > 0;
 		}
 
 		public int GetBillState(string strBillCode)

@@ -15,20 +15,25 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 	
+		/// <summary>
+		/// 用户的这项喜好(按喜好插件标识)是否已有
+		/// </summary>
 		public bool Contains(SELSARO.U8.Budget.BO.UserFavourite objUserFavourite)
 		{
-			Save(objUserFavourite);
-			return true;
+			return Count("cUserID", objUserFavourite.UserID, "cFavouriteURI", objUserFavourite.FavouriteURI) > 0;
 		}
 
 		public SELSARO.U8.Budget.BO.UserFavourite GetUserFavourite(SELSARO.U8.Budget.BO.UserFavourite objUserFavourite)
 		{
-			return ToEntity<SELSARO.U8.Budget.BO.UserFavourite>(Find());
+			return ToEntity<SELSARO.U8.Budget.BO.UserFavourite>(Find("cUserID", objUserFavourite.UserID, "cFavouriteURI", objUserFavourite.FavouriteURI));
 		}
 
+		/// <summary>
+		/// 任一用户的这项喜好
+		/// </summary>
 		public SELSARO.U8.Budget.BO.UserFavourite GetUserFavouriteWithoutUserId(SELSARO.U8.Budget.BO.UserFavourite objUserFavourite)
 		{
-			return ToEntity<SELSARO.U8.Budget.BO.UserFavourite>(Find());
+			return ToEntity<SELSARO.U8.Budget.BO.UserFavourite>(Find("cFavouriteURI", objUserFavourite.FavouriteURI));
 		}
 
 		public SELSARO.U8.Budget.BO.UserFavouriteCollection GetUserFavourites()
@@ -38,7 +43,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public void Delete(SELSARO.U8.Budget.BO.UserFavourite objUserFavourite)
 		{
-			Save(objUserFavourite);
+			Remove("cUserID", objUserFavourite.UserID, "cFavouriteURI", objUserFavourite.FavouriteURI);
 		}
 
 		public void Update(SELSARO.U8.Budget.BO.UserFavouriteCollection objs)
