@@ -45,19 +45,22 @@ namespace SELSARO.U8.Budget.Access
 			return true;
 		}
 
+		/// <summary>
+		/// 作业启用或停用
+		/// </summary>
 		public bool UpdateJobState(string jobName, bool isStartUp)
 		{
-			return Count("cJobName", jobName, "bIsStartUp", isStartUp) > 0;
+			return Execute("update BG_FetchJob set bIsStart=@p1 where cJobName=@p0", jobName, isStartUp) > 0;
 		}
 
 		public SELSARO.U8.Budget.BO.FetchJobData GetFetchPlanDataByPlanID(string mfunctionID)
 		{
-			return ToEntity<SELSARO.U8.Budget.BO.FetchJobData>(Find("cMfunctionID", mfunctionID));
+			return ToEntity<SELSARO.U8.Budget.BO.FetchJobData>(Find("cPlanID", mfunctionID));
 		}
 
 		public void DeleteFetchPlan(SELSARO.U8.Budget.BO.FetchJobData jobData)
 		{
-			Save(jobData);
+			Remove("cPlanID", jobData.PlanID);
 		}
 
 		public FetchJobDataCollection GetAllFetchPlans()

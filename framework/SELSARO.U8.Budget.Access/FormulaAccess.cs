@@ -19,7 +19,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public SELSARO.U8.Budget.Common.Data.FormulaData GetFormulaDataByProjectID(string ItemId)
 		{
-			return ToDataSet<SELSARO.U8.Budget.Common.Data.FormulaData>(Find("cItemId", ItemId));
+			return ToDataSet<SELSARO.U8.Budget.Common.Data.FormulaData>(Find("cItemCode", ItemId));
 		}
 
 		public DataSet GetProjectRelationDataByRelationProjectID(string ItemId)
@@ -33,15 +33,21 @@ namespace SELSARO.U8.Budget.Access
 			return true;
 		}
 
+		/// <summary>
+		/// 删除这些项目(ProjectData 的各行)的公式
+		/// </summary>
 		public bool DeleteFormulaDataByProjectData(SELSARO.U8.Budget.Common.Data.ProjectData data)
 		{
-			Save(data);
+			ArrayList codes = new ArrayList();
+			foreach (DataRow row in data.Rows)
+				codes.Add(row["cItemCode"]);
+			Remove("cItemCode", codes.ToArray());
 			return true;
 		}
 
 		public bool DeleteFormulaDataByProjectIDAndFlag(string ProjectID, bool bFlag)
 		{
-			Remove("cProjectID", ProjectID, "bFlag", bFlag);
+			Remove("cItemCode", ProjectID, "bTypeFlag", bFlag);
 			return true;
 		}
 

@@ -22,15 +22,35 @@ namespace SELSARO.U8.Budget.Access
 	
 		public string ShareString { get; set; }
 
-		public bool clearRepeatRow(string formCode, string versionCode, string organCode)
+		/// <summary>
+		/// 单据(流水)数据
+		/// </summary>
+		protected override string TableName
 		{
-			return Count("cFormCode", formCode, "cVersionCode", versionCode, "cOrganCode", organCode) > 0;
+			get { return "BG_FormListBGDatas"; }
 		}
 
+		/// <summary>
+		/// 删去重复的单据行(同一 cFBDId 只留一行)
+		/// </summary>
+		public bool clearRepeatRow(string formCode, string versionCode, string organCode)
+		{
+			Execute("with d as (select row_number() over (partition by cFBDId order by cFBDId) n from BG_FormListBGDatas"
+				+ " where cFormCode=@p0 and cVersionCode=@p1 and cOrganCode=@p2) delete from d where n>1", formCode, versionCode, organCode);
+			return true;
+		}
+
+		/// <summary>
+		/// 删去这些单据行(数值与文字的 cFBDId)
+		/// </summary>
 		public bool DelBudgetDataList(SELSARO.U8.Budget.BO.MakingData.BudgetDataList bgDataList, SELSARO.U8.Budget.BO.MakingData.BudgetDataListText bgDataListText, string versionCode, string formCode, string organCode)
 		{
-			Save(bgDataList, "cVersionCode", versionCode, "cFormCode", formCode, "cOrganCode", organCode);
-			Save(bgDataListText, "cVersionCode", versionCode, "cFormCode", formCode, "cOrganCode", organCode);
+			ArrayList ids = new ArrayList();
+			foreach (DataRow row in bgDataList.Tables[0].Rows)
+				ids.Add(row["cFBDId"]);
+			foreach (DataRow row in bgDataListText.Tables[0].Rows)
+				ids.Add(row["cFBDId"]);
+			Remove("cVersionCode", versionCode, "cFormCode", formCode, "cOrganCode", organCode, "cFBDId", ids.ToArray());
 			return true;
 		}
 
@@ -39,37 +59,75 @@ namespace SELSARO.U8.Budget.Access
 			return Count("cP0", p0) > 0;
 		}
 
+		/// <summary>
+		/// 有没有同一 cFBDId 的重复行
+		/// </summary>
 		public bool hasRepeatRow(string formCode, string versionCode, string organCode)
 		{
-			return Count("cFormCode", formCode, "cVersionCode", versionCode, "cOrganCode", organCode) > 0;
+			return Exists("select count(*) from (select cFBDId from BG_FormListBGDatas where cFormCode=@p0 and cVersionCode=@p1 and cOrganCode=@p2"
+				+ " group by cFBDId having count(*)>1) r", formCode, versionCode, organCode);
 		}
 
+		/// <summary>
+		/// 各行是否都是状态 p3
+		/// </summary>
 		public bool isAllSameState(string formCode, string versionCode, string organCode, int p3)
 		{
-			return Count("cFormCode", formCode, "cVersionCode", versionCode, "cOrganCode", organCode, "iP3", p3) > 0;
+			return !Exists("select count(*) from BG_FormListBGDatas where cFormCode=@p0 and cVersionCode=@p1 and cOrganCode=@p2 and iState<>@p3", formCode, versionCode, organCode, p3);
 		}
 
 		public bool isHaveState(string formCode, string versionCode, string organCode, int p3)
 		{
-			return Count("cFormCode", formCode, "cVersionCode", versionCode, "cOrganCode", organCode, "iP3", p3) > 0;
+			return Count("cFormCode", formCode, "cVersionCode", versionCode, "cOrganCode", organCode, "iState", p3) > 0;
 		}
 
+		/// <summary>
+		/// 符合条件的单据行数
+		/// </summary>
 		public int GetBudgetListRow(string formCode, string versionCode, string organCode, System.Collections.Hashtable calibers, string organizer, string submitter, string auditing, int period1, int period2, int state)
 		{
-			object value = First(Find("cFormCode", formCode, "cVersionCode", versionCode, "cOrganCode", organCode, "cOrganizer", organizer, "cSubmitter", submitter, "cAuditing", auditing, "iPeriod1", period1, "iPeriod2", period2, "iState", state));
-			return value == null || value == DBNull.Value ? (int)0 : Convert.ToInt32(value);
+			ArrayList values = new ArrayList();
+			string where = ListCondition(values, formCode, versionCode, organCode, calibers, organizer, submitter, auditing, period1, period2, state);
+			return Convert.ToInt32(Scalar("select count(*) from BG_FormListBGDatas where " + where, values.ToArray()));
 		}
 
 		public int GetBudgetListRow(string formCode, string versionCode, string organCode)
 		{
-			object value = First(Find("cFormCode", formCode, "cVersionCode", versionCode, "cOrganCode", organCode));
-			return value == null || value == DBNull.Value ? (int)0 : Convert.ToInt32(value);
+			return Count("cFormCode", formCode, "cVersionCode", versionCode, "cOrganCode", organCode);
 		}
 
 		public int GetExecBudgetListRow(string formCode, string organCode)
 		{
-			object value = First(Find("cFormCode", formCode, "cOrganCode", organCode));
-			return value == null || value == DBNull.Value ? (int)0 : Convert.ToInt32(value);
+			return Convert.ToInt32(Scalar("select count(*) from BG_FormFactDatas where cFormCode=@p0 and cOrganCode=@p1", formCode, organCode));
+		}
+
+		/// <summary>
+		/// 单据行的条件：空文字、-9999 的数与空口径不作条件；参数追加到 values
+		/// </summary>
+		private static string ListCondition(ArrayList values, string formCode, string versionCode, string organCode, Hashtable calibers, string organizer, string submitter, string auditing, int period1, int period2, int state)
+		{
+			string where = "1=1";
+			object[] conditions = { "cFormCode=", formCode, "cVersionCode=", versionCode, "cOrganCode=", organCode, "cOrganizer=", organizer,
+				"cSubmitter=", submitter, "cAuditor=", auditing, "iPeriod>=", period1, "iPeriod<=", period2, "iState=", state };
+			for (int i = 0; i < conditions.Length; i += 2)
+			{
+				object value = conditions[i + 1];
+				if (value == null || "".Equals(value) || (-9999).Equals(value))
+					continue;
+				where += " and " + conditions[i] + "@p" + values.Count;
+				values.Add(value);
+			}
+			if (calibers != null)
+			{
+				foreach (DictionaryEntry caliber in calibers)
+				{
+					ArrayList keyCode = (ArrayList)caliber.Value;
+					where += " and cCaliberKey" + caliber.Key + "=@p" + values.Count + " and cCaliberCode" + caliber.Key + "=@p" + (values.Count + 1);
+					values.Add(keyCode[0]);
+					values.Add(keyCode[1]);
+				}
+			}
+			return where;
 		}
 
 		public SELSARO.U8.Budget.BO.FormConstituteCollection getListFormConstitue(string Code, string VersionCode, string OrganCode)
@@ -77,21 +135,29 @@ namespace SELSARO.U8.Budget.Access
 			return ToEntity<SELSARO.U8.Budget.BO.FormConstituteCollection>(Find("cCode", Code, "cVersionCode", VersionCode, "cOrganCode", OrganCode));
 		}
 
+		/// <summary>
+		/// 符合条件的单据行；预算表不是分给这个机构的时不按机构取
+		/// </summary>
 		public SELSARO.U8.Budget.BO.MakingData.BudgetDataListCell QueryBudgetDataList(string formCode, string verCode, string organCode, System.Collections.Hashtable hash, string organizer, string submitter, string auditing, int period1, int period2, bool bIsForUserOrgan, int state)
 		{
-			Save(hash, "cFormCode", formCode, "cVerCode", verCode, "cOrganCode", organCode, "cOrganizer", organizer, "cSubmitter", submitter, "cAuditing", auditing, "iPeriod1", period1, "iPeriod2", period2, "bIsForUserOrgan", bIsForUserOrgan, "iState", state);
-			return default(SELSARO.U8.Budget.BO.MakingData.BudgetDataListCell);
+			ArrayList values = new ArrayList();
+			string where = ListCondition(values, formCode, verCode, bIsForUserOrgan ? organCode : "", hash, organizer, submitter, auditing, period1, period2, state);
+			return ToDataSet<SELSARO.U8.Budget.BO.MakingData.BudgetDataListCell>(Query("select * from BG_FormListBGDatas where " + where + " order by iOrder", values.ToArray()));
 		}
 
 		public SELSARO.U8.Budget.BO.MakingData.BudgetDataListCell QueryBudgetDataList(string formCode, string versionCode, string organCode, object p3, string p4, string p5, string p6, int p7, int p8, bool p9, int p10)
 		{
-			return ToDataSet<SELSARO.U8.Budget.BO.MakingData.BudgetDataListCell>(Find("cFormCode", formCode, "cVersionCode", versionCode, "cOrganCode", organCode, "iP3", p3, "cP4", p4, "cP5", p5, "cP6", p6, "iP7", p7, "iP8", p8, "bP9", p9, "iP10", p10));
+			return QueryBudgetDataList(formCode, versionCode, organCode, (Hashtable)p3, p4, p5, p6, p7, p8, p9, p10);
 		}
 
+		/// <summary>
+		/// 符合条件的执行数行
+		/// </summary>
 		public SELSARO.U8.Budget.BO.MakingData.ExecBudgetDataListCell QueryExecBudgetDataList(string formCode, string organCode, System.Collections.Hashtable calibers, int period1, int period2, bool bIsForUserOrgan)
 		{
-			Save(calibers, "cFormCode", formCode, "cOrganCode", organCode, "iPeriod1", period1, "iPeriod2", period2, "bIsForUserOrgan", bIsForUserOrgan);
-			return default(SELSARO.U8.Budget.BO.MakingData.ExecBudgetDataListCell);
+			ArrayList values = new ArrayList();
+			string where = ListCondition(values, formCode, "", bIsForUserOrgan ? organCode : "", calibers, "", "", "", period1, period2, -9999);
+			return ToDataSet<SELSARO.U8.Budget.BO.MakingData.ExecBudgetDataListCell>(Query("select * from BG_FormFactDatas where " + where, values.ToArray()));
 		}
 
 		public string SaveBudgetDataList(SELSARO.U8.Budget.BO.MakingData.BudgetData bgData, SELSARO.U8.Budget.BO.MakingData.BudgetDataText bgDataText, SELSARO.U8.Budget.BO.MakingData.BudgetDataList bgDataList, SELSARO.U8.Budget.BO.MakingData.BudgetDataListText bgDataListText, string xml, string versionCode, string formCode, string organCode, string organizer)
@@ -110,22 +176,35 @@ namespace SELSARO.U8.Budget.Access
 
 		public void AuditingBudgetDataList(string xml, string auditing)
 		{
-			Remove("cXml", xml, "cAuditing", auditing);
+			SetState(xml, 1, 2, "cAuditor", auditing);
 		}
 
 		public void CancelAuditingBudgetDataList(string xml)
 		{
-			Remove("cXml", xml);
+			SetState(xml, 2, 1, "cAuditor", "");
 		}
 
 		public void CancelSubmitBudgetDataList(string xml)
 		{
-			Remove("cXml", xml);
+			SetState(xml, 1, 0, "cSubmitter", "");
 		}
 
 		public void SubmitBudgetDataList(string xml, string submitter)
 		{
-			Remove("cXml", xml, "cSubmitter", submitter);
+			SetState(xml, 0, 1, "cSubmitter", submitter);
+		}
+
+		/// <summary>
+		/// 单据(xml 的 Version、Form、Organ)中状态为 from 的行记为 to(0 编制、1 提交、2 审核)，并记下经手人
+		/// </summary>
+		private void SetState(string xml, int from, int to, string personColumn, string person)
+		{
+			System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+			doc.XmlResolver = null;
+			doc.LoadXml(xml);
+			System.Xml.XmlElement root = doc.DocumentElement;
+			Execute("update BG_FormListBGDatas set iState=@p3, " + personColumn + "=@p5 where cVersionCode=@p0 and cFormCode=@p1 and cOrganCode=@p2 and iState=@p4",
+				root.SelectSingleNode("Version").InnerText, root.SelectSingleNode("Form").InnerText, root.SelectSingleNode("Organ").InnerText, to, from, person);
 		}
 
 		/// <summary>
