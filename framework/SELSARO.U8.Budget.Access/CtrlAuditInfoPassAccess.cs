@@ -37,7 +37,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public void Delete(string itemCode, System.Collections.ArrayList alDeleteId)
 		{
-			Save(alDeleteId, "cItemCode", itemCode);
+			Remove("cItemCode", itemCode, "cTargetCode", alDeleteId.ToArray());
 		}
 
 		public void Delete(string itemCode)

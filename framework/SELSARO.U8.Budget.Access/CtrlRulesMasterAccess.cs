@@ -22,7 +22,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public SELSARO.U8.Budget.BO.CtrlRulesMaster GetCtrlRulesMaster(string cItemCode, string cTargetCode)
 		{
-			return ToEntity<SELSARO.U8.Budget.BO.CtrlRulesMaster>(Find("cItemCode", cItemCode, "cTargetCode", cTargetCode));
+			return ToEntity<SELSARO.U8.Budget.BO.CtrlRulesMaster>(Find("cItemCode", cItemCode, "cTargetGroup", cTargetCode));
 		}
 
 		public SELSARO.U8.Budget.BO.CtrlRulesMaster GetCtrlRulesMasterByName(string CtrlRuleName)

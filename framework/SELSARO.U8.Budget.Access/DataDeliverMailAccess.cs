@@ -37,7 +37,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public void Update(object objs)
 		{
-			Remove("iObjs", objs);
+			Save(objs);
 		}
 	}
 }

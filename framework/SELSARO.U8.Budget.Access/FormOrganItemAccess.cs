@@ -15,9 +15,16 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 	
+		/// <summary>
+		/// 删去 h["Del"]、加入 h["Add"] 中的机构项目
+		/// </summary>
 		public bool UpdateState(System.Collections.Hashtable h)
 		{
-			Save(h);
+			InTransaction(delegate
+			{
+				Del((ArrayList)h["Del"]);
+				Add((ArrayList)h["Add"]);
+			});
 			return true;
 		}
 
@@ -28,7 +35,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public SELSARO.U8.Budget.BO.FormOrganItemCollection GetDownFormOrganItems(System.Collections.ArrayList formCodes, string sDestinationOrgCode)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.FormOrganItemCollection>(Find("cDestinationOrgCode", sDestinationOrgCode));
+			return ToCollection<SELSARO.U8.Budget.BO.FormOrganItemCollection>(Find("cFormCode", formCodes.ToArray(), "cOrganCode", sDestinationOrgCode));
 		}
 
 		public SELSARO.U8.Budget.BO.FormOrganItemCollection GetFormOrganItemByForm(string formCode)
@@ -43,12 +50,25 @@ namespace SELSARO.U8.Budget.Access
 
 		public void Add(System.Collections.ArrayList alAdd)
 		{
-			Save(alAdd);
+			InTransaction(delegate
+			{
+				foreach (FormOrganItem item in alAdd)
+					Save(item, Key(item));
+			});
 		}
 
 		public void Del(System.Collections.ArrayList alDel)
 		{
-			Save(alDel);
+			InTransaction(delegate
+			{
+				foreach (FormOrganItem item in alDel)
+					Remove(Key(item));
+			});
+		}
+
+		private static object[] Key(FormOrganItem item)
+		{
+			return new object[] { "cFormCode", item.FormCode, "cOrganCode", item.OrganCode, "cItemCode", item.ItemCode };
 		}
 	}
 }

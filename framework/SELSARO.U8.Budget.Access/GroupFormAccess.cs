@@ -52,12 +52,15 @@ namespace SELSARO.U8.Budget.Access
 
 		public void SetStyleDirty(string xmlFormCode, bool p1)
 		{
-			Remove("cXmlFormCode", xmlFormCode, "bP1", p1);
+			Execute("update BG_GroupForm set bStyleDirty=@p1 where cFormCode=@p0", xmlFormCode, p1);
 		}
 
+		/// <summary>
+		/// 集团表样的审核人(空为未审核)
+		/// </summary>
 		public void UpdateAuditStateFlag(string xmlFormCode, string Auditor)
 		{
-			Remove("cXmlFormCode", xmlFormCode, "cAuditor", Auditor);
+			Execute("update BG_GroupForm set cAudit=@p1 where cFormCode=@p0", xmlFormCode, Auditor ?? "");
 		}
 	}
 }
