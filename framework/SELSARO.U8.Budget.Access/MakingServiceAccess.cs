@@ -17,9 +17,18 @@ namespace SELSARO.U8.Budget.Access
 	
 		public string ShareString { get; set; }
 
+		/// <summary>
+		/// 这些项目指标(调用者拼好的 '项目<指标末三位' 列表)的数值(BudgetData)或文本(BudgetDataText)数据
+		/// </summary>
 		public object GetFormAdjustData(SELSARO.U8.Budget.BO.BGEnum.BudgetDataType Number, string itemTargets)
 		{
-			return First(Find("cItemTargets", itemTargets));
+			ArrayList values = new ArrayList();
+			bool text = Number == SELSARO.U8.Budget.BO.BGEnum.BudgetDataType.Text;
+			DataTable table = Query("select * from " + (text ? "BG_FormBGTextDatas" : "BG_FormBGDatas") + " where cItemCode + '<' + right(cTargetCode, 3) in "
+				+ InList(SqlList(itemTargets), values), values.ToArray());
+			if (text)
+				return ToDataSet<SELSARO.U8.Budget.BO.MakingData.BudgetDataText>(table);
+			return ToDataSet<SELSARO.U8.Budget.BO.MakingData.BudgetData>(table);
 		}
 
 		/// <summary>
@@ -213,7 +222,16 @@ namespace SELSARO.U8.Budget.Access
 
 		public void SetCancelFormListPerson(string versionCode, string formCode, string organCode, int p3)
 		{
-			Remove("cVersionCode", versionCode, "cFormCode", formCode, "cOrganCode", organCode, "iP3", p3);
+			SetPerson(versionCode, formCode, organCode, p3, "");
+		}
+
+		/// <summary>
+		/// 表(BG_State)在状态 state 的经手人：1 编制人，2 提交人，其余为审核人
+		/// </summary>
+		private void SetPerson(string versionCode, string formCode, string organCode, int state, string person)
+		{
+			string column = state == 1 ? "cOrganizer" : state == 2 ? "cSubmit" : "cAuditor";
+			Execute("update BG_State set " + column + "=@p3 where cVersionCode=@p0 and cFormCode=@p1 and cOrganCode=@p2", versionCode, formCode, organCode, person ?? "");
 		}
 
 		public void SetFormAdjustData(bool isCaliber, bool isInsert, bool isAll, string itemTargets)
@@ -223,12 +241,15 @@ namespace SELSARO.U8.Budget.Access
 
 		public void SetFormListPerson(string postVersionCode, string postFormCode, string postOrganCode, int p3, string auditing)
 		{
-			Remove("cPostVersionCode", postVersionCode, "cPostFormCode", postFormCode, "cPostOrganCode", postOrganCode, "iP3", p3, "cAuditing", auditing);
+			SetPerson(postVersionCode, postFormCode, postOrganCode, p3, auditing);
 		}
 
+		/// <summary>
+		/// 流程中经手的人，按状态 Check 记为提交人或审核人；BG_State 没有备注列，Remark 不记
+		/// </summary>
 		public void SetMakingPerson(string Version, string Form, string Organ, string Remark, object Check, object UserName)
 		{
-			Remove("cVersion", Version, "cForm", Form, "cOrgan", Organ, "cRemark", Remark, "iCheck", Check, "iUserName", UserName);
+			SetPerson(Version, Form, Organ, Convert.ToInt32(Check), Str(UserName));
 		}
 
 		public bool IsArchiveUsed(string key, string name)
