@@ -30,9 +30,16 @@ namespace SELSARO.U8.Budget.Access
 			return ToEntity<SELSARO.U8.Budget.BO.Regulatebill>(Find("cBillCode", BillCode));
 		}
 
+		/// <summary>
+		/// 版本中另有一行构成(项目、指标、三组口径、期间)相同的最后一张调整单，没有时为 null
+		/// </summary>
 		public SELSARO.U8.Budget.BO.Regulatebill GetRegulatebillByConstitutes(SELSARO.U8.Budget.BO.Regulatebills bills, string versionCode)
 		{
-			return ToEntity<SELSARO.U8.Budget.BO.Regulatebill>(Find("cVersionCode", versionCode));
+			return ToEntity<SELSARO.U8.Budget.BO.Regulatebill>(Query("select top 1 h.* from BG_Regulatebill h inner join BG_Regulatebills b on h.cBillCode=b.cBillCode"
+				+ " where h.cVersionCode=@p0 and b.cItemCode=@p1 and b.cTargetCode=@p2 and isnull(b.cCaliberKey1,'')=@p3 and isnull(b.cCaliberCode1,'')=@p4"
+				+ " and isnull(b.cCaliberKey2,'')=@p5 and isnull(b.cCaliberCode2,'')=@p6 and isnull(b.cCaliberKey3,'')=@p7 and isnull(b.cCaliberCode3,'')=@p8"
+				+ " and b.iPeriod=@p9 and b.cBillCode<>@p10 order by h.cBillCode desc", versionCode, bills.ItemCode, bills.TargetCode, bills.CaliberKey1 ?? "", bills.CaliberCode1 ?? "",
+				bills.CaliberKey2 ?? "", bills.CaliberCode2 ?? "", bills.CaliberKey3 ?? "", bills.CaliberCode3 ?? "", bills.Period, bills.BillCode ?? ""));
 		}
 
 		public SELSARO.U8.Budget.BO.RegulatebillCollection GetRegulateBillAndBillsCollection(string[] billcodes)
@@ -72,9 +79,12 @@ namespace SELSARO.U8.Budget.Access
 			return "";
 		}
 
+		/// <summary>
+		/// 调整单退回已提交，清掉审核人；返回记下的时间戳
+		/// </summary>
 		public string UnAuditBill(string billCode, string billStamp)
 		{
-			return Str(First(Find("cBillCode", billCode, "cBillStamp", billStamp)));
+			return UpdateBillState(billCode, ((int)SELSARO.U8.Budget.BO.BGEnum.RegulateState.Submit).ToString(), null, "", billStamp);
 		}
 
 		public string UpdateBill(SELSARO.U8.Budget.BO.Regulatebill bill)
@@ -83,9 +93,14 @@ namespace SELSARO.U8.Budget.Access
 			return "";
 		}
 
+		/// <summary>
+		/// 调整单的状态、送审人(null 时不变)与审核人，连同时间戳记下；返回时间戳
+		/// </summary>
 		public string UpdateBillState(string billCode, string billState, string submit, string auditor, string billStamp)
 		{
-			return Str(First(Find("cBillCode", billCode, "cBillState", billState, "cSubmit", submit, "cAuditor", auditor, "cBillStamp", billStamp)));
+			Execute("update BG_Regulatebill set iState=@p1, cSubmit=isnull(@p2, cSubmit), cAuditor=@p3, cStamp=@p4 where cBillCode=@p0",
+				billCode, Convert.ToInt32(billState), submit, auditor ?? "", billStamp);
+			return billStamp;
 		}
 
 		public System.Collections.ArrayList GetRegulateBillEffectsByItemTargetPeriod(System.Collections.Specialized.StringDictionary itemTargetPeriodDic, string startTime, string endTime, string versionCode)
@@ -122,7 +137,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public void UpdateBillState(string BillCode, string p1, string Submit, object UserName, string p4)
 		{
-			Remove("cBillCode", BillCode, "cP1", p1, "cSubmit", Submit, "iUserName", UserName, "cP4", p4);
+			UpdateBillState(BillCode, p1, Submit, Str(UserName), p4);
 		}
 
 		/// <summary>
