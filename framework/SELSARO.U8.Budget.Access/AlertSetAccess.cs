@@ -30,14 +30,22 @@ namespace SELSARO.U8.Budget.Access
 			return ToCollection<SELSARO.U8.Budget.BO.Alert.AlertFormulas>(Find("cSourceName", SourceName));
 		}
 
+		/// <summary>
+		/// 来源不在 doc 所列(根下各元素的文字)之中的预警公式
+		/// </summary>
 		public SELSARO.U8.Budget.BO.Alert.AlertFormulas GetAlertFormulas(System.Xml.XmlDocument doc)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.Alert.AlertFormulas>(Find());
+			ArrayList names = new ArrayList();
+			foreach (System.Xml.XmlNode node in doc.DocumentElement.ChildNodes)
+				names.Add(node.InnerText);
+			ArrayList values = new ArrayList();
+			return ToCollection<SELSARO.U8.Budget.BO.Alert.AlertFormulas>(Query("select * from " + TableName
+				+ (names.Count == 0 ? "" : " where cSourceName not in " + InList(names, values)), values.ToArray()));
 		}
 
 		public void DeleteAlertFormula(string[] alertIds)
 		{
-			Remove("cAlertIds", alertIds);
+			Remove("cAlertID", alertIds);
 		}
 
 		public void Update(SELSARO.U8.Budget.BO.Alert.AlertFormulas updateFormulas)

@@ -26,19 +26,30 @@ namespace SELSARO.U8.Budget.Access
 			return default(long);
 		}
 
+		/// <summary>
+		/// 这些项目的取数构成
+		/// </summary>
 		public SELSARO.U8.Budget.BO.FactFetchStructureCollection GetFactFetchStructures(SELSARO.U8.Budget.BO.ItemCollection iCol)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.FactFetchStructureCollection>(Find());
+			return ToCollection<SELSARO.U8.Budget.BO.FactFetchStructureCollection>(Find("cItemCode", iCol.ItemCodes.ToArray()));
 		}
 
+		/// <summary>
+		/// 这些项目的取数构成，给出机构时只取该机构(口径 1)的
+		/// </summary>
 		public SELSARO.U8.Budget.BO.FactFetchStructureCollection GetFactFetchStructures(SELSARO.U8.Budget.BO.ItemCollection items, string organFilter)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.FactFetchStructureCollection>(Find("cOrganFilter", organFilter));
+			if (organFilter == "")
+				return GetFactFetchStructures(items);
+			return ToCollection<SELSARO.U8.Budget.BO.FactFetchStructureCollection>(Find("cItemCode", items.ItemCodes.ToArray(), "cCaliberCode1", organFilter));
 		}
 
+		/// <summary>
+		/// 取数前让 SQL Server 放掉缓存的执行计划
+		/// </summary>
 		public void ReleaseSqlServerMemory()
 		{
-			Remove();
+			Execute("dbcc freeproccache");
 		}
 	}
 }

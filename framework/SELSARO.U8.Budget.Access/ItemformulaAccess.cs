@@ -35,9 +35,17 @@ namespace SELSARO.U8.Budget.Access
 			return ToCollection<SELSARO.U8.Budget.BO.ItemformulaCollection>(Find());
 		}
 
+		/// <summary>
+		/// 取数指标(BG_ItemFormulaTarget)中有这些项目指标的项目公式
+		/// </summary>
 		public SELSARO.U8.Budget.BO.ItemformulaCollection GetItemformulasByItemTarget(SELSARO.U8.Budget.BO.ItemTargetCollection items)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.ItemformulaCollection>(Find());
+			ArrayList keys = new ArrayList();
+			foreach (ItemTarget item in items)
+				keys.Add(item.ItemCode + "'" + item.TargetCode);
+			ArrayList values = new ArrayList();
+			return ToCollection<SELSARO.U8.Budget.BO.ItemformulaCollection>(Query("select * from BG_ItemFormula where cID in"
+				+ " (select cFormulaID from BG_ItemFormulaTarget where cItemCode + '''' + cTargetCode in " + InList(keys, values) + ")", values.ToArray()));
 		}
 
 		public void Delete(string name)
