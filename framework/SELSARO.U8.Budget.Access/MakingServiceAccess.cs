@@ -85,9 +85,15 @@ namespace SELSARO.U8.Budget.Access
 			return Count("cVer", sVer, "cVer", dVer) > 0;
 		}
 
+		/// <summary>
+		/// 调整行所在单元(版本、项目、指标、三组口径)在其期间的预算数
+		/// </summary>
 		public decimal GetRegulateData(SELSARO.U8.Budget.BO.Regulatebills bills, string versionCode)
 		{
-			object value = First(Find("cVersionCode", versionCode));
+			object value = Scalar("select sum(fPeriod" + bills.Period + ") from BG_FormBGDatas where cVersionCode=@p0 and cItemCode=@p1 and cTargetCode=@p2"
+				+ " and isnull(cCaliberKey1,'')=@p3 and isnull(cCaliberCode1,'')=@p4 and isnull(cCaliberKey2,'')=@p5 and isnull(cCaliberCode2,'')=@p6"
+				+ " and isnull(cCaliberKey3,'')=@p7 and isnull(cCaliberCode3,'')=@p8", versionCode, bills.ItemCode, bills.TargetCode, bills.CaliberKey1 ?? "",
+				bills.CaliberCode1 ?? "", bills.CaliberKey2 ?? "", bills.CaliberCode2 ?? "", bills.CaliberKey3 ?? "", bills.CaliberCode3 ?? "");
 			return value == null || value == DBNull.Value ? (decimal)0 : Convert.ToDecimal(value);
 		}
 

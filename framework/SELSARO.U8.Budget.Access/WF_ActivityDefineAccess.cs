@@ -15,9 +15,12 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 	
+		/// <summary>
+		/// 单据当前环节(EntityData.ActivityID)对用户的定义
+		/// </summary>
 		public SELSARO.U8.Budget.BO.WF_ActivityDefine GetWF_ActivityDefine(SELSARO.U8.Budget.BO.WF_EntityData EntityData, object UserID)
 		{
-			return ToEntity<SELSARO.U8.Budget.BO.WF_ActivityDefine>(Find("cUserID", UserID));
+			return ToEntity<SELSARO.U8.Budget.BO.WF_ActivityDefine>(Find("cActPKID", EntityData.ActivityID, "cUserID", UserID));
 		}
 	}
 }
