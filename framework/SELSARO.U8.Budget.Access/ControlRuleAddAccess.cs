@@ -15,9 +15,18 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 	
+		/// <summary>
+		/// 控制明细中最小的周期(0 月、1 季、2 年)，没有明细时为空
+		/// </summary>
 		public string GetSmallerPeriod(SELSARO.U8.Budget.BO.CtrlRulesDetailCollection ctrlRulesDetailCollection)
 		{
-			return Str(First(Find()));
+			string smaller = "";
+			foreach (CtrlRulesDetail detail in ctrlRulesDetailCollection.Values)
+			{
+				if (smaller == "" || detail.Period < Convert.ToInt32(smaller))
+					smaller = detail.Period.ToString();
+			}
+			return smaller;
 		}
 
 		public SELSARO.U8.Budget.BO.CtrlRulePara GetCtrlRulePara(string cItemCode, string cTargetCode)

@@ -50,14 +50,24 @@ namespace SELSARO.U8.Budget.Access
 			return ToCollection<SELSARO.U8.Budget.BO.ArchiveColumnCollection>(Query("select * from BG_CustomArchiveColumn where cKey=@p0 order by iOrder", arcKey));
 		}
 
+		/// <summary>
+		/// 档案中这些成员的这些栏目(如 GetCaliberArchiveColumnData)
+		/// </summary>
 		public SELSARO.U8.Budget.BO.ArchiveColumnData GetArchiveColumnData(string arcKey, SELSARO.U8.Budget.BO.ArchiveItemCollection p1, System.Collections.ArrayList p2)
 		{
-			return ToEntity<SELSARO.U8.Budget.BO.ArchiveColumnData>(Find("cArcKey", arcKey));
+			ArchiveColumnData data = new ArchiveColumnData();
+			data.BuildTable(GetArchiveItems(arcKey, p1), p2);
+			return data;
 		}
 
+		/// <summary>
+		/// 档案全部成员的全部栏目
+		/// </summary>
 		public SELSARO.U8.Budget.BO.ArchiveColumnData GetArchiveColumnData(string Key)
 		{
-			return ToEntity<SELSARO.U8.Budget.BO.ArchiveColumnData>(Find("cKey", Key));
+			ArchiveColumnData data = new ArchiveColumnData();
+			data.BuildTable(GetArchiveItems(Key), GetArchiveColumns(Key).GetColumnNames());
+			return data;
 		}
 
 		/// <summary>
