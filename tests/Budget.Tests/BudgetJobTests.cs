@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
+using System.Data;
 using System.Data.SqlClient;
 using Microsoft.Web.UI.WebControls;
+using SELSARO.U8.Budget.Access;
 using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.BO.MakingData;
 using SELSARO.U8.Budget.Facade;
@@ -9,6 +11,7 @@ using SELSARO.U8.Budget.Rules;
 using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.Web.Common;
 using Xunit;
+using RegulateData = SELSARO.U8.Budget.Common.Data.RegulateData;
 
 namespace Budget.Tests
 {
@@ -51,6 +54,92 @@ namespace Budget.Tests
         public void SummaryStylesAreListedFromTheAccountDatabase()
         {
             Assert.ThrowsAny<SqlException>(() => new SynFacade(SignedIn()).SelectAll());
+        }
+
+        private static Archive FreeNamedArchive()
+        {
+            var archive = new Archive();
+            archive.Key = "Proj01";
+            archive.Name = "项目档案";
+            return archive;
+        }
+
+        [Fact]
+        public void ACustomArchiveUnderAFreeNameIsSavedToTheAccountDatabase()
+        {
+            Assert.ThrowsAny<SqlException>(() => new CustomArchiveFacade(SignedIn()).SaveArchive(FreeNamedArchive().GetXml()));
+        }
+
+        // A check only reads: it opens the connection of the rules' transaction wrapper and
+        // begins no transaction of its own before it answers.
+        private static void ReadsOnly(SqlException ex)
+        {
+            Assert.Contains("TransactionWrapper.Open", ex.StackTrace);
+            Assert.DoesNotContain("TransactionWrapper.Begin", ex.StackTrace);
+        }
+
+        [Fact]
+        public void TheArchiveNameCheckOnlyReads()
+        {
+            // as the save handlers' CheckArchiveName calls it, in the rules' transaction
+            LoginData login = SignedIn();
+            var access = new CustomArchiveAccess(login, new TransactionWrapper(login.AccountDatabaseConnectionString, null));
+            ReadsOnly(Assert.ThrowsAny<SqlException>(() => access.IsArchiveNameUsedByOther(FreeNamedArchive())));
+        }
+
+        private static RegulateData RegulateBill()
+        {
+            var bill = new RegulateData();
+            DataRow head = bill.Tables[RegulateData.InfoTable].NewRow();
+            head["cBillCode"] = "";
+            head["cFormCode"] = "0101";
+            head["cVersionCode"] = "01";
+            head["cOrganCode"] = "01";
+            bill.Tables[RegulateData.InfoTable].Rows.Add(head);
+            DataTable content = bill.Tables[RegulateData.ContentTable];
+            foreach (string column in new[] { "cBillCode", "cItemCode", "cTargetCode", "cCaliberKey1", "cCaliberCode1", "cCaliberKey2", "cCaliberCode2", "cCaliberKey3", "cCaliberCode3" })
+                content.Columns.Add(column, typeof(string));
+            content.Columns.Add("iPeriod", typeof(short));
+            content.Columns.Add("fOldValue", typeof(decimal));
+            content.Columns.Add("fNewValue", typeof(decimal));
+            content.Rows.Add("", "6601", "1121001", "cDepCode", "01", "", "", "", "", (short)1, 100m, 120m);
+            return bill;
+        }
+
+        [Fact]
+        public void ARegulateBillIsSavedAfterTheAuditRightsAreReadFromTheAccountDatabase()
+        {
+            Assert.ThrowsAny<SqlException>(() => new RegulateRules(SignedIn()).InsertRegulateForm(RegulateBill()));
+        }
+
+        [Fact]
+        public void TheRegulateUniquenessCheckReadsAndGivesEachRowTheBillColumnsTheRulesRead()
+        {
+            // the rows as InsertRegulateForm flattens them: the bill's body with its form, version and organ
+            RegulateData bill = RegulateBill();
+            DataTable rows = bill.Tables[RegulateData.ContentTable].Copy();
+            foreach (string column in new[] { "cFormCode", "cVersionCode", "cOrganCode" })
+            {
+                rows.Columns.Add(column, typeof(string));
+                rows.Rows[0][column] = bill.Tables[RegulateData.InfoTable].Rows[0][column];
+            }
+            LoginData login = SignedIn();
+            ReadsOnly(Assert.ThrowsAny<SqlException>(() => new RegulateAccess(login.AccountDatabaseConnectionString).IsUniqueData(rows, true)));
+            Assert.True(rows.Columns.Contains("cBillCode2"));
+        }
+
+        [Fact]
+        public void TheOverBudgetQueryAndTheAuditRecordCheckReadTheRecordsOfTheirVoucher()
+        {
+            // as the over-budget facade asks for the records of a voucher it shows as a query
+            var voucher = new CtrlAuditInfo();
+            voucher.AccountId = "001";
+            voucher.SysId = "GL";
+            voucher.PKID = "1001";
+            var rules = new CtrlAuditInfoRules(SignedIn());
+            SqlException ex = Assert.ThrowsAny<SqlException>(() => rules.GetCtrlAuditInfos(voucher));
+            Assert.Contains("CtrlAuditInfoAccess.GetCtrlAuditInfos", ex.StackTrace);
+            ReadsOnly(Assert.ThrowsAny<SqlException>(() => rules.Contains(voucher)));
         }
 
         private static void Row(BudgetData data, string item, object p1, object p2)

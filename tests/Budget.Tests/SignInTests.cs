@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
 using System.Data.SqlClient;
+using System.Reflection;
+using SelsaRo.U8.Framework.LoginContext;
 using SELSARO.U8.Budget.SystemFramework;
 using Xunit;
 
@@ -34,16 +37,13 @@ namespace Budget.Tests
         public void TaskLockIsNotGrantedWithoutLicence()
         {
             var login = new LoginData();
-            bool granted;
-            try
-            {
-                granted = login.ApplyTask("BM0101");
-            }
-            catch (NullReferenceException)
-            {
-                granted = false;
-            }
-            Assert.False(granted);
+            // what a licensed sign-in leaves behind (the module's product context, objLogin) and the
+            // view tasks read for the lock flag (none): ApplyTask then asks the licence service for the lock
+            BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(LoginData).GetField("mProductContext", field).SetValue(login, new ProductContext());
+            typeof(LoginData).GetField("mQueryTaskList", field).SetValue(login, new ArrayList());
+            Assert.False(login.ApplyTask("BM0101"));
+            Assert.Contains("BM0101", login.TaskErrDescript);
         }
 
         [Fact]

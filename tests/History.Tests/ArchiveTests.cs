@@ -96,14 +96,32 @@ namespace History.Tests
             Assert.Equal(DataRowState.Unchanged, repetitive.RowState);
         }
 
-        [Fact]
-        public void LaterVersionRestoresItsReformAndRoutingTablesToo()
+        [Theory]
+        [InlineData("mom_reform")]
+        [InlineData("sfc_morouting")]
+        public void LaterVersionRestoresItsReformAndRoutingTablesToo(string table)
         {
             Assembly v872 = typeof(SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.DO.MOrderDs).Assembly;
             object process = Activator.CreateInstance(v872.GetType("SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.MOPrcocess", true));
             process.GetType().GetMethod("SetConnection").Invoke(process, new object[] { new SqlConnection(ThisMachine), null });
-            // every table the restore lists is in the data set and has its adapter: with no rows nothing reaches the database
-            process.GetType().GetMethod("RestoreData").Invoke(process, new object[] { new SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.DO.MOrderDs() });
+            SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.DO.MOrderDs archived = new SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.DO.MOrderDs();
+            archived.EnforceConstraints = false;
+            DataRow row = archived.Tables[table].NewRow();
+            foreach (DataColumn column in row.Table.Columns)
+                if (!column.AllowDBNull && row.IsNull(column)) row[column] = Value(column.DataType);
+            archived.Tables[table].Rows.Add(row);
+            // only that table has a row: its insert is the first to reach the database on this machine
+            Exception ex = Assert.Throws<TargetInvocationException>(() => process.GetType().GetMethod("RestoreData").Invoke(process, new object[] { archived }));
+            Assert.IsAssignableFrom<SqlException>(ex.InnerException);
+        }
+
+        private static object Value(Type type)
+        {
+            if (type == typeof(string)) return "1";
+            if (type == typeof(DateTime)) return new DateTime(2024, 1, 2);
+            if (type == typeof(Guid)) return Guid.NewGuid();
+            if (type == typeof(byte[])) return new byte[0];
+            return Convert.ChangeType(1, type);
         }
 
         private static object[] Row(DataTable table, params object[] values)
