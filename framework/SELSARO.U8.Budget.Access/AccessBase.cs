@@ -254,8 +254,13 @@ namespace SELSARO.U8.Budget.Access
 
 		protected int Remove(params object[] columnValues)
 		{
+			return RemoveFrom(TableName, columnValues);
+		}
+
+		private int RemoveFrom(string table, object[] columnValues)
+		{
 			ArrayList values = new ArrayList();
-			return Execute("delete from " + TableName + Where(columnValues, values), values.ToArray());
+			return Execute("delete from " + table + Where(columnValues, values), values.ToArray());
 		}
 
 		/// <summary>
@@ -264,15 +269,23 @@ namespace SELSARO.U8.Budget.Access
 		/// </summary>
 		protected void Save(object data, params object[] keyColumnValues)
 		{
+			SaveInto(TableName, data, keyColumnValues);
+		}
+
+		/// <summary>
+		/// 同 Save，写入给出的表
+		/// </summary>
+		protected void SaveInto(string table, object data, params object[] keyColumnValues)
+		{
 			InTransaction(delegate
 			{
 				if (keyColumnValues.Length > 0)
-					Remove(keyColumnValues);
+					RemoveFrom(table, keyColumnValues);
 				foreach (IDictionary row in Rows(data))
 				{
 					ArrayList cols = new ArrayList(row.Keys);
 					if (keyColumnValues.Length == 0 && cols.Count > 0)
-						Remove(cols[0], row[cols[0]]);
+						RemoveFrom(table, new object[] { cols[0], row[cols[0]] });
 					string[] names = new string[cols.Count];
 					string[] marks = new string[cols.Count];
 					object[] values = new object[cols.Count];
@@ -282,7 +295,7 @@ namespace SELSARO.U8.Budget.Access
 						marks[i] = "@p" + i;
 						values[i] = row[cols[i]];
 					}
-					Execute("insert into " + TableName + " (" + string.Join(",", names) + ") values (" + string.Join(",", marks) + ")", values);
+					Execute("insert into " + table + " (" + string.Join(",", names) + ") values (" + string.Join(",", marks) + ")", values);
 				}
 			});
 		}

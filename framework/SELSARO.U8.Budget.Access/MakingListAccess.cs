@@ -54,9 +54,12 @@ namespace SELSARO.U8.Budget.Access
 			return true;
 		}
 
+		/// <summary>
+		/// 单据行(cFBDId)的预算数据是否已不在了
+		/// </summary>
 		public bool HasDeleteBgConstitute(string p0)
 		{
-			return Count("cP0", p0) > 0;
+			return !Exists("select count(*) from BG_FormBGDatas where cFBDId=@p0", p0);
 		}
 
 		/// <summary>

@@ -24,6 +24,11 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 
+		public OptionAccess(LoginData login, TransactionWrapper transaction)
+			: base(login, transaction)
+		{
+		}
+
 		/// <summary>
 		/// 上次清除数据不成功的原因
 		/// </summary>

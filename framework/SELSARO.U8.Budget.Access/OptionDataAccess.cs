@@ -30,9 +30,14 @@ namespace SELSARO.U8.Budget.Access
 			return Count("cName", name) > 0;
 		}
 
+		/// <summary>
+		/// 清除数据(类别见 OptionAccess.ClearData)，在调用者的事务里
+		/// </summary>
 		public void ClearDataAccess(int p0)
 		{
-			Remove("iP0", p0);
+			OptionAccess access = new OptionAccess(LoginInfo, Transaction);
+			if (!access.ClearData(p0))
+				throw new AppException(access.ShareString, 0);
 		}
 
 		public void Delete(string name)

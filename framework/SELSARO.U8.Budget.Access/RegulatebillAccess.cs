@@ -42,9 +42,15 @@ namespace SELSARO.U8.Budget.Access
 				bills.CaliberKey2 ?? "", bills.CaliberCode2 ?? "", bills.CaliberKey3 ?? "", bills.CaliberCode3 ?? "", bills.Period, bills.BillCode ?? ""));
 		}
 
+		/// <summary>
+		/// 这些调整单，各带其调整构成
+		/// </summary>
 		public SELSARO.U8.Budget.BO.RegulatebillCollection GetRegulateBillAndBillsCollection(string[] billcodes)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Find("cBillcodes", billcodes));
+			RegulatebillCollection bills = ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Find("cBillCode", billcodes));
+			foreach (Regulatebill bill in bills)
+				bill.Bills = GetRegulatebillsCollection(bill.BillCode);
+			return bills;
 		}
 
 		public SELSARO.U8.Budget.BO.RegulatebillCollection GetRegulatebillCollection()
@@ -52,19 +58,36 @@ namespace SELSARO.U8.Budget.Access
 			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Find());
 		}
 
+		/// <summary>
+		/// 版本中调整日期在起止日期间、调整构成含所给项目、指标、周期类型(字典的值："项目,指标,周期类型")的调整单
+		/// </summary>
 		public SELSARO.U8.Budget.BO.RegulatebillCollection GetRegulateBillCollectionByItemTargetPeriod(System.Collections.Specialized.StringDictionary itemTargetPeriodDic, string startTime, string endTime, string versionCode)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Find("cStartTime", startTime, "cEndTime", endTime, "cVersionCode", versionCode));
+			ArrayList values = new ArrayList(new object[] { versionCode, startTime, endTime });
+			string bodies = "select cBillCode from BG_Regulatebills where " + ItemTargetPeriod(itemTargetPeriodDic, values);
+			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Query("select * from BG_Regulatebill where cVersionCode=@p0"
+				+ " and dRegulateDate between @p1 and @p2 and cBillCode in (" + bodies + ") order by cBillCode", values.ToArray()));
 		}
 
+		private static string ItemTargetPeriod(System.Collections.Specialized.StringDictionary itemTargetPeriodDic, ArrayList values)
+		{
+			return "cItemCode + ',' + cTargetCode + ',' + convert(varchar(10), iPeriodType) in " + InList(itemTargetPeriodDic.Values, values);
+		}
+
+		/// <summary>
+		/// 调整单的调整构成(BG_Regulatebills)
+		/// </summary>
 		public SELSARO.U8.Budget.BO.RegulatebillsCollection GetRegulatebillsCollection(string billCode)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillsCollection>(Find("cBillCode", billCode));
+			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillsCollection>(Query("select * from BG_Regulatebills where cBillCode=@p0", billCode));
 		}
 
+		/// <summary>
+		/// 调整单的调整效果(BG_RegulateEffect)
+		/// </summary>
 		public SELSARO.U8.Budget.BO.RegulatebillsCollection GetRegulateEffectDataByBillCode(string billCode)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillsCollection>(Find("cBillCode", billCode));
+			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillsCollection>(Query("select * from BG_RegulateEffect where cBillCode=@p0", billCode));
 		}
 
 		public string AuditBill(SELSARO.U8.Budget.BO.Regulatebill bill)
@@ -103,9 +126,20 @@ namespace SELSARO.U8.Budget.Access
 			return billStamp;
 		}
 
+		/// <summary>
+		/// 已审批的调整单(第 0 项)与其中含所给项目、指标、周期类型的调整效果(第 1 项)，条件同 GetRegulateBillCollectionByItemTargetPeriod
+		/// </summary>
 		public System.Collections.ArrayList GetRegulateBillEffectsByItemTargetPeriod(System.Collections.Specialized.StringDictionary itemTargetPeriodDic, string startTime, string endTime, string versionCode)
 		{
-			return Column(Find("cStartTime", startTime, "cEndTime", endTime, "cVersionCode", versionCode));
+			ArrayList values = new ArrayList(new object[] { versionCode, startTime, endTime, (int)SELSARO.U8.Budget.BO.BGEnum.RegulateState.Audit });
+			string condition = ItemTargetPeriod(itemTargetPeriodDic, values);
+			string audited = "select cBillCode from BG_Regulatebill where cVersionCode=@p0 and dRegulateDate between @p1 and @p2 and iState=@p3";
+			ArrayList result = new ArrayList();
+			result.Add(ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Query("select * from BG_Regulatebill where cBillCode in (" + audited
+				+ ") and cBillCode in (select cBillCode from BG_Regulatebills where " + condition + ") order by cBillCode", values.ToArray())));
+			result.Add(ToCollection<SELSARO.U8.Budget.BO.RegulatebillsCollection>(Query("select * from BG_RegulateEffect where cBillCode in (" + audited
+				+ ") and " + condition, values.ToArray())));
+			return result;
 		}
 
 		public System.Collections.Hashtable GetInWorkFlowRegulateBill()
@@ -113,21 +147,32 @@ namespace SELSARO.U8.Budget.Access
 			return Map(Find());
 		}
 
+		/// <summary>
+		/// 版本中调整单的调整效果里，落在这些预算数据的项目指标上的行
+		/// </summary>
 		public System.Data.DataSet GetRegulateEffectByBudgetData(SELSARO.U8.Budget.BO.MakingData.BudgetData ds, string cVersionCode)
 		{
+			ArrayList keys = new ArrayList();
+			foreach (DataRow row in ds.BG_FormBGDatas.Rows)
+				keys.Add(Str(row["cItemCode"]) + "," + Str(row["cTargetCode"]));
+			ArrayList values = new ArrayList(new object[] { cVersionCode });
 			DataSet result = new DataSet();
-			result.Tables.Add(Find("cVersionCode", cVersionCode));
+			result.Tables.Add(Query("select e.* from BG_RegulateEffect e inner join BG_Regulatebill h on e.cBillCode=h.cBillCode where h.cVersionCode=@p0"
+				+ " and e.cItemCode + ',' + e.cTargetCode in " + InList(keys, values), values.ToArray()));
 			return result;
 		}
 
 		public void DeleteBillByBillCodeAndStamp(string billCode, string billStamp)
 		{
-			Remove("cBillCode", billCode, "cBillStamp", billStamp);
+			Remove("cBillCode", billCode, "cStamp", billStamp);
 		}
 
+		/// <summary>
+		/// 调整单的调整效果换成这些行
+		/// </summary>
 		public void InsertRegulateEffect(string BillCode, SELSARO.U8.Budget.BO.RegulatebillsCollection data)
 		{
-			Save(data, "cBillCode", BillCode);
+			SaveInto("BG_RegulateEffect", data, "cBillCode", BillCode);
 		}
 
 		public void InsertUpBillAsRegulatebill(SELSARO.U8.Budget.BO.Regulatebill regulatebill)

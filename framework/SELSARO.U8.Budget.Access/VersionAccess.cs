@@ -32,14 +32,17 @@ namespace SELSARO.U8.Budget.Access
 			return result;
 		}
 
+		/// <summary>
+		/// 版本的来源(iSource)，没有该版本时为 null
+		/// </summary>
 		public object GetVersionSource(object VersionCode)
 		{
-			return First(Find("iVersionCode", VersionCode));
+			return Scalar("select iSource from BG_Version where cVersionCode=@p0", VersionCode);
 		}
 
 		public bool IsVesionExist(string code)
 		{
-			return Count("cCode", code) > 0;
+			return Count("cVersionCode", code) > 0;
 		}
 
 		public int GetVersionCount()
@@ -49,12 +52,13 @@ namespace SELSARO.U8.Budget.Access
 
 		public SELSARO.U8.Budget.BO.BGEnum.SourceEnum GetVersionSource(string VersionCode)
 		{
-			return ToEntity<SELSARO.U8.Budget.BO.BGEnum.SourceEnum>(Find("cVersionCode", VersionCode));
+			object source = GetVersionSource((object)VersionCode);
+			return (SELSARO.U8.Budget.BO.BGEnum.SourceEnum)(source == null || source == DBNull.Value ? 0 : Convert.ToInt32(source));
 		}
 
 		public string GetVesionNameByCode(string p0)
 		{
-			return Str(First(Find("cP0", p0)));
+			return Str(Scalar("select cVersionName from BG_Version where cVersionCode=@p0", p0));
 		}
 
 		public string ReceiveDownVersionData(System.Data.SqlClient.SqlCommand cmd, System.Data.DataSet ds)

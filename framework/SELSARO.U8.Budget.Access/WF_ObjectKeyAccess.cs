@@ -17,7 +17,7 @@ namespace SELSARO.U8.Budget.Access
 	
 		public SELSARO.U8.Budget.BO.WF_ObjectKeyCollection GetWF_ObjectKeys(string p0)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.WF_ObjectKeyCollection>(Find("cP0", p0));
+			return ToCollection<SELSARO.U8.Budget.BO.WF_ObjectKeyCollection>(Find("cObjID", p0));
 		}
 	}
 }
