@@ -265,7 +265,7 @@ namespace SELSARO.U8.Budget.Access
 
 		/// <summary>
 		/// 写入数据(业务对象、集合、DataTable 或 DataSet 的第一张表)：先按给出的键删去旧行，
-		/// 没有给键时按每行第一列删去同键旧行，再逐行插入
+		/// 没有给键时按每行第一列删去同键旧行(每个键一次)，再逐行插入
 		/// </summary>
 		protected void Save(object data, params object[] keyColumnValues)
 		{
@@ -281,11 +281,15 @@ namespace SELSARO.U8.Budget.Access
 			{
 				if (keyColumnValues.Length > 0)
 					RemoveFrom(table, keyColumnValues);
+				ArrayList removed = new ArrayList();
 				foreach (IDictionary row in Rows(data))
 				{
 					ArrayList cols = new ArrayList(row.Keys);
-					if (keyColumnValues.Length == 0 && cols.Count > 0)
+					if (keyColumnValues.Length == 0 && cols.Count > 0 && !removed.Contains(row[cols[0]]))
+					{
+						removed.Add(row[cols[0]]);
 						RemoveFrom(table, new object[] { cols[0], row[cols[0]] });
+					}
 					string[] names = new string[cols.Count];
 					string[] marks = new string[cols.Count];
 					object[] values = new object[cols.Count];

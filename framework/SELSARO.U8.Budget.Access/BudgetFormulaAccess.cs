@@ -37,7 +37,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public System.Data.DataTable GetDataBySql(string sql)
 		{
-			return Find("cSql", sql);
+			return Query(sql);
 		}
 
 		public void DeleteByItemCode(string itemCode)

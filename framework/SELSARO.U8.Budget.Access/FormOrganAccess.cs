@@ -52,12 +52,12 @@ namespace SELSARO.U8.Budget.Access
 
 		public SELSARO.U8.Budget.BO.FormOrganCollection GetFormOrgansByFormCode(string Code3)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.FormOrganCollection>(Find("cCode3", Code3));
+			return ToCollection<SELSARO.U8.Budget.BO.FormOrganCollection>(Find("cFormCode", Code3));
 		}
 
 		public SELSARO.U8.Budget.BO.FormOrganCollection GetFormOrgansByOrganCode(string Code2)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.FormOrganCollection>(Find("cCode2", Code2));
+			return ToCollection<SELSARO.U8.Budget.BO.FormOrganCollection>(Find("cOrganCode", Code2));
 		}
 
 		public SELSARO.U8.Budget.BO.OrganCollection GetOrgansByFormCode(string formCode)

@@ -27,9 +27,12 @@ namespace SELSARO.U8.Budget.Access
 			return Count("cHypcode", hypcode) > 0;
 		}
 
+		/// <summary>
+		/// 是否有假设按预算机构(EntityUnit)口径
+		/// </summary>
 		public bool IsEntityUnitUsedByHyp()
 		{
-			return Count() > 0;
+			return Exists("select count(*) from BG_Hypothesis where cCaliberKey1=@p0 or cCaliberKey2=@p0 or cCaliberKey3=@p0", "EntityUnit");
 		}
 
 		public SELSARO.U8.Budget.BO.Hypothesis GetHypothesis(string hypcode)
