@@ -37,7 +37,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public void Update(SELSARO.U8.Budget.BO.FormOrganCollection objs, string keyCode)
 		{
-			Save(objs, "cKeyCode", keyCode);
+			Save(objs, "cFormCode", keyCode);
 		}
 	}
 }

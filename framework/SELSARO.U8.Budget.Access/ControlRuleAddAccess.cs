@@ -39,9 +39,12 @@ namespace SELSARO.U8.Budget.Access
 			return ToCollection<SELSARO.U8.Budget.BO.CtrlRuleParaCollection>(Find("cItemCode", cItemCode, "cTargetGroup", cTargetGroup));
 		}
 
+		/// <summary>
+		/// 项目的指标组是否已定义了控制规则："true" 或 "false"
+		/// </summary>
 		public string Contains(string itemCode, string targetGroup)
 		{
-			return Str(First(Find("cItemCode", itemCode, "cTargetGroup", targetGroup)));
+			return Exists("select count(*) from BG_CtrlRulesMaster where cItemCode=@p0 and cTargetGroup=@p1", itemCode, targetGroup).ToString().ToLower();
 		}
 
 		public string Update(SELSARO.U8.Budget.BO.CtrlRulePara objCtrlRulePara, SELSARO.U8.Budget.BO.SubjectContradistinguishPacketCollection objSubjectContradistinguishPacketCollection, SELSARO.U8.Budget.BO.CtrlRule_CtrlObjectDetailCollection objCtrlRule_CtrlObjectDetailCollection, bool p3)

@@ -87,7 +87,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public void Update(SELSARO.U8.Budget.BO.FormOrganCollection objs, bool isFormCodeKey, string keyCode)
 		{
-			Save(objs, "bIsFormCodeKey", isFormCodeKey, "cKeyCode", keyCode);
+			Save(objs, isFormCodeKey ? "cFormCode" : "cOrganCode", keyCode);
 		}
 
 		/// <summary>

@@ -38,9 +38,18 @@ namespace SELSARO.U8.Budget.Access
 			return data;
 		}
 
+		/// <summary>
+		/// 指标组(BG_TargetGroup)及其指标(编码第 6 位起是组的编码)
+		/// </summary>
 		public SELSARO.U8.Budget.BO.TargetGroup GetTargetGroup(string TargetGroup)
 		{
-			return ToEntity<SELSARO.U8.Budget.BO.TargetGroup>(Find("cTargetGroup", TargetGroup));
+			TargetGroup group = ToEntity<SELSARO.U8.Budget.BO.TargetGroup>(Query("select * from BG_TargetGroup where cCode=@p0", TargetGroup));
+			if (group != null)
+			{
+				foreach (DataRow row in Query("select *, cTargetCode as cCode from BG_Target where substring(cTargetCode, 6, 50)=@p0 order by cTargetCode", TargetGroup).Rows)
+					group.Targets.Add(ToObject<BudgetTarget>(row));
+			}
+			return group;
 		}
 
 		/// <summary>
@@ -64,7 +73,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public SELSARO.U8.Budget.BO.TargetGroupCollection GetTargetGroups()
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.TargetGroupCollection>(Find());
+			return ToCollection<SELSARO.U8.Budget.BO.TargetGroupCollection>(Query("select * from BG_TargetGroup order by cCode"));
 		}
 
 		public void ConvertGroupTargetsToCustom()
@@ -74,7 +83,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public void Update(SELSARO.U8.Budget.BO.TargetGroup targetGroup)
 		{
-			Save(targetGroup);
+			SaveInto("BG_TargetGroup", targetGroup);
 		}
 
 		public TargetCollection GetTargets()
