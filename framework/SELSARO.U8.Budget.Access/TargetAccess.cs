@@ -66,9 +66,12 @@ namespace SELSARO.U8.Budget.Access
 			return existTargets.Count == 0;
 		}
 
+		/// <summary>
+		/// 分析表用的指标(编码第 2 位为 0)
+		/// </summary>
 		public SELSARO.U8.Budget.BO.TargetCollection GetAnalysisTargets()
 		{
-			return ToEntity<SELSARO.U8.Budget.BO.TargetCollection>(Find());
+			return ToCollection<SELSARO.U8.Budget.BO.TargetCollection>(Query("select *, cTargetCode as cCode from BG_Target where substring(cTargetCode, 2, 1)='0' order by cTargetCode"));
 		}
 
 		public SELSARO.U8.Budget.BO.TargetGroupCollection GetTargetGroups()
