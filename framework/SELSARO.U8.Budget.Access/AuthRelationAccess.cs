@@ -17,7 +17,7 @@ namespace SELSARO.U8.Budget.Access
 	
 		public bool DelAuthRelation(string authRelID)
 		{
-			Remove("cAuthRelID", authRelID);
+			Remove("cRelAuthID", authRelID);
 			return true;
 		}
 
@@ -38,7 +38,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public void RegulateOrders()
 		{
-			Execute("update r set iOrder = n.iNewOrder from " + TableName + " r inner join (select cID, row_number() over (order by iOrder) - 1 iNewOrder from " + TableName + ") n on r.cID = n.cID");
+			Execute("update r set iOrder = n.iNewOrder from " + TableName + " r inner join (select cRelAuthID, row_number() over (order by iOrder) - 1 iNewOrder from " + TableName + ") n on r.cRelAuthID = n.cRelAuthID");
 		}
 
 		public void UpdateAuthRelation(System.Collections.ArrayList relAuths)
@@ -46,9 +46,16 @@ namespace SELSARO.U8.Budget.Access
 			Save(relAuths);
 		}
 
+		/// <summary>
+		/// 各关系(键为 RelAuthID)的新顺序
+		/// </summary>
 		public void UpdateOrders(System.Collections.Hashtable updateHt)
 		{
-			Save(updateHt);
+			InTransaction(delegate
+			{
+				foreach (DictionaryEntry entry in updateHt)
+					Execute("update " + TableName + " set iOrder=@p1 where cRelAuthID=@p0", entry.Key, Convert.ToInt32(entry.Value));
+			});
 		}
 	}
 }
