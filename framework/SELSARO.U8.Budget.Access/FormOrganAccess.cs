@@ -67,7 +67,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public System.Collections.ArrayList GetFormCodes(string organCode)
 		{
-			return Column(Find("cOrganCode", organCode));
+			return Column(Query("select cFormCode from BG_FormOrgan where cOrganCode=@p0", organCode));
 		}
 
 		public System.Collections.ArrayList GetFormOrganNames()

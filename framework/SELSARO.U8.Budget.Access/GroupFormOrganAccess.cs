@@ -22,7 +22,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public System.Collections.ArrayList GetOrgans(string formCode)
 		{
-			return Column(Find("cFormCode", formCode));
+			return Column(Query("select cOrganCode from " + TableName + " where cFormCode=@p0", formCode));
 		}
 
 		public void Update(SELSARO.U8.Budget.BO.FormOrganCollection objFormOrgans)
