@@ -20,49 +20,110 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 	
+		/// <summary>
+		/// 集团调整单(BG_GroupRegulateBill)，其调整构成在 BG_GroupRegulatebills
+		/// </summary>
+		protected override string TableName
+		{
+			get { return "BG_GroupRegulateBill"; }
+		}
+
 		public SELSARO.U8.Budget.BO.Regulatebill GetGroupRegulateBillAndBills(string BillCode)
 		{
-			return ToEntity<SELSARO.U8.Budget.BO.Regulatebill>(Find("cBillCode", BillCode));
+			Regulatebill bill = ToEntity<SELSARO.U8.Budget.BO.Regulatebill>(Find("cBillCode", BillCode));
+			if (bill != null)
+				bill.Bills = BillsOf(BillCode);
+			return bill;
 		}
 
+		private RegulatebillsCollection BillsOf(string billCode)
+		{
+			return ToCollection<RegulatebillsCollection>(Query("select * from BG_GroupRegulatebills where cBillCode=@p0", billCode));
+		}
+
+		/// <summary>
+		/// 版本中还没有上报的集团调整单；没有时为空单据
+		/// </summary>
 		public SELSARO.U8.Budget.BO.Regulatebill GetNotUpGroupRegulateBillByVersionCode(string versionCode)
 		{
-			return ToEntity<SELSARO.U8.Budget.BO.Regulatebill>(Find("cVersionCode", versionCode));
+			return ToEntity<SELSARO.U8.Budget.BO.Regulatebill>(Query("select top 1 * from BG_GroupRegulateBill where cVersionCode=@p0 and iState<>@p1",
+				versionCode, (int)BGEnum.RegulateState.Up)) ?? new Regulatebill();
 		}
 
+		/// <summary>
+		/// 汇总进该集团调整单的本单位调整单
+		/// </summary>
 		public SELSARO.U8.Budget.BO.RegulatebillCollection GetBillCollectionByGroupBillCode(string BillCode)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Find("cBillCode", BillCode));
+			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Query("select * from BG_Regulatebill where cGroupBillCode=@p0 order by cBillCode", BillCode));
 		}
 
+		/// <summary>
+		/// 版本中已审批的本单位调整单(汇总的来源)
+		/// </summary>
 		public SELSARO.U8.Budget.BO.RegulatebillCollection GetBillCollectionByVersionCode(string versionCode)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Find("cVersionCode", versionCode));
+			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Query("select * from BG_Regulatebill where cVersionCode=@p0 and iState=@p1 order by cBillCode",
+				versionCode, (int)BGEnum.RegulateState.Audit));
 		}
 
+		/// <summary>
+		/// 版本中其余(未审批)的本单位调整单，各带其调整构成
+		/// </summary>
 		public SELSARO.U8.Budget.BO.RegulatebillCollection GetExtraBillAndBillsByVersionCode(string versionCode)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Find("cVersionCode", versionCode));
+			RegulatebillCollection bills = ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Query("select * from BG_Regulatebill where cVersionCode=@p0 and iState<>@p1 order by cBillCode",
+				versionCode, (int)BGEnum.RegulateState.Audit));
+			foreach (Regulatebill bill in bills)
+				bill.Bills = ToCollection<RegulatebillsCollection>(Query("select * from BG_Regulatebills where cBillCode=@p0", bill.BillCode));
+			return bills;
 		}
 
+		/// <summary>
+		/// 下级机构上报来的集团调整单，各带其调整构成
+		/// </summary>
 		public SELSARO.U8.Budget.BO.RegulatebillCollection GetUpBillAndBillsByUpOrganCode(string sendOrganCode)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Find("cSendOrganCode", sendOrganCode));
+			RegulatebillCollection bills = ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Find("cSendOrganCode", sendOrganCode));
+			foreach (Regulatebill bill in bills)
+				bill.Bills = BillsOf(bill.BillCode);
+			return bills;
 		}
 
+		/// <summary>
+		/// 版本中已审批的本单位调整单的调整构成
+		/// </summary>
 		public SELSARO.U8.Budget.BO.RegulatebillsCollection GetBillsCollectionByVersionCode(string versionCode)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillsCollection>(Find("cVersionCode", versionCode));
+			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillsCollection>(Query("select b.* from BG_Regulatebills b inner join BG_Regulatebill h on b.cBillCode=h.cBillCode"
+				+ " where h.cVersionCode=@p0 and h.iState=@p1", versionCode, (int)BGEnum.RegulateState.Audit));
 		}
 
+		/// <summary>
+		/// 时间戳未变的集团调整单连同其调整构成删去
+		/// </summary>
 		public void DeleteGroupRegulateByBillCodeAndStamp(string BillCode, string Stamp)
 		{
-			Remove("cBillCode", BillCode, "cStamp", Stamp);
+			InTransaction(delegate
+			{
+				if (Remove("cBillCode", BillCode, "cStamp", Stamp) > 0)
+					Execute("delete from BG_GroupRegulatebills where cBillCode=@p0", BillCode);
+			});
 		}
 
+		/// <summary>
+		/// 集团调整单及其调整构成写入，汇总进来的本单位调整单(逗号分隔的单据号)记下它的单据号
+		/// </summary>
 		public void InsertGroupRegulateBill(SELSARO.U8.Budget.BO.Regulatebill newBill, string billCodeList)
 		{
-			Save(newBill, "cBillCodeList", billCodeList);
+			InTransaction(delegate
+			{
+				Save(newBill);
+				SaveInto("BG_GroupRegulatebills", newBill.Bills, "cBillCode", newBill.BillCode);
+				ArrayList values = new ArrayList();
+				values.Add(newBill.BillCode);
+				Execute("update BG_Regulatebill set cGroupBillCode=@p0 where cBillCode in " + InList(SqlList(billCodeList), values), values.ToArray());
+			});
 		}
 
 		public void UpdateGroupRegulateAfterAuditDown(SELSARO.U8.Budget.BO.Regulatebill regulatebill)
