@@ -131,7 +131,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public int GetBillState(string strBillCode)
 		{
-			object value = First(Find("cBillCode", strBillCode));
+			object value = Scalar("select iState from BG_RegulateBill where cBillCode=@p0", strBillCode);
 			return value == null || value == DBNull.Value ? (int)0 : Convert.ToInt32(value);
 		}
 
@@ -168,12 +168,15 @@ namespace SELSARO.U8.Budget.Access
 
 		public string GetFormCodeByBillCode(string strBillCode)
 		{
-			return Str(First(Find("cBillCode", strBillCode)));
+			return Str(Scalar("select cFormCode from BG_RegulateBill where cBillCode=@p0", strBillCode));
 		}
 
+		/// <summary>
+		/// 部门(机构)编码开头的最大单据号，没有时为空
+		/// </summary>
 		public string GetLastBillCode(string strDepCode)
 		{
-			return Str(First(Find("cDepCode", strDepCode)));
+			return Str(Scalar("select max(cBillCode) from BG_RegulateBill where cBillCode like @p0", strDepCode + "%"));
 		}
 
 		public string GetRegulateOrgan(string strOrgan)
