@@ -254,25 +254,42 @@ namespace SELSARO.U8.Budget.Access
 
 		protected int Remove(params object[] columnValues)
 		{
+			return RemoveFrom(TableName, columnValues);
+		}
+
+		private int RemoveFrom(string table, object[] columnValues)
+		{
 			ArrayList values = new ArrayList();
-			return Execute("delete from " + TableName + Where(columnValues, values), values.ToArray());
+			return Execute("delete from " + table + Where(columnValues, values), values.ToArray());
 		}
 
 		/// <summary>
 		/// 写入数据(业务对象、集合、DataTable 或 DataSet 的第一张表)：先按给出的键删去旧行，
-		/// 没有给键时按每行第一列删去同键旧行，再逐行插入
+		/// 没有给键时按每行第一列删去同键旧行(每个键一次)，再逐行插入
 		/// </summary>
 		protected void Save(object data, params object[] keyColumnValues)
+		{
+			SaveInto(TableName, data, keyColumnValues);
+		}
+
+		/// <summary>
+		/// 同 Save，写入给出的表
+		/// </summary>
+		protected void SaveInto(string table, object data, params object[] keyColumnValues)
 		{
 			InTransaction(delegate
 			{
 				if (keyColumnValues.Length > 0)
-					Remove(keyColumnValues);
+					RemoveFrom(table, keyColumnValues);
+				ArrayList removed = new ArrayList();
 				foreach (IDictionary row in Rows(data))
 				{
 					ArrayList cols = new ArrayList(row.Keys);
-					if (keyColumnValues.Length == 0 && cols.Count > 0)
-						Remove(cols[0], row[cols[0]]);
+					if (keyColumnValues.Length == 0 && cols.Count > 0 && !removed.Contains(row[cols[0]]))
+					{
+						removed.Add(row[cols[0]]);
+						RemoveFrom(table, new object[] { cols[0], row[cols[0]] });
+					}
 					string[] names = new string[cols.Count];
 					string[] marks = new string[cols.Count];
 					object[] values = new object[cols.Count];
@@ -282,7 +299,7 @@ namespace SELSARO.U8.Budget.Access
 						marks[i] = "@p" + i;
 						values[i] = row[cols[i]];
 					}
-					Execute("insert into " + TableName + " (" + string.Join(",", names) + ") values (" + string.Join(",", marks) + ")", values);
+					Execute("insert into " + table + " (" + string.Join(",", names) + ") values (" + string.Join(",", marks) + ")", values);
 				}
 			});
 		}
@@ -575,6 +592,23 @@ namespace SELSARO.U8.Budget.Access
 			codeName.Code = Str(rows.Rows[0][0]);
 			codeName.Name = Str(rows.Rows[0][1]);
 			return codeName;
+		}
+
+		/// <summary>
+		/// 编码及其各级上级的编码(编码的各个前缀)，作 Find 的 in 条件
+		/// </summary>
+		protected static string[] CodesWithParents(ICollection codes)
+		{
+			ArrayList list = new ArrayList();
+			foreach (string code in codes)
+			{
+				for (int i = 1; i <= code.Length; i++)
+				{
+					if (!list.Contains(code.Substring(0, i)))
+						list.Add(code.Substring(0, i));
+				}
+			}
+			return (string[])list.ToArray(typeof(string));
 		}
 
 		protected static string Str(object value)

@@ -52,12 +52,12 @@ namespace SELSARO.U8.Budget.Access
 
 		public SELSARO.U8.Budget.BO.FormOrganCollection GetFormOrgansByFormCode(string Code3)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.FormOrganCollection>(Find("cCode3", Code3));
+			return ToCollection<SELSARO.U8.Budget.BO.FormOrganCollection>(Find("cFormCode", Code3));
 		}
 
 		public SELSARO.U8.Budget.BO.FormOrganCollection GetFormOrgansByOrganCode(string Code2)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.FormOrganCollection>(Find("cCode2", Code2));
+			return ToCollection<SELSARO.U8.Budget.BO.FormOrganCollection>(Find("cOrganCode", Code2));
 		}
 
 		public SELSARO.U8.Budget.BO.OrganCollection GetOrgansByFormCode(string formCode)
@@ -67,7 +67,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public System.Collections.ArrayList GetFormCodes(string organCode)
 		{
-			return Column(Find("cOrganCode", organCode));
+			return Column(Query("select cFormCode from BG_FormOrgan where cOrganCode=@p0", organCode));
 		}
 
 		public System.Collections.ArrayList GetFormOrganNames()
@@ -87,7 +87,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public void Update(SELSARO.U8.Budget.BO.FormOrganCollection objs, bool isFormCodeKey, string keyCode)
 		{
-			Save(objs, "bIsFormCodeKey", isFormCodeKey, "cKeyCode", keyCode);
+			Save(objs, isFormCodeKey ? "cFormCode" : "cOrganCode", keyCode);
 		}
 
 		/// <summary>

@@ -30,14 +30,27 @@ namespace SELSARO.U8.Budget.Access
 			return ToEntity<SELSARO.U8.Budget.BO.Regulatebill>(Find("cBillCode", BillCode));
 		}
 
+		/// <summary>
+		/// 版本中另有一行构成(项目、指标、三组口径、期间)相同的最后一张调整单，没有时为 null
+		/// </summary>
 		public SELSARO.U8.Budget.BO.Regulatebill GetRegulatebillByConstitutes(SELSARO.U8.Budget.BO.Regulatebills bills, string versionCode)
 		{
-			return ToEntity<SELSARO.U8.Budget.BO.Regulatebill>(Find("cVersionCode", versionCode));
+			return ToEntity<SELSARO.U8.Budget.BO.Regulatebill>(Query("select top 1 h.* from BG_Regulatebill h inner join BG_Regulatebills b on h.cBillCode=b.cBillCode"
+				+ " where h.cVersionCode=@p0 and b.cItemCode=@p1 and b.cTargetCode=@p2 and isnull(b.cCaliberKey1,'')=@p3 and isnull(b.cCaliberCode1,'')=@p4"
+				+ " and isnull(b.cCaliberKey2,'')=@p5 and isnull(b.cCaliberCode2,'')=@p6 and isnull(b.cCaliberKey3,'')=@p7 and isnull(b.cCaliberCode3,'')=@p8"
+				+ " and b.iPeriod=@p9 and b.cBillCode<>@p10 order by h.cBillCode desc", versionCode, bills.ItemCode, bills.TargetCode, bills.CaliberKey1 ?? "", bills.CaliberCode1 ?? "",
+				bills.CaliberKey2 ?? "", bills.CaliberCode2 ?? "", bills.CaliberKey3 ?? "", bills.CaliberCode3 ?? "", bills.Period, bills.BillCode ?? ""));
 		}
 
+		/// <summary>
+		/// 这些调整单，各带其调整构成
+		/// </summary>
 		public SELSARO.U8.Budget.BO.RegulatebillCollection GetRegulateBillAndBillsCollection(string[] billcodes)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Find("cBillcodes", billcodes));
+			RegulatebillCollection bills = ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Find("cBillCode", billcodes));
+			foreach (Regulatebill bill in bills)
+				bill.Bills = GetRegulatebillsCollection(bill.BillCode);
+			return bills;
 		}
 
 		public SELSARO.U8.Budget.BO.RegulatebillCollection GetRegulatebillCollection()
@@ -45,19 +58,36 @@ namespace SELSARO.U8.Budget.Access
 			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Find());
 		}
 
+		/// <summary>
+		/// 版本中调整日期在起止日期间、调整构成含所给项目、指标、周期类型(字典的值："项目,指标,周期类型")的调整单
+		/// </summary>
 		public SELSARO.U8.Budget.BO.RegulatebillCollection GetRegulateBillCollectionByItemTargetPeriod(System.Collections.Specialized.StringDictionary itemTargetPeriodDic, string startTime, string endTime, string versionCode)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Find("cStartTime", startTime, "cEndTime", endTime, "cVersionCode", versionCode));
+			ArrayList values = new ArrayList(new object[] { versionCode, startTime, endTime });
+			string bodies = "select cBillCode from BG_Regulatebills where " + ItemTargetPeriod(itemTargetPeriodDic, values);
+			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Query("select * from BG_Regulatebill where cVersionCode=@p0"
+				+ " and dRegulateDate between @p1 and @p2 and cBillCode in (" + bodies + ") order by cBillCode", values.ToArray()));
 		}
 
+		private static string ItemTargetPeriod(System.Collections.Specialized.StringDictionary itemTargetPeriodDic, ArrayList values)
+		{
+			return "cItemCode + ',' + cTargetCode + ',' + convert(varchar(10), iPeriodType) in " + InList(itemTargetPeriodDic.Values, values);
+		}
+
+		/// <summary>
+		/// 调整单的调整构成(BG_Regulatebills)
+		/// </summary>
 		public SELSARO.U8.Budget.BO.RegulatebillsCollection GetRegulatebillsCollection(string billCode)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillsCollection>(Find("cBillCode", billCode));
+			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillsCollection>(Query("select * from BG_Regulatebills where cBillCode=@p0", billCode));
 		}
 
+		/// <summary>
+		/// 调整单的调整效果(BG_RegulateEffect)
+		/// </summary>
 		public SELSARO.U8.Budget.BO.RegulatebillsCollection GetRegulateEffectDataByBillCode(string billCode)
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillsCollection>(Find("cBillCode", billCode));
+			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillsCollection>(Query("select * from BG_RegulateEffect where cBillCode=@p0", billCode));
 		}
 
 		public string AuditBill(SELSARO.U8.Budget.BO.Regulatebill bill)
@@ -72,9 +102,12 @@ namespace SELSARO.U8.Budget.Access
 			return "";
 		}
 
+		/// <summary>
+		/// 调整单退回已提交，清掉审核人；返回记下的时间戳
+		/// </summary>
 		public string UnAuditBill(string billCode, string billStamp)
 		{
-			return Str(First(Find("cBillCode", billCode, "cBillStamp", billStamp)));
+			return UpdateBillState(billCode, ((int)SELSARO.U8.Budget.BO.BGEnum.RegulateState.Submit).ToString(), null, "", billStamp);
 		}
 
 		public string UpdateBill(SELSARO.U8.Budget.BO.Regulatebill bill)
@@ -83,14 +116,30 @@ namespace SELSARO.U8.Budget.Access
 			return "";
 		}
 
+		/// <summary>
+		/// 调整单的状态、送审人(null 时不变)与审核人，连同时间戳记下；返回时间戳
+		/// </summary>
 		public string UpdateBillState(string billCode, string billState, string submit, string auditor, string billStamp)
 		{
-			return Str(First(Find("cBillCode", billCode, "cBillState", billState, "cSubmit", submit, "cAuditor", auditor, "cBillStamp", billStamp)));
+			Execute("update BG_Regulatebill set iState=@p1, cSubmit=isnull(@p2, cSubmit), cAuditor=@p3, cStamp=@p4 where cBillCode=@p0",
+				billCode, Convert.ToInt32(billState), submit, auditor ?? "", billStamp);
+			return billStamp;
 		}
 
+		/// <summary>
+		/// 已审批的调整单(第 0 项)与其中含所给项目、指标、周期类型的调整效果(第 1 项)，条件同 GetRegulateBillCollectionByItemTargetPeriod
+		/// </summary>
 		public System.Collections.ArrayList GetRegulateBillEffectsByItemTargetPeriod(System.Collections.Specialized.StringDictionary itemTargetPeriodDic, string startTime, string endTime, string versionCode)
 		{
-			return Column(Find("cStartTime", startTime, "cEndTime", endTime, "cVersionCode", versionCode));
+			ArrayList values = new ArrayList(new object[] { versionCode, startTime, endTime, (int)SELSARO.U8.Budget.BO.BGEnum.RegulateState.Audit });
+			string condition = ItemTargetPeriod(itemTargetPeriodDic, values);
+			string audited = "select cBillCode from BG_Regulatebill where cVersionCode=@p0 and dRegulateDate between @p1 and @p2 and iState=@p3";
+			ArrayList result = new ArrayList();
+			result.Add(ToCollection<SELSARO.U8.Budget.BO.RegulatebillCollection>(Query("select * from BG_Regulatebill where cBillCode in (" + audited
+				+ ") and cBillCode in (select cBillCode from BG_Regulatebills where " + condition + ") order by cBillCode", values.ToArray())));
+			result.Add(ToCollection<SELSARO.U8.Budget.BO.RegulatebillsCollection>(Query("select * from BG_RegulateEffect where cBillCode in (" + audited
+				+ ") and " + condition, values.ToArray())));
+			return result;
 		}
 
 		public System.Collections.Hashtable GetInWorkFlowRegulateBill()
@@ -98,21 +147,32 @@ namespace SELSARO.U8.Budget.Access
 			return Map(Find());
 		}
 
+		/// <summary>
+		/// 版本中调整单的调整效果里，落在这些预算数据的项目指标上的行
+		/// </summary>
 		public System.Data.DataSet GetRegulateEffectByBudgetData(SELSARO.U8.Budget.BO.MakingData.BudgetData ds, string cVersionCode)
 		{
+			ArrayList keys = new ArrayList();
+			foreach (DataRow row in ds.BG_FormBGDatas.Rows)
+				keys.Add(Str(row["cItemCode"]) + "," + Str(row["cTargetCode"]));
+			ArrayList values = new ArrayList(new object[] { cVersionCode });
 			DataSet result = new DataSet();
-			result.Tables.Add(Find("cVersionCode", cVersionCode));
+			result.Tables.Add(Query("select e.* from BG_RegulateEffect e inner join BG_Regulatebill h on e.cBillCode=h.cBillCode where h.cVersionCode=@p0"
+				+ " and e.cItemCode + ',' + e.cTargetCode in " + InList(keys, values), values.ToArray()));
 			return result;
 		}
 
 		public void DeleteBillByBillCodeAndStamp(string billCode, string billStamp)
 		{
-			Remove("cBillCode", billCode, "cBillStamp", billStamp);
+			Remove("cBillCode", billCode, "cStamp", billStamp);
 		}
 
+		/// <summary>
+		/// 调整单的调整效果换成这些行
+		/// </summary>
 		public void InsertRegulateEffect(string BillCode, SELSARO.U8.Budget.BO.RegulatebillsCollection data)
 		{
-			Save(data, "cBillCode", BillCode);
+			SaveInto("BG_RegulateEffect", data, "cBillCode", BillCode);
 		}
 
 		public void InsertUpBillAsRegulatebill(SELSARO.U8.Budget.BO.Regulatebill regulatebill)
@@ -122,7 +182,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public void UpdateBillState(string BillCode, string p1, string Submit, object UserName, string p4)
 		{
-			Remove("cBillCode", BillCode, "cP1", p1, "cSubmit", Submit, "iUserName", UserName, "cP4", p4);
+			UpdateBillState(BillCode, p1, Submit, Str(UserName), p4);
 		}
 
 		/// <summary>

@@ -38,26 +38,45 @@ namespace SELSARO.U8.Budget.Access
 			return data;
 		}
 
+		/// <summary>
+		/// 指标组(BG_TargetGroup)及其指标(编码第 6 位起是组的编码)
+		/// </summary>
 		public SELSARO.U8.Budget.BO.TargetGroup GetTargetGroup(string TargetGroup)
 		{
-			return ToEntity<SELSARO.U8.Budget.BO.TargetGroup>(Find("cTargetGroup", TargetGroup));
+			TargetGroup group = ToEntity<SELSARO.U8.Budget.BO.TargetGroup>(Query("select * from BG_TargetGroup where cCode=@p0", TargetGroup));
+			if (group != null)
+			{
+				foreach (DataRow row in Query("select *, cTargetCode as cCode from BG_Target where substring(cTargetCode, 6, 50)=@p0 order by cTargetCode", TargetGroup).Rows)
+					group.Targets.Add(ToObject<BudgetTarget>(row));
+			}
+			return group;
 		}
 
+		/// <summary>
+		/// 指标是否都还存在；已被删除的放进 existTargets
+		/// </summary>
 		public bool Contains(SELSARO.U8.Budget.BO.TargetCollection Targets, out  SELSARO.U8.Budget.BO.TargetCollection existTargets)
 		{
-			existTargets = default(SELSARO.U8.Budget.BO.TargetCollection);
-			Save(Targets);
-			return true;
+			existTargets = new SELSARO.U8.Budget.BO.TargetCollection();
+			foreach (BudgetTarget target in Targets)
+			{
+				if (Count("cTargetCode", target.Code) == 0)
+					existTargets.Add(target);
+			}
+			return existTargets.Count == 0;
 		}
 
+		/// <summary>
+		/// 分析表用的指标(编码第 2 位为 0)
+		/// </summary>
 		public SELSARO.U8.Budget.BO.TargetCollection GetAnalysisTargets()
 		{
-			return ToEntity<SELSARO.U8.Budget.BO.TargetCollection>(Find());
+			return ToCollection<SELSARO.U8.Budget.BO.TargetCollection>(Query("select *, cTargetCode as cCode from BG_Target where substring(cTargetCode, 2, 1)='0' order by cTargetCode"));
 		}
 
 		public SELSARO.U8.Budget.BO.TargetGroupCollection GetTargetGroups()
 		{
-			return ToCollection<SELSARO.U8.Budget.BO.TargetGroupCollection>(Find());
+			return ToCollection<SELSARO.U8.Budget.BO.TargetGroupCollection>(Query("select * from BG_TargetGroup order by cCode"));
 		}
 
 		public void ConvertGroupTargetsToCustom()
@@ -67,7 +86,7 @@ namespace SELSARO.U8.Budget.Access
 
 		public void Update(SELSARO.U8.Budget.BO.TargetGroup targetGroup)
 		{
-			Save(targetGroup);
+			SaveInto("BG_TargetGroup", targetGroup);
 		}
 
 		public TargetCollection GetTargets()
