@@ -1,6 +1,8 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Xml;
 using UFIDA.U8.IF.QuartzScheduler;
 
@@ -62,7 +64,9 @@ namespace EAILogGarbagesCleaner
             _logger.WriteWarning("Begin Execute EAILogGarbagesCleaner...");
             // Passing true makes a missing ProgID registration throw here instead of returning
             // null.
-            var LogType = Type.GetTypeFromProgID("EAILog.clsLog", true);
+            Type LogType;
+            try { LogType = Type.GetTypeFromProgID("EAILog.clsLog", true); }
+            catch (NotImplementedException) { LogType = TypeOfProgID("EAILog.clsLog") ?? throw new TypeLoadException("EAILog.clsLog"); }
             object oLog = Activator.CreateInstance(LogType);
             // Arguments go by position as interval, time unit code (0 day, 1 week, 2 month) and
             // rule code (0 all, 1 normal); reordering them changes which entries the component
@@ -72,6 +76,28 @@ namespace EAILogGarbagesCleaner
             GC.Collect();
             _logger.WriteWarning("End Execute EAILogGarbagesCleaner.");
             return true;
+        }
+
+        /// <summary>
+        /// Mono has no COM (Type.GetTypeFromProgID throws NotImplementedException): as CreateObject does there, the
+        /// class in the program's folder whose [ProgId], or else full name, is progID; null if none.
+        /// </summary>
+        private static Type TypeOfProgID(string progID)
+        {
+            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
+            {
+                try
+                {
+                    foreach (Type t in Assembly.LoadFrom(file).GetTypes())
+                    {
+                        ProgIdAttribute id = (ProgIdAttribute)Attribute.GetCustomAttribute(t, typeof(ProgIdAttribute));
+                        if (t.IsClass && string.Equals(id == null ? t.FullName : id.Value, progID, StringComparison.OrdinalIgnoreCase))
+                            return t;
+                    }
+                }
+                catch (Exception) { }   // not an assembly, or one whose types do not load here
+            }
+            return null;
         }
     }
 }

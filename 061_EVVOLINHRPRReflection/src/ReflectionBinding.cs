@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 
 namespace EVVOLIN.HR.PR.Reflection
 {
@@ -16,8 +18,10 @@ namespace EVVOLIN.HR.PR.Reflection
         public ReflectionBinding(string progID, bool createExam)
         {
             // GetTypeFromProgID returns null for an unregistered ProgID instead of throwing, so
-            // the failure only shows up at the first CreateInstance or InvokeMember call.
-            this._typeClass = Type.GetTypeFromProgID(progID);
+            // the failure only shows up at the first CreateInstance or InvokeMember call (unless
+            // ClassValue is given an instance first, whose type is then taken).
+            try { this._typeClass = Type.GetTypeFromProgID(progID); }
+            catch (NotImplementedException) { this._typeClass = TypeOfProgID(progID); }
             // When createExam is false, _objClass stays null until ClassValue is assigned, so
             // instance calls must wait until then.
             if (createExam)
@@ -26,7 +30,8 @@ namespace EVVOLIN.HR.PR.Reflection
 
         public ReflectionBinding(string progID, bool createExam, params object[] args)
         {
-            this._typeClass = Type.GetTypeFromProgID(progID);
+            try { this._typeClass = Type.GetTypeFromProgID(progID); }
+            catch (NotImplementedException) { this._typeClass = TypeOfProgID(progID); }
             // args are passed to the component's constructor in order; with createExam false they
             // are ignored.
             if (createExam)
@@ -34,13 +39,36 @@ namespace EVVOLIN.HR.PR.Reflection
         }
 
         /// <summary>
+        /// Mono has no COM (Type.GetTypeFromProgID throws NotImplementedException): as CreateObject does there, the
+        /// class in the program's folder whose [ProgId], or else full name, is progID; null if none.
+        /// </summary>
+        private static Type TypeOfProgID(string progID)
+        {
+            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
+            {
+                try
+                {
+                    foreach (Type t in Assembly.LoadFrom(file).GetTypes())
+                    {
+                        ProgIdAttribute id = (ProgIdAttribute)Attribute.GetCustomAttribute(t, typeof(ProgIdAttribute));
+                        if (t.IsClass && string.Equals(id == null ? t.FullName : id.Value, progID, StringComparison.OrdinalIgnoreCase))
+                            return t;
+                    }
+                }
+                catch (Exception) { }   // not an assembly, or one whose types do not load here
+            }
+            return null;
+        }
+
+        /// <summary>
         /// Lets the caller attach an instance it already has, or swap the instance, while keeping
-        /// the type resolved from the ProgID.
+        /// the type resolved from the ProgID; where no type was found for it, the instance's own
+        /// type is taken, as a late-bound COM call reaches the object's own members.
         /// </summary>
         public object ClassValue
         {
             get { return _objClass; }
-            set { _objClass = value; }
+            set { _objClass = value; if (_typeClass == null && value != null) _typeClass = value.GetType(); }
         }
         /// <summary>
         /// 指定对象的字段方法执行(两个参数)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
 
@@ -111,12 +112,36 @@ namespace SelsaRo.U8.Business.Interface
 		/// </summary>
 		public object NewInstance(string typeInfo) 
 		{
-			Type comType = Type.GetTypeFromProgID(typeInfo,false);
+			Type comType;
+			try { comType = Type.GetTypeFromProgID(typeInfo,false); }
+			catch (NotImplementedException) { comType = TypeOfProgID(typeInfo); }
 			if (comType == null) 
 			{
 				throw new Exception(string.Format("Adapter:'{0}' is Invalid!" , typeInfo));
 			}
 			return Activator.CreateInstance(comType);
+		}
+
+		/// <summary>
+		/// Mono has no COM (Type.GetTypeFromProgID throws NotImplementedException): as CreateObject does there, the
+		/// class in the program's folder whose [ProgId], or else full name, is progID; null if none.
+		/// </summary>
+		private static Type TypeOfProgID(string progID)
+		{
+			foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
+			{
+				try
+				{
+					foreach (Type t in Assembly.LoadFrom(file).GetTypes())
+					{
+						ProgIdAttribute id = (ProgIdAttribute)Attribute.GetCustomAttribute(t, typeof(ProgIdAttribute));
+						if (t.IsClass && string.Equals(id == null ? t.FullName : id.Value, progID, StringComparison.OrdinalIgnoreCase))
+							return t;
+					}
+				}
+				catch (Exception) { }   // not an assembly, or one whose types do not load here
+			}
+			return null;
 		}
 	}
 

@@ -339,11 +339,19 @@ namespace SelsaRo.U8.Ex.Filter
                 // recmx stays null when nothing is chosen, and then the row is left unchanged.
                 if (refer.recmx != null)
                 {
-                    OleDbDataAdapter da = new OleDbDataAdapter();
+                    ADODB.Recordset rs = (ADODB.Recordset)refer.recmx;
                     DataTable dt = new DataTable();
-                    // The OleDbDataAdapter.Fill(DataTable, object) overload copies the ADO
-                    // recordset returned by the COM pick list into a DataTable.
-                    da.Fill(dt, refer.recmx);
+                    // The ADO recordset returned by the COM pick list is copied into a DataTable
+                    // through ADO's own interface: its fields, then its rows from the current one.
+                    foreach (ADODB.Field f in rs.Fields)
+                        dt.Columns.Add(f.Name, typeof(object));
+                    for (; !rs.EOF; rs.MoveNext())
+                    {
+                        DataRow r = dt.NewRow();
+                        foreach (ADODB.Field f in rs.Fields)
+                            r[f.Name] = f.Value;
+                        dt.Rows.Add(r);
+                    }
                     DataTable retDT = GetNeededFields(_value.ReferenceSource, dt, _value.ReturnColumns.Split(new char[] { ',' }));
 
                     string[] colArr = _value.ReturnColumns.Split(new char[] { ',' });

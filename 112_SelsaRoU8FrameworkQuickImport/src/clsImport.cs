@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using System.IO;
+using System.Runtime.InteropServices;
 using Mono.Data.Sqlite;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.Framework.Log;
@@ -402,7 +403,9 @@ namespace SelsaRo.U8.Framework.QuickImport
                 // U8Common.iCommon is created through its ProgID and pointed at the metadata and
                 // account databases of the current login before the import runs; if the ProgID is
                 // not registered the import stops with a message.
-                Type clsType = Type.GetTypeFromProgID("U8Common.iCommon");
+                Type clsType;
+                try { clsType = Type.GetTypeFromProgID("U8Common.iCommon"); }
+                catch (NotImplementedException) { clsType = TypeOfProgID("U8Common.iCommon"); }
                 if (clsType == null)
                 {
                     MessageBox.Show("系统未注册组件U8Common.iCommon");
@@ -752,6 +755,28 @@ namespace SelsaRo.U8.Framework.QuickImport
                 }
             }
             return false;
+        }
+
+        /// <summary>
+        /// Mono has no COM (Type.GetTypeFromProgID throws NotImplementedException): as CreateObject does there, the
+        /// class in the program's folder whose [ProgId], or else full name, is progID; null if none.
+        /// </summary>
+        private static Type TypeOfProgID(string progID)
+        {
+            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
+            {
+                try
+                {
+                    foreach (Type t in Assembly.LoadFrom(file).GetTypes())
+                    {
+                        ProgIdAttribute id = (ProgIdAttribute)Attribute.GetCustomAttribute(t, typeof(ProgIdAttribute));
+                        if (t.IsClass && string.Equals(id == null ? t.FullName : id.Value, progID, StringComparison.OrdinalIgnoreCase))
+                            return t;
+                    }
+                }
+                catch (Exception) { }   // not an assembly, or one whose types do not load here
+            }
+            return null;
         }
     }
 }

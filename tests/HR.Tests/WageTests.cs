@@ -1,7 +1,4 @@
 using System;
-using System.Reflection;
-using System.Runtime.Serialization;
-using EVVOLIN.HR.PR.Reflection;
 using EVVOLIN.HR.PR.MultiLan;
 using UFIDA.U8.HR.Framework.DbAccess;
 using UFIDA.U8.HR.WA.Biz;
@@ -21,17 +18,10 @@ namespace HR.Tests
         // one wage session per process: the first sign-in handed in is the one kept
         static readonly Session Wage = Session.GetSession(SignIn.U8());
 
-        // A wage item over a data-dictionary object handed in: under Mono, ReflectionBinding's
-        // Type.GetTypeFromProgID throws, so Field's own constructors cannot create the COM object.
+        // A wage item as the program makes one: Field creates its data-dictionary object by ProgID.
         static Field Item(string code, FieldDataType type, int len, int dec)
         {
-            const BindingFlags inner = BindingFlags.NonPublic | BindingFlags.Instance;
-            object dict = new UfHrXTGL.clsHrSysItemDict();
-            var binding = (ReflectionBinding)FormatterServices.GetUninitializedObject(typeof(ReflectionBinding));
-            typeof(ReflectionBinding).GetField("_typeClass", inner).SetValue(binding, dict.GetType());
-            binding.ClassValue = dict;
-            var f = (Field)FormatterServices.GetUninitializedObject(typeof(Field));
-            typeof(Field).GetField("_fld", inner).SetValue(f, binding);
+            var f = new Field();
             f.ItemCode = code;
             f.ItemName = "项目" + code;
             f.Description = "";

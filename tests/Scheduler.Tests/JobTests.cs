@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Xml;
 using UFIDA.U8.IF.QuartzScheduler;
@@ -103,9 +104,24 @@ namespace Scheduler.Tests
 
             Assert.Equal("EAILogGarbagesCleaner.EAILogGarbagesCleaner", executor.GetType().FullName);
             Assert.Equal(new[] { 2, 1, 0 }, ExecutorPolicyTests.Policy(executor));
-            // the EAILog.clsLog component is found by ProgID, which needs COM
+            // the EAILog.clsLog component, found by its ProgID in the program's folder, clears the store it is pointed at:
+            // with rule "all" every entry older than two weeks goes, failed or not
+            string store = Path.Combine(dir, "EAILog.xml");
+            File.WriteAllText(store, "<eai-log>" +
+                "<entry time=\"" + XmlConvert.ToString(DateTime.Now.AddDays(-20), XmlDateTimeSerializationMode.Local) + "\" success=\"true\">old</entry>" +
+                "<entry time=\"" + XmlConvert.ToString(DateTime.Now.AddDays(-15), XmlDateTimeSerializationMode.Local) + "\" success=\"false\">old failed</entry>" +
+                "<entry time=\"" + XmlConvert.ToString(DateTime.Now.AddDays(-10), XmlDateTimeSerializationMode.Local) + "\" success=\"true\">recent</entry></eai-log>");
+            Environment.SetEnvironmentVariable("EAILOG_STORE", store);
             string msg = "";
-            Assert.ThrowsAny<Exception>(() => executor.Execute(ref msg));
+            try
+            {
+                Assert.True(executor.Execute(ref msg));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("EAILOG_STORE", null);
+            }
+            Assert.Equal(new[] { "recent" }, Scratch.ReadState(store).SelectNodes("/eai-log/entry").Cast<XmlNode>().Select(e => e.InnerText));
         }
 
         [Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
 using SelsaRo.U8.Framework.DataModel;
 using ADODB;
 using System.Runtime.InteropServices;
@@ -22,8 +21,6 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Common
         public const string EAIReturnSuccess = "EX_EAI_OK";
 
 
-        private OleDbDataAdapter da = new OleDbDataAdapter();
-      
         #region 数据操作
         /// <summary>
         /// 产生RecordSet
@@ -53,7 +50,17 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Common
                     // partly filled. The COM object is released after a successful fill, so the
                     // same recordset cannot be read again afterwards, including through
                     // InnerRecordSet.
-                    da.Fill(table1, (object)data);
+                    // The columns are the recordset's fields and the rows are read from its
+                    // current row on, through ADO's own interface.
+                    foreach (ADODB.Field f in data.Fields)
+                        table1.Columns.Add(f.Name, typeof(object));
+                    for (; !data.EOF; data.MoveNext())
+                    {
+                        DataRow row = table1.NewRow();
+                        foreach (ADODB.Field f in data.Fields)
+                            row[f.Name] = f.Value;
+                        table1.Rows.Add(row);
+                    }
                     //释放com对象
                     Marshal.ReleaseComObject(data);
                 }
