@@ -35,9 +35,12 @@ namespace SelsaRo.U8.Business.Interface
 			
 			GetArgs(api,out args,out modifier);
 			ParameterModifier[] modifiers = new ParameterModifier[]{modifier};
+			// A COM object binds through IDispatch whatever the flags; a managed COM class (all
+			// there are under Mono) binds its instance methods only with Instance.
 			object result = obj.GetType().InvokeMember(
 				api.MethodName,
 				BindingFlags.IgnoreCase
+				| BindingFlags.Instance
 				| BindingFlags.Static
 				| BindingFlags.Public
 				| BindingFlags.NonPublic

@@ -5,6 +5,7 @@ using SelsaRo.U8.EX.Server.BusinessFacade;
 using SelsaRo.U8.EX.ServerInterface.BF;
 using SelsaRo.U8.Framework.BizBase;
 using SelsaRo.U8.Framework.DataModel;
+using SelsaRo.U8.Framework.Login.UI;
 using SelsaRo.U8.Framework.LoginContext;
 using Xunit;
 
@@ -59,6 +60,28 @@ namespace EX.Tests
         {
             IQueryBF bf = Signed(new UnconsignmentQueryBF());
             Assert.Throws<ArgumentException>(() => bf.GetSourceVoucherFree("ex_free; delete ex_order", "cfree1", "guid", "g"));
+        }
+
+        [Fact]
+        public void EaiImport_HandsTheRowsOfTheRecordsetToTheFacade()
+        {
+            // the integration layer signs in to the portal, then calls the entry through COM
+            var portal = new clsLogin();
+            Assert.True(portal.login("EX", "demo", "", "127.0.0.1", "2024-03-15", "(default)@001", ""));
+            Cryptography.LoginInfo = portal.GetLoginInfo();
+            Cryptography.m_userToken = portal.userToken;
+            var eai = new SelsaRo.U8.Ex.EAI.BusinessLib.clsExEaiOutIn();
+            Assert.True(eai.EaiLogin("EX0101"));
+            ADODB.Recordset nations = new ADODB.RecordsetClass();
+            nations.Fields.Append("cnationcode", ADODB.DataTypeEnum.adVarWChar, 10, ADODB.FieldAttributeEnum.adFldIsNullable, null);
+            nations.Fields.Append("cnationname", ADODB.DataTypeEnum.adVarWChar, 30, ADODB.FieldAttributeEnum.adFldIsNullable, null);
+            nations.Fields.Append("cnationenglish", ADODB.DataTypeEnum.adVarWChar, 50, ADODB.FieldAttributeEnum.adFldIsNullable, null);
+            nations.Open(Type.Missing, Type.Missing, ADODB.CursorTypeEnum.adOpenStatic, ADODB.LockTypeEnum.adLockOptimistic, -1);
+            nations.AddNew(new object[] { "cnationcode", "cnationname", "cnationenglish" }, new object[] { "CN", "中国", "China" });
+            nations.MoveFirst();
+            // the row passes the import's checks (a code and a name) and reaches the facade's save, whose user must hold
+            // a licensed sign-in's token
+            Assert.Equal("usertoken is not valid, reason is:Malformed", eai.EaiRecordSetIn(nations, "ex_archive_nation"));
         }
 
         [Fact]

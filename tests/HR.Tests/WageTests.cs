@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using EVVOLIN.HR.PR.MultiLan;
 using UFIDA.U8.HR.Framework.DbAccess;
 using UFIDA.U8.HR.WA.Biz;
@@ -42,6 +43,16 @@ namespace HR.Tests
             // the documents of the departments the operator may see: the row permission is read from the account database
             var e = Assert.Throws<Exception>(() => doc.GetDatasCount(""));
             Assert.Equal("获取记录权限时出错!", e.Message);
+        }
+
+        [Fact]
+        public void SalaryDocumentsAreReadThroughTheDataDictionaryOfTheAccount()
+        {
+            var doc = (SalaryDoc)new WABizMgr().GetBizInstance(SignIn.U8(), BizType.SalaryDoc);
+            doc.Tablecode = "hr_hi_paychange";
+            // the document's view comes from the data dictionary (UfHrXTGL, made by ProgID), handed the account's ADO connection
+            var e = Assert.Throws<SqlException>(() => doc.GetDatas("", "cpsn_num", 20, 1));
+            Assert.Contains("error: 40", e.Message);
         }
 
         [Fact]

@@ -30,10 +30,9 @@ namespace HRPerformance.Tests
         public void DetailsWorkOnTheConnectionAndSignInTheScreenHandsIn()
         {
             var set = Screen.PieceRate();
-            // the sign-in's language is read through ReflectionBinding, whose Type.GetTypeFromProgID Mono does not have
-            Assert.False(set.Success);
-            Assert.StartsWith("设置U8对象 SetVBDataAccess", set.ExceptionMsg);
-            // the sign-in and the connection are kept all the same: an import setting is the signed-in user's
+            // the sign-in's language is read late-bound, through ReflectionBinding over the sign-in handed in
+            Assert.True(set.Success, set.ExceptionMsg);
+            // the sign-in and the connection are kept: an import setting is the signed-in user's
             XmlImporter setting = new SetPRPrice().GetNewXmlImporter(1);
             Assert.Equal("demo", setting.UserID);
             Assert.Equal("wa_prprice", setting.TableKey);

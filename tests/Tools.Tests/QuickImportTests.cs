@@ -61,10 +61,12 @@ namespace Tools.Tests
             return vbLogin;
         }
 
-        /// <summary>Runs the current strategy as the import menu does, with the import options of its start.</summary>
-        private string Import(params string[] menus)
+        /// <summary>
+        /// Runs the current strategy from the import menu item (AA010202) as the portal opens it, with the import options
+        /// of its start; its closing question (whether to show the log) is closed unanswered.
+        /// </summary>
+        private void Import(params string[] menus)
         {
-            UserStrategy.ResetLogPath();
             XmlDocument strategy = new XmlDocument();
             strategy.Load(InstallFile("ImportStrategy/DefaultImportStrategy.xml"));
             foreach (string menu in menus)
@@ -77,17 +79,31 @@ namespace Tools.Tests
                 strategy.SelectSingleNode("//class[@id='" + parts[0] + "']").AppendChild(item);
             }
             strategy.Save(InstallFile("ImportStrategy/DefaultImportStrategy.xml"));
-            string token = "";
-            Assert.False(new DataImport().transimport(ReadStrategy(true).OuterXml, SignIn(), ref token, new Form()));
-            return token;
+            using (Form portal = new Form { IsMdiContainer = true })
+            using (Timer answer = new Timer { Interval = 200 })
+            {
+                answer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f.GetType().Name == "MessageBoxForm") { f.Close(); break; }
+                };
+                answer.Start();
+                Type menuClass = typeof(DataImport).Assembly.GetType("SelsaRo.U8.Framework.QuickImport.clsImport");
+                object tool = Activator.CreateInstance(menuClass, true);
+                // the menu class's first use points the install path at the program's folder (here the runner's)
+                MDIMain.GetField("g_InstallPath").SetValue(null, install);
+                UserStrategy.ResetLogPath();
+                Assert.True((bool)menuClass.GetMethod("ShowForm").Invoke(tool, new object[] { portal, SignIn(), "AA010202", "" }));
+            }
         }
 
-        private DataTable Log(string token)
+        /// <summary>The import log of the install folder (the tests' own copy).</summary>
+        private DataTable Log()
         {
             using (IDbConnection conn = (IDbConnection)MDIMain.GetMethod("OpenLog").Invoke(null, null))
             {
                 IDbCommand cmd = conn.CreateCommand();
-                cmd.CommandText = "select * from log where token='" + token + "' order by 编号";
+                cmd.CommandText = "select * from log order by 编号";
                 DataTable table = new DataTable();
                 table.Load(cmd.ExecuteReader());
                 return table;
@@ -99,7 +115,7 @@ namespace Tools.Tests
         {
             string data = InstallFile("department.txt");
             File.WriteAllLines(data, new[] { "code,name", "01,财务部", "", "02,销售部" });
-            string token = Import("basic|department|部门档案|" + data);
+            Import("basic|department|部门档案|" + data);
 
             XmlDocument sent = new XmlDocument();
             sent.Load(InstallFile("data.xml"));
@@ -108,7 +124,7 @@ namespace Tools.Tests
             Assert.Equal(new[] { "01", "02" }, sent.SelectNodes("//department/code").Cast<XmlNode>().Select(n => n.InnerText));
             Assert.Equal("财务部", sent.SelectSingleNode("//department/name").InnerText);
 
-            DataRow row = Log(token).Rows.Cast<DataRow>().Single();
+            DataRow row = Log().Rows.Cast<DataRow>().Single();
             Assert.Equal("department", row["type"]);
             Assert.Equal("部门档案", row["name"]);
             Assert.Equal(0, Convert.ToInt32(row["succeeded"]));
@@ -132,9 +148,9 @@ namespace Tools.Tests
             Sheet(book, "unit", new[] { "code", "name", "group" }, new[] { "0101", "千克", "01" });
             using (FileStream file = File.Create(data))
                 book.Write(file);
-            string token = Import("stock|unitgroup|计量单位组|" + data);
+            Import("stock|unitgroup|计量单位组|" + data);
 
-            DataRow[] rows = Log(token).Rows.Cast<DataRow>().ToArray();
+            DataRow[] rows = Log().Rows.Cast<DataRow>().ToArray();
             Assert.Equal(new object[] { "unitgroup", "unit" }, rows.Select(r => r["type"]));
             Assert.Equal(new[] { 2, 1 }, rows.Select(r => Convert.ToInt32(r["failed"])));
             // the second pass reads the unit sheet of the same workbook, and its log copy has the units' results

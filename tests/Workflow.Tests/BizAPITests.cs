@@ -24,7 +24,8 @@ namespace Workflow.Tests
 		}
 	}
 
-	/// <summary>The test stock module's concrete adapter (what a module registers as an adapter's typeinfo).</summary>
+	/// <summary>The test stock module's concrete adapter (what a module registers as an adapter's typeinfo), also a COM class.</summary>
+	[ProgId("Stock.StoreAdapter")]
 	public class StoreAdapter : IAdapterConcrete
 	{
 		public static readonly List<string> Calls = new List<string>();
@@ -85,6 +86,18 @@ namespace Workflow.Tests
 			Assert.Null(service.GetBizAPI("Stock/Shop/Receive", ""));
 			Assert.Null(service.GetBizAPI("Stock/Store/Receive", "3.0"));
 			Assert.Throws<ArgumentException>(() => service.GetBizAPI("Stock/Receive", ""));
+		}
+
+		[Fact]
+		public void ComAdapterIsMadeByItsProgId()
+		{
+			StoreAdapter.Calls.Clear();
+			Store.Stock["D-4"] = 0;
+			IBizAPI api = Service().GetBizAPI("Stock/Counter/Receive", "2.0");
+			api.SetParameterValue("item", "D-4");
+
+			Assert.Equal("D-4 received", api.Execute("login"));
+			Assert.Equal(new[] { "Initialize login Receive", "OnInvoking", "OnInvoked 1" }, StoreAdapter.Calls);
 		}
 
 		[Fact]
