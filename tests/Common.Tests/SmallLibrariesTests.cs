@@ -18,12 +18,11 @@ namespace Common.Tests
             public void Double(ref decimal v) { v = v * 2; }
         }
 
-        // Type.GetTypeFromProgID throws under Mono, so the binding is handed its object as the
-        // program does with ClassValue on an existing binding.
+        // The binding is handed its object as the program does with a sign-in: made without an instance for a ProgID no
+        // class carries, then given the object as ClassValue, whose type it takes.
         static ReflectionBinding Attach(object target)
         {
-            var binding = (ReflectionBinding)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(ReflectionBinding));
-            typeof(ReflectionBinding).GetField("_typeClass", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(binding, target.GetType());
+            var binding = new ReflectionBinding("U8login.clsLogin", false);
             binding.ClassValue = target;
             return binding;
         }
