@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
 
@@ -34,9 +35,12 @@ namespace SelsaRo.U8.Business.Interface
 			
 			GetArgs(api,out args,out modifier);
 			ParameterModifier[] modifiers = new ParameterModifier[]{modifier};
+			// A COM object binds through IDispatch whatever the flags; a managed COM class (all
+			// there are under Mono) binds its instance methods only with Instance.
 			object result = obj.GetType().InvokeMember(
 				api.MethodName,
 				BindingFlags.IgnoreCase
+				| BindingFlags.Instance
 				| BindingFlags.Static
 				| BindingFlags.Public
 				| BindingFlags.NonPublic
@@ -111,12 +115,36 @@ namespace SelsaRo.U8.Business.Interface
 		/// </summary>
 		public object NewInstance(string typeInfo) 
 		{
-			Type comType = Type.GetTypeFromProgID(typeInfo,false);
+			Type comType;
+			try { comType = Type.GetTypeFromProgID(typeInfo,false); }
+			catch (NotImplementedException) { comType = TypeOfProgID(typeInfo); }
 			if (comType == null) 
 			{
 				throw new Exception(string.Format("Adapter:'{0}' is Invalid!" , typeInfo));
 			}
 			return Activator.CreateInstance(comType);
+		}
+
+		/// <summary>
+		/// Mono has no COM (Type.GetTypeFromProgID throws NotImplementedException): as CreateObject does there, the
+		/// class in the program's folder whose [ProgId], or else full name, is progID; null if none.
+		/// </summary>
+		private static Type TypeOfProgID(string progID)
+		{
+			foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
+			{
+				try
+				{
+					foreach (Type t in Assembly.LoadFrom(file).GetTypes())
+					{
+						ProgIdAttribute id = (ProgIdAttribute)Attribute.GetCustomAttribute(t, typeof(ProgIdAttribute));
+						if (t.IsClass && string.Equals(id == null ? t.FullName : id.Value, progID, StringComparison.OrdinalIgnoreCase))
+							return t;
+					}
+				}
+				catch (Exception) { }   // not an assembly, or one whose types do not load here
+			}
+			return null;
 		}
 	}
 
