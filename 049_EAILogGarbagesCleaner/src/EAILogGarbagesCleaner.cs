@@ -1,8 +1,6 @@
 using System;
 using System.Globalization;
-using System.IO;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Xml;
 using UFIDA.U8.IF.QuartzScheduler;
 
@@ -66,7 +64,7 @@ namespace EAILogGarbagesCleaner
             // null.
             Type LogType;
             try { LogType = Type.GetTypeFromProgID("EAILog.clsLog", true); }
-            catch (NotImplementedException) { LogType = TypeOfProgID("EAILog.clsLog") ?? throw new TypeLoadException("EAILog.clsLog"); }
+            catch (NotImplementedException) { LogType = Microsoft.VisualBasic.Interaction.CreateObject("EAILog.clsLog").GetType(); }   // Mono has no COM: its CreateObject makes the class in the program's folder that carries the ProgID
             object oLog = Activator.CreateInstance(LogType);
             // Arguments go by position as interval, time unit code (0 day, 1 week, 2 month) and
             // rule code (0 all, 1 normal); reordering them changes which entries the component
@@ -76,28 +74,6 @@ namespace EAILogGarbagesCleaner
             GC.Collect();
             _logger.WriteWarning("End Execute EAILogGarbagesCleaner.");
             return true;
-        }
-
-        /// <summary>
-        /// Mono has no COM (Type.GetTypeFromProgID throws NotImplementedException): as CreateObject does there, the
-        /// class in the program's folder whose [ProgId], or else full name, is progID; null if none.
-        /// </summary>
-        private static Type TypeOfProgID(string progID)
-        {
-            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
-            {
-                try
-                {
-                    foreach (Type t in Assembly.LoadFrom(file).GetTypes())
-                    {
-                        ProgIdAttribute id = (ProgIdAttribute)Attribute.GetCustomAttribute(t, typeof(ProgIdAttribute));
-                        if (t.IsClass && string.Equals(id == null ? t.FullName : id.Value, progID, StringComparison.OrdinalIgnoreCase))
-                            return t;
-                    }
-                }
-                catch (Exception) { }   // not an assembly, or one whose types do not load here
-            }
-            return null;
         }
     }
 }

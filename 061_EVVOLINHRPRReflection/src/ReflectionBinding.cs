@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Reflection;
-using System.Runtime.InteropServices;
 
 namespace EVVOLIN.HR.PR.Reflection
 {
@@ -21,7 +19,7 @@ namespace EVVOLIN.HR.PR.Reflection
             // the failure only shows up at the first CreateInstance or InvokeMember call (unless
             // ClassValue is given an instance first, whose type is then taken).
             try { this._typeClass = Type.GetTypeFromProgID(progID); }
-            catch (NotImplementedException) { this._typeClass = TypeOfProgID(progID); }
+            catch (NotImplementedException) { this._typeClass = ComType(progID); }
             // When createExam is false, _objClass stays null until ClassValue is assigned, so
             // instance calls must wait until then.
             if (createExam)
@@ -31,7 +29,7 @@ namespace EVVOLIN.HR.PR.Reflection
         public ReflectionBinding(string progID, bool createExam, params object[] args)
         {
             try { this._typeClass = Type.GetTypeFromProgID(progID); }
-            catch (NotImplementedException) { this._typeClass = TypeOfProgID(progID); }
+            catch (NotImplementedException) { this._typeClass = ComType(progID); }
             // args are passed to the component's constructor in order; with createExam false they
             // are ignored.
             if (createExam)
@@ -39,25 +37,12 @@ namespace EVVOLIN.HR.PR.Reflection
         }
 
         /// <summary>
-        /// Mono has no COM (Type.GetTypeFromProgID throws NotImplementedException): as CreateObject does there, the
-        /// class in the program's folder whose [ProgId], or else full name, is progID; null if none.
+        /// Mono has no COM: its CreateObject makes the class in the program's folder that carries the ProgID; null if none.
         /// </summary>
-        private static Type TypeOfProgID(string progID)
+        private static Type ComType(string progID)
         {
-            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
-            {
-                try
-                {
-                    foreach (Type t in Assembly.LoadFrom(file).GetTypes())
-                    {
-                        ProgIdAttribute id = (ProgIdAttribute)Attribute.GetCustomAttribute(t, typeof(ProgIdAttribute));
-                        if (t.IsClass && string.Equals(id == null ? t.FullName : id.Value, progID, StringComparison.OrdinalIgnoreCase))
-                            return t;
-                    }
-                }
-                catch (Exception) { }   // not an assembly, or one whose types do not load here
-            }
-            return null;
+            try { return Microsoft.VisualBasic.Interaction.CreateObject(progID).GetType(); }
+            catch (Exception) { return null; }
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
 
@@ -117,34 +116,12 @@ namespace SelsaRo.U8.Business.Interface
 		{
 			Type comType;
 			try { comType = Type.GetTypeFromProgID(typeInfo,false); }
-			catch (NotImplementedException) { comType = TypeOfProgID(typeInfo); }
+			catch (NotImplementedException) { try { return Microsoft.VisualBasic.Interaction.CreateObject(typeInfo); } catch (Exception) { comType = null; } }   // Mono has no COM: its CreateObject makes the class in the program's folder that carries the ProgID
 			if (comType == null) 
 			{
 				throw new Exception(string.Format("Adapter:'{0}' is Invalid!" , typeInfo));
 			}
 			return Activator.CreateInstance(comType);
-		}
-
-		/// <summary>
-		/// Mono has no COM (Type.GetTypeFromProgID throws NotImplementedException): as CreateObject does there, the
-		/// class in the program's folder whose [ProgId], or else full name, is progID; null if none.
-		/// </summary>
-		private static Type TypeOfProgID(string progID)
-		{
-			foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
-			{
-				try
-				{
-					foreach (Type t in Assembly.LoadFrom(file).GetTypes())
-					{
-						ProgIdAttribute id = (ProgIdAttribute)Attribute.GetCustomAttribute(t, typeof(ProgIdAttribute));
-						if (t.IsClass && string.Equals(id == null ? t.FullName : id.Value, progID, StringComparison.OrdinalIgnoreCase))
-							return t;
-					}
-				}
-				catch (Exception) { }   // not an assembly, or one whose types do not load here
-			}
-			return null;
 		}
 	}
 

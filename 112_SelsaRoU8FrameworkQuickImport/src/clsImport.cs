@@ -3,7 +3,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using System.IO;
-using System.Runtime.InteropServices;
 using Mono.Data.Sqlite;
 using SelsaRo.U8.Framework.Resource;
 using SelsaRo.U8.Framework.Log;
@@ -405,7 +404,7 @@ namespace SelsaRo.U8.Framework.QuickImport
                 // not registered the import stops with a message.
                 Type clsType;
                 try { clsType = Type.GetTypeFromProgID("U8Common.iCommon"); }
-                catch (NotImplementedException) { clsType = TypeOfProgID("U8Common.iCommon"); }
+                catch (NotImplementedException) { try { clsType = Microsoft.VisualBasic.Interaction.CreateObject("U8Common.iCommon").GetType(); } catch (Exception) { clsType = null; } }   // Mono has no COM: its CreateObject makes the class in the program's folder that carries the ProgID
                 if (clsType == null)
                 {
                     MessageBox.Show("系统未注册组件U8Common.iCommon");
@@ -755,28 +754,6 @@ namespace SelsaRo.U8.Framework.QuickImport
                 }
             }
             return false;
-        }
-
-        /// <summary>
-        /// Mono has no COM (Type.GetTypeFromProgID throws NotImplementedException): as CreateObject does there, the
-        /// class in the program's folder whose [ProgId], or else full name, is progID; null if none.
-        /// </summary>
-        private static Type TypeOfProgID(string progID)
-        {
-            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
-            {
-                try
-                {
-                    foreach (Type t in Assembly.LoadFrom(file).GetTypes())
-                    {
-                        ProgIdAttribute id = (ProgIdAttribute)Attribute.GetCustomAttribute(t, typeof(ProgIdAttribute));
-                        if (t.IsClass && string.Equals(id == null ? t.FullName : id.Value, progID, StringComparison.OrdinalIgnoreCase))
-                            return t;
-                    }
-                }
-                catch (Exception) { }   // not an assembly, or one whose types do not load here
-            }
-            return null;
         }
     }
 }
