@@ -11,7 +11,8 @@ namespace SelsaRo.U8.Ex.Progress
     public partial class ProgressWindow : Form, IProgressCallback
     {
         private readonly ProgressBar bar = new ProgressBar();
-        private volatile bool ended;
+        private readonly object handOff = new object();
+        private bool shown, ended;
 
         public ProgressWindow()
         {
@@ -22,7 +23,7 @@ namespace SelsaRo.U8.Ex.Progress
             ClientSize = new System.Drawing.Size(320, 40);
             bar.Dock = DockStyle.Fill;
             Controls.Add(bar);
-            Shown += delegate { if (ended) Close(); };
+            Shown += delegate { bool end; lock (handOff) { shown = true; end = ended; } if (end) Close(); };
         }
 
         public void Begin(int minimum, int maximum)
@@ -35,10 +36,12 @@ namespace SelsaRo.U8.Ex.Progress
             Invoke(delegate { bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, val)); });
         }
 
+        /// <summary>Closes the shown window on its thread; before Shown it only marks the end for Shown.</summary>
         public void End()
         {
-            ended = true;
-            Invoke(delegate { if (Visible) Close(); });
+            bool end;
+            lock (handOff) { ended = true; end = shown; }
+            if (end) Invoke(delegate { Close(); });
         }
 
         private void Invoke(MethodInvoker action)

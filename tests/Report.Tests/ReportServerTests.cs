@@ -1,4 +1,5 @@
 using System;
+using SelsaRo.U8.Ex.Filter;
 using SelsaRo.U8.Ex.ReportServer;
 using SelsaRo.U8.Ex.ResourceServer;
 using Xunit;
@@ -24,7 +25,18 @@ namespace Report.Tests
 		[Fact]
 		public void MenuGroupEntryOpensNothing()
 		{
-			new IVoucherServer().MenuClick(null, "EX12");
+			string system = IDataDictionary.SystemID;
+			IDataDictionary.SystemID = "IM";
+			try
+			{
+				new IVoucherServer().MenuClick(null, "EX12");
+				// a group entry (four characters) returns before the server takes the menu's system and looks the entry up
+				Assert.Equal("IM", IDataDictionary.SystemID);
+			}
+			finally
+			{
+				IDataDictionary.SystemID = system;
+			}
 		}
 	}
 }
