@@ -414,12 +414,16 @@ namespace SelsaRo.U8.Framework.DAC.Engine
 					argumentsForLogging = new object[]{"", ""};
 
 					clsLogin uiLogin = new clsLogin();
+					UserData loginInfo = uiLogin.GetLoginInfo(token);
+					// A token the login service never issued has no login information.
+					if (loginInfo == null)
+						throw new DACException("The token is not signed in.");
 
 					// Retrieve SQLFramework connection string from the login information
 					// and format it as a regular connection string.
 					sqlFrameworkConnString = 
 						DACHandler.FormatConnectionString(
-						uiLogin.GetLoginInfo(token).SecondConnString[ "DAC"].ToString() );
+						loginInfo.SecondConnString[ "DAC"].ToString() );
 
           if (!Cacher.SQLFrameworkConnStringCache.Contains( token) )
 					{

@@ -82,23 +82,35 @@ namespace CRM.Tests
             Assert.False(result.Contains("DataView"));
         }
 
-        [Fact]
-        public void TheSchedulersPyramidCalculationStopsWithoutASession()
+        /// <summary>What the scheduler's pyramid calculation logs (through the program's U8Log) for a user token.</summary>
+        private static string[] PyramidCalculationLog(string token)
         {
-            ProductContext context = SignIn.Context();
-
-            Assert.False(new CustValueAlertAdapter().BeginPyramidCalcu(context.calledContext.token));
-
-            // the calculation logs where it stopped: reading the value models through the DAC engine,
-            // which finds no signed-in session for the token
             log4net.Appender.MemoryAppender log = new log4net.Appender.MemoryAppender();
             log4net.Config.BasicConfigurator.Configure(log4net.LogManager.GetRepository(typeof(SelsaRo.U8.Framework.Log.U8Log).Assembly), log);
-            CusValueBF bf = new CusValueBF();
-            Assert.False(bf.BeginPyramidCalcu(context.calledContext.token));
+            Assert.False(new CustValueAlertAdapter().BeginPyramidCalcu(token));
             ArrayList messages = new ArrayList();
             foreach (log4net.Core.LoggingEvent e in log.GetEvents()) messages.Add(e.RenderedMessage);
-            Assert.Contains(messages.ToArray(), m => ((string)m).Contains("查询所有可用客户价值主模型 begin"));
-            Assert.Contains(messages.ToArray(), m => ((string)m).StartsWith("计算方法中错误"));
+            return (string[])messages.ToArray(typeof(string));
+        }
+
+        [Fact]
+        public void TheSchedulersPyramidCalculationReachesTheDatabaseWithTheSessionsToken()
+        {
+            SelsaRo.U8.Framework.Login.UI.clsLogin login = new SelsaRo.U8.Framework.Login.UI.clsLogin();
+            Assert.True(login.login("CS", "demo", "", "localhost;Connect Timeout=1", "2024-03-15", "001", ""));
+
+            string[] log = PyramidCalculationLog(login.userToken);
+
+            // reading the value models: the DAC engine took the session's SQL framework database and connected to this machine
+            Assert.Contains(log, m => m.StartsWith("计算方法中错误") && m.Contains("error: 40"));
+        }
+
+        [Fact]
+        public void TheSchedulersPyramidCalculationRefusesATokenNeverSignedIn()
+        {
+            string[] log = PyramidCalculationLog(Guid.NewGuid().ToString());
+
+            Assert.Contains("计算方法中错误The token is not signed in.", log);
         }
 
         [Fact]
