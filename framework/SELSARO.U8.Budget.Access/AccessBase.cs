@@ -471,6 +471,23 @@ namespace SELSARO.U8.Budget.Access
 			return map;
 		}
 
+		/// <summary>
+		/// 调整单表中下一个单据号：最大的 7 位数字单据号加一(规则先把新的集团汇总单记作 "0000000")
+		/// </summary>
+		protected string NextBillCode(string table)
+		{
+			object last = Scalar("select max(cBillCode) from " + table + " where len(cBillCode)=7 and cBillCode not like '%[^0-9]%'");
+			return ((last == null || last == DBNull.Value ? 0 : Convert.ToInt64(last)) + 1).ToString("0000000");
+		}
+
+		/// <summary>
+		/// 新的时间戳(写入时刻)
+		/// </summary>
+		protected static string NewStamp()
+		{
+			return DateTime.Now.ToString("yyyyMMddHHmmssfff");
+		}
+
 		protected object First(DataTable table)
 		{
 			return table.Rows.Count == 0 ? null : table.Rows[0][0];

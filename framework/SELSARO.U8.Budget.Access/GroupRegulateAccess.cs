@@ -112,13 +112,17 @@ namespace SELSARO.U8.Budget.Access
 		}
 
 		/// <summary>
-		/// 集团调整单及其调整构成写入，汇总进来的本单位调整单(逗号分隔的单据号)记下它的单据号
+		/// 集团调整单取下一个单据号、新时间戳，连同其调整构成写入，汇总进来的本单位调整单(逗号分隔的单据号)记下它的单据号
 		/// </summary>
 		public void InsertGroupRegulateBill(SELSARO.U8.Budget.BO.Regulatebill newBill, string billCodeList)
 		{
 			InTransaction(delegate
 			{
-				Save(newBill);
+				newBill.BillCode = NextBillCode("BG_GroupRegulateBill");
+				newBill.Stamp = NewStamp();
+				foreach (Regulatebills row in newBill.Bills)
+					row.BillCode = newBill.BillCode;
+				Save(newBill, "cBillCode", newBill.BillCode);
 				SaveInto("BG_GroupRegulatebills", newBill.Bills, "cBillCode", newBill.BillCode);
 				ArrayList values = new ArrayList();
 				values.Add(newBill.BillCode);
@@ -126,9 +130,12 @@ namespace SELSARO.U8.Budget.Access
 			});
 		}
 
+		/// <summary>
+		/// 集团审批下发后记下集团调整单的状态(审批下达或未通过)
+		/// </summary>
 		public void UpdateGroupRegulateAfterAuditDown(SELSARO.U8.Budget.BO.Regulatebill regulatebill)
 		{
-			Save(regulatebill);
+			Execute("update BG_GroupRegulateBill set iState=@p1, cStamp=@p2 where cBillCode=@p0", regulatebill.BillCode, regulatebill.State, NewStamp());
 		}
 
 		/// <summary>

@@ -90,16 +90,40 @@ namespace SELSARO.U8.Budget.Access
 			return ToCollection<SELSARO.U8.Budget.BO.RegulatebillsCollection>(Query("select * from BG_RegulateEffect where cBillCode=@p0", billCode));
 		}
 
+		/// <summary>
+		/// 审批结果(状态、审核人、审核意见、日期)连同新时间戳记下；调整构成不动(下发与批量审批给的单据不带构成)。返回时间戳
+		/// </summary>
 		public string AuditBill(SELSARO.U8.Budget.BO.Regulatebill bill)
 		{
-			Save(bill);
-			return "";
+			bill.Stamp = NewStamp();
+			Execute("update BG_Regulatebill set iState=@p1, cAuditor=@p2, cAuditOpinion=@p3, dRegulateDate=@p4, cStamp=@p5 where cBillCode=@p0",
+				bill.BillCode, bill.State, bill.Auditor ?? "", bill.AuditOpinion ?? "", bill.RegulateDate, bill.Stamp);
+			return bill.Stamp;
 		}
 
+		/// <summary>
+		/// 新调整单取下一个单据号，单头与调整构成写入；返回 "单据号'时间戳"
+		/// </summary>
 		public string InsertBill(SELSARO.U8.Budget.BO.Regulatebill bill)
 		{
-			Save(bill);
-			return "";
+			bill.BillCode = NextBillCode("BG_Regulatebill");
+			WriteBill(bill);
+			return bill.BillCode + "'" + bill.Stamp;
+		}
+
+		/// <summary>
+		/// 单头与调整构成按单据号换成给出的，记下新时间戳
+		/// </summary>
+		private void WriteBill(SELSARO.U8.Budget.BO.Regulatebill bill)
+		{
+			bill.Stamp = NewStamp();
+			foreach (Regulatebills row in bill.Bills)
+				row.BillCode = bill.BillCode;
+			InTransaction(delegate
+			{
+				Save(bill, "cBillCode", bill.BillCode);
+				SaveInto("BG_Regulatebills", bill.Bills, "cBillCode", bill.BillCode);
+			});
 		}
 
 		/// <summary>
@@ -110,10 +134,13 @@ namespace SELSARO.U8.Budget.Access
 			return UpdateBillState(billCode, ((int)SELSARO.U8.Budget.BO.BGEnum.RegulateState.Submit).ToString(), null, "", billStamp);
 		}
 
+		/// <summary>
+		/// 调整单的单头与调整构成换成给出的；返回新时间戳
+		/// </summary>
 		public string UpdateBill(SELSARO.U8.Budget.BO.Regulatebill bill)
 		{
-			Save(bill);
-			return "";
+			WriteBill(bill);
+			return bill.Stamp;
 		}
 
 		/// <summary>
@@ -162,9 +189,18 @@ namespace SELSARO.U8.Budget.Access
 			return result;
 		}
 
+		/// <summary>
+		/// 时间戳未变的调整单连同其调整构成与调整效果删去
+		/// </summary>
 		public void DeleteBillByBillCodeAndStamp(string billCode, string billStamp)
 		{
-			Remove("cBillCode", billCode, "cStamp", billStamp);
+			InTransaction(delegate
+			{
+				if (Remove("cBillCode", billCode, "cStamp", billStamp) == 0)
+					return;
+				Execute("delete from BG_Regulatebills where cBillCode=@p0", billCode);
+				Execute("delete from BG_RegulateEffect where cBillCode=@p0", billCode);
+			});
 		}
 
 		/// <summary>
@@ -175,9 +211,12 @@ namespace SELSARO.U8.Budget.Access
 			SaveInto("BG_RegulateEffect", data, "cBillCode", BillCode);
 		}
 
+		/// <summary>
+		/// 上报来的调整单按其单据号写入，连同调整构成
+		/// </summary>
 		public void InsertUpBillAsRegulatebill(SELSARO.U8.Budget.BO.Regulatebill regulatebill)
 		{
-			Save(regulatebill);
+			WriteBill(regulatebill);
 		}
 
 		public void UpdateBillState(string BillCode, string p1, string Submit, object UserName, string p4)
