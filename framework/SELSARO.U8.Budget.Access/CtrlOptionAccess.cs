@@ -35,9 +35,27 @@ namespace SELSARO.U8.Budget.Access
 			return ToCollection<SELSARO.U8.Budget.BO.CtrlObjectCollection>(Find("cAccountID", cAccountID));
 		}
 
+		/// <summary>
+		/// 控制选项换成给出的：受控对象(XML，BG_CtrlOption)、控制版本(逗号分隔的版本编码，BG_CtrlVersion)与控制账套(BG_CtrlAccount)；
+		/// 成功为空串
+		/// </summary>
 		public string Update(string sCtrlObjectsXML, string lstVersion, SELSARO.U8.Budget.BO.CtrlAccountCollection objCtrlAccountCollection)
 		{
-			Save(objCtrlAccountCollection, "cCtrlObjectsXML", sCtrlObjectsXML, "cLstVersion", lstVersion);
+			CtrlObjectCollection ctrlObjects = new CtrlObjectCollection();
+			ctrlObjects.ReadXml(sCtrlObjectsXML);
+			InTransaction(delegate
+			{
+				Execute("delete from BG_CtrlOption");
+				SaveInto("BG_CtrlOption", ctrlObjects);
+				Execute("delete from BG_CtrlVersion");
+				foreach (string versionCode in (lstVersion ?? "").Split(','))
+				{
+					if (versionCode.Trim() != "")
+						Execute("insert into BG_CtrlVersion (cVersionCode, cStamp) values (@p0, @p1)", versionCode.Trim(), NewStamp());
+				}
+				Execute("delete from BG_CtrlAccount");
+				SaveInto("BG_CtrlAccount", objCtrlAccountCollection);
+			});
 			return "";
 		}
 
