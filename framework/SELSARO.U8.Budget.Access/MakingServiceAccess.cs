@@ -69,15 +69,25 @@ namespace SELSARO.U8.Budget.Access
 			return true;
 		}
 
+		/// <summary>
+		/// 删去预算表在该机构的数据：数值、文本数据与表的状态
+		/// </summary>
 		public bool DelOrganData(string formCode, string organCode)
 		{
-			Remove("cFormCode", formCode, "cOrganCode", organCode);
+			InTransaction(delegate
+			{
+				foreach (string table in new string[] { "BG_FormBGDatas", "BG_FormBGTextDatas", "BG_State" })
+					Execute("delete from " + table + " where cFormCode=@p0 and cOrganCode=@p1", formCode, organCode);
+			});
 			return true;
 		}
 
+		/// <summary>
+		/// 预算表是否为动态行表
+		/// </summary>
 		public bool IsAllDynamicRowForm(string formCode)
 		{
-			return Count("cFormCode", formCode) > 0;
+			return Exists("select count(*) from BG_Form where cFormCode=@p0 and bDynamic=1", formCode);
 		}
 
 		public bool VersionDataCopy(string sVer, string dVer)
@@ -97,30 +107,81 @@ namespace SELSARO.U8.Budget.Access
 			return value == null || value == DBNull.Value ? (decimal)0 : Convert.ToDecimal(value);
 		}
 
+		/// <summary>
+		/// 查询结构中各项目在查询版本中的填报数据
+		/// </summary>
 		public SELSARO.U8.Budget.BO.MakingData.BudgetData FillBudgetDataOfInputPoint(SELSARO.U8.Budget.BO.CustomQueryFormContent condition, SELSARO.U8.Budget.BO.MakingData.BudgetDataCell dataSetStructure)
 		{
-			Save(condition);
-			Save(dataSetStructure);
-			return default(SELSARO.U8.Budget.BO.MakingData.BudgetData);
+			ArrayList items = new ArrayList();
+			foreach (DataRow cell in dataSetStructure.Tables[0].Rows)
+			{
+				if (!items.Contains(Str(cell["cItemCode"])))
+					items.Add(Str(cell["cItemCode"]));
+			}
+			ArrayList values = new ArrayList(new object[] { condition.VersionCode });
+			return ToDataSet<SELSARO.U8.Budget.BO.MakingData.BudgetData>(Query("select * from BG_FormBGDatas where cVersionCode=@p0 and cItemCode in " + InList(items, values), values.ToArray()));
 		}
 
+		/// <summary>
+		/// 调用者拼好的查询(预算或执行数据的行)结果
+		/// </summary>
 		public SELSARO.U8.Budget.BO.MakingData.BudgetData GetBudgetData(string factSql)
 		{
-			return ToEntity<SELSARO.U8.Budget.BO.MakingData.BudgetData>(Find("cFactSql", factSql));
+			return ToDataSet<SELSARO.U8.Budget.BO.MakingData.BudgetData>(Query(factSql));
 		}
 
+		/// <summary>
+		/// 各单元填上存着的值：执行数(指标第二位为 2，或查询不限版本)取自 BG_FormFactDatas，为起止月 Month 到 Month3 之和；
+		/// 其余为查询版本 BG_FormBGDatas 中该单元期间(iPeriod)的值
+		/// </summary>
 		public SELSARO.U8.Budget.BO.MakingData.BudgetDataCell FillBudgetData(SELSARO.U8.Budget.BO.CustomQueryFormContent contentBG, SELSARO.U8.Budget.BO.MakingData.BudgetDataCell dsCell1, int Month, int Month3)
 		{
-			Save(contentBG, "iMonth", Month, "iMonth3", Month3);
-			Save(dsCell1, "iMonth", Month, "iMonth3", Month3);
-			return default(SELSARO.U8.Budget.BO.MakingData.BudgetDataCell);
+			foreach (DataRow cell in dsCell1.Tables[0].Rows)
+			{
+				if (cell.RowState == DataRowState.Deleted || cell.IsNull("iPeriod"))
+					continue;
+				string target = Str(cell["cTargetCode"]);
+				bool fact = Str(contentBG.VersionCode) == "" || (target.Length > 1 && target[1] == '2');
+				int from = fact && Month > 0 ? Month : Convert.ToInt32(cell["iPeriod"]);
+				int to = fact && Month > 0 ? Month3 : from;
+				cell["fPeriod"] = StoredValue(fact, contentBG.VersionCode, cell, from, to);
+			}
+			return dsCell1;
 		}
 
+		/// <summary>
+		/// 各单元填上存着的值(同上，执行数按单元自己的期间)
+		/// </summary>
 		public SELSARO.U8.Budget.BO.MakingData.BudgetDataCell FillBudgetData(SELSARO.U8.Budget.BO.CustomQueryFormContent stg, SELSARO.U8.Budget.BO.MakingData.BudgetDataCell budgetDataCel)
 		{
-			Save(stg);
-			Save(budgetDataCel);
-			return default(SELSARO.U8.Budget.BO.MakingData.BudgetDataCell);
+			return FillBudgetData(stg, budgetDataCel, 0, 0);
+		}
+
+		/// <summary>
+		/// 单元(项目、指标、三组口径)期间 from 到 to 的值之和：执行数不分版本，预算数按版本
+		/// </summary>
+		private decimal StoredValue(bool fact, string versionCode, DataRow cell, int from, int to)
+		{
+			ArrayList periods = new ArrayList();
+			for (int p = Math.Max(from, 1); p <= Math.Min(to, 12); p++)
+				periods.Add("isnull(fPeriod" + p + ",0)");
+			if (periods.Count == 0)
+				return 0;
+			ArrayList values = new ArrayList(new object[] { cell["cItemCode"], cell["cTargetCode"] });
+			string where = " where cItemCode=@p0 and cTargetCode=@p1";
+			for (int i = 1; i <= 3; i++)
+			{
+				where += " and isnull(cCaliberKey" + i + ",'')=@p" + values.Count + " and isnull(cCaliberCode" + i + ",'')=@p" + (values.Count + 1);
+				values.Add(Str(cell["cCaliberKey" + i]));
+				values.Add(Str(cell["cCaliberCode" + i]));
+			}
+			if (!fact)
+			{
+				where += " and cVersionCode=@p" + values.Count;
+				values.Add(versionCode);
+			}
+			object value = Scalar("select sum(" + string.Join("+", (string[])periods.ToArray(typeof(string))) + ") from " + (fact ? "BG_FormFactDatas" : "BG_FormBGDatas") + where, values.ToArray());
+			return value == null || value == DBNull.Value ? 0 : Convert.ToDecimal(value);
 		}
 
 		/// <summary>
@@ -131,10 +192,15 @@ namespace SELSARO.U8.Budget.Access
 			return new StaticFormQueryAccess(LoginInfo, Transaction).GetStructure(formCode, OrganCode);
 		}
 
+		/// <summary>
+		/// 上报的预算表状态：版本中上报机构在该类预算表上的状态行，带表名
+		/// </summary>
 		public SELSARO.U8.Budget.BO.MakingData.FormData BudgetAuditingUp(string versionCode, string sendOrgCode, SELSARO.U8.Budget.BO.BGEnum.FormType p2)
 		{
-			Save(p2, "cVersionCode", versionCode, "cSendOrgCode", sendOrgCode);
-			return default(SELSARO.U8.Budget.BO.MakingData.FormData);
+			SELSARO.U8.Budget.BO.MakingData.FormData data = new SELSARO.U8.Budget.BO.MakingData.FormData();
+			FillInto(data.BG_State, "select s.*, f.cFormName, f.iFormType from BG_State s inner join BG_Form f on s.cFormCode=f.cFormCode"
+				+ " where s.cVersionCode=@p0 and s.cOrganCode=@p1 and f.iFormType=@p2 order by s.cFormCode", versionCode, sendOrgCode, (int)p2);
+			return data;
 		}
 
 		public System.Data.DataSet GetAnalySumData()
@@ -209,9 +275,12 @@ namespace SELSARO.U8.Budget.Access
 			Save(p0);
 		}
 
+		/// <summary>
+		/// 调整行的原值换成单元在版本中存着的预算数
+		/// </summary>
 		public void FillRegulateData(SELSARO.U8.Budget.BO.Regulatebills bills, string versionCode)
 		{
-			Save(bills, "cVersionCode", versionCode);
+			bills.DOldValue = GetRegulateData(bills, versionCode);
 		}
 
 		public void GroupBudgetDataImport(SELSARO.U8.Budget.BO.MakingData.BudgetData dsBGFormData, SELSARO.U8.Budget.BO.MakingData.BudgetDataText dsBGText)
