@@ -30,9 +30,14 @@ namespace SELSARO.U8.Budget.Access
 			return ToCollection<SELSARO.U8.Budget.BO.BudgetFormulaCollection>(Find());
 		}
 
+		/// <summary>
+		/// 预算表是填报表的项目指标组上有预算公式时为提示，否则为空
+		/// </summary>
 		public string IsHaveBudgetFormula(string formCode)
 		{
-			return Str(First(Find("cFormCode", formCode)));
+			object item = Scalar("select top 1 f.cItemCode from BG_BudgetFormula f inner join BG_FormItemTargetGroup g on f.cItemCode=g.cItemCode and right(f.cTargetCode, 3)=g.cTargetGroup"
+				+ " where g.cFormCode=@p0 and g.bInput=1 order by f.cItemCode", formCode);
+			return item == null || item == DBNull.Value ? "" : "预算表[" + formCode + "]上的项目[" + item + "]有预算公式，不能删除";
 		}
 
 		public System.Data.DataTable GetDataBySql(string sql)

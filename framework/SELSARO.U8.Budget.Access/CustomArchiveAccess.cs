@@ -57,7 +57,7 @@ namespace SELSARO.U8.Budget.Access
 		{
 			ArchiveColumnData data = new ArchiveColumnData();
 			data.BuildTable(GetArchiveItems(arcKey, p1), p2);
-			return data;
+			return WithValues(arcKey, data);
 		}
 
 		/// <summary>
@@ -67,7 +67,7 @@ namespace SELSARO.U8.Budget.Access
 		{
 			ArchiveColumnData data = new ArchiveColumnData();
 			data.BuildTable(GetArchiveItems(Key), GetArchiveColumns(Key).GetColumnNames());
-			return data;
+			return WithValues(Key, data);
 		}
 
 		/// <summary>
@@ -169,10 +169,41 @@ namespace SELSARO.U8.Budget.Access
 			}
 		}
 
+		/// <summary>
+		/// 档案成员的栏目值换成给出的：各行第 0 列为成员编码，第 1 列(规则改作机构编码的空列)之后的各列按栏目名记下。
+		/// 没有哪个方法说出栏目值存在哪张表，记在 BG_CustomArchiveColumnData (cKey, cItemCode, cColumnName, cValue)
+		/// </summary>
 		public void SaveArchiveColumnData(SELSARO.U8.Budget.BO.Archive archive, SELSARO.U8.Budget.BO.ArchiveColumnData ColumnData)
 		{
-			Save(archive);
-			Save(ColumnData);
+			InTransaction(delegate
+			{
+				Execute("delete from BG_CustomArchiveColumnData where cKey=@p0", archive.Key);
+				foreach (DataRow row in ColumnData.Rows)
+				{
+					if (row.RowState == DataRowState.Deleted)
+						continue;
+					for (int i = 2; i < ColumnData.Columns.Count; i++)
+						Execute("insert into BG_CustomArchiveColumnData (cKey, cItemCode, cColumnName, cValue) values (@p0, @p1, @p2, @p3)",
+							archive.Key, Str(row[0]), ColumnData.Columns[i].ColumnName, Str(row[i]));
+				}
+			});
+		}
+
+		/// <summary>
+		/// 栏目值表的各行(第 0 列为成员唯一编码，编码'机构)填上记下的栏目值
+		/// </summary>
+		private ArchiveColumnData WithValues(string key, ArchiveColumnData data)
+		{
+			foreach (DataRow value in Query("select cItemCode, cColumnName, cValue from BG_CustomArchiveColumnData where cKey=@p0", key).Rows)
+			{
+				string column = Str(value["cColumnName"]);
+				foreach (DataRow row in data.Rows)
+				{
+					if (data.Columns.Contains(column) && Str(row[0]).Split('\'')[0] == Str(value["cItemCode"]))
+						row[column] = value["cValue"];
+				}
+			}
+			return data;
 		}
 
 		public void SaveArchiveItems(string Key, SELSARO.U8.Budget.BO.ArchiveItemCollection SavingItems)

@@ -20,15 +20,42 @@ namespace SELSARO.U8.Budget.Access
 		{
 		}
 	
+		/// <summary>
+		/// 互动日志在 BG_MutualLog 中
+		/// </summary>
+		protected override string TableName
+		{
+			get { return "BG_MutualLog"; }
+		}
+
 		public bool InsertMutualLog(SELSARO.U8.Budget.Common.Data.MutualLogData myNewMutualLog)
 		{
 			Save(myNewMutualLog);
 			return true;
 		}
 
+		/// <summary>
+		/// 新的一条互动日志(未写入)：操作机构、日期、类型、下发目标(邮件或方案)、审核权限、文件名、版本列表、备注，操作员为登录用户
+		/// </summary>
 		public SELSARO.U8.Budget.BO.MutualLogData CreateMutalLogData(string OrganCode, string date, string OperType, string Email, int p4, string filesName, string versionList, string note)
 		{
-			return ToEntity<SELSARO.U8.Budget.BO.MutualLogData>(Find("cOrganCode", OrganCode, "cDate", date, "cOperType", OperType, "cEmail", Email, "iP4", p4, "cFilesName", filesName, "cVersionList", versionList, "cNote", note));
+			MutualLogData data = new MutualLogData();
+			DataRow row = data.Tables[MutualLogData.MULUALLOG_TABLE].NewRow();
+			DateTime operateDate;
+			row[MutualLogData.GUID] = Guid.NewGuid().ToString();
+			row[MutualLogData.ORGAN_CODE] = OrganCode;
+			row[MutualLogData.OPERATE_DATE] = DateTime.TryParse(date, out operateDate) ? operateDate : DateTime.Now;
+			row[MutualLogData.LOGIN_DATE] = date;
+			row[MutualLogData.OP_TYPE] = OperType;
+			row[MutualLogData.EMAIL] = Email;
+			row[MutualLogData.AUDIT_AUTH] = p4;
+			row[MutualLogData.FILESNAME] = filesName;
+			row[MutualLogData.STAMP] = NewStamp();
+			row[MutualLogData.Version] = versionList;
+			row[MutualLogData.Note] = note;
+			row[MutualLogData.Operater] = LoginInfo == null ? "" : LoginInfo.UserName;
+			data.Tables[MutualLogData.MULUALLOG_TABLE].Rows.Add(row);
+			return data;
 		}
 
 		public string Down_Mail(int p0, string OrganCode, string cEmail, string date, string context, string auditAuth, string fileName)
