@@ -165,6 +165,57 @@ namespace Budget.Tests
             Assert.Equal(1m, Convert.ToDecimal(data.BG_FormBGDatas.Rows[0]["fPeriod2"]));
         }
 
+        private static void Balance(SELSARO.U8.Budget.Common.Data.BudgetData data, string target, decimal p1, decimal p2)
+        {
+            DataRow row = data.Tables[0].NewRow();
+            row["cItemCode"] = "6601";
+            row["cTargetCode"] = target;
+            row["cVersionCode"] = "01";
+            row["fPeriod1"] = p1;
+            row["fPeriod2"] = p2;
+            data.Tables[0].Rows.Add(row);
+        }
+
+        [Fact]
+        public void TheDefaultFormulaCarriesOpeningChangeCumulativeAndClosingOverThePeriods()
+        {
+            // as FormulaRules hands the item's targets on its forms to the data layer
+            var data = new SELSARO.U8.Budget.Common.Data.BudgetData();
+            Balance(data, "1114", 100m, 0m);
+            Balance(data, "1124", 10m, 20m);
+            var targets = new ArrayList { "1114", "1124", "1134", "1144" };
+            Assert.True(new FormulaAccess(SignedIn().AccountDatabaseConnectionString).CalcDefaultFormula(targets, ref data, "6601", "01"));
+            Func<string, int, decimal> value = (target, period) =>
+                Convert.ToDecimal(data.Tables[0].Select("cTargetCode='" + target + "'")[0]["fPeriod" + period]);
+            Assert.Equal(110m, value("1144", 1));
+            Assert.Equal(110m, value("1114", 2));
+            Assert.Equal(130m, value("1144", 2));
+            Assert.Equal(30m, value("1134", 2));
+        }
+
+        [Fact]
+        public void AFormsRowAndColumnConstitutionsAreReadFromItsStyleNotes()
+        {
+            // the cell notes as the style reader hands them to FormCommonRules: ItemGroup nodes with their Pos
+            var row = new System.Xml.XmlDocument();
+            row.LoadXml("<root><ItemGroup><Project Code=\"6601\" Name=\"差旅\" Group=\"01\"/><Archive Code=\"0101\" Key=\"Dept\"/><Pos>3</Pos></ItemGroup></root>");
+            var col = new System.Xml.XmlDocument();
+            col.LoadXml("<root><ItemGroup><Target Code=\"1121001\" Type=\"指标\"/><Period Value=\"2\"/><Pos>4</Pos></ItemGroup></root>");
+            var form = new Form();
+            form.CaliberKeys.Add("Dept");
+            LoginData login = SignedIn();
+            CoordinateConstituteTable table = new ConstituteConvertAccess(login, new TransactionWrapper(login.AccountDatabaseConnectionString, null))
+                .GetCoordinateConstitute(form, new ArrayList { row }, new ArrayList { col });
+            Assert.Equal(2, table.Rows.Count);
+            Assert.Equal("6601", table.Rows[0]["cItemCode"]);
+            Assert.Equal("01", table.Rows[0]["cItemGroup"]);
+            Assert.Equal("0101", table.Rows[0]["cCaliberCode1"]);
+            Assert.Equal(3, Convert.ToInt32(table.Rows[0]["iPosition"]));
+            Assert.Equal(1, Convert.ToInt32(table.Rows[1]["iDirection"]));
+            Assert.Equal("1121001", table.Rows[1]["cTargetCode"]);
+            Assert.Equal(2, Convert.ToInt32(table.Rows[1]["iPeriod"]));
+        }
+
         private static Genre Genre(string code, string name)
         {
             var genre = new Genre();
