@@ -1,5 +1,67 @@
 <s:Schema id='RowsetSchema'>
 <s:ElementType name='row' content='eltOnly' rs:updatable='true'>
+<s:AttributeType name='DDemandId'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='DSoType'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DSoCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DSoSeq'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='DSoDId'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='DSoId'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='DOrderCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDueDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DStartDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DPlanQty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='DCrdQty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='DSupplyType'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DSchId'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='DManualFlag'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DUnPlanQty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='DInvCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvAddCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvName'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvStd'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvUnit'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvUnitName'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_1'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_2'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_3'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_4'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_5'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_6'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_7'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_8'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_9'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvFree_10'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_1'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_2'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_3'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_4'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_5'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_6'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_7'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_8'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_9'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_10'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_11'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_12'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_13'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_14'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_15'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DInvDefine_16'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DLUSD'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DFUCD'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DIsFirm'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='DFirmUser'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DFirmDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DPlanner'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DPlannerName'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DOnHand'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='DOnOrder'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='DOnAllocate'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='DMinQty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='DFixQty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='DMulQty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='DSafeQty'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='editprop'><s:datatype dt:type='string'/></s:AttributeType>
 <s:extends type='rs:rowbase'/>
 </s:ElementType>
 </s:Schema>
