@@ -1,5 +1,61 @@
 <s:Schema id='RowsetSchema'>
 <s:ElementType name='row' content='eltOnly' rs:updatable='true'>
+<s:AttributeType name='ApplyId'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='DocCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DocDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='PlanAuditDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='PlanReleaseDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='GradeId'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='GradeCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='GradeGrade'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='GradeDescription'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='ReasonId'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='ReasonCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='ReasonDescription'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='EmplCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='EmplName'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DeptName'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Auditor'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='AuditDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Submitor'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='SubmitDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='VTid'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='Releaser'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='ReleaseDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Status'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='AuditStatus'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='AuditTime'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='ReleaseTime'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='SubmitTime'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='CloseTime'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='CloseDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='CloseUser'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='CreateUser'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='CreateDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='CreateTime'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='ModifyUser'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='ModifyDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='ModifyTime'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Define_1'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Define_2'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Define_3'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Define_4'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Define_5'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Define_6'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Define_7'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Define_8'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Define_9'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Define_10'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Define_11'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Define_12'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Define_13'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Define_14'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Define_15'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='Define_16'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='IsWFControlled'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='VerifyState'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='Ufts1'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='ReturnCnt'><s:datatype dt:type='int'/></s:AttributeType>
 <s:extends type='rs:rowbase'/>
 </s:ElementType>
 </s:Schema>

@@ -1,5 +1,43 @@
 <s:Schema id='RowsetSchema'>
 <s:ElementType name='row' content='eltOnly' rs:updatable='true'>
+<s:AttributeType name='DOpSeq'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DOpCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDescription'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DWcCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DWcDescription'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DSubFlag'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DSVendorCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DVenName'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DEffBegDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DEffEndDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DRltOptionFlag'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DLtPercent'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='DRemark'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DIsBF'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DIsFee'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DIsPlanSub'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DIsReport'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDeliverDays'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='DOpUnitCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DOpUnitName'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DChangeRate'><s:datatype dt:type='number'/></s:AttributeType>
+<s:AttributeType name='DDefine_22'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_23'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_24'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_25'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_26'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_27'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_28'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_29'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_30'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_31'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_32'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_33'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_34'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_35'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_36'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DDefine_37'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='editprop'><s:datatype dt:type='string'/></s:AttributeType>
 <s:extends type='rs:rowbase'/>
 </s:ElementType>
 </s:Schema>

@@ -1,5 +1,59 @@
 <s:Schema id='RowsetSchema'>
 <s:ElementType name='row' content='eltOnly' rs:updatable='true'>
+<s:AttributeType name='SortSeq'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='OpSeq'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='PartId'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='InvCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_1'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_2'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_3'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_4'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_5'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_6'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_7'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_8'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_9'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvFree_10'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='BStrFree_1'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='BStrFree_2'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='BStrFree_3'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='BStrFree_4'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='BStrFree_5'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='BStrFree_6'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='BStrFree_7'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='BStrFree_8'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='BStrFree_9'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='BStrFree_10'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_1'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_2'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_3'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_4'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_5'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_6'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_7'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_8'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_9'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_10'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_11'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_12'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_13'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_14'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_15'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvDefine_16'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvAddCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvName'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvStd'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='GroupCode'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='GroupName'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='GroupType'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvUnit'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='InvUnitName'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='SubDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='BasEngineerFigNo'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='PartAttr'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='DateRange'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='EffDate'><s:datatype dt:type='string'/></s:AttributeType>
+<s:AttributeType name='editprop'><s:datatype dt:type='string'/></s:AttributeType>
 <s:extends type='rs:rowbase'/>
 </s:ElementType>
 </s:Schema>
