@@ -629,7 +629,7 @@ namespace SELSARO.U8.Budget.Rules
                 {
                     queryTable = new StaticFormQueryRules(GetLoginData(), base.Transaction).GetAnalyDataCell(formCode, condition.VersionCode, condition.StartMonth, condition.EndMonth, organCode);
                 }
-                dtSum = busAccount.GetAnalySumData();
+                dtSum = busAccount.GetAnalySumData(formCode);
             }
 
             DataTable dt = queryTable.Tables[0];

@@ -90,9 +90,29 @@ namespace SELSARO.U8.Budget.Access
 			return Exists("select count(*) from BG_Form where cFormCode=@p0 and bDynamic=1", formCode);
 		}
 
+		/// <summary>
+		/// 源版本的数值、文本数据与表的状态抄成目标版本的(数据行各取新的 cFBDId)；源版本没有数据时不抄，返回 false，ShareString 说明
+		/// </summary>
 		public bool VersionDataCopy(string sVer, string dVer)
 		{
-			return Count("cVer", sVer, "cVer", dVer) > 0;
+			int copied = 0;
+			InTransaction(delegate
+			{
+				foreach (string table in new string[] { "BG_FormBGDatas", "BG_FormBGTextDatas", "BG_State" })
+				{
+					foreach (DataRow row in Query("select * from " + table + " where cVersionCode=@p0", sVer).Rows)
+					{
+						row["cVersionCode"] = dVer;
+						if (row.Table.Columns.Contains("cFBDId"))
+							row["cFBDId"] = row.Table.Columns["cFBDId"].DataType == typeof(Guid) ? (object)Guid.NewGuid() : Guid.NewGuid().ToString();
+						Insert(table, row);
+						if (table != "BG_State")
+							copied++;
+					}
+				}
+			});
+			ShareString = copied > 0 ? "" : "版本[" + sVer + "]没有预算数据";
+			return copied > 0;
 		}
 
 		/// <summary>
@@ -203,31 +223,78 @@ namespace SELSARO.U8.Budget.Access
 			return data;
 		}
 
-		public System.Data.DataSet GetAnalySumData()
+		/// <summary>
+		/// 分析表的汇总单元格：表中项目或某组口径编码为『SUM』的单元格(行列位置、期间)，带表的周期 cPeriod
+		/// </summary>
+		public System.Data.DataSet GetAnalySumData(string formCode)
 		{
 			DataSet result = new DataSet();
-			result.Tables.Add(Find());
+			result.Tables.Add(Query("select q.cItemCode, q.cTargetCode, isnull(q.cCaliberKey1,'') as cCaliberKey1, isnull(q.cCaliberCode1,'') as cCaliberCode1,"
+				+ " isnull(q.cCaliberKey2,'') as cCaliberKey2, isnull(q.cCaliberCode2,'') as cCaliberCode2, isnull(q.cCaliberKey3,'') as cCaliberKey3,"
+				+ " isnull(q.cCaliberCode3,'') as cCaliberCode3, q.iRowPos, q.iColPos, isnull(q.iPeriod,0) as iPeriod, f.cPeriod"
+				+ " from BG_MKV_QueryForm q inner join BG_Form f on q.cFormCode=f.cFormCode"
+				+ " where q.cFormCode=@p0 and @p1 in (q.cItemCode, q.cCaliberCode1, q.cCaliberCode2, q.cCaliberCode3) order by q.iRowPos, q.iColPos", formCode, "『SUM』"));
 			return result;
 		}
 
-		public System.Data.DataTable ExecBudgetAuditingUp(string versionCode)
+		/// <summary>
+		/// 上报的执行表状态：上报机构(调用者把它的上报机构传来)在执行预算表上的状态行，带表名
+		/// </summary>
+		public System.Data.DataTable ExecBudgetAuditingUp(string sendOrgCode)
 		{
-			return Find("cVersionCode", versionCode);
+			return Query("select s.*, f.cFormName, f.iFormType from BG_State s inner join BG_Form f on s.cFormCode=f.cFormCode"
+				+ " where s.cOrganCode=@p0 and f.iFormType=@p1 order by s.cFormCode", sendOrgCode, (int)SELSARO.U8.Budget.BO.BGEnum.FormType.Exec);
 		}
 
+		/// <summary>
+		/// 下发的审批情况：版本中目的机构各预算表的状态行(带表名)，包成 Root/BG_FormData；没有时为 null
+		/// </summary>
 		public System.Xml.XmlDocument BudgetAuditingDown(object VersionCode, object DestinationOrgCode)
 		{
-			return ToEntity<System.Xml.XmlDocument>(Find("iVersionCode", VersionCode, "iDestinationOrgCode", DestinationOrgCode));
+			SELSARO.U8.Budget.BO.MakingData.FormData data = new SELSARO.U8.Budget.BO.MakingData.FormData();
+			FillInto(data.BG_State, "select s.*, f.cFormName from BG_State s inner join BG_Form f on s.cFormCode=f.cFormCode"
+				+ " where s.cVersionCode=@p0 and s.cOrganCode=@p1 order by s.cFormCode", Str(VersionCode), Str(DestinationOrgCode));
+			if (data.BG_State.Rows.Count == 0)
+				return null;
+			return Package("BG_FormData", data, null, null);
 		}
 
+		/// <summary>
+		/// 下发的预算数据：版本中目的机构录入表(按上传时的 NorReport 表类型)的数值与文本数据，包成 Root 下两节；没有时为 null
+		/// </summary>
 		public System.Xml.XmlDocument BudgetDataDown(object VersionCode, object DestinationOrgCode)
 		{
-			return ToEntity<System.Xml.XmlDocument>(Find("iVersionCode", VersionCode, "iDestinationOrgCode", DestinationOrgCode));
+			return DataDown(Str(VersionCode), Str(DestinationOrgCode), SELSARO.U8.Budget.BO.BGEnum.FormType.NorReport);
 		}
 
+		/// <summary>
+		/// 下发的目标数据：版本中目的机构目标表的数值与文本数据，包成 Root 下两节；没有时为 null
+		/// </summary>
 		public System.Xml.XmlDocument GoalDataDown(object VersionCode, object DestinationOrgCode)
 		{
-			return ToEntity<System.Xml.XmlDocument>(Find("iVersionCode", VersionCode, "iDestinationOrgCode", DestinationOrgCode));
+			return DataDown(Str(VersionCode), Str(DestinationOrgCode), SELSARO.U8.Budget.BO.BGEnum.FormType.Aim);
+		}
+
+		private System.Xml.XmlDocument DataDown(string versionCode, string organCode, SELSARO.U8.Budget.BO.BGEnum.FormType formType)
+		{
+			DataSet numbers = (DataSet)GroupBudgetDataUp(versionCode, "", organCode, SELSARO.U8.Budget.BO.BGEnum.BudgetDataType.Number, "BG_FormBGDatas", (int)formType);
+			DataSet texts = (DataSet)GroupBudgetDataUp(versionCode, "", organCode, SELSARO.U8.Budget.BO.BGEnum.BudgetDataType.Text, "BG_FormBGTextDatas", (int)formType);
+			if (numbers.Tables[0].Rows.Count == 0 && texts.Tables[0].Rows.Count == 0)
+				return null;
+			return Package("BG_FormBGDatas", numbers, "BG_FormBGTextDatas", texts);
+		}
+
+		/// <summary>
+		/// 交换包：Root 下依次为各节，每节是一个数据集的 XML(导入方按节的次序读)
+		/// </summary>
+		private static System.Xml.XmlDocument Package(string name1, DataSet data1, string name2, DataSet data2)
+		{
+			System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+			doc.LoadXml("<Root/>");
+			SELSARO.U8.Budget.SystemFramework.Utility.XmlFunction.XmlAppendChild(doc, doc.DocumentElement, name1, data1.GetXml());
+			if (data2 != null)
+				SELSARO.U8.Budget.SystemFramework.Utility.XmlFunction.XmlAppendChild(doc, doc.DocumentElement, name2, data2.GetXml());
+			return doc;
 		}
 
 		/// <summary>
@@ -270,9 +337,20 @@ namespace SELSARO.U8.Budget.Access
 			}
 		}
 
+		/// <summary>
+		/// 条件表达式(调用者拼好的 Select 条件)要比较的数值列：fPeriodNumber 为各单元 fPeriod 的数值(不是数时为空)
+		/// </summary>
 		public void DealConditionExpression(System.Data.DataTable p0)
 		{
-			Save(p0);
+			if (!p0.Columns.Contains("fPeriodNumber"))
+				p0.Columns.Add("fPeriodNumber", typeof(decimal));
+			foreach (DataRow row in p0.Rows)
+			{
+				if (row.RowState == DataRowState.Deleted)
+					continue;
+				decimal number;
+				row["fPeriodNumber"] = decimal.TryParse(Str(row["fPeriod"]), System.Globalization.NumberStyles.Float, p0.Locale, out number) ? (object)number : DBNull.Value;
+			}
 		}
 
 		/// <summary>

@@ -216,6 +216,29 @@ namespace Budget.Tests
             Assert.Equal(2, Convert.ToInt32(table.Rows[1]["iPeriod"]));
         }
 
+        private static void Cell(BudgetDataCell cells, string item, string value)
+        {
+            DataRow row = cells.Tables[0].NewRow();
+            row["cItemCode"] = item;
+            row["cTargetCode"] = "1121";
+            row["fPeriod"] = value;
+            cells.Tables[0].Rows.Add(row);
+        }
+
+        [Fact]
+        public void AQueryConditionComparesTheNumbersOfTheComputedCells()
+        {
+            // as GetQueryFormData runs the condition the query form facade built on the computed cells
+            var cells = new BudgetDataCell();
+            Cell(cells, "6601", "120.5");
+            Cell(cells, "6601", "80");
+            Cell(cells, "6602", "300");
+            new MakingServiceAccess(SignedIn(), null).DealConditionExpression(cells.Tables[0]);
+            DataRow[] rows = cells.Tables[0].Select("(( cItemCode = '6601' and cTargetCode = '1121' and fPeriodNumber> 100 ) )");
+            Assert.Single(rows);
+            Assert.Equal("120.5", rows[0]["fPeriod"]);
+        }
+
         private static Genre Genre(string code, string name)
         {
             var genre = new Genre();
