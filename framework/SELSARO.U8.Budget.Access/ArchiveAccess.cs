@@ -169,9 +169,12 @@ namespace SELSARO.U8.Budget.Access
 			ShareString = access.ShareString;
 		}
 
+		/// <summary>
+		/// 收到的外币(名称)在本账套外币表中对应的外币名称，本账套没有时为空
+		/// </summary>
 		public object GetForeignCurrencyContra(string p0)
 		{
-			return First(Find("cP0", p0));
+			return Str(Scalar("select cexch_name from foreigncurrency where cexch_name=@p0", p0));
 		}
 
 		public SELSARO.U8.Budget.Common.Data.Archive[] GetArchives()
@@ -192,19 +195,51 @@ namespace SELSARO.U8.Budget.Access
 			return (SELSARO.U8.Budget.Common.Data.Archive[])list.ToArray(typeof(SELSARO.U8.Budget.Common.Data.Archive));
 		}
 
+		/// <summary>
+		/// 本单位档案成员(各行 sChildArcKey、sChildCode)对应的集团成员填进 sParentArcKey、sParentCode、sParentName：
+		/// 档案不变；自定义档案为集团下发(iSource 0)成员中是它本身或其上级的最长编码(没有时为空)，其余档案编码不变
+		/// </summary>
 		public System.Data.DataTable GetArchiveContraByChild(System.Data.DataTable dtUnionCode)
 		{
-			return Find();
+			foreach (DataRow row in dtUnionCode.Rows)
+			{
+				string key = Str(row["sChildArcKey"]);
+				string code = Str(row["sChildCode"]);
+				row["sParentArcKey"] = key;
+				if (Exists("select count(*) from BG_CustomArchive where cKey=@p0", key))
+				{
+					DataTable group = Query("select top 1 cItemCode, cItemName from BG_CustomArchiveItem where cKey=@p0 and isnull(iSource,0)=0 and @p1 like cItemCode + '%'"
+						+ " order by len(cItemCode) desc", key, code);
+					row["sParentCode"] = group.Rows.Count == 0 ? "" : Str(group.Rows[0]["cItemCode"]);
+					row["sParentName"] = group.Rows.Count == 0 ? "" : Str(group.Rows[0]["cItemName"]);
+				}
+				else
+				{
+					row["sParentCode"] = code;
+					row["sParentName"] = GetArchive(key).GetArchiveItemName(code);
+				}
+			}
+			return dtUnionCode;
 		}
 
+		/// <summary>
+		/// 档案这些成员的编码(code)与名称(name)
+		/// </summary>
 		public System.Data.DataTable GetArchiveItemName(string caliberKey1, string[] codes1)
 		{
-			return Find("cCaliberKey1", caliberKey1, "cCodes1", codes1);
+			return GetArchive(caliberKey1).GetArchiveItemName(codes1);
 		}
 
+		/// <summary>
+		/// 集团档案成员在本账套对应的成员：同一档案(sArcKey)中编码为 p1 的成员(code、name)，本账套没有时无行
+		/// </summary>
 		public System.Data.DataTable GetChildArchiveData(string sArckey1, string p1)
 		{
-			return Find("cArckey1", sArckey1, "cP1", p1);
+			DataTable items = GetArchiveItemName(sArckey1, new string[] { p1 });
+			items.Columns.Add("sArcKey", typeof(string));
+			foreach (DataRow row in items.Rows)
+				row["sArcKey"] = sArckey1;
+			return items;
 		}
 
 		public System.Data.DataTable GetGroupArchiveItemName(string caliberKey1, string[] codes1)
