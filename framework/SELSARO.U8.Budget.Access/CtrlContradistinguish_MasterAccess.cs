@@ -20,9 +20,13 @@ namespace SELSARO.U8.Budget.Access
 			return ToEntity<SELSARO.U8.Budget.BO.CtrlContradistinguish_Master>(Find("cAccountID", AccountID, "cCtrlArchiveKey", CtrlArchiveKey));
 		}
 
+		/// <summary>
+		/// 控制账套中预算档案(口径类型)CaliberType 的对照；p1 为控制档案，空时不限
+		/// </summary>
 		public SELSARO.U8.Budget.BO.CtrlContradistinguish_Master GetCtrlContradistinguish_MasterBudget(string cAccountID, string p1, string CaliberType)
 		{
-			return ToEntity<SELSARO.U8.Budget.BO.CtrlContradistinguish_Master>(Find("cAccountID", cAccountID, "cP1", p1, "cCaliberType", CaliberType));
+			return ToEntity<SELSARO.U8.Budget.BO.CtrlContradistinguish_Master>(Query("select * from BG_CtrlContradistinguish_Master where cAccountID=@p0"
+				+ " and (@p1='' or cCtrlArchiveKey=@p1) and cBudgetArchiveKey=@p2", cAccountID, p1 ?? "", CaliberType));
 		}
 
 		public SELSARO.U8.Budget.BO.CtrlContradistinguish_MasterCollection GetCtrlContradistinguish_Masters(string AccountID)
