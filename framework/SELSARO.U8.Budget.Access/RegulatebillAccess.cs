@@ -169,9 +169,15 @@ namespace SELSARO.U8.Budget.Access
 			return result;
 		}
 
+		/// <summary>
+		/// 在审批流中的调整单(实例关键字 Regulate)：键为 "单号,待处理人,实例状态"，值为单号
+		/// </summary>
 		public System.Collections.Hashtable GetInWorkFlowRegulateBill()
 		{
-			return Map(Find());
+			Hashtable bills = new Hashtable();
+			foreach (DataRow row in Query("select cCode4, cCurUserID, iState from BG_WF_Entity where cKey4=@p0", "Regulate").Rows)
+				bills[Str(row["cCode4"]) + "," + Str(row["cCurUserID"]) + "," + Str(row["iState"])] = Str(row["cCode4"]);
+			return bills;
 		}
 
 		/// <summary>
