@@ -8,47 +8,47 @@ namespace SelsaRo.U8.BAS.BF
     {
         public IServiceReturn LoadAllCommonBomInfo(IQueryParameterBase param)
         {
-            return __Return(param, __NewBO(param).LoadAllCommonBomInfo());
+            return _Return(param, __NewBO(param).LoadAllCommonBomInfo());
         }
 
         public IServiceReturn LoadBomById(IQueryParameterBase param)
         {
-            return __Return(param, __NewBO(param).LoadBomById((int)param["BomId"]));
+            return _Return(param, __NewBO(param).LoadBomById((int)param["BomId"]));
         }
 
         public IServiceReturn LoadBomByMoId(IQueryParameterBase param)
         {
-            return __Return(param, __NewBO(param).LoadBomByMoId((int)param["MoId"]));
+            return _Return(param, __NewBO(param).LoadBomByMoId((int)param["MoId"]));
         }
 
         public IServiceReturn LoadBomByBomIds(IQueryParameterBase param)
         {
-            return __Return(param, __NewBO(param).LoadBomByBomIds((int[])param["BomIds"]));
+            return _Return(param, __NewBO(param).LoadBomByBomIds((int[])param["BomIds"]));
         }
 
         public IServiceReturn LoadRoutingById(IQueryParameterBase param)
         {
-            return __Return(param, __NewBO(param).LoadRoutingById((int)param["PRoutingId"]));
+            return _Return(param, __NewBO(param).LoadRoutingById((int)param["PRoutingId"]));
         }
 
         public IServiceReturn LoadRoutingByMoId(IQueryParameterBase param)
         {
-            return __Return(param, __NewBO(param).LoadRoutingByMoId((int)param["MoId"]));
+            return _Return(param, __NewBO(param).LoadRoutingByMoId((int)param["MoId"]));
         }
 
         public IServiceReturn LoadRoutingByRoutingIds(IQueryParameterBase param)
         {
-            return __Return(param, __NewBO(param).LoadRoutingByRoutingIds((int[])param["RoutingIds"]));
+            return _Return(param, __NewBO(param).LoadRoutingByRoutingIds((int[])param["RoutingIds"]));
         }
 
         public IServiceReturn GetDataBaseDate(IQueryParameterBase param)
         {
-            return __Return(param, __NewBO(param).GetDataBaseDate());
+            return _Return(param, __NewBO(param).GetDataBaseDate());
         }
 
         public IServiceReturn GetDataBaseDateTime(IQueryParameterBase param)
         {
-            return __Return(param, __NewBO(param).GetDataBaseDateTime());
+            return _Return(param, __NewBO(param).GetDataBaseDateTime());
         }
     }
 }

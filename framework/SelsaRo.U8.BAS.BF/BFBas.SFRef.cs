@@ -7,13 +7,6 @@ namespace SelsaRo.U8.BAS.BF
     /// <summary>The standard operation and resource references of the shop-floor screens ("OperationId", "ResId", "Code").</summary>
     public partial class BFBas
     {
-        private IServiceReturn __Return(IQueryParameterBase param, object value)
-        {
-            IServiceReturn serviceReturn = new ServiceReturn();
-            serviceReturn.Datas.DataObject = value;
-            return _WrapObject(param, serviceReturn);
-        }
-
         private BOBas __NewBO(IQueryParameterBase param)
         {
             _UnWrapObject(param);
@@ -24,22 +17,22 @@ namespace SelsaRo.U8.BAS.BF
 
         public IServiceReturn LoadOperationById(IQueryParameterBase param)
         {
-            return __Return(param, __NewBO(param).LoadOperationById((int)param["OperationId"]));
+            return _Return(param, __NewBO(param).LoadOperationById((int)param["OperationId"]));
         }
 
         public IServiceReturn LoadOperationByCode(IQueryParameterBase param)
         {
-            return __Return(param, __NewBO(param).LoadOperationByCode((string)param["Code"]));
+            return _Return(param, __NewBO(param).LoadOperationByCode((string)param["Code"]));
         }
 
         public IServiceReturn LoadResourceById(IQueryParameterBase param)
         {
-            return __Return(param, __NewBO(param).LoadResourceById((int)param["ResId"]));
+            return _Return(param, __NewBO(param).LoadResourceById((int)param["ResId"]));
         }
 
         public IServiceReturn LoadResourceByCode(IQueryParameterBase param)
         {
-            return __Return(param, __NewBO(param).LoadResourceByCode((string)param["Code"]));
+            return _Return(param, __NewBO(param).LoadResourceByCode((string)param["Code"]));
         }
     }
 }

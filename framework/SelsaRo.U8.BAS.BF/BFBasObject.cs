@@ -5,7 +5,7 @@ using SelsaRo.U8.WELNOREN.Common;
 
 namespace SelsaRo.U8.BAS.BF
 {
-    /// <summary>What the BAS facades share: a business object for the call (its parameters unwrapped first) and the wrapped return.</summary>
+    /// <summary>What the BAS facades share: a business object for the call (its parameters unwrapped first).</summary>
     public abstract class BFBasObject : BFObject
     {
         protected T _NewBO<T>(IParameterBase param) where T : BusinessObject, new()
@@ -14,13 +14,6 @@ namespace SelsaRo.U8.BAS.BF
             T bo = new T();
             UserContextHelper.TransUserContext(this, bo);
             return bo;
-        }
-
-        protected IServiceReturn _Return(IParameterBase param, object value)
-        {
-            IServiceReturn serviceReturn = new ServiceReturn();
-            serviceReturn.Datas.DataObject = value;
-            return _WrapObject(param, serviceReturn);
         }
     }
 }

@@ -9,9 +9,7 @@ namespace SelsaRo.U8.BAS.BO
     {
         private DACBas __NewDAC()
         {
-            DACBas dac = new DACBas();
-            UserContextHelper.TransUserContext(this, dac);
-            return dac;
+            return _DAC<DACBas>();
         }
 
         public StdOpRefDs LoadOperationById(int operationId)

@@ -9,9 +9,7 @@ namespace SelsaRo.U8.BAS.BO
     {
         public bool IsHYStart()
         {
-            DACBas dac = new DACBas();
-            UserContextHelper.TransUserContext(this, dac);
-            return dac.IsHYStart();
+            return _DAC<DACBas>().IsHYStart();
         }
     }
 }

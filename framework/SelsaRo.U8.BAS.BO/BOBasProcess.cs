@@ -13,9 +13,7 @@ namespace SelsaRo.U8.BAS.BO
     {
         private DACBasProcess __NewDAC()
         {
-            DACBasProcess dac = new DACBasProcess();
-            UserContextHelper.TransUserContext(this, dac);
-            return dac;
+            return _DAC<DACBasProcess>();
         }
 
         /// <summary>Queues the part for the recount of its routing's accumulated lead time.</summary>
@@ -57,9 +55,7 @@ namespace SelsaRo.U8.BAS.BO
         /// <summary>Removes what depends on the entity; 0, or -1 when a reference of another kind keeps it.</summary>
         public int Remove(EnumEntityRemoverType type, int id)
         {
-            DACEntityRemover dac = new DACEntityRemover();
-            UserContextHelper.TransUserContext(this, dac);
-            return dac.Remove(((int)type).ToString(), id).Length == 0 ? 0 : -1;
+            return _DAC<DACEntityRemover>().Remove(((int)type).ToString(), id).Length == 0 ? 0 : -1;
         }
     }
 }

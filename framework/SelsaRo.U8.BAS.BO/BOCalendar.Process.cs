@@ -86,9 +86,7 @@ namespace SelsaRo.U8.BAS.BO
 
         private DACBasProcess __NewProcessDAC()
         {
-            DACBasProcess dac = new DACBasProcess();
-            UserContextHelper.TransUserContext(this, dac);
-            return dac;
+            return _DAC<DACBasProcess>();
         }
     }
 }

@@ -11,9 +11,7 @@ namespace SelsaRo.U8.BAS.BO
     {
         private DACCalendar __NewDAC()
         {
-            DACCalendar dac = new DACCalendar();
-            UserContextHelper.TransUserContext(this, dac);
-            return dac;
+            return _DAC<DACCalendar>();
         }
 
         /// <summary>The id of the calendar of the code; below 1 when there is none.</summary>

@@ -10,9 +10,7 @@ namespace SelsaRo.U8.BAS.BO
     {
         private DACInventory __NewDAC()
         {
-            DACInventory dac = new DACInventory();
-            UserContextHelper.TransUserContext(this, dac);
-            return dac;
+            return _DAC<DACInventory>();
         }
 
         public InventoryDs LoadByCode(string invCode)

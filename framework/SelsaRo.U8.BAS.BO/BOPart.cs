@@ -11,9 +11,7 @@ namespace SelsaRo.U8.BAS.BO
     {
         private DACPart __NewDAC()
         {
-            DACPart dac = new DACPart();
-            UserContextHelper.TransUserContext(this, dac);
-            return dac;
+            return _DAC<DACPart>();
         }
 
         /// <summary>The part of the inventory code and free items; 0 when there is none.</summary>

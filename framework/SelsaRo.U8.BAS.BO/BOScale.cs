@@ -10,9 +10,7 @@ namespace SelsaRo.U8.BAS.BO
     {
         private DACScale __NewDAC()
         {
-            DACScale dac = new DACScale();
-            UserContextHelper.TransUserContext(this, dac);
-            return dac;
+            return _DAC<DACScale>();
         }
 
         public int GetScale()

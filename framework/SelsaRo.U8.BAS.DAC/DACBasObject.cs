@@ -26,13 +26,6 @@ namespace SelsaRo.U8.BAS.DAC
             __commands = commands;
         }
 
-        protected static ExecuteParameters _Parameters(object[] nameValues)
-        {
-            ExecuteParameters parameters = new ExecuteParameters();
-            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
-            return parameters;
-        }
-
         /// <summary>The names and values of the free items @Free1 to @Free10 after the others (a missing one is empty, as on a part).</summary>
         protected static object[] _AndFrees(string[] frees, params object[] nameValues)
         {

@@ -17,7 +17,7 @@ namespace SelsaRo.U8.BO.DAC
 
         private object __Scalar(string command, params object[] nameValues)
         {
-            return _ExecuteScalar(Module, Commands, command, EnumSqlFunctionType.Select, DACValues.Parameters(nameValues));
+            return _ExecuteScalar(Module, Commands, command, EnumSqlFunctionType.Select, _Parameters(nameValues));
         }
 
         /// <summary>The signed-in user, operating date and account, which the BOM reports log their run with.</summary>
@@ -51,24 +51,24 @@ namespace SelsaRo.U8.BO.DAC
         /// <summary>The parents that share the part's BOM.</summary>
         public int[] GetCmnBomParentIdBySharingId(int partId)
         {
-            return DACValues.ToIds(_FillArrayUsingColumn(Module, Commands, "GetCmnBomParentIdBySharingId", 0, DACValues.Parameters("@PartId", partId)));
+            return DACValues.ToIds(_FillArrayUsingColumn(Module, Commands, "GetCmnBomParentIdBySharingId", 0, _Parameters("@PartId", partId)));
         }
 
         public bool IsExistCommandBomBySharingId(int sharingPartId)
         {
-            return _FillArrayUsingColumn(Module, Commands, "IsExistCommandBomBySharingId", 0, DACValues.Parameters("@PartId", sharingPartId)).Count > 0;
+            return _FillArrayUsingColumn(Module, Commands, "IsExistCommandBomBySharingId", 0, _Parameters("@PartId", sharingPartId)).Count > 0;
         }
 
         /// <summary>The BOMs of the part of the type (0: of every type).</summary>
         public int[] GetBomIdsByPartId(int partId, int bomType)
         {
-            return DACValues.ToIds(_FillArrayUsingColumn(Module, Commands, "GetBomIdsByPartId", 0, DACValues.Parameters("@partid", partId, "@bomtype", bomType)));
+            return DACValues.ToIds(_FillArrayUsingColumn(Module, Commands, "GetBomIdsByPartId", 0, _Parameters("@partid", partId, "@bomtype", bomType)));
         }
 
         /// <summary>The BOMs of the part of the type in one of the states.</summary>
         public int[] GetBomIdsByPartIdStatus(int partId, int[] status, int bomType)
         {
-            ExecuteParameters parameters = DACValues.Parameters("@partid", partId, "@bomtype", bomType);
+            ExecuteParameters parameters = _Parameters("@partid", partId, "@bomtype", bomType);
             DACValues.AddStatus(parameters, status);
             return DACValues.ToIds(_FillArrayUsingColumn(Module, Commands, "GetBomIdsByPartIdStatus", 0, parameters));
         }
@@ -123,12 +123,12 @@ namespace SelsaRo.U8.BO.DAC
         /// <summary>The components and their substitutes of the BOM (table "ComponentSub").</summary>
         public int RetrieveComponentSubByBomId(DataSet ds, int bomId)
         {
-            return _Fill(ds, "ComponentSub", Module, Commands, "RetrieveComponentSubByBomId", EnumSqlFunctionType.Select, DACValues.Parameters("@BomId", bomId));
+            return _Fill(ds, "ComponentSub", Module, Commands, "RetrieveComponentSubByBomId", EnumSqlFunctionType.Select, _Parameters("@BomId", bomId));
         }
 
         public int GetBomDsByBomIdInterface(DataSet ds, int bomId)
         {
-            return _Fill(ds, "Bom", Module, Commands, "GetBomDsByBomIdInterface", EnumSqlFunctionType.Select, DACValues.Parameters("@BomId", bomId));
+            return _Fill(ds, "Bom", Module, Commands, "GetBomDsByBomIdInterface", EnumSqlFunctionType.Select, _Parameters("@BomId", bomId));
         }
 
         /// <summary>The BOMs of the part of the type in the states given as a list "(1,3)", as far as the caller may see them.</summary>
@@ -138,19 +138,19 @@ namespace SelsaRo.U8.BO.DAC
             controlParams["Status"] = status;
             controlParams = _AddDataAuthControlParams(controlParams);
             return _Fill(ds, "Bom", Module, Commands, "GetBomDsByPartIdInterface", EnumSqlFunctionType.Select,
-                DACValues.Parameters("@PartId", partId, "@BomType", bomType), controlParams);
+                _Parameters("@PartId", partId, "@BomType", bomType), controlParams);
         }
 
         public int GetComponentDsInterface(DataSet ds, int bomId, int scale, int auxScale)
         {
             return _Fill(ds, "Component", Module, Commands, "GetComponentDsInterface", EnumSqlFunctionType.Select,
-                DACValues.Parameters("@BomId", bomId, "@Scale", scale, "@AuxScale", auxScale));
+                _Parameters("@BomId", bomId, "@Scale", scale, "@AuxScale", auxScale));
         }
 
         public int GetExpandATOInterface(DataSet ds, int partId, int bomId, DateTime date, int cbomId)
         {
             return _Fill(ds, "Component", Module, Commands, "GetExpandATOInterface", EnumSqlFunctionType.Select,
-                DACValues.Parameters("@partid", partId, "@bomid", bomId, "@Date", date, "@cbomid", cbomId));
+                _Parameters("@partid", partId, "@bomid", bomId, "@Date", date, "@cbomid", cbomId));
         }
 
         /// <summary>An expansion: its lines ("Component"), then the parents it started from ("Parent"); the number of lines.</summary>
@@ -163,13 +163,13 @@ namespace SelsaRo.U8.BO.DAC
 
         public int ExpandBomBySglParent(DataSet ds, int parentId, DateTime effDate, int type, int isPlanRate, int lev, int startLev)
         {
-            return __Expand(ds, "ExpandBomBySglParent", DACValues.Parameters("@ParentId", parentId, "@EffDate", effDate, "@Type", type,
+            return __Expand(ds, "ExpandBomBySglParent", _Parameters("@ParentId", parentId, "@EffDate", effDate, "@Type", type,
                 "@IsPlanRate", isPlanRate, "@Lev", lev, "@StartLev", startLev));
         }
 
         public int ExpandBomBySglComponent(DataSet ds, int componentId, DateTime effDate, int isPlanRate, int lev, int startLev)
         {
-            return __Expand(ds, "ExpandBomBySglComponent", DACValues.Parameters("@ComponentId", componentId, "@EffDate", effDate,
+            return __Expand(ds, "ExpandBomBySglComponent", _Parameters("@ComponentId", componentId, "@EffDate", effDate,
                 "@IsPlanRate", isPlanRate, "@Lev", lev, "@StartLev", startLev));
         }
 
@@ -177,7 +177,7 @@ namespace SelsaRo.U8.BO.DAC
         public void PreExpandBomByParent(string sInvCode, string eInvCode, string[] sFrees, string[] eFrees,
             int sVersion, int eVersion, DateTime sDate, DateTime eDate)
         {
-            ExecuteParameters parameters = DACValues.Parameters("@SInvCode", sInvCode, "@EInvCode", eInvCode, "@SVersion", sVersion,
+            ExecuteParameters parameters = _Parameters("@SInvCode", sInvCode, "@EInvCode", eInvCode, "@SVersion", sVersion,
                 "@EVersion", eVersion, "@SDate", sDate, "@EDate", eDate);
             DACValues.AddFrees(parameters, "SFree", sFrees);
             DACValues.AddFrees(parameters, "EFree", eFrees);
@@ -186,13 +186,13 @@ namespace SelsaRo.U8.BO.DAC
 
         public int ExpandBomByParent(DataSet ds, int type, int isPlanRate, int lev, int startLev)
         {
-            return __Expand(ds, "ExpandBomByParent", DACValues.Parameters("@Type", type, "@IsPlanRate", isPlanRate, "@Lev", lev, "@StartLev", startLev));
+            return __Expand(ds, "ExpandBomByParent", _Parameters("@Type", type, "@IsPlanRate", isPlanRate, "@Lev", lev, "@StartLev", startLev));
         }
 
         /// <summary>Selects the components to expand (on the call's connection, for ExpandBomByComp).</summary>
         public void PreExpandBomByComp(string sInvCode, string eInvCode, string[] sFrees, string[] eFrees, DateTime effDate)
         {
-            ExecuteParameters parameters = DACValues.Parameters("@SInvCode", sInvCode, "@EInvCode", eInvCode, "@EffDate", effDate);
+            ExecuteParameters parameters = _Parameters("@SInvCode", sInvCode, "@EInvCode", eInvCode, "@EffDate", effDate);
             DACValues.AddFrees(parameters, "SFree", sFrees);
             DACValues.AddFrees(parameters, "EFree", eFrees);
             _ExecuteNonQuery(Module, Commands, "PreExpandBomByComp", parameters);
@@ -200,14 +200,14 @@ namespace SelsaRo.U8.BO.DAC
 
         public int ExpandBomByComp(DataSet ds, int type, int isPlanRate, int lev, int startLev)
         {
-            return __Expand(ds, "ExpandBomByComp", DACValues.Parameters("@Type", type, "@IsPlanRate", isPlanRate, "@Lev", lev, "@StartLev", startLev));
+            return __Expand(ds, "ExpandBomByComp", _Parameters("@Type", type, "@IsPlanRate", isPlanRate, "@Lev", lev, "@StartLev", startLev));
         }
 
         /// <summary>Selects the parts whose use is to be expanded (on the call's connection, for ExpandBomCompQty).</summary>
         public void PreExpandBomCompQty(int type, string sInvCode, string eInvCode, string[] sFrees, string[] eFrees,
             int sVersion, int eVersion, DateTime sDate, DateTime eDate, string sIdentCode, string eIdentCode)
         {
-            ExecuteParameters parameters = DACValues.Parameters("@BomType", type, "@SInvCode", sInvCode, "@EInvCode", eInvCode,
+            ExecuteParameters parameters = _Parameters("@BomType", type, "@SInvCode", sInvCode, "@EInvCode", eInvCode,
                 "@SVersion", sVersion, "@EVersion", eVersion, "@SDate", sDate, "@EDate", eDate,
                 "@SIdentCode", sIdentCode, "@EIdentCode", eIdentCode);
             DACValues.AddFrees(parameters, "SFree", sFrees);
@@ -218,13 +218,13 @@ namespace SelsaRo.U8.BO.DAC
         public int ExpandBomCompQty(DataSet ds, decimal qty, int sel, int isPlanRate, int lev)
         {
             return _Fill(ds, "Component", Module, Commands, "ExpandBomCompQty", EnumSqlFunctionType.Select,
-                DACValues.Parameters("@Qty", qty, "@Sel", sel, "@IsPlanRate", isPlanRate, "@Lev", lev));
+                _Parameters("@Qty", qty, "@Sel", sel, "@IsPlanRate", isPlanRate, "@Lev", lev));
         }
 
         /// <summary>The BOMs that use the component ("Bom"), for the where-used query; the number of them.</summary>
         public int BO02002ParentByComponentId(DataSet ds, int componentId, DateTime effDate, int plan, int[] status)
         {
-            ExecuteParameters parameters = DACValues.Parameters("@ComponentId", componentId, "@EffDate", effDate, "@PlanRate", plan);
+            ExecuteParameters parameters = _Parameters("@ComponentId", componentId, "@EffDate", effDate, "@PlanRate", plan);
             __AddStates(parameters, status);
             __AddRunner(parameters);
             return _Fill(ds, "Bom", Module, Commands, "BO02002ParentByComponentId", EnumSqlFunctionType.Select, parameters);
@@ -233,7 +233,7 @@ namespace SelsaRo.U8.BO.DAC
         /// <summary>The BOM's parent ("Parent") and its components expanded as asked ("Component"); the number of parents.</summary>
         public int BO02001ByBomId(DataSet ds, int bomId, int parentId, DateTime effDate, int type, int plan, decimal qty, int[] status)
         {
-            ExecuteParameters parameters = DACValues.Parameters("@BomId", bomId, "@ParentId", parentId);
+            ExecuteParameters parameters = _Parameters("@BomId", bomId, "@ParentId", parentId);
             __AddRunner(parameters);
             int count = _Fill(ds, "Parent", Module, Commands, "BO02001ParentByBomId", EnumSqlFunctionType.Select, parameters);
             parameters.Add("@EffDate", effDate);
@@ -248,7 +248,7 @@ namespace SelsaRo.U8.BO.DAC
         /// <summary>The substitutes of the component line ("Compsub").</summary>
         public int GetComponentSubstitutesByComponenetId(DataSet ds, int componentId)
         {
-            return _Fill(ds, "Compsub", Module, Commands, "BO02002SubstitutesByComponentId", EnumSqlFunctionType.Select, DACValues.Parameters("@ComponentId", componentId));
+            return _Fill(ds, "Compsub", Module, Commands, "BO02002SubstitutesByComponentId", EnumSqlFunctionType.Select, _Parameters("@ComponentId", componentId));
         }
     }
 }

@@ -18,20 +18,20 @@ namespace SelsaRo.U8.BO.DAC
 
         private int __Execute(string command, params object[] nameValues)
         {
-            return _ExecuteNonQuery(Module, Commands, command, EnumSqlFunctionType.None, DACValues.Parameters(nameValues));
+            return _ExecuteNonQuery(Module, Commands, command, EnumSqlFunctionType.None, _Parameters(nameValues));
         }
 
         /// <summary>The error code the procedure returns; 0 when it succeeded.</summary>
         private int __Procedure(string command, params object[] nameValues)
         {
-            return _ExecuteNonQuery(Module, Commands, command, EnumSqlFunctionType.ExecStoreFunction, DACValues.Parameters(nameValues));
+            return _ExecuteNonQuery(Module, Commands, command, EnumSqlFunctionType.ExecStoreFunction, _Parameters(nameValues));
         }
 
         /// <summary>The rows a procedure gives back (table "Result").</summary>
         private DataSet __Result(string command, params object[] nameValues)
         {
             DataSet ds = new DataSet();
-            _Fill(ds, "Result", Module, Commands, command, EnumSqlFunctionType.Select, DACValues.Parameters(nameValues));
+            _Fill(ds, "Result", Module, Commands, command, EnumSqlFunctionType.Select, _Parameters(nameValues));
             return ds;
         }
 
@@ -125,14 +125,14 @@ namespace SelsaRo.U8.BO.DAC
         public int GetLastVersionBomIdByPartId(int partId, DateTime effDate, EnumBomState state)
         {
             return DACValues.ToId(_ExecuteScalar(Module, Commands, "GetLastVersionBomIdByPartId",
-                DACValues.Parameters("@PartId", partId, "@EffDate", effDate, "@BomState", (int)state)));
+                _Parameters("@PartId", partId, "@EffDate", effDate, "@BomState", (int)state)));
         }
 
         /// <summary>The effective date of the next standard BOM of the part in the state after the date; DateTime.MinValue when there is none.</summary>
         public DateTime GetNextVersionEffDateByPartId(int partId, DateTime effDate, EnumBomState state)
         {
             object date = _ExecuteScalar(Module, Commands, "GetNextVersionEffDateByPartId",
-                DACValues.Parameters("@PartId", partId, "@EffDate", effDate, "@BomState", (int)state));
+                _Parameters("@PartId", partId, "@EffDate", effDate, "@BomState", (int)state));
             return date == null || date == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(date);
         }
 
@@ -164,7 +164,7 @@ namespace SelsaRo.U8.BO.DAC
         /// <summary>Logs a change of the BOM (its state and what changed) in the change history.</summary>
         public int SaveVariation(int bomId, int status, int mode)
         {
-            return _ExecuteNonQuery(Module, Commands, "SaveVariation", EnumSqlFunctionType.DBSP, DACValues.Parameters(
+            return _ExecuteNonQuery(Module, Commands, "SaveVariation", EnumSqlFunctionType.DBSP, _Parameters(
                 "@v_BillType", "BOM", "@v_BillId", bomId, "@v_BillNo", bomId.ToString(), "@v_Action", status,
                 "@v_User", _ContextHelper.UserId, "@v_ProcName", "Usp_BO_SaveVariation", "@v_Params", mode.ToString()));
         }

@@ -26,7 +26,7 @@ namespace SelsaRo.U8.BO.DAC
         /// <summary>Fills the BOM and its lines; the number of BOM heads found (0 or 1).</summary>
         public int RetrieveById(StandardBomDs ds, int bomId)
         {
-            ExecuteParameters parameters = DACValues.Parameters("@BomId", bomId);
+            ExecuteParameters parameters = _Parameters("@BomId", bomId);
             int count = _Fill(ds, ds.StandardBom.TableName, Module, Commands, "StandardBom", EnumSqlFunctionType.Select, parameters);
             if (count < 1)
             {
@@ -78,7 +78,7 @@ namespace SelsaRo.U8.BO.DAC
         {
             Hashtable controlParams = dataAuthControl ? _AddDataAuthControlParams(null) : null;
             return DACValues.ToId(_ExecuteScalar(Module, Commands, command, EnumSqlFunctionType.Select,
-                DACValues.Parameters("@CurrentId", currentId), controlParams));
+                _Parameters("@CurrentId", currentId), controlParams));
         }
 
         public int GetFirstBomId(bool dataAuthControl) { return __Navigate("FirstBomId", 0, dataAuthControl); }
@@ -91,57 +91,57 @@ namespace SelsaRo.U8.BO.DAC
 
         public int GetIdByParentVersion(int parentId, int version)
         {
-            return __Id("GetIdByParentVersion", DACValues.Parameters("@ParentId", parentId, "@Version", version));
+            return __Id("GetIdByParentVersion", _Parameters("@ParentId", parentId, "@Version", version));
         }
 
         public int GetIdByParentVersionDate(int parentId, DateTime versionDate)
         {
-            return __Id("GetIdByParentVersionDate", DACValues.Parameters("@ParentId", parentId, "@VersionDate", versionDate));
+            return __Id("GetIdByParentVersionDate", _Parameters("@ParentId", parentId, "@VersionDate", versionDate));
         }
 
         public int GetIdByParentDate(int parentId, DateTime date)
         {
-            return __Id("GetIdByParentDate", DACValues.Parameters("@ParentId", parentId, "@Date", date));
+            return __Id("GetIdByParentDate", _Parameters("@ParentId", parentId, "@Date", date));
         }
 
         public int GetIdByParentVersion_Lock(int parentId, int version)
         {
-            return __Id("GetIdByParentVersion_Lock", DACValues.Parameters("@ParentId", parentId, "@Version", version));
+            return __Id("GetIdByParentVersion_Lock", _Parameters("@ParentId", parentId, "@Version", version));
         }
 
         public int GetIdByParentDate_Lock(int parentId, DateTime date)
         {
-            return __Id("GetIdByParentDate_Lock", DACValues.Parameters("@ParentId", parentId, "@Date", date));
+            return __Id("GetIdByParentDate_Lock", _Parameters("@ParentId", parentId, "@Date", date));
         }
 
         public int GetIdByParentVersionDate_Lock(int parentId, DateTime versionDate)
         {
-            return __Id("GetIdByParentVersionDate_Lock", DACValues.Parameters("@ParentId", parentId, "@VersionDate", versionDate));
+            return __Id("GetIdByParentVersionDate_Lock", _Parameters("@ParentId", parentId, "@VersionDate", versionDate));
         }
 
         public int GetIdByParentVersionStatus(int parentId, int version, int[] status)
         {
-            ExecuteParameters parameters = DACValues.Parameters("@ParentId", parentId, "@Version", version);
+            ExecuteParameters parameters = _Parameters("@ParentId", parentId, "@Version", version);
             DACValues.AddStatus(parameters, status);
             return __Id("GetIdByParentVersionStatus", parameters);
         }
 
         public int GetIdByParentDateStatus(int parentId, DateTime date, int[] status)
         {
-            ExecuteParameters parameters = DACValues.Parameters("@ParentId", parentId, "@Date", date);
+            ExecuteParameters parameters = _Parameters("@ParentId", parentId, "@Date", date);
             DACValues.AddStatus(parameters, status);
             return __Id("GetIdByParentDateStatus", parameters);
         }
 
         public bool IsStdBomExist(int parentId)
         {
-            return DACValues.Any(_ExecuteScalar(Module, Commands, "IsStdBomExist", EnumSqlFunctionType.Select, DACValues.Parameters("@ParentId", parentId)));
+            return DACValues.Any(_ExecuteScalar(Module, Commands, "IsStdBomExist", EnumSqlFunctionType.Select, _Parameters("@ParentId", parentId)));
         }
 
         /// <summary>The highest version of the parent's BOMs; 0 when it has none.</summary>
         public int GetNewVersion(int parentId)
         {
-            return __Id("GetNewVersion", DACValues.Parameters("@ParentId", parentId));
+            return __Id("GetNewVersion", _Parameters("@ParentId", parentId));
         }
     }
 }

@@ -7,14 +7,6 @@ namespace SelsaRo.U8.BO.DAC
     /// <summary>What the BOM DACs read from their queries and put into their parameters.</summary>
     internal static class DACValues
     {
-        /// <summary>The parameters of the names and values given in turn (name, value, name, value, ...).</summary>
-        public static ExecuteParameters Parameters(params object[] nameValues)
-        {
-            ExecuteParameters parameters = new ExecuteParameters();
-            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
-            return parameters;
-        }
-
         /// <summary>The value as an id; 0 when the query gave none.</summary>
         public static int ToId(object value)
         {

@@ -5,7 +5,7 @@ using SelsaRo.U8.WELNOREN.Common;
 
 namespace SelsaRo.U8.ECN.BF
 {
-    /// <summary>What the ECN facades share: a business object with the call's context, and a value returned to the caller.</summary>
+    /// <summary>What the ECN facades share: a business object with the call's context.</summary>
     public abstract class BFEcnObject : BFObject
     {
         protected T _BO<T>() where T : BusinessObject, new()
@@ -13,13 +13,6 @@ namespace SelsaRo.U8.ECN.BF
             T bo = new T();
             UserContextHelper.TransUserContext(this, bo);
             return bo;
-        }
-
-        protected IServiceReturn _Return(IParameterBase param, object value)
-        {
-            IServiceReturn serviceReturn = new ServiceReturn();
-            serviceReturn.Datas.DataObject = value;
-            return _WrapObject(param, serviceReturn);
         }
     }
 }

@@ -10,13 +10,6 @@ namespace SelsaRo.U8.ECN.DAC
     {
         protected const string Module = "ECN";
 
-        protected static ExecuteParameters _Parameters(params object[] nameValues)
-        {
-            ExecuteParameters parameters = new ExecuteParameters();
-            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
-            return parameters;
-        }
-
         protected static int _Id(object value)
         {
             return value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value);

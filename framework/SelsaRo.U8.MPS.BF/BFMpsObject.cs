@@ -6,20 +6,13 @@ using SelsaRo.U8.WELNOREN.Common;
 
 namespace SelsaRo.U8.MPS.BF
 {
-    /// <summary>What the MPS facades share: a business object with the call's context, and the value a call returns.</summary>
+    /// <summary>What the MPS facades share: a business object with the call's context.</summary>
     public abstract class BFMpsObject : BFObject
     {
         protected T _BO<T>(T bo) where T : SelsaRo.U8.WELNOREN.BO.BusinessObject
         {
             UserContextHelper.TransUserContext(this, bo);
             return bo;
-        }
-
-        protected IServiceReturn _Return(IParameterBase param, object value)
-        {
-            IServiceReturn serviceReturn = new ServiceReturn();
-            serviceReturn.Datas.DataObject = value;
-            return _WrapObject(param, serviceReturn);
         }
     }
 

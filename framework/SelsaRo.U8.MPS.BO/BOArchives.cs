@@ -10,13 +10,6 @@ namespace SelsaRo.U8.MPS.BO
     /// <summary>What the MPS business objects share: the DAC handed this object's context.</summary>
     public abstract class BOMpsObject : BusinessObject
     {
-        protected T _DAC<T>() where T : SelsaRo.U8.WELNOREN.DAC.DACObject, new()
-        {
-            T dac = new T();
-            UserContextHelper.TransUserContext(this, dac);
-            return dac;
-        }
-
         /// <summary>
         /// The id a browse command names: LoadById the id itself, LoadFirst/LoadLast the first or
         /// last the user may see, LoadPrev/LoadNext the one before or after id; -1 when there is none.

@@ -53,5 +53,13 @@ namespace SelsaRo.U8.WELNOREN.BF
             }
             return serviceReturn;
         }
+
+        /// <summary>The value a call returns (its DataObject), wrapped as _WrapObject wraps it.</summary>
+        protected IServiceReturn _Return(IParameterBase param, object value)
+        {
+            IServiceReturn serviceReturn = new ServiceReturn();
+            serviceReturn.Datas.DataObject = value;
+            return _WrapObject(param, serviceReturn);
+        }
     }
 }

@@ -30,6 +30,14 @@ namespace SelsaRo.U8.WELNOREN.BO
             get { return UserContextGetter.U8LoginInfo; }
         }
 
+        /// <summary>A data access object (DAC) of the type, handed this object's context.</summary>
+        protected T _DAC<T>() where T : IContextContainer, new()
+        {
+            T dac = new T();
+            UserContextHelper.TransUserContext(this, dac);
+            return dac;
+        }
+
         /// <summary>
         /// Gives the saved document param.DocId its number: an automatic number of the voucher type
         /// is taken from the document number service (the next one while a number is already used),

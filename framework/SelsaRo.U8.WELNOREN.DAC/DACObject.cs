@@ -49,6 +49,14 @@ namespace SelsaRo.U8.WELNOREN.DAC
             get { return UserContextGetter.U8LoginInfo; }
         }
 
+        /// <summary>The parameters of the names and values given in turn (name, value, name, value, ...).</summary>
+        protected static ExecuteParameters _Parameters(params object[] nameValues)
+        {
+            ExecuteParameters parameters = new ExecuteParameters();
+            for (int i = 0; i < nameValues.Length; i += 2) parameters.Add((string)nameValues[i], nameValues[i + 1]);
+            return parameters;
+        }
+
         #region queries
 
         protected int _Fill(DataSet ds, string tableName, string moduleName, string className, string commandName,

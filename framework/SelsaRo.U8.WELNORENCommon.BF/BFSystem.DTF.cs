@@ -16,7 +16,7 @@ namespace SelsaRo.U8.WELNORENCommon.BF
             object info = null;
             if ((string)param["InfoKey"] == "DefaultVTID")
                 info = __NewDAC().GetBillDefaultVTID(arguments[0], false);
-            return __Return(param, info);
+            return _Return(param, info);
         }
     }
 }

@@ -15,48 +15,41 @@ namespace SelsaRo.U8.WELNORENCommon.BF
             return dac;
         }
 
-        private IServiceReturn __Return(IParameterBase param, object value)
-        {
-            IServiceReturn serviceReturn = new ServiceReturn();
-            serviceReturn.Datas.DataObject = value;
-            return _WrapObject(param, serviceReturn);
-        }
-
         /// <summary>Waits the seconds asked ("Seconds") and says so.</summary>
         public IServiceReturn TestThreadSleeps(IQueryParameterBase param)
         {
             _UnWrapObject(param);
             int seconds = (int)param["Seconds"];
             System.Threading.Thread.Sleep(seconds * 1000);
-            return __Return(param, "Slept " + seconds + " seconds.");
+            return _Return(param, "Slept " + seconds + " seconds.");
         }
 
         /// <summary>The business date of the account.</summary>
         public IServiceReturn GetSystemDate(IQueryParameterBase param)
         {
             _UnWrapObject(param);
-            return __Return(param, __NewDAC().GetSystemDate());
+            return _Return(param, __NewDAC().GetSystemDate());
         }
 
         /// <summary>The earliest date the account allows.</summary>
         public IServiceReturn GetMinSystemDate(IQueryParameterBase param)
         {
             _UnWrapObject(param);
-            return __Return(param, __NewDAC().GetMinSystemDate());
+            return _Return(param, __NewDAC().GetMinSystemDate());
         }
 
         /// <summary>The latest date the account allows.</summary>
         public IServiceReturn GetMaxSystemDate(IQueryParameterBase param)
         {
             _UnWrapObject(param);
-            return __Return(param, __NewDAC().GetMaxSystemDate());
+            return _Return(param, __NewDAC().GetMaxSystemDate());
         }
 
         /// <summary>The site code of the database.</summary>
         public IServiceReturn GetRemoteID(IQueryParameterBase param)
         {
             _UnWrapObject(param);
-            return __Return(param, __NewDAC().GetRemoteID());
+            return _Return(param, __NewDAC().GetRemoteID());
         }
     }
 }
