@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using SelsaRo.U8.Framework.ContextSrv;
 using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
@@ -22,36 +20,12 @@ namespace MO.Tests
             SignIn.Demo();
         }
 
-        /// <summary>What is traced while the action runs: a facade that fails traces its action and the exception.</summary>
-        private static string Traced(Action action)
-        {
-            StringWriter log = new StringWriter();
-            TextWriterTraceListener listener = new TextWriterTraceListener(log);
-            Trace.Listeners.Add(listener);
-            try
-            {
-                action();
-            }
-            finally
-            {
-                Trace.Listeners.Remove(listener);
-            }
-            return log.ToString();
-        }
-
         [Fact]
         public void NewOrderCardAsksTheBaseFacadeWhetherAWorkflowControlsTheOrders()
         {
             TaskResult result = null;
-            string trace = Traced(delegate
-            {
-                Task open = new Task("ShowProgram");
-                open["ModuleName"] = "MO";
-                open["ProgramName"] = "MO02001";
-                UIPController controller = new UIPController();
-                controller.Start(new DPFlowObject(), open);
-                result = controller.Execute(new Task("New"), "New");
-            });
+            // a facade that fails traces its action and the exception
+            string trace = JobTests.Traced(delegate { result = JobTests.Run(new UIPController(), "MO02001", "New"); });
             Assert.Equal(TaskResultCode.Error, result.State);
             Assert.Contains("Failure[SelsaRo.U8.BAS.BF.BFBasProcess.ControlByWF: SelsaRo.U8.WELNOREN.Exceptions.DAC.U8MDACConnectionException: The account database "
                 + AccountDatabase, trace);

@@ -28,7 +28,7 @@ namespace MO.Tests
             SignIn.Demo();
         }
 
-        private static TaskResult Run(UIPController controller, string program, string task)
+        internal static TaskResult Run(UIPController controller, string program, string task)
         {
             Task open = new Task("ShowProgram");
             open["ModuleName"] = "MO";
@@ -43,7 +43,7 @@ namespace MO.Tests
         }
 
         /// <summary>What the screens trace while the action runs (a failed open traces its whole exception).</summary>
-        private static string Traced(Action action)
+        internal static string Traced(Action action)
         {
             StringWriter log = new StringWriter();
             TextWriterTraceListener listener = new TextWriterTraceListener(log);
