@@ -110,6 +110,7 @@ namespace SelsaRo.U8.MPS.UIP
             if (forecast != null)
             {
                 __forecastVs = new SelsaRo.U8.MPS.BE.ForecastVersion(forecast);
+                _irow = -1;
             }
         }
 		protected override int _Save()
@@ -132,6 +133,7 @@ namespace SelsaRo.U8.MPS.UIP
             IBusinessRowItemContainer detailEntry = null;
             detailEntry = __forecastVs.ForecastVersionItems;
             detailEntry.Remove(row);
+            _irow = -1;
         }
         protected override DataSet _LoadData()
         {
@@ -165,15 +167,15 @@ namespace SelsaRo.U8.MPS.UIP
                     DataRow modifyRow = modifyDataSet.Tables[0].Rows[i];
                     // Plan type 1 shows as MPS and 2 as MRP; any other value keeps the copied
                     // value.
-                    if (Convert.ToInt32(row["MpsFlag"])==1)
+                    if (!row.IsNull("MpsFlag") && Convert.ToInt32(row["MpsFlag"])==1)
                     {
                         modifyRow["MpsFlag"] = "MPS";
                     }
-                    else if (Convert.ToInt32(row["MpsFlag"]) == 2)
+                    else if (!row.IsNull("MpsFlag") && Convert.ToInt32(row["MpsFlag"]) == 2)
                     {
                         modifyRow["MpsFlag"] = "MRP";
                     }
-                    bool defFlag =Convert.ToBoolean(row["DefVersionFlag"]);
+                    bool defFlag = !row.IsNull("DefVersionFlag") && Convert.ToBoolean(row["DefVersionFlag"]);
                     modifyRow["DefVersionFlag"] = base._GetDisplayValue(defFlag);
                 }
             }
