@@ -244,16 +244,16 @@ namespace SelsaRo.U8.MPS.UIP
                     DataRow sourceRow = ds.Tables[0].Rows[i];
                     DataRow viewRow = viewDs.Tables[0].Rows[i];
                     // 1 is shown as MPS and 2 as MRP. Any other value leaves the view cell empty.
-                    if (Convert.ToInt32(sourceRow["PlanType"]) == 1)
+                    if (!sourceRow.IsNull("PlanType") && Convert.ToInt32(sourceRow["PlanType"]) == 1)
                     {
                         viewRow["PlanType"] = "MPS";
                     }
-                    else if (Convert.ToInt32(sourceRow["PlanType"]) == 2)
+                    else if (!sourceRow.IsNull("PlanType") && Convert.ToInt32(sourceRow["PlanType"]) == 2)
                     {
                         viewRow["PlanType"] = "MRP";
                     }
 
-                    bool defPlanFlag = Convert.ToBoolean(sourceRow["DefPlanFlag"]);
+                    bool defPlanFlag = !sourceRow.IsNull("DefPlanFlag") && Convert.ToBoolean(sourceRow["DefPlanFlag"]);
                     viewRow["DefPlanFlag"] = _GetDisplayValue(defPlanFlag);
                 }
             }
