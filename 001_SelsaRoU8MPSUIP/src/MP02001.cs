@@ -559,11 +559,11 @@ namespace SelsaRo.U8.MPS.UIP
             }
             set
             {
-                // A blank or non-positive quantity writes zero to AuxFQty and returns, leaving
-                // FQty unchanged. Convert.ToDecimal throws on text that is not numeric.
+                // A blank or non-positive quantity writes zero to FQty and returns.
+                // Convert.ToDecimal throws on text that is not numeric.
                 if (value.Length == 0 || Convert.ToDecimal(value) <= 0)
                 {
-                    _FDetail.AuxFQty = 0;
+                    _FDetail.FQty = 0;
                     return;
                 }
                 _FDetail.FQty = Convert.ToDecimal(value);
