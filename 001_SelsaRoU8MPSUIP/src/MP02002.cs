@@ -189,9 +189,9 @@ namespace SelsaRo.U8.MPS.UIP
             set
             {
                 DateTime maxDate = WELNOREN.WELNORENApp.Instance.SystemContext.DateSettings.MaxSystemDate;
-                // Blank or beyond the maximum (by string order) means no upper bound.
+                // Blank or beyond the maximum means no upper bound.
                 if (value == null || value.Trim().Equals(string.Empty)
-                    || value.CompareTo(maxDate.ToShortDateString()) > 0)
+                    || Convert.ToDateTime(value) > maxDate)
                 {
                     __eDocDate = maxDate;
                     return;
