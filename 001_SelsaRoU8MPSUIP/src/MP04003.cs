@@ -476,7 +476,7 @@ namespace SelsaRo.U8.MPS.UIP
                 {
                     return;
                 }
-                // -1 is the value restored when there was no previous line number.
+                // -1 marks that there was no previous line number.
                 int oldseq = -1;
                 if (!_dsRow.IsNull("sSoSeq") && !_dsRow["sSoSeq"].ToString().Equals(string.Empty))
                 {
@@ -501,7 +501,8 @@ namespace SelsaRo.U8.MPS.UIP
                 }
                 catch (UFBusinessException be)
                 {
-                    _dsRow["sSoSeq"] = oldseq;
+                    _dsRow["sSoSeq"] = oldseq < 0 ? string.Empty : oldseq.ToString();
+                    _dsRow["SoSeq"] = oldseq < 0 ? 0 : oldseq;
                     throw be;
 
                 }
@@ -727,8 +728,8 @@ namespace SelsaRo.U8.MPS.UIP
                     ht.Add("Version", _version);
                     ht.Add("SoType", (byte)EnumMoSoType.SO);
                     ht.Add("SoDId", soitem.SoDId);
-                    // Requires a plan project; _ProjectItem must not be null at this point.
-                    ht.Add("ProjectId", _ProjectItem.ProjectId);
+                    // -1 is sent as the project id when no valid plan project is selected.
+                    ht.Add("ProjectId", BASBEValidater.IsValidMpsPlanProject(_ProjectItem) ? _ProjectItem.ProjectId : -1);
                     // Rejects an order line that exists but does not belong to this plan and
                     // schedule version.
                     exist = MPSExecutor.BFMps_MP04003IsSoExist(ht, this);
@@ -776,7 +777,7 @@ namespace SelsaRo.U8.MPS.UIP
                     ht.Add("Version", _version);
                     ht.Add("SoType", (byte)EnumMoSoType.TrdSo);
                     ht.Add("SoDId", ssoitem.SoDId);
-                    ht.Add("ProjectId", _ProjectItem.ProjectId);
+                    ht.Add("ProjectId", BASBEValidater.IsValidMpsPlanProject(_ProjectItem) ? _ProjectItem.ProjectId : -1);
                     exist = MPSExecutor.BFMps_MP04003IsSoExist(ht, this);
                     if (!exist)
                     {
