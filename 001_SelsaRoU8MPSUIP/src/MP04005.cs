@@ -1616,24 +1616,12 @@ namespace SelsaRo.U8.MPS.UIP
 
             __condition["sMoCode"] = info[11];
             __condition["eMoCode"] = info[12];
-            // Empty dates leave the earlier filter value in place rather than clearing it, so
-            // bounds from a previous search persist.
-            if(!string.Equals(info[13], string.Empty))
-            {
-                __condition["sStartDate"] = info[13];
-            }
-            if(!string.Equals(info[14], string.Empty))
-            {
-                __condition["eStartDate"] = info[14];
-            }
-            if(!string.Equals(info[15], string.Empty))
-            {
-                __condition["sDueDate"] = info[15];
-            }
-            if(!string.Equals(info[16], string.Empty))
-            {
-                __condition["eDueDate"] = info[16];
-            }
+            // Empty dates clear the earlier filter value, so no bound from a previous search
+            // persists.
+            __condition["sStartDate"] = info[13];
+            __condition["eStartDate"] = info[14];
+            __condition["sDueDate"] = info[15];
+            __condition["eDueDate"] = info[16];
             iCondition = Convert.ToInt32(info[17]);
             // Only 1 and 3 keep their value. 2 and anything unrecognised become 0, which is the
             // same default SoType that __CreateParaList sets.
