@@ -295,7 +295,7 @@ namespace SelsaRo.U8.MPS.UIP
         {
             Hashtable ht = new Hashtable();
 
-            ht.Add("ProjectId", _ProjectItem.ProjectId.ToString());
+            ht.Add("ProjectId", ProjectId);
             ht.Add("PartId", PartId);
             ht.Add("SoType", __detailDSoType);
             ht.Add("SoDId", __detailDSoDId);
