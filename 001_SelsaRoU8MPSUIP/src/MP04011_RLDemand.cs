@@ -55,7 +55,7 @@ namespace SelsaRo.U8.MPS.UIP
         {
             get
             {
-                if (__detailPlanCode == string.Empty) { return string.Empty; }
+                if (__detailPlanCode == string.Empty || this._ListData == null) { return string.Empty; }
                 return this._ListData.Tables[0].Rows[this._CurrentDetailPropertyRow]["MpsFlag"].ToString();
             }
         }
