@@ -390,7 +390,7 @@ namespace SelsaRo.U8.MPS.UIP
                 __QueryData.Tables[0].Columns.Add("DInvAttr");
                 __QueryData.Tables[0].Columns.Add("DIsRem");
                 __QueryData.Tables[0].Columns.Add("DSoType");
-                __QueryData.Tables[0].Columns.Add("DDemType", typeof(int));
+                __QueryData.Tables[0].Columns.Add("DDemType");
                 __QueryData.Tables[0].Columns.Add("DStatus");
                 __QueryData.Tables[0].Columns.Add("RefDoId");
 
