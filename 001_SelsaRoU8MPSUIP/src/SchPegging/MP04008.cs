@@ -964,9 +964,14 @@ namespace SelsaRo.U8.MPS.UIP.SchPegging
                 param.Add("DemType", (byte)EnumDemDocType.SalesOrder);
                 param.Add("RefDocCode", _selDocCode);
                 string planCode = MPSExecutor.BFMps_MP04011GetDemandPlanCode(param, this);
-                // The project switches to the one owning the demand's plan code, so later pegging
-                // runs under that project.
-                _ProjectId = MPSExecutor.BFPlanProject_GetIdByPlanCode(planCode, this);
+                // The project switches to the one owning the demand's plan code, when one is found,
+                // so later pegging runs under that project.
+                int demandProjectId = MPSExecutor.BFPlanProject_GetIdByPlanCode(planCode, this);
+                if (demandProjectId > 0)
+                {
+                    _ProjectId = demandProjectId;
+                    _ProjectItem = MpsPlanProjectRef.Instance[demandProjectId];
+                }
                 _filterData.Clear();
                 _filterData.Add("ProjectId", _ProjectId);
                 _filterData.Add("SupplyType", _splDocType);
