@@ -199,9 +199,9 @@ namespace SelsaRo.U8.MPS.UIP.ScheduleQuery
             ds = MPSExecutor.BFMps_MP04002GetSchTotal(querycond, this);
 
             // 单据体数据追加计划订单主表字段
-            if (!object.Equals(BodyData, null))
+            if (!object.Equals(ds, null))
             {
-                DataTable dt = BodyData.Tables[0];
+                DataTable dt = ds.Tables[0];
                 if (!dt.Columns.Contains("SoCode")) dt.Columns.Add("SoCode", typeof(string));
                 if (!dt.Columns.Contains("SoSeq")) dt.Columns.Add("SoSeq", typeof(int));
                 if (!dt.Columns.Contains("SoDId")) dt.Columns.Add("SoDId", typeof(int));
