@@ -35,10 +35,11 @@ namespace SelsaRo.U8.MPS.UIP.ScheduleQuery
             get
             {
                 if (SchOrder == null) return string.Empty;
-                // Any ReplaceRelFlag other than the replace value, including zero, is shown as
-                // "replaced", so a line never shows blank here.
+                // A ReplaceRelFlag that is neither the replace nor the replaced value, including
+                // zero, is shown as blank.
                 if (_SchDetail.ReplaceRelFlag == (int)EnumMpReplace.替换) return _GetDisplayValue(EnumMpReplace.替换);
-                else return _GetDisplayValue(EnumMpReplace.被替换);
+                else if (_SchDetail.ReplaceRelFlag == (int)EnumMpReplace.被替换) return _GetDisplayValue(EnumMpReplace.被替换);
+                return string.Empty;
             }
         }
         protected string __detailDIsManual
