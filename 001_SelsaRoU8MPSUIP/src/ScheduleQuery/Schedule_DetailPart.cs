@@ -417,9 +417,9 @@ namespace SelsaRo.U8.MPS.UIP.ScheduleQuery
         /// </summary>
         public string GetInvDefine(int index)
         {
-            // Only indexes 2 to 15 are read; the header loop asks for 1 to 16, so InvDefine_1 and
-            // InvDefine_16 are always written empty.
-            if (index >= 16 || index <= 1)
+            // Valid indexes are 1 to 16, matching the InvDefine_1..InvDefine_16 fields written to
+            // the header.
+            if (index > 16 || index < 1)
             {
                 return string.Empty;
             }
@@ -793,7 +793,7 @@ namespace SelsaRo.U8.MPS.UIP.ScheduleQuery
             xdc.AddData("RePlan", this.RePlan);
             xdc.AddData("SRPolicy", this.SRPloicy);
             xdc.AddData("SupplyDay", this.Period);
-            // Writes 16 fields, but GetInvDefine returns text only for indexes 2 to 15.
+            // Writes InvDefine_1 to InvDefine_16, the range GetInvDefine accepts.
             for (int index = 1; index <= 16; index++)
             {
                 xdc.AddData("InvDefine_" + index, this.GetInvDefine(index));
