@@ -265,7 +265,7 @@ namespace SelsaRo.U8.MPS.UIP.ScheduleQuery
 		/// <returns></returns>
 		public string GetInvDefine(int index)
 		{
-			if (index >= 16 || index <= 1)
+			if (index >= 16 || index < 1)
 			{
 				return string.Empty;
 			}
