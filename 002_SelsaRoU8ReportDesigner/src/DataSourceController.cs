@@ -2543,7 +2543,7 @@ namespace SelsaRo.U8.Report.Designer
                     drs = this.dsDataSource.Tables["SubRoot"].Select("Source = '" + source + "'", "", DataViewRowState.CurrentRows);
                     foreach (DataRow dr in drs)
                     {
-                        if (!ht.Contains(dr["Source"].ToString()))
+                        if (!ht.Contains(dr["rootName"].ToString()))
                         {
                             this.dsDataSource.Tables["SubRoot"].Rows.Remove(dr);
                         }
@@ -2597,12 +2597,14 @@ namespace SelsaRo.U8.Report.Designer
                 }
                 else
                 {
-                    this.dsDataSource = dsTemp;
+                    this.dsDataSource.Clear();
+                    this.dsDataSource.Merge(dsTemp);
                 }
             }
             catch (System.Exception ex)
             {
-                this.dsDataSource = dsTemp;
+                this.dsDataSource.Clear();
+                this.dsDataSource.Merge(dsTemp);
                 SelsaRo.U8.Ex.CustomControls.UFMessageBox.ShowMessage(ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
