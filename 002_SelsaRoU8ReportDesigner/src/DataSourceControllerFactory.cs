@@ -126,6 +126,10 @@ namespace SelsaRo.U8.Report.Designer
             catch (ThreadInterruptedException)
             {
             }
+            catch (Exception)
+            {
+                // A failed load leaves Result unset; the dialog still closes in finally.
+            }
             finally
             {
                 if (callBack != null)
