@@ -571,7 +571,7 @@ namespace SelsaRo.U8.Report.Designer
                 // The current row is given a value past the last row, so it sorts to the end and
                 // the following rows shift up one index.
                 dv[i]["ShowIndex"] = (int)dv[dv.Count - 1]["ShowIndex"] + 2;
-                for (int j = i; j < dv.Count; j++)
+                for (int j = i; j < dv.Count - 1; j++)
                 {
                     dv[j]["ShowIndex"] = (int)dv[j]["ShowIndex"] - 2;
                 }
