@@ -994,6 +994,7 @@ namespace SelsaRo.U8.Report.Designer
             arg.graghics = rp.CreateGraphics();
             ThreadPool.QueueUserWorkItem(new WaitCallback(OnRun), arg);
             pw.ShowDialog();
+            if (arg.Exception != null) throw arg.Exception;
             SelsaRo.U8.Report.Exhibition.Report report = (arg.Result as object[])[0] as SelsaRo.U8.Report.Exhibition.Report;
 
             BuildPrintData(report);
@@ -1116,6 +1117,7 @@ namespace SelsaRo.U8.Report.Designer
 
                     // Reads the report that OnRun stored. This line is only safe because
                     // ShowDialog above returns after OnRun has finished.
+                    if (arg.Exception != null) throw arg.Exception;
                     SelsaRo.U8.Report.Exhibition.Report report = (arg.Result as object[])[0] as SelsaRo.U8.Report.Exhibition.Report;
                     rp.Report = report;
                     // Views are cleared so that the run form shows the whole report with no saved
@@ -1227,9 +1229,8 @@ namespace SelsaRo.U8.Report.Designer
                 ssp.Add(iss.IReport.DataSource.Name, "");
 
                 SelsaRo.U8.Report.Exhibition.Report nport = new SelsaRo.U8.Report.Exhibition.Report(iss, ssp, IDesignerServer.GenerateUserInfo(IDataDictionary.Login), arg.graghics, null, -1);
-                // Callers read Result as object[] and take element 0. If an exception other than
-                // the two caught below escapes before this line, Result stays unset and the
-                // caller's cast yields null.
+                // Callers read Result as object[] and take element 0. If an ordinary exception is
+                // raised before this line, Exception holds it instead and callers rethrow it.
                 arg.Result = new object[] { nport };
                 for (int i = 80; i <= 100; i++)
                 {
@@ -1241,6 +1242,10 @@ namespace SelsaRo.U8.Report.Designer
             }
             catch (System.Threading.ThreadInterruptedException)
             {
+            }
+            catch (Exception ex)
+            {
+                arg.Exception = ex;
             }
             finally
             {
@@ -1979,8 +1984,8 @@ namespace SelsaRo.U8.Report.Designer
         }
 
         /// <summary>
-        /// Returns true when there is no canvas. A compile failure also returns true without
-        /// saving, so callers treat it as done. Only an exception returns false.
+        /// Returns true when there is no canvas. A compile failure or an exception returns false
+        /// without saving.
         /// </summary>
         private bool Save()
         {
@@ -1991,6 +1996,10 @@ namespace SelsaRo.U8.Report.Designer
                 if (Compile())
                 {
                     med.SaveToDatabase();
+                }
+                else
+                {
+                    return false;
                 }
             }
             catch (Exception ex)
