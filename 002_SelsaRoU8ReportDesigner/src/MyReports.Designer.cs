@@ -683,6 +683,7 @@ namespace SelsaRo.U8.Report.Designer
                 cmbSource.ReadOnly = true;
                 return;
             }
+            cmbSource.ReadOnly = false;
             cmbSource.ReferOnly = true;
         }
 
@@ -693,6 +694,7 @@ namespace SelsaRo.U8.Report.Designer
                 cmbQuery.ReadOnly = true;
                 return;
             }
+            cmbQuery.ReadOnly = false;
             cmbQuery.ReferOnly = true;
         }
 
@@ -705,6 +707,8 @@ namespace SelsaRo.U8.Report.Designer
     /// </summary>
     public class MyReportsControllerFactory : ControllerFactory
     {
+        private Exception loadError = null;
+
         public MyReportsControllerFactory()
         {
 
@@ -723,8 +727,13 @@ namespace SelsaRo.U8.Report.Designer
             ProgressArgs args = new ProgressArgs();
             args.CallBack = dlg;
 
+            loadError = null;
             ThreadPool.QueueUserWorkItem(new WaitCallback(getModel), args);
             dlg.ShowDialog();
+            if (loadError != null)
+            {
+                throw loadError;
+            }
 
             return args.Result;
 
@@ -791,6 +800,10 @@ namespace SelsaRo.U8.Report.Designer
             }
             catch (System.Threading.ThreadInterruptedException)
             {
+            }
+            catch (Exception ex)
+            {
+                loadError = ex;
             }
             finally
             {
