@@ -535,14 +535,14 @@ namespace SelsaRo.U8.Report.Designer
 
         protected override void Delete()
         {
+            ArrayList al = new ArrayList();
+
             try
             {
                 // Tree events stay detached while nodes are removed so that selection changes
                 // don't rebind the form mid-delete. The finally block reattaches them even on
                 // cancel or error.
                 base.UnRegisteredTreeViewEvent();
-
-                ArrayList al = new ArrayList();
 
                 //进行删除
                 TreeNode current = tvFilter.SelectedNode;
@@ -570,6 +570,8 @@ namespace SelsaRo.U8.Report.Designer
                                 row = null;
 
                             current.Nodes[i].Tag = null;
+                            current.Nodes.RemoveAt(i);
+                            i--;
                         }
 
                         // The category is removed only after all of its templates have been
@@ -603,6 +605,19 @@ namespace SelsaRo.U8.Report.Designer
             }
             catch (Exception ex)
             {
+                if (al.Count > 0)
+                {
+                    for (int i = 0; i < al.Count; i++)
+                    {
+                        int r = RowIndex(al[i] as DataRow);
+                        if (r != -1)
+                        {
+                            bmb.RemoveAt(r);
+                        }
+                    }
+
+                    this.reports.Table.AcceptChanges();
+                }
                 throw ex;
             }
             finally
@@ -1039,6 +1054,7 @@ namespace SelsaRo.U8.Report.Designer
                 cmbSource.ReadOnly = true;
                 return;
             }
+            cmbSource.ReadOnly = false;
             cmbSource.ReferOnly = true;
 
         }
