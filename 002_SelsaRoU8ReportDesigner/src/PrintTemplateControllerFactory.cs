@@ -87,6 +87,8 @@ namespace SelsaRo.U8.Report.Designer
             { }
             catch (ThreadInterruptedException)
             { }
+            catch (System.Exception)
+            { }
             finally
             {
                 if (_call != null)
