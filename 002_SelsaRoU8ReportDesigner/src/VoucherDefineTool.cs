@@ -217,6 +217,8 @@ namespace SelsaRo.U8.Report.Designer
         public void Import(DataSet dataset)
         {
             importdata = dataset;
+            _SourceMapping.Clear();
+            bodytableindex = 0;
             try
             {
                 ImportFileCheck(importdata);
@@ -440,7 +442,7 @@ namespace SelsaRo.U8.Report.Designer
                 case "System.Object":
                     return DBNull.Value;
                 case "System.Byte":
-                    return Convert.ToByte("");
+                    return DBNull.Value;
                 case "System.Guid":
                     return DBNull.Value;
                 default:
@@ -461,7 +463,7 @@ namespace SelsaRo.U8.Report.Designer
             string result;
             try
             {
-                // The mapping is cached per instance, so one old source name gets the same new
+                // The mapping is cached per import, so one old source name gets the same new
                 // name in every table that refers to it. Body sources are numbered only when first
                 // seen: with new code 0015, the first unmapped Body source becomes ex_0015__body1
                 // and the next ex_0015__body2.
