@@ -80,6 +80,8 @@ namespace SelsaRo.U8.Report.Designer {
                 }
             } catch (ThreadAbortException) {
             } catch (ThreadInterruptedException) {
+            } catch (Exception) {
+                // Result stays null so the caller sees that loading failed.
             } finally {
                 if (progress != null) {
                     progress.End();
