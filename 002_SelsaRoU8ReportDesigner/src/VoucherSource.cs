@@ -440,10 +440,10 @@ namespace SelsaRo.U8.Report.Designer
             // pass only proves that the save procedure, deletions and caption checks would
             // succeed; nothing is kept on the server.
             SqlTransaction tran = conn.BeginTransaction(IsolationLevel.Serializable);
-            // Snapshot taken before any change, so the finally block can restore the sub-source
-            // table. That discards the Header row that may be added below, but not the field names
-            // GenerateFieldName writes into the column table.
-            DataTable tmp = _subsourcetable.Copy();
+            // Holds the Header row that may be added below, so the finally block can take it out of
+            // the sub-source table again. The field names GenerateFieldName writes into the column
+            // table are kept.
+            DataRow addedheader = null;
             try
             {
                 // Field names must be assigned before the per-table loop, because empty ColName
@@ -509,6 +509,7 @@ namespace SelsaRo.U8.Report.Designer
                     newrow["Source"] = _headername;
                     newrow["SourceCaption"] = _headername;
                     _subsourcetable.Rows.Add(newrow);
+                    addedheader = newrow;
 
                 }
                 if (_listname == null)
@@ -610,7 +611,10 @@ namespace SelsaRo.U8.Report.Designer
             {
                 // Runs on success and on failure alike, so the sub-source table always leaves this
                 // method in the state it had on entry.
-                _subsourcetable = tmp;
+                if (addedheader != null)
+                {
+                    _subsourcetable.Rows.Remove(addedheader);
+                }
                 conn.Close();
             }
 
@@ -2005,7 +2009,7 @@ namespace SelsaRo.U8.Report.Designer
         {
             // An empty SourceGuid means this voucher was not copied, so there are no templates to
             // carry over.
-            if (this.SourceGuid == string.Empty)
+            if (string.IsNullOrEmpty(this.SourceGuid))
             {
                 return;
             }
