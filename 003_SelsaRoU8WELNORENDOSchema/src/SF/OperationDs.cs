@@ -803,7 +803,7 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.SF {
                         SubFlag,
                         SVendorCode,
                         Remark,
-                        parentOperationInspRowByOperationOperationInsp[0],
+                        ((parentOperationInspRowByOperationOperationInsp != null) ? parentOperationInspRowByOperationOperationInsp[0] : global::System.Convert.DBNull),
                         Ufts,
                         Define22,
                         Define23,
