@@ -586,10 +586,13 @@ namespace SelsaRo.U8.MO.BO
 
                 Hashtable paramHash = new Hashtable();
                 Hashtable tableName = new Hashtable();
-                // The loop repeats while the procedure returns 90022; any other result leaves the
-                // loop.
+                // The loop repeats while the procedure returns 90022 (the order code is taken) for
+                // a code issued here; any other result leaves the loop.
+                bool issued = false;
                 do
                 {
+                    paramHash.Clear();
+                    tableName.Clear();
                     // A new voucher code is issued only while the code is still empty, stamped
                     // with the operation date. It is saved in sSubChildId so later rows share it.
                     if (sMoCode.Length == 0)
@@ -597,6 +600,7 @@ namespace SelsaRo.U8.MO.BO
                         tableName.Add("CreateDate", this._ContextHelper.OperDate);
                         sMoCode = vh.GetVoucherIDUsingBillField("MO21", (string)null, tableName, true);
                         sSubChildId = sMoCode;
+                        issued = true;
                     }
 
                     paramHash.Add("@cAcc_Id", this._ContextHelper.UserAccountId);
@@ -624,7 +628,10 @@ namespace SelsaRo.U8.MO.BO
                     // The procedure returns 0 on success; other codes are mapped to resource
                     // messages below.
                     iRet = dac.GenerateMOFromExDoc(paramHash);
-                } while (iRet == 90022);
+                    // A taken code issued here is dropped, so the retry issues a new one.
+                    if (iRet == 90022 && issued)
+                        sMoCode = "";
+                } while (iRet == 90022 && sMoCode.Length == 0);
                 if (iRet == 0)
                 {
                     string sBusErr = "";
@@ -678,9 +685,9 @@ namespace SelsaRo.U8.MO.BO
                 }
 
             }
-            // Success is signalled only by finishing without an exception; this path returns false
-            // whatever the rows produced.
-            return false;
+            // Failures are raised as exceptions; this path returns true once every row has been
+            // processed.
+            return true;
 
         }
 
