@@ -677,8 +677,9 @@ namespace SelsaRo.U8.MO.BO{
                     }
 
                     // Demand is spread across the part's production lines by priority level. A row
-                    // without a line, or any row when isProline is false, becomes a single detail
-                    // row.
+                    // without a line or without a priority level, or any row when isProline is
+                    // false, becomes a single detail row.
+                    int prco = 0;
                     if (isProline && iPartProLineId > 0)
                     {
                         PartProlineDs prds = boPprl.LoadById(iPartProLineId);
@@ -688,7 +689,7 @@ namespace SelsaRo.U8.MO.BO{
                         // so that each level can be filled in turn.
                         dvPPL.Sort = "Priority ,Qty ";
                         int priority = 0;
-                        int prco = 0, prpr = 0, wkNo=0;
+                        int prpr = 0, wkNo=0;
                         int[] pArray =new int[dvPPL.Count];
                         for (int j = 0; j < dvPPL.Count; j++)
                         {
@@ -712,7 +713,7 @@ namespace SelsaRo.U8.MO.BO{
                         // Each outer pass goes through every priority level. After the first pass,
                         // cFlg makes each line take a share proportional to its capacity, instead
                         // of its full capacity.
-                        while (thisqty > new decimal(0))
+                        while (thisqty > new decimal(0) && prco > 0)
                         {
                            for (int jj = 0; jj < prco; jj++)
                             {
@@ -906,6 +907,7 @@ namespace SelsaRo.U8.MO.BO{
                                         // from thisqty, so later shares get less.
                                         thatQty1 = (decimal)Math.Ceiling(Convert.ToDouble(thatQty1));
                                     }
+                                    if (thatQty1 > thisqty) thatQty1 = thisqty;
 
                                     modelnend.Qty = modelnend.Qty + thatQty1;
 
@@ -977,7 +979,7 @@ namespace SelsaRo.U8.MO.BO{
                             cFlg = true;
                         }
                     }
-                    else
+                    if (prco == 0)
                     {
                         count = bocal.GetCalDaysByDate(sysCalendarId, dtFUSD, dtLUSD);
                         if (count == 0) count = 1;
