@@ -88,6 +88,7 @@ namespace SelsaRo.U8.MO.BO
                 // The sentinel cannot equal a real department code, so the first row always starts
                 // group 1.
                 string tempDeptCode = "~!@#$%^&*()_+";
+                object tempMoCode = null;
                 int Cnt = 0;
                 int SortSeq = 0;
                 for (int i = 0; i < dv.Count; i++)
@@ -95,9 +96,12 @@ namespace SelsaRo.U8.MO.BO
                     row = dv[i].Row as MOQcRejectGenDataDs.MOQcRejectGenDataRow;
                     // Rows are sorted by department first, so a code change starts a new group:
                     // departments A, A, B give %1 seq 1, %1 seq 2, %2 seq 1.
-                    if (!object.Equals(row["SMDeptCode"], tempDeptCode))
+                    // Without merging, a change of source order also starts a new group.
+                    if (!object.Equals(row["SMDeptCode"], tempDeptCode)
+                        || (!isMerge && !object.Equals(row["SMoCode"], tempMoCode)))
                     {
                         tempDeptCode = row.SMDeptCode;
+                        tempMoCode = row["SMoCode"];
                         Cnt++;
                         SortSeq = 0;
                     }
