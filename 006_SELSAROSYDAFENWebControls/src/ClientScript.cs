@@ -10,10 +10,10 @@ namespace SELSARO.SYDAFEN.WebControls
 	public class ClientScript
 	{
 		/// <summary>
-		/// Static, so every instance shares the script that was loaded last, whatever fileName it
+		/// Held per instance, so each instance keeps the script loaded for the fileName it
 		/// was created with.
 		/// </summary>
-		private static string clientscript;
+		private string clientscript;
 		/// <summary>
 		/// Inject the script
 		/// </summary>
