@@ -271,11 +271,12 @@ namespace SELSARO.SYDAFEN.WebControls
 			string AAA=postCollection[ClientID + "_LeftListBoxAll"];
 			string BBB=postCollection[ClientID + "_RightListBoxAll"];
 
+			// A comma separates items only after a colon, so a comma in an item's text stays in that item.
 			if(AAA!= "" && AAA!=null)
-				aryListBoxAllLeft=AAA.Split(',');
+				aryListBoxAllLeft=System.Text.RegularExpressions.Regex.Split(AAA,"(?<=:[^,]*),");
 
 			if(BBB!= "" && BBB!=null)
-				aryListBoxAllRight=BBB.Split(',');
+				aryListBoxAllRight=System.Text.RegularExpressions.Regex.Split(BBB,"(?<=:[^,]*),");
 
 			this.LeftBoxItems.Clear();
 			this.RightBoxItems.Clear();
@@ -285,7 +286,8 @@ namespace SELSARO.SYDAFEN.WebControls
 				tempLBoxContent=null;
 				for(int i=0;i< aryListBoxAllLeft.Length;i++)
 				{
-					string [] itemvalue=(aryListBoxAllLeft[i]).Split(':');
+					int sep=(aryListBoxAllLeft[i]).LastIndexOf(':');
+					string [] itemvalue=new string[]{aryListBoxAllLeft[i].Substring(0,sep),aryListBoxAllLeft[i].Substring(sep+1)};
 					this.LeftBoxItems.Add(new ListItem(itemvalue[0],itemvalue[1]));
 					itemvalue=null;
 
@@ -299,7 +301,8 @@ namespace SELSARO.SYDAFEN.WebControls
 				tempRBoxContent=null;
 				for(int i=0;i< aryListBoxAllRight.Length;i++)
 				{
-					string [] itemvalue=(aryListBoxAllRight[i]).Split(':');
+					int sep=(aryListBoxAllRight[i]).LastIndexOf(':');
+					string [] itemvalue=new string[]{aryListBoxAllRight[i].Substring(0,sep),aryListBoxAllRight[i].Substring(sep+1)};
 					this.RightBoxItems.Add(new ListItem(itemvalue[0],itemvalue[1]));
 					itemvalue=null;					
 
@@ -461,6 +464,7 @@ namespace SELSARO.SYDAFEN.WebControls
 				if (DataLeftBoxMember != string.Empty)
 				{
 					LeftBoxItems.Clear();
+					tempLBoxContent="";
 					foreach (DataRow row in ds.Tables[DataLeftBoxMember].Rows)
 					{
 						ListItem item = new ListItem();
@@ -476,6 +480,7 @@ namespace SELSARO.SYDAFEN.WebControls
 				if (DataRightBoxMember != string.Empty)
 				{
 					RightBoxItems.Clear();
+					tempRBoxContent="";
 					foreach (DataRow row in ds.Tables[DataRightBoxMember].Rows)
 					{
 						ListItem item = new ListItem();	
