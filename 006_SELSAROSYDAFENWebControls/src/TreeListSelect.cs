@@ -407,11 +407,11 @@ namespace SELSARO.SYDAFEN.WebControls
 			tvContent = (string)ViewState["TvContent"];
 			Hide =  postCollection[this.ClientID + "_Hide"] ; 
 			// The radio name is the naming container's UniqueID plus ":rad", matching what
-			// Rad.Render writes. A missing value counts as the tree choice.
+			// Rad.Render writes. A missing value keeps the stored choice.
 			String str1=postCollection[((RadioButton)this.FindControl("radTV")).NamingContainer.UniqueID + ":rad"];
-			if( (str1==null) || str1.Equals("radTV") )
+			if( (str1!=null) && str1.Equals("radTV") )
 				this.ShowTreeOrList="T";//保存树选择
-			else
+			else if(str1!=null)
 				this.ShowTreeOrList="L";//保存列表
 
 			// Postback data always rebuilds from the hidden fields, never from the bound
@@ -662,10 +662,10 @@ namespace SELSARO.SYDAFEN.WebControls
 				// so the tree is built with the current selection known.
 				DataSourceTree.imageManager.SetFilter(sc);
 				DataSourceTree.Build(tv);
-				// Only the first build serializes the tree into tvContent; later postbacks keep
+				// Only the first build or a rebind serializes the tree into tvContent; later postbacks keep
 				// the stored string, which OnPreRender writes back to ViewState so the tree can be
 				// restored without the caller binding it again.
-				if(tvContent == null)
+				if(tvContent == null || reBind)
 					tvContent = CommonFunction.SerializeToString(DataSourceTree);
 			}
 
