@@ -351,11 +351,9 @@ namespace UFIDA.U8.UAP.Voucher.Elements
                     VoucherItem primarykeyItem = parentTable.primarykey[i] as VoucherItem;
                     if (primarykeyItem != null)
                     {
-                        // These are the parent's own item objects, not copies. Setting IsPublish
-                        // here also changes the flag seen by the parent and by every sibling, so
-                        // the table built last wins.
-                        primarykeyItem.IsPublish = this.isPublish;
-                        this.foreigprimarykey.Add(primarykeyItem);
+                        // Each table gets its own copy of the key item, so its publish flag does
+                        // not change the flag seen by the parent or by any sibling.
+                        this.foreigprimarykey.Add(CopyKeyItem(primarykeyItem));
                     }
                     else throw new VoucherException("voucher", "CreateForeignKey", "父表主键为空");
                 }
@@ -364,12 +362,16 @@ namespace UFIDA.U8.UAP.Voucher.Elements
                     VoucherItem fk = parentTable.foreigprimarykey[j] as VoucherItem;
                     if (fk != null)
                     {
-                        fk.IsPublish = this.isPublish;
-                        this.foreigprimarykey.Add(fk);
+                        this.foreigprimarykey.Add(CopyKeyItem(fk));
                     }
                     else throw new ApplicationException("父表外键为空");
                 }
             }
+        }
+
+        private VoucherItem CopyKeyItem(VoucherItem key)
+        {
+            return new VoucherItem(key.ColumnName, key.FieldName, key.FieldDisplayName, this.isPublish, key.ItemType, key.VoucherItemType, key.TableName, key.ProjectNo);
         }
 
         /// <summary>
