@@ -487,6 +487,9 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 		/// </summary>
 		private void button1_Click(object sender, System.EventArgs e)
 		{
+			// Description is taken from the simplified-Chinese text, as it is on saving.
+			this._bo.Description = this._bo.DescriptionCN;
+
 			// MetaInfo stores the whole object in serialized form.
 			string metaInfo = this._bo.Serialize();
 			string sql = "";
