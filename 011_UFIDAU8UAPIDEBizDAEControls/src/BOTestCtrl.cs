@@ -855,9 +855,12 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 			cmbBos.SelectedIndexChanged += new EventHandler(cmbBos_SelectedIndexChanged);
 			// Setting SelectedIndex to 0 does not raise the event when the index is already 0
 			// after binding, so the handler is also called directly to fill the function list. An
-			// empty object list makes this line throw.
-			cmbBos.SelectedIndex = 0;
-			cmbBos_SelectedIndexChanged(null,null);
+			// empty object list leaves both lists empty.
+			if(dt.DefaultView.Count > 0)
+			{
+				cmbBos.SelectedIndex = 0;
+				cmbBos_SelectedIndexChanged(null,null);
+			}
 		}
 
         /// <summary>
