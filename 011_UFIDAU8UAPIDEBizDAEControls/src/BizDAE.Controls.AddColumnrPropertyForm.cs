@@ -477,9 +477,9 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 				// The grid's pending edit is committed first; otherwise the cell being typed in,
 				// such as a tick just clicked, is not yet in the DataTable when rows are read.
 				CurrencyManager cm = (CurrencyManager)this.BindingContext[this.dgColumns.DataSource];
-				cm.EndCurrentEdit();
 				DataGridColumnStyle colStyle =  this.dgColumns.TableStyles[0].GridColumnStyles[0]; 
-				this.dgColumns.EndEdit(colStyle, cm.Position, true);
+				this.dgColumns.EndEdit(colStyle, cm.Position, false);
+				cm.EndCurrentEdit();
 
 				// Properties are added only after the whole list is built, so a failure while
 				// building it adds nothing.
