@@ -88,7 +88,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 
 			// 读取表
 			PhysicsTable table = GetTableFromID();
-			// Closing here does not stop the constructor, so the control is still built and given
+			// Closing waits until the form loads, so the control is still built and given
 			// a null table below.
 			if ( table == null)
 			{
@@ -96,7 +96,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 				// A deleted table gives OK rather than Cancel, so a caller checking only for OK
 				// must also handle a null from GetUpdatedTable.
 				this.DialogResult = DialogResult.OK;
-				this.Close();
+				this.Load += delegate { this.Close(); };
 			}
 
             // The table control is made in code, not in InitializeComponent, and must exist before

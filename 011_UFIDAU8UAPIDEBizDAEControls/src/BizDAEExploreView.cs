@@ -198,7 +198,8 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 				this.UnBindingEvent();
 				this.ExploreTree.TableExploreNode.RefreshInfo ();
 				this.ExploreTree.SelectedNode = this.ExploreTree.TableExploreNode;
-				this.SelectItem (table.SubNo,table.MetaID);
+				if (table != null)
+					this.SelectItem (table.SubNo,table.MetaID);
 				this.BindingEvent();
 			}
 		}
