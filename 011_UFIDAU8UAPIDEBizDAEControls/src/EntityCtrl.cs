@@ -1743,10 +1743,9 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 					{
 						//'行数据权限DataSet
 						DataTable authInfosDataTable = (DataTable)this.dgRowAuthInfo.DataSource;
-						// CurrentRowIndex is used as an index into the DataTable rows. This holds
-						// only while the grid is unsorted, because a sorted view shows rows in a
-						// different order.
-						DataRow drAuthInfo = authInfosDataTable.Rows[ this.dgRowAuthInfo.CurrentRowIndex ];
+						// CurrentRowIndex is a position in the grid's view, so it is mapped through
+						// the table's default view, which follows any sort applied in the grid.
+						DataRow drAuthInfo = authInfosDataTable.DefaultView[ this.dgRowAuthInfo.CurrentRowIndex ].Row;
 						string propertyName =  (string)drAuthInfo[ "PropertyName" ];
 						string busObjId = (string)drAuthInfo[ "AuthBusObId" ];
 						string authFuncId = (string)drAuthInfo[ "AuthFunctionId" ];
@@ -1841,7 +1840,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 					{
 						//'根据被选中行的行号获得实体表关联对象
 						DataTable relationsDataTable = (DataTable)this.dgRelations.DataSource;
-						DataRow drRelation = relationsDataTable.Rows[dgRelations.CurrentRowIndex];
+						DataRow drRelation = relationsDataTable.DefaultView[dgRelations.CurrentRowIndex].Row;
 						string tableName = (string)drRelation["TableName"];
 						string columnName = (string)drRelation["ColumnName"];
 						string referenceTableName = (string) drRelation["ReferenceTableName"];
@@ -1886,7 +1885,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 				else
 				{
 					DataTable relationsDataTable = (DataTable)this.dgRelations.DataSource;
-					DataRow drRelation = relationsDataTable.Rows[dgRelations.CurrentRowIndex];
+					DataRow drRelation = relationsDataTable.DefaultView[dgRelations.CurrentRowIndex].Row;
 					string tableName = (string)drRelation["TableName"];
 					string columnName = (string)drRelation["ColumnName"];
 					string referenceTableName = (string) drRelation["ReferenceTableName"];
@@ -2033,9 +2032,9 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 				//'修改计算属性
 				else
 				{
-                    // CurrentRowIndex is used directly against the DataTable rows, so this is
-                    // correct only while the grid is unsorted.
-                    DataRow drProperty = ((DataTable)dgCalcProperties.DataSource).Rows[dgCalcProperties.CurrentRowIndex];
+                    // CurrentRowIndex is mapped through the table's default view, which follows
+                    // any sort applied in the grid.
+                    DataRow drProperty = ((DataTable)dgCalcProperties.DataSource).DefaultView[dgCalcProperties.CurrentRowIndex].Row;
 					Property property =  _entity.Properties [ (string)drProperty["Name"] ] ;
 					//'检查计算属性是否允许被当前项目修改
 					if( ! BizDAEContext.Current.BeCurrentProject( ( (IXmlFormatter)property).SecDevProjectNo ) ) 
@@ -2104,7 +2103,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 					//'修改枚举属性
 				else
 				{
-					DataRow drProperty = ((DataTable)dgEnumProperties.DataSource).Rows[dgEnumProperties.CurrentRowIndex];
+					DataRow drProperty = ((DataTable)dgEnumProperties.DataSource).DefaultView[dgEnumProperties.CurrentRowIndex].Row;
 					Property property =  _entity.Properties [ (string)drProperty["Name"] ] ;
 					//'检查枚举属性是否允许被当前项目修改
 					if( ! BizDAEContext.Current.BeCurrentProject( ( (IXmlFormatter)property).SecDevProjectNo ) ) 
