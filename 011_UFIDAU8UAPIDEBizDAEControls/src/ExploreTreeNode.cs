@@ -125,7 +125,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 		{
 			// Moves the selection away first and then back to this node, so selection handlers run
 			// again even if this node was already selected.
-			TreeView.SelectedNode = TreeView.TopNode;
+			TreeView.SelectedNode = TreeView.TopNode != this ? TreeView.TopNode : null;
 			TreeView.SelectedNode = this;
 		}
 
