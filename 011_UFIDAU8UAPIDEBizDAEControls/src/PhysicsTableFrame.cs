@@ -368,7 +368,15 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             }
 
             //增加列
-            this.SetColumnSelect(prop.ColumnName,true);
+            try
+            {
+                _inProcess = true;
+                this.SetColumnSelect(prop.ColumnName,true);
+            }
+            finally
+            {
+                _inProcess = false;
+            }
 
         }
 
