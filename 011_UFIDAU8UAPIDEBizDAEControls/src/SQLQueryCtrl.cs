@@ -872,7 +872,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
                 }
                 this.dgFilters.DataSource = tmptable.DefaultView;
 
-                // Index 2 is used for a type that is neither a script nor a procedure.
+                // No item is selected for a type that is neither a script nor a procedure.
                 if (_query.DataSourceType == DataSourceTypeEnum.Script)
                 {
                     this.cbbSqlType.SelectedIndex = 0;
@@ -883,7 +883,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
                 }
                 else
                 {
-                    this.cbbSqlType.SelectedIndex = 2;
+                    this.cbbSqlType.SelectedIndex = -1;
                 }
                 this.txtProcedureName.Text = _query.Content;
                 if (_query.Script != null)
@@ -945,7 +945,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
                 // No graph session has taken place here, so the stored SelectPart is compared. It
                 // is read before Script is replaced below; reordering these steps would compare
                 // against the new text.
-                if (this._query.Script.SelectPart != txtSelect.Text.Trim() ||
+                if ((this._query.Script == null ? "" : this._query.Script.SelectPart) != txtSelect.Text.Trim() ||
                     txtWhere.Text.Trim() != "" ||
                     txtOrderBy.Text.Trim() != "" ||
                     txtGroupBy.Text.Trim() != "" ||
@@ -974,11 +974,11 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 
             foreach (System.Data.DataRowView row in (dgColumns.DataSource as DataView))
             {
-                QueryResultColumn col = new QueryResultColumn((string)row["Name"], (DataTypeEnum)row["DataType"], (string)(row["DescriptionCN"]));
-                col.Description = (string)(row["DescriptionCN"]);
-                col.DescriptionCN = (string)(row["DescriptionCN"]);
-                col.DescriptionTW = (string)(row["DescriptionTW"]);
-                col.DescriptionUS = (string)(row["DescriptionUS"]);
+                QueryResultColumn col = new QueryResultColumn((string)row["Name"], (DataTypeEnum)row["DataType"], row["DescriptionCN"].ToString());
+                col.Description = row["DescriptionCN"].ToString();
+                col.DescriptionCN = row["DescriptionCN"].ToString();
+                col.DescriptionTW = row["DescriptionTW"].ToString();
+                col.DescriptionUS = row["DescriptionUS"].ToString();
                 this._query.QueryResultTable.Columns.Add(col);
             }
             foreach (System.Data.DataRowView row in (dgParams.DataSource as DataView))
