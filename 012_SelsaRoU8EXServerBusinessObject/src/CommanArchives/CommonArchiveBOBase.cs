@@ -156,8 +156,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.CommanArchives
 
             LogInfo.Log("efficiency test-CommonArchiveBOBase.InPeriodValidity itemType = "+GetArchiveName()+", item.Name = "+item.Code+" begin");
 
-            // Results are cached per archive name and then per item.Code, so a second check for
-            // the same code returns the first result even when the document date differs.
+            // Results are cached per archive name and then per item.Code; only UnExist results are
+            // stored, since a date check depends on the document date.
             if (_tempHashtableCheckCache.Contains(GetArchiveName()) && ((Hashtable)_tempHashtableCheckCache[GetArchiveName()]).Contains(item.Code) == true)
             {
                 result = (ArciveCheckResult)((Hashtable)_tempHashtableCheckCache[GetArchiveName()])[item.Code];
@@ -192,16 +192,16 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.CommanArchives
                         result = ArciveCheckResult.Valid;
                     }
                 }
-                // UnExist results are cached as well, so a missing code is not queried again
+                // Only UnExist results are cached, so a missing code is not queried again
                 // during the life of this object.
                 Hashtable tmpHash = null;
-                if (!_tempHashtableCheckCache.Contains(GetArchiveName()))
+                if (result == ArciveCheckResult.UnExist && !_tempHashtableCheckCache.Contains(GetArchiveName()))
                 {
                     tmpHash = new Hashtable();
                     tmpHash.Add(item.Code, result);
                     _tempHashtableCheckCache.Add(GetArchiveName(), tmpHash);
                 }
-                else
+                else if (result == ArciveCheckResult.UnExist)
                 {
                     tmpHash = _tempHashtableCheckCache[GetArchiveName()] as Hashtable;
                     if (!tmpHash.Contains(item.Code))
@@ -266,9 +266,9 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.CommanArchives
             }
             finally
             {
-                // Runs even when an exception is thrown, so whatever _tempDataSetCache holds at
-                // that point is stored under the key.
-                if (!bUsedSubCache)
+                // Runs even when an exception is thrown; only a dataset loaded for item.Code is
+                // stored under the key.
+                if (!bUsedSubCache && _tempCodeCache == item.Code)
                 {
                     Hashtable tmpHash;
                     if (!_tempHashtableCache.Contains(GetArchiveName()))
@@ -315,6 +315,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.CommanArchives
                 //如默认对象的缓存中已存在，则取出缓存中的数据
                 _tempDataSetCache = _tempHashtableDefaultCache[GetArchiveName()] as UFDataSet;
             }
+            _tempCodeCache = null;
             LogInfo.Log("efficiency test-CommonArchiveBOBase.GetDefault GetArchiveName = " + GetArchiveName() + " end");
             // The base DefaultObject returns null; subclasses build their item from the
             // _tempDataSetCache just loaded.
