@@ -203,6 +203,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.CommanArchives
                 // Archive flags are copied onto the item so that the checks below use the current
                 // archive values rather than the document values.
                 UFDataRow row = GetInventoryItem(item.Code);
+                if (row == null)
+                    continue;
                 //查询存货档案获取是否服务性及是否配置件
                 if (row["bInvType"] == DBNull.Value)
                     item.bInvType = false;
@@ -260,6 +262,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.CommanArchives
                     CheckInventoryConfig("bconfigfree10",
                                              "cfree10",
                                              item.cconfigfree10, item.Code, item.rowno, _isbaspart, ufe);
+                    for (int n = 1; n <= 10; n++)
+                        _isbaspart = _isbaspart || CommonFunction.getBoolValue(row["bconfigfree" + n]);
                     #endregion
                 }
                 #region 存货管理批次
