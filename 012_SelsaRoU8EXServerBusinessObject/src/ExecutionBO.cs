@@ -466,21 +466,28 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             CommanArchives.EnumDataItem boundEnum = enumBo.GetEnumValueById("ex_VouchState", 0);//未绑定
             CommanArchives.EnumDataItem bounded = enumBo.GetEnumValueById("ex_VouchState", 1);//已绑定
 
-            // PrimaryView and OriginalView are read with the same index, so the two views must
-            // list the rows in the same order.
+            // Rows other than added ones are matched to OriginalView in turn, so the two views must
+            // list those rows in the same order. An added row has no original selection.
+            int originalIndex = 0;
             for (int i = 0; i < detail.Count; i++)
             {
+                string originalSel = string.Empty;
+                if (detail.PrimaryView[i].Row.RowState != UFDataRowState.Added)
+                {
+                    originalSel = detail.OriginalView[originalIndex]["selcol"].ToString();
+                    originalIndex++;
+                }
                 // A row that changes from unselected to "Y" becomes bound (enum value 1). A row
                 // that changes from "Y" to empty becomes unbound (enum value 0). Rows whose
                 // selection is unchanged keep their state.
                 if (detail.PrimaryView[i]["selcol"].ToString() == "Y"
-                    && detail.OriginalView[i]["selcol"].ToString() == string.Empty) 
+                    && originalSel == string.Empty) 
                 {
                     detail[i].ivouchstate = bounded.Id;
                     detail[i].cvouchstate = bounded.Value;
                 }
                 if (detail.PrimaryView[i]["selcol"].ToString() == string.Empty
-                    && detail.OriginalView[i]["selcol"].ToString() == "Y") 
+                    && originalSel == "Y") 
                 {
                     detail[i].ivouchstate = boundEnum.Id;
                     detail[i].cvouchstate = boundEnum.Value;
