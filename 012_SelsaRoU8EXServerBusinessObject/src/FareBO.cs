@@ -116,6 +116,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             : base(login)
         {
             _data = ufds as Fare;
+            _persist = new FarePersist(this.login);
         }
 
         #endregion
@@ -917,6 +918,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             {
                 LogFatal(GetLogContents(e));
                 WriteErrorMessage(e);
+                throw e;
             }
         }
 
