@@ -155,6 +155,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.MakeVouch
             object param = pConU8ap;
             object param2 = pAccAp;
             apVouch.Init(ref lgn, ref param, ref param2);
+            try
+            {
             string searchString = "";
             string error = "";
             int nRecord = 0;
@@ -285,8 +287,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.MakeVouch
                 }
             }
 
-            // When the save fails the exception is thrown before the COM objects and connection
-            // below are released.
+            // When the save fails the exception is thrown; the finally block below still releases
+            // the COM objects and connection.
             bool flag = apVouch.SaveVouch(xmlDom, xmlDom1, ref error, true);
 
             if (!flag)
@@ -296,12 +298,15 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.MakeVouch
                 LOG_TO_FILE(msg1);
                 throw new Exception(msg1);
             }
-            // Releases happen only on the success path, unlike UnMakeVouchSupport which releases
-            // in a finally block.
+            }
+            finally
+            {
+            // Releases happen on every path, as in UnMakeVouchSupport.
             System.Runtime.InteropServices.Marshal.ReleaseComObject(apVouch);
             System.Runtime.InteropServices.Marshal.ReleaseComObject(pAccAp);
             pConU8ap.Close();
             System.Runtime.InteropServices.Marshal.ReleaseComObject(pConU8ap);
+            }
         }
 
         /// <summary>
