@@ -394,13 +394,14 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             {
                 FaceMarkItem item = source[i];
                 // Each copy gets a fresh guid, autoid -1 and this document's ID from
-                // AddFaceMarkDetail. Only context and irowno come from the source.
+                // AddFaceMarkDetail. Only context comes from the source.
                 FaceMarkItem newItem = target[AddFaceMarkDetail()];
                 newItem.context = item.context;
-                // Setting irowno after the add brings back the source order, but the renumbering
-                // inside the next add normalises it again to 1..n.
-                newItem.irowno = item.irowno;
+                // Setting irowno past the current count keeps the copy after every earlier row;
+                // the renumbering after the loop normalises it again to 1..n.
+                newItem.irowno = target.Count + 1;
             }
+            ReSetIRowNumber(target);
         }
 
         private void CopySideMark(SideMark target, SideMark source)
@@ -410,8 +411,9 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 SideMarkItem item = source[i];
                 SideMarkItem newItem = target[AddSideMarkDetail()];
                 newItem.context = item.context;
-                newItem.irowno = item.irowno;
+                newItem.irowno = target.Count + 1;
             }
+            ReSetIRowNumber(target);
         }
     }
 }
