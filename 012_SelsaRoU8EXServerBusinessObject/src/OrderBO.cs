@@ -434,7 +434,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             _data = persist.GetData(-2) as Order;
 
             // Events stay unbound until the end, so default values do not trigger recalculation.
-            // Nothing here binds them again.
+            // They are bound again just before the new order is returned.
             _data.UnBindInnerEvents();
             header.ddate = DateTime.Parse(login.UserInfo.operDate);
             //贸易方式
@@ -567,6 +567,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             header.iflowstate = 0;
             header.ireturncount = 0;
             InitializeNewProfit();
+            _data.BindInnerEvents();
             return data;
         }
         #endregion
@@ -3302,7 +3303,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             //是否允许分批装运
             if (header.cbatchshipping != string.Empty)
             {
-                header.ibatchshippingid = enumBO.GetEnumDataIdByValue("ex_boolean", header.cbatchshipping);
+                header.ibatchshippingid = enumBO.GetEnumDataIdByValue("ex_allow", header.cbatchshipping);
             }
             //业务类型
             if (header.cbustype != string.Empty)
