@@ -820,7 +820,12 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         {
             // Finish raises each line's packed quantity to the stock-up quantity of its notice row
             // and never lowers it. A null fstockupqty counts as 0. For example, fpackqty 8 with
-            // fstockupqty 10 becomes 10, while 12 stays 12. _consignment must already be set.
+            // fstockupqty 10 becomes 10, while 12 stays 12. The notice is loaded if not already set.
+            if (_consignment == null)
+            {
+                ConsignmentPersist cp = new ConsignmentPersist(login);
+                _consignment = cp.GetData(_packing.packingHeader.consignmentid) as Consignment;
+            }
             for (int i = 0; i < _packing.packingDetail.Count; i++)
             {
                 PackingDetailItem pdi = _packing.packingDetail[i];
