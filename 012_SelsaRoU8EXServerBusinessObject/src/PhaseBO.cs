@@ -137,9 +137,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
 
                 detail.DeletePhaseParentItem(row);
                 
-                // Removing a row persists immediately, without going through Save or SaveCheck.
-                UFDataSet ds = data;
-                this.persist.Persist(ref ds);
+                // Removing a row persists immediately through Save, so pending rows are checked too.
+                this.Save();
             }
             catch (UFBizException ex)
             {
