@@ -76,8 +76,9 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         public PriceArchiveBO(LoginService login, UFDataSet ufds)
             : base(login)
         {
-            // No persister is created here, so Save, Delete and the overlap check fail on an
+            // A persister is created here too, so Save, Delete and the overlap check work on an
             // object built this way.
+            _persist = new PriceArchivePersist(this.login);
             _data = ufds as PriceArchive;
         }
 
@@ -88,6 +89,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         public PriceArchiveBO(LoginService login, PriceArchive data)
             : base(login)
         {
+            _persist = new PriceArchivePersist(this.login);
             _data = data;
         }
 
