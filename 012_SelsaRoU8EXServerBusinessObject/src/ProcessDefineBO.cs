@@ -293,6 +293,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             // The data set is passed by reference, so the persisted result replaces the one this
             // object holds.
             persist.Persist(ref ds);
+            this.data = ds;
         }
 
         /// <summary>
