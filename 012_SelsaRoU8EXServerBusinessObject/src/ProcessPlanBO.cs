@@ -113,9 +113,9 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             Int64 t = Convert.ToInt64(detail[row]["iexecutetime"]);    // 删除同组行
             for (i = Convert.ToInt32(detail.Rows.Count - 1); i > -1; i--)
             {
-                // Convert.ToInt64 of DBNull gives 0, so rows with an empty iexecutetime compare as
+                // An empty iexecutetime is taken as 0, so rows with an empty iexecutetime compare as
                 // round 0.
-                if (Convert.ToInt64(detail[i]["iexecutetime"]) == t && detail[i]["iorder"] != DBNull.Value)    // 删除行
+                if ((detail[i]["iexecutetime"] == DBNull.Value ? 0 : Convert.ToInt64(detail[i]["iexecutetime"])) == t && detail[i]["iorder"] != DBNull.Value)    // 删除行
                 {
                     RemoveDetailFromDS(i);
                 }
@@ -729,9 +729,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             }
             catch (Exception ex)
             {
-                // The exception is created but never thrown, so a failure here does not reach the
-                // caller.
-                new UFBizException("", "", "SelsaRo.U8.EX.Process.Plan.CreateDefaultErr", ex);
+                // Any failure here is passed on to the caller as a default plan error.
+                throw new UFBizException("", "", "SelsaRo.U8.EX.Process.Plan.CreateDefaultErr", ex);
             }
         }
 
@@ -763,7 +762,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             }
             catch (Exception ex)
             {
-                new UFBizException("", "", "SelsaRo.U8.EX.Process.Plan.CreateDefaultErr", ex);
+                throw new UFBizException("", "", "SelsaRo.U8.EX.Process.Plan.CreateDefaultErr", ex);
             }
         }
 
