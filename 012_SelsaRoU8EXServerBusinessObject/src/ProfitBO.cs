@@ -318,19 +318,19 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
 
         private bool ExpDefineCrossed(IExp current, IExp certain)
         {
-            if (current.cexpcode != string.Empty && certain.cexpcode.TrimEnd() != string.Empty)
+            if (!IsNull(current.cexpcode) && !IsNull(certain.cexpcode))
             {
                 ExpItem currentItem = new ExpItem(current.cexpcode, current.cexpccode);
                 ExpItem certainItem = new ExpItem(certain.cexpcode, current.cexpccode);
                 return (currentItem.Equals(certainItem));
             }
-            else if (current.cexpcode.TrimEnd() != string.Empty && certain.cexpccode.TrimEnd() != string.Empty)
+            else if (!IsNull(current.cexpcode) && !IsNull(certain.cexpccode))
             {
                 ExpItem currentItem = new ExpItem(current.cexpcode, current.cexpccode);
                 ExpItemClass certainItemClass = new ExpItemClass(certain.cexpccode);
                 return currentItem.IsChildOf(certainItemClass);
             }
-            else if (current.cexpccode.TrimEnd() != string.Empty && certain.cexpccode.TrimEnd() != string.Empty)
+            else if (!IsNull(current.cexpccode) && !IsNull(certain.cexpccode))
             {
                 ExpItemClass currentItemClass = new ExpItemClass(current.cexpccode);
                 ExpItemClass certainItemClass = new ExpItemClass(certain.cexpccode);
