@@ -1955,7 +1955,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             }
             if (header.cbatchshipping!=string.Empty)
             {
-                header.ibatchshippingid = enumBo.GetEnumDataIdByValue("ex_boolean",header.cbatchshipping);
+                header.ibatchshippingid = enumBo.GetEnumDataIdByValue("ex_allow",header.cbatchshipping);
             }
             if (header.cbustype!= string.Empty)
             {
