@@ -628,12 +628,12 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         }
 
         /// <summary>
-        /// Check order is required fields, then the concurrency check, then save. This overload
-        /// skips CheckFree, so customer and inventory validity are not checked, and the errState
-        /// argument is not passed on to SaveCheck.
+        /// Check order is archive validity, then required fields, then the concurrency check, then
+        /// save. Customer and inventory validity are checked as in Save().
         /// </summary>
         public override void Save(SelsaRo.U8.EX.Framework.ExceptionProNet.UFBizException errState)
         {
+            CheckFree();
             SaveCheck(errState, false);
             CheckUfts();
             SaveMe(Operation.StockupSave);
