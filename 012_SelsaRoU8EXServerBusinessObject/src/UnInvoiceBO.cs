@@ -358,7 +358,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject {
                 for (int i = 0; i < args.Length; i++) {
                     try {
                         if (data != null)
-                            data = null;
+                            _data = null;
                         DoUnAudit(args[i], tablename);
                     } catch (UFBizException) {
 
