@@ -1500,6 +1500,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 {
                     ArrayList closeargs = item as ArrayList;
                     mainarg = closeargs[0] as CloseArgs;
+                    bool stockFailed = false;
                     #region update ufts
                     try
                     {
@@ -1525,6 +1526,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                         }
                         catch (SelsaRo.U8.EX.Server.CurrentStockServer.CurrentStockException ex)
                         {
+                            stockFailed = true;
                             string mainCode = String.Empty;
                             foreach (CloseArgs a in closeargs)
                             {
@@ -1546,6 +1548,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                     }
                     catch (UFBizException)
                     {
+                        if (stockFailed)
+                            throw;
                     }
                     #endregion
 
