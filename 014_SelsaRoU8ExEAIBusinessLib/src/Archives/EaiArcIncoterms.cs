@@ -150,6 +150,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Archives
         {
             try
             {
+                _obj = null;
                 queryBF = new EaiArcIncotermsQueryBF();
                 LoginProductContext.SetContext(queryBF);
                 ufds = queryBF.GetArchivesLists("v_ex_incoterms", QueryString);
