@@ -134,6 +134,8 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Archives
         /// <returns>返回操作结果标识，操作成功返回"EX_EAI_OK"!操作失败返回失败提示！</returns>
         public string AddEaiMark()
         {
+            retStr = string.Empty;
+            ufe = new UFBizException();
             try
             {
                 // A fresh edit object is made on every import, so CreateBF below reuses this one
