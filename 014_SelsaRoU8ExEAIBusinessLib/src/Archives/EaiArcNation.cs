@@ -72,6 +72,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Archives
         /// <returns>返回操作结果标识，操作成功返回"EX_EAI_OK"!操作失败返回失败提示！</returns>
         public string AddEaiNation()
         {
+            retStr = string.Empty;
             try
             {
                 bf = new EaiArcNationEditBF();
