@@ -77,6 +77,8 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Archives
             try
             {
                 #region new
+                retStr = string.Empty;
+                ufe = new UFBizException();
                 bf = new EaiArcPortEditBF();
 
                 dtImport = new DataTable();
@@ -169,12 +171,13 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Archives
             {
                 ufe.AddInnerUFBizException(uf);
                 retStr = control.ReturnResourceString(uf);
+                _obj = null;
             }
             catch (System.Exception)
             {
-                // This message is stored in retStr but not returned. The caller gets whatever _obj
-                // held before, which may be null or the recordset given to the constructor.
+                // This message is stored in retStr but not returned. The caller gets null.
                 retStr = "导出信息失败！";
+                _obj = null;
             }
             finally
             {
