@@ -14,8 +14,8 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Archives
 {
     /// <summary>
     /// Imports a single trade-mode record from an ADODB recordset and lists trade-mode records.
-    /// Error state is kept in the instance fields retStr and ufe, so their values carry over
-    /// between calls on the same instance.
+    /// Error state is kept in the instance fields retStr and ufe. AddEaiTradeMode clears both
+    /// when it starts; otherwise their values carry over between calls on the same instance.
     /// </summary>
     public class EaiArcTradeMode
     {
@@ -77,6 +77,8 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Archives
             try
             {
                 #region new
+                retStr = string.Empty;
+                ufe = new UFBizException();
                 bf = new EaiArcTradeModeEditBF();
 
                 dtImport = new DataTable();
