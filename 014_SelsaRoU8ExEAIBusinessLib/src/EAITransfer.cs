@@ -262,7 +262,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib
             {
                 case "SYSTEM.BOOLEAN":
                     bool blvalue = true;
-                    if (value == "0")
+                    if (value == "0" || String.Equals(value, "False", StringComparison.OrdinalIgnoreCase))
                         blvalue = false;
                     if (value == String.Empty)
                         return DBNull.Value;
@@ -436,7 +436,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib
 
                 foreach (DataColumn column in table.Columns)
                 {
-                    builder.Append("<" + column.ColumnName + " type='" + column.DataType + "'>" + row[column.ColumnName].ToString() + "</" + column.ColumnName + ">");
+                    builder.Append("<" + column.ColumnName + " type='" + column.DataType + "'>" + System.Security.SecurityElement.Escape(row[column.ColumnName].ToString()) + "</" + column.ColumnName + ">");
                 }
 
                 if (tableType.ToLower() == "body")
