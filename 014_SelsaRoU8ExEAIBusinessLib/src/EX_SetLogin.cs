@@ -13,10 +13,12 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib
         /// <summary>
         /// Public login user information Var
         /// </summary>
+        [ThreadStatic]
         static internal clsLogin login;
         /// <summary>
         /// Current language ID
         /// </summary>
+        [ThreadStatic]
         static internal string LangID;
 
 
@@ -47,8 +49,8 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib
                 cc.TaskID = taskid;
                 EaiLog.Log("EX_SetLogin.4");
 
-                // Stored in a static field, so every BF across the process shares this context
-                // until the next SetLogin.
+                // Stored in a thread-static field, so every BF on the current thread shares this
+                // context until the next SetLogin on that thread.
                 LoginProductContext.calledContext = cc;
                 EaiLog.Log("EX_SetLogin.5");
 
@@ -75,6 +77,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib
     /// </summary>
     public class LoginProductContext
     {
+        [ThreadStatic]
         private static CalledContext _calledcontext;
 
         /// <summary>
@@ -94,8 +97,8 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib
         {
             try
             {
-                // Each call gives the container a new Context, but all of them share the same
-                // static CalledContext reference.
+                // Each call gives the container a new Context, but all of them on one thread share
+                // the same thread-static CalledContext reference.
                 container.context = new SelsaRo.U8.Framework.BizBase.Context();
                 container.context.calledContext = _calledcontext;
             }
