@@ -179,6 +179,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
         /// <returns></returns>
         public ADODB.Recordset GetHeaderList(string QueryString)
         {
+            _headerobj = null;
             try
             {
                 UFDataSet ufdsHead = CreateQueryBF().GetEAIListData(QueryString, "ccreditcode", int.MaxValue);
