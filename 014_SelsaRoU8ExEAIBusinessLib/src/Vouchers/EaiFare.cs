@@ -204,6 +204,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
         /// <returns></returns>
         public ADODB.Recordset GetDetailList(int id)
         {
+            _detailobj = null;
             try
             {
                 UFDataSet ufdsDetail = CreateQueryBF().GetEAIData(id);
