@@ -109,6 +109,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
         /// <returns></returns>
         public string AddEaiOrder()
         {
+            retStr = string.Empty;
             try
             {
                 bf = new EaiOrderBF();
@@ -210,6 +211,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
         /// <returns>返回表头信息</returns>
         public Recordset GetHeaderList(string QueryString)
         {
+            _headerobj = null;
             try
             {
                 // Header list is keyed on ccode with int.MaxValue as the limit argument, while the
@@ -237,6 +239,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
         /// <returns>返回ADODB.Recordset</returns>
         public Recordset GetDetailList(int id)
         {
+            _detailobj = null;
             try
             {
                 UFDataSet outSet = CreateQueryBF().GetEAIData(id);
