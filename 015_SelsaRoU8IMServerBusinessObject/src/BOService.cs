@@ -196,16 +196,19 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         {
             string billcodes = string.Empty;
             ImAuditArgsList list = new ImAuditArgsList();
+            Hashtable seenCodes = new Hashtable();
             // The codes seen so far are kept as one "+"-joined string, and each new code is looked
-            // up in it with IndexOf.
+            // up in seenCodes by exact match.
             billcodes = args[0].cCode.ToString();
+            seenCodes[billcodes] = true;
             list.ImAdd(args[0]);
-            // args[0] is visited again here, but its code is already in billcodes, so it is not
+            // args[0] is visited again here, but its code is already in seenCodes, so it is not
             // added twice.
             foreach (ImAuditArgs arg in args)
             {
-                if (billcodes.IndexOf(arg.cCode.ToString()) < 0)
+                if (!seenCodes.ContainsKey(arg.cCode.ToString()))
                 {
+                    seenCodes[arg.cCode.ToString()] = true;
                     billcodes += "+" + arg.cCode.ToString();
                     list.ImAdd(arg); 
                 }
@@ -221,12 +224,15 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         {
             string billcodes = string.Empty;
             ImLockArgsList list = new ImLockArgsList();
+            Hashtable seenCodes = new Hashtable();
             billcodes = args[0].cCode.ToString();
+            seenCodes[billcodes] = true;
             list.ImAdd(args[0]);
             foreach (ImLockArgs arg in args)
             {
-                if (billcodes.IndexOf(arg.cCode.ToString()) < 0)
+                if (!seenCodes.ContainsKey(arg.cCode.ToString()))
                 {
+                    seenCodes[arg.cCode.ToString()] = true;
                     billcodes += "+" + arg.cCode.ToString();
                     list.ImAdd(arg);
                 }
