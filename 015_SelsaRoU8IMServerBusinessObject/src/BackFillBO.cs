@@ -77,26 +77,26 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
             for (int i = 0; i < detailview.Count; i++)
             {
                 DataRow detailrow = detailview[i].Row;
-                // Detached rows are skipped. Reading the Original version on a newly added row
-                // would throw, so those rows are not covered by this check.
+                // Detached rows are skipped. A newly added row has no Original version, so its
+                // old values are taken as 0.
                 if (detailrow.RowState != DataRowState.Detached)
                 {
                     //现存数量
                     orignalQuantity = Convert.ToDecimal(detailrow["fquantity"] == DBNull.Value ? 0 : detailrow["fquantity"]);
                     //原有数量
-                    originalQtyOld = Convert.ToDecimal(detailrow["fquantity", DataRowVersion.Original] == DBNull.Value ? 0 : detailrow["fquantity", DataRowVersion.Original]);
+                    originalQtyOld = Convert.ToDecimal(OriginalOrNull(detailrow, "fquantity") == DBNull.Value ? 0 : OriginalOrNull(detailrow, "fquantity"));
                     //现存退货数量
                     orignaRefuselQuantity = Convert.ToDecimal(detailrow["frefusequantity"] == DBNull.Value ? 0 : detailrow["frefusequantity"]);
                     //原有退货数量
-                    originalRefuseQtyOld = Convert.ToDecimal(detailrow["frefusequantity", DataRowVersion.Original] == DBNull.Value ? 0 : detailrow["frefusequantity", DataRowVersion.Original]);
+                    originalRefuseQtyOld = Convert.ToDecimal(OriginalOrNull(detailrow, "frefusequantity") == DBNull.Value ? 0 : OriginalOrNull(detailrow, "frefusequantity"));
                     //现存件数
                     originalNum = Convert.ToDecimal(detailrow["fnum"] == DBNull.Value ? 0 : detailrow["fnum"]);
                     //原有件数
-                    originalNumOld = Convert.ToDecimal(detailrow["fnum", DataRowVersion.Original] == DBNull.Value ? 0 : detailrow["fnum", DataRowVersion.Original]);
+                    originalNumOld = Convert.ToDecimal(OriginalOrNull(detailrow, "fnum") == DBNull.Value ? 0 : OriginalOrNull(detailrow, "fnum"));
                     //现存退货件数
                     originalRefuseNum = Convert.ToDecimal(detailrow["frefusenum"] == DBNull.Value ? 0 : detailrow["frefusenum"]);
                     //原有退货件数
-                    originalRefuseNumOld = Convert.ToDecimal(detailrow["frefusenum", DataRowVersion.Original] == DBNull.Value ? 0 : detailrow["frefusenum", DataRowVersion.Original]);
+                    originalRefuseNumOld = Convert.ToDecimal(OriginalOrNull(detailrow, "frefusenum") == DBNull.Value ? 0 : OriginalOrNull(detailrow, "frefusenum"));
 
                     decimal currentNetQty = orignalQuantity - orignaRefuselQuantity;//现存-退货
                     decimal oldNetQty = originalQtyOld - originalRefuseQtyOld;//原来-退货
@@ -193,6 +193,11 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         }
 
 
+        private static object OriginalOrNull(DataRow row, string column)
+        {
+            return row.HasVersion(DataRowVersion.Original) ? row[column, DataRowVersion.Original] : DBNull.Value;
+        }
+
         private void GenerateEntityCollection_UnArrivalAndReject(string objectid, DataTable head, DataTable detail)
         {
             Decimal orignalQuantity = 0;
@@ -211,10 +216,10 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                     // 退料的事件处理 ，需要 乘上-1
                     orignalQuantity = Math.Abs( Convert.ToDecimal(detailrow["fquantity"] == DBNull.Value ? 0 : detailrow["fquantity"]));
 
-                    originalQtyOld = Math.Abs(Convert.ToDecimal(detailrow["fquantity", DataRowVersion.Original] == DBNull.Value ? 0 : detailrow["fquantity", DataRowVersion.Original]));
+                    originalQtyOld = Math.Abs(Convert.ToDecimal(OriginalOrNull(detailrow, "fquantity") == DBNull.Value ? 0 : OriginalOrNull(detailrow, "fquantity")));
                     
                     originalNum = Math.Abs(Convert.ToDecimal(detailrow["fnum"] == DBNull.Value ? 0 : detailrow["fnum"]));
-                    originalNumOld = Math.Abs(Convert.ToDecimal(detailrow["fnum", DataRowVersion.Original] == DBNull.Value ? 0 : detailrow["fnum", DataRowVersion.Original]));
+                    originalNumOld = Math.Abs(Convert.ToDecimal(OriginalOrNull(detailrow, "fnum") == DBNull.Value ? 0 : OriginalOrNull(detailrow, "fnum")));
                     // A row is queued only when its absolute quantity or absolute num changed. A
                     // pure sign flip, such as 5 → -5, produces no entity.
                     if (!(orignalQuantity - originalQtyOld == 0 && originalNum == originalNumOld))//现存变化
