@@ -1285,6 +1285,11 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                     }
                     catch (UFBizException ee)
                     {
+                        foreach (CloseArgs arg in li)
+                        {
+                            arg.bSuccessed = false;
+                            arg.ErrMessage = ee.Message;
+                        }
                     }
                 }
                
@@ -1375,6 +1380,11 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                     }
                     catch (UFBizException ee)
                     {
+                        foreach (CloseArgs arg in li)
+                        {
+                            arg.bSuccessed = false;
+                            arg.ErrMessage = ee.Message;
+                        }
                     }
 
                 }
