@@ -851,6 +851,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
 
         public DataSet GetListData(string filter, OperationType operation)
         {
+            filter = MakerFilterString(filter, operation);
             IQueryDAC qdac = DACFactory.CreateQueryDAC("IM23");
             return qdac.GetDataList(filter);
         }
