@@ -334,7 +334,10 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                             //采购入库不存在运费；
                             //采购入库单价 = 0；总金额 = 发票上的无税金额 - 结转的运费 
                             cCalcBo.CalcDetails[iRow].isvprice = 0;
-                            ht.Add(int.Parse(sAutoid), 0);//临时添加价格为0，后面再根据价格赋值
+                            if (sAutoid != "")
+                            {
+                                ht[int.Parse(sAutoid)] = 0;//临时添加价格为0，后面再根据价格赋值
+                            }
                             cCalcBo.CalcDetails[iRow].isvcost = 0; //单价
                             cCalcBo.CalcDetails[iRow].isvaprice = decimal.Parse(GetDecimal(xnd1_I, "isvquantity")) * decimal.Parse(GetDecimal(xnd1_I, "facost"));; //总金额
                             cCalcBo.CalcDetails[iRow].isvacost = double.Parse(GetDecimal(xnd1_I, "facost")); //发票上的无税单价
@@ -486,7 +489,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                                     cCalcBo.CalcDetails[iRow].SetcnlostcodeNull();
                                 }
                             }
-                            else  //发票行数少于入库行数时，取最后一张发票
+                            else if (xmlTmpListID.Count > 0)  //发票行数少于入库行数时，取最后一张发票
                             {
                                 cCalcBo.CalcDetails[iRow].cbillcode = GetAttributeValue(xmlTmpListID.Item(xmlTmpListID.Count - 1), "invoicecode");
                                 cCalcBo.CalcDetails[iRow].ibsid = int.Parse(GetDecimal(xmlTmpListID.Item(xmlTmpListID.Count - 1), "autoid"));
@@ -563,7 +566,10 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                             {
                                 decimal fTmp = fLostNatMoney - fJsNatMoney + decimal.Parse(GetDecimal(xnd_IN, "isvexpense"));
                                 cCalcBo.CalcDetails[iRow].isvprice = fTmp;
-                                ht.Add(int.Parse(sCalcDetailsAutoid), fTmp);//再次存储价格
+                                if (sCalcDetailsAutoid != "")
+                                {
+                                    ht[int.Parse(sCalcDetailsAutoid)] = fTmp;//再次存储价格
+                                }
                             }
                             //单价 = 金额 / 数量
                             cCalcBo.CalcDetails[iRow].isvcost = double.Parse(Convert.ToString(cCalcBo.CalcDetails[iRow].isvprice / decimal.Parse(GetDecimal(xnd_IN, "isvquantity"))));
@@ -907,7 +913,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                 cCalcBo.CalcHeader[0].SetcvennameNull();
             }
             string depcode = GetAttributeValue(xnd, "cdepcode");
-            if (depcode == "")
+            if (depcode == "" && xnd2 != null)
             {
                 depcode = GetAttributeValue(xnd2, "cdepcode");
             }
@@ -916,7 +922,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                 cCalcBo.CalcHeader[0].cdepcode = depcode;
             }
             string personcode = GetAttributeValue(xnd, "cpersoncode");
-            if (personcode == "")
+            if (personcode == "" && xnd2 != null)
             {
                 personcode = GetAttributeValue(xnd2, "cpersoncode");
             }
@@ -925,7 +931,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                 cCalcBo.CalcHeader[0].cpersoncode = personcode;
             }
             string ptcode = GetAttributeValue(xnd, "cptcode");
-            if (ptcode == "")
+            if (ptcode == "" && xnd2 != null)
             {
                 ptcode = GetAttributeValue(xnd2, "cptcode");
             }
@@ -933,8 +939,11 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
             {
                 cCalcBo.CalcHeader[0].cptcode = ptcode;
             }
-            cCalcBo.CalcHeader[0].csvmemo = GetAttributeValue(xnd2, "cmemo");
-            cCalcBo.CalcHeader[0].itaxrate = double.Parse(GetDecimal(xnd2, "itaxrate"));
+            if (xnd2 != null)
+            {
+                cCalcBo.CalcHeader[0].csvmemo = GetAttributeValue(xnd2, "cmemo");
+                cCalcBo.CalcHeader[0].itaxrate = double.Parse(GetDecimal(xnd2, "itaxrate"));
+            }
             cCalcBo.CalcHeader[0].cSettleType = "02";
             cCalcBo.CalcHeader[0].settletype = "3";
 
@@ -1005,7 +1014,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                     cCalcBo.CalcDetails[iRow].ibsid = int.Parse(GetDecimal(xmlTmpI.Item(i - 1), "autoid"));
                     cCalcBo.CalcDetails[iRow].cbillcode = GetAttributeValue(xmlTmpI.Item(i - 1), "ccode");
                 }
-                else
+                else if (xmlTmpI.Count > 0)
                 {
                     cCalcBo.CalcDetails[iRow].ibsid = int.Parse(GetDecimal(xmlTmpI.Item(xmlTmpI.Count - 1), "autoid"));
                     cCalcBo.CalcDetails[iRow].cbillcode = GetAttributeValue(xmlTmpI.Item(xmlTmpI.Count - 1), "ccode");
