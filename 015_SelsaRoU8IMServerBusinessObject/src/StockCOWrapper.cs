@@ -198,15 +198,16 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                 if (this._stockCo == null)
                 {
                     // IniLogin must succeed before the object is cached for use; on failure the
-                    // uninitialised instance stays in the field and is not retried on the next
+                    // uninitialised instance is not kept and initialisation is retried on the next
                     // access.
-                    this._stockCo = new Interop.UFEXStockServer.StockCOClass();
+                    Interop.UFEXStockServer.StockCO stockCo = new Interop.UFEXStockServer.StockCOClass();
 
                     string strErrMsg = string.Empty;
-                    if (!this._stockCo.IniLogin(this.vblogin, ref strErrMsg))
+                    if (!stockCo.IniLogin(this.vblogin, ref strErrMsg))
                     {
                         throw new Exception(strErrMsg);
                     }
+                    this._stockCo = stockCo;
                 }
                 return this._stockCo;
             }
