@@ -147,7 +147,8 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         protected override void CheckSourceVoucherUfts(DataSet ds, UFBizException ufe)
         {
             //非应税劳务发票 -上游单据不能被其它单据使用
-            if(ds.Tables[1].DefaultView.Count > 0 && ds.Tables[1].DefaultView[0].Row.RowState == DataRowState.Added)
+            if(ds.Tables[1].DefaultView.Count > 0 && ds.Tables[1].DefaultView[0].Row.RowState == DataRowState.Added
+                && !Convert.IsDBNull(ds.Tables[1].DefaultView[0].Row["autoid_source"]))
             {
                 BOService.CheckSourceVoucherUfts("im90" 
                     , "",Convert.ToInt32(ds.Tables[1].DefaultView[0].Row["autoid_source"])
