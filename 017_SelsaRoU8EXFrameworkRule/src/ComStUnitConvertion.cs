@@ -319,9 +319,9 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 }
                 else
                 {
-                    // With no quantity, the rate is set to 0, not cleared. This differs from
-                    // ComUnitConvertion, which derives quantity from rate and num in this case.
-                    fchangrate = 0;
+                    // With no quantity, quantity is derived from rate and num, as in
+                    // ComUnitConvertion; with no rate it stays empty.
+                    SetQuantity();
                     return;
                 }
             }
