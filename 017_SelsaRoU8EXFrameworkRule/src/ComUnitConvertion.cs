@@ -237,6 +237,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                         this.CalculateByChangrate(row, v);
                         break;
                     default:
+                        this._row = row;
                         break;
                 }
                 // Runs for every property name, including unknown ones, so the pack quantity is
