@@ -683,10 +683,16 @@ namespace SelsaRo.U8.EX.Framework.Rule
             for (int i = 0; i < _detail.PrimaryView.Count;i++ )
             {
                 _row = i;
-                fnatcommoney = GetNat(fcommoney);
+                if (fcommoney == SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue || fexchrate == SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue)
+                    fnatcommoney = SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue;
+                else
+                    fnatcommoney = GetNat(fcommoney);
 
             }
-            fnatgeneralcommoney = GetNat(fgeneralcommoney);
+            if (fgeneralcommoney == SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue || fexchrate == SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue)
+                fnatgeneralcommoney = SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue;
+            else
+                fnatgeneralcommoney = GetNat(fgeneralcommoney);
         }
 
         /// <summary>
@@ -819,8 +825,11 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 if (icomcriterionid == 1 && icomruleid == 0 
                     && _detail.TableName != "CreditDetail")
                 {
-                    fcommoney = Formula.DecimalMultiply(ffobmoney, fcomrate,
-                        option.dataPrecisionOpt.iMoneyDec);
+                    if (ffobmoney == SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue)
+                        fcommoney = SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue;
+                    else
+                        fcommoney = Formula.DecimalMultiply(ffobmoney, fcomrate,
+                            option.dataPrecisionOpt.iMoneyDec);
                 }
                 if (icomcriterionid == 1 && icomruleid == 1
                     && _detail.TableName != "CreditDetail")
