@@ -123,8 +123,8 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 isnull2 = true;
             }
 
-            // Both sides empty returns before the sentinel checks, so a zero on one side and the
-            // sentinel on the other falls through and returns false.
+            // Both sides empty returns before the sentinel checks; sides that hold the sentinel are
+            // settled after those checks.
             if (isnull1 && isnull2)
             {
                 return true;
@@ -139,6 +139,10 @@ namespace SelsaRo.U8.EX.Framework.Rule
             {
 
                 isnull2 = true;
+            }
+            if (isnull1 && isnull2)
+            {
+                return true;
             }
             // Example with numpoint 2: 1.005 rounds to 1.01 and 1.014 rounds to 1.01, so they are
             // equal; 1.015 rounds to 1.02 and is not.
