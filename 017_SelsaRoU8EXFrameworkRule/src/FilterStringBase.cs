@@ -159,8 +159,12 @@ namespace SelsaRo.U8.EX.Framework.Rule
         /// <returns></returns>
         public virtual string MakeHeaderFilterString(string filterString)
         {
-            // Unlike MakeFilterString, the caller's filter is not wrapped here, so a header filter
-            // containing a top-level "or" must bring its own parentheses.
+            // As in MakeFilterString, the caller's filter is parenthesised so that an "or" inside
+            // it cannot swallow the permission and state conditions joined after it with "and".
+            if (!string.IsNullOrEmpty(filterString) && filterString.Trim().Length != 0)
+            {
+                filterString = "(" + filterString + ")";
+            }
             string strResult = filterString;
             //数据权限
             strResult = AddAuthString(strResult);
