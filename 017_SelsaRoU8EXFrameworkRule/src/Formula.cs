@@ -39,7 +39,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             }
             d = Decimal.Round(d, idec, MidpointRounding.AwayFromZero);
             // Results above 999999999999.999999 after rounding are rejected as an overflow.
-            if (d > Decimal.Parse("999999999999.999999"))
+            if (d > Decimal.Parse("999999999999.999999", System.Globalization.CultureInfo.InvariantCulture))
                 throw new UFBizException(string.Empty,string.Empty, "SelsaRo.U8.EX.Common.ValueOverFlow");
             return d;
         }
