@@ -466,11 +466,12 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     SetBizDate(item);
                     // The typed value is used because the row may not hold it yet. Blank input
                     // becomes "no date", which makes the collection date come out empty.
-                    item.dCreditStart = (o == null || o == DBNull.Value || o.ToString().Trim().Length == 0) ? UFNull.DateValue : Convert.ToDateTime(o);
+                    bool blankStart = (o == null || o == DBNull.Value || o.ToString().Trim().Length == 0);
+                    item.dCreditStart = blankStart ? UFNull.DateValue : Convert.ToDateTime(o);
                     item.iCreditDays = icreditdays;
                     // iCreditDays is set explicitly on the item above, so only the collection date
                     // is recomputed. The start date and day count stay as they are on the row.
-                    dgatheringdate = item.dGatheringDate;
+                    dgatheringdate = blankStart ? UFNull.DateValue : item.dGatheringDate;
                     break;
                 case _icreditdays:
                     item = GetGatheringPlanItem();
