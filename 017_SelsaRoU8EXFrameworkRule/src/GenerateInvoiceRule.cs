@@ -195,8 +195,10 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     else
                     {
                         // The net price is grossed up by the tax rate before commission is taken
-                        // off. For example, price 10 × qty 5 × 1.13 - 2 gives 54.5.
-                        return ConvertToDecimal(currentRow["fprice"]) * outQty * (1 + ConvertToDecimal(currentRow["ftaxrate"]) / 100) - ConvertToDecimal(currentRow["fcommoney"]);
+                        // off, and the result is brought back to net. For example,
+                        // (price 10 × qty 5 × 1.13 - 2) / 1.13 gives about 48.23.
+                        Decimal taxFactor = 1 + ConvertToDecimal(currentRow["ftaxrate"]) / 100;
+                        return (ConvertToDecimal(currentRow["fprice"]) * outQty * taxFactor - ConvertToDecimal(currentRow["fcommoney"])) / taxFactor;
                     }
                 }
             }
