@@ -92,7 +92,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     break;
 
                 case UFBizOperationTypeEnum.Delete:
-                    filter = "(isnull(iswfcontrolled,0) = 0 and isnull(iverifystate , 0) <> 0) and isnull(ccloser,'') = '' and isnull(clinecloser,'') = '' and isnull(bdraft,0) =0 and iversion = 1";
+                    filter = "(isnull(iswfcontrolled,0) = 0 and isnull(iverifystate , 0) <> 2) and isnull(ccloser,'') = '' and isnull(clinecloser,'') = '' and isnull(bdraft,0) =0 and iversion = 1";
 
                     break;
 
