@@ -45,10 +45,10 @@ namespace SelsaRo.U8.EX.Framework.Rule
         ///<returns></returns>
         public override string MakeFilterString(string filterString)
         {
-            // Always empty, which drops the caller's filter as well as permissions, so a query
-            // built from it is unfiltered. MakeHeaderFilterString is not overridden and still
+            // Uses the base implementation, which keeps the caller's filter and adds the
+            // data-permission conditions. MakeHeaderFilterString is not overridden and also
             // applies both.
-            return string.Empty;
+            return base.MakeFilterString(filterString);
         }
 
 
