@@ -75,7 +75,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             }
             else
             {
-                strResult = filterString + " and " + sAuthString;
+                strResult = "(" + filterString + ") and " + sAuthString;
             }
 
             return strResult;
