@@ -79,9 +79,8 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     return;
                 }
                 // The cached currency is static, so it is shared by every instance in the process
-                // and keeps the currency looked up first, even if a later header names another
-                // statistical currency.
-                if (staticForeign == null)
+                // and is looked up again when a header names another statistical currency.
+                if (staticForeign == null || staticForeign.Name.ToLower() != staticName.ToLower())
                 {
                     UFDataSet ds = _ibf.GetForeignCurrency("foreigncurrency", staticName);
                     if (ds == null || ds.Tables.Count <= 0 || ds.Tables[0].Rows.Count<=0)
