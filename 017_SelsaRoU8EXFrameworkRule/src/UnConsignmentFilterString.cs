@@ -96,7 +96,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     if (SelsaRo.U8.EX.Framework.SystemInfo.SystemOption.OptionRepManager.Option(login.Context).bSupprotMultiInvoice)
                     {
                         //支持
-                        sqlString = " isnull(iverifystate , 0) =2 and isnull(ccloser,'') = '' and isnull(clinecloser,'') = '' and (isnull(fquantity,0) - isnull(funinvoiceqty,0) < 0 or( isnull(funinvoiceqty,0) = 0 )) ";
+                        sqlString = " isnull(iverifystate , 0) =2 and isnull(ccloser,'') = '' and isnull(clinecloser,'') = '' and (isnull(fquantity,0) - isnull(funinvoiceqty,0) > 0 or( isnull(funinvoiceqty,0) = 0 )) ";
                     }
                     else
                     {
