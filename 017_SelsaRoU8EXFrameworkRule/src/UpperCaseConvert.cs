@@ -429,9 +429,9 @@ namespace SelsaRo.U8.EX.Framework.Rule
         }
         private static void GetSplitYI(string InputStr, ref string StrBeforeYI, ref string StrAfterYI)
         {
-            // Values above Num8 are split before their last eight digits; the limit check above
+            // Values of Num8 and above are split before their last eight digits; the limit check above
             // keeps the front part to at most eight digits.
-            if (Convert.ToInt64(InputStr) > Num8)
+            if (Convert.ToInt64(InputStr) >= Num8)
             {
                 StrBeforeYI = InputStr.Substring(0, InputStr.Length - Num8.ToString().Length + 1);
                 StrAfterYI = InputStr.Substring(InputStr.Length - Num8.ToString().Length + 1, Num8.ToString().Length - 1);
@@ -444,10 +444,10 @@ namespace SelsaRo.U8.EX.Framework.Rule
         }
         private static string TrimNegative(string Str)
         {
-            // The check trims the string but the cut does not, so leading spaces before the minus
-            // sign cut the wrong character.
+            // Both the check and the cut work on the trimmed string, so leading spaces before the
+            // minus sign are dropped with it.
             if (Str.Trim().StartsWith("-"))
-                return Str.Substring(1, Str.Length - 1);
+                return Str.Trim().Substring(1, Str.Trim().Length - 1);
             else
                 return Str;
         }
