@@ -217,6 +217,11 @@ namespace SelsaRo.U8.EX.Framework.Rule
             }
         }
 
+        private static decimal OrZero(decimal value)
+        {
+            return value == UFNull.DecimalValue ? 0 : value;
+        }
+
         private void Calculate(object v, string propertyname)
         {
             // Clearing a field sets it and the volumes that depend on it to 0, not to null.
@@ -261,9 +266,9 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     case _flength:
                         flength = decimal.Parse(v.ToString());
                         //长X高X宽
-                        fvolume = Formula.DecimalMultiply(flength * fheight, fwidth, option.dataPrecisionOpt.iPackParameterDgt);
+                        fvolume = Formula.DecimalMultiply(flength * OrZero(fheight), OrZero(fwidth), option.dataPrecisionOpt.iPackParameterDgt);
                         //长X高X宽*箱数
-                        cvolumes = Formula.DecimalMultiply(flength * fheight * fwidth, fpackqty, option.dataPrecisionOpt.iPackParameterDgt);
+                        cvolumes = Formula.DecimalMultiply(flength * OrZero(fheight) * OrZero(fwidth), OrZero(fpackqty), option.dataPrecisionOpt.iPackParameterDgt);
                         break;
                     case _fwidth:
                         fwidth = decimal.Parse(v.ToString());
