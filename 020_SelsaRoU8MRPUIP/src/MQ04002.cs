@@ -690,9 +690,8 @@ namespace SelsaRo.U8.MRP.UIP
                 __ds.Tables[0].Columns.Add(@"SoType");
                 for (int i = 0; i < __ds.Tables[0].Rows.Count; i++)
                 {
-                    // Every reload clears the selection, even when SelectAll is on. Selection is
-                    // reapplied only when SelectAll is set again.
-                    __ds.Tables[0].Rows[i][@"selcol"] = string.Empty;
+                    // Every reload applies the current SelectAll choice to each row.
+                    __ds.Tables[0].Rows[i][@"selcol"] = SelectAll;
                     int status = Convert.ToInt32(__ds.Tables[0].Rows[i][@"Status"]);
                     DateTime preDate = Convert.ToDateTime(__ds.Tables[0].Rows[i][@"DemDate"]);
                     int soType = Convert.ToInt32(__ds.Tables[0].Rows[i][@"Type"]);
