@@ -414,7 +414,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
             if (joinAccountCodeXX.Length > 0)
             {
                 myArgs.JoinFirmInfo.Add(ReportInfoEnum.RelatedSubsidiaryCode, joinAccountCodeXX.Split(Convert.ToChar(",")));
-                myArgs.JoinFirmInfo.Add(ReportInfoEnum.RelatedSubsidiaryName, joinAccountCodeXX.Split(Convert.ToChar(",")));
+                myArgs.JoinFirmInfo.Add(ReportInfoEnum.RelatedSubsidiaryName, joinAccountNameXX.Split(Convert.ToChar(",")));
             }
             #endregion
 
@@ -564,7 +564,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
             if (joinAccountCodeHX.Length > 0)
             {
                 myArgs.JoinFirmInfo.Add(ReportInfoEnum.RelatedSubsidiaryCode, joinAccountCodeHX.Split(Convert.ToChar(",")));
-                myArgs.JoinFirmInfo.Add(ReportInfoEnum.RelatedSubsidiaryName, joinAccountCodeHX.Split(Convert.ToChar(",")));
+                myArgs.JoinFirmInfo.Add(ReportInfoEnum.RelatedSubsidiaryName, joinAccountNameHX.Split(Convert.ToChar(",")));
             }
             #endregion
 
