@@ -471,8 +471,8 @@ namespace SELSARO.SYDAFEN.BusinessFacade
 			StringReader sr1=new StringReader(xmlSurfaceData);
 
 
-			ds.ReadXml(sr);
-			surfaceData.ReadXml(sr1);
+			ds.ReadXml(sr, XmlReadMode.InferSchema);
+			surfaceData.ReadXml(sr1, XmlReadMode.IgnoreSchema);
 			sr1.Close();
 			sr.Close();
 
@@ -1362,8 +1362,8 @@ namespace SELSARO.SYDAFEN.BusinessFacade
 					else
 					{
 						addResult=addTemp;
-						j=i;
 						sampleDs.Tables[0].Rows[j].Delete();						
+						j=i;
 					}
 				}
 				else
