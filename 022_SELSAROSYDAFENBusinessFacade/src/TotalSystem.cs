@@ -346,7 +346,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
             // Columns 0 and 1 are kept always, and the loop walks backwards so RemoveAt does not
             // shift columns not yet visited. Only aliases the caller asked for survive; aliases
             // pulled in only by formulas are dropped after their sums have been used.
-            for (int i = colCount - 1; i > 2; i--)
+            for (int i = colCount - 1; i > 1; i--)
             {
                 string varyAlias = dt.Columns[i].ColumnName;
                 if (!varyHashPartOfHead.ContainsKey(varyAlias))
