@@ -131,8 +131,8 @@ namespace SELSARO.SYDAFEN.BusinessFacade
 
         public SYDAFEN.Common.Data.VoucherTemplateData GetAllVoucherTemplateList(int sampleID)
         {
-            // The call goes ahead only when sampleID equals 0; any other value fails this check.
-            ApplicationAssert.CheckCondition(sampleID == 0, resMgr.GetString("Error.SampleIDIsNullError"), ApplicationAssert.LineNumber);
+            // The call goes ahead only when sampleID is not 0; a zero value fails this check.
+            ApplicationAssert.CheckCondition(sampleID != 0, resMgr.GetString("Error.SampleIDIsNullError"), ApplicationAssert.LineNumber);
             SYDAFEN.Common.Data.VoucherTemplateData voucherTemplateData = new VoucherTemplateData();
 
             using (VoucherTemplateAccess voucherTemplateAccess = new VoucherTemplateAccess(this.GetAccConnStr()))
