@@ -373,9 +373,10 @@ namespace UFIDA.U8.UAP.IDE.ReportDataGuide
             {
                 this.WizardPages.Insert(selPageIndex++, this.wpSelFunc);
             }
-            // selPageIndex is not advanced after the last insert because nothing else follows it.
+            // The entity page goes right after the function page, wherever that page now sits.
             if (!this.WizardPages.Contains(this.wpSelEntity) && this.Context.QueryType == QueryTypeEnum.ERQuery)
             {
+                selPageIndex = this.WizardPages.IndexOf(this.wpSelFunc) + 1;
                 this.WizardPages.Insert(selPageIndex, this.wpSelEntity);
             }
         }
