@@ -361,8 +361,8 @@ namespace SelsaRo.U8.BO.BE
             DataTable detail = _DataSource.Table.DataSet.Tables["ComponentRemarks"];
             dv = new DataView(detail, "OpComponentId=" + sid, "SortSeq ASC",
                               DataViewRowState.CurrentRows);
-            // This uses the same item name as the ComponentLocs source for the same component ID.
-            objName = "ComponentLocs_" + sid;
+            // This uses an item name distinct from the ComponentLocs source for the same component ID.
+            objName = "ComponentRemarks_" + sid;
             param = new object[] { id };
         }
 
