@@ -102,21 +102,22 @@ namespace SelsaRo.U8.BO.BE
 		/// </summary>
 		private void __CheckPartId(int id)
 		{
-			// Uses the current Parent, not id; this throws when ParentId is null.
-			if (!(Parent.Inventory.PartOption.BeBomParent))
+			// Uses the part for id, not the current Parent.
+			BASBE.PartRefItem part = BASBE.PartRef.Instance[id];
+			if (!(part.Inventory.PartOption.BeBomParent))
 			{
 
 				SelsaRo.U8.Framework.BE.Exceptions.ReferenceChangedItem item =
-					new SelsaRo.U8.Framework.BE.Exceptions.ReferenceChangedItem(Parent.InvCode);
+					new SelsaRo.U8.Framework.BE.Exceptions.ReferenceChangedItem(part.InvCode);
 				SelsaRo.U8.Framework.BE.Exceptions.ReferenceChangedException refBe =
 					BASBE.Exceptions.BASRefExceptionFactory.CreateReferenceChangedException(
 						SelsaRo.U8.BAS.BE.EnumBASRefType.CommonPart, item);
-				throw new CheckException(-1011034, this, CResource.CreateResource("U8.BOM.1011034" /*不是父件*/, Parent.InvCode), refBe);
+				throw new CheckException(-1011034, this, CResource.CreateResource("U8.BOM.1011034" /*不是父件*/, part.InvCode), refBe);
 			}
 
 			if (id == SharingPartId)
 			{
-				throw new CheckException(-1014055, this, CResource.CreateResource("U8.SFC.1014055", Parent.InvCode)/*父件是共享件*/);
+				throw new CheckException(-1014055, this, CResource.CreateResource("U8.SFC.1014055", part.InvCode)/*父件是共享件*/);
 			}
 			if (C.BFBom_IsExistBomByParentId(id, this))
 			{
