@@ -567,7 +567,7 @@ namespace SelsaRo.U8.BO.BE {
 
 			// This is a final guard after the reset. It reads ComponentOpt, which creates an
 			// options row if none exists yet.
-			if (ComponentOpt.WIPType != EnumWIPType.TrackByCategory)
+			if (bpFlag && ComponentOpt.WIPType != EnumWIPType.TrackByCategory)
 			{
                 throw new CheckException(this, CResource.CreateResource("U8.BOM.1011078"));
 			}
