@@ -183,7 +183,9 @@ namespace SelsaRo.U8.BO.BE
         /// </summary>
         protected void __CheckPart()
         {
-            // Part is read without a null check, so this expects PartId to be set.
+            // A row without a PartId has no part to check.
+            if(this.Part == null)
+                return;
             if(!this.Part.Inventory.PartOption.BeBomComponent)
             {
                 ReferenceChangedItem item = new ReferenceChangedItem(this.Part.InvCode);
