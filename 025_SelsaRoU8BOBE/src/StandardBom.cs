@@ -280,10 +280,10 @@ namespace SelsaRo.U8.BO.BE
             }
             if (this.ItemState != DataRowState.Added)
             {
-              // Both reads take the Original version, so the two values always match and the date
-              // check below never runs.
+              // The Original and Current values are compared; the date check below runs only when
+              // the effective date has changed.
               object oldVersionEffDate = this._DataSource["VersionEffDate",DataRowVersion.Original];
-              object newVersionEffDate = this._DataSource["VersionEffDate",DataRowVersion.Original];
+              object newVersionEffDate = this._DataSource["VersionEffDate",DataRowVersion.Current];
               if (!oldVersionEffDate.Equals(newVersionEffDate))
                 __CheckParentVersionEffDate();
             }
