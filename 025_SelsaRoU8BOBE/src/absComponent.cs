@@ -429,8 +429,8 @@ namespace SelsaRo.U8.BO.BE
                 if (bpFlag)
                     throw new CheckException(this, CResource.CreateResource("U8.BOM.1011017"));//“设置替代料时，不能再设置为副品。”
             }
-            // When the OptionsId is null, no option row is created here. The check of WIPType
-            // further down still reads ComponentOpt, and that read creates an empty option row.
+            // When the OptionsId is null, no option row is created here. For a byproduct, the check
+            // of WIPType further down still reads ComponentOpt, and that read creates an empty option row.
             if (bpFlag && !this.IsPropertyNull("OptionsId"))
             {
                 this.ComponentOpt.SetWIPType(EnumWIPType.PushOp);
@@ -440,9 +440,9 @@ namespace SelsaRo.U8.BO.BE
             // When the flag is cleared, ProductType is reset to Component. When it is set,
             // ProductType is left as it is.
             this.__RSetProductType(bpFlag);
-            // This runs for both flag values. A non-byproduct whose WIPType is not PushOp is
-            // rejected here too.
-            if (this.ComponentOpt.WIPType != EnumWIPType.PushOp)
+            // This runs only for a byproduct. A byproduct whose WIPType is not PushOp is
+            // rejected here.
+            if (bpFlag && this.ComponentOpt.WIPType != EnumWIPType.PushOp)
             {
                 throw new CheckException(this, CResource.CreateResource("U8.BOM.1011078"));//“副件必须是组件推转不能选择了其他属性。”
             }
