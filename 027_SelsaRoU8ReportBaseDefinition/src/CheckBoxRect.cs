@@ -24,8 +24,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
             _ForeColor = Color.MidnightBlue;
             _Type = "CheckBox";
             // Each constructor hooks the field's own DataSource; assigning a different instance
-            // through the DataSource setter leaves the new one unhooked, so its changes skip the
-            // Boolean check.
+            // through the DataSource setter moves the hook to the new one.
             _DataSource.DataSourceChanged += new EventHandler( _DataSource_DataSourceChanged );
         }
 
@@ -102,8 +101,8 @@ namespace SelsaRo.U8.Report.BaseDefinition
             cbr.BorderColor = this.BorderColor;
             cbr.BorderSide = (BorderSide)this.BorderSide.Clone();
             cbr.BorderWidth = this.BorderWidth;
-            // This new DataSource replaces the one the constructor hooked, so the clone's binding
-            // changes are not type-checked.
+            // This new DataSource replaces the one the constructor hooked, and the setter hooks it
+            // in its place.
             cbr.DataSource = new DataSource();
             cbr.Font = this.Font;
             cbr.ForeColor = this.ForeColor;
@@ -319,7 +318,11 @@ namespace SelsaRo.U8.Report.BaseDefinition
             }
             set
             {
+                if ( _DataSource != null )
+                    _DataSource.DataSourceChanged -= new EventHandler( _DataSource_DataSourceChanged );
                 _DataSource = value;
+                if ( _DataSource != null )
+                    _DataSource.DataSourceChanged += new EventHandler( _DataSource_DataSourceChanged );
             }
         }
 
