@@ -62,7 +62,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
 
         /// <summary>
         /// Every constructor subscribes to the initial _MapName; a DataSource assigned through
-        /// MapName is not subscribed.
+        /// MapName is subscribed by the setter.
         /// </summary>
         public Column()
         {
@@ -127,7 +127,10 @@ namespace SelsaRo.U8.Report.BaseDefinition
             // empty type also switches them off here.
             set
             {
+                if (this._MapName != null)
+                    this._MapName.DataSourceChanged -= new EventHandler(_MapName_DataSourceChanged);
                 this._MapName = value;
+                this._MapName.DataSourceChanged += new EventHandler(_MapName_DataSourceChanged);
 
                 //校验
                 if (this._MapName.Type != "Int"
@@ -443,7 +446,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
             c.Name = this._Name;
             c.Type = this._Type;
             c.Caption = this._Caption;
-            // Assigned through the setter, so the cloned DataSource is not subscribed to
+            // Assigned through the setter, so the cloned DataSource is subscribed to
             // _MapName_DataSourceChanged on the copy.
             c.MapName = this._MapName.Clone();
             c.Width = this._Width;
