@@ -96,7 +96,9 @@ namespace SelsaRo.U8.Report.BaseDefinition
 				// The image is held in Text as a Base64 string. Bad Base64 or bytes that are not
 				// an image throw, and the catch below falls back to h.
 				byte[] bmpBytes = Convert.FromBase64String(_Text);
-				System.Drawing.Image image = System.Drawing.Image.FromStream(new MemoryStream(bmpBytes));
+				using (MemoryStream mStream = new MemoryStream(bmpBytes))
+				using (System.Drawing.Image image = System.Drawing.Image.FromStream(mStream))
+				{
 				switch (_SizeMode)
 				{
 					case System.Windows.Forms.PictureBoxSizeMode.AutoSize:
@@ -117,6 +119,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
 						break;
 				}
 				return retValue;
+				}
 			}
 			catch (Exception)
 			{
@@ -191,9 +194,9 @@ namespace SelsaRo.U8.Report.BaseDefinition
 			{
 				Rectangle vRect = Rectangle.Empty;
 				byte[] bmpBytes = Convert.FromBase64String(_Text);
-				MemoryStream mStream = new MemoryStream(bmpBytes);
-
-				System.Drawing.Image img = System.Drawing.Image.FromStream(mStream);
+				using (MemoryStream mStream = new MemoryStream(bmpBytes))
+				using (System.Drawing.Image img = System.Drawing.Image.FromStream(mStream))
+				{
 				switch (_SizeMode)
 				{
 					case System.Windows.Forms.PictureBoxSizeMode.AutoSize:
@@ -243,6 +246,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
 				// The image is drawn after the background and the border, so it is painted over
 				// the border.
 				g.DrawImage(img, vRect);
+				}
 			}
 			catch
 			{
@@ -320,7 +324,15 @@ namespace SelsaRo.U8.Report.BaseDefinition
 			}
 			set
 			{
+				if (_DataSource != null)
+				{
+					_DataSource.DataSourceChanged -= new EventHandler(_DataSource_DataSourceChanged);
+				}
 				_DataSource = value;
+				if (_DataSource != null)
+				{
+					_DataSource.DataSourceChanged += new EventHandler(_DataSource_DataSourceChanged);
+				}
 			}
 		}
 
