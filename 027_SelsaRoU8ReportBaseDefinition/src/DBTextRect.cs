@@ -101,7 +101,15 @@ namespace SelsaRo.U8.Report.BaseDefinition
 			}
 			set
 			{
+				if (_DataSource != null)
+				{
+					_DataSource.DataSourceChanged -= new EventHandler(DataSource_DataSourceChanged);
+				}
 				_DataSource = value;
+				if (_DataSource != null)
+				{
+					_DataSource.DataSourceChanged += new EventHandler(DataSource_DataSourceChanged);
+				}
 			}
 		}
 
