@@ -133,10 +133,17 @@ namespace SelsaRo.U8.Report.BaseDefinition
 			}
 			set
 			{
+				// Only a change from landscape back to portrait turns a wide size upright, so a
+				// stored portrait layout keeps the size it was saved with.
+				bool swap=value ? this._Size.Width<this._Size.Height : this._bLandScape && this._Size.Width>this._Size.Height;
 				this._bLandScape=value;
-				if(value && this._Size.Width<this._Size.Height)
+				if(swap)
 				{
 					this._Size=new Size(this._Size.Height,this._Size.Width);
+					if(Resized != null)
+					{
+						Resized(this,null);
+					}
 				}
 			}
 		}
