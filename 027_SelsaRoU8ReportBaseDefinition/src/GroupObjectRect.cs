@@ -27,8 +27,8 @@ namespace SelsaRo.U8.Report.BaseDefinition
 
 		public GroupObjectRect()
 		{
-			// Both constructors subscribe to the initial DataSource only; a source assigned later
-			// through the DataSource setter is not subscribed.
+			// Both constructors subscribe to the initial DataSource; the DataSource setter moves
+			// the subscription to any source assigned later.
 			_DataSource.DataSourceChanged	+=	new EventHandler(DataSource_DataSourceChanged);
 		}
 
@@ -73,6 +73,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
 			obj.Z_Order=this.Z_Order;
 			obj.LineBeginner=this.LineBeginner;
 			obj.Precision=this.Precision;
+			obj.PreOutEvent=this.PreOutEvent;
 			return obj;
 		}
 
@@ -95,7 +96,15 @@ namespace SelsaRo.U8.Report.BaseDefinition
 			}
 			set
 			{
+				if(_DataSource!=null)
+				{
+					_DataSource.DataSourceChanged	-=	new EventHandler(DataSource_DataSourceChanged);
+				}
 				_DataSource		=	value;
+				if(_DataSource!=null)
+				{
+					_DataSource.DataSourceChanged	+=	new EventHandler(DataSource_DataSourceChanged);
+				}
 			
 			}
 		}
