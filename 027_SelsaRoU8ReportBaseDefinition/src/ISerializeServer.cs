@@ -323,7 +323,11 @@ namespace SelsaRo.U8.Report.BaseDefinition
 			iReport.DataSource = new DataSource(dataSource);
 			if( window.HasAttribute("RowFilter") ) iReport.RowFilter = window.GetAttribute("RowFilter");
 			if( window.HasAttribute("ShowStyle") ) iReport.ShowStyle = (ShowStyle)System.Convert.ToInt32(window.GetAttribute("ShowStyle"));
-			if( window.HasAttribute("Script") ) iReport.Script = window.GetAttribute("Script");
+			if( window.HasAttribute("Script") )
+			{
+				iReport.Script = window.GetAttribute("Script");
+				_script = window.GetAttribute("Script");
+			}
 			// These casts assume the attribute is present only for a matching report kind.
 			// GetObjectData writes the voucher attributes only for IVoucher and the page
 			// attributes only for IGeneralReport, so a mismatched blob throws
