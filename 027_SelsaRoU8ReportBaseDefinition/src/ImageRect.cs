@@ -105,6 +105,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
 						h	=	this.h;
 						break;
 				}
+				img.Dispose();
 				return h;
 			}
 			catch(Exception e1)
@@ -211,6 +212,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
 					g.DrawLine(pen, this.x, this.y + this.h, this.x + this.w, this.y + this.h);
 				}
 				g.DrawImage(img, r);
+				img.Dispose();
 			}
 			catch(Exception e1)
 			{
