@@ -60,7 +60,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
             rect.BorderSide = (BorderSide)this.BorderSide.Clone();            
             rect.BorderWidth = this.BorderWidth;            
             // The copy gets its own unbound data field, so binding one element never rebinds the
-            // other.
+            // other. The setter hooks the Boolean check onto it.
             rect.DataSource = new DataSource();            
             rect.Font = this.Font;            
             rect.ForeColor = this.ForeColor;            
@@ -222,7 +222,11 @@ namespace SelsaRo.U8.Report.BaseDefinition
             }
             set
             {
+                if (this._DataSource != null)
+                    this._DataSource.DataSourceChanged -= new EventHandler(this._DataSource_DataSourceChanged);
                 this._DataSource = value;
+                if (this._DataSource != null)
+                    this._DataSource.DataSourceChanged += new EventHandler(this._DataSource_DataSourceChanged);
             }
         }
 
