@@ -215,6 +215,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
             
             // advance again
             x +=ox; y +=oy;
+            saveAsRect();
         }
 
 		/// <summary>
