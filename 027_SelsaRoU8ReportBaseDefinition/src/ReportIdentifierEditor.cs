@@ -203,8 +203,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
                     ParentNode.Tag = null;
                     tvwReport.Nodes.Add(ParentNode);
                     //在这里去掉本报表
-                    if ((Guid)dv[row]["Guid"] != this._reportIdentifier.Guid
-                        && (Guid)dv[row]["Guid"] != this._reportIdentifier.MyGuid)
+                    if ((Guid)dv[row]["Guid"] != this._reportIdentifier.MyGuid)
                     {
                         NewNode = new TreeNode(dv[row]["ViewName"].ToString());
                         NewNode.Tag = dv[row]["Guid"];
