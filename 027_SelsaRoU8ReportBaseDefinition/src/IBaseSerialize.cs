@@ -130,10 +130,11 @@ namespace SelsaRo.U8.Report.BaseDefinition
 		/// <summary>
 		/// Saves the report as a new one under its current Guid and code.
 		/// </summary>
-		public static void SaveReportAs(ReportModel rm, SqlConnection conn, SqlTransaction tran)
+		public static void SaveReportAs(ReportModel rm, SqlConnection conn, SqlTransaction tran, string systemid)
 		{
 			SqlCommand cmd = Procedure(conn, tran, "VQD_Rpt_SaveReportAs");
 			AddReport(cmd, rm);
+			cmd.Parameters.Add(new SqlParameter("@cSystemID", systemid));
 			Execute(cmd, delegate(decimal nts) { rm.ts = nts; });
 		}
 

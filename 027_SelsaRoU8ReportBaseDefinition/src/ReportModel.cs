@@ -114,8 +114,8 @@ namespace SelsaRo.U8.Report.BaseDefinition
         /// <param name="tran">数据库事务</param>
         public void SaveReportAs(SqlConnection conn, SqlTransaction tran)
         {
-            // Unlike Save and Delete, this call does not pass the system id.
-            IBaseSerialize.SaveReportAs(this, conn, tran);
+            // Like Save and Delete, this call passes the system id.
+            IBaseSerialize.SaveReportAs(this, conn, tran, _SystemId);
         }
 
         /// <summary>
