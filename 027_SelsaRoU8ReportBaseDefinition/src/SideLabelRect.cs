@@ -64,6 +64,8 @@ namespace SelsaRo.U8.Report.BaseDefinition
             sl.Y=this.Y;
             sl.Z_Order=this.Z_Order;
             sl.LineBeginner = LineBeginner;
+            sl.CusDefine=this.CusDefine;
+            sl.PreOutEvent=this.PreOutEvent;
             return sl;
         }
 
