@@ -42,8 +42,8 @@ namespace SelsaRo.U8.Report.BaseDefinition
 
         public  Drawing Clone()
         {
-            // The copy is built as a GroupObjectRect and filled from this object's properties.
-            GroupObjectRect so=new GroupObjectRect();
+            // The copy is built as a SortObjectRect and filled from this object's properties.
+            SortObjectRect so=new SortObjectRect();
             so.AddHeight=this.AddHeight;
             so.AutoHeight=this.AutoHeight;
             so.BackColor=this.BackColor;
@@ -73,6 +73,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
             so.Z_Order=this.Z_Order;
             so.LineBeginner = LineBeginner;
             so.Precision = Precision;
+            so.PreOutEvent = PreOutEvent;
             return so;
         }
         #endregion
@@ -100,7 +101,15 @@ namespace SelsaRo.U8.Report.BaseDefinition
             }
             set
             {
+                if (this._DataSource != null)
+                {
+                    this._DataSource.DataSourceChanged-=new EventHandler(this.DataSource_DataSourceChanged);
+                }
                 this._DataSource=value;
+                if (this._DataSource != null)
+                {
+                    this._DataSource.DataSourceChanged+=new EventHandler(this.DataSource_DataSourceChanged);
+                }
             }
         }
         
