@@ -35,9 +35,21 @@ namespace SelsaRo.U8.Report.BaseDefinition
 
         public  Drawing Clone()
         {
-            // Copies layout and appearance only. Index, RowFilter and ReportIdentifier are not
-            // assigned, so the copy keeps its own freshly created defaults.
+            // Copies layout and appearance, and takes over Index and the values of RowFilter and
+            // ReportIdentifier into the copy's own objects, so editing one element never changes
+            // the other.
             SubReportRect sr=new SubReportRect();
+            sr.Index=this.Index;
+            if(this.RowFilter!=null)
+                sr.RowFilter=new RowFilter(this.RowFilter.FilterString,this.RowFilter.MapKeys);
+            if(this.ReportIdentifier!=null)
+            {
+                sr.ReportIdentifier.ConnectionString=this.ReportIdentifier.ConnectionString;
+                sr.ReportIdentifier.Guid=this.ReportIdentifier.Guid;
+                sr.ReportIdentifier.MyGuid=this.ReportIdentifier.MyGuid;
+                sr.ReportIdentifier.Type=this.ReportIdentifier.Type;
+                sr.ReportIdentifier.Value=this.ReportIdentifier.Value;
+            }
             sr.AddHeight=this.AddHeight;
             sr.AutoHeight=this.AutoHeight;
             sr.BackColor=this.BackColor;
