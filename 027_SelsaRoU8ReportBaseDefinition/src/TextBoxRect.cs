@@ -282,7 +282,15 @@ namespace SelsaRo.U8.Report.BaseDefinition
             }
             set
             {
+                if (this._DataSource != null)
+                {
+                    this._DataSource.DataSourceChanged -= new EventHandler(this._DataSource_DataSourceChanged);
+                }
                 this._DataSource = value;
+                if (this._DataSource != null)
+                {
+                    this._DataSource.DataSourceChanged += new EventHandler(this._DataSource_DataSourceChanged);
+                }
             }
         }
 
