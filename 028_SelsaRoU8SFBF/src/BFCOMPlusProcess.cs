@@ -123,9 +123,9 @@ namespace SelsaRo.U8.SF.BF
                     }
                     catch (SelsaRo.U8.Framework.Exceptions.UFNoDataException)
                     {
-                        // If a transfer is no longer found, false is returned. AutoComplete still
-                        // votes commit because no exception was thrown, so earlier deletions stay.
-                        return false;
+                        // If a transfer is no longer found, the exception is rethrown so the
+                        // transaction aborts and earlier deletions are rolled back.
+                        throw;
                     }
                     if (dsd.OpTransform.Rows.Count > 0)
                         dsd.OpTransform.Rows[0].Delete();
@@ -167,9 +167,10 @@ namespace SelsaRo.U8.SF.BF
         [AutoComplete]
         public IServiceReturn OpTransFormSave(IPersistParameterBase param)
         {
-            // The connection is opened here but not closed by this method.
+            // The connection is opened here and always closed in finally.
             ConnectionCourier.Instance.OpenCurrentConnection();
-            
+            try
+            {
             BFTransformSave ts = new BFTransformSave();
             UserContextHelper.TransUserContext(this, ts);
             DataSet ds = (DataSet)param.DataObject;
@@ -181,6 +182,11 @@ namespace SelsaRo.U8.SF.BF
             var sr = new ServiceReturn();
             sr.Datas.DataObject = ht;
             return sr;
+            }
+            finally
+            {
+                ConnectionCourier.Instance.CloseCurrentConnection();
+            }
         }
 
         #endregion
