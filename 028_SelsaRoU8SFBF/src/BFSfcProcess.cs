@@ -476,12 +476,12 @@ namespace SelsaRo.U8.SF.BF
                         bo.UpdMoRoutingDWorkShiftQty(MoRoutingDId, workShiftId, qty);
                     }
                     // A modified row sends only the difference, for example 50 now against 30
-                    // before sends +20. The Original value is converted with no DBNull check, so
-                    // an original empty quantity makes Convert throw.
+                    // before sends +20. An original empty quantity counts as 0.
                     if (row.RowState == DataRowState.Modified)
                     {
                         decimal qty = QualifiedQty;
-                        qty = qty - Convert.ToDecimal(row["QualifiedQty", DataRowVersion.Original]);
+                        qty = qty - ((row["QualifiedQty", DataRowVersion.Original] == DBNull.Value) ? 0
+                            : Convert.ToDecimal(row["QualifiedQty", DataRowVersion.Original]));
                         bo.UpdMoRoutingDWorkShiftQty(MoRoutingDId, workShiftId, qty);
                     }
                 }
