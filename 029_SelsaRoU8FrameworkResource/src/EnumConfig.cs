@@ -286,8 +286,8 @@ namespace SelsaRo.U8.Framework.Resource
 		}
 
 		/// <summary>
-		/// Reads the inline Local text straight from the files on every call; only files directly
-		/// in the enum folder are searched, not subfolders or the parent folder used by Init.
+		/// Reads the inline Local text straight from the files on every call; the enum folder, its
+		/// subfolders and the files directly in its parent folder are searched in the order Init reads them.
 		/// </summary>
 		public  string GetRsByLocalID(string enumName, long index, string localID)
 		{
@@ -323,11 +323,21 @@ namespace SelsaRo.U8.Framework.Resource
 			DirectoryInfo resRootDir = new DirectoryInfo(enumCfgFullPath);
 			FileInfo[] fis = resRootDir.GetFiles();
 
-			if (fis.Length == 0)
+			if (fis.Length == 0 && resRootDir.GetDirectories().Length == 0 && resRootDir.Parent == null)
 			{
 				return null;
 			}
-			foreach (FileInfo fi in fis)
+			string strRsString = FindRsInDir(resRootDir, enumName, index, localID, true);
+			if (strRsString == null && resRootDir.Parent != null)
+			{
+				strRsString = FindRsInDir(resRootDir.Parent, enumName, index, localID, false);
+			}
+			return strRsString;
+		}
+
+		private string FindRsInDir(DirectoryInfo fdr, string enumName, long index, string localID, bool recurse)
+		{
+			foreach (FileInfo fi in fdr.GetFiles())
 			{
 				try
 				{
@@ -355,6 +365,17 @@ namespace SelsaRo.U8.Framework.Resource
 					{
 						string strError = e.Message+", enum file error for "+fi.FullName + "[EnumConfig::GetRsByLocalID]";
 						ResSrvCommon.WriteEnumLog(strError);
+					}
+				}
+			}
+			if (recurse)
+			{
+				foreach (DirectoryInfo dr in fdr.GetDirectories())
+				{
+					string strResString = FindRsInDir(dr, enumName, index, localID, true);
+					if (strResString != null)
+					{
+						return strResString;
 					}
 				}
 			}
@@ -622,9 +643,7 @@ namespace SelsaRo.U8.Framework.Resource
 				// The cached enum is replaced by the converted one, so later calls without a
 				// culture get this locale's texts until another locale is requested.
 				__config.EnumInfos.Remove(allItems.EnumID);
-				// Clearing the old object also empties it for any caller still holding a reference
-				// to it.
-				allItems.Clear();
+				// The old object is left intact for any caller still holding a reference to it.
 				__config.EnumInfos[retEnums.EnumID] = retEnums;
 				return retEnums;
 			}
