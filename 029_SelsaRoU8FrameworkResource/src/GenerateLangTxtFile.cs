@@ -187,11 +187,12 @@ namespace SelsaRo.U8.Framework.Resource
                 __localId = localID;
             }
 
+            FileStream valuesFile = null;
             try
             {
                 // Create truncates any existing file. The handlers write directly into this
                 // writer, so it must be set before Push.
-                FileStream valuesFile = new FileStream(langFilePath, System.IO.FileMode.Create, FileAccess.Write);
+                valuesFile = new FileStream(langFilePath, System.IO.FileMode.Create, FileAccess.Write);
                 this.__desStream = new StreamWriter(valuesFile, this.GetEncoding());
 
                 this.RegisterResMacroProcess();
@@ -207,7 +208,12 @@ namespace SelsaRo.U8.Framework.Resource
             }
             catch (Exception ex)
             {
-                // Wraps the error with the path; the streams are not closed on failure.
+                // Wraps the error with the path; a partly written file is closed and removed.
+                if (valuesFile != null)
+                {
+                    try { valuesFile.Close(); } catch { }
+                    try { File.Delete(langFilePath); } catch { }
+                }
                 throw new Exception("Create layout file[" + langFilePath + "] failed!" + ex.Message);
             }
         }
