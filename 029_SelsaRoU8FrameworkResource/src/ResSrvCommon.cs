@@ -522,8 +522,8 @@ namespace SelsaRo.U8.Framework.Resource
         }
 
         /// <summary>
-        /// Doubles a single quote for use in SQL literals. Example: it's gives it''s, while a quote
-        /// next to another quote is copied as it is. A quote at the very end is always doubled.
+        /// Doubles a single quote for use in SQL literals. Example: it's gives it''s, and a quote
+        /// next to another quote is doubled too. A quote at the very end is always doubled.
         /// </summary>
         public static string ReplaceSymbolForSQLScript(string inputStr)
         {
@@ -540,7 +540,7 @@ namespace SelsaRo.U8.Framework.Resource
                     tmpArr[k] = inputStr[i];
                     if (inputStr[i] == '\'')
                     {
-                        bool insertFlag = false;
+                        bool insertFlag = true;
                         if (j < befLen)
                         {
                             if (inputStr[j] != '\'')
