@@ -54,6 +54,10 @@ namespace SelsaRo.U8.Framework.Resource
 		/// <param name="strRootPath">资源根目录</param>
 		public virtual void InitForPortal(string strRootPath)
 		{
+			if(startInit && !initialized&&this.__resInitTd!=null)
+			{
+				this.__resInitTd.Join();
+			}
 			// Initialization runs once: any registered namespace blocks a second call.
 			if(this._lazyLoaderResDirs.Count==0)
 			{
