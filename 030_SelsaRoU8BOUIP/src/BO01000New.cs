@@ -915,6 +915,7 @@ namespace SelsaRo.U8.BO.UIP{
                     default:
                         ds = (StandardBomDs)returnData["EntityDataSet"];
                         _bom = new BomEntity(ds);
+                        _bomPropertyProxy = new BomPropertyProxy(_bom);
                         break;
                 }
             }
