@@ -426,8 +426,8 @@ namespace SelsaRo.U8.BO.UIP
                 this.__detailUDIProxy = new DetailUserDefineItemPropertyProxy(__component);
                 this.CurrentId = (int)initData["Row"];
 
-                // _Details is read from the component at entry. After paging, DeleteDetail still
-                // works on this captured collection, not on the new component's.
+                // _Details is read from the component at entry. DeleteDetail reads _Details again,
+                // so it works on the current component's collection.
                 this.__details = this._Details;
             }
             catch (Exception ex)
@@ -447,7 +447,7 @@ namespace SelsaRo.U8.BO.UIP
 
             data = ht;
 
-            if (isOk)
+            if (isOk && this.__component != null)
             {
                 try
                 {
@@ -484,6 +484,7 @@ namespace SelsaRo.U8.BO.UIP
 
             __component = __bom.Bom.Components[CurrentId];
             __cmpProxy = new ComponentProxy(__component);
+            __detailUDIProxy = new DetailUserDefineItemPropertyProxy(__component);
         }
 
         /// <summary>
@@ -500,6 +501,7 @@ namespace SelsaRo.U8.BO.UIP
 
             __component = __bom.Bom.Components[CurrentId];
             __cmpProxy = new ComponentProxy(__component);
+            __detailUDIProxy = new DetailUserDefineItemPropertyProxy(__component);
         }
 
 
@@ -516,6 +518,7 @@ namespace SelsaRo.U8.BO.UIP
 
             __component = __bom.Bom.Components[CurrentId];
             __cmpProxy = new ComponentProxy(__component);
+            __detailUDIProxy = new DetailUserDefineItemPropertyProxy(__component);
         }
 
         /// <summary>
@@ -532,6 +535,7 @@ namespace SelsaRo.U8.BO.UIP
 
             __component = __bom.Bom.Components[CurrentId];
             __cmpProxy = new ComponentProxy(__component);
+            __detailUDIProxy = new DetailUserDefineItemPropertyProxy(__component);
         }
 
 
@@ -550,6 +554,7 @@ namespace SelsaRo.U8.BO.UIP
 
             __component = __bom.Bom.Components[CurrentId];
             __cmpProxy = new ComponentProxy(__component);
+            __detailUDIProxy = new DetailUserDefineItemPropertyProxy(__component);
         }
 
         #endregion
@@ -570,6 +575,7 @@ namespace SelsaRo.U8.BO.UIP
 
             __component = __bom.Bom.Components[CurrentId];
             __cmpProxy = new ComponentProxy(__component);
+            __detailUDIProxy = new DetailUserDefineItemPropertyProxy(__component);
         }
 
         /// <summary>
@@ -588,7 +594,7 @@ namespace SelsaRo.U8.BO.UIP
             IBusinessRowItemContainer rows = null;
             try
             {
-                rows = this.__details;
+                rows = this._Details;
             }
             catch (NullReferenceException ex)
             {
