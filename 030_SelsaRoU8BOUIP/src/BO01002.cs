@@ -29,10 +29,10 @@ namespace SelsaRo.U8.BO.UIP
     {
         private DataSet __errorDs;
         /// <summary>
-        /// The old and new setters share this field, so the Old* and New* display properties both
-        /// show whichever part was set last.
+        /// The old part shown by the Old* display properties; the new part is kept in newPart.
         /// </summary>
         private PartRefItem part;
+        private PartRefItem newPart;
 
         private byte __bomTpye = 0;
         private byte __select = 0;
@@ -151,23 +151,23 @@ namespace SelsaRo.U8.BO.UIP
             this.__errorDs = null;
             if (invCode.Length == 0)
             {
-                part = null;
+                newPart = null;
                 __newId = -1;
                 return;
             }
             //1.物料状态 2.物料模型 3.未进行批号配置 于此集中检查.
             BRReferenceBEChecker.PartCheck(invCode, freeItem);
-            part = PartRef.Instance.GetPartRefItem(invCode, freeItem);
-            __newId = part.PartId;
+            newPart = PartRef.Instance.GetPartRefItem(invCode, freeItem);
+            __newId = newPart.PartId;
         }
 
         public string NewInvAddCode
         {
             get
             {
-                if (PartRef.Instance.IsValidRefItem(this.part))
+                if (PartRef.Instance.IsValidRefItem(this.newPart))
                 {
-                    return this.part.Inventory.InvAddCode;
+                    return this.newPart.Inventory.InvAddCode;
                 }
                 return string.Empty;
             }
@@ -177,9 +177,9 @@ namespace SelsaRo.U8.BO.UIP
         {
             get
             {
-                if (PartRef.Instance.IsValidRefItem(this.part))
+                if (PartRef.Instance.IsValidRefItem(this.newPart))
                 {
-                    return this.part.Inventory.InvName;
+                    return this.newPart.Inventory.InvName;
                 }
                 return string.Empty;
             }
@@ -189,9 +189,9 @@ namespace SelsaRo.U8.BO.UIP
         {
             get
             {
-                if (PartRef.Instance.IsValidRefItem(this.part))
+                if (PartRef.Instance.IsValidRefItem(this.newPart))
                 {
-                    return this.part.Inventory.InvStd;
+                    return this.newPart.Inventory.InvStd;
                 }
                 return string.Empty;
             }
