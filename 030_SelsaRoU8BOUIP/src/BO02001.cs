@@ -74,6 +74,8 @@ namespace SelsaRo.U8.BO.UIP
             __partId = BASExecutor.BFPart_GetIdByInvFree(__invCode, __free, this);
             if (__partId < 1)
             {
+                __bomId = -1;
+                __bomDS = null;
                 // The part could not be resolved from the code and free items, so "-1&" is
                 // returned with no display text. The version, date, status and scale fields keep
                 // their earlier values.
@@ -82,6 +84,8 @@ namespace SelsaRo.U8.BO.UIP
             PartRefItem partRefItem = PartRef.Instance[__partId];
             if (PartRef.Instance.IsInvalidRefItem(partRefItem))
             {
+                __bomId = -1;
+                __bomDS = null;
                 return "-1&";
             }
             string retStr = string.Empty;
@@ -122,13 +126,15 @@ namespace SelsaRo.U8.BO.UIP
             }
 
             // A pure purchased item with purchase expansion turned off has no BOM to show. The
-            // method returns "-1&" followed by the display text before any BOM lookup, so __bomDS
-            // keeps whatever the previous call left in it.
+            // method returns "-1&" followed by the display text before any BOM lookup, and
+            // __bomDS is cleared so no earlier BOM is shown.
             if (Convert.ToInt16(inputStrArray[18]) == 0
                 && !partRefItem.Inventory.InvAttr.IsMom
                 && !partRefItem.Inventory.InvAttr.IsSub
                 && partRefItem.Inventory.InvAttr.IsPur)
             {
+                __bomId = -1;
+                __bomDS = null;
                 return "-1&" + retStr1;
             }
 
