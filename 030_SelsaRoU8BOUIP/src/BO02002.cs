@@ -398,6 +398,8 @@ namespace SelsaRo.U8.BO.UIP
                     {
                         if (!row1.IsNull("IdentCode"))
                             sTreeXml.Append(__ReplaceXMLInvalidChar(row1["IdentCode"]) + "\" ");
+                        else
+                            sTreeXml.Append("\" ");
                     }
                     else
                     {
