@@ -700,15 +700,15 @@ namespace SelsaRo.U8.BO.UIP
         }
 
         /// <summary>
-        /// The proxy is rebuilt only when missing or bound to another component. It is not rebuilt
-        /// when only the row index changes, so callers that change _CurrentDetailPropertyRow rely
-        /// on SameTargetInstance for that.
+        /// The proxy is rebuilt only when missing or bound to another substitute row. It is rebuilt
+        /// when the row index changes, so callers that change _CurrentDetailPropertyRow get the
+        /// proxy for the new row through SameTargetInstance.
         /// </summary>
         protected ComponentSubstituteProxy _CurrentSubProxy
         {
             get
             {
-                if (__subProxy == null || !__subProxy.SameTargetInstance(_Component))
+                if (__subProxy == null || !__subProxy.SameTargetInstance(_Component.Substitutes[_CurrentDetailPropertyRow]))
                 {
                     __subProxy = new ComponentSubstituteProxy(_Component.Substitutes[_CurrentDetailPropertyRow]);
                 }
