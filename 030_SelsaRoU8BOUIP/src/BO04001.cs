@@ -281,13 +281,11 @@ namespace SelsaRo.U8.BO.UIP
 					treeXml.Append("ToolTip=\"" + _ReplaceXMLInvalidChar(item["InvName"]) + " ");
 					this._AppendPartProperty(dataXml, item, "D");
 					treeXml.Append("\" ");
-					// Data carries componentId|-1|byProductFlag|purExpand, e.g. "57|-1|False|0".
-					// The tree node parses this value for the next expansion.
+					// Data carries componentId|-1|qty|byProductFlag|purExpand, e.g. "57|-1|2|False|0",
+					// the order LoadData reads. The tree node parses this value for the next expansion.
 					treeXml.Append("Data=\"" + item["ComponentId"].ToString());
 					this._AppendBomComponentProperty(dataXml, item);
 					treeXml.Append(Convert.ToString('|') + "-1");
-					treeXml.Append(Convert.ToString('|') + (bool)item["ByProductFlag"]);
-					treeXml.Append(Convert.ToString('|') + this.m_purExpand.ToString() + "\" ");
 					if (item.IsNull("AuxUnitName"))
 					{
 						treeXml.Append(Convert.ToString('|') + decimal.Round((decimal)item["Qty"], this.m_scale));
@@ -296,6 +294,8 @@ namespace SelsaRo.U8.BO.UIP
 					{
 						treeXml.Append(Convert.ToString('|') + (item["AQty"].ToString()));
 					}
+					treeXml.Append(Convert.ToString('|') + (bool)item["ByProductFlag"]);
+					treeXml.Append(Convert.ToString('|') + this.m_purExpand.ToString() + "\"");
 					dataXml.AddData("NextLevelCount", item["NextLevelCount"]);
 					treeXml.Append(" NextLevelCount=\"" + item["NextLevelCount"].ToString() + "\" ");
 
