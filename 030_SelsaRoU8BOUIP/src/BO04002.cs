@@ -112,6 +112,7 @@ namespace SelsaRo.U8.BO.UIP
 
 			foreach (DataRowView iterator in dataView)
 			{
+				creator.NewDataRow();
 				bomRow = iterator.Row;
 				this._AppendPartProperty(creator, bomRow);
 				//替代序号
@@ -169,6 +170,10 @@ namespace SelsaRo.U8.BO.UIP
 						if (!item.IsNull("IdentCode"))
 						{
 							treeXml.Append(_ReplaceXMLInvalidChar(item["IdentCode"]) + "\" ");
+						}
+						else
+						{
+							treeXml.Append("\" ");
 						}
 					}
 					else
