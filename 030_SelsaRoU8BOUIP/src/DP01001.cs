@@ -240,9 +240,10 @@ namespace SelsaRo.U8.BO.UIP
                 if (value.Length == 0)
                 {
                     this._CurrentComponent.ProductType = EnumProductType.Co_prod;
+                    return;
                 }
-                // This lookup also runs after the empty-value default, so the empty string is
-                // still passed to the display lookup.
+                // An empty value returns after the default above, so only a non-empty value
+                // reaches the display lookup.
                 EnumProductType aType = (EnumProductType)this._GetEnumValueFromDisplayValue(EnumDisplayType.EnumProductType, value);
                 if (aType != EnumProductType.Co_prod)
                 {
@@ -361,9 +362,9 @@ namespace SelsaRo.U8.BO.UIP
 
                 if (value.Length == 0)
                 {
-                    // An empty value sets the rule to All, while a non-empty value must be None or
+                    // An empty value sets the rule to None, while a non-empty value must be None or
                     // is refused.
-                    opt.MutexRule = EnumMutexRule.All;
+                    opt.MutexRule = EnumMutexRule.None;
                 }
                 else
                 {
