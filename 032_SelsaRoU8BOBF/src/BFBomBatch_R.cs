@@ -103,7 +103,7 @@ namespace SelsaRo.U8.BO.BF
                 , CResource.CreateResource("U8.BOM.1020108")
                 , CResource.CreateResource("U8.BOM.1020109")
                 , null
-                , EnumAuthControlType.Modify);
+                , EnumAuthControlType.Delete);
         }
 
         /// <summary>
