@@ -102,7 +102,8 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.Columns
                 node.Attributes["iColPos"].Value.Trim() != "")
                 info.Position = int.Parse(node.Attributes["iColPos"].Value);
 
-            if (node.Attributes["bFixed"] != null)
+            if (node.Attributes["bFixed"] != null &&
+                node.Attributes["bFixed"].Value.Trim() != "")
                 info.Fixed = ConvertToBool(node.Attributes["bFixed"].Value);
 
 			if (node.Attributes["EnumTypeString"] != null)
