@@ -7,6 +7,7 @@ namespace Infragistics.Win.UltraWinGrid
 	public enum SummaryDisplayAreas
 	{
 		Default = 0,
-		GroupByRowsFooter = 1
+		GroupByRowsFooter = 1,
+		Bottom = 2
 	}
 }

@@ -361,7 +361,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.Columns
                         //要注意这个属性是必须设置的
                         summary.DisplayFormat = "页统计：{0}";
 
-                        summary.SummaryDisplayArea = SummaryDisplayAreas.GroupByRowsFooter;
+                        summary.SummaryDisplayArea = SummaryDisplayAreas.GroupByRowsFooter | SummaryDisplayAreas.Bottom;
 
                         summary = band.Summaries.Add(SummaryType.Custom,
                             new TotalSummaryCalculator(ListService),
@@ -369,7 +369,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.Columns
                             SummaryPosition.Right,
                             col);
                         summary.DisplayFormat = "全部数据统计：{0}";
-                        summary.SummaryDisplayArea = SummaryDisplayAreas.GroupByRowsFooter;
+                        summary.SummaryDisplayArea = SummaryDisplayAreas.GroupByRowsFooter | SummaryDisplayAreas.Bottom;
                     }
 
                 }
