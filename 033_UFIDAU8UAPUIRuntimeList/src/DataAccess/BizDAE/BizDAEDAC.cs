@@ -309,6 +309,18 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.DataAccess.BizDAE
             return queryResult;
         }
 
+        private static bool StartsWithConnector(string wherePart)
+        {
+            string upper = wherePart.ToUpper();
+            foreach (string connector in new string[] { "AND", "OR" })
+            {
+                if (upper.StartsWith(connector) && (upper.Length == connector.Length
+                    || !(char.IsLetterOrDigit(upper[connector.Length]) || upper[connector.Length] == '_')))
+                    return true;
+            }
+            return false;
+        }
+
         private QueryResponse ERQuery(QuerySetting dynQuerySet, bool beStatisticQuery, QueryRequest request)
         {
             DynamicQuerySetting dynamicQuerySetting = new DynamicQuerySetting();
@@ -333,7 +345,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.DataAccess.BizDAE
                 wherePart = wherePart.Trim();
                 // The WHERE part is appended to the business object's own condition, so it must
                 // start with AND or OR. For example "x=1" is sent as "AND x=1".
-                if (!wherePart.ToUpper().StartsWith("AND") && !wherePart.ToUpper().StartsWith("OR"))
+                if (!StartsWithConnector(wherePart))
                 {
                     wherePart = "AND " + wherePart;
                 }
@@ -423,7 +435,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.DataAccess.BizDAE
             if (beChangeWherePart && wherePart != null && wherePart.Trim() != "")
             {
                 wherePart = wherePart.Trim();
-                if (!wherePart.ToUpper().StartsWith("AND") && !wherePart.ToUpper().StartsWith("OR"))
+                if (!StartsWithConnector(wherePart))
                 {
                     wherePart = "AND " + wherePart;
                 }
@@ -504,7 +516,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.DataAccess.BizDAE
                 if (wherePart != null && wherePart.Trim() != "")
                 {
                     wherePart = wherePart.Trim();
-                    if (!wherePart.ToUpper().StartsWith("AND") && !wherePart.ToUpper().StartsWith("OR"))
+                    if (!StartsWithConnector(wherePart))
                         wherePart = "AND " + wherePart;
                     request.Parameters[whereToPN] = " " + wherePart + " ";
                 }
