@@ -161,14 +161,16 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.DataAccess.SQLQuery
 
             // 合并用户过滤条件到where子句中
             string useWherePart = sqlItem.Script;
+            if (useWherePart == null || useWherePart.Trim() == "")
+                useWherePart = "1=1";
             string tmpWhereInfo = dynQuerySetting.GetAllWhereScript();
             if (sqlItem.SupportChange && tmpWhereInfo != null && tmpWhereInfo.Trim() != "")
             {
                 if (!tmpWhereInfo.ToUpper().Trim().StartsWith("AND")
                     && !tmpWhereInfo.ToUpper().Trim().StartsWith("OR"))
-                    useWherePart = useWherePart + "AND " + tmpWhereInfo;
+                    useWherePart = useWherePart + " AND " + tmpWhereInfo;
                 else
-                    useWherePart += tmpWhereInfo;
+                    useWherePart += " " + tmpWhereInfo;
             }
             if (!useWherePart.Trim().ToUpper().StartsWith("WHERE"))
                 useWherePart = "WHERE " + useWherePart;
@@ -199,11 +201,11 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.DataAccess.SQLQuery
                 if (orderPart.Trim() != "" && !orderPart.Trim().ToUpper().StartsWith("ORDER BY"))
                     orderPart = "ORDER BY " + orderPart;
 
-                querySql.AppendFormat(" {0} ", orderPart);
-
                 //Having
                 sqlItem = SQLQuerySettingUtil.GetHavingPartInfo(_qs);
                 querySql.AppendFormat(" {0} ", sqlItem.Script);
+
+                querySql.AppendFormat(" {0} ", orderPart);
             }
 
             #endregion
