@@ -149,8 +149,8 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.Filter
 		private void SetFilterInfo(bool beHidden)
 		{
 		    bool beERQuery = ListService.DataAccessor.BeERQuery;
-			ListService.Query.FilterWherePart=_filterSrv.GetSQLWhere();
-			ListService.StatisticQuery.FilterWherePart=_filterSrv.GetSQLWhere();
+			ListService.Query.FilterWherePart=beERQuery ? _filterSrv.GetDAEWhere : _filterSrv.GetSQLWhere();
+			ListService.StatisticQuery.FilterWherePart=beERQuery ? _filterSrv.GetDAEWhere : _filterSrv.GetSQLWhere();
 
 			ListService.ChangeVoucherSumState(_filterSrv.ShowSumType);
 
