@@ -398,7 +398,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.Prints
                         // Boolean cells print as 是 or 否. Null and DBNull become an empty cell.
                         value = Convert.ToBoolean(value) ? "是" : "否";
                     }
-                    bodyXml += string.Format("<单元>{0}</单元>", value);
+                    bodyXml += string.Format("<单元>{0}</单元>", System.Security.SecurityElement.Escape(value.ToString()));
                 }
                 i++;
             }
