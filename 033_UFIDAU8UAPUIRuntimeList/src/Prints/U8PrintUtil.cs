@@ -125,7 +125,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.Prints
             string sql = @"insert into prn_format(ModuleID,FormatXml) values(@ModuleID,@FormatXml)";
             SqlParameter[] parameters ={
                                       new SqlParameter("@ModuleID",System.Data.SqlDbType.NVarChar,200),
-                                      new SqlParameter("@FormatXml",System.Data.SqlDbType.NVarChar,16000),
+                                      new SqlParameter("@FormatXml",System.Data.SqlDbType.NVarChar,-1),
                                   };
             parameters[0].Value = GetPrintID();
             parameters[1].Value = printXml;
@@ -139,7 +139,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.Prints
  where ModuleID=@ModuleID";
             SqlParameter[] parameters ={ 
                                       new SqlParameter("@ModuleID",System.Data.SqlDbType.NVarChar,200),
-                                      new SqlParameter("@FormatXml",System.Data.SqlDbType.NVarChar,16000),
+                                      new SqlParameter("@FormatXml",System.Data.SqlDbType.NVarChar,-1),
                                   };
             parameters[0].Value = GetPrintID();
             parameters[1].Value = printXml;
