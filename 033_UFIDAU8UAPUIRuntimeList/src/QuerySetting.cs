@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
+using System.Text.RegularExpressions;
 
 namespace UFIDA.U8.UAP.UI.Runtime.List
 {
@@ -165,8 +166,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List
             if (FilterWherePart == null || FilterWherePart.Trim() == "")
                 return WherePart;
            
-            if (FilterWherePart.Trim().ToUpper().StartsWith("AND") 
-                || FilterWherePart.Trim().ToUpper().StartsWith("OR"))
+            if (Regex.IsMatch(FilterWherePart, @"^\s*(AND|OR)\b", RegexOptions.IgnoreCase))
                 return string.Format("{0} {1}", WherePart, FilterWherePart);
             else
                 return string.Format("{0} AND {1}", WherePart, FilterWherePart);
