@@ -237,8 +237,9 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.UI
                         //非编辑状态的视图，与视图工具栏有紧密的联系
                         if (BeEditView)
                             itemAction.TypeName = toolbarAction.Id;
-                        // Unlike the ToolbarButton branch, this does not call AddContextMenu.
+                        // As in the ToolbarButton branch, this also calls AddContextMenu.
                         _actions.Add(itemAction);
+                        ListService.ListPanel.AddContextMenu(itemAction);
 
                         Keys keys = Keys.None;
                         KeysConverter keysConvert = new KeysConverter();
