@@ -163,12 +163,14 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.UI
 
             //根据单证代码查询打印模板
             string sql = "select vt_id,vt_name from vouchertemplates where vt_cardnumber=@cardnumber and vt_templatemode=1 ";
-            SqlDataReader dr = SqlHelper.ExecuteReader(ListUtil.GetDataDBConnStr(_login.GetLoginInfo()), CommandType.Text, sql,
-                new SqlParameter("@cardnumber", _cardnum ?? ""));
             List<PrintTemplateInfo> templateNames = new List<PrintTemplateInfo>();
-            while (dr.Read())
+            using (SqlDataReader dr = SqlHelper.ExecuteReader(ListUtil.GetDataDBConnStr(_login.GetLoginInfo()), CommandType.Text, sql,
+                new SqlParameter("@cardnumber", _cardnum ?? "")))
             {
-                templateNames.Add(new PrintTemplateInfo(dr.GetValue(0).ToString(), dr.GetValue(1).ToString()));
+                while (dr.Read())
+                {
+                    templateNames.Add(new PrintTemplateInfo(dr.GetValue(0).ToString(), dr.GetValue(1).ToString()));
+                }
             }
 
             //“打印模板”下拉列表绑定
@@ -183,12 +185,12 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.UI
             object obj_PrnID = SqlHelper.ExecuteScalar(ListUtil.GetDataDBConnStr(_login.GetLoginInfo()), CommandType.Text, sql,
                 new SqlParameter("@cardnumber", _cardnum ?? ""));
             //默认显示
-            if (obj_PrnID != null)
+            if (obj_PrnID != null && obj_PrnID != DBNull.Value)
             {
                 comboBoxTemplates.SelectedValue = obj_PrnID.ToString();
                 _templateID = obj_PrnID.ToString();
             }
-            else//如果未查出
+            if (comboBoxTemplates.SelectedItem == null || _templateID == "")//如果未查出
             {
                 if (comboBoxTemplates.Items.Count > 0)//如果combox的Items大于0,则选中第一个
                 {
@@ -200,7 +202,8 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.UI
 
         private void comboBoxTemplates_SelectedIndexChanged(object sender, EventArgs e)
         {
-            _templateID = ((PrintTemplateInfo)comboBoxTemplates.SelectedItem).PrintTemplateID;
+            PrintTemplateInfo info = comboBoxTemplates.SelectedItem as PrintTemplateInfo;
+            _templateID = info != null ? info.PrintTemplateID : "";
         }
 
         private void btnOK_Click(object sender, EventArgs e)
