@@ -160,10 +160,9 @@ namespace SelsaRo.U8.MPS.UIP
             set
             {
                 DateTime minDate = WELNOREN.WELNORENApp.Instance.SystemContext.DateSettings.MinSystemDate;
-                // This is a string comparison of short date strings, not a date comparison, so the
-                // result depends on the culture's date format.
+                // Blank or before the minimum means no lower bound.
                 if (value == null || value.Trim().Equals(string.Empty)
-                    || value.CompareTo(minDate.ToShortDateString()) < 0)
+                    || Convert.ToDateTime(value) < minDate)
                 {
                     __sDocDate = minDate;
                     return;
