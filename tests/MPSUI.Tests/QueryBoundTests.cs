@@ -1,0 +1,80 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.Reflection;
+using System.Threading;
+using SelsaRo.U8.MPS.UIP;
+using SelsaRo.U8.MPS.UIP.ScheduleQuery;
+using SelsaRo.U8.WELNOREN.BFDispatcher;
+using Xunit;
+
+namespace MPSUI.Tests
+{
+    /// <summary>
+    /// What the planning queries keep of the user's input: the date bounds of the forecast preview and the item's user-defined
+    /// fields on the part schedule screen. The account's date range is the one the dispatcher keeps once it has read it.
+    /// </summary>
+    public class QueryBoundTests : IDisposable
+    {
+        private static readonly Type Common = typeof(WELNORENCommonExecutor);
+        private readonly CultureInfo __culture = Thread.CurrentThread.CurrentCulture;
+
+        public QueryBoundTests()
+        {
+            new Screen("MP01002"); // signs in, as the screens are opened
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            SystemDates(new DateTime(2000, 5, 1), new DateTime(2099, 12, 31));
+        }
+
+        public void Dispose()
+        {
+            SystemDates(DateTime.MinValue, DateTime.MaxValue);
+            Thread.CurrentThread.CurrentCulture = __culture;
+        }
+
+        private static void SystemDates(DateTime min, DateTime max)
+        {
+            Common.GetField("__minDate", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, min);
+            Common.GetField("__maxDate", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, max);
+        }
+
+        private static DataRow Item()
+        {
+            DataTable t = new DataTable();
+            for (int i = 1; i <= 16; i++) t.Columns.Add("InvDefine_" + i);
+            DataRow row = t.NewRow();
+            for (int i = 1; i <= 16; i++) row["InvDefine_" + i] = "D" + i;
+            return row;
+        }
+
+        private sealed class TotalPart : Schedule_TotalPart
+        {
+            protected override void LoadBillData(out DataRow headRow, out DataSet bodyDs) { headRow = Item(); bodyDs = null; }
+        }
+
+        [Fact]
+        public void TheForecastPreviewKeepsBothDateBoundsInAMonthFirstFormat()
+        {
+            // 12/5/2024 sorts after 12/31/2099 as text, 12/1/2024 before 5/1/2000
+            MP02002 preview = new MP02002();
+            preview.eDocDate = "12/5/2024";
+            preview.sDocDate = "12/1/2024";
+            Assert.Equal("12/5/2024", preview.eDocDate);
+            Assert.Equal("12/1/2024", preview.sDocDate);
+            // blank or outside the account's range still means no bound
+            preview.eDocDate = string.Empty;
+            preview.sDocDate = "1/1/1999";
+            Assert.Equal(string.Empty, preview.eDocDate);
+            Assert.Equal(string.Empty, preview.sDocDate);
+        }
+
+        [Fact]
+        public void ThePartScheduleShowsTheFirstUserDefinedFieldOfTheItem()
+        {
+            TotalPart total = new TotalPart();
+            total.LoadById(null);
+            Assert.Equal("D1", total.GetInvDefine(1));
+            Assert.Equal("D15", total.GetInvDefine(15));
+        }
+    }
+}
