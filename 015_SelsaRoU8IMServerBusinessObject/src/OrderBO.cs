@@ -1361,9 +1361,13 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                             arg.bSuccessed = true;
                         }
                     }
-                    catch (UFBizException)
+                    catch (UFBizException ee)
                     {
-
+                        foreach (CloseArgs arg in list)
+                        {
+                            arg.bSuccessed = false;
+                            arg.ErrMessage = ee.Message;
+                        }
                     }
                 }
 
@@ -1517,9 +1521,13 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                             arg.bSuccessed = true;
                         }
                     }
-                    catch (UFBizException)
+                    catch (UFBizException ee)
                     {
-
+                        foreach (CloseArgs arg in list)
+                        {
+                            arg.bSuccessed = false;
+                            arg.ErrMessage = ee.Message;
+                        }
                     }
                 }
 
