@@ -642,6 +642,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
 
         public System.Data.DataSet GetListData(string filter, OperationType operation)
         {
+            filter = MakerFilterString(filter, operation, GetObjectID());
             IQueryDAC qDac = DACFactory.CreateQueryDAC(this.GetObjectID());
             return qDac.GetDataList(filter);
         }
