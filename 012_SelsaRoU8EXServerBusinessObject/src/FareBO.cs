@@ -1133,7 +1133,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 {
                     if (null != data)
                     {
-                        data = null;
+                        _data = null;
                     }
                     this.DoAudit(args[i], tempTable);
                 }
