@@ -126,6 +126,33 @@ namespace IM.Tests
         }
 
         [Fact]
+        public void AuditAndLockArguments_ACodeInsideAnEarlierCodeIsItsOwnVoucher()
+        {
+            ImAuditArgs[] audits = { new ImAuditArgs(1, "", 0, "IM00012"), new ImAuditArgs(2, "", 0, "IM0001") };
+            Assert.Equal(2, BOService.TrimAuditArgsLineToVoucher(audits).Length);
+            ImLockArgs[] locks = { new ImLockArgs(1, "", 0, "IM00012"), new ImLockArgs(2, "", 0, "IM0001") };
+            Assert.Equal(2, BOService.TrimLockArgsLineToVoucher(locks).Length);
+        }
+
+        [Fact]
+        public void BackFill_AReceiptWithANewLineIsCollectedOnBothPaths()
+        {
+            DataTable detail = new DataTable("ArrivalDetail");
+            foreach (string column in new[] { "autoid", "iorderautoid", "autoid_source", "igrouptype" })
+                detail.Columns.Add(column, typeof(int));
+            foreach (string column in new[] { "fquantity", "fnum", "frefusequantity", "frefusenum" })
+                detail.Columns.Add(column, typeof(decimal));
+            detail.Columns.Add("objectid_source", typeof(string));
+            detail.Columns.Add("ufts_source", typeof(string));
+            detail.Rows.Add(7, 3, 3, 0, 5m, 0m, 0m, 0m, "IM23", "");
+            foreach (string objectId in new[] { "IM25", "IM26" })
+            {
+                detail.DefaultView.RowStateFilter = DataViewRowState.CurrentRows;
+                new BackFillBO(Login()).GenerateEntityCollection(objectId, new DataTable("ArrivalHeader"), detail);
+            }
+        }
+
+        [Fact]
         public void SqlErrorText_SplitsIntoTheMessageKeyAndTheLineGuid()
         {
             string id = "", guid = "keep";
