@@ -64,6 +64,24 @@ namespace EX.Tests
         }
 
         [Fact]
+        public void ProfitCheck_AClassLineWithABlankItemCodeCrossesAnItemOfThatClass()
+        {
+            Profit profit = new Profit();
+            foreach (string[] line in new[] { new[] { "a", "01", " " }, new[] { "b", "01", "E01" } })
+            {
+                LocalProfitItem item = profit.localProfit.NewLocalProfitItem();
+                item.guid = line[0];
+                item.cexpccode = line[1];
+                item.cexpcode = line[2];
+                profit.localProfit.AddLocalProfitItem(item);
+            }
+            ProfitBO bo = new ProfitBO(Login());
+            bo.Initialize(profit);
+            UFBizException e = Assert.Throws<UFBizException>(() => bo.Validate());
+            Assert.Contains("SelsaRo.U8.EX.ForeignProfit.ExpDefineCrossed", e.Message);
+        }
+
+        [Fact]
         public void BusinessException_CollectsErrorsAndInnerExceptionsAndRaisesOnlyWhenItHasOne()
         {
             UFBizException ufe = new UFBizException();
