@@ -87,6 +87,8 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Archives
         /// <returns>返回操作结果标识，操作成功返回"EX_EAI_OK"!操作失败返回失败提示！</returns>
         public string AddEaiIncoterm()
         {
+            retStr = string.Empty;
+            ufe = new UFBizException();
             try
             {
                 bf = new EaiArcIncotermsEditBF();
