@@ -223,6 +223,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Archives
         /// <returns>导出的数据报文</returns>
         public ADODB.Recordset GetMarkHeaderList(string QueryString)
         {
+            _headerobj = null;
             try
             {
                 queryBF = new EaiArcMarkQueryBF();
@@ -248,6 +249,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Archives
         /// <returns></returns>
         public ADODB.Recordset GetMarkDetailList(int id)
         {
+            _detailobj = null;
             try
             {
                 queryBF = new EaiArcMarkQueryBF();
