@@ -122,6 +122,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Archives
         /// <returns>导出报文</returns>
         public ADODB.Recordset GetNationList(string QueryString)
         {
+            _obj = null;
             try
             {
                 queryBF = new EaiArcNationQueryBF();
