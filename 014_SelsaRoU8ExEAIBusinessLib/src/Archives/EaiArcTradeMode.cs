@@ -161,6 +161,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Archives
         /// <returns>ADO ResultSet</returns>
         public ADODB.Recordset GetTradeModeList(string QueryString)
         {
+            _obj = null;
             try
             {
                 
@@ -179,8 +180,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Archives
             }
             catch (System.Exception)
             {
-                // The message stays in retStr. The caller receives the earlier _obj, which may be
-                // null.
+                // The message stays in retStr. The caller receives null.
                 retStr = "导出信息失败！";
             }
             finally
