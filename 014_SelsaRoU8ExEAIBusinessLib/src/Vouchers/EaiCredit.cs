@@ -96,6 +96,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
         /// <returns></returns>
         public string AddEaiCredit()
         {
+            retStr = string.Empty;
             try
             {
                 //创建信贷类
@@ -203,6 +204,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
         /// <returns></returns>
         public ADODB.Recordset GetDetailList(int id)
         {
+            _detailobj = null;
             try
             {
                 UFDataSet ufdsDetail = CreateQueryBF().GetEAIData(id);
