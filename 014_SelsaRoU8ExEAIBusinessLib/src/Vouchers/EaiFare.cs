@@ -96,6 +96,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
         /// <returns></returns>
         public string AddEaiFare()
         {
+            retStr = string.Empty;
             try
             {
                 //创建运费类
@@ -181,6 +182,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
         /// <returns></returns>
         public ADODB.Recordset GetHeaderList(string QueryString)
         {
+            _headerobj = null;
             try
             {
                 UFDataSet ufdsHead = CreateQueryBF().GetEAIListData(QueryString, "ccode", 0);
