@@ -100,6 +100,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
         /// <returns></returns>
         public string AddEaiPriceArchive()
         {
+            retStr = string.Empty;
             try
             {
                 bf = new EaiPriceArchiveBF();
@@ -185,6 +186,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
         /// <returns>返回表头信息</returns>
         public Recordset GetPriceArchiveHeaderList(string QueryString)
         {
+            _headerobj = null;
             try
             {
                 // The list is keyed on id with 0 as the third argument, and the result table is
@@ -212,6 +214,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
         /// <returns>返回ADODB.Recordset</returns>
         public Recordset GetPriceArchiveDetailList(int id)
         {
+            _detailobj = null;
             try
             {
                 UFDataSet outSet = CreateQueryBF().GetEAIData(id);
