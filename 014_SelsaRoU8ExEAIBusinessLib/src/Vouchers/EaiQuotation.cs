@@ -103,6 +103,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
         /// <returns></returns>
         public string AddEaiQuotation()
         {
+            retStr = string.Empty;
             try
             {
                 bf = new EaiQuotationBF();
@@ -194,6 +195,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
         /// <returns>返回表头信息</returns>
         public Recordset GetHeaderList(string QueryString)
         {
+            _headerobj = null;
             try
             {
                 UFDataSet outSet = CreateQueryBF().GetEAIListData(QueryString, "ccode", 0);
@@ -220,6 +222,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
         /// <returns>返回ADODB.Recordset</returns>
         public Recordset GetDetailList(int id)
         {
+            _detailobj = null;
             try
             {
                 UFDataSet outSet = CreateQueryBF().GetEAIData(id);
