@@ -78,5 +78,45 @@ namespace EX.Tests
             UFBizException e = Assert.Throws<UFBizException>(() => UpperCaseConvert.ConvertToChinese("12345678901234567"));
             Assert.Equal("SelsaRo.U8.EX.Common.ValueOverFlow", e.Message);
         }
+
+        [Fact]
+        public void AmountsInWords_OneHundredMillionAndASpaceBeforeTheMinus()
+        {
+            Assert.Equal("壹亿元整", UpperCaseConvert.ConvertToChinese("100000000"));
+            Assert.StartsWith("负伍", UpperCaseConvert.ConvertToChinese(" -5"));
+        }
+
+        [Fact]
+        public void Multiply_RejectsAProductOverTheLimitUnderACommaDecimalCulture()
+        {
+            System.Globalization.CultureInfo saved = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                UFBizException e = Assert.Throws<UFBizException>(() => Formula.DecimalMultiply(1000000000000m, 10m, 2));
+                Assert.Equal("SelsaRo.U8.EX.Common.ValueOverFlow", e.Message);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = saved;
+            }
+        }
+
+        /// <summary>An order filter for a user whom no data permission restricts.</summary>
+        private class UnrestrictedOrderFilter : OrderFilterString
+        {
+            public UnrestrictedOrderFilter() : base(Login()) { }
+            public override string GetAuthString() { return string.Empty; }
+        }
+
+        [Fact]
+        public void OrderFilter_DeleteTakesUnapprovedOrdersAndAHeaderOrStaysGrouped()
+        {
+            OrderFilterString fs = new UnrestrictedOrderFilter();
+            fs.OperationType = UFBizOperationTypeEnum.Delete;
+            Assert.Contains("isnull(iverifystate , 0) <> 2", fs.GetBizOperationString(true));
+            fs.OperationType = UFBizOperationTypeEnum.Close;
+            Assert.StartsWith("((ccode = 'A' or ccode = 'B') and ", fs.MakeHeaderFilterString("ccode = 'A' or ccode = 'B'"));
+        }
     }
 }
