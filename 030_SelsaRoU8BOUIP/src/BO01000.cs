@@ -1735,9 +1735,9 @@ namespace SelsaRo.U8.BO.UIP
             {
                 // 如果界面需要替代料录入修改后的Bom行，需要
                 StandardBomDs ds = (StandardBomDs)hash2["EntityDataSet"];
-                // Only the entity is replaced here. _bomProxy still refers to the previous entity
-                // until the next load.
+                // The entity is replaced and _bomProxy is rebuilt for it.
                 this._bom = new BomEntity(ds);
+                this._bomProxy = new BomProxy(this._bom);
             }
         }
 
