@@ -90,6 +90,8 @@ namespace SelsaRo.U8.BO.UIP
 			{
 				// "-1&" with no inventory text tells the caller that no valid part matched the
 				// code and free items.
+				this.m_bomId = -1;
+				this.m_bomDS = null;
 				return "-1&";
 			}
 			InventoryRefItem inv = item.Inventory;
@@ -112,6 +114,8 @@ namespace SelsaRo.U8.BO.UIP
 			// inventory text, and no BOM is loaded.
 			if (this.m_purExpand == 0 && !inv.InvAttr.IsMom && !inv.InvAttr.IsSub && inv.InvAttr.IsPur)
 			{
+				this.m_bomId = -1;
+				this.m_bomDS = null;
 				return "-1&" + sInvInfo;
 			}
 			// The return value is the same whether or not a BOM was found. The load only fills
