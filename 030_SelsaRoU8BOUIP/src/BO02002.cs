@@ -97,11 +97,17 @@ namespace SelsaRo.U8.BO.UIP
             // This returns before the date, plan flag and status segments are parsed, so those
             // fields keep their values from any earlier call.
             if (__partId < 1)
+            {
+                this.__ds = null;
                 return "-1&";//"参数设置失败";
+            }
             __scale = BASExecutor.BFScale_GetScale(this);
             PartRefItem __part = PartRef.Instance[__partId];
             if ( PartRef.Instance.IsInvalidRefItem(__part) )
+            {
+                this.__ds = null;
                 return "-1&";//"参数设置失败";
+            }
 
             // These filters must be stored before LoadData runs, because LoadData passes them to
             // the BOM query. Convert throws FormatException on a date or number it cannot parse.
