@@ -29,6 +29,7 @@ namespace SelsaRo.U8.BO.UIP
 			PartRefItem item = PartRef.Instance.GetPartRefItem(m_invCode, m_invFreeItems);
 			if (PartRef.Instance.IsInvalidRefItem(item))
 			{
+				m_bomDS = null;
 				return "-1&";
 			}
 			m_partId = item.PartId;
