@@ -457,10 +457,10 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.SF {
             }
             
             /// <summary>
-            /// Builds a row from positional values and adds it to the table. Both parent rows are
-            /// required: the method reads index 0 of each, so passing null throws before the row is
+            /// Builds a row from positional values and adds it to the table. The routing header row
+            /// is required: the method reads its index 0, so passing null throws before the row is
             /// built. Index 0 of the routing header row supplies PRoutingId, and index 0 of the
-            /// inspection row supplies PRoutinginspId.
+            /// inspection row supplies PRoutinginspId; a null inspection row leaves it DBNull.
             /// </summary>
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public ProutingDetailRow AddProutingDetailRow(ProutingRow parentProutingRowByProutingProutingDetail, string OpSeq, int OperationId, string Description, int WcId, System.DateTime EffBegDate, System.DateTime EffEndDate, bool SubFlag, string SVendorCode, bool RltOptionFlag, int LtPercent, bool LastFlag, string Remark, ProutingDInspRow parentProutingDInspRowByProutingDetailProutingDInsp, byte[] Ufts, string Define22, string Define23, string Define24, string Define25, double Define26, double Define27, string Define28, string Define29, string Define30, string Define31, string Define32, string Define33, int Define34, int Define35, System.DateTime Define36, System.DateTime Define37, bool ReportFlag, bool BFFlag, bool FeeFlag, bool PlanSubFlag, string AuxUnitCode, decimal ChangeRate, int DeliveryDays) {
@@ -484,7 +484,7 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.SF {
                         LtPercent,
                         LastFlag,
                         Remark,
-                        parentProutingDInspRowByProutingDetailProutingDInsp[0],
+                        ((parentProutingDInspRowByProutingDetailProutingDInsp != null) ? parentProutingDInspRowByProutingDetailProutingDInsp[0] : global::System.Convert.DBNull),
                         Ufts,
                         Define22,
                         Define23,
