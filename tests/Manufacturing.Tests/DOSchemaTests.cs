@@ -142,5 +142,24 @@ namespace Manufacturing.Tests
             Assert.Null(ds.CheckAuthFlag.FindBySysID("EC"));
             Assert.Throws<ConstraintException>(() => ds.CheckAuthFlag.Rows.Add("MO", "True", "True", "0", "True"));
         }
+
+        [Fact]
+        public void AnOperationOrRoutingLineWithoutInspectionSettingIsAdded()
+        {
+            DateTime day = new DateTime(2024, 2, 1);
+            OperationDs operations = new OperationDs();
+            OperationDs.OperationRow op = operations.Operation.AddOperationRow("0010", "Cut", 1, false, false, null, null, null, null,
+                null, null, null, null, 0, 0, null, null, null, null, null, null, 0, 0, day, day, 1, true, false, false, false, 0);
+            Assert.True(op.IsNull("OperationInspId"));
+
+            PRoutingDs routing = new PRoutingDs();
+            PRoutingDs.ProutingRow header = routing.Prouting.NewProutingRow();
+            header.RountingType = 1;
+            routing.Prouting.AddProutingRow(header);
+            PRoutingDs.ProutingDetailRow line = routing.ProutingDetail.AddProutingDetailRow(header, "0010", 1, "Cut", 1, day, day, false, null, false, 0, true, null, null, null,
+                null, null, null, null, 0, 0, null, null, null, null, null, null, 0, 0, day, day, true, false, false, false, null, 1m, 0);
+            Assert.True(line.IsNull("PRoutinginspId"));
+            Assert.Equal(header.PRoutingId, line.PRoutingId);
+        }
     }
 }
