@@ -63,5 +63,12 @@ namespace Framework.Resource.Tests
 
             Assert.Equal("<p lang=\"en-US\">The usage rate must be greater than {0} and not greater than {1}.</p><script>if (a) {b();}</script>", content);
         }
+
+        [Fact]
+        public void EveryQuoteOfATextForSqlIsDoubled()
+        {
+            Assert.Equal("it''s", ResSrvCommon.ReplaceSymbolForSQLScript("it's"));
+            Assert.Equal("say ''''hi'''' ''''''", ResSrvCommon.ReplaceSymbolForSQLScript("say ''hi'' '''"));
+        }
     }
 }
