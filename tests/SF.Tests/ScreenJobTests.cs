@@ -110,5 +110,23 @@ namespace SF.Tests
             transfers.Tables[0].Rows.Add(1);
             Assert.ThrowsAny<System.Data.Common.DbException>(() => new BFCOMPlusProcess().DeleteTransform(5, transfers));
         }
+
+        [Fact]
+        public void AWorkHourLineWhoseSavedQuantityWasEmptyIsChangedAsFarAsTheAccountDatabase()
+        {
+            DataTable lines = new DataSet().Tables.Add("WorkhrNoteDetail");
+            lines.Columns.Add("WorkShiftId", typeof(int));
+            lines.Columns.Add("MoRoutingDId", typeof(int));
+            lines.Columns.Add("QualifiedQty", typeof(decimal));
+            lines.Columns.Add("RefusedQty", typeof(decimal));
+            lines.Columns.Add("ScrapQty", typeof(decimal));
+            lines.Rows.Add(1, 10, null, null, null);
+            lines.AcceptChanges();
+            lines.Rows[0]["QualifiedQty"] = 5m;
+            SelsaRo.U8.Framework.Common.PersistParameterBase param = new SelsaRo.U8.Framework.Common.PersistParameterBase();
+            param.DataObject = lines.DataSet;
+            Exception e = Assert.ThrowsAny<Exception>(() => new BFSfcProcess().WorkHrNoteSave(param));
+            Assert.True(e is U8MDACConnectionException || e is System.Data.Common.DbException, e.ToString());
+        }
     }
 }
