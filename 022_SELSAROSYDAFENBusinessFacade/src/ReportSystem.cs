@@ -530,7 +530,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
 				InvestData investData=new InvestData();
 				ReadyRateData readyRateData=new ReadyRateData(); 
 				StringReader sr2=new StringReader(incidentXml);
-				incidentData.ReadXml(sr2);
+				incidentData.ReadXml(sr2, XmlReadMode.InferSchema);
 				sr2.Close();
 				
 				// 交易信息、资产变卖和投资需要对其他公司筛选，将非本公司报送的这三张表删除
@@ -680,7 +680,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
 			DataSet ds=new DataSet();
 			StringReader sr=new StringReader(xmlDataSet);
 
-			ds.ReadXml(sr);
+			ds.ReadXml(sr, XmlReadMode.InferSchema);
 			sr.Close();
 			DataRow dr=surfaceData.Tables["Surface"].NewRow();
 			dr["SurfaceID"]=surfaceID;
@@ -762,7 +762,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
 				InvestData investData=new InvestData();
 				ReadyRateData readyRateData=new ReadyRateData(); 
 				StringReader sr2=new StringReader(incidentXml);
-				incidentData.ReadXml(sr2);
+				incidentData.ReadXml(sr2, XmlReadMode.InferSchema);
 				sr2.Close();
 
 				// 交易信息、资产变卖和投资需要对其他公司筛选，将非本公司报送的这三张表删除
