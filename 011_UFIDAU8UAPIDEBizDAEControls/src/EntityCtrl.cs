@@ -2214,6 +2214,8 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
             // serialized XML in the script carries them. Without this the script would hold the
             // descriptions from the last save or load.
             UpdateColumnDesc();
+            // Description is taken from the simplified-Chinese text, as it is on saving.
+            _entity.Description = _entity.DescriptionCN;
             string xmlInfo = this._entity.Serialize();
             string sql = "";
             // The script deletes any existing row with this MetaID before inserting, so running it
