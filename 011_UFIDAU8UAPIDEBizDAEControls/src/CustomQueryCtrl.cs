@@ -241,17 +241,17 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 
             
 			// Iterating the DataView rather than the grid rows skips the grid's uncommitted
-			// new-row placeholder. The string casts rely on the empty-string defaults set in
-			// ShowQueryInfo for rows added in the grid.
+			// new-row placeholder. A description cell the user clears holds a database null, so
+			// the descriptions are read as text rather than cast.
 			foreach(DataRowView rowView in (DataView)this.dgColumns.DataSource)
 			{
 				QueryResultColumn col=new QueryResultColumn((string)rowView["Name"],
 					(DataTypeEnum)rowView["DataType"],
-					(string)rowView["DescriptionCN"]);
-				col.Description=(string)rowView["DescriptionCN"];
-				col.DescriptionCN=(string)rowView["DescriptionCN"];
-				col.DescriptionTW=(string)rowView["DescriptionTW"];
-				col.DescriptionUS=(string)rowView["DescriptionUS"];
+					rowView["DescriptionCN"].ToString());
+				col.Description=rowView["DescriptionCN"].ToString();
+				col.DescriptionCN=rowView["DescriptionCN"].ToString();
+				col.DescriptionTW=rowView["DescriptionTW"].ToString();
+				col.DescriptionUS=rowView["DescriptionUS"].ToString();
                 this.Query.QueryResultTable.Columns.Add(col);
 			}
 			#region 自定义过滤条件保存
