@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Data;
 using System.Data.SqlClient;
 
@@ -166,8 +167,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.DataAccess.SQLQuery
             string tmpWhereInfo = dynQuerySetting.GetAllWhereScript();
             if (sqlItem.SupportChange && tmpWhereInfo != null && tmpWhereInfo.Trim() != "")
             {
-                if (!tmpWhereInfo.ToUpper().Trim().StartsWith("AND")
-                    && !tmpWhereInfo.ToUpper().Trim().StartsWith("OR"))
+                if (!Regex.IsMatch(tmpWhereInfo, @"^\s*(AND|OR)\b", RegexOptions.IgnoreCase))
                     useWherePart = useWherePart + " AND " + tmpWhereInfo;
                 else
                     useWherePart += " " + tmpWhereInfo;
@@ -267,8 +267,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.DataAccess.SQLQuery
                 if (boolVal != null && boolVal.Trim() != "")
                 {
                     boolVal = boolVal.Trim();
-                    if (!boolVal.ToUpper().StartsWith("AND")
-                        && !boolVal.ToUpper().StartsWith("OR"))
+                    if (!Regex.IsMatch(boolVal, @"^\s*(AND|OR)\b", RegexOptions.IgnoreCase))
                         boolVal = "AND " + boolVal;
 
                     para.Value = " " + boolVal + " ";
