@@ -41,6 +41,23 @@ namespace UAP.Tests
         }
 
         [Fact]
+        public void EachSubtableKeepsItsOwnPublishFlagOnTheKeysItShares()
+        {
+            XmlDocument doc = Template();
+            ((XmlElement)doc.SelectSingleNode("//table[@id='t1']")).SetAttribute("ispublish", "1");
+            ((XmlElement)doc.SelectSingleNode("//table[@id='t2']")).SetAttribute("ispublish", "1");
+            XmlElement empty = (XmlElement)doc.SelectSingleNode("//table[@id='t3']");
+            empty.SetAttribute("isbody", "1");
+            empty.SetAttribute("isfirstsubtable", "0");
+            empty.InnerXml = "<item fieldname='cMemo' carditemname='Memo' attributeid='a4' tablename='SO_Empty' voucheritemtype='6' />";
+            Voucher voucher = new Voucher(doc);
+
+            Assert.True(((VoucherItem)voucher.MainTable.PrimaryKey[0]).IsPublish);
+            Assert.True(((VoucherItem)voucher.GetTableByFeild("iQuantity").ForeigPrimaryKey[0]).IsPublish);
+            Assert.False(((VoucherItem)voucher.GetTableByFeild("cMemo").ForeigPrimaryKey[0]).IsPublish);
+        }
+
+        [Fact]
         public void ATableWithoutPrimaryKeyIsRefused()
         {
             XmlDocument doc = Template();
