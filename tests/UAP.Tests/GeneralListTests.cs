@@ -180,6 +180,17 @@ namespace UAP.Tests
         }
 
         [Fact]
+        public void AFilterOnAColumnWhoseNameBeginsWithOrIsJoinedWithAnd()
+        {
+            QuerySetting query = new QuerySetting();
+            query.WherePart = "WHERE 1=1";
+            query.FilterWherePart = "OrderNo='A'";
+            Assert.Equal("WHERE 1=1 AND OrderNo='A'", query.GetAllWhereScript());
+            query.FilterWherePart = "ANDCode='A'";
+            Assert.Equal("WHERE 1=1 AND ANDCode='A'", query.GetAllWhereScript());
+        }
+
+        [Fact]
         public void DataAccessorsAreMadeByNameOrType()
         {
             Assert.IsType<SQLQueryDAC>(DataAccessorFactory.CreateInstance(" SqlQuery "));
