@@ -116,6 +116,38 @@ namespace UAP.Tests
             Assert.True(editor.btnOk.Enabled);
         }
 
+        private static void ClearDescription(Control editor)
+        {
+            DataGridView grid = (DataGridView)editor.Controls.Find("dgColumns", true)[0];
+            ((System.Data.DataView)grid.DataSource)[0]["DescriptionCN"] = DBNull.Value;
+        }
+
+        [Fact]
+        public void AClearedColumnDescriptionIsSavedAsEmptyText()
+        {
+            SignedIn("U8");
+            QueryFunction function = (QueryFunction)SaleOrderOf("U8").Functions["List"];
+            SQLQuerySetting sql = (SQLQuerySetting)function.QuerySettings["Orders"];
+            sql.QueryResultTable.Columns.Add(new QueryResultColumn("cCode", DataTypeEnum.String, "编码"));
+            SQLQueryCtrl sqlEditor = new SQLQueryCtrl();
+            sqlEditor.Query = sql;
+            sqlEditor.ShowQueryInfo();
+            ClearDescription(sqlEditor);
+            sqlEditor.UpdateQueryInfo(true);
+            Assert.Equal("", ((QueryResultColumn)sql.QueryResultTable.Columns[0]).DescriptionCN);
+
+            CustomQuerySetting custom = (CustomQuerySetting)function.QuerySettings["Custom"];
+            custom.QueryResultTable.Name = "T";
+            custom.DllType = "Com";
+            custom.QueryResultTable.Columns.Add(new QueryResultColumn("cCode", DataTypeEnum.String, "编码"));
+            CustomQueryCtrl customEditor = new CustomQueryCtrl();
+            customEditor.Query = custom;
+            customEditor.ShowQueryInfo();
+            ClearDescription(customEditor);
+            customEditor.UpdateQueryInfo(true);
+            Assert.Equal("", ((QueryResultColumn)custom.QueryResultTable.Columns[0]).DescriptionCN);
+        }
+
         [Fact]
         public void AQueryOfAnotherProjectCanOnlyBeLookedAt()
         {
