@@ -2093,8 +2093,7 @@ namespace SelsaRo.U8.Report.Designer
             }
             else
             {
-                // Leaving ReadOnly as it was and only setting ReferOnly means a field made
-                // read-only earlier stays read-only on a later entry.
+                cmbSource.ReadOnly = false;
                 cmbSource.ReferOnly = true;
             }
         }
@@ -2157,6 +2156,7 @@ namespace SelsaRo.U8.Report.Designer
             }
             else
             {
+                cmbListQuery.ReadOnly = false;
                 cmbListQuery.ReferOnly = true;
             }
         }
@@ -2169,6 +2169,7 @@ namespace SelsaRo.U8.Report.Designer
             }
             else
             {
+                cmbCategory.ReadOnly = false;
                 cmbCategory.ReferOnly = true;
             }
         }
@@ -2181,6 +2182,7 @@ namespace SelsaRo.U8.Report.Designer
             }
             else
             {
+                cmbQuery.ReadOnly = false;
                 cmbQuery.ReferOnly = true;
             }
         }
