@@ -306,9 +306,12 @@ namespace SelsaRo.U8.Report.BaseDefinition
             }
             set
             {
-                // Assigning a new object does not move the DataSourceChanged handler onto it. The
-                // handler stays on the object created with this element.
+                // Assigning a new object moves the DataSourceChanged handler onto it.
+                if (this._DataSource != null)
+                    this._DataSource.DataSourceChanged -= _DataSource_DataSourceChanged;
                 this._DataSource = value;
+                if (this._DataSource != null)
+                    this._DataSource.DataSourceChanged += _DataSource_DataSourceChanged;
             }
         }
 
