@@ -117,8 +117,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
 
         /// <summary>
         /// The copy gets a fresh, empty DataSource rather than this element's binding, and the
-        /// validation strings and default value are not copied. BorderColor is taken from
-        /// BackColor.
+        /// validation strings and default value are not copied.
         /// </summary>
         public virtual Drawing Clone()
         {
@@ -126,7 +125,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
                 AddHeight = base.AddHeight, 
                 AutoHeight = this.AutoHeight, 
                 BackColor = base.BackColor, 
-                BorderColor = base.BackColor, 
+                BorderColor = base.BorderColor, 
                 BorderSide = (BorderSide) this.BorderSide.Clone(), 
                 BorderWidth = this.BorderWidth, 
                 DataSource = new DataSource(), 
