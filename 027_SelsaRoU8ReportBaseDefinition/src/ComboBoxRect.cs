@@ -35,7 +35,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
                 AddHeight = base.AddHeight, 
                 AutoHeight = base.AutoHeight, 
                 BackColor = base.BackColor, 
-                BorderColor = base.BackColor, 
+                BorderColor = base.BorderColor, 
                 BorderSide = (BorderSide) this.BorderSide.Clone(), 
                 BorderWidth = base.BorderWidth, 
                 DataSource = new DataSource(), 
