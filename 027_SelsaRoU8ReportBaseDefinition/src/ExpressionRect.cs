@@ -86,6 +86,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
 			o.Z_Order = this.Z_Order;
 			o.LineBeginner = this.LineBeginner;
 			o.Precision = this.Precision;
+			o.PreOutEvent = this.PreOutEvent;
 
 			return o;
 		}
