@@ -37,7 +37,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
 			
 		}
 		/// <summary>
-		/// SizeMode is copied, but PreOutEvent is not.
+		/// SizeMode and PreOutEvent are copied.
 		/// </summary>
 		public  SelsaRo.U8.Report.BaseDefinition.Drawing Clone()
 		{
@@ -65,6 +65,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
 			obj.Y=this.Y;
 			obj.Z_Order=this.Z_Order;
 			obj.LineBeginner=this.LineBeginner;
+			obj.PreOutEvent=this.PreOutEvent;
 			return obj;
 		}
 		
