@@ -77,6 +77,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
 			o.Y = this.Y;
 			o.Z_Order = this.Z_Order;
 			o.LineBeginner = this.LineBeginner;
+			o.PreOutEvent = this.PreOutEvent;
 			return o;
 		}
 
