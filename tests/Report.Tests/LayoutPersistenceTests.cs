@@ -61,6 +61,16 @@ namespace Report.Tests
 		}
 
 		[Fact]
+		public void LayoutSavedAgainKeepsItsScript()
+		{
+			ISerializeServer layout = Layouts.Orders();
+			layout.Script = "public void Pre(Drawing d, System.Data.DataRow r) { }";
+			ISerializeServer back = ISerializeServer.FromBytes(ISerializeServer.ToBytes(layout));
+			ISerializeServer again = ISerializeServer.FromBytes(ISerializeServer.ToBytes(back));
+			Assert.Equal(layout.Script, again.Script);
+		}
+
+		[Fact]
 		public void ReadingRefusesBytesOfAnotherType()
 		{
 			MemoryStream m = new MemoryStream();
