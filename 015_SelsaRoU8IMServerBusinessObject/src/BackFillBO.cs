@@ -84,19 +84,19 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                     //现存数量
                     orignalQuantity = Convert.ToDecimal(detailrow["fquantity"] == DBNull.Value ? 0 : detailrow["fquantity"]);
                     //原有数量
-                    originalQtyOld = Convert.ToDecimal(OriginalOrNull(detailrow, "fquantity") == DBNull.Value ? 0 : OriginalOrNull(detailrow, "fquantity"));
+                    originalQtyOld = OriginalOrZero(detailrow, "fquantity");
                     //现存退货数量
                     orignaRefuselQuantity = Convert.ToDecimal(detailrow["frefusequantity"] == DBNull.Value ? 0 : detailrow["frefusequantity"]);
                     //原有退货数量
-                    originalRefuseQtyOld = Convert.ToDecimal(OriginalOrNull(detailrow, "frefusequantity") == DBNull.Value ? 0 : OriginalOrNull(detailrow, "frefusequantity"));
+                    originalRefuseQtyOld = OriginalOrZero(detailrow, "frefusequantity");
                     //现存件数
                     originalNum = Convert.ToDecimal(detailrow["fnum"] == DBNull.Value ? 0 : detailrow["fnum"]);
                     //原有件数
-                    originalNumOld = Convert.ToDecimal(OriginalOrNull(detailrow, "fnum") == DBNull.Value ? 0 : OriginalOrNull(detailrow, "fnum"));
+                    originalNumOld = OriginalOrZero(detailrow, "fnum");
                     //现存退货件数
                     originalRefuseNum = Convert.ToDecimal(detailrow["frefusenum"] == DBNull.Value ? 0 : detailrow["frefusenum"]);
                     //原有退货件数
-                    originalRefuseNumOld = Convert.ToDecimal(OriginalOrNull(detailrow, "frefusenum") == DBNull.Value ? 0 : OriginalOrNull(detailrow, "frefusenum"));
+                    originalRefuseNumOld = OriginalOrZero(detailrow, "frefusenum");
 
                     decimal currentNetQty = orignalQuantity - orignaRefuselQuantity;//现存-退货
                     decimal oldNetQty = originalQtyOld - originalRefuseQtyOld;//原来-退货
@@ -193,9 +193,11 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         }
 
 
-        private static object OriginalOrNull(DataRow row, string column)
+        private static decimal OriginalOrZero(DataRow row, string column)
         {
-            return row.HasVersion(DataRowVersion.Original) ? row[column, DataRowVersion.Original] : DBNull.Value;
+            if (!row.HasVersion(DataRowVersion.Original) || row[column, DataRowVersion.Original] == DBNull.Value)
+                return 0;
+            return Convert.ToDecimal(row[column, DataRowVersion.Original]);
         }
 
         private void GenerateEntityCollection_UnArrivalAndReject(string objectid, DataTable head, DataTable detail)
@@ -216,10 +218,10 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                     // 退料的事件处理 ，需要 乘上-1
                     orignalQuantity = Math.Abs( Convert.ToDecimal(detailrow["fquantity"] == DBNull.Value ? 0 : detailrow["fquantity"]));
 
-                    originalQtyOld = Math.Abs(Convert.ToDecimal(OriginalOrNull(detailrow, "fquantity") == DBNull.Value ? 0 : OriginalOrNull(detailrow, "fquantity")));
+                    originalQtyOld = Math.Abs(OriginalOrZero(detailrow, "fquantity"));
                     
                     originalNum = Math.Abs(Convert.ToDecimal(detailrow["fnum"] == DBNull.Value ? 0 : detailrow["fnum"]));
-                    originalNumOld = Math.Abs(Convert.ToDecimal(OriginalOrNull(detailrow, "fnum") == DBNull.Value ? 0 : OriginalOrNull(detailrow, "fnum")));
+                    originalNumOld = Math.Abs(OriginalOrZero(detailrow, "fnum"));
                     // A row is queued only when its absolute quantity or absolute num changed. A
                     // pure sign flip, such as 5 → -5, produces no entity.
                     if (!(orignalQuantity - originalQtyOld == 0 && originalNum == originalNumOld))//现存变化
