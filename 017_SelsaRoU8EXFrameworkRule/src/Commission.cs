@@ -683,16 +683,10 @@ namespace SelsaRo.U8.EX.Framework.Rule
             for (int i = 0; i < _detail.PrimaryView.Count;i++ )
             {
                 _row = i;
-                if (fcommoney == SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue || fexchrate == SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue)
-                    fnatcommoney = SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue;
-                else
-                    fnatcommoney = GetNat(fcommoney);
+                fnatcommoney = GetNat(fcommoney);
 
             }
-            if (fgeneralcommoney == SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue || fexchrate == SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue)
-                fnatgeneralcommoney = SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue;
-            else
-                fnatgeneralcommoney = GetNat(fgeneralcommoney);
+            fnatgeneralcommoney = GetNat(fgeneralcommoney);
         }
 
         /// <summary>
@@ -701,7 +695,9 @@ namespace SelsaRo.U8.EX.Framework.Rule
         /// </summary>
         private decimal GetNat(decimal d)
         {
-
+            // An empty amount or exchange rate gives an empty native amount.
+            if (d == SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue || fexchrate == SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue)
+                return SelsaRo.U8.EX.Framework.DataModel.UFNull.DecimalValue;
             CurrencyExchange obj = new CurrencyExchange(new CurrencyExchangeArg(d, 0M, this.bcal, fexchrate), _calledcontext);
             obj.ExchangeCurrency(false);
 
