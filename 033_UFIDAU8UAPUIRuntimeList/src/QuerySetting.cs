@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using System.Text.RegularExpressions;
 
 namespace UFIDA.U8.UAP.UI.Runtime.List
 {
@@ -166,7 +165,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List
             if (FilterWherePart == null || FilterWherePart.Trim() == "")
                 return WherePart;
            
-            if (Regex.IsMatch(FilterWherePart, @"^\s*(AND|OR)\b", RegexOptions.IgnoreCase))
+            if (ListUtil.StartsWithConnector(FilterWherePart))
                 return string.Format("{0} {1}", WherePart, FilterWherePart);
             else
                 return string.Format("{0} AND {1}", WherePart, FilterWherePart);

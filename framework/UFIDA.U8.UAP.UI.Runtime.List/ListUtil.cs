@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 using Microsoft.Win32;
@@ -47,6 +48,12 @@ namespace UFIDA.U8.UAP.UI.Runtime.List
             root.AppendChild(doc.CreateElement("ExtendInfo")).InnerText = otherInfo ?? "";
             doc.AppendChild(root);
             return doc.OuterXml;
+        }
+
+        /// <summary>True when a where part starts with its connector, the whole word AND or OR.</summary>
+        public static bool StartsWithConnector(string wherePart)
+        {
+            return Regex.IsMatch(wherePart, @"^\s*(AND|OR)\b", RegexOptions.IgnoreCase);
         }
 
         /// <summary>The account's metadata database, which holds the lists.</summary>

@@ -309,18 +309,6 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.DataAccess.BizDAE
             return queryResult;
         }
 
-        private static bool StartsWithConnector(string wherePart)
-        {
-            string upper = wherePart.ToUpper();
-            foreach (string connector in new string[] { "AND", "OR" })
-            {
-                if (upper.StartsWith(connector) && (upper.Length == connector.Length
-                    || !(char.IsLetterOrDigit(upper[connector.Length]) || upper[connector.Length] == '_')))
-                    return true;
-            }
-            return false;
-        }
-
         private QueryResponse ERQuery(QuerySetting dynQuerySet, bool beStatisticQuery, QueryRequest request)
         {
             DynamicQuerySetting dynamicQuerySetting = new DynamicQuerySetting();
@@ -345,7 +333,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.DataAccess.BizDAE
                 wherePart = wherePart.Trim();
                 // The WHERE part is appended to the business object's own condition, so it must
                 // start with AND or OR. For example "x=1" is sent as "AND x=1".
-                if (!StartsWithConnector(wherePart))
+                if (!ListUtil.StartsWithConnector(wherePart))
                 {
                     wherePart = "AND " + wherePart;
                 }
@@ -435,7 +423,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.DataAccess.BizDAE
             if (beChangeWherePart && wherePart != null && wherePart.Trim() != "")
             {
                 wherePart = wherePart.Trim();
-                if (!StartsWithConnector(wherePart))
+                if (!ListUtil.StartsWithConnector(wherePart))
                 {
                     wherePart = "AND " + wherePart;
                 }
@@ -516,7 +504,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.DataAccess.BizDAE
                 if (wherePart != null && wherePart.Trim() != "")
                 {
                     wherePart = wherePart.Trim();
-                    if (!StartsWithConnector(wherePart))
+                    if (!ListUtil.StartsWithConnector(wherePart))
                         wherePart = "AND " + wherePart;
                     request.Parameters[whereToPN] = " " + wherePart + " ";
                 }

@@ -4,7 +4,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Data;
 using System.Data.SqlClient;
 
@@ -167,7 +166,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.DataAccess.SQLQuery
             string tmpWhereInfo = dynQuerySetting.GetAllWhereScript();
             if (sqlItem.SupportChange && tmpWhereInfo != null && tmpWhereInfo.Trim() != "")
             {
-                if (!Regex.IsMatch(tmpWhereInfo, @"^\s*(AND|OR)\b", RegexOptions.IgnoreCase))
+                if (!ListUtil.StartsWithConnector(tmpWhereInfo))
                     useWherePart = useWherePart + " AND " + tmpWhereInfo;
                 else
                     useWherePart += " " + tmpWhereInfo;
@@ -267,7 +266,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.DataAccess.SQLQuery
                 if (boolVal != null && boolVal.Trim() != "")
                 {
                     boolVal = boolVal.Trim();
-                    if (!Regex.IsMatch(boolVal, @"^\s*(AND|OR)\b", RegexOptions.IgnoreCase))
+                    if (!ListUtil.StartsWithConnector(boolVal))
                         boolVal = "AND " + boolVal;
 
                     para.Value = " " + boolVal + " ";
