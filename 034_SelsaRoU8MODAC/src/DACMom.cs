@@ -830,7 +830,7 @@ namespace SelsaRo.U8.MO.DAC
                 , "Alert"
                 , EnumSqlFunctionType.ProcReturn
                 , ep);
-            return retValue.ToString();
+            return Convert.ToString(retValue);
         }
 
         public int GetMoDetailBySoDId(DataSet ds, int SoDId, int SoType)
