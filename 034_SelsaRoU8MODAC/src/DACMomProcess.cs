@@ -625,6 +625,7 @@ namespace SelsaRo.U8.MO.DAC
 		{
 			ExecuteParameters pExecutePar = new ExecuteParameters();
 			pExecutePar.Add("@v_moid", moId);
+			pExecutePar.Add("@v_modid", 0);
 			int tmpInt = _ExecuteNonQuery("MO", "SQLCMomProcess", "GenMoAllocateByAuto",EnumSqlFunctionType.DBSP,pExecutePar);
 			// The detail id comes back through an output parameter that is filled by the
 			// procedure. It can only be read after the call.
