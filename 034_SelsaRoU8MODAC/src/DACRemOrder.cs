@@ -359,12 +359,12 @@ namespace SelsaRo.U8.MO.DAC
 
 
         /// <summary>
-        /// Audit variants pass status "OP". The "current" variant sends step 1, the same step as
-        /// first, together with the given code.
+        /// Audit variants pass status "OP". The "current" variant sends step 0 together with the
+        /// given code.
         /// </summary>
         public int GetAuditCurrentMoIdByMoCode(string mocode, bool dataAuthControl)
         {
-            return __GetMoIdByMoCode(mocode, "OP", 1, dataAuthControl);
+            return __GetMoIdByMoCode(mocode, "OP", 0, dataAuthControl);
         }
 
         public int GetAuditFirstMoIdByMoCode(bool dataAuthControl)
