@@ -25,9 +25,9 @@ namespace UFida.U8.PUB.DetectorTool
         {
             public InternalSYSTEM_INFO ProcessorInformation;
             public int dwPageSize;
-            public int lpMinimumApplicationAddress;
-            public int lpMaximumApplicationAddress;
-            public int dwActiveProcessorMask;
+            public IntPtr lpMinimumApplicationAddress;
+            public IntPtr lpMaximumApplicationAddress;
+            public IntPtr dwActiveProcessorMask;
             public int dwNumberOfProcessors;
             public int dwProcessorType;
             public int dwAllocationGranularity;
@@ -108,8 +108,10 @@ namespace UFida.U8.PUB.DetectorTool
             RegistryKey LocalMachine = Registry.LocalMachine;
             string FromKeyPath = "Software\\Wow6432Node\\SelsaRo";
             string ToKeyPath = "Software\\SelsaRo";
-            // The Wow6432Node branch must exist, since CopyRegistryKey reads FromKey directly.
+            // Nothing is copied when the Wow6432Node branch is missing, since CopyRegistryKey reads FromKey directly.
             RegistryKey FromKey = LocalMachine.OpenSubKey(FromKeyPath, false);
+            if (FromKey == null)
+                return;
             // CreateSubKey opens the key if it already exists. Values with the same names are
             // overwritten and others are kept.
             RegistryKey ToKey = LocalMachine.CreateSubKey(ToKeyPath);
@@ -172,8 +174,8 @@ namespace UFida.U8.PUB.DetectorTool
             if (System.IO.Directory.Exists(dirName))
             {
                 // /E edits the existing ACL instead of replacing it, /T recurses into subfolders,
-                // and /G grants Everyone full control.
-                RunCommand("cacls.exe", "\""+dirName+"\""+ @" /E /T /G EveryOne:F",120000);
+                // and /G grants the NETWORK SERVICE account full control.
+                RunCommand("cacls.exe", "\""+dirName+"\""+ @" /E /T /G ""NETWORK SERVICE"":F",120000);
             }
         }
         /// <summary>
