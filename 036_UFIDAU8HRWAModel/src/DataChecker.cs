@@ -100,7 +100,7 @@ namespace UFIDA.U8.HR.WA.Model
             {
                 return false;
             }
-            string zz = @"^\w+@\w+$";
+            string zz = @"^\w+([-+.']\w+)*@\w+([-.]\w+)*$";
             if (System.Text.RegularExpressions.Regex.IsMatch(val.ToString(),
              zz))
             {
