@@ -67,9 +67,19 @@ namespace SELSARO.U8.Budget.SystemFramework.DataExchange
             }
             set
             {
-                // The setter replaces the entry in the dictionary only, so Values and GetXml still
-                // hold the old object.
+                // The setter replaces the entry in the dictionary and in Values, keeping its
+                // position in Values, or appends it when the ID is new.
+                object old = Dictionary[id];
                 Dictionary[id] = value;
+                int i = old == null ? -1 : Values.IndexOf(old);
+                if (i >= 0)
+                {
+                    Values[i] = value;
+                }
+                else
+                {
+                    Values.Add(value);
+                }
             }
         }
 
