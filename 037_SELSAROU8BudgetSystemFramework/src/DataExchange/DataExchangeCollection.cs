@@ -68,8 +68,11 @@ namespace SELSARO.U8.Budget.SystemFramework.DataExchange
             }
             set
             {
-                // The setter updates the dictionary only. Values keeps the earlier object.
+                // The setter updates the dictionary and replaces or appends the object in Values.
+                DataExchange old = (DataExchange)Dictionary[ID];
                 Dictionary[ID] = value;
+                int i = old == null ? -1 : Values.IndexOf(old);
+                if (i >= 0) Values[i] = value; else Values.Add(value);
             }
         }
 
