@@ -133,7 +133,7 @@ namespace SELSARO.U8.Budget.SystemFramework.DataExchange
 				webServiceArgs.Password =objAppendMessage.IIS_UserPWD   ;
 				String ret=DoSendDown_Online (objAppendMessage.CodeNamespace ,objAppendMessage.CodeClassName  ,objAppendMessage.MethodName ,webServiceArgs,result) ;
 					 
-				return ret ;
+				if (ret != "true") return ret ;
 			}
 			return "true";
 		}
@@ -326,8 +326,8 @@ namespace SELSARO.U8.Budget.SystemFramework.DataExchange
 	         {
 				 throw new CustomException("文件名称中不能包含字符\\ / : * ? \" < > |");
 			 }
-            result.PreviewValueXML = "<root><objID>" + sObjID + "</objID>" + result.PreviewValueXML + "</root>";
-            byte[] value = DataProcess(result.PreviewValueXML);
+            string previewValueXML = "<root><objID>" + sObjID + "</objID>" + result.PreviewValueXML + "</root>";
+            byte[] value = DataProcess(previewValueXML);
 
 			FileInfo objFileInfo=null;
 			StreamWriter SW=null;	
