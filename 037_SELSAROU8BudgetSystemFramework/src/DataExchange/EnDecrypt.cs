@@ -70,7 +70,6 @@ namespace SELSARO.U8.Budget.SystemFramework.DataExchange
 				
 
                 DecryptText = des.CreateDecryptor().TransformFinalBlock(toDecryptArray,0,toDecryptArray.Length);
-                des = null;
             }
             catch (Exception e)
             {
