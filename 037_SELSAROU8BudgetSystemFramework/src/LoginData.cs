@@ -162,7 +162,7 @@ namespace SELSARO.U8.Budget.SystemFramework
 			{
 				if (strDBServer == null)
 				{
-					GetSqlConnStr(AccountDatabaseConnectionString);
+					strDBServer = GetServerName(AccountDatabaseConnectionString);
 				}
 				return strDBServer;
 			}
