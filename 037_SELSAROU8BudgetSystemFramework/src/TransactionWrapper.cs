@@ -91,14 +91,20 @@ namespace SELSARO.U8.Budget.SystemFramework
         {  
             Interlocked.Increment(ref transactionLayer);
 
-            // Only the outermost Begin opens a new connection; inner Begin calls only raise the
+            // Only the outermost Begin starts a transaction; inner Begin calls only raise the
             // layer count, so the isolation level of an inner call is ignored.
             if (transaction == null)
             {
-                // This replaces any connection made by Open, so that connection is not closed
-                // here.
-                conn = new SqlConnection(connStr);
-                conn.Open();
+                // A connection already made by Open is reused, so Close still closes it.
+                if (conn == null)
+                {
+                    conn = new SqlConnection(connStr);
+                }
+
+                if (conn.State == ConnectionState.Closed)
+                {
+                    conn.Open();
+                }
 
                 transaction = conn.BeginTransaction(level);
             }
