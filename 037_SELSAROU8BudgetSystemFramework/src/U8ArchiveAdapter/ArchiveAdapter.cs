@@ -336,8 +336,7 @@ namespace SELSARO.U8.Budget.SystemFramework.U8ArchiveAdapter
                 ArchiveConfig config = new ArchiveConfig();
 
                 // The configured columns come back in their iColPos order. If columnNames is
-                // non-null but empty, every column is returned in the same way as for null, but
-                // through the reordering array.
+                // non-null but empty, every column is returned in the same way as for null.
                 string select = "SELECT cFld,cQryField,cCaption,bMustSel FROM AA_ColumnDic WHERE (cKey = '" + config.GetColumnKey(KeyWord) + "')";
                 if (null != columnNames)
                 {
@@ -380,7 +379,7 @@ namespace SELSARO.U8.Budget.SystemFramework.U8ArchiveAdapter
                 }
                 dr.Close();
 
-                if (null == columnNames)
+                if (null == columnNames || columnNames.Length == 0)
                 {
                     ArchiveColumn[] allColumns = new ArchiveColumn[cols.Count];
                     cols.CopyTo(allColumns);
@@ -389,7 +388,7 @@ namespace SELSARO.U8.Budget.SystemFramework.U8ArchiveAdapter
 
                 // 保证栏目数据的输出次序与columnNames一致
                 //
-                ArchiveColumn[] retColumn = new ArchiveColumn[cols.Count];
+                ArrayList orderedCols = new ArrayList();
                 int j = 0;
                 for (; j < columnNames.Length; j++)
                 {
@@ -398,11 +397,13 @@ namespace SELSARO.U8.Budget.SystemFramework.U8ArchiveAdapter
                     {
                         if (ac.Name == sColumn)
                         {
-                            retColumn[j] = ac;
+                            orderedCols.Add(ac);
                             break;
                         }
                     }
                 }
+                ArchiveColumn[] retColumn = new ArchiveColumn[orderedCols.Count];
+                orderedCols.CopyTo(retColumn);
                 return retColumn;
             }
             catch (System.Data.SqlClient.SqlException e)
@@ -782,10 +783,13 @@ namespace SELSARO.U8.Budget.SystemFramework.U8ArchiveAdapter
                 {
                     strSelect += " from " + dt + " ";
 
-                    // An empty array here produces "in()" after the trailing comma is removed. A
+                    // An empty array returns null here instead of an empty result. A
                     // null array returns all rows.
                     if (sCodes != null)
                     {
+                        if (sCodes.Length == 0)
+                            return null;
+
                         bWhere = true;
 
                         //所需数据根据关键字过滤
