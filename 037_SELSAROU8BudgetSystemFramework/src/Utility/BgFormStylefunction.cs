@@ -391,7 +391,7 @@ namespace SELSARO.U8.Budget.SystemFramework.Utility
 
             xe.InnerText = sText;
 
-            return xe.InnerText;
+            return xe.InnerXml.Replace("\"", "&quot;").Replace("'", "&apos;");
         }
 
 		/// <summary>
