@@ -36,9 +36,9 @@ namespace SELSARO.U8.Budget.SystemFramework.Utility
             {
                 if (text[i] > 255) temp += 2;//中文占两个字符
                 else temp++;
-                if (temp == index) return text.Substring(0, i + 1);
+                if (temp >= index) return text.Substring(0, temp == index ? i + 1 : i);
             }
-            return "";
+            return text;
         }
 
         /// <summary>
