@@ -86,6 +86,10 @@ namespace SELSARO.U8.Budget.SystemFramework
             XmlElement responseEle = doc.DocumentElement;
             OK = Convert.ToBoolean(responseEle.SelectSingleNode("ok").InnerText);
             Value = responseEle.SelectSingleNode("value").InnerText;
+            //子返回值
+            XmlNode subValueNode = responseEle.SelectSingleNode("SubValue");
+            if (subValueNode != null)
+                SubValue = subValueNode.InnerText;
         }
     }
 }
