@@ -58,7 +58,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		protected SqlCommand _newDefaultSelectDigest()
 		{
 			SqlCommand selectCmd = new SqlCommand( "SELECT i_id, cid, ctext, ccode, pubufts FROM GL_bdigest with(nolock) WHERE cid = @ID " );
-			selectCmd.Parameters.Add( new SqlParameter( "@ID", SqlDbType.NVarChar, 6, ParameterDirection.Input, false, 0, 0, "i_id", DataRowVersion.Default, null ) );
+			selectCmd.Parameters.Add( new SqlParameter( "@ID", SqlDbType.NVarChar, 6, ParameterDirection.Input, false, 0, 0, "cid", DataRowVersion.Default, null ) );
 			return selectCmd;
 		}
 
