@@ -82,7 +82,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		}
 		protected SqlCommand _newGetQCRejectIdByCode()
 		{
-			SqlCommand cmd = new SqlCommand("SELECT ID FROM QMREJECTVOUCHER With (NoLock) WHERE ( @CRejectCode = @CRejectCode ) ");
+			SqlCommand cmd = new SqlCommand("SELECT ID FROM QMREJECTVOUCHER With (NoLock) WHERE ( CRejectCode = @CRejectCode ) ");
 			CommonCMDParameters.Add_QueryParam(cmd,"@CRejectCode",SqlDbType.NVarChar,30);
 			return cmd;
 		}
@@ -94,7 +94,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		}
 		protected SqlCommand _newGetSoDIdByCodeSeq()
 		{
-			SqlCommand cmd = new SqlCommand("SELECT d.isosid  from so_somain h,so_sodetails d WHERE  h.id = d.id and h.csocode = @code and d.irowno = @seq and (coalesce(h.clocker,'') <> '' or coalesce(h.cverifier,'') <> '' and coalesce(h.ccloser,'') = '') and h.cbustype <> '直运销售'");
+			SqlCommand cmd = new SqlCommand("SELECT d.isosid  from so_somain h,so_sodetails d WHERE  h.id = d.id and h.csocode = @code and d.irowno = @seq and (coalesce(h.clocker,'') <> '' or coalesce(h.cverifier,'') <> '') and coalesce(h.ccloser,'') = '' and h.cbustype <> '直运销售'");
 			cmd.Parameters.Add(new SqlParameter("@code",SqlDbType.NVarChar,30));
 			cmd.Parameters.Add(new SqlParameter("@seq",SqlDbType.Int,10));
 			return cmd;
@@ -102,7 +102,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 
 		protected SqlCommand _newGetSoIdByCode()
 		{
-			SqlCommand cmd = new SqlCommand("SELECT id from so_somain WHERE csocode = @code and (coalesce(clocker,'') <> '' or coalesce(cverifier,'') <> '' and coalesce(ccloser,'') = '') and cbustype <> '直运销售'");
+			SqlCommand cmd = new SqlCommand("SELECT id from so_somain WHERE csocode = @code and (coalesce(clocker,'') <> '' or coalesce(cverifier,'') <> '') and coalesce(ccloser,'') = '' and cbustype <> '直运销售'");
 			cmd.Parameters.Add(new SqlParameter("@code",SqlDbType.NVarChar,30));
 			return cmd;
 		}	
