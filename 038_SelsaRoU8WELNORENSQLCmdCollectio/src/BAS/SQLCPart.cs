@@ -182,10 +182,10 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
         protected SqlCommand _newRetrieveEcnComponentSubByBomId()
         {
             SqlCommand sqlcmd = new SqlCommand();
-            // This joins the substitute's OpComponentId to ecn_opcomponent.ComponentId, unlike the
-            // non-ECN query, which joins on OpComponentId. Keep this pairing in step with the ECN
+            // This joins the substitute's OpComponentId to ecn_opcomponent.OpComponentId, like the
+            // non-ECN query. Keep this pairing in step with the ECN
             // tables.
-            sqlcmd.CommandText = "SELECT DISTINCT bas_part.PartId as PartId, bas_part.InvCode as InvCode, bas_part.Free1 as Free1,bas_part.Free2 as Free2,bas_part.Free3 as Free3,bas_part.Free4 as Free4,bas_part.Free5 as Free5,bas_part.Free6 as Free6,bas_part.Free7 as Free7,bas_part.Free8 as Free8,bas_part.Free9 as Free9,bas_part.Free10 as Free10, bas_part.SafeQty as SafeQty,bas_part.MinQty as MinQty,bas_part.MulQty as MulQty, bas_part.FixQty as FixQty,bas_part.DrawCode as  DrawCode, bas_part.Ufts as Ufts , cBasEngineerFigNo as BasEngineerFigNo,fBasMaxSupply as BasMaxSupply FROM bas_part,ecn_opcomponentsub,ecn_opcomponent where bas_part.PartId = ecn_opcomponentsub.PartId and ecn_opcomponentsub.OpComponentId = ecn_opcomponent.ComponentId and ecn_opcomponent.eBomId = @BomId ";
+            sqlcmd.CommandText = "SELECT DISTINCT bas_part.PartId as PartId, bas_part.InvCode as InvCode, bas_part.Free1 as Free1,bas_part.Free2 as Free2,bas_part.Free3 as Free3,bas_part.Free4 as Free4,bas_part.Free5 as Free5,bas_part.Free6 as Free6,bas_part.Free7 as Free7,bas_part.Free8 as Free8,bas_part.Free9 as Free9,bas_part.Free10 as Free10, bas_part.SafeQty as SafeQty,bas_part.MinQty as MinQty,bas_part.MulQty as MulQty, bas_part.FixQty as FixQty,bas_part.DrawCode as  DrawCode, bas_part.Ufts as Ufts , cBasEngineerFigNo as BasEngineerFigNo,fBasMaxSupply as BasMaxSupply FROM bas_part,ecn_opcomponentsub,ecn_opcomponent where bas_part.PartId = ecn_opcomponentsub.PartId and ecn_opcomponentsub.OpComponentId = ecn_opcomponent.OpComponentId and ecn_opcomponent.eBomId = @BomId ";
             sqlcmd.Parameters.Add(new SqlParameter("@BomId", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, 10, 0, "BomId", System.Data.DataRowVersion.Original, null));
             return sqlcmd;
         }
