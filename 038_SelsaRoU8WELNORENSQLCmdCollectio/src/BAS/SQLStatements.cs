@@ -513,10 +513,9 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
         #region Get Id by Code
         public const string SQLCBas_GetQCProjectIdByCode = "SELECT Id from QM_QCheckProjectB WHERE ( cProjectCode = @code  ) ";
         /// <summary>
-        /// The condition compares the parameter with itself, so it is true for every non-NULL value
-        /// and false for NULL.
+        /// The condition matches the voucher whose reject code equals the parameter.
         /// </summary>
-        public const string SQLCBas_GetQCRejectIdByCode = "SELECT ID FROM QMREJECTVOUCHER With (NoLock) WHERE ( @CRejectCode = @CRejectCode ) ";
+        public const string SQLCBas_GetQCRejectIdByCode = "SELECT ID FROM QMREJECTVOUCHER With (NoLock) WHERE ( CREJECTCODE = @CRejectCode ) ";
 
         public const string SQLCBas_GetEQIdByCode = "SELECT AutoID from EQ_EQData WHERE ( cEQCode = @code  ) and IsNull(cChecker,'') <> ''";
 
