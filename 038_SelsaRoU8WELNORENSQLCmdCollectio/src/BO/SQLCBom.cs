@@ -501,7 +501,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BO
 				", aa.Define1 AS Define1, aa.Define2 AS Define2, aa.Define3 AS Define3, aa.Define4 AS Define4, aa.Define5 AS Define5, aa.Define6 AS Define6, aa.Define7 AS Define7, aa.Define8 AS Define8, aa.Define9 AS Define9, aa.Define10 AS Define10, aa.Define11 AS Define11, aa.Define12 AS Define12, aa.Define13 AS Define13, aa.Define14 AS Define14, aa.Define15 AS Define15, aa.Define16 AS Define16 " +
 				",p.cBasEngineerFigNo " +
 				" from bom_bom aa,bom_parent b,bas_part p " +
-				" where aa.BomId = b.BomId and b.ParentId = p.PartId and b.ParentId = @PartId and aa.BomType = @BomType and aa.Status in " + controlParams["Status"]);
+				" where aa.BomId = b.BomId and b.ParentId = p.PartId and b.ParentId = @PartId and aa.BomType = @BomType and aa.Status in " + (controlParams == null ? null : controlParams["Status"]));
 			cmd.Parameters.Add(new SqlParameter("@PartId", SqlDbType.Int, 10));
 			cmd.Parameters.Add(new SqlParameter("@BomType", SqlDbType.Int, 10));
 			// When a "User" entry is present, "KeyUser" is set to "aa.CreateUser" in the same
@@ -713,7 +713,7 @@ where h.BomId = @BomId and h.SharingPartId = 0");
 			SqlCommand cmd = new SqlCommand("SELECT b.BomId,Part = b.ParentId, a.VersionEffDate " +
 				" INTO #bond_tmp " +
 				" FROM bom_bom a, bom_parent b, bas_part c, Inventory i " +
-				" WHERE a.BomType = 1 AND a.BomId = b.BomId AND c.PartId = b.ParentId AND c.InvCode = i.cInvCode AND a.Version BETWEEN @SVersion AND @EVersion AND a.VersionEffDate <= @SDate AND a.VersionEffDate > @EDate AND ((" +
+				" WHERE a.BomType = 1 AND a.BomId = b.BomId AND c.PartId = b.ParentId AND c.InvCode = i.cInvCode AND a.Version BETWEEN @SVersion AND @EVersion AND a.VersionEffDate <= @SDate AND a.VersionEndDate > @EDate AND ((" +
 				" c.InvCode > @SInvCode" +
 				") OR ((" +
 				" c.InvCode = @SInvCode )" +
