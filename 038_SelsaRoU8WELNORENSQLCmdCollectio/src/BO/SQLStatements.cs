@@ -376,10 +376,10 @@ from bom_bom aa,bom_parent b,bas_part p where aa.BomId = b.BomId and b.ParentId 
 		#region Substitute Bom Sql
 
 		/// <summary>
-		/// OrgStatus is aliased to ApplyDId while ApplyDId is also selected, so the result set
-		/// holds two columns with that name.
+		/// OrgStatus and ApplyDId are each returned under their own name, so the update text can
+		/// write OrgStatus back.
 		/// </summary>
-		public const string SQLCSubstituteBom_DefaultSelectSubstituteBom = "SELECT BomId AS BomId, BomType AS BomType, IdentCode AS IdentCode, IdentDesc AS IdentDesc, CreateDate AS CreateDate, CreateTime AS CreateTime, CreateUser AS CreateUser, ModifyDate AS ModifyDate, ModifyTime AS ModifyTime, ModifyUser AS ModifyUser, UpdCount AS UpdCount, Ufts AS Ufts , Define1 AS Define1, Define2 AS Define2, Define3 AS Define3, Define4 AS Define4, Define5 AS Define5, Define6 AS Define6, Define7 AS Define7, Define8 AS Define8, Define9 AS Define9, Define10 AS Define10, Define11 AS Define11, Define12 AS Define12, Define13 AS Define13, Define14 AS Define14, Define15 AS Define15, Define16 AS Define16 , VTid AS VTid, ApplyDId,Status,OrgStatus as ApplyDId FROM bom_bom SubstituteBom WHERE (BomId = @BomId)";
+		public const string SQLCSubstituteBom_DefaultSelectSubstituteBom = "SELECT BomId AS BomId, BomType AS BomType, IdentCode AS IdentCode, IdentDesc AS IdentDesc, CreateDate AS CreateDate, CreateTime AS CreateTime, CreateUser AS CreateUser, ModifyDate AS ModifyDate, ModifyTime AS ModifyTime, ModifyUser AS ModifyUser, UpdCount AS UpdCount, Ufts AS Ufts , Define1 AS Define1, Define2 AS Define2, Define3 AS Define3, Define4 AS Define4, Define5 AS Define5, Define6 AS Define6, Define7 AS Define7, Define8 AS Define8, Define9 AS Define9, Define10 AS Define10, Define11 AS Define11, Define12 AS Define12, Define13 AS Define13, Define14 AS Define14, Define15 AS Define15, Define16 AS Define16 , VTid AS VTid, ApplyDId,Status,OrgStatus as OrgStatus FROM bom_bom SubstituteBom WHERE (BomId = @BomId)";
 
 		public const string SQLCSubstituteBom_DefaultInsertSubstituteBom = "INSERT INTO bom_bom(BomId, BomType, IdentCode,IdentDesc, CreateDate, CreateTime, CreateUser, ModifyDate, ModifyTime, ModifyUser, UpdCount "
             + " , Define1, Define2, Define3, Define4, Define5, Define6, Define7, Define8, Define9, Define10, Define11, Define12, Define13, Define14, Define15, Define16 "
@@ -578,7 +578,7 @@ AND c.PartId = b.ParentId
 AND c.InvCode = i.cInvCode 
 AND a.Version BETWEEN @SVersion AND @EVersion 
 AND a.VersionEffDate <= @SDate 
-AND a.VersionEffDate > @EDate 
+AND a.VersionEndDate > @EDate 
 AND (( c.InvCode > @SInvCode) 
 OR ((c.InvCode = @SInvCode ) 
 AND (i.bConfigFree1 = 0 OR @SFree1 = ''  
