@@ -24,19 +24,34 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.CRP
 			return command;
 		}
 
+		// Builds a condition that holds when part p1 sorts strictly before (op "<") or after
+		// (op ">") part p2 on InvCode and Free1 to Free10, with NULL lowest as in ORDER BY.
+		private static string _partKeyCompare(string op)
+		{
+			string cond = "1=0";
+			for (int i = 10; i >= 0; i--)
+			{
+				string col = i == 0 ? "InvCode" : "Free" + i;
+				string a = "p1." + col, b = "p2." + col;
+				string nullCase = op == "<" ? "(" + a + " IS NULL AND " + b + " IS NOT NULL)" : "(" + a + " IS NOT NULL AND " + b + " IS NULL)";
+				cond = "(" + a + op + b + " OR " + nullCase + " OR ((" + a + "=" + b + " OR (" + a + " IS NULL AND " + b + " IS NULL)) AND " + cond + "))";
+			}
+			return " And " + cond;
+		}
+
 		//获取CurrentId所对应的上一条资源需求的Id
 		protected SqlCommand _newPrevResListId()
 		{
 			// @CurrentId is matched against PartId, not ResListId, so the caller passes the part
-			// id of the current list. Only InvCode limits the range. Free1 to Free10 only order
-			// the rows, so parts that share an InvCode all count as candidates. With no earlier
-			// row the reader is empty.
+			// id of the current list. The range is the rows whose InvCode and Free1 to Free10
+			// sort before the current part's, so parts that share an InvCode are ordered by their
+			// free fields. With no earlier row the reader is empty.
 			SqlCommand command = new SqlCommand("SELECT TOP 1 crp_resourcelist.ResListId"
 				+" FROM crp_resourcelist "
 				+" ,bas_part p1 "
 				+" ,bas_part p2 "
 				+" WHERE p2.PartId=@CurrentId "
-				+" And p1.InvCode<=p2.InvCode"
+				+" And p1.InvCode<=p2.InvCode" + _partKeyCompare("<")
 				+" And crp_resourcelist.PartId=p1.PartId"
 				+" And crp_resourcelist.PartId<>@CurrentId"
 				+" Order By P1.InvCode Desc,P1.Free1 Desc,P1.Free2 Desc,P1.Free3 Desc,P1.Free4 Desc,P1.Free5 Desc,P1.Free6 Desc,P1.Free7 Desc,P1.Free8 Desc,P1.Free9 Desc,P1.Free10 Desc ");			
@@ -49,15 +64,15 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.CRP
 		//获取CurrentId所对应的下一条资源需求的Id
 		protected SqlCommand _newNextResListId()
 		{
-			// This mirrors the previous-row query. @CurrentId is a part id, the range is InvCode
-			// >= the current part's code, and the list for the current part itself is excluded by
+			// This mirrors the previous-row query. @CurrentId is a part id, the range is the rows
+			// whose InvCode and free fields sort after the current part's, and the list for the current part itself is excluded by
 			// PartId. An empty result means there is no next list.
 			SqlCommand command = new SqlCommand("SELECT TOP 1 crp_resourcelist.ResListId"
 				+" FROM crp_resourcelist "
 				+" ,bas_part p1 "
 				+" ,bas_part p2 "
 				+" WHERE p2.PartId=@CurrentId "
-				+" And p1.InvCode>=p2.InvCode"
+				+" And p1.InvCode>=p2.InvCode" + _partKeyCompare(">")
 				+" And crp_resourcelist.PartId=p1.PartId"
 				+" And crp_resourcelist.PartId<>@CurrentId"
 				+" Order By P1.InvCode,P1.Free1,P1.Free2,P1.Free3, P1.Free4,P1.Free5,P1.Free6,P1.Free7,P1.Free8,P1.Free9,P1.Free10 " );            
@@ -340,7 +355,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.CRP
 				+" ,bas_part p1 "
 				+" ,bas_part p2 "
 				+" WHERE p2.PartId=@CurrentId "
-				+" And p1.InvCode<=p2.InvCode"
+				+" And p1.InvCode<=p2.InvCode" + _partKeyCompare("<")
 				+" And crp_resourcelist.PartId=p1.PartId"
 				+" And crp_resourcelist.PartId<>@CurrentId"
 				+" Order By P1.InvCode Desc,P1.Free1 Desc,P1.Free2 Desc,P1.Free3 Desc,P1.Free4 Desc,P1.Free5 Desc,P1.Free6 Desc,P1.Free7 Desc,P1.Free8 Desc,P1.Free9 Desc,P1.Free10 Desc ");			
@@ -365,7 +380,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.CRP
 				+" ,bas_part p1 "
 				+" ,bas_part p2 "
 				+" WHERE p2.PartId=@CurrentId "
-				+" And p1.InvCode>=p2.InvCode"
+				+" And p1.InvCode>=p2.InvCode" + _partKeyCompare(">")
 				+" And crp_resourcelist.PartId=p1.PartId"
 				+" And crp_resourcelist.PartId<>@CurrentId"
 				+" Order By P1.InvCode,P1.Free1,P1.Free2,P1.Free3, P1.Free4,P1.Free5,P1.Free6,P1.Free7,P1.Free8,P1.Free9,P1.Free10 " );            
