@@ -48,8 +48,8 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.CRP
 		protected System.Data.SqlClient.SqlCommand _newDefaultInsertParameter()
 		{
 			System.Data.SqlClient.SqlCommand _cmdSql = null;
-			// The column list includes EndDate, but no @EndDate parameter is added below, so a
-			// value for it has to be supplied by the caller before the command runs. Ufts is left
+			// The column list includes EndDate, whose @EndDate parameter is filled from the
+			// EndDate column of the row like the other settings. Ufts is left
 			// out because the server produces it.
 			_cmdSql = new System.Data.SqlClient.SqlCommand("INSERT INTO crp_parameter(PType, OverLoadPer, LowLoadPer, EndDate,ForecastVsId, TbId, PastDueDays, ResType,PlanCodeId,DemandSource) values (@PType, @OverLoadPer, @LowLoadPer, @EndDate,@ForecastVsId, @TbId, @PastDueDays, @ResType,@PlanCodeId,@DemandSource)" );
 			// Only PType is declared not nullable; every other setting may go in as null.
@@ -58,6 +58,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.CRP
 			// percentage of 120.5 fits and one of 1000 does not.
 			_cmdSql.Parameters.Add( new System.Data.SqlClient.SqlParameter("@OverLoadPer", System.Data.SqlDbType.Decimal, 6, System.Data.ParameterDirection.Input, true, ((System.Byte)(6)), ((System.Byte)(3)), "OverLoadPer", System.Data.DataRowVersion.Current,null) );
 			_cmdSql.Parameters.Add( new System.Data.SqlClient.SqlParameter("@LowLoadPer", System.Data.SqlDbType.Decimal, 6, System.Data.ParameterDirection.Input, true, ((System.Byte)(6)), ((System.Byte)(3)), "LowLoadPer", System.Data.DataRowVersion.Current,null) );
+			_cmdSql.Parameters.Add( new System.Data.SqlClient.SqlParameter("@EndDate", System.Data.SqlDbType.DateTime, 8, System.Data.ParameterDirection.Input, true, ((System.Byte)(23)), ((System.Byte)(3)), "EndDate", System.Data.DataRowVersion.Current,null) );
 			_cmdSql.Parameters.Add( new System.Data.SqlClient.SqlParameter("@ForecastVsId", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, true, ((System.Byte)(10)), ((System.Byte)(0)), "ForecastVsId", System.Data.DataRowVersion.Current,null) );
 			_cmdSql.Parameters.Add( new System.Data.SqlClient.SqlParameter("@TbId", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, true, ((System.Byte)(10)), ((System.Byte)(0)), "TbId", System.Data.DataRowVersion.Current,null) );
 			_cmdSql.Parameters.Add( new System.Data.SqlClient.SqlParameter("@PastDueDays", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, true, ((System.Byte)(10)), ((System.Byte)(0)), "PastDueDays", System.Data.DataRowVersion.Current,null) );
