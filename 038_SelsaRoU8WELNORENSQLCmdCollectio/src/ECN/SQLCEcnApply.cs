@@ -286,7 +286,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.ECN
 		protected SqlCommand _newPrevApplyId()
 		{
 			SqlCommand cmd = new SqlCommand("select top 1 applyid from ecn_ecnapply where doccode < @DocCode order by doccode desc");
-			cmd.Parameters.Add(new SqlParameter("@CurrentId", SqlDbType.Int, 10));
+			cmd.Parameters.Add(new SqlParameter("@DocCode", SqlDbType.NVarChar));
 			return cmd;
 		}
 		#endregion _newPrevApplyId
@@ -299,7 +299,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.ECN
 		protected SqlCommand _newNextApplyId()
 		{
 			SqlCommand cmd = new SqlCommand("select top 1 applyid from ecn_ecnapply where doccode > @DocCode order by doccode asc");
-			cmd.Parameters.Add(new SqlParameter("@CurrentId", SqlDbType.Int, 10));
+			cmd.Parameters.Add(new SqlParameter("@DocCode", SqlDbType.NVarChar));
 			return cmd;
 		}
 		#endregion _newNextApplyId
