@@ -74,7 +74,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.ECN
 			// The WHERE clause checks Ufts as well as the key. If another session changed the row
 			// since it was read, its Ufts differs, no row is affected, and a DataAdapter reports a
 			// concurrency error instead of overwriting that change.
-			retCmd = new SqlCommand("UPDATE ecn_bom SET BomType = @BomType, Version = @Version, VersionDesc = @VersionDesc, VersionEffDate = @VersionEffDate "+
+			retCmd = new SqlCommand("UPDATE ecn_bom SET BomType = @BomType, Version = @Version, VersionDesc = @VersionDesc, VersionEffDate = @VersionEffDate, IdentCode = @IdentCode, IdentDesc = @IdentDesc "+
 				" , CreateDate = @CreateDate, CreateTime = @CreateTime, CreateUser = @CreateUser, ModifyDate = @ModifyDate, ModifyTime = @ModifyTime, ModifyUser = @ModifyUser, UpdCount = @UpdCount "+
 				" , Define1 = @Define1, Define2 = @Define2, Define3 = @Define3, Define4 = @Define4, Define5 = @Define5, Define6 = @Define6, Define7 = @Define7, Define8 = @Define8 "+
 				" , Define9 = @Define9, Define10 = @Define10, Define11 = @Define11, Define12 = @Define12, Define13 = @Define13, Define14 = @Define14, Define15 = @Define15, Define16 = @Define16 "+
@@ -83,6 +83,8 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.ECN
 			retCmd.Parameters.Add(new SqlParameter("@Version", SqlDbType.Int,4,ParameterDirection.Input,true,10,0,"Version", DataRowVersion.Current, null));
 			retCmd.Parameters.Add(new SqlParameter("@VersionDesc", SqlDbType.NVarChar,60,ParameterDirection.Input,true,0,0,"VersionDesc", DataRowVersion.Current, null));
 			retCmd.Parameters.Add(new SqlParameter("@VersionEffDate", SqlDbType.DateTime,8,ParameterDirection.Input,true,23,3,"VersionEffDate", DataRowVersion.Current, null));
+			retCmd.Parameters.Add(new SqlParameter("@IdentCode", SqlDbType.NVarChar,20,ParameterDirection.Input,true,10,0,"IdentCode", DataRowVersion.Current, null));
+			retCmd.Parameters.Add(new SqlParameter("@IdentDesc", SqlDbType.NVarChar,60,ParameterDirection.Input,true,0,0,"IdentDesc", DataRowVersion.Current, null));
 			// Ufts binds to the Original row version, so the comparison uses the timestamp as it
 			// was read, not any value edited in the row.
 			retCmd.Parameters.Add(new SqlParameter("@Ufts", SqlDbType.Timestamp,8,ParameterDirection.Input,true,0,0,"Ufts", DataRowVersion.Original, null));
