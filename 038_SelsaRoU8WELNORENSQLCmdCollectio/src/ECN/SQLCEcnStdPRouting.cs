@@ -121,7 +121,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.ECN
             SqlCommand cmd = null;
             cmd = new SqlCommand("UPDATE ecn_prouting SET PartId = @PartId WHERE EcnRoutingId = @PRoutingId", null);
             cmd.Parameters.Add(new SqlParameter("@PRoutingId", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, 10, 0, "PRoutingId", System.Data.DataRowVersion.Original, null));
-            cmd.Parameters.Add(new SqlParameter("@PartId", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, 10, 0, "PartId", System.Data.DataRowVersion.Original, null));
+            cmd.Parameters.Add(new SqlParameter("@PartId", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, 10, 0, "PartId", System.Data.DataRowVersion.Current, null));
             cmd.Parameters.Add(new SqlParameter("@Ufts", System.Data.SqlDbType.Timestamp, 8, System.Data.ParameterDirection.Input, true, 0, 0, "Ufts", System.Data.DataRowVersion.Original, null));
             return cmd;
         }
