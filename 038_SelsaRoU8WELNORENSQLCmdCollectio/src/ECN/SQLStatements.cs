@@ -112,7 +112,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.ECN
 		/// checks treat as closed. Style 101 turns getdate() into mm/dd/yyyy text, so closedate is
 		/// converted back as midnight of today, while closetime keeps the full time.
 		/// </summary>
-		public const string SQLCEcnApply_Close = "update ecn_ecnapply set Status = 4, closetime = getdate(), closedate = convert(datetime, convert(nchar(10), getdate(), 101)),closeuser = @CloseUser where applyid = @Id and ufts = @ufts";
+		public const string SQLCEcnApply_Close = "update ecn_ecnapply set Status = 4, closetime = getdate(), closedate = convert(datetime, convert(nchar(10), getdate(), 101), 101),closeuser = @CloseUser where applyid = @Id and ufts = @ufts";
 		
 		/// <summary>
 		/// Open puts Status back to 1 and clears close, audit and submit stamps. AuditStatus and
