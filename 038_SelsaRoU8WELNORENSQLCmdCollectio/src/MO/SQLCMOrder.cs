@@ -228,10 +228,11 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
 		//单据体删除(自动)
 		protected SqlCommand _newDefaultDeleteMOrderDetails()
 		{
-			// First records the deleted MoDId in mps_lstdeldata with BusType 1, then deletes
-			// mom_morder, then deletes the line. Each delete is gated by its own stamp.
+			// First records the MoDId in mps_lstdeldata with BusType 1 while the line still has the
+			// stamp read, then deletes mom_morder, then deletes the line. Each delete is gated by
+			// its own stamp.
 			SqlCommand sqlCmd =
-			    new SqlCommand("INSERT INTO mps_lstdeldata(BusType , DocDid) VALUES( 1 , @MoDId); DELETE FROM mom_morder WHERE (MoDId = @MoDId) AND (Ufts = @Ufts2); DELETE FROM mom_orderdetail WHERE (MoDId = @MoDId) AND (Ufts = @Ufts1)");
+			    new SqlCommand("INSERT INTO mps_lstdeldata(BusType , DocDid) SELECT 1 , @MoDId WHERE EXISTS (SELECT 1 FROM mom_orderdetail WHERE (MoDId = @MoDId) AND (Ufts = @Ufts1)); DELETE FROM mom_morder WHERE (MoDId = @MoDId) AND (Ufts = @Ufts2); DELETE FROM mom_orderdetail WHERE (MoDId = @MoDId) AND (Ufts = @Ufts1)");
 
 			// @MoDId,@Ufts1,@Ufts2
 			sqlCmd.Parameters.Add(new SqlParameter("@MoDId", SqlDbType.Int, 4, ParameterDirection.Input, false, ((Byte)(10)), ((Byte)(0)), "MoDId", DataRowVersion.Original, null));
