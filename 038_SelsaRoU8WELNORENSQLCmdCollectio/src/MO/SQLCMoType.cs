@@ -46,7 +46,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
             // The update matches both the original key and the original Ufts row version, so a row
             // changed by someone else since it was read matches nothing and the update affects
             // zero rows instead of overwriting that change.
-            cmd = new SqlCommand("UPDATE mom_motype SET MotypeCode = @MotypeCode, Description = @Description WHERE (MoTypeId = @MoTypeId) AND (Ufts = @Ufts) ");
+            cmd = new SqlCommand("UPDATE mom_motype SET MotypeCode = @MotypeCode, Description = @Description WHERE (MoTypeId = @MoTypeId) AND (Ufts = @Ufts); SELECT MoTypeId,MotypeCode,Description,Ufts FROM mom_motype WHERE (MoTypeId = @MoTypeId1)");
             cmd.Parameters.Add(new SqlParameter("@MotypeCode", System.Data.SqlDbType.NChar, 2, System.Data.ParameterDirection.Input, true, ((System.Byte)(0)), ((System.Byte)(0)), "MotypeCode", System.Data.DataRowVersion.Current, null));
             cmd.Parameters.Add(new SqlParameter("@Description", System.Data.SqlDbType.NVarChar, 60, System.Data.ParameterDirection.Input, true, ((System.Byte)(0)), ((System.Byte)(0)), "Description", System.Data.DataRowVersion.Current, null));
             cmd.Parameters.Add(new SqlParameter("@MoTypeId", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, ((System.Byte)(10)), ((System.Byte)(0)), "MoTypeId", System.Data.DataRowVersion.Original, null));
