@@ -664,11 +664,11 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
 									+ " @SDueDate and coalesce(mom_morder.DueDate,mom_remorder.LUCD) <= @EDueDate  "
 									+ "and	coalesce(mom_motype.MotypeCode,'') >= @SMoTypeCode and (coalesce(mom_motype.MotypeCode,'') <= @EMoTypeCode or @EMoTypeCode = '')"
 									+ " and coalesce(mom_orderdetail.ReasonCode,'') >= @SReasonCode and (coalesce(mom_orderdetail.ReasonCode,'') <= @EReasonCode or @EReasonCode = '') "
-									+ "and (@StartLeadDays >= 0 and (select count(1) from v_bas_calendar_sys v where v.WkHours > 0 and v.CalDate between @NowDate and coalesce(mom_morder.StartDate,mom_remorder.FUSD) ) - 1 <= @StartLeadDays) "
+									+ "and ((@StartLeadDays >= 0 and (select count(1) from v_bas_calendar_sys v where v.WkHours > 0 and v.CalDate between @NowDate and coalesce(mom_morder.StartDate,mom_remorder.FUSD) ) - 1 <= @StartLeadDays) "
 									+ "or (@DueLeadDays >= 0 and (select count(1) from v_bas_calendar_sys v where v.WkHours > 0 and v.CalDate between @Nowdate and coalesce(mom_morder.DueDate,mom_remorder.LUCD) ) - 1 <= @DueLeadDays) "
 									+ "or (@OverDueDays > 0 and (select count(1) from v_bas_calendar_sys v where v.WkHours > 0 and v.CalDate between coalesce(mom_morder.DueDate,mom_remorder.LUCD) and @Nowdate) - 1 >= @OverDueDays ) "
 									+ "or (@OverPercent > 0  and round(mom_orderdetail.QualifiedInQty,@Scale) > round(mom_orderdetail.Mrpqty * (1 + @OverPercent/100),@Scale)) "
-									+ "or (@OverQty   > 0  and round(mom_orderdetail.QualifiedInQty,@Scale) > round(mom_orderdetail.Mrpqty + @OverQty,@Scale))");
+									+ "or (@OverQty   > 0  and round(mom_orderdetail.QualifiedInQty,@Scale) > round(mom_orderdetail.Mrpqty + @OverQty,@Scale)))");
 			CommonCMDParameters.Add_SeriateQueryParam(sp, "@Status", 1, 3, SqlDbType.Int, 1);
 			CommonCMDParameters.Add_QueryParam(sp, new string[] { "@SMoCode", "@EMoCode" }, SqlDbType.NVarChar, 30);
 			sp.Parameters.Add(new SqlParameter("@SMoseq", SqlDbType.Int, 10));
@@ -696,7 +696,6 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
 			sp.Parameters.Add(new SqlParameter("@SoType", SqlDbType.Int, 10));
 			//增加当前日期变量
 			sp.Parameters.Add(new SqlParameter("@NowDate", SqlDbType.DateTime, 10));
-			sp.Parameters.Add(new SqlParameter("@SoType", SqlDbType.Int, 10));
 
 			return sp;
 		}
