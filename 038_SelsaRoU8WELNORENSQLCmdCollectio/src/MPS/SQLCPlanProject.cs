@@ -191,9 +191,9 @@ true, 23, 3, "CreateDate", DataRowVersion.Current, null));
             newCmd.Parameters.Add(new SqlParameter("@CreateUser", SqlDbType.NVarChar, 20, ParameterDirection.Input, 
 true, 0, 0, "CreateUser", DataRowVersion.Current, null));
             newCmd.Parameters.Add(new SqlParameter("@ModifyDate", SqlDbType.DateTime, 8, ParameterDirection.Input, 
-true, 23, 3, "CreateDate", DataRowVersion.Current, null));
+true, 23, 3, "ModifyDate", DataRowVersion.Current, null));
             newCmd.Parameters.Add(new SqlParameter("@ModifyUser", SqlDbType.NVarChar, 20, ParameterDirection.Input, 
-true, 0, 0, "CreateUser", DataRowVersion.Current, null));
+true, 0, 0, "ModifyUser", DataRowVersion.Current, null));
             // Same shared Define parameters as the insert command. They must be present for the
             // SET list to bind.
             CommonCMDParameters.Add_Define_Head(newCmd);
