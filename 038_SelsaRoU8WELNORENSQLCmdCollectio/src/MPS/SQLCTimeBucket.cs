@@ -198,9 +198,9 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
 
         protected SqlCommand _newFirstId()
         {
-            // Navigation reads TbId from mps_timebucketd, so a bucket with no period rows is never
+            // Navigation reads TbId from mps_timebucket, so a bucket with no period rows is still
             // reached by first, previous, next or last.
-            SqlCommand sqlCommand = new SqlCommand("SELECT min(TbId) FROM mps_timebucketd");
+            SqlCommand sqlCommand = new SqlCommand("SELECT min(TbId) FROM mps_timebucket");
 
             return sqlCommand;
         }
@@ -210,7 +210,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
             // MAX over no rows returns one row holding NULL, so moving back from the first bucket
             // yields DBNull rather than an empty result; for ids 3, 7 and 9 with @TbId = 7 the
             // result is 3.
-            SqlCommand sqlCommand = new SqlCommand("SELECT max(TbId) FROM mps_timebucketd WHERE TbId < @TbId");
+            SqlCommand sqlCommand = new SqlCommand("SELECT max(TbId) FROM mps_timebucket WHERE TbId < @TbId");
 
             sqlCommand.Parameters.Add("@TbId", SqlDbType.Int, 10);
 
@@ -221,7 +221,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
         {
             // MIN over no rows also returns NULL, so moving past the last bucket yields DBNull;
             // for ids 3, 7 and 9 with @TbId = 7 the result is 9.
-            SqlCommand sqlCommand = new SqlCommand("SELECT min(TbId) FROM mps_timebucketd WHERE TbId > @TbId");
+            SqlCommand sqlCommand = new SqlCommand("SELECT min(TbId) FROM mps_timebucket WHERE TbId > @TbId");
 
             sqlCommand.Parameters.Add("@TbId", SqlDbType.Int, 10);
 
@@ -230,7 +230,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
 
         protected SqlCommand _newLastId()
         {
-            SqlCommand sqlCommand = new SqlCommand("SELECT max(TbId) FROM mps_timebucketd ");
+            SqlCommand sqlCommand = new SqlCommand("SELECT max(TbId) FROM mps_timebucket ");
 
             return sqlCommand;
         }
@@ -242,7 +242,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
         /// </summary>
         protected SqlCommand _newFirstId(Hashtable controlParams)
         {
-            SqlCommand sqlCommand = new SqlCommand("SELECT min(TbId) FROM mps_timebucketd");
+            SqlCommand sqlCommand = new SqlCommand("SELECT min(TbId) FROM mps_timebucket");
 
             if (controlParams != null)
             {
@@ -255,7 +255,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
 
         protected SqlCommand _newPrevId(Hashtable controlParams)
         {
-            SqlCommand sqlCommand = new SqlCommand("SELECT max(TbId) FROM mps_timebucketd WHERE TbId < @TbId");
+            SqlCommand sqlCommand = new SqlCommand("SELECT max(TbId) FROM mps_timebucket WHERE TbId < @TbId");
 
             sqlCommand.Parameters.Add("@TbId", SqlDbType.Int, 10);
 
@@ -270,7 +270,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
 
         protected SqlCommand _newNextId(Hashtable controlParams)
         {
-            SqlCommand sqlCommand = new SqlCommand("SELECT min(TbId) FROM mps_timebucketd WHERE TbId > @TbId");
+            SqlCommand sqlCommand = new SqlCommand("SELECT min(TbId) FROM mps_timebucket WHERE TbId > @TbId");
 
             sqlCommand.Parameters.Add("@TbId", SqlDbType.Int, 10);
 
@@ -285,7 +285,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
 
         protected SqlCommand _newLastId(Hashtable controlParams)
         {
-            SqlCommand sqlCommand = new SqlCommand("SELECT max(TbId) FROM mps_timebucketd ");
+            SqlCommand sqlCommand = new SqlCommand("SELECT max(TbId) FROM mps_timebucket ");
 
             if (controlParams != null)
             {
