@@ -144,7 +144,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
         {
             // MIN over an empty table still returns one row holding NULL, which ExecuteScalar
             // reports as DBNull, not null.
-            SqlCommand cmd = new SqlCommand(@"SELECT min(TfId) FROM mps_timefenced");
+            SqlCommand cmd = new SqlCommand(@"SELECT min(TfId) FROM mps_timefence");
             return cmd;
         }
         protected SqlCommand _newPrevId() 
@@ -152,7 +152,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
             // Returns NULL (DBNull) when the given id is already the smallest, which marks the
             // start of browsing. For example, with ids 3, 7 and 9, @TfId = 7 gives 3 and @TfId = 3
             // gives NULL.
-            SqlCommand cmd = new SqlCommand(@"SELECT max(TfId) FROM mps_timefenced WHERE TfId < @TfId");
+            SqlCommand cmd = new SqlCommand(@"SELECT max(TfId) FROM mps_timefence WHERE TfId < @TfId");
             cmd.Parameters.Add(new SqlParameter("@TfId", SqlDbType.Int, 10));
             return cmd;
         }
@@ -160,13 +160,13 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
         {
             // Mirrors the previous-id query. With ids 3, 7 and 9, @TfId = 7 gives 9 and @TfId = 9
             // gives NULL.
-            SqlCommand cmd = new SqlCommand(@"SELECT min(TfId) FROM mps_timefenced WHERE TfId > @TfId");
+            SqlCommand cmd = new SqlCommand(@"SELECT min(TfId) FROM mps_timefence WHERE TfId > @TfId");
             cmd.Parameters.Add(new SqlParameter("@TfId", SqlDbType.Int, 10));
             return cmd;
         }
         protected SqlCommand _newLastId() 
         {
-            SqlCommand cmd = new SqlCommand(@"SELECT max(TfId) FROM mps_timefenced ");
+            SqlCommand cmd = new SqlCommand(@"SELECT max(TfId) FROM mps_timefence ");
             return cmd;
         }
         /// <summary>
@@ -176,7 +176,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
         /// </summary>
         protected SqlCommand _newFirstId(Hashtable controlParams) 
         {
-            SqlCommand cmd = new SqlCommand(@"SELECT min(TfId) FROM mps_timefenced");
+            SqlCommand cmd = new SqlCommand(@"SELECT min(TfId) FROM mps_timefence");
             if(controlParams != null) 
             {
                 // These are column-name strings, not values. They overwrite any earlier entries
@@ -188,7 +188,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
         }
         protected SqlCommand _newPrevId(Hashtable controlParams) 
         {
-            SqlCommand cmd = new SqlCommand(@"SELECT max(TfId) FROM mps_timefenced WHERE TfId < @TfId");
+            SqlCommand cmd = new SqlCommand(@"SELECT max(TfId) FROM mps_timefence WHERE TfId < @TfId");
             cmd.Parameters.Add(new SqlParameter("@TfId", SqlDbType.Int, 10));
             if(controlParams != null) 
             {
@@ -199,7 +199,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
         }
         protected SqlCommand _newNextId(Hashtable controlParams) 
         {
-            SqlCommand cmd = new SqlCommand(@"SELECT min(TfId) FROM mps_timefenced WHERE TfId > @TfId");
+            SqlCommand cmd = new SqlCommand(@"SELECT min(TfId) FROM mps_timefence WHERE TfId > @TfId");
             cmd.Parameters.Add(new SqlParameter("@TfId", SqlDbType.Int, 10));
             if(controlParams != null) 
             {
@@ -210,7 +210,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
         }
         protected SqlCommand _newLastId(Hashtable controlParams) 
         {
-            SqlCommand cmd = new SqlCommand(@"SELECT max(TfId) FROM mps_timefenced ");
+            SqlCommand cmd = new SqlCommand(@"SELECT max(TfId) FROM mps_timefence ");
             if(controlParams != null) 
             {
                 controlParams["KeyUser"] = "mps_timefence.CreateUser";
