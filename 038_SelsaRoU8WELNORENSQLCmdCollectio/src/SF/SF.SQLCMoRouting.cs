@@ -232,6 +232,8 @@ public class SQLCMoRouting :SqlCmdCollection
         // SortSeq less".
         SqlCommand cmd = new SqlCommand("SELECT top 1 sfc_morouting.MoRoutingId FROM sfc_morouting,mom_morder,mom_orderdetail,mom_order where sfc_morouting.MoId = mom_order.MoId and mom_orderdetail.MoDId = sfc_morouting.MoDId and sfc_morouting.MoDId = mom_morder.MoDId and (mom_order.MoCode < @MoCode or mom_order.MoCode = @MoCode and mom_orderdetail.SortSeq < @MoSeq) order by mom_order.MoCode desc,mom_orderdetail.SortSeq desc");
         cmd.Parameters.Add(new SqlParameter("@id", SqlDbType.Int,10 ));
+        cmd.Parameters.Add(new SqlParameter("@MoSeq", SqlDbType.Int));
+        cmd.Parameters.Add(new SqlParameter("@MoCode", SqlDbType.NChar,30));
 
         return cmd;
     }
@@ -244,6 +246,8 @@ public class SQLCMoRouting :SqlCmdCollection
         // empty result.
         SqlCommand cmd = new SqlCommand("SELECT top 1 sfc_morouting.MoRoutingId FROM sfc_morouting,mom_morder,mom_orderdetail,mom_order where sfc_morouting.MoId = mom_order.MoId and mom_orderdetail.MoDId = sfc_morouting.MoDId and sfc_morouting.MoDId = mom_morder.MoDId and (mom_order.MoCode > @MoCode or mom_order.MoCode = @MoCode and mom_orderdetail.SortSeq > @MoSeq) order by mom_order.MoCode,mom_orderdetail.SortSeq ");
         cmd.Parameters.Add(new SqlParameter("@id", SqlDbType.Int,10 ));
+        cmd.Parameters.Add(new SqlParameter("@MoSeq", SqlDbType.Int));
+        cmd.Parameters.Add(new SqlParameter("@MoCode", SqlDbType.NChar,30));
 
         return cmd;
     }
@@ -273,6 +277,8 @@ public class SQLCMoRouting :SqlCmdCollection
     {
         SqlCommand cmd = new SqlCommand("SELECT top 1 sfc_morouting.MoRoutingId FROM sfc_morouting,mom_remorder,mom_orderdetail,mom_order where sfc_morouting.MoId = mom_order.MoId and mom_orderdetail.MoDId = sfc_morouting.MoDId and sfc_morouting.MoDId = mom_remorder.MoDId and (mom_order.MoCode < @MoCode or mom_order.MoCode = @MoCode and mom_orderdetail.SortSeq < @MoSeq) order by mom_order.MoCode desc,mom_orderdetail.SortSeq desc");
         cmd.Parameters.Add(new SqlParameter("@id", SqlDbType.Int,10 ));
+        cmd.Parameters.Add(new SqlParameter("@MoSeq", SqlDbType.Int));
+        cmd.Parameters.Add(new SqlParameter("@MoCode", SqlDbType.NChar,30));
 
         return cmd;
     }
@@ -282,6 +288,8 @@ public class SQLCMoRouting :SqlCmdCollection
     {
         SqlCommand cmd = new SqlCommand("SELECT top 1 sfc_morouting.MoRoutingId FROM sfc_morouting,mom_remorder,mom_orderdetail,mom_order where sfc_morouting.MoId = mom_order.MoId and mom_orderdetail.MoDId = sfc_morouting.MoDId and sfc_morouting.MoDId = mom_remorder.MoDId and (mom_order.MoCode > @MoCode or mom_order.MoCode = @MoCode and mom_orderdetail.SortSeq > @MoSeq) order by mom_order.MoCode,mom_orderdetail.SortSeq ");
         cmd.Parameters.Add(new SqlParameter("@id", SqlDbType.Int,10 ));
+        cmd.Parameters.Add(new SqlParameter("@MoSeq", SqlDbType.Int));
+        cmd.Parameters.Add(new SqlParameter("@MoCode", SqlDbType.NChar,30));
 
         return cmd;
     }
@@ -766,7 +774,7 @@ public class SQLCMoRouting :SqlCmdCollection
 	}
 	protected SqlCommand _newPrevIdMoOrder(Hashtable controlParams)
     {
-		// The same backward step as the overload without a Hashtable. This overload also declares
+		// The same backward step as the overload without a Hashtable. Both overloads declare
 		// @MoSeq (int) and @MoCode (NChar 30), so values can be bound to them.
 		SqlCommand cmd = new SqlCommand("SELECT top 1 sfc_morouting.MoRoutingId FROM sfc_morouting,mom_morder,mom_orderdetail,mom_order where sfc_morouting.MoId = mom_order.MoId and mom_orderdetail.MoDId = sfc_morouting.MoDId and sfc_morouting.MoDId = mom_morder.MoDId and (mom_order.MoCode < @MoCode or mom_order.MoCode = @MoCode and mom_orderdetail.SortSeq < @MoSeq) order by mom_order.MoCode desc,mom_orderdetail.SortSeq desc");
 		cmd.Parameters.Add( new SqlParameter( "@id", SqlDbType.Int, 10 ) );
