@@ -218,14 +218,14 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.SF
         protected SqlCommand _newPrevTransformId()
         {
             SqlCommand cmd = new SqlCommand("select top 1 sfc_optransform.TransformId from sfc_optransform,mom_orderdetail where mom_orderdetail.MoDId = sfc_optransform.MoDId and sfc_optransform.doccode < @DocCode order by sfc_optransform.doccode desc ");
-            cmd.Parameters.Add(new SqlParameter("@CurrentId", SqlDbType.Int, 10));
+            cmd.Parameters.Add(new SqlParameter("@DocCode", SqlDbType.NVarChar, 30));
             return cmd;
         }
 
         protected SqlCommand _newNextTransformId()
         {
             SqlCommand cmd = new SqlCommand("select top 1 sfc_optransform.TransformId from sfc_optransform,mom_orderdetail where mom_orderdetail.MoDId = sfc_optransform.MoDId and sfc_optransform.doccode > @DocCode order by sfc_optransform.doccode ");
-            cmd.Parameters.Add(new SqlParameter("@CurrentId", SqlDbType.Int, 10));
+            cmd.Parameters.Add(new SqlParameter("@DocCode", SqlDbType.NVarChar, 30));
             return cmd;
 
         }
