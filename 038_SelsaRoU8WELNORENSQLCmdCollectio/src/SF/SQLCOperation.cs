@@ -371,7 +371,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.SF
             comm.Parameters.Add(new SqlParameter("@VTid", SqlDbType.Int, 4, ParameterDirection.Input, false, ((System.Byte)(10)), ((System.Byte)(0)), "VTid", DataRowVersion.Current, null));
             comm.Parameters.Add(new SqlParameter("@OpTransType", SqlDbType.TinyInt, 1, ParameterDirection.Input, true, ((System.Byte)(3)), ((System.Byte)(0)), "OpTransType", DataRowVersion.Current, null));
             comm.Parameters.Add(new SqlParameter("@ItestRule", SqlDbType.TinyInt, 1, ParameterDirection.Input, true, ((System.Byte)(3)), ((System.Byte)(0)), "ItestRule", DataRowVersion.Current, null));
-            comm.Parameters.Add(new SqlParameter("@CruleCode", SqlDbType.NVarChar, 20, ParameterDirection.Input, true, ((System.Byte)(10)), ((System.Byte)(0)), "CruleCode", DataRowVersion.Current, null));
+            comm.Parameters.Add(new SqlParameter("@CruleCode", SqlDbType.NVarChar, 40, ParameterDirection.Input, true, ((System.Byte)(10)), ((System.Byte)(0)), "CruleCode", DataRowVersion.Current, null));
             return comm;
         }
 
