@@ -198,7 +198,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.SF
             DefaultCmd = new SqlCommand("SELECT ExceptionId AS ExceptionId, WcResId AS WcResId, StartDate AS StartDate, EndDate AS EndDate, WorkHour AS WorkHour, ResQty AS ResQty, Ufts AS Ufts, VTid AS VTid FROM sfc_resexception ResException WHERE (ExceptionId = @ExceptionId)");
 
             //Generate parameters
-            DefaultCmd.Parameters.Add(new SqlParameter("@WcResId", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, ((System.Byte)(10)), ((System.Byte)(0)), "WcResId", System.Data.DataRowVersion.Default, null));
+            DefaultCmd.Parameters.Add(new SqlParameter("@ExceptionId", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.Input, false, ((System.Byte)(10)), ((System.Byte)(0)), "ExceptionId", System.Data.DataRowVersion.Default, null));
             return DefaultCmd;
         }
 
