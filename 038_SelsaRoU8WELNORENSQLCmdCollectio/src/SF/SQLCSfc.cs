@@ -436,7 +436,7 @@ mom_orderdetail.moclass = @MoClassStd or mom_orderdetail.moclass = @MoClassNonSt
 )
 )
  )
-  and mom_orderdetail.SortSeq >= @SMoSeq and (@SMoSeq = 0 or mom_orderdetail.SortSeq <= @SMoSeq)
+  and mom_orderdetail.SortSeq >= @SMoSeq and (@EMoSeq = 0 or mom_orderdetail.SortSeq <= @EMoSeq)
  and bas_part.invcode >= @SPartCode and (@EPartCode = '' or bas_part.invcode <= @EPartCode)
  and (mom_orderdetail.status = 3 or mom_orderdetail.status = @IsClosed ) 
  and (coalesce( mom_orderdetail.motypeid,'') = '' or ( mom_motype.MotypeCode >= @SMotypeCode and (@EMotypeCode='' or mom_motype.MotypeCode <= @EMotypeCode)))
