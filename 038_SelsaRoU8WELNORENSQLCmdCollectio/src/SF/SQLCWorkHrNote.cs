@@ -281,7 +281,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.SF
 		protected SqlCommand _newPrevId()
 		{
             SqlCommand cmd = new SqlCommand("SELECT top 1 sfc_workhrnote.WorkHrId FROM sfc_workhrnote,mom_orderdetail where mom_orderdetail.MoDId = sfc_workhrnote.MoDId and sfc_workhrnote.doccode < @DocCode order by sfc_workhrnote.doccode desc ");
-			cmd.Parameters.Add(new SqlParameter("@CurrentId", SqlDbType.Int, 10));
+			cmd.Parameters.Add(new SqlParameter("@DocCode", SqlDbType.NVarChar, 30));
 			
 			return cmd;
 		}
@@ -289,7 +289,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.SF
 		protected SqlCommand _newNextId()
 		{
             SqlCommand cmd = new SqlCommand("SELECT top 1 sfc_workhrnote.WorkHrId FROM sfc_workhrnote,mom_orderdetail where mom_orderdetail.MoDId = sfc_workhrnote.MoDId and sfc_workhrnote.doccode > @DocCode order by sfc_workhrnote.doccode ");
-			cmd.Parameters.Add(new SqlParameter("@CurrentId", SqlDbType.Int, 10));
+			cmd.Parameters.Add(new SqlParameter("@DocCode", SqlDbType.NVarChar, 30));
 			
 			return cmd;
 		}
