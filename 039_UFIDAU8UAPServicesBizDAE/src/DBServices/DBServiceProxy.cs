@@ -142,7 +142,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.DBServices
                     if( request == null || request.BusinessObjectID.Trim() == "" || request.FunctionName.Trim() == "" )
                         throw new Exception("FunctionRequest.BusinessObjectID or FunctionRequest.FunctionName is null!" );
                     QueryRequest qRequest = request as QueryRequest;
-                    requestActions[request.BusinessObjectID + request.FunctionName] = qRequest.Action;
+                    requestActions[request.BusinessObjectID + request.FunctionName] = qRequest != null ? qRequest.Action : QueryActionEnum.Table;
                     if (!this._queryAtServer && qRequest != null)
                     {
                         if (qRequest.Action == QueryActionEnum.Dynamic ||
@@ -160,7 +160,8 @@ namespace UFIDA.U8.UAP.Services.BizDAE.DBServices
                     LogWriter.WriteMessage("FunctionName：" + request.FunctionName);
                     LogWriter.WriteMessage("MetaDBConnStr：" + HidePassword(request.MetaDBConnStr));
                     LogWriter.WriteMessage("AppDBConnStr：" + HidePassword(request.AppDBConnStr));
-                    LogWriter.WriteMessage("BeControlAuth: " + qRequest.BeControlAuth.ToString());
+                    if (qRequest != null)
+                        LogWriter.WriteMessage("BeControlAuth: " + qRequest.BeControlAuth.ToString());
                     if (request.Parameters.Count > 0)
                     {
                         LogWriter.WriteMessage("Parameters:");
@@ -179,6 +180,8 @@ namespace UFIDA.U8.UAP.Services.BizDAE.DBServices
                     cacheService.bMemoryCache = true;
                     ArrayList alRequestForRemoting = new ArrayList();
                     ArrayList alResponseFromLocalCache = new ArrayList();
+                    ArrayList alRemotingIndexes = new ArrayList();
+                    int requestIndex = -1;
                     
 
 
@@ -187,10 +190,12 @@ namespace UFIDA.U8.UAP.Services.BizDAE.DBServices
                     {
                         QueryRequest queryRequest = request as QueryRequest;
                         bool bInitCacheLoc = true;
+                        requestIndex++;
                         Hashtable htMatchItem = new Hashtable();
                         Hashtable htMatchItemWithUnEqual = new Hashtable();
-                        if (queryRequest.DynamicQuerySettings == null || queryRequest.DynamicQuerySettings.Count == 0)
+                        if (queryRequest == null || queryRequest.DynamicQuerySettings == null || queryRequest.DynamicQuerySettings.Count == 0)
                             bInitCacheLoc = false;
+                        if (bInitCacheLoc)
                         foreach (DynamicQuerySetting dynamicQuerySetting in queryRequest.DynamicQuerySettings)
                         {
                             SqlScriptCacheKey scriptCacheKey = new SqlScriptCacheKey(queryRequest.MetaDBConnStr, queryRequest.BusinessObjectID, queryRequest.FunctionName, "", dynamicQuerySetting);
@@ -253,10 +258,12 @@ namespace UFIDA.U8.UAP.Services.BizDAE.DBServices
                             }
 
                             alResponseFromLocalCache.Add(response);
+                            responses[requestIndex] = response;
                         }
                         else
                         {
                             alRequestForRemoting.Add(request);
+                            alRemotingIndexes.Add(requestIndex);
                         }
                     }
 
@@ -278,6 +285,8 @@ namespace UFIDA.U8.UAP.Services.BizDAE.DBServices
                             QueryResponse remotingResponse = remotingResponses[i] as QueryResponse;
 
                             QueryRequest queryRequest = alRequestForRemoting[i] as QueryRequest;
+                            if (queryRequest == null || queryRequest.DynamicQuerySettings == null)
+                                continue;
                             foreach (DynamicQuerySetting dynamicQuerySetting in queryRequest.DynamicQuerySettings)
                             {
                                 SqlScriptCacheKey scriptCacheKey = new SqlScriptCacheKey(queryRequest.MetaDBConnStr, queryRequest.BusinessObjectID, queryRequest.FunctionName, "", dynamicQuerySetting);
@@ -301,8 +310,8 @@ namespace UFIDA.U8.UAP.Services.BizDAE.DBServices
                         }
                     }
 
-                    alResponseFromLocalCache.CopyTo(responses);
-                    remotingResponses.CopyTo(responses, alResponseFromLocalCache.Count);
+                    for (int i = 0; i < remotingResponses.Length; i++)
+                        responses[(int)alRemotingIndexes[i]] = remotingResponses[i];
                     if (!this.QueryAtServer)
                     {
                         foreach (FunctionResponse response in responses)
