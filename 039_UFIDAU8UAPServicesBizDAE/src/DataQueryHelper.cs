@@ -123,16 +123,16 @@ namespace UFIDA.U8.UAP.Services.BizDAE
                     table2[parameter.Name] = parameter.DefaultValue.ToString();
                 }
             }
-            // The three login parameters are always declared, even when no login supplies their
-            // values.
-            table[ParamLoginUserid] = DataTypeUtil.ToSqlDbType(UFIDA.U8.UAP.Services.BizDAE.Elements.DataTypeEnum.String);
-            table[ParamLoginDate] = DataTypeUtil.ToSqlDbType(UFIDA.U8.UAP.Services.BizDAE.Elements.DataTypeEnum.String);
-            table[ParamLanguage] = DataTypeUtil.ToSqlDbType(UFIDA.U8.UAP.Services.BizDAE.Elements.DataTypeEnum.String);
+            // The three login parameters are declared only with the values a login supplies, as
+            // the SqlClient paths add them.
             if ((this._response.Request is UFIDA.U8.UAP.Services.BizDAE.DBServices.QueryServices.QueryRequest) && (((UFIDA.U8.UAP.Services.BizDAE.DBServices.QueryServices.QueryRequest) this._response.Request).U8Login != null))
             {
                 clsLogin login = ((UFIDA.U8.UAP.Services.BizDAE.DBServices.QueryServices.QueryRequest) this._response.Request).U8Login as clsLogin;
                 if (login != null)
                 {
+                    table[ParamLoginUserid] = DataTypeUtil.ToSqlDbType(UFIDA.U8.UAP.Services.BizDAE.Elements.DataTypeEnum.String);
+                    table[ParamLoginDate] = DataTypeUtil.ToSqlDbType(UFIDA.U8.UAP.Services.BizDAE.Elements.DataTypeEnum.String);
+                    table[ParamLanguage] = DataTypeUtil.ToSqlDbType(UFIDA.U8.UAP.Services.BizDAE.Elements.DataTypeEnum.String);
                     table2[ParamLoginUserid] = login.cUserId;
                     table2[ParamLoginDate] = login.CurDate.ToString("yyyy-MM-dd HH:mm:ss");
                     table2[ParamLanguage] = login.LanguageRegion;
@@ -164,7 +164,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE
                     throw new ArgumentException("Invalid parameter name: " + obj2.ToString());
                 }
                 // The first declaration opens the N'...' parameter-definition literal; the first
-                // assignment at line 166 closes it.
+                // assignment below closes it.
                 if (num2 == 0)
                 {
                     str2 = str2 + ",N'" + obj2.ToString() + " " + table[obj2];
@@ -344,7 +344,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE
         {
             if (qi.NeedPagination)
             {
-                if (qi.ReturnPageCount)
+                if (qi.ReturnPageCount && (this._response.RowCounts[qi.ResultTableName] != null))
                 {
                     int num = (int) this._response.RowCounts[qi.ResultTableName];
                     int num2 = 0;
@@ -376,10 +376,13 @@ namespace UFIDA.U8.UAP.Services.BizDAE
             {
                 case DataCollectionTypeEnum.DataReader:
                 {
-                    // The connection stays open because the reader is handed back to the caller,
-                    // who must close it.
+                    // The connection stays open because the reader is handed back to the caller;
+                    // closing the reader closes the connection.
                     SqlConnection connection = new SqlConnection(dbConnStr);
                     connection.Open();
+                    SqlDataReader reader;
+                    try
+                    {
                     SqlCommand command = new SqlCommand();
                     command.Connection = connection;
                     if (this.bGetDirtyData)
@@ -411,7 +414,13 @@ namespace UFIDA.U8.UAP.Services.BizDAE
                             command.Parameters.AddWithValue(ParamLanguage, login.LanguageRegion);
                         }
                     }
-                    SqlDataReader reader = command.ExecuteReader();
+                    reader = command.ExecuteReader(CommandBehavior.CloseConnection);
+                    }
+                    catch
+                    {
+                        connection.Close();
+                        throw;
+                    }
                     // No RowCounts entry is written on this path.
                     this._response.ReturnInfos[resultTableName] = reader;
                     break;
