@@ -391,6 +391,9 @@ namespace SelsaRo.U8.BO.BO
         {
             // Date and time are kept only if a modifier user exists; a bill without one gets all
             // three fields nulled on save.
+            this.__modifyUser = string.Empty;
+            this.__modifyDate = DateTime.MinValue;
+            this.__modifyTime = DateTime.MinValue;
             if (!boBE.CommonItem.IsPropertyNull("ModifyUser"))
             {
                 this.__modifyUser = boBE.CommonItem.ModifyUser;
