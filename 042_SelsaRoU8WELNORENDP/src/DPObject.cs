@@ -202,7 +202,7 @@ namespace SelsaRo.U8.WELNOREN.DP
             int cnt = dv.Table.Columns.Count;
             string[] colname = new string[cnt];
             DataColumnCollection cols = dv.Table.Columns;
-            // All table columns in table order, so dv[i][j] below lines up with colname[j].
+            // All table columns in table order.
             for (int i = 0; i < cnt; i++)
             {
                 colname[i] = cols[i].ColumnName;
@@ -223,9 +223,9 @@ namespace SelsaRo.U8.WELNOREN.DP
                 xdc.NewDataRow();
                 for (int j = 0; j < _colcout; j++)
                 {
-                    // dv[i][j] is read by column position, not by name, so a custom colname list
-                    // must follow the table's column order.
-                    xdc.AddData(colname[j], dv[i][j]);
+                    // The value is read by column name, so a custom colname list may be a subset
+                    // or in any order.
+                    xdc.AddData(colname[j], dv[i][colname[j]]);
                 }
                 // Every row gets an empty editprop attribute after its data columns.
                 xdc.AddData("editprop", string.Empty);
