@@ -123,9 +123,9 @@ namespace SelsaRo.U8.WELNOREN.DP
                     this._AddRecord(parentNode);
                     nodeType = _GetStructCode(parentParentCode, parentMoCode, moCode, parentCode);
                 }
-                // i at this point is the id of the last parent node added, or the running counter
-                // when no parent was needed.
-                parentNode = this._GetNodeData(drv, nodeType, i);
+                // i at this point is the id of the last node added; the current item takes the
+                // next id.
+                parentNode = this._GetNodeData(drv, nodeType, i + 1);
                 //增加当前项数据
                 this._AddRecord(parentNode);
 
