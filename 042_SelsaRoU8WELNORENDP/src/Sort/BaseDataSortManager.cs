@@ -461,6 +461,7 @@ namespace SelsaRo.U8.WELNOREN.DP.Sort
             }
             // Accepted so that Copy and the view below see every row as current, including pending
             // deletions that are now removed.
+            sourceDS = sourceDS.Copy();
             sourceDS.AcceptChanges();
 
             foreach (System.Data.DataTable sourceDataTable in sourceDS.Tables)
@@ -495,10 +496,10 @@ namespace SelsaRo.U8.WELNOREN.DP.Sort
                 {
                     targetDataTable = sourceTable.Clone();
                 }
-                else
+                else if (!targetDataTable.Columns.Contains("WELNORENSortedKey"))
                 {
-                    // Throws if the target table already has this column, for example on a second
-                    // call with the same target.
+                    // Added only when the target table does not have this column yet, for example
+                    // not on a second call with the same target.
                     targetDataTable.Columns.Add("WELNORENSortedKey", typeof(Int32));
                 }
 
