@@ -93,8 +93,8 @@ namespace SelsaRo.U8.WELNOREN.DP.ToADO
                     return System.Data.SqlDbType.DateTime;
                 case "Decimal":
                     return System.Data.SqlDbType.Decimal;
-                // Double maps to Decimal and Single to Int, so values read back through these
-                // types may lose fraction or range.
+                // Double maps to Decimal, so values read back through this type may lose
+                // fraction or range.
                 case "Double":
                     return System.Data.SqlDbType.Decimal;
                 case "Int16":
@@ -106,7 +106,7 @@ namespace SelsaRo.U8.WELNOREN.DP.ToADO
                 case "SByte":
                     return System.Data.SqlDbType.TinyInt;
                 case "Single":
-                    return System.Data.SqlDbType.Int;
+                    return System.Data.SqlDbType.Real;
                 case "String":
                     return System.Data.SqlDbType.VarChar;
                 case "TimeSpan":
