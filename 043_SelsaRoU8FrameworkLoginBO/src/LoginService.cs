@@ -334,12 +334,15 @@ namespace SelsaRo.U8.Framework.Login.BO
                     m_ErrDescript = e.Message;
                     LogService.WriteError(e.StackTrace + "\n" + e.Message);
                     IsOk = false;
+                    SysDB.CloseConnection();
+                    throw new CustomError(m_ErrDescript);
                 }
             }
             else
             {
                 m_UserId = "";
                 errmessage = string.Empty;
+                SysDB.CloseConnection();
                 throw new CustomError(m_ErrDescript, resid, argvalues);
             }
 
@@ -1499,7 +1502,7 @@ namespace SelsaRo.U8.Framework.Login.BO
                 }
 
 
-                paras.Para3 = c.EncryptString(memStream.GetBuffer());
+                paras.Para3 = c.EncryptString(memStream.ToArray());
 
             }
             catch (Exception e)
