@@ -291,7 +291,7 @@ namespace SelsaRo.U8.Framework.Login.BO
                 cmd.Parameters.Add("@User_id", SqlDbType.NVarChar).Value = UserId;
                 cmd.ExecuteNonQuery();
 
-                cmd.CommandText = "delete from UA_UserPwdLog where autoid not in (select top " + iPWCount.ToString() + " autoid from UA_UserPwdLog where cuser_id=@User_id order by autoid desc);" +
+                cmd.CommandText = "delete from UA_UserPwdLog where cuser_id=@User_id and autoid not in (select top " + iPWCount.ToString() + " autoid from UA_UserPwdLog where cuser_id=@User_id order by autoid desc);" +
                                     "insert into UA_UserPwdLog(cUser_Id,cPassword,dPasswordDate) values (@User_id,@Password,@dPasswordDate)";                  
                 cmd.ExecuteNonQuery();
 
@@ -631,7 +631,7 @@ namespace SelsaRo.U8.Framework.Login.BO
                 cmd.CommandText = strSql;
                 if (cmd.ExecuteScalar() == null)
                 {
-                    cmd.CommandText = AuthId;
+                    cmd.CommandText = "select cauth_id from ua_auth where cauth_id in(" + AuthId + ")";
                     SqlDataReader dr2 = cmd.ExecuteReader();
                     while (dr2.Read())
                     {
