@@ -51,15 +51,15 @@ namespace UFIDA.U8.UAP.Voucher.Model
         /// <returns>无</returns>
         public override void ToXmlString(System.Xml.XmlElement itemElement)
         {
-            // RefInfo must be set before this runs; it is null in a new RefInfoProperty until
-            // RefPropertyForm assigns it.
+            // RefInfo is null in a new RefInfoProperty until RefPropertyForm assigns it; the
+            // reference ids are then written as empty.
             base.ToXmlString(itemElement);   
-            itemElement.SetAttribute("refobject", this._refProperty.RefInfo.RefID);    
+            itemElement.SetAttribute("refobject", this._refProperty.RefInfo == null ? "" : this._refProperty.RefInfo.RefID);    
             itemElement.SetAttribute("refobjectname", this._refProperty.RefAttribute);
             itemElement.SetAttribute("referreturnfieldname", this._refProperty.RefRetFieldName);
             itemElement.SetAttribute("referitem", this._refProperty.RefAttribute);
             itemElement.SetAttribute("referreturnfield", this._refProperty.RefRetField);
-            itemElement.SetAttribute("entityid", this._refProperty.RefInfo.RefEntityID);
+            itemElement.SetAttribute("entityid", this._refProperty.RefInfo == null ? "" : this._refProperty.RefInfo.RefEntityID);
             // The four pre* values are written back as they are; nothing in this class sets them.
             itemElement.SetAttribute("preentityid", this._preentityID);
             itemElement.SetAttribute("prerefobject", this._prerefObject);
