@@ -68,7 +68,7 @@ namespace UFIDA.U8.UAP.Voucher.Model
                     this.PropertyCommands["Sum"].Visible = false;
                     break;
                 // Integer types still show Digit and Zero, but they hide Length and Sum the same
-                // as the other types do. Sum is hidden in every branch of this switch.
+                // as the other types do. Sum is shown only in the decimal branch of this switch.
                 case EntityAttributeType.Int:
                 case EntityAttributeType.PositiveInt:
                     this.PropertyCommands["DefaultValueDtm"].Visible = false;
@@ -94,7 +94,7 @@ namespace UFIDA.U8.UAP.Voucher.Model
                     this.PropertyCommands["Length"].Visible = false;
                     this.PropertyCommands["Digit"].Visible = true;
                     this.PropertyCommands["Zero"].Visible = true;
-                    this.PropertyCommands["Sum"].Visible = false;
+                    this.PropertyCommands["Sum"].Visible = true;
                     break;
                 // Any type not listed here, including ones added later, is treated as text. It
                 // gets the string default and the Length row.
