@@ -47,11 +47,12 @@ namespace UFIDA.U8.UAP.Voucher.Model
             get { return _numDigit; }
             set
             {
-                // A negative digit count shows a warning but is still stored, because the
-                // assignment below runs either way.
+                // A negative digit count shows a warning and is rejected; the old value is
+                // kept.
                 if (value < 0)
                 {
                     MsgBox.ShowInfomation("无效的数据，请输入大于0的数值。");
+                    return;
                 }
                 _numDigit = value;
             }
