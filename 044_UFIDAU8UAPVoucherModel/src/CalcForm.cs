@@ -67,10 +67,8 @@ namespace UFIDA.U8.UAP.Voucher.Model
 			InitializeComponent();
 			this.attBase = attBase;
 			this.script = script;
-			// With no content the form returns before the layout is adjusted and before read-only
-			// locking. Load still runs SetScriptContent, which then calls Replace on a null
-			// content.
-			if (this.script.Content == null) return;
+			// With no content the form is still laid out and locked as usual. SetScriptContent
+			// then shows an empty content.
 			// 调整界面显示
 			if (this.script.Option == "Modify")
 			{
@@ -443,10 +441,10 @@ namespace UFIDA.U8.UAP.Voucher.Model
         /// </summary>
 		private void SetScriptContent()
 		{
-			// Condition and content must not be null, because Replace and Trim are called on them
-			// below.
+			// Condition must not be null, because Replace and Trim are called on it below. A null
+			// content is shown as empty.
 			string condition = script.Condition;
-			string content = script.Content;
+			string content = script.Content ?? "";
 
 			// 将关联属性ID替换成其名称,以方便查看
 			foreach(EntityAttributeBase att in m_aItems)
