@@ -124,7 +124,7 @@ namespace UFIDA.U8.UAP.Voucher.Model
 					string od = _name;
 					_name = value;
 
-					if (this.Voucher != null)
+					if (this.Voucher != null && !string.IsNullOrEmpty(od))
 					{
 						this.Voucher.FilterXml = this.Voucher.FilterXml.Replace("\"" + od + "\"", "\"" + value + "\"");
 						this.Voucher.ColSetXml = this.Voucher.ColSetXml.Replace("\"" + od + "\"", "\"" + value + "\"");
