@@ -124,10 +124,11 @@ namespace UFIDA.U8.UAP.Voucher.Model
                 return;
             }
 
-            // Each skipped row lowers this by one and the matching row adds its row index, giving
+            // Each skipped row before the match lowers this by one and the matching row adds its row index, giving
             // its list position: with one skipped row before a match at row 3, this ends at 2.
             // With no match it stays 0 or below, so the first item or none is selected.
             int SelIndex = 0;
+            bool matched = false;
             for (int i = 0; i < dTableRef.Rows.Count; i++)
             {
                 try
@@ -135,14 +136,18 @@ namespace UFIDA.U8.UAP.Voucher.Model
                     string cCaption = dTableRef.Rows[i]["cCaption"].ToString();
                     if (cCaption.Trim().ToLower() == "vid" || cCaption.Trim() == "选择")
                     {
-                        SelIndex--;
+                        if (!matched)
+                            SelIndex--;
                         continue;
                     }
                     string cFld = dTableRef.Rows[i]["cFld"].ToString();
                     ListField.Items.Add(cCaption);
                     fields.Add(cFld, cCaption);
                     if (att.RefProperty.RefAttribute == rl.GetValue(1).ToString() && cFld == att.RefProperty.RefRetField)
+                    {
                         SelIndex += i;
+                        matched = true;
+                    }
 
                 }
                 catch (Exception)
