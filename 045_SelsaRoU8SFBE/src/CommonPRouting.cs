@@ -78,7 +78,7 @@ namespace SelsaRo.U8.SF.BE {
 			// The shared part itself cannot be listed as one of its own components.
 			if (id == this.SharingPartId) {
 				//零件{0}是共用件工艺路线中的共用件，不能定义为工艺路线中的组件
-				throw new CheckException(-1014055, this, CResource.CreateResource("U8.SFC.1014055", this.Part.InvCode));
+				throw new CheckException(-1014055, this, CResource.CreateResource("U8.SFC.1014055", BAS.BE.PartRef.Instance[id].InvCode));
 			}
 			// Duplicates are checked through the dispatcher as well as by the collection's
 			// in-memory scan.
@@ -86,10 +86,11 @@ namespace SelsaRo.U8.SF.BE {
 				//工艺路线中已存在相同的组件零件
 				throw new CheckException(-1014056, this, CResource.CreateResource("U8.SFC.1014056"));
 			}
-			SelsaRo.U8.BAS.BE.PartAttribute attr3 = Part.Inventory.InvAttr;
+			SelsaRo.U8.BAS.BE.PartRefItem part = BAS.BE.PartRef.Instance[id];
+			SelsaRo.U8.BAS.BE.PartAttribute attr3 = part.Inventory.InvAttr;
 			// With the && and || precedence, this rejects a part that has none of the four
 			// attributes, or one that cannot be a BOM parent.
-			if (!attr3.IsPlan && !attr3.IsMom && !attr3.IsSub && !attr3.IsPur || !Part.Inventory.PartOption.BeBomParent) {
+			if (!attr3.IsPlan && !attr3.IsMom && !attr3.IsSub && !attr3.IsPur || !part.Inventory.PartOption.BeBomParent) {
 				//工艺路线中组件零件属性必须为自制或外购或委外
 				throw new CheckException(-1014112, this, CResource.CreateResource("U8.SFC.1014112"));
 			}
