@@ -82,9 +82,8 @@ namespace SelsaRo.U8.SF.BE
 		public decimal MoQty
 		{
 			get { return __moqty; }
-			// The setter ignores the value passed and copies Qty, so MoQty only changes by taking
-			// on the current Qty.
-			set { __moqty = Qty; }
+			// The setter stores the value passed, independent of the current Qty.
+			set { __moqty = value; }
 		}
 
 		public decimal Qty
