@@ -228,10 +228,13 @@ namespace SelsaRo.U8.SF.BE {
         #region 属性Check方法
         
         /// <summary>
-        /// Validates the new shift reference; unlike the employee and machine checks, there is no
-        /// null guard here.
+        /// Validates the new shift reference; like the employee and machine checks, a cleared
+        /// value is accepted.
         /// </summary>
         SelsaRo.U8.Framework.BE.ItemChangeEventArgs __CheckPropertyWorkShiftId(object oldVal, object newVal) {
+            if (this.IsPropertyNull("WorkShiftId")) {
+                return null;
+            }
             BRReferenceBEChecker.WorkShiftCheck(WorkShiftId);
             SelsaRo.U8.Framework.BE.ItemChangeEventArgs retArgs = new SelsaRo.U8.Framework.BE.ItemChangeEventArgs("WorkShiftId");
             retArgs.OldData["WorkShiftId"] = oldVal;
@@ -276,14 +279,16 @@ namespace SelsaRo.U8.SF.BE {
 
         #endregion
         /// <summary>
-        /// Whole-row check: the shift reference is validated only when set, but the quantity rule
-        /// always applies.
+        /// Whole-row check: the shift reference and the quantity rule are each applied only when
+        /// the value is set.
         /// </summary>
         override protected void _CheckCoherence() {
             if (!this.IsPropertyNull("WorkShiftId")) {
                 SelsaRo.U8.WELNOREN.BR.BRReferenceBEChecker.WorkShiftCheck(WorkShiftId);
             }
-            __CheckQty();
+            if (!this.IsPropertyNull("Qty")) {
+                __CheckQty();
+            }
         }
 
         #region Set Setter Method
