@@ -605,7 +605,10 @@ namespace SelsaRo.U8.SF.BE {
         {
             __CheckOperationId(OperationId);
             __CheckWcId(WcId);
-            __CheckVendorCode(SVendorCode);
+            if (!IsPropertyNull("SVendorCode"))
+            {
+                __CheckVendorCode(SVendorCode);
+            }
         }
 
 		/// <summary>
