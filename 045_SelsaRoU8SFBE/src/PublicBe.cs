@@ -139,6 +139,10 @@ namespace SelsaRo.U8.SF.BE
             get
             {
                 // The public name differs from the field it stores: it reads and writes CruleCode.
+                if (IsPropertyNull("CruleCode"))
+                {
+                    return null;
+                }
                 return __dataSource.CruleCode;
             }
             set { _SetProperty("CruleCode", value); }
