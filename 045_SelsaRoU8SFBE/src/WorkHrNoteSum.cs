@@ -447,8 +447,14 @@ namespace SelsaRo.U8.SF.BE{
             // equipment are copied, null included.
             for (int ci = 0; (ci < mordsh); ci++)
             {
+                if (ci == 0)
+                {
+                    vi1.Insert(0);
+                }
                 this.WorkhrNoteReasons[0].WorkHrSumId = this.WorkHrSumId;
 
+                IBusinessRowItemContainer dc = this.WorkhrNoteReasons[0].WorkHrNoteDetails;
+                dc.Insert(ci);
                 ocWorkHrNoteDetail = this.WorkhrNoteReasons[0].WorkHrNoteDetails[ci];
                 ocWorkHrNoteDetail.MoRoutingShiftId = morDetail.MoRoutingDShifts[ci].MoRoutingShiftId;
                 if (morDetail.MoRoutingDShifts[ci].IsPropertyNull("WorkShiftId"))
@@ -507,6 +513,21 @@ namespace SelsaRo.U8.SF.BE{
 			// When nothing matches, the result equals Count, one past the last row.
 			return this.WorkhrNoteReasons.Count;
 		}
+
+		private int GetOrAddReasonIndex(string reasoncode)
+		{
+			int idx = GetIdFromReasonCode(reasoncode);
+			if (idx == this.WorkhrNoteReasons.Count)
+			{
+				IBusinessRowItemContainer rc = this.WorkhrNoteReasons;
+				rc.Insert(idx);
+				this.WorkhrNoteReasons[idx].QualifiedQty = 0;
+				this.WorkhrNoteReasons[idx].RefusedQty = 0;
+				this.WorkhrNoteReasons[idx].ScrapQty = 0;
+				this.WorkhrNoteReasons[idx].WorkHr = 0;
+			}
+			return idx;
+		}
 	
        /// <summary>
      /// 根据批注明细按原因汇总批注记录
@@ -558,7 +579,7 @@ namespace SelsaRo.U8.SF.BE{
                    }
                    else
                    {
-                       cs = GetIdFromReasonCode(rs);
+                       cs = GetOrAddReasonIndex(rs);
                    }
                    this.WorkhrNoteReasons[cs].QualifiedQty = (this.WorkhrNoteReasons[cs].QualifiedQty + ei.QualifiedQty);
                    // A value with no code never clears a code already set on the total row.
@@ -580,7 +601,7 @@ namespace SelsaRo.U8.SF.BE{
                    }
                    else
                    {
-                       cs = GetIdFromReasonCode(rs);
+                       cs = GetOrAddReasonIndex(rs);
                    }
                    this.WorkhrNoteReasons[cs].RefusedQty = (this.WorkhrNoteReasons[cs].RefusedQty + ei.RefusedQty);    
                    if(rs != "")
@@ -601,7 +622,7 @@ namespace SelsaRo.U8.SF.BE{
                    }
                    else
                    {
-                       cs = GetIdFromReasonCode(rs);
+                       cs = GetOrAddReasonIndex(rs);
                    }
                    this.WorkhrNoteReasons[cs].ScrapQty = (this.WorkhrNoteReasons[cs].ScrapQty + ei.ScrapQty);
                    if (rs != "")
@@ -619,7 +640,7 @@ namespace SelsaRo.U8.SF.BE{
                    }
                    else
                    {
-                       cs = GetIdFromReasonCode(rs);
+                       cs = GetOrAddReasonIndex(rs);
                    }
                    this.WorkhrNoteReasons[cs].WorkHr = (this.WorkhrNoteReasons[cs].WorkHr + ei.WorkHr);
                }
