@@ -530,6 +530,7 @@ namespace SelsaRo.U8.MO.BF
                     decimal dMaxQty = new decimal(0);
                     int irt = 0;
                     int iStart = iRtnIndex;
+                    string MoCodeStart = MoCode;
                     try
                     {
                         using (IU8TransactionScope scope = TransactionCreator.CreateReuiresNewTransactionScope())
@@ -612,6 +613,7 @@ namespace SelsaRo.U8.MO.BF
                     {
                         if (ex.Message == "900031")
                         {
+                            MoCode = MoCodeStart;
                             for (int k = iStart; k < iRtnIndex; k++)
                             {
                                 Hashtable htbRtnSave = (Hashtable)htbRtn[k];
