@@ -17,11 +17,21 @@ namespace SelsaRo.U8.MO.BF
     [ServiceVisible(true), Guid("AE07DD9D-4448-473f-9B75-FF96A7435742"), ClassInterface(ClassInterfaceType.AutoDual)]
     class BFMomProcess_N : BFObject
     {
+        private static readonly object s_resolveLock = new object();
+        private static bool s_resolveHooked;
+
         public BFMomProcess_N()
         {
-            // Each new instance adds another handler to the same AppDomain, and none is ever
-            // removed, so the handler runs once per instance that has been created.
-            AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
+            // Only the first instance adds the handler to the AppDomain, so the handler runs
+            // once per resolve.
+            lock (s_resolveLock)
+            {
+                if (!s_resolveHooked)
+                {
+                    AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
+                    s_resolveHooked = true;
+                }
+            }
         }
         /// <summary>
         /// 审核
@@ -208,10 +218,12 @@ namespace SelsaRo.U8.MO.BF
                 string s_conn = Utils.ConvertADOConnectionStringToDotNet(UserContextGetter.U8LoginInfo.ConnectionString);
                 lt.Start(s_conn);
                 lt.BeginTransaction();
-                // The requested transaction and connection are not registered with the courier
-                // here, unlike in Submit.
-                lt.RequestTransaction();
-                lt.RequestConnection();
+                // Registering the transaction and connection with the courier lets later data
+                // access inside this call join the same local transaction.
+                System.Data.SqlClient.SqlTransaction myTransaction = lt.RequestTransaction();
+                System.Data.SqlClient.SqlConnection myConnection = lt.RequestConnection();
+                SelsaRo.U8.Framework.DBConnection.ConnectionCourier.Instance.AppendCustomTransaction(
+                    myTransaction, myConnection);
 
                 #region 列式审核处理一定要在事务中开起来（不单独启一个事务）
                 // strMessage is passed twice, once for each by-ref string slot, so both slots
@@ -248,9 +260,12 @@ namespace SelsaRo.U8.MO.BF
                 retdata.Add("Cnt", Cnt);
                 _ret.Datas.DataObject = retdata;
 
-                // Commit runs even when domom.UnSubmit returns false, so the revoked audit stays
-                // in effect and YN reports the failure to the caller.
-                lt.Commit();
+                // YN decides whether the transaction is kept, so a false result from domom.UnSubmit
+                // rolls back the audit revoke done just above.
+                if (YN)
+                    lt.Commit();
+                else
+                    lt.Rollback();
                 return base._WrapObject(param, _ret);
             }
             catch (Exception ex)
