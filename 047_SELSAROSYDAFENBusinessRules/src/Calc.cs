@@ -14,9 +14,12 @@ namespace SELSARO.SYDAFEN.BusinessRules
 	{
         public static StringDictionary CalcReportUserFuncData(string mAccConnStr, string sampleID, string period, string firmCode)
         {
-            DefineFormulaAccess aDef = new DefineFormulaAccess(mAccConnStr);
-            // Only formulas of types "S" and "Q" are loaded.
-            SampleFormulaData fData = aDef.GetFormulaBySampleIDandFormulaType_Full(sampleID, "S", "Q");  /*生成可以合同计算的行*/
+            SampleFormulaData fData;
+            using (DefineFormulaAccess aDef = new DefineFormulaAccess(mAccConnStr))
+            {
+                // Only formulas of types "S" and "Q" are loaded.
+                fData = aDef.GetFormulaBySampleIDandFormulaType_Full(sampleID, "S", "Q");  /*生成可以合同计算的行*/
+            }
 
             IUserFunc cFunc = new UserFuncSelect(new UserFuncCalcReport(mAccConnStr, sampleID, firmCode, period), true);/*生成上层的计算对象*/
 
@@ -81,11 +84,12 @@ namespace SELSARO.SYDAFEN.BusinessRules
 			CalcExpression cal=new CalcExpression(input);
 			StringDictionary result=new StringDictionary();
 			
-			// The loop runs from the last formula backwards and stops at the first duplicate. For
-			// example, with {"a","b","a"} only the last "a" is computed, and "b" and the first "a"
-			// are skipped.
-			for(int i=formula.Length-1;i>-1&&!result.ContainsKey(formula[i]);i--)
-				result.Add(formula[i],cal.Calc(formula[i]).ToString());
+			// The loop runs from the last formula backwards and skips duplicates. For
+			// example, with {"a","b","a"} the last "a" and "b" are computed, and the first "a"
+			// is skipped.
+			for(int i=formula.Length-1;i>-1;i--)
+				if(!result.ContainsKey(formula[i]))
+					result.Add(formula[i],cal.Calc(formula[i]).ToString());
 			
 			return result;
 		}
@@ -98,8 +102,9 @@ namespace SELSARO.SYDAFEN.BusinessRules
 
             StringDictionary result = new StringDictionary();
 
-            for (int i = formula.Length - 1; i > -1 && !result.ContainsKey(formula[i]); i--)
-                result.Add(formula[i], cal.Calc(formula[i]).ToString());
+            for (int i = formula.Length - 1; i > -1; i--)
+                if (!result.ContainsKey(formula[i]))
+                    result.Add(formula[i], cal.Calc(formula[i]).ToString());
 
             return result;
         }
