@@ -228,9 +228,9 @@ namespace SELSARO.SYDAFEN.BusinessRules
               xmlData.Append((cellValue.ToString("n" ,numinfo)== "0.00"? "" :
                 cellValue.ToString("n" ,numinfo)) + "|");
             }
-            // With exactly five rows the loop does not run and the row at index 4 is never
-            // written, so F stays empty.
-            if(j > 4)
+            // With exactly five rows the loop does not run and the row at index 4 is written
+            // here as the only per-firm value.
+            if(j < cnsDataSet.Tables[sheetNum].Rows.Count)
             {
               cellValue = Convert.ToDouble((cnsDataSet.Tables[sheetNum].Rows[j])[colName]
                 is System.DBNull ? 0 : (cnsDataSet.Tables[sheetNum].Rows[j])[colName]);
