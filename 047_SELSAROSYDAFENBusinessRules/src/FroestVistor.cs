@@ -73,6 +73,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
 			//到所有的都计算完毕开始计算
 			while (!IsCompleted(keyentries))
 			{
+				bool progressed = false;
 				foreach (object o in keyentries.Values)
 				{
 					Key key = (Key)o;
@@ -85,8 +86,10 @@ namespace SELSARO.SYDAFEN.BusinessRules
 						foreach (Key child in key.Children)
 							val += child.Value;					
 						key.Value = val;
+						progressed = true;
 					}
 				}
+				if (!progressed) break;
 			}
 			return keyentries;
 		}
