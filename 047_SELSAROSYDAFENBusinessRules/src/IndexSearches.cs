@@ -313,7 +313,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
             {
                 resultData = GetSearchesByTimeFinallyResultData
                     (resultData, para, MultiIndexAndExpression
-                    , judgeIsTotalIndex, isFirmSum, indexAliasArray, hasPeriodArray
+                    , judgeIsTotalIndex, isFirmSum, indexAliasArray, periodArray
                     , analyseFirmCodeArray, ref totalString);
             }
 
@@ -396,8 +396,8 @@ namespace SELSARO.SYDAFEN.BusinessRules
 
                 DataRow newRow = resultTable.NewRow();
                 newRow[0] = resultRow[0];
-                // Period (column 2) is not copied, so it stays null in this result table.
                 newRow[1] = resultRow[1];
+                newRow[2] = resultRow[2];
 
                 // A sort-group row carries "+"-joined firm codes; splitting gives the calculation
                 // context all member firms.
@@ -415,7 +415,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
                 }
 
                 //根据满足的Formula计算
-                ICalc userFuncCalcTotal = new UserFuncCalcTotal(GetAccConnStr(), SYDAFENString.ToString(para.SampleID), strCheckFirmCode, para.TimeArray[0, 0]);
+                ICalc userFuncCalcTotal = new UserFuncCalcTotal(GetAccConnStr(), SYDAFENString.ToString(para.SampleID), strCheckFirmCode, SYDAFENString.ToString(newRow[2]));
                 UserFuncCollection funcs = new UserFuncCollection();
                 funcs.Add(new UserFuncSelect(userFuncCalcTotal, true));
                 indexCalcedValue = Calc.CalcFormula(indexValue, MultiIndexAndExpression, funcs);
