@@ -142,21 +142,24 @@ namespace SELSARO.SYDAFEN.BusinessRules
                 }
                 using (ReportAccess reportAccess = new ReportAccess(GetAccConnStr()))
                 {
-                    reValue = reportAccess.InsertSellData(sampleID, sellXml);
+                    reValue = reValue && reportAccess.InsertSellData(sampleID, sellXml);
                 }
                 using (ReportAccess reportAccess = new ReportAccess(GetAccConnStr()))
                 {
-                    reValue = reportAccess.InsertReadyRateData(sampleID, readyRateXml);
+                    reValue = reValue && reportAccess.InsertReadyRateData(sampleID, readyRateXml);
                 }
                 using (ReportAccess reportAccess = new ReportAccess(GetAccConnStr()))
                 {
-                    reValue = reportAccess.InsertInvestData(sampleID, investXml);
+                    reValue = reValue && reportAccess.InsertInvestData(sampleID, investXml);
                 }
             }
             if (reValue)
                 return reFalseValue+","+SYDAFENString.ToString(surfaceData.Tables["Surface"].Rows[0]["STimeStamp"]);
             else
+            {
+                ContextUtil.SetAbort();
                 return "-1";
+            }
         }
 
         
@@ -260,19 +263,19 @@ namespace SELSARO.SYDAFEN.BusinessRules
 
                     using (ReportAccess reportAccess = new ReportAccess(GetAccConnStr()))
                     {
-                        reValue = reportAccess.InsertTradeData(sampleID, tradeXml);
+                        reValue = reValue && reportAccess.InsertTradeData(sampleID, tradeXml);
                     }
                     using (ReportAccess reportAccess = new ReportAccess(GetAccConnStr()))
                     {
-                        reValue = reportAccess.InsertSellData(sampleID, sellXml);
+                        reValue = reValue && reportAccess.InsertSellData(sampleID, sellXml);
                     }
                     using (ReportAccess reportAccess = new ReportAccess(GetAccConnStr()))
                     {
-                        reValue = reportAccess.InsertReadyRateData(sampleID, readyRateXml);
+                        reValue = reValue && reportAccess.InsertReadyRateData(sampleID, readyRateXml);
                     }
                     using (ReportAccess reportAccess = new ReportAccess(GetAccConnStr()))
                     {
-                        reValue = reportAccess.InsertInvestData(sampleID, investXml);
+                        reValue = reValue && reportAccess.InsertInvestData(sampleID, investXml);
                     }
                 }
             }
@@ -373,7 +376,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
                     reValue = reportAccess.InsertSampleData(dsConsolidateRequest, sampleID);
                 }
                 
-                if (int.Parse(instanceID) > 0)
+                if (reValue && int.Parse(instanceID) > 0)
                 {
                     using (ConsolidateInstanceAccess consInstanceAccess =
                         new ConsolidateInstanceAccess(GetAccConnStr()))
@@ -475,7 +478,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
                     new ConsolidateSortAccess(GetAccConnStr()))
                 {
                     sortData = consSortAccess.GetConsolidateSortByID(sampleID, sortID);
-                    if (sortData.Tables["ConsolidateSort"].Rows.Count > 0)
+                    if (reValue && sortData.Tables["ConsolidateSort"].Rows.Count > 0)
                     {
                         sortData.Tables["ConsolidateSort"].Rows[0]["HasReportFirstData"] = true;
                         reValue = consSortAccess.UpdateConsolidateSort(sampleID, sortData);
