@@ -34,9 +34,9 @@ namespace SELSARO.SYDAFEN.BusinessRules
 		/// <param name="accConnStr"></param>
 		private SYDAFENSysParaSingleton(string accConnStr)
 		{
-			// Only four defaults are stored; FirmCodeLen has no entry, so Convert.ToInt32 on the
-			// missing null value yields 0 rather than defFirmCodeLen.
+			// Five defaults are stored; FirmCodeLen defaults to defFirmCodeLen.
 			hash = new Hashtable();
+			hash.Add(Para_FirmCodeLen, defFirmCodeLen);
 			hash.Add(Para_ConsolidatedFunction, true);
 			hash.Add(Para_MaxAnalyseFirmNum, defMaxAnalyseFirmNum);
 			hash.Add(Para_MaxFirmNum, defMaxFirmNum);
