@@ -48,9 +48,8 @@ namespace SELSARO.SYDAFEN.BusinessRules
 				string sampleName = row["SName"].ToString();
 				string firmCode = row["FirmCode"].ToString();
 
-				// The name lookup here ignores the firm code, so a name already used in any firm
-				// blocks the insert, unlike Update.
-				SampleAttribData sampleData = rule.GetSampleByName(sampleName);
+				// The name lookup is limited to the firm code, as in Update.
+				SampleAttribData sampleData = rule.GetSampleByName(sampleName,firmCode);
 				if(sampleData.Tables["SampleAttrib"].Rows.Count != 0)
 				{
 					CommonException e = new CommonException();
