@@ -35,7 +35,7 @@ namespace SelsaRo.U8.SF.DAC
             //检索共享工艺路线
             rowCount = _Fill(doObj, ConstDef.DataTable_CommonPRouting_SharingPRouting,
                 "SF", "SQLCPRouting", "SelectProutingPart_All",
-                EnumSqlFunctionType.ExecuteScalar, param);
+                EnumSqlFunctionType.DataAdapterFill, param);
 
             //检索公共工序对照
             this._Fill(doObj, ConstDef.DataTable_CommonPRouting_CommonPRoutings,
