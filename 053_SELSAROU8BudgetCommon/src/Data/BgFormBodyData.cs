@@ -167,7 +167,7 @@ public class BgFormBodyData : System.Data.DataTable
 		public string getXml()
 		{
 			DataSet ds=new DataSet();
-			ds.Tables.Add(this);
+			ds.Tables.Add(this.Copy());
 			return ds.GetXml();
 		}
 		#endregion
