@@ -199,7 +199,7 @@ namespace SELSARO.U8.Budget.Common.Data
 		public string getXml()
 		{
 			DataSet ds=new DataSet("DataSet");
-			ds.Tables.Add(this);
+			ds.Tables.Add(this.Copy());
 			return ds.GetXml();
 		}
 		#endregion
