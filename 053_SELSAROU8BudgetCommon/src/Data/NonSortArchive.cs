@@ -387,8 +387,8 @@ public class NonSortArchive : Archive
     /// <returns>以XML格式返回档案中所有个体</returns>
     public string GetIndividualsByXml(string strMatch)
     {
-        // The rows must carry sortCode and count whenever OrgingArchive is set, because
-        // GetMatchData only adds them in that case.
+        // The rows carry sortCode and count only when GetMatchData adds them. Without those
+        // columns no counts are attached to the category tree.
         DataSet ds = GetMatchData(strMatch);
         ds.DataSetName = "NonSortArchiveData";
         ds.Tables[0].TableName = "Individual";
@@ -403,6 +403,7 @@ public class NonSortArchive : Archive
 
             string strPreSort = "";
             string strSort = "";
+            if( ds.Tables[0].Columns.Contains("sortCode") )
             foreach( DataRow row in ds.Tables[0].Rows )
             {
                 // A count is attached only when sortCode changes from the row before. Each count
