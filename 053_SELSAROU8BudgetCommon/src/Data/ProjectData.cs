@@ -50,9 +50,9 @@ namespace SELSARO.U8.Budget.Common.Data
 		public string getXml()
 		{	
 			DataSet objXml = new DataSet("DataSet");
-			// Adding this table to a new DataSet throws if it already belongs to another DataSet,
-			// so this works only once per instance.
-			objXml.Tables.Add(this);
+			// A copy of this table is added, so the table itself may already belong to another DataSet
+			// and this can be called repeatedly.
+			objXml.Tables.Add(this.Copy());
 			return objXml.GetXml();			
 		}
 	}
