@@ -228,9 +228,9 @@ namespace SELSARO.U8.Budget.Common
 							else if(typeStr == "System.Boolean")
 							{
 								bool datavalue;
-								// Only "0" gives false; an empty, missing or any other value gives
-								// true.
-								if(value == "0") 
+								// Only "0" or "False" gives false; an empty, missing or any other
+								// value gives true.
+								if(value == "0" || value == Boolean.FalseString) 
 									datavalue = false;
 								else 
 									datavalue = true;
@@ -272,9 +272,9 @@ namespace SELSARO.U8.Budget.Common
 							{
 								if (columnName == schemaAttr[indexAttr])
 								{
-									// With a schema, empty strings are stored directly for string,
-									// double and decimal columns; only Int32 and Boolean get
-									// special handling.
+									// With a schema, empty strings are stored directly for string
+									// columns; Int32, Double, Decimal and Boolean get special
+									// handling.
 									if(value == "" && typeStr == "System.Int32")
 									{
 										dataRow[columnName] = 0;
@@ -284,11 +284,15 @@ namespace SELSARO.U8.Budget.Common
 									else if(typeStr == "System.Boolean")
 									{
 										bool datavalue;
-										if(value == "0") 
+										if(value == "0" || value == Boolean.FalseString) 
 											datavalue = false;
 										else 
 											datavalue = true;
 										dataRow[columnName]	= datavalue;
+										break;
+									}
+									else if(value == "" && (typeStr == "System.Double" || typeStr == "System.Decimal"))
+									{
 										break;
 									}
 									else
