@@ -68,9 +68,9 @@ namespace SELSARO.U8.Budget.Common
         public static XmlElement XMLAppendChild(XmlDocument objXMLDoc, XmlNode objNode, string strChildName, string strChildText)
         {
             XmlElement objChildNode = objXMLDoc.CreateElement(strChildName);
-            // InnerXml parses strChildText as markup, so a bare "<" or "&" in plain text makes it
-            // throw.
-            objChildNode.InnerXml = strChildText;
+            // InnerText stores strChildText as plain text, so a "<" or "&" in it is escaped
+            // rather than parsed.
+            objChildNode.InnerText = strChildText;
             objNode.AppendChild(objChildNode);
             return objChildNode;
         }
@@ -81,7 +81,7 @@ namespace SELSARO.U8.Budget.Common
         public static XmlAttribute XMLSetAttribute(XmlDocument objXMLDoc, XmlNode objNode, string strAttrName, string strAttrValue)
         {
             XmlAttribute objAttribute = objXMLDoc.CreateAttribute(strAttrName);
-            objAttribute.InnerXml = strAttrValue;
+            objAttribute.Value = strAttrValue;
             objNode.Attributes.SetNamedItem(objAttribute);
             return objAttribute;
         }
