@@ -236,7 +236,7 @@ namespace SELSARO.U8.Budget.Common
 		"\t\t" + "WHEN '2' THEN CASE WHEN SUBSTRING(BG_MKV_QueryForm.cTargetCode,4,1)<='3'"+"\r\n"+
             "\t\t\t\t\t" + "THEN CASE cPeriod WHEN '月' THEN  isnull(BG_MKV_QueryForm.fPeriod4,0)  "+"\r\n"+
                 "\t\t\t\t\t\t" + "ELSE 0 END"+"\r\n"+
-            "\t\t\t\t" + "ELSE  isnull(BG_MKV_QueryForm.fPeriod4,0)  END"+"\r\n"+
+            "\t\t\t\t" + "ELSE CASE cPeriod WHEN '年' THEN BG_MKV_QueryForm.fPeriod1 ELSE isnull(BG_MKV_QueryForm.fPeriod4,0) END END"+"\r\n"+
 		"\t\t" + "ELSE CASE cPeriod "+"\r\n"+
             "\t\t\t" + "WHEN '月' THEN  isnull(BG_MKV_QueryForm.fPeriod4,0)  "+"\r\n"+
             "\t\t\t" + "ELSE 0 END"+"\r\n"+
