@@ -261,7 +261,7 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
                 this.columndmodifydate = base.Columns["dmodifydate"];
                 this.columncmodifier = base.Columns["cmodifier"];
                 this.columndcreatesystime = base.Columns["dcreatesystime"];
-                this.columndcreatesystime = base.Columns["dmodifysystime"];
+                this.columndmodifysystime = base.Columns["dmodifysystime"];
             }
         }
     }
