@@ -104,7 +104,7 @@ namespace UFIDA.U8.HR.WA.Biz
             }
 
             // define the regex pattern 
-            string sPattern = @"^\w+@\w+$";
+            string sPattern = @"^[\w\.\-]+@[\w\-]+(\.[\w\-]+)*$";
 
             // test email against regex
             bool success = System.Text.RegularExpressions.Regex.IsMatch(val.ToString(),
