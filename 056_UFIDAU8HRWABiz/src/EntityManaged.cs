@@ -450,7 +450,8 @@ namespace UFIDA.U8.HR.WA.Biz
             string strField = "" , strValue = "";
             foreach ( Field item in view )
             {
-                strField = strField + item.ItemCode + ",";
+                if ( item.DataType != FieldDataType.Timestamp )
+                    strField = strField + item.ItemCode + ",";
                 switch ( item.DataType )
                 {
                     case FieldDataType.Int:
