@@ -84,11 +84,12 @@ namespace UFIDA.U8.HR.WA.Biz
         {
             if (_adocnn == null)
             {
-                _adocnn = new ADODB.Connection();
+                ADODB.Connection cnn = new ADODB.Connection();
                 // Opened once and then cached on the session; every caller shares this same
                 // connection.
-                _adocnn.Open(GetConnectStrAdo(), "", "", 0);
-                _adocnn.CursorLocation = CursorLocationEnum.adUseClient;
+                cnn.Open(GetConnectStrAdo(), "", "", 0);
+                cnn.CursorLocation = CursorLocationEnum.adUseClient;
+                _adocnn = cnn;
             }
             return _adocnn;
         }
