@@ -176,6 +176,8 @@ namespace SelsaRo.U8.IM.Client.Controllers
         /// <param name="arrival">电子件</param>
         private void InitEvents(SelsaRo.U8.IM.Framework.DataModle.Arrival arrival)
         {
+            data.ArrivalDetail.IMDataColumnChanged -= new SelsaRo.U8.IM.Framework.DataModle.IMDataTable.IMDataColumnChangeEventHandler(ArrivalDetail_IMDataColumnChanged);
+            data.ArrivalHeader.IMDataColumnChanged -= new SelsaRo.U8.IM.Framework.DataModle.IMDataTable.IMDataColumnChangeEventHandler(ArrivalHeader_IMDataColumnChanged);
             data.ArrivalDetail.IMDataColumnChanged += new SelsaRo.U8.IM.Framework.DataModle.IMDataTable.IMDataColumnChangeEventHandler(ArrivalDetail_IMDataColumnChanged);
             data.ArrivalHeader.IMDataColumnChanged += new SelsaRo.U8.IM.Framework.DataModle.IMDataTable.IMDataColumnChangeEventHandler(ArrivalHeader_IMDataColumnChanged);
         }
@@ -201,6 +203,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
             if (result.Contains("ID"))
             {
                 int sid = Convert.ToInt32(result.GetProperty("ID"));
+                bool denied = false;
                 //是否需要进行数据权限的判断
                 if (result.Contains("checkauth"))
                 {
@@ -217,11 +220,20 @@ namespace SelsaRo.U8.IM.Client.Controllers
                         {
                             UFBizException e = new UFBizException("", "", "SELSARO.U8.IM.COMMON.UNHOLDWHOLEAUTH");
                             base.TaskResult.AddError(TransferedErrName, e.Message);
+                            denied = true;
                         }
                         #endregion
                     }
                 }
-                arrival = NoTransBF.GetData(sid) as SelsaRo.U8.IM.Framework.DataModle.Arrival;
+                if (denied)
+                {
+                    this.arrival = new SelsaRo.U8.IM.Framework.DataModle.Arrival();
+                    this.arrival.setUpMemoto();
+                }
+                else
+                {
+                    arrival = NoTransBF.GetData(sid) as SelsaRo.U8.IM.Framework.DataModle.Arrival;
+                }
                 result.Add("Vtid", this.GetCurrentVTID());
             }
             else
