@@ -152,7 +152,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
 			}
 			catch(Exception Err)
 			{
-				Err.ToString();
+				TaskResult.AddError(TransferedErrName,Err.Message);
 			}
 		}
 		/// <summary>
