@@ -211,7 +211,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
             }
             catch (Exception e)
             {
-                e.ToString();
+                base.TaskResult.AddError(TransferedErrName, e.Message);
             }
         }
         /// <summary>
@@ -1069,7 +1069,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
                     {
                         // Single quotes are doubled because the unit name is spliced into an SQL
                         // subquery.
-                        string strccomunitname = data.Tables[0].DefaultView[e.fieldInfo.Row]["cpucomunitname"].ToString().Replace("'", "''");
+                        string strccomunitname = data.Tables[GetDSDetailName()].DefaultView[e.fieldInfo.Row]["cpucomunitname"].ToString().Replace("'", "''");
                         // This filter replaces any existing filter, so the authorization condition
                         // in the default branch is not applied to the unit lookup.
                         e.extentedFilter = "(cgroupcode = (select top 1 cgroupcode from computationunit where ccomunitname = '" + strccomunitname + "'))";
