@@ -346,6 +346,12 @@ namespace SelsaRo.U8.IM.Client.Controllers
             {
                 BF.AddDetail(ref data2);
             }
+            else
+            {
+                DataRow blankRow = dt.NewRow();
+                blankRow["guids"] = Guid.NewGuid().ToString();
+                dt.Rows.Add(blankRow);
+            }
 
             // The memento is taken after clearing and after any optional AddDetail, so the backup
             // reflects that state.
