@@ -132,6 +132,8 @@ namespace SelsaRo.U8.IM.Client.Controllers
         /// </summary>
         private void InitEvents(Order order)
         {            
+            data.OrderDetails.IMDataColumnChanged -= new SelsaRo.U8.IM.Framework.DataModle.IMDataTable.IMDataColumnChangeEventHandler(OrderDetails_IMDataColumnChanged);
+            data.OrderHeader.IMDataColumnChanged -= new SelsaRo.U8.IM.Framework.DataModle.IMDataTable.IMDataColumnChangeEventHandler(OrderHeader_IMDataColumnChanged);
             data.OrderDetails.IMDataColumnChanged += new SelsaRo.U8.IM.Framework.DataModle.IMDataTable.IMDataColumnChangeEventHandler(OrderDetails_IMDataColumnChanged);
             data.OrderHeader.IMDataColumnChanged += new SelsaRo.U8.IM.Framework.DataModle.IMDataTable.IMDataColumnChangeEventHandler(OrderHeader_IMDataColumnChanged);
         }
@@ -1573,11 +1575,11 @@ namespace SelsaRo.U8.IM.Client.Controllers
             f1.FieldName = f.FieldName;
             if (f.FieldName.ToLower().Trim() == "cinvname")
             {
-                f1.FieldValue = vdoDetail.OrderDetails[rowindex]["cinvcode"];
+                f1.FieldValue = vdoDetail.OrderDetails.DefaultView[rowindex]["cinvcode"];
             }
             else
             {
-                f1.FieldValue = vdoDetail.OrderDetails[rowindex][f.FieldName.ToString()];
+                f1.FieldValue = vdoDetail.OrderDetails.DefaultView[rowindex][f.FieldName.ToString()];
             }
             f1.Row = rowindex;
             Reference(login, vdoDetail, f1, 1);
@@ -2495,7 +2497,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
                 SubmitService svr = new SubmitService(LoginProductContext.ProductContext);
                 DataSet ds = data;
                 svr.DoSubmit("IM23", ref ds);
-                data = ds as Order;
+                order = ds as Order;
                 SetDataToResult(data);
                 return "OK";
             }
@@ -2521,7 +2523,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
                 SubmitService svr = new SubmitService(LoginProductContext.ProductContext);
                 DataSet ds = data;
                 svr.UnDoSubmit("IM23", ref ds);
-                data = ds as Order;
+                order = ds as Order;
                 SetDataToResult(data);
                 return "OK";
             }
