@@ -421,6 +421,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
                 CloseArgs[] closeargs = GetCloseArgs();
                 bool showSumType = (bool)Task.GetProperty("SHOWSUMTYPE");
                 NoTransBF.CloseCheck(ref closeargs, showSumType);
+                SetCloseReturnArgToResult(closeargs);
                 return "OK";
             }
             catch (UFBizException e)
