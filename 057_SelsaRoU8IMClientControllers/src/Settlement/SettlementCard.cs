@@ -68,6 +68,7 @@ namespace SelsaRo.U8.IM.Client.Controllers.Settlement
                         catch (Exception ex)
                         {
                             base.TaskResult.AddError(TransferedErrName, ex.Message);
+                            return;
                         }
                     }
                 }
@@ -92,6 +93,7 @@ namespace SelsaRo.U8.IM.Client.Controllers.Settlement
             {
                 string s = e.ToString();
                 System.Console.WriteLine(s);
+                result.AddError(TransferedErrName, e.Message);
             }
 #pragma warning restore
         }
