@@ -289,7 +289,9 @@ namespace SelsaRo.U8.IM.Client.Controllers
                 {
                     if (sfieldvalue.ToString() != "")
                     {
-                        this.BF.GetColData(out refds, "Warehouse", " (cWhCode like '%" + sLikeValue + "%' or cWhName like '%" + sLikeValue + "%') and bproxywh=0 ", "", "Warehouse", true);
+                        sqlauth = GetAuthString("warehouse", null);
+                        sqlauth = sqlauth.Trim() == "" ? "" : (" and " + sqlauth);
+                        this.BF.GetColData(out refds, "Warehouse", " (cWhCode like '%" + sLikeValue + "%' or cWhName like '%" + sLikeValue + "%') and bproxywh=0 " + sqlauth, "", "Warehouse", true);
                         if (refds.Tables[0].Rows.Count > 0)
                         {
                             sCode = refds.Tables[0].Rows[0][sfield].ToString();
