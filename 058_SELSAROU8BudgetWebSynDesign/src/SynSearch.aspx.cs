@@ -37,7 +37,7 @@ namespace SELSARO.U8.Budget.Web.SynDesign
             //加载版本，添加到版本下拉列表
             VersionFacade versionFacade = new VersionFacade(this.GetLoginData());
             System.Data.DataTable versionData = versionFacade.GetVersionData();
-            if (versionData.Rows.Count > 0)
+            if (!IsPostBack && versionData.Rows.Count > 0)
             {
                 for (int i = 0; i < versionData.Rows.Count; i++)
                 {
