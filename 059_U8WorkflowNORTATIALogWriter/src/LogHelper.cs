@@ -6,8 +6,8 @@ namespace U8Workflow.NORTATIA.LogWriter {
 
     public static void WriterLog(string msg)
     {
-        // Needs a live HttpContext; "bin" resolves relative to the current request path.
-        string logPath = Path.Combine(System.Web.HttpContext.Current.Server.MapPath("bin"), "Log.txt");
+        // Needs a live HttpContext; "bin" resolves from the application root.
+        string logPath = Path.Combine(System.Web.HttpContext.Current.Server.MapPath("~/bin"), "Log.txt");
         // Creates the file if absent; no newline is added between messages.
         System.IO.File.AppendAllText(logPath, msg);
     }
