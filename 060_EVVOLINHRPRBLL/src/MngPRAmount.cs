@@ -96,10 +96,10 @@ namespace EVVOLIN.HR.PR.BLL
                     {
                         result = DASrv.GetCurGZDataCheckedPsn(sqlWhere, gZGradeNum, year, month);
                         
-                        // The wage update runs whatever the checked-person lookup returns, and its
-                        // own outcome is not captured, so the result reflects the lookup rather
-                        // than the update.
-                        DASrv.UpdateWA(sqlWhere, gZGradeNum, year, month);
+                        // The wage update runs only after a successful checked-person lookup; a
+                        // failing update throws.
+                        if (result.Success)
+                            DASrv.UpdateWA(sqlWhere, gZGradeNum, year, month);
                     }
                 }
             }
