@@ -409,7 +409,8 @@ namespace EVVOLIN.HR.PR.BLL
             rs = this.DASrv.Calculate( pfdFormula, strW );
 
             this.DASrv.GetPRData( out td, strW, "", -1, -1 );
-            rd = ( PRRowData ) td[ 0 ];
+            if ( td != null && td.Count > 0 )
+                rd = ( PRRowData ) td[ 0 ];
             if ( !rs.Success )
             {
                 rs.ErrMsg = rs.ErrMsg + "\n\r" + rsTemp.ErrMsg;
