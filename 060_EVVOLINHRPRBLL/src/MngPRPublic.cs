@@ -61,7 +61,7 @@ namespace EVVOLIN.HR.PR.BLL
 
         public static Guid GetGuid()
         {
-            Guid ba = new Guid();
+            Guid ba = Guid.NewGuid();
 
             return ba;
         }
