@@ -16,7 +16,7 @@ namespace EVVOLIN.HR.PR.BLL
         /// Character class of symbols a field name may not contain, including full-width
         /// punctuation; any single match rejects the name.
         /// </summary>
-        private const string invalidString = @"[\*|%|\^|&|\(|\)|:|;|\||<|=|>|\?|'|""|\|/|.|,|'|\{|}|\+|-|^|。|．|，|“|”|，|＜|＞|〉|、|；|：|·|||｛|｝|？|＼|／|＊|＇|＋]";
+        private const string invalidString = @"[\*|%|\^|&|\(|\)|:|;|\||<|=|>|\?|'|""|\|/|.|,|'|\{|}|\+|\-|^|。|．|，|“|”|，|＜|＞|〉|、|；|：|·|||｛|｝|？|＼|／|＊|＇|＋]";
         protected DAPRFieldBaseClass _daSrv = null;
         protected PRFields _prFields = new PRFields();
         protected PRFields _prFieldsOld = new PRFields();
