@@ -107,6 +107,7 @@ namespace EVVOLIN.HR.PR.BLL
                         {
                             result.Success = false;
                             result.ExceptionMsg = "主键为空";
+                            return result;
                         }
                     }
                     else
