@@ -76,7 +76,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE
 
 			//创建一个XML的输出器 
 
-			XmlTextWriter xmlTextWriter = new XmlTextWriter(xmlStream, System.Text.Encoding.Default);
+			XmlTextWriter xmlTextWriter = new XmlTextWriter(xmlStream, System.Text.Encoding.UTF8);
 
 			//执行转换工作 
 
@@ -328,7 +328,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE
 				ADODB.DataTypeEnum dataType = ADODBDataTypeUtil.TypeNameToADODataType("" + aRow["DataType"]);
 
 				rs.Fields.Append("" + aRow["ColumnName"],dataType,
-					(int)aRow["ColumnSize"],FieldAttributeEnum.adFldFixed,
+					(int)aRow["ColumnSize"],FieldAttributeEnum.adFldFixed | FieldAttributeEnum.adFldIsNullable | FieldAttributeEnum.adFldMayBeNull,
 					System.Reflection.Missing.Value);
 				rs.Fields["" + aRow["ColumnName"]].NumericScale = byte.Parse("" + aRow["NumericScale"]);
 				rs.Fields["" + aRow["ColumnName"]].Precision = byte.Parse("" + aRow["NumericPrecision"]);
