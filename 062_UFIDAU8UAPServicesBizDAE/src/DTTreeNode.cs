@@ -233,7 +233,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE
         /// <returns></returns>
         public bool BeDescendant(DTTreeNode node)
         {
-            if ((node == null) || (node.Nodes.Count == 0))
+            if ((node == null) || (this.Nodes.Count == 0))
             {
                 return false;
             }
