@@ -451,7 +451,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 			//修改多语
 			string format="<Entity name=\"{0}\" description=\"{1}\" descriptionCN=\"{2}\" descriptionTW=\"{3}\" descriptionUS=\"{4}\">\r\n<Properties>{5}</Properties>\r\n<RowAuthInfos>{6}</RowAuthInfos>\r\n{7}</Entity>";
 			return string.Format(format,
-				this.Name,
+				System.Security.SecurityElement.Escape(this.Name),
 				XmlEncodingUtil.Encode(this.Description),
                 XmlEncodingUtil.Encode(this.DescriptionCN),
                 XmlEncodingUtil.Encode(this.DescriptionTW),
