@@ -330,7 +330,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
             // 取得格式化字符串
             string xml = string.Format(
                 "<BusinessObject name=\"{0}\" description=\"{1}\" descriptionCN=\"{2}\" descriptionTW=\"{3}\" descriptionUS=\"{4}\" entityID=\"{5}\">\r\n{6}</BusinessObject>",
-                Name,
+                System.Security.SecurityElement.Escape(Name),
                 XmlEncodingUtil.Encode(Description),
                 XmlEncodingUtil.Encode(DescriptionCN),
                 XmlEncodingUtil.Encode(DescriptionTW),
