@@ -26,7 +26,9 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 
 		public override void AddRange(object[] conditions)
 		{
-			this.AddRange((Condition[])conditions,"");
+			Condition[] typed=new Condition[conditions.Length];
+			Array.Copy(conditions,typed,conditions.Length);
+			this.AddRange(typed,"");
 		}
 
 		public override void Insert(int index, object condition)
@@ -36,7 +38,9 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 
 		public override void InertRange(int index, object[] conditions)
 		{
-			this.InsertRange(index,(Condition[])conditions,"");
+			Condition[] typed=new Condition[conditions.Length];
+			Array.Copy(conditions,typed,conditions.Length);
+			this.InsertRange(index,typed,"");
 		}
 		public void Add(Condition condition,string curProjectNo)
 		{
