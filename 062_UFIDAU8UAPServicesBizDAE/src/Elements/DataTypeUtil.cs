@@ -229,9 +229,8 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
                 case DataTypeEnum.Boolean:
                     return "bit";
                 case DataTypeEnum.Byte:
-                    // Byte maps to varbinary, not tinyint. Parse reads "varbinary" back as Array,
-                    // so this mapping does not round-trip.
-                    return "varbinary(8000)";
+                    // Byte maps to tinyint, which Parse reads back as Byte.
+                    return "tinyint";
                 case DataTypeEnum.DateTime:
                     return "datetime";
                 case DataTypeEnum.Decimal:
