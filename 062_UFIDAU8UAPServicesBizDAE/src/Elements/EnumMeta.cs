@@ -177,11 +177,11 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 
 		public void Deserialize(XmlNode node)
 		{
-			// The id comes from the given node itself, but the enum definition is found with an
-			// absolute path, that is, the first enumdef/enum in the whole document.
+			// The id comes from the given node itself, and the enum definition is the first
+			// enumdef/enum at or below that node.
 			if(node.Attributes["id"] != null)
 				this.EnumID = node.Attributes["id"].Value;
-			string xpath = "//enumdef/enum";
+			string xpath = "descendant-or-self::enumdef/enum";
 			XmlNode enumDefNode = node.SelectSingleNode(xpath);
 			// When no enum definition is present, only the id is taken and the items stay as they
 			// were.
