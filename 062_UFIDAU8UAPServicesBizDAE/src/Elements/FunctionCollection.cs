@@ -127,7 +127,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 			name = name.Trim().ToLower();
 			foreach (Function function in this.InnerList)
 			{
-				if(function.Name.Trim().ToLower() == name)
+				if(function.Name != null && function.Name.Trim().ToLower() == name)
 				{
 					return function;
 				}
