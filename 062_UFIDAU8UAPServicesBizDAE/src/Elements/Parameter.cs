@@ -250,7 +250,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 			// Only the first child node is looked at, and only when it is named DefaultValue.
 			if(node.ChildNodes.Count >0 && node.ChildNodes[0].Name == "DefaultValue")
 			{
-                string _value = node.ChildNodes[0].InnerXml;
+                string _value = node.ChildNodes[0].InnerText;
                 // A blank default value returns early and keeps the existing DefaultValue; nothing
                 // is read after this point.
                 if (_value.Trim() == "")
@@ -262,7 +262,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 					// Conversion uses DataType, so the dataType attribute has to be read before
 					// this step.
 					this.DefaultValue = DataTypeUtil.ConvertTo(
-						node.ChildNodes[0].InnerXml,this.DataType);
+						node.ChildNodes[0].InnerText,this.DataType);
 				}
 				catch
 				{
