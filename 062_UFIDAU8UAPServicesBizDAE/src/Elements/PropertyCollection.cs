@@ -51,7 +51,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 
         public void AddRange(Property[] properties)
         {
-            AddRange(properties, "");
+            AddRange(properties, null);
         }
 
         public void AddRange(Property[] properties, string curProjectNo)
