@@ -59,7 +59,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
         /// <param name="settings"></param>
         public void AddRange(QuerySetting[] settings)
         {
-            this.AddRange(settings, "");
+            this.AddRange(settings, null);
         }
 
         /// <summary>
