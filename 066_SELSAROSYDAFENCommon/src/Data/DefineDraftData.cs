@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Runtime.Serialization;
 
 namespace SELSARO.SYDAFEN.Common.Data
 {
@@ -60,12 +61,16 @@ namespace SELSARO.SYDAFEN.Common.Data
         public const string BASICINDEXALIAS = "BasicIndexAlias";
 		#endregion
         /// <summary>
-        /// No deserialization constructor is declared here, unlike the other data classes in this
+        /// A deserialization constructor is declared below, as in the other data classes in this
         /// product.
         /// </summary>
         public DefineDraftData()
 		{
 			BuildDataTables();
+		}
+
+		protected DefineDraftData(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
 		}
 
 		private void BuildDataTables()
