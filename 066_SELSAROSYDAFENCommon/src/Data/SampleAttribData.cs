@@ -3,6 +3,7 @@ using System.Data;
 using System.Web;
 using System.Web.Security;
 using System.ComponentModel;
+using System.Runtime.Serialization;
 
 namespace SELSARO.SYDAFEN.Common.Data
 {
@@ -106,6 +107,10 @@ namespace SELSARO.SYDAFEN.Common.Data
         public SampleAttribData()
         {
             this.BuildDataTables();
+        }
+
+        private SampleAttribData(SerializationInfo info, StreamingContext context) : base(info, context)
+        {
         }
         #endregion
 
