@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Web;
 using System.ComponentModel;
+using System.Runtime.Serialization;
 
 
 namespace SELSARO.SYDAFEN.Common.Data
@@ -26,6 +27,9 @@ namespace SELSARO.SYDAFEN.Common.Data
 		public SystemAnnexData()
 		{
 			BuildSysAnnexTable();
+		}
+		protected SystemAnnexData(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
 		}
 		private void BuildSysAnnexTable()
 		{
