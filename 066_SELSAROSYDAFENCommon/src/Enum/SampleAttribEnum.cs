@@ -75,9 +75,13 @@ namespace SELSARO.SYDAFEN.Common.Enum
             // -1 is not a declared member. Callers must test for it, because GetAttribTypeName and
             // GetAttribTypeValue map it to "无此状态".
             AttribTypeEnum result = (AttribTypeEnum)(-1);
-            // "O" and the Only name have no branch here, so they also produce -1, even though
-            // GetAttribTypeValue emits "O" for Only.
-            if ("Y" == attribType || "年" == attribType)
+            // "O" and the Only name map to Only, matching the "O" that GetAttribTypeValue emits
+            // for Only.
+            if ("O" == attribType || "一次性" == attribType)
+            {
+                result = AttribTypeEnum.Only;
+            }
+            else if ("Y" == attribType || "年" == attribType)
             {
                 result = AttribTypeEnum.Year;
             }
