@@ -39,7 +39,7 @@ namespace SELSARO.SYDAFEN.Common.Util
             string enstrings = string.Empty;
             try
             {
-                byte[] buff = UTF8Encoding.ASCII.GetBytes(original);
+                byte[] buff = Encoding.UTF8.GetBytes(original);
                 enstrings = Convert.ToBase64String(des.CreateEncryptor().TransformFinalBlock(buff, 0, buff.Length));
             }
             catch (Exception e)
@@ -59,7 +59,7 @@ namespace SELSARO.SYDAFEN.Common.Util
             try
             {
                 byte[] buff = Convert.FromBase64String(encrypted); 
-                destrings = UTF8Encoding.ASCII.GetString(des.CreateDecryptor().TransformFinalBlock(buff,0,buff.Length));
+                destrings = Encoding.UTF8.GetString(des.CreateDecryptor().TransformFinalBlock(buff,0,buff.Length));
             }
             catch (Exception e)
             {
