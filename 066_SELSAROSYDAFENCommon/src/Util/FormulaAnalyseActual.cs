@@ -14,6 +14,7 @@ namespace SELSARO.SYDAFEN.Common.Util
 		private StringDictionary inputF; //输入的公式数据集
 		private string[] input; //输入的字段
 		private StringCollection scVariable = new StringCollection();
+		private StringCollection scVisiting = new StringCollection(); //正在展开的公式
 
 		public FormulaAnalyseActual(string[] input,DataTable formula,string formulaColumn,bool isEx)
 		{
@@ -69,14 +70,13 @@ namespace SELSARO.SYDAFEN.Common.Util
 
 			for (int i=0;i<input.Length;i++)
 			{
-				if(!outputF.ContainsKey(input[i]))
-					outputF.Add(input[i],"");
+				if(!outputF.ContainsKey(input[i].Replace(" ","")))
+					outputF.Add(input[i].Replace(" ",""),"");
 			}
 
 			for(int k=0;k<input.Length;k++)
 			{
-				// The space-stripped text is used as the key, so an input that contained spaces is
-				// not found in outputF and throws.
+				// The space-stripped text is used as the key in outputF.
 				string c = input[k].Replace(" ","");
 				if(outputF[c].Equals(""))
 				{
@@ -124,9 +124,13 @@ namespace SELSARO.SYDAFEN.Common.Util
 			StringBuilder returnStr = new StringBuilder(30);
 			if(inputF.ContainsKey(key)) 
 			{
-				// Results already cached are reused. Cycles between formulas are not detected.
+				// Results already cached are reused. A key met again while it is being expanded is
+				// treated as a leaf variable.
 				if(outputF.ContainsKey(key) && !outputF[key].Equals(""))
 					return outputF[key].Trim();
+				if(scVisiting.Contains(key))
+					return key;
+				scVisiting.Add(key);
 
 				inputStr = inputF[key].Replace(" ","");
 				int len = inputStr.Length;
@@ -158,6 +162,7 @@ namespace SELSARO.SYDAFEN.Common.Util
 							returnStr.Append(inputStr[i]);
 					}
 				}
+				scVisiting.Remove(key);
 				// Only parts with * or / are wrapped in parentheses, so substituting "N1*N2" into
 				// "N3-N4" keeps its grouping.
 				if(returnStr.ToString().IndexOfAny(new char[2]{'*','/'}) > -1)
