@@ -132,9 +132,9 @@ namespace SELSARO.SYDAFEN.Common.Util
 			foreach(string strScT in scTemp)
 			{
 				strMultiply = expressions[i].Substring(0,equalIndex).Trim();
-				int index = expressions[i].IndexOf(strScT);
+				int index = expressions[i].IndexOf(strScT,equalIndex+1);
 				bool findReplace = false;
-				// index > 0 skips a match at position 0, which is the formula's own name.
+				// The search starts after '=', so the formula's own name is never matched.
 				while(index > 0)
 				{
 					int position 
