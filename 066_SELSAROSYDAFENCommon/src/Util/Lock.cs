@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Specialized;
+using System.Runtime.CompilerServices;
 using SELSARO.SYDAFEN.SystemFramework;
 using SELSARO.SYDAFEN.SystemFramework.UserException;
 
@@ -57,6 +58,7 @@ namespace SELSARO.SYDAFEN.Common.Util
         /// funcCode must be a key in funcLockInfo, or the lookup below returns null. Locks on
         /// different funcData never conflict.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void GetSampleLock(LockInfo userInfo)
         {
             string funcCode = userInfo.funcCode;
@@ -72,7 +74,8 @@ namespace SELSARO.SYDAFEN.Common.Util
                     // blocking the caller.
                     if ((DateTime.Now - info.currentTiem) > new TimeSpan(1, 0, 0))//时间超过一小时就释放
                     {
-                        ReleaseSampleLock(sessionID, funcCode, funcData);
+                        ReleaseSampleLock(info.sessionID, info.funcCode, info.funcData);
+                        i--;
                     }
                     else
                     {
@@ -92,6 +95,7 @@ namespace SELSARO.SYDAFEN.Common.Util
         /// <summary>
         /// Same check as GetSampleLock, but nothing is recorded when there is no conflict.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void IsSampleUsed(LockInfo userInfo)
         {
             string funcCode = userInfo.funcCode;
@@ -105,7 +109,8 @@ namespace SELSARO.SYDAFEN.Common.Util
                 {
                     if ((DateTime.Now - info.currentTiem) > new TimeSpan(1, 0, 0))//时间超过一小时就释放
                     {
-                        ReleaseSampleLock(sessionID, funcCode, funcData);
+                        ReleaseSampleLock(info.sessionID, info.funcCode, info.funcData);
+                        i--;
                     }
                     else
                     {
@@ -122,6 +127,7 @@ namespace SELSARO.SYDAFEN.Common.Util
         /// <summary>
         /// Session, function and data must all match. Only the first matching entry is removed.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void ReleaseSampleLock(string sessionID, string funcCode, string funcData)
         {
             for (int i = 0; i < locks.Count; i++)
@@ -135,6 +141,7 @@ namespace SELSARO.SYDAFEN.Common.Util
             }
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void ReleaseAll()
         {
             locks.Clear();
