@@ -44,6 +44,10 @@ namespace SELSARO.SYDAFEN.Common.Util
             {
                 return false;
             }
+            catch (OverflowException)
+            {
+                return false;
+            }
         }
 
         /// <summary>
