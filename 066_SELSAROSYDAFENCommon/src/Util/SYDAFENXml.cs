@@ -69,19 +69,22 @@ namespace SELSARO.SYDAFEN.Common.Util
 			XmlDocument doc = new XmlDocument();
 			DataRowCollection rows = dt.Rows;
 			DataColumnCollection cscaps = dt.Columns;
+			XmlElement root = doc.CreateElement(ds.DataSetName);
+			doc.AppendChild(root);
 			
 			foreach (DataRow row in rows)
 			{
 				foreach (DataColumn cscap in cscaps)
 				{
-					XmlNode XMLElem = doc.CreateNode(XmlNodeType.Element,"","");
+					XmlNode XMLElem = doc.CreateNode(XmlNodeType.Element,TableName,"");
 					XmlAttribute attr = doc.CreateAttribute(cscap.Caption);
 					attr.Value = row[cscap].ToString();
 					XMLElem.Attributes.Append(attr);
+					root.AppendChild(XMLElem);
 				}
 			}  
 
-			return doc.ToString();
+			return doc.OuterXml;
 		}
 
 	}
