@@ -359,7 +359,8 @@ namespace SELSARO.SYDAFEN.Common.Util
                         result += words[i];
                     else
                         break;//结束循环遍历
-                    result += row[words[i + 1]].ToString();
+                    if (i + 1 < words.Length)
+                        result += row[words[i + 1]].ToString();
                 }
             }
             else
