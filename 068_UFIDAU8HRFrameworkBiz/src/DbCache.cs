@@ -10,13 +10,10 @@ namespace UFIDA.U8.HR.Framework.Biz
 
         public static DbCache Instance(UserSession session)
         {
-            if (cache == null)
-            {
-                cache = new DbCache();
-                cache.UserSession = session;
-            }
+            DbCache instance = new DbCache();
+            instance.UserSession = session;
 
-            return cache;
+            return instance;
         }
 
         private DbCache()
