@@ -88,8 +88,8 @@ namespace UFIDA.U8.HR.Framework.Biz
             get 
             {
                 IDbSession session = GetDbSession();
-                string sql = string.Format("select COUNT(*) from department");
-                sql = AddOther(sql);
+                string sql = string.Format("select COUNT(*) from department where 1=1");
+                sql = AddOther(sql).Replace(" order by cdepcode asc", "");
                 object o = session.GetScalar(sql);
                 return DataChecker.ToInt(o);
             }
