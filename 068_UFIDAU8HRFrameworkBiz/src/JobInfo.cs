@@ -87,7 +87,7 @@ namespace UFIDA.U8.HR.Framework.Biz
                     filter = "1=1";
                 }
 
-                string script = string.Format("SELECT * FROM hr_om_job WHERE {0}", filter);
+                string script = string.Format("SELECT * FROM hr_om_job WHERE ({0})", filter);
                 if (!includeCanceled)
                 {
                     script = string.Format("{0} AND (bisabort = '0' OR bisabort is NULL OR datediff(day,dabortdate,'{1}')<0)", script, this.UserSession.Date);
