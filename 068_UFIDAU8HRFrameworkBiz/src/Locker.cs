@@ -5,24 +5,32 @@ namespace UFIDA.U8.HR.Framework.Biz
 
     public static class Locker
     {
+        private static readonly object syncRoot = new object();
+
         public static bool Lock(string enventId)
         {
-            ICache cache = MemoryCache.Instance();
-            if (cache.Contains(enventId))
+            lock (syncRoot)
             {
-                return false;
-            }
-            else
-            {
-                cache.Add(enventId, enventId);
-                return true;
+                ICache cache = MemoryCache.Instance();
+                if (cache.Contains(enventId))
+                {
+                    return false;
+                }
+                else
+                {
+                    cache.Add(enventId, enventId);
+                    return true;
+                }
             }
         }
 
         public static void UnLock(string enventId)
         {
-            ICache cache = MemoryCache.Instance();
-            cache.Remove(enventId);
+            lock (syncRoot)
+            {
+                ICache cache = MemoryCache.Instance();
+                cache.Remove(enventId);
+            }
         }
     }
 }
