@@ -7,7 +7,7 @@ namespace UFIDA.U8.HR.Framework.Biz
     public class MemoryCache : ICache
     {
         private static MemoryCache cache;
-        private static Hashtable hash = new Hashtable();
+        private Hashtable hash = new Hashtable();
 
         public MemoryCache()
         {
