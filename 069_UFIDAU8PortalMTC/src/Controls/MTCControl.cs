@@ -697,7 +697,7 @@ namespace UFIDA.U8.Portal.MTC.Controls
 
                 if (dataItem is DataRowView)
                 {
-                    ((DataRowView)dataItem)["HasRead"] = false;
+                    ((DataRowView)dataItem)["HasRead"] = true;
                 }
 
                 // The unread count on the navigation node is decremented by one to match the
