@@ -137,7 +137,7 @@ namespace UFIDA.U8.Portal.MTC.Dialogs
             this.cbbSourceLink.SelectedIndex = 0;
             this.cbbStateLink.SelectedIndex = 0;
 
-            this._curMsgTypeItems.Clear();
+            this._curMsgTypeItems = new List<MsgTypeCfgItem>();
         }
 
         #endregion
@@ -250,8 +250,8 @@ namespace UFIDA.U8.Portal.MTC.Dialogs
 
             if (item.Value is List<MsgTypeCfgItem>)
             {
-                // The saved list becomes the current selection by reference, so btnMsgType_Click's
-                // Clear also empties the list held by the old filter item.
+                // The saved list becomes the current selection by reference; btnMsgType_Click
+                // builds a new list, so the old filter item keeps its own.
                 _curMsgTypeItems = item.Value as List<MsgTypeCfgItem>;
             }
             ShowMsgTypeNames();
@@ -671,7 +671,7 @@ namespace UFIDA.U8.Portal.MTC.Dialogs
             {
                 // The current selection is rebuilt from the IsDisplay flags on Items. A cancelled
                 // dialog leaves the previous selection and text untouched.
-                _curMsgTypeItems.Clear();
+                _curMsgTypeItems = new List<MsgTypeCfgItem>();
                 foreach (MsgTypeCfgItem item in Items)
                 {
                     if (item.IsDisplay)
