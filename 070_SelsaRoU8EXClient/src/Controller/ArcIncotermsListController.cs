@@ -196,8 +196,9 @@ namespace SelsaRo.U8.EX.Client.Controller
                     return "Error";
                 }
                 
-                // Only reached when the archive exists; ModifyArchInfo is added without a prior
-                // remove, so a second Modify on the same TaskResult may meet the existing key.
+                // Only reached when the archive exists; any earlier ModifyArcInfo entry is
+                // removed first so a second Modify on the same TaskResult replaces it.
+                RemoveItemFromTaskResult(TaskResult, "ModifyArcInfo");
                 TaskResult.Add("ModifyArcInfo", tmp);
 
                 return "OK";
