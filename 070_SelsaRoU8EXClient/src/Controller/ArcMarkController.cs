@@ -263,13 +263,14 @@ namespace SelsaRo.U8.EX.Client.Controller
             try
             {
                 UFDataSet ds;
-                // The record with ID -1 is fetched and passed to Modify. The screen is then filled
-                // from a separate load of the selected record.
-                ds = ((IQueryBF)QueryBF).GetData(-1);
-                ((IBF)this.EditBF).Modify(ref ds);
                 string ArcID = task["SelectedArcID"].ToString();
                 // SelectedArcID must be an integer string, or Convert.ToInt32 throws and the error
                 // is reported as a system error.
+                // The selected record is fetched, passed to Modify and kept as the controller's data.
+                // The screen is then filled from a separate load of the selected record.
+                ds = ((IQueryBF)QueryBF).GetData(Convert.ToInt32(ArcID));
+                ((IBF)this.EditBF).Modify(ref ds);
+                _data = ds;
                 UFDataSet dsClone = ((IQueryBF)QueryBF).GetData(Convert.ToInt32(ArcID));
 
                 this.SetDataToResult(dsClone);
