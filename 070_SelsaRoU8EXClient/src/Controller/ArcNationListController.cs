@@ -138,7 +138,8 @@ namespace SelsaRo.U8.EX.Client.Controller
                     ArchivesCommon.AddErrorToTaskResult(TaskResult, ExceptionCode);
                     return "Error";
                 }
-                // Not removed before adding, unlike the other keys.
+                // Removed before adding, like the other keys.
+                ArchivesCommon.RemoveItemFromTaskResult(TaskResult, "ModifyArcInfo");
                 TaskResult.Add("ModifyArcInfo", arc);
                 return "OK";
             }
