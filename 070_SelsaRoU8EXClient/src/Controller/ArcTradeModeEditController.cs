@@ -336,10 +336,11 @@ namespace SelsaRo.U8.EX.Client.Controller
                     CArc.arcTradeModeHeader.ibustype = Convert.ToInt32(ArchivesCommon.ArcGetEnumIDByValue(BusTypeUFDS.Tables[0], PValue));
                     break;
                 case "cimbustype":
+                    UFDataSet IMBusTypeUFDS = GetEnumData("im_bustype");
                     CArc.arcTradeModeHeader.cimbustype = PValue.ToString();
-                    // The text is taken as passed in, and the id is always set to 10 whatever the
-                    // text is.
-                    CArc.arcTradeModeHeader.iimbustype = 10;
+                    // The text is taken as passed in, and the id is looked up from the text in the
+                    // im_bustype list.
+                    CArc.arcTradeModeHeader.iimbustype = Convert.ToInt32(ArchivesCommon.ArcGetEnumIDByValue(IMBusTypeUFDS.Tables[0], PValue));
 
                     break;
                 case "cstcode":
