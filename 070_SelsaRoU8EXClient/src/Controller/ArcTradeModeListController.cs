@@ -192,6 +192,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 }
                 // "Arcufds" and the edit flags are already in the result at this point, and they
                 // stay there even on the error branch above.
+                ArchivesCommon.RemoveItemFromTaskResult(this.TaskResult, "ModifyArcInfo");
                 this.TaskResult.Add("ModifyArcInfo", model);
                 return "OK";
             }
