@@ -2203,7 +2203,7 @@ namespace SelsaRo.U8.EX.Client.Controller
 
         protected void SetDetailData(FieldInfo field)
         {
-            _data.Tables["QuotationHeader"].Rows[field.Row - 1][field.FieldName] = field.FieldValue;
+            _data.Tables[this.GetDetailTablename()].Rows[field.Row - 1][field.FieldName] = field.FieldValue;
         }
         #endregion
 
@@ -2497,7 +2497,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                         #region 回写自由项
                         for (int j = 1; j < 11; j++)
                         {
-                            if (node.Attributes.GetNamedItem("cfree" + j.ToString()) != null)
+                            if (node.Attributes.GetNamedItem((bptomodel ? "cfree" : "free") + j.ToString()) != null)
                             {
                                 if (bptomodel)
                                 {
@@ -2512,7 +2512,10 @@ namespace SelsaRo.U8.EX.Client.Controller
                         #endregion
 
                         //指令ATO配置与料件约束自由项不一致处理
-                        this.DetailPropertyCellCheck("fquantity", rowno, tablename, node.Attributes.GetNamedItem("cqty").Value);
+                        if (node.Attributes.GetNamedItem("cqty") != null)
+                        {
+                            this.DetailPropertyCellCheck("fquantity", rowno, tablename, node.Attributes.GetNamedItem("cqty").Value);
+                        }
                         SelsaRo.U8.EX.Common.LogInfo.Log("PTOConfig:OneRowEnd" + DateTime.Now.ToString());
                     }                   
                 }
