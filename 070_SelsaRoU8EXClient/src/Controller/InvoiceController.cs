@@ -662,7 +662,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 case "ffreight":
                 case "finsurance":
                     iRowIndex = GetRowIndex(detailTable, e.Row, VoucherSectionType.Detail);
-                    PriceCalculate(new DetailPropertyChangedArgs(e.ColumnName, iRowIndex, "QuotationDetail", e.Row[e.ColumnName], _dataSet));
+                    PriceCalculate(new DetailPropertyChangedArgs(e.ColumnName, iRowIndex, "InvoiceDetail", e.Row[e.ColumnName], _dataSet));
                     break;
                 case "icomruleid":
                     {
