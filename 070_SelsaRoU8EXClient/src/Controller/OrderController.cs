@@ -32,6 +32,7 @@ namespace SelsaRo.U8.EX.Client.Controller
     {
         #region 成员属性
         private ProfitHandler _profitHandler;
+        private ProfitHandler _boundProfitHandler;
         protected FieldInfoList _referenceFields;
         private XmlNamespaceManager _xmlNM;
 
@@ -2150,7 +2151,8 @@ namespace SelsaRo.U8.EX.Client.Controller
                 this.detailTable.ColumnChanging += this.detailColumnChanging;
             }
 
-            this.profitHandler.BindingEvents();
+            // A new ProfitHandler binds its events when it is built; it is kept to unbind them.
+            this._boundProfitHandler = this.profitHandler;
             base.BindingEvents();
         }
 
@@ -2167,7 +2169,11 @@ namespace SelsaRo.U8.EX.Client.Controller
                 this.detailTable.ColumnChanging -= this.detailColumnChanging;
             }
 
-            this.profitHandler.UnBindingEvents();
+            if (this._boundProfitHandler != null)
+            {
+                this._boundProfitHandler.UnBindingEvents();
+                this._boundProfitHandler = null;
+            }
             base.UnBindingEvents();
         }
 
