@@ -473,6 +473,18 @@ namespace SelsaRo.U8.EX.Client.Controller
                         OnDistrictClassCodeChanged(e);
                         break;
                     }
+                //正常价格
+                case "fnormprice":
+                    {
+                        OnNormalPriceChanged(e);
+                        break;
+                    }
+                //最低价格
+                case "flowprice":
+                    {
+                        OnLowestPriceChanged(e);
+                        break;
+                    }
                 default:
                     break;
             }
