@@ -400,11 +400,12 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 return;
             }
-            // A zero foreign amount zeroes the local amount directly. It returns without
-            // converting and without re-totalling.
+            // A zero foreign amount zeroes the local amount directly. It re-totals and returns
+            // without converting.
             if (Convert.ToDecimal(e.ProposedValue) == 0)
             {
                 e.Row["fnatmoney"] = 0;
+                CaculateTotalForeignProfit();
                 return;
             }
 
