@@ -693,9 +693,9 @@ namespace SELSARO.U8.Budget.SystemFramework.Utility
                                 if(colType == "System.Boolean")
                                 {
                                     bool isDoubleValue;
-                                    // Only "0" is read as false; any other text, including
-                                    // "false", is read as true.
-                                    if(itemValue == "0")
+                                    // Only "0" or "False" is read as false; any other text is
+                                    // read as true.
+                                    if(itemValue == "0" || itemValue == Boolean.FalseString)
                                         isDoubleValue = false;
                                     else
                                         isDoubleValue = true;
@@ -752,17 +752,20 @@ namespace SELSARO.U8.Budget.SystemFramework.Utility
                             {
                                 if(itemKey == tmpSchema[s])
                                 {
-                                    // In schema mode, an empty value in an Int32 column becomes 0;
-                                    // other values are assigned as text and converted by the
-                                    // DataRow.
+                                    // In schema mode, an empty value in an Int32 column becomes 0
+                                    // and one in a Double or Decimal column is left unset; other
+                                    // values are assigned as text and converted by the DataRow.
                                     if(itemValue == "" && colType == "System.Int32")
                                         dRow[itemKey] = 0;
+                                    else if(itemValue == "" && (colType == "System.Double" || colType == "System.Decimal"))
+                                    {
+                                    }
                                     else
                                     {
                                         if(colType == "System.Boolean")
                                         {
                                             bool isDoubleValue;
-                                            if(itemValue == "0")
+                                            if(itemValue == "0" || itemValue == Boolean.FalseString)
                                                 isDoubleValue = false;
                                             else
                                                 isDoubleValue = true;
