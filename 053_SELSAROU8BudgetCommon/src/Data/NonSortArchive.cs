@@ -247,7 +247,13 @@ public class NonSortArchive : Archive
             if (!bDataSorted || (OrgingArchive == null))
             {
                 sql = sql + " from "+sTable+" ";
-                if (sCodes != null)
+                if (sCodes != null && sCodes.Length == 0)
+                {
+                    // An empty array matches no row.
+                    bHadWhere = true;
+                    sql = sql + " where (1<>1)";
+                }
+                else if (sCodes != null)
                 {
                     bHadWhere = true;
                     // One parameter per code, @code0..@codeN. A null element is sent as "".
