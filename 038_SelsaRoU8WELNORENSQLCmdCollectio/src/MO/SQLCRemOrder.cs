@@ -260,10 +260,10 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
         protected SqlCommand _newDefaultDeleteRemOrderDetails()
         {
             // Before either row is deleted, the detail id is written to mps_lstdeldata with
-            // BusType 1. The mom_remorder row goes before its mom_orderdetail row. Each DELETE
-            // matches only while its table's Ufts still equals the value read, so a row changed by
-            // someone else in the meantime is left in place.
-            SqlCommand cmd = new SqlCommand("INSERT INTO mps_lstdeldata(BusType , DocDid) VALUES( 1 , @MoDId);" +
+            // BusType 1 while the line still has the stamp read. The mom_remorder row goes before
+            // its mom_orderdetail row. Each DELETE matches only while its table's Ufts still equals
+            // the value read, so a row changed by someone else in the meantime is left in place.
+            SqlCommand cmd = new SqlCommand("INSERT INTO mps_lstdeldata(BusType , DocDid) SELECT 1 , @MoDId WHERE EXISTS (SELECT 1 FROM mom_orderdetail WHERE (MoDId = @MoDId) AND (Ufts = @Ufts1));" +
                                             " DELETE FROM mom_remorder WHERE (MoDId = @MoDId) AND (Ufts = @Ufts2);" +
                                             "DELETE FROM mom_orderdetail WHERE (MoDId = @MoDId) AND (Ufts = @Ufts1)");
                      
