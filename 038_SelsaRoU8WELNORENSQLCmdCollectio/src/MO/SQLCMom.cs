@@ -113,7 +113,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
 		}
 		protected SqlCommand _newDefaultDeleteMoAllocates()
 		{
-			SqlCommand sp = new SqlCommand("INSERT INTO mps_lstdeldata(BusType , DocDId) VALUES( 11 , @AllocateId); DELETE FROM mom_moallocate WHERE (AllocateId = @AllocateId) AND (Ufts = @Ufts)");
+			SqlCommand sp = new SqlCommand("INSERT INTO mps_lstdeldata(BusType , DocDId) SELECT 11 , @AllocateId WHERE EXISTS (SELECT 1 FROM mom_moallocate WHERE (AllocateId = @AllocateId) AND (Ufts = @Ufts)); DELETE FROM mom_moallocate WHERE (AllocateId = @AllocateId) AND (Ufts = @Ufts)");
 			CommonCMDParameters.Add_PersistParam_Original(sp, "AllocateId", SqlDbType.Int, 4);
 			CommonCMDParameters.Add_PersistParam_Original(sp, "Ufts", SqlDbType.Timestamp, 8);
 			return sp;
