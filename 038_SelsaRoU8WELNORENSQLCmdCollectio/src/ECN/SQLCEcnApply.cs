@@ -795,11 +795,11 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.ECN
 			SqlCommand cmd = null;
 			if(controlParam != null && controlParam.ContainsKey("User") && controlParam["User"].ToString() != "")
 			{
-				cmd = new SqlCommand("update ecn_ecnapply set Status = 4, closetime = getdate(), closedate = convert(datetime, convert(nchar(10), getdate(), 101)),closeuser = @CloseUser where applyid = @Id and ufts = @ufts AND CreateUser in ( " + controlParam["User"].ToString() + ")");
+				cmd = new SqlCommand("update ecn_ecnapply set Status = 4, closetime = getdate(), closedate = convert(datetime, convert(nchar(10), getdate(), 101), 101),closeuser = @CloseUser where applyid = @Id and ufts = @ufts AND CreateUser in ( " + controlParam["User"].ToString() + ")");
 			}
 			else
 			{
-				cmd = new SqlCommand("update ecn_ecnapply set Status = 4, closetime = getdate(), closedate = convert(datetime, convert(nchar(10), getdate(), 101)),closeuser = @CloseUser where applyid = @Id and ufts = @ufts");
+				cmd = new SqlCommand("update ecn_ecnapply set Status = 4, closetime = getdate(), closedate = convert(datetime, convert(nchar(10), getdate(), 101), 101),closeuser = @CloseUser where applyid = @Id and ufts = @ufts");
 			}
 			cmd.Parameters.Add(new SqlParameter("@Id", SqlDbType.Int, 10));
 			cmd.Parameters.Add(new SqlParameter("@CloseUser", SqlDbType.NVarChar, 20));
