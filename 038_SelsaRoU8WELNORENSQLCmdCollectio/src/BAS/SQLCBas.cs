@@ -115,7 +115,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		}
 		protected SqlCommand _newDefaultSelectVendor(Hashtable param)
 		{
-			SqlCommand cmd = new SqlCommand("SELECT cVenCode as VenCode,cVenName as VenAbbName,cVenAbbName as VenName,cVenWhCode as VenWhCode, cVenPhone as VenPhone,cVenDepart as  VenDepart,cVenDefine1 as VenDefine1,cVenDefine2 as VenDefine2,cVenDefine3 as VenDefine3,cVenDefine4 as VenDefine4,cVenDefine5 as VenDefine5,cVenDefine6 as VenDefine6,cVenDefine7 as VenDefine7,cVenDefine8 as VenDefine8,cVenDefine9 as VenDefine9,cVenDefine10 as VenDefine10,cVenDefine11 as VenDefine11,cVenDefine12 as VenDefine12,cVenDefine13 as VenDefine13,cVenDefine14 as VenDefine14,cVenDefine15 as VenDefine15,cVenDefine16 as VenDefine16 from Vendor with(nolock) where cVenCode = @VenCode and bProxyForeign = 1 and ( isnull(dEndDate,'') = '' or Convert(datetime,convert(nchar(20),getdate(),101)) < dEndDate )" + param["WhereInfo"] );
+			SqlCommand cmd = new SqlCommand("SELECT cVenCode as VenCode,cVenName as VenAbbName,cVenAbbName as VenName,cVenWhCode as VenWhCode, cVenPhone as VenPhone,cVenDepart as  VenDepart,cVenDefine1 as VenDefine1,cVenDefine2 as VenDefine2,cVenDefine3 as VenDefine3,cVenDefine4 as VenDefine4,cVenDefine5 as VenDefine5,cVenDefine6 as VenDefine6,cVenDefine7 as VenDefine7,cVenDefine8 as VenDefine8,cVenDefine9 as VenDefine9,cVenDefine10 as VenDefine10,cVenDefine11 as VenDefine11,cVenDefine12 as VenDefine12,cVenDefine13 as VenDefine13,cVenDefine14 as VenDefine14,cVenDefine15 as VenDefine15,cVenDefine16 as VenDefine16 from Vendor with(nolock) where cVenCode = @VenCode and bProxyForeign = 1 and ( isnull(dEndDate,'') = '' or Convert(datetime,convert(nchar(20),getdate(),101),101) < dEndDate )" + param["WhereInfo"] );
 			CommonCMDParameters.Add_QueryParam(cmd,"@VenCode",SqlDbType.NVarChar,20);
 			return cmd;
 		}
@@ -266,7 +266,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
         }
         protected SqlCommand _newGetDataBaseDate()
 		{
-			return new SqlCommand("select convert(datetime, convert(nchar(10), getdate(), 101))");
+			return new SqlCommand("select convert(datetime, convert(nchar(10), getdate(), 101), 101)");
 		}
 		protected SqlCommand _newGetDataBaseDateTime()
 		{
