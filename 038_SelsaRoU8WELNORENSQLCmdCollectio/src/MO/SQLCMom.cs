@@ -508,7 +508,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
 				"	DInfiniteSupplyDate = case when coalesce(s1.infiniteSupplyDays,s2.infiniteSupplyDays,0) = 0 then null else (select cd1.CalDate from bas_calendardetail cd1 "+"\n\r"+
 				"WHERE cd1.CalendarId = bc.CalendarId and cd1.WkHours > 0 and cd1.Seq = (select cd.Seq from bas_calendardetail cd  "+"\n\r"+
 				"WHERE cd.CalendarId = bc.CalendarId and cd.CalDate = (select Min(b.CalDate)  from bas_calendardetail  b "+"\n\r"+
-				"WHERE  b.CalendarId = bc.CalendarId  and  b.CalDate >= convert(datetime, convert(nchar(10), getdate(), 101)) "+"\n\r"+
+				"WHERE  b.CalendarId = bc.CalendarId  and  b.CalDate >= convert(datetime, convert(nchar(10), getdate(), 101), 101) "+"\n\r"+
 				"and b.WkHours > 0 )) +coalesce(s1.infiniteSupplyDays,s2.infiniteSupplyDays,0)) end, " + Environment.NewLine +
 				"DReplenishQty = d.ReplenishQty,DAuxReplenishQty = (case when d.AuxUnitCode is null or d.ChangeRate = 0 then 0 else d.ReplenishQty /d.ChangeRate end) " + Environment.NewLine +
 				"from mom_moallocate d inner join mom_orderdetail h on h.MoDId = d.MoDId   " + Environment.NewLine +
