@@ -66,7 +66,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.SF
         protected SqlCommand _newGetIdByIdentCode_Lock()
         {
             SqlCommand cmd = new SqlCommand(
-                "SELECT sfc_prouting.PRoutingId FROM sfc_prouting where sfc_prouting.PRoutingId =" +
+                "SELECT sfc_prouting.PRoutingId FROM sfc_prouting with (UPDLOCK) where sfc_prouting.PRoutingId =" +
                 " (select sfc_prouting.PRoutingId from sfc_prouting ,sfc_proutingpart " +
                 "WHERE sfc_prouting.PRoutingId = sfc_proutingpart.PRoutingId " +
                 " and sfc_proutingpart.PartId = @PartId" +
