@@ -152,12 +152,12 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 		}
 
 		/// <summary>
-		/// SQLScript is written unescaped inside Runtime, so SQL containing &lt; or &amp; produces
-		/// XML that does not load back.
+		/// SQLScript is written encoded inside Runtime, so SQL containing &lt; or &amp; loads back
+		/// through InnerText.
 		/// </summary>
 		protected override string SerializeContent()
 		{
-			return base.SerializeContent() + string.Format(" <Runtime useTempTable=\"{0}\" tempTableShared=\"{1}\">{2}</Runtime>",this.UseTempTable,this.TempTableShared,this.SQLScript);
+			return base.SerializeContent() + string.Format(" <Runtime useTempTable=\"{0}\" tempTableShared=\"{1}\">{2}</Runtime>",this.UseTempTable,this.TempTableShared,XmlEncodingUtil.Encode(this.SQLScript));
 		}
 
 		#endregion
