@@ -32,7 +32,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 		}
 		public override void AddRange(object[] childQuerys)
 		{
-			AddRange((QuerySetting[])childQuerys,"");
+			AddRange(Array.ConvertAll<object,QuerySetting>(childQuerys,delegate(object o){return (QuerySetting)o;}),"");
 		}
 		public override void Insert(int index, object childQuery)
 		{
@@ -40,7 +40,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 		}
 		public override void InertRange(int index, object[] childQuerys)
 		{
-			InsertRange(index ,(QuerySetting[])childQuerys,"");
+			InsertRange(index ,Array.ConvertAll<object,QuerySetting>(childQuerys,delegate(object o){return (QuerySetting)o;}),"");
 		}
 
 
