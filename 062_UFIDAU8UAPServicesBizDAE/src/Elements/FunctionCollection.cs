@@ -41,7 +41,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 		}
 		public void AddRange(Function[] functions)
 		{
-			AddRange(functions,"");
+			AddRange(functions,null);
 		}
 		public virtual void Insert(int index,Function function)
 		{
