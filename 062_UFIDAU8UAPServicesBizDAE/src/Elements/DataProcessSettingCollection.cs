@@ -42,9 +42,9 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 
         public void AddRange(DataProcessSetting[] settings)
         {
-            // Passing "" overwrites each setting's own project number, whereas Add without a
-            // project number keeps it.
-            AddRange(settings, "");
+            // Passing null keeps each setting's own project number, as Add without a project
+            // number does.
+            AddRange(settings, null);
         }
 
         /// <summary>
