@@ -81,9 +81,11 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
         /// <param name="authInfos"></param>
         public void AddRange(RowAuthInfo[] authInfos)
         {
-            // Every entry gets an empty project number here, unlike Add, which keeps each entry's
-            // own value.
-            AddRange(authInfos, "");
+            // Each entry keeps its own project number, as with Add.
+            if (authInfos == null)
+                return;
+            foreach (RowAuthInfo authInfo in authInfos)
+                Add(authInfo);
         }
         /// <summary>
         /// 追加行级权限信息
