@@ -88,7 +88,11 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
         /// <param name="columns"></param>
         public void AddRange(TableColumn[] columns)
         {
-            this.AddRange(columns, "");
+            if (columns == null)
+                return;
+
+            foreach (TableColumn column in columns)
+                this.Add(column);
         }
 
         /// <summary>
