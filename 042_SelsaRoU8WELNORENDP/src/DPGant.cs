@@ -134,10 +134,10 @@ namespace SelsaRo.U8.WELNOREN.DP
                 }
 
                 //在结构代码确定的条件下 获得当前项数据
-                parentNode = this._GetNodeData(drv, nodeType, i);
+                parentNode = this._GetNodeData(drv, nodeType, i + 1);
                 // Worked example, angle "2", first row with SoCodeSeq S1 and MoCode M1: the loop
-                // adds "1" (id 1) and "1.1" (id 2), then this leaf is "2;1.1.1;". A following row
-                // with S1/M1 adds only "3;1.1.2;".
+                // adds "1" (id 1) and "1.1" (id 2), then this leaf is "3;1.1.1;". A following row
+                // with S1/M1 adds only "4;1.1.2;".
                 this._AddRecord(parentNode);
 
                 //记录前项数据
@@ -146,7 +146,7 @@ namespace SelsaRo.U8.WELNOREN.DP
                 // against.
                 parentParentCode = moCode;
 
-                // This advances past the leaf's id so the next row's id is not reused.
+                // i becomes the leaf's id, the last id used.
                 i++;
 
             }//foreath end
