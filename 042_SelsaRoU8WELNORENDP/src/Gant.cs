@@ -296,14 +296,14 @@ namespace SelsaRo.U8.WELNOREN.DP
                 // Each key is removed once read, so a second source row with the same key gets a
                 // null item.
                 BusinessRowItem rowItem = __GetRowItem(drv[keyId]);
-                string nodeData = _GetNodeData(rowItem, structCode, flag);
+                string nodeData = _GetNodeData(rowItem, structCode, flag + 1);
                 _AddRecord(nodeData);
 
                 // Remembered so the next row compares against this one; only changes in the sorted
                 // order open new groups.
                 pParentCode = cParentCode;
                 pDocCode = cDocCode;
-                // Advances past the leaf's id so the next row's id does not repeat it.
+                // flag becomes the leaf's id, the last id used.
                 flag++;
             }
 
