@@ -606,7 +606,7 @@ namespace SelsaRo.U8.SF.UIP
             _endNode = false;
             string id, strCmpString, pSort, sSort;
             string angleValue, moCode;
-            int sRow = 0;
+            int sRow = 1;
             int sDRow = 0;
             int iRow; //结构码第几层
             string iRow1; //结构码子节点
@@ -627,7 +627,6 @@ namespace SelsaRo.U8.SF.UIP
                 //生成结构节点
                 while (!_endNode) //未到根原始节点
                 {
-                    sRow = sRow + 1;
                     // A structure code with no dot is a top-level node keyed by the angle value;
                     // otherwise the node is keyed by the order code.
                     if (strCmpString.IndexOf(".") == -1) //无父节
@@ -651,6 +650,7 @@ namespace SelsaRo.U8.SF.UIP
                         sDRow = 0;
                     }
                     _AddRecord(id);
+                    sRow = sRow + 1;
                     strCmpString = _GetStructCode(sSort, pSort, moCode, angleValue, angleType);
                 }
                 
