@@ -302,6 +302,8 @@ namespace SelsaRo.U8.WELNOREN.WorkFlow.Util
         private short __state;
         private string __opopinion = string.Empty;
         private CalledContext __context;
+        private static readonly object s_resolveLock = new object();
+        private static bool s_resolveHooked;
 
         /// <summary>
         /// 构造函数
@@ -310,7 +312,14 @@ namespace SelsaRo.U8.WELNOREN.WorkFlow.Util
         public BatchAuditUtil(CalledContext context)
         {
             this.__context = context;
-            AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
+            lock (s_resolveLock)
+            {
+                if (!s_resolveHooked)
+                {
+                    AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
+                    s_resolveHooked = true;
+                }
+            }
         }
 
         /// <summary>
