@@ -9,10 +9,20 @@ namespace SelsaRo.U8.IM.WorkFlow.Services
     [System.EnterpriseServices.Transaction(System.EnterpriseServices.TransactionOption.Required)]
     public class AuditService : System.EnterpriseServices.ServicedComponent
     {
+        private static readonly object s_resolveLock = new object();
+        private static bool s_resolveHooked;
+
         public AuditService()
         {
             //EA 事务会将应用程序目录设为 系统32目录， 会带来 某个程序集无法加载问题，自行处理解决
-            AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
+            lock (s_resolveLock)
+            {
+                if (!s_resolveHooked)
+                {
+                    AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
+                    s_resolveHooked = true;
+                }
+            }
         }
         /// <summary>
         /// 解决COM操作DLL时发生概率性丢失部分依赖程序集的问题
