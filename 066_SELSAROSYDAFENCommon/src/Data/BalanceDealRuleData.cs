@@ -39,6 +39,10 @@ namespace SELSARO.SYDAFEN.Common.Data
             BuildDataTables();
         }
 
+        public BalanceDealRuleData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+        {
+        }
+
         /// <summary>
         /// Called once from the constructor, so every new instance holds exactly one table named
         /// BalanceDealRule; adding the same table name twice to the DataSet would throw.
