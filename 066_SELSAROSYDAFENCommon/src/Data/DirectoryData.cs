@@ -27,6 +27,9 @@ namespace SELSARO.SYDAFEN.Common.Data
         {
             BuildDataTables();
         }
+        public DirectoryData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+        {
+        }
         private void BuildDataTables()
         {
             DataTable tblDirectory = new DataTable(DIRECTORY_TABLE);
