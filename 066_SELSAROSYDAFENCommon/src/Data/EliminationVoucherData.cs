@@ -61,6 +61,10 @@ namespace SELSARO.SYDAFEN.Common.Data
 			BuildDataTables();
 		}
 
+		public EliminationVoucherData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
+
 		private void BuildDataTables()
 		{
 			//合并抵销分录
