@@ -18,6 +18,10 @@ namespace SELSARO.SYDAFEN.Common.Data
 			this.BuildDataTables();
 		}
 
+		public IndexSearchesParaData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
+
 		private void BuildDataTables()
 		{
 			DataTable dtIndexSearchesPara = new DataTable(INDEX_SEARCHES_PARA_TABLE);
