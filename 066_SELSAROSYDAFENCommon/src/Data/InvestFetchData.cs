@@ -21,6 +21,9 @@ namespace SELSARO.SYDAFEN.Common.Data
 		{
 			BuildDataTables();
 		}
+		public InvestFetchData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
 		#region 表及其学段名称定义
 		/// <summary>
 		/// 合并单元指标表
