@@ -24,6 +24,9 @@ namespace SELSARO.SYDAFEN.Common.Data
         {
             BuildDataTables();
         }
+        public OperateFirmSelectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+        {
+        }
         private void BuildDataTables()
         {
             DataTable tblUserFirm = new DataTable(USERFIRM_TABLE);
