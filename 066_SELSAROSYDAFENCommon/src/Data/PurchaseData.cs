@@ -28,6 +28,10 @@ namespace SELSARO.SYDAFEN.Common.Data
             BuildPurchaseTable();
         }
 
+        public PurchaseData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+        {
+        }
+
         private void BuildPurchaseTable()
         {
             DataTable temptable = new DataTable(Purchase_TABLE);
