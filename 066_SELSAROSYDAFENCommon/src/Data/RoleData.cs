@@ -56,6 +56,9 @@ namespace SELSARO.SYDAFEN.Common.Data
         {
             BuildRoleTable();
         }
+        public RoleData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+        {
+        }
         private void BuildRoleTable()
         {
             //RoleTable
