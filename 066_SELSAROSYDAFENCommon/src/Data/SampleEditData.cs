@@ -16,6 +16,9 @@ namespace SELSARO.SYDAFEN.Common.Data
 		{
 			BuildDataTables();
 		}
+		public SampleEditData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
 		#region 表及其学段名称定义
 		/// <summary>
 		/// CELLCONTENT_TABLE :存放CELLCONTENT表。
