@@ -18,6 +18,9 @@ namespace SELSARO.SYDAFEN.Common.Data
 		{
 			BuildDataTables();
 		}
+		public UserData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
 		#region TABLE NAMES
 		public const string USER_TABLE = "User";
 		public const string USER_CODE = "UserCode";
