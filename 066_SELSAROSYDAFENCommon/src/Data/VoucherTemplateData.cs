@@ -14,6 +14,9 @@ namespace SELSARO.SYDAFEN.Common.Data
 		{
 			BuildDataTables();
 		}
+		public VoucherTemplateData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
 		#region 学段及表名称
 		/// <summary>
 		/// 凭证模版主表名。
