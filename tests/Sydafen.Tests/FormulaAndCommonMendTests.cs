@@ -1,0 +1,82 @@
+using System.Collections.Specialized;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using SELSARO.SYDAFEN.BusinessRules;
+using SELSARO.SYDAFEN.Common.Data;
+using SELSARO.SYDAFEN.Common.Enum;
+using SELSARO.SYDAFEN.Common.Util;
+using Xunit;
+
+namespace Sydafen.Tests
+{
+	public class FormulaAndCommonMendTests
+	{
+		[Fact]
+		public void RepeatedFormulaDoesNotStopTheOthers()
+		{
+			StringDictionary input = new StringDictionary();
+			input.Add("N1", "1");
+			input.Add("N2", "2");
+			StringDictionary result = Calc.CalcExpression(input, new string[] { "N1", "N2", "N2" });
+			Assert.Equal(1m, decimal.Parse(result["N1"]));
+			Assert.Equal(2m, decimal.Parse(result["N2"]));
+		}
+
+		[Fact]
+		public void FormulaNamedAfterAProductNameIsSeenAsUsingIt()
+		{
+			FormulaClass f = new FormulaClass(new string[] { "N1=N2*N3", "N12=N1+N4" });
+			Assert.True(f.DicMultiply.ContainsKey("N12"));
+			Assert.Empty(f.ArrAdd);
+		}
+
+		[Fact]
+		public void FormulasThatReferToEachOtherAreExpandedOnce()
+		{
+			StringDictionary formula = new StringDictionary();
+			formula.Add("N1", "N2*N3");
+			formula.Add("N2", "N1*N4");
+			Assert.Equal("((N1*N4)*N3)", new FormulaAnalyse(new string[] { "N1" }, formula).GetFormula()["N1"]);
+		}
+
+		[Fact]
+		public void ExtendedAnalysisTakesExpressionsWithSpaces()
+		{
+			FormulaAnalyseEx f = new FormulaAnalyseEx(new string[] { "N1 + N2" }, new StringDictionary());
+			Assert.Equal("N1+N2", f.GetFormula()["N1+N2"]);
+		}
+
+		[Fact]
+		public void NumberBeyondIntRangeIsNoInt()
+		{
+			Assert.False(SYDAFENString.IsInt("99999999999"));
+			Assert.Equal(-1, SYDAFENString.ToInt("99999999999"));
+		}
+
+		[Fact]
+		public void ChinesePasswordSurvivesEncryption()
+		{
+			EnDecryptStrings crypt = new EnDecryptStrings();
+			Assert.Equal("合并密码1", crypt.DecryptString(crypt.EncryptString("合并密码1")));
+		}
+
+		[Fact]
+		public void OneOffPeriodCodeRoundTrips()
+		{
+			Assert.Equal(SampleAttribEnum.AttribTypeEnum.Only, SampleAttribEnum.FindAttribTypeEnum("O"));
+			Assert.Equal("O", SampleAttribEnum.GetAttribTypeValue(SampleAttribEnum.FindAttribTypeEnum("一次性")));
+		}
+
+		[Fact]
+		public void DraftDefinitionSurvivesBinarySerialization()
+		{
+			DefineDraftData data = new DefineDraftData();
+			data.Tables["DraftDefine"].Rows.Add(new object[] { 1, "资产" });
+			MemoryStream ms = new MemoryStream();
+			new BinaryFormatter().Serialize(ms, data);
+			ms.Position = 0;
+			DefineDraftData copy = (DefineDraftData)new BinaryFormatter().Deserialize(ms);
+			Assert.Equal("资产", copy.Tables["DraftDefine"].Rows[0]["DraftItemName"]);
+		}
+	}
+}
