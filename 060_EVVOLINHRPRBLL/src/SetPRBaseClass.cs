@@ -251,6 +251,7 @@ namespace EVVOLIN.HR.PR.BLL
                         {
                             returnVal.Success = false;
                             returnVal.ExceptionMsg = "主键为空";
+                            return returnVal;
                         }
                     }
                     else
