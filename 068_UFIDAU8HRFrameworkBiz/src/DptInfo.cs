@@ -131,7 +131,7 @@ namespace UFIDA.U8.HR.Framework.Biz
                 {
                     filter = "1=1";
                 }
-                string sql = string.Format("SELECT * FROM department WHERE {0}", filter);
+                string sql = string.Format("SELECT * FROM department WHERE ({0})", filter);
                 if (!includeCanceled)
                 {
                     sql = string.Format("{0} AND (ddependdate IS NULL OR datediff(day,ddependdate,'{1}')<0)", sql, UserSession.Date);
