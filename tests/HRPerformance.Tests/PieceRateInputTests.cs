@@ -1,0 +1,34 @@
+using EVVOLIN.HR.PR.BLL;
+using EVVOLIN.HR.PR.Model;
+using EVVOLIN.HR.PR.MultiLan;
+using Xunit;
+
+namespace HRPerformance.Tests
+{
+    public class PieceRateInputTests
+    {
+        [Fact]
+        public void ElementNameWithAMinusSignIsRefused()
+        {
+            var ele = new PRElement { Code = "Ele0008", Name = "工序-二", Operate = OperateType.Add };
+            Assert.Equal(MngMultiLan.LoadFormat("U8.HR.WA.Bll.setprfieldbaseclass.00048", "工序-二"), new SetPRElement().CheckPRElement(ele, FieldAttribute.faName).ErrMsg);
+        }
+
+        [Fact]
+        public void UnitPriceRowWithoutAKeyFailsItsCheck()
+        {
+            var set = new SetPRPrice();
+            set.PRFieldsArrayList = new PRFields();
+            set.PRFieldsArrayList.Add(new PRField { Code = "ckey", Name = "主键", DataType = (int)DataType.PRString, DataLength = 38, IsUsed = 1 });
+            set.PRFieldsArrayList.Add(new PRField { Code = "cgrade", Name = "工序等级", DataType = (int)DataType.PRString, DataLength = 10, EleType = (int)ElementType.prSingle, IsUsed = 1 });
+            set.PRTableArrayList = new PRTableData("ckey");
+            var rd = new PRRowData { Key = "", Operate = OperateType.Add, NeedCheck = true };
+            rd["ckey"] = "";
+            rd["cgrade"] = "A";
+            set.PRTableArrayList.Add(rd);
+            Result result = set.CheckPRDatas();
+            Assert.False(result.Success);
+            Assert.Equal("主键为空", result.ExceptionMsg);
+        }
+    }
+}
