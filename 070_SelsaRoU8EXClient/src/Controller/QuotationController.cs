@@ -140,11 +140,11 @@ namespace SelsaRo.U8.EX.Client.Controller
         }
 
         ProfitHandler _profitHandler;
+        ProfitHandler _boundProfitHandler;
 
         /// <summary>
-        /// A new handler is built on every access from the current data and business date. Handlers
-        /// bound through one instance are unbound through another, so ProfitHandler's unbinding
-        /// must not depend on instance identity.
+        /// A new handler is built on every access from the current data and business date. The one
+        /// BindingEvents builds is kept, so UnBindingEvents unbinds that same instance.
         /// </summary>
         protected ProfitHandler profitHandler
         {
@@ -995,7 +995,8 @@ namespace SelsaRo.U8.EX.Client.Controller
                 _data.Tables[QuotationHeader.DefaultTableName].ColumnChanged += headerColumnchangedEvent;
                 _data.Tables[QuotationHeader.DefaultTableName].ColumnChanging += headerColumnchangingEvent;
             }
-            profitHandler.BindingEvents();
+            // A new ProfitHandler binds its events when it is built; it is kept to unbind them.
+            _boundProfitHandler = profitHandler;
             base.BindingEvents();
         }
 
@@ -1021,7 +1022,11 @@ namespace SelsaRo.U8.EX.Client.Controller
 
             }
          
-            profitHandler.UnBindingEvents();
+            if (_boundProfitHandler != null)
+            {
+                _boundProfitHandler.UnBindingEvents();
+                _boundProfitHandler = null;
+            }
             base.UnBindingEvents();
         }
         /// <summary>
