@@ -150,8 +150,8 @@ namespace SelsaRo.U8.EX.Client.Controller
                     ArchivesCommon.AddErrorToTaskResult(this.TaskResult, uE);
                     return "Error";
                 }
-                // Added without removing first, so a second Modify on the same TaskResult depends
-                // on how Add handles an existing key.
+                // Removed before adding, like the other keys.
+                ArchivesCommon.RemoveItemFromTaskResult(this.TaskResult, "ModifyArcInfo");
                 this.TaskResult.Add("ModifyArcInfo", arcport);
                 return "OK";
             }
