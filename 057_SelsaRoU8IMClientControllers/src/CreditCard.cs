@@ -216,6 +216,8 @@ namespace SelsaRo.U8.IM.Client.Controllers
 		#region "事件的处理"
 		private void InitEvents()
 		{
+			data.CreditHeader.IMDataColumnChanged -= new IMDataTable.IMDataColumnChangeEventHandler(OnHeaderColumnChanged);
+			data.CreditDetail.IMDataColumnChanged -= new IMDataTable.IMDataColumnChangeEventHandler(OnDetailColumnChanged);
 			data.CreditHeader.IMDataColumnChanged += new IMDataTable.IMDataColumnChangeEventHandler(OnHeaderColumnChanged);
 			data.CreditDetail.IMDataColumnChanged += new IMDataTable.IMDataColumnChangeEventHandler(OnDetailColumnChanged);
 		}
