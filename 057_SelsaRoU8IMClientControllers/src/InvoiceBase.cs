@@ -220,6 +220,10 @@ namespace SelsaRo.U8.IM.Client.Controllers
         /// </summary>
         protected virtual void InitEvents()
         {
+            ((IMDataTable)data.Tables[GetDSHeaderName()]).IMDataColumnChanged -= new IMDataTable.IMDataColumnChangeEventHandler(
+                OnHeaderColumnChanged);
+            ((IMDataTable)data.Tables[GetDSDetailName()]).IMDataColumnChanged -= new IMDataTable.IMDataColumnChangeEventHandler(
+                OnDetailColumnChanged);
             ((IMDataTable)data.Tables[GetDSHeaderName()]).IMDataColumnChanged += new IMDataTable.IMDataColumnChangeEventHandler(
                 OnHeaderColumnChanged);
             ((IMDataTable)data.Tables[GetDSDetailName()]).IMDataColumnChanged += new IMDataTable.IMDataColumnChangeEventHandler(
