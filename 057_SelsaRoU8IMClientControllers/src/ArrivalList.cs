@@ -139,11 +139,11 @@ namespace SelsaRo.U8.IM.Client.Controllers
         {
             try
             {
-                // closeArgs is filled in by reference, but it is never written to the result, so
-                // only errors reach the caller.
+                // closeArgs is filled in by reference and then written to the result.
                 CloseArgs[] closeArgs = GetCloseArgs();
                 bool showSumType = (bool)((NamedValue)Task).GetProperty("SHOWSUMTYPE");
                 NoTransBF.CloseCheck(ref closeArgs, showSumType);
+                SetCloseReturnArgToResult(closeArgs);
                 return "OK";
             }
             catch (UFBizException uEx)
