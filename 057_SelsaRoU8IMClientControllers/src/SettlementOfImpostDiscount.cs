@@ -215,8 +215,10 @@ namespace SelsaRo.U8.IM.Client.Controllers
                 {
                     if (fieldvalue.ToString() != "")
                     {
+                        string strauth = GetAuthString("warehouse", null);
+                        strauth = strauth.Trim() == "" ? "" : " and " + strauth;
                         string likevalue = fieldvalue.Replace("'", "''");
-                        BF.GetColData(out tempdata, "Warehouse", " (cWhCode like '%" + likevalue + "%' or cWhName like '%" + likevalue + "%') and bproxywh=0 ", "", "Warehouse", true);
+                        BF.GetColData(out tempdata, "Warehouse", " (cWhCode like '%" + likevalue + "%' or cWhName like '%" + likevalue + "%') and bproxywh=0 " + strauth, "", "Warehouse", true);
                         if (tempdata.Tables[0].Rows.Count > 0)
                         {
                             returnedvalue = tempdata.Tables[0].Rows[0][field].ToString();
