@@ -179,7 +179,6 @@ namespace UFIDA.U8.UAP.Services.BizDAE.DBServices
                     SqlScriptCacheService cacheService = this.GetCacheService();
                     cacheService.bMemoryCache = true;
                     ArrayList alRequestForRemoting = new ArrayList();
-                    ArrayList alResponseFromLocalCache = new ArrayList();
                     ArrayList alRemotingIndexes = new ArrayList();
                     int requestIndex = -1;
                     
@@ -257,7 +256,6 @@ namespace UFIDA.U8.UAP.Services.BizDAE.DBServices
                                 LogWriter.WriteMessage(string.Format("DBServiceProxy: cached sql: {0}", ((UFIDA.U8.UAP.Services.BizDAE.Elements.SQLScript)cacheItem.Script).ToString()));
                             }
 
-                            alResponseFromLocalCache.Add(response);
                             responses[requestIndex] = response;
                         }
                         else
