@@ -134,7 +134,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 			// The Runtime element follows the base Content element. bool.ToString writes
 			// "True"/"False", which Convert.ToBoolean reads back.
 			return base.SerializeContent() 
-				+ string.Format(@" <Runtime useTempTable=""{0}"" tempTableShared=""{1}"">{2}</Runtime>", this.UseTempTable, this.TempTableShared,System.Security.SecurityElement.Escape(this.SQLScript));
+				+ string.Format(@" <Runtime useTempTable=""{0}"" tempTableShared=""{1}"">{2}</Runtime>", this.UseTempTable, this.TempTableShared,XmlEncodingUtil.Encode(this.SQLScript));
 		}
 		#endregion
 	}

@@ -219,7 +219,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 			}
 			else
 			{
-				str = Content == null ? Content : XmlEncodingUtil.Encode(Content);
+				str = XmlEncodingUtil.Encode(Content);
 			}
 
             // Both enums are written by name, which is the form DeserializeContent parses back.
