@@ -6,8 +6,6 @@ namespace UFIDA.U8.HR.Framework.Biz
 {
     public class DbCache : BizBase, ICache
     {
-        private static DbCache cache;
-
         public static DbCache Instance(UserSession session)
         {
             DbCache instance = new DbCache();
