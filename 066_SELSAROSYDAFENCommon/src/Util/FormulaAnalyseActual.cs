@@ -70,8 +70,9 @@ namespace SELSARO.SYDAFEN.Common.Util
 
 			for (int i=0;i<input.Length;i++)
 			{
-				if(!outputF.ContainsKey(input[i].Replace(" ","")))
-					outputF.Add(input[i].Replace(" ",""),"");
+				string key = input[i].Replace(" ","");
+				if(!outputF.ContainsKey(key))
+					outputF.Add(key,"");
 			}
 
 			for(int k=0;k<input.Length;k++)
