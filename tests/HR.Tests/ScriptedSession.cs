@@ -59,7 +59,7 @@ namespace HR.Tests
         public IDataReader GetDataReader(string sqlStr) { throw new NotSupportedException(); }
         public IDataReader GetDataReader(IDbCommand cmd) { throw new NotSupportedException(); }
         public object GetScalar(IDbCommand cmd) { throw new NotSupportedException(); }
-        public object GetScalar(string sqlStr) { throw new NotSupportedException(); }
+        public object GetScalar(string sqlStr) { return GetDataTable(sqlStr).Rows[0][0]; }
         public DataTable GetTableSchemaByName(string tableName) { throw new NotSupportedException(); }
         public DataSet GetDataSet(string sqlStr) { throw new NotSupportedException(); }
         public DataSet GetDataSet(IDbCommand cmd) { throw new NotSupportedException(); }

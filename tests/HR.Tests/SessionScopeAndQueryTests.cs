@@ -1,10 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using System.Reflection;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using UFIDA.U8.HR.Framework.Biz;
 using UFIDA.U8.HR.Framework.DbAccess;
 using Xunit;
@@ -13,26 +9,6 @@ using WADataChecker = UFIDA.U8.HR.WA.Biz.DataChecker;
 
 namespace HR.Tests
 {
-    /// <summary>A database session that keeps the SQL it is handed and answers with nothing.</summary>
-    class SqlRecorder : RealProxy
-    {
-        public readonly List<string> Sql = new List<string>();
-
-        public SqlRecorder() : base(typeof(IDbSession)) { }
-
-        public IDbSession Session { get { return (IDbSession)GetTransparentProxy(); } }
-
-        public override IMessage Invoke(IMessage msg)
-        {
-            var call = (IMethodCallMessage)msg;
-            if (call.InArgCount > 0 && call.GetInArg(0) is string)
-                Sql.Add((string)call.GetInArg(0));
-            Type type = ((MethodInfo)call.MethodBase).ReturnType;
-            object ret = type == typeof(DataTable) ? new DataTable() : type == typeof(object) ? (object)0 : null;
-            return new ReturnMessage(ret, null, 0, call.LogicalCallContext, call);
-        }
-    }
-
     public class SessionScopeTests
     {
         [Fact]
@@ -74,31 +50,32 @@ namespace HR.Tests
     {
         class Tree : DptTree
         {
-            public readonly SqlRecorder Db = new SqlRecorder();
+            public readonly ScriptedSession Db = new ScriptedSession();
             public Tree() : base(false, false) { UserSession = new UserSession { Date = "2024-03-15" }; }
-            protected override IDbSession GetDbSession() { return Db.Session; }
+            protected override IDbSession GetDbSession() { return Db; }
         }
 
         class Jobs : JobInfo
         {
-            public readonly SqlRecorder Db = new SqlRecorder();
+            public readonly ScriptedSession Db = new ScriptedSession();
             public Jobs() { UserSession = new UserSession { Date = "2024-03-15" }; }
-            protected override IDbSession GetDbSession() { return Db.Session; }
+            protected override IDbSession GetDbSession() { return Db; }
         }
 
         class Dpts : DptInfo
         {
-            public readonly SqlRecorder Db = new SqlRecorder();
+            public readonly ScriptedSession Db = new ScriptedSession();
             public Dpts() { UserSession = new UserSession { Date = "2024-03-15" }; }
-            protected override IDbSession GetDbSession() { return Db.Session; }
+            protected override IDbSession GetDbSession() { return Db; }
         }
 
         [Fact]
         public void DepartmentCountIsOneFilteredAggregate()
         {
             var tree = new Tree();
-            Assert.Equal(0, tree.NodeCount);
-            string sql = Assert.Single(tree.Db.Sql);
+            tree.Db.Answer(ScriptedSession.Table("n", new object[] { 3 }));
+            Assert.Equal(3, tree.NodeCount);
+            string sql = Assert.Single(tree.Db.Queries).CommandText;
             Assert.StartsWith("select COUNT(*) from department where 1=1 and cdepcode in (select cdepcode from department where ", sql);
             Assert.DoesNotContain("order by", sql);
         }
@@ -107,11 +84,13 @@ namespace HR.Tests
         public void SearchesByIdLeaveCancelledJobsAndDepartmentsOut()
         {
             var jobs = new Jobs();
+            jobs.Db.Answer(new DataTable());
             jobs.GetJobsById("01");
-            Assert.StartsWith("SELECT * FROM hr_om_job WHERE (cjobcode LIKE '%01%' OR vjobname LIKE '%01%') AND (bisabort = '0'", Assert.Single(jobs.Db.Sql));
+            Assert.StartsWith("SELECT * FROM hr_om_job WHERE (cjobcode LIKE '%01%' OR vjobname LIKE '%01%') AND (bisabort = '0'", Assert.Single(jobs.Db.Queries).CommandText);
             var dpts = new Dpts();
+            dpts.Db.Answer(new DataTable());
             dpts.GetDptsById("01");
-            Assert.StartsWith("SELECT * FROM department WHERE (cdepcode LIKE '%01%' OR cdepname LIKE '%01%') AND (ddependdate IS NULL", Assert.Single(dpts.Db.Sql));
+            Assert.StartsWith("SELECT * FROM department WHERE (cdepcode LIKE '%01%' OR cdepname LIKE '%01%') AND (ddependdate IS NULL", Assert.Single(dpts.Db.Queries).CommandText);
         }
     }
 }
