@@ -313,13 +313,13 @@ namespace SelsaRo.U8.EX.Client.Controller
                     // customer inventory cell based on whether the new value is blank, re-resolves
                     // the customer inventory, and refetches the price, because prices depend on
                     // the customer code.
-                    for (int i = 0; i < this._data.Tables[GetDetailTablename()].Rows.Count; i++)
+                    for (int i = 0; i < detailView.Count; i++)
                     {
-                        UFDataRow row = this._data.Tables[GetDetailTablename()].Rows[i];
+                        UFDataRow row = quotation.quotationDetail.PrimaryView[i].Row;
                         // arg.NewValue must not be null here, since ToString is called on it.
                         row.SetCellEditState("ccusinvcode", GetCusInvCellEditState(arg.NewValue.ToString()));
                         ChangedCustomerInventory(row, i);
-                        this.SetInventoryPrice(quotation.quotationDetail.PrimaryView[i].Row, i);
+                        this.SetInventoryPrice(row, i);
                     }
                     break;
                 #endregion
