@@ -171,6 +171,8 @@ namespace SelsaRo.U8.EX.Client.Controller
                 if (((NamedValue)TaskResult).Contains("VOUCHERLISTDATA"))
                     ((NamedValue)TaskResult).Remove("VOUCHERLISTDATA");
                 ((NamedValue)TaskResult).Add("VOUCHERLISTDATA", data); ;
+                if (((NamedValue)TaskResult).Contains("filterstring"))
+                    ((NamedValue)TaskResult).Remove("filterstring");
                 ((NamedValue)TaskResult).Add("filterstring", filterString_temp);
                 return "OK";
 
