@@ -820,13 +820,20 @@ namespace SelsaRo.U8.EX.Client.Controller
                 // from the list.
                 int id = (int)this._data.Tables[this.GetHeaderTableName()].Rows[0]["id"];
                 IBF bf = this.CreateBF() as IBF;
-                // Events are unbound here but rebound on neither path below, so the data set
-                // loaded by GetPreviousData is returned without bindings.
+                // Events are unbound here and rebound afterwards, so the data set loaded by
+                // GetPreviousData is returned with bindings.
                 this.UnBindingEvents();
-                bf.Delete(ref this._dataSet);
+                try
+                {
+                    bf.Delete(ref this._dataSet);
 
-                CreateQueryBF();
-                GetPreviousData();
+                    CreateQueryBF();
+                    GetPreviousData();
+                }
+                finally
+                {
+                    this.BindingEvents();
+                }
 
                 DeleteVoucherFromList(id);
                 NotifyOtherUFdataSet();
