@@ -362,9 +362,9 @@ namespace SelsaRo.U8.EX.Client.Controller
             }
             IQueryBF bf = GetQueryBF();
             UFDataSet _dsAuthListDataSet = bf.GetAuthIdList(_strIDList);
-            // An empty or missing result returns null, which callers treat as no restriction, so
-            // when the rights query returns no rows, every id stays visible.
-            if (_dsAuthListDataSet != null && _dsAuthListDataSet.Tables.Count > 0 && _dsAuthListDataSet.Tables[0].Rows.Count > 0)
+            // A missing result returns null, which callers treat as no restriction; when the
+            // rights query returns no rows, an empty table is returned and no id stays visible.
+            if (_dsAuthListDataSet != null && _dsAuthListDataSet.Tables.Count > 0)
             {
                 Hashtable _htAuthIDList = new Hashtable();
                 foreach (UFDataRow dr in _dsAuthListDataSet.Tables[0].Rows)
@@ -637,6 +637,15 @@ namespace SelsaRo.U8.EX.Client.Controller
                 // Commit and UndoCommit report failures through an "ERROR" entry and still return
                 // "OK", so callers must check the result for errors rather than rely on the return
                 // value.
+                base.TaskResult.AddError("ERROR", bex.Message);
+            }
+            catch (TargetInvocationException tex)
+            {
+                UFBizException bex = tex.InnerException as UFBizException;
+                if (bex == null)
+                {
+                    bex = new UFBizException("SelsaRo.U8.EX.CommonErrNameRes", "", "SelsaRo.U8.EX.Common.GetDefaultFail", tex);
+                }
                 base.TaskResult.AddError("ERROR", bex.Message);
             }
             catch (Exception ex)
