@@ -114,6 +114,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 if (bCanChangePriceChanged)
                     BF.bCanChangePriceChanged();
                 BF.SaveOption(this.ufds);
+                bCanChangePriceChanged = false;
                 // 缓存的清除
                 OptionRepManager.SetDirty(LoginProductContext.ProductContext.calledContext);
                 OptionRepManager.Remove(LoginProductContext.ProductContext.calledContext.token);
