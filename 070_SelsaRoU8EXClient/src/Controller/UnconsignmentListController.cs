@@ -122,12 +122,12 @@ namespace SelsaRo.U8.EX.Client.Controller
         [TaskAttribute("BatchOpen")]
         public override string BatchOpen()
         {
+            CloseArgs[] args = null;
             try
             {
-                // Unlike BatchClose, the args are fetched inside the try and there is no finally,
-                // so after a failure none of the per-item results of the items already opened
-                // reach the result.
-                CloseArgs[] args = GetCloseArgs();
+                // The args are fetched inside the try, and the finally block copies the per-item
+                // results of the items already opened to the result, even after a failure.
+                args = GetCloseArgs();
                 for (int i = 0; i < args.Length; i++)
                 {
                     ICloseableBF bf = this.CreateBF() as ICloseableBF;
@@ -153,6 +153,13 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 HandleException(exp, "SelsaRo.U8.EX.Common.BatchOpenFail");  //"批量打开失败！";
                 return "OK";
+            }
+            finally
+            {
+                if (args != null)
+                {
+                    SetCloseReturnArgToResult(args);
+                }
             }
         }
         #endregion
