@@ -259,12 +259,13 @@ namespace SelsaRo.U8.EX.Client
             else
             {
                 // Without the recompute path, each source row gets its own row through the
-                // ReferAddRow handler, and only when a detail mapping hashtable has entries.
+                // ReferAddRow handler, and only when an XML detail mapping or a detail mapping
+                // hashtable with entries is given.
                 foreach (UFDataRowView sourceRow in _arg.SourceData)
                 {
                     if (!VoucherCodes.Contains(sourceRow[_arg.VoucherCode].ToString()))
                         VoucherCodes.Add(sourceRow[_arg.VoucherCode].ToString());
-                    if (_arg.DetailFieldMapping.Count > 0)
+                    if (havexml || _arg.DetailFieldMapping.Count > 0)
                     {
                         UFDataRow destRow = OnReferAddRow();
                         if (havexml)
