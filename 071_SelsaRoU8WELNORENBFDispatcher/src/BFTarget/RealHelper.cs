@@ -29,6 +29,8 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher.BFTarget
         public object GetTargetInstance(IClientActionBase aAction)
         {
             AssemblyClassPair lClassInfo ;
+            lock (m_TypeDefCache)
+            {
             if (m_TypeDefCache.ContainsKey(aAction.ActionName))
             {
                 lClassInfo = m_TypeDefCache[aAction.ActionName] ;
@@ -54,6 +56,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher.BFTarget
                 lClassInfo = new AssemblyClassPair(lAssemblyName, lClassName);
 
                 m_TypeDefCache[aAction.ActionName] = lClassInfo;
+            }
             }
             
             return ClassFactory.Instance.Create(lClassInfo.AssemblyName, lClassInfo.ClassName );
