@@ -1436,9 +1436,9 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <param name="opTransformDs">工序转移单Ds</param>
         public static OpTransformDs BFOpTransForm_Save(OpTransformDs opTransformDs, IContextContainer caller)
         {
-            // This save builds its action with the default option, unlike the other Save methods,
-            // which pass GLBussinessObjectTransaction.
-            IClientActionBase actionBase = __ConstructClientActionBase();
+            // This save builds its action with GLBussinessObjectTransaction, like the other Save
+            // methods.
+            IClientActionBase actionBase = __ConstructClientActionBase(EnterpriseServiceOption.GLBussinessObjectTransaction);
             IPersistParameterBase paramBase = new PersistParameterBase();
             paramBase.DataObject = opTransformDs;
             IServiceReturn iserr = BFDExecutor.Execute(actionBase, paramBase, caller);
