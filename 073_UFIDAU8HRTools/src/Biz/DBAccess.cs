@@ -112,10 +112,10 @@ namespace UFIDA.U8.HR.Tools.Biz
 				int tablenum=Convert.ToInt32(tablename);
 				int year=Convert.ToInt32(period.Substring(0,4));
 				// The start date is read at offsets 13 and 16 and the end date at offsets 25 and
-				// 28 of the period text. Both dates take the year of the period itself, so a range
-				// that crosses a year boundary would be built with the wrong year on one side.
-				DateTime ds =new DateTime(year,Convert.ToInt32(period.Substring(13,2)),Convert.ToInt32(period.Substring(16,2)));
-				DateTime de=new DateTime(year,Convert.ToInt32(period.Substring(25,2)),Convert.ToInt32(period.Substring(28,2)));
+				// 28 of the period text. Each date takes its own year from offsets 8 and 20, so a
+				// range that crosses a year boundary is built correctly.
+				DateTime ds =new DateTime(Convert.ToInt32(period.Substring(8,4)),Convert.ToInt32(period.Substring(13,2)),Convert.ToInt32(period.Substring(16,2)));
+				DateTime de=new DateTime(Convert.ToInt32(period.Substring(20,4)),Convert.ToInt32(period.Substring(25,2)),Convert.ToInt32(period.Substring(28,2)));
 				TimeSpan ts =new TimeSpan();
 				ts=de-ds;
 				// This is the whole number of days between start and end. For a range from the 1st
@@ -275,8 +275,8 @@ namespace UFIDA.U8.HR.Tools.Biz
 		}
 
 		/// <summary>
-		/// Archives a period. For each selected kind of data it creates the yyyyMM table, or
-		/// empties it if it already exists. It then copies the period's rows into that table,
+		/// Archives a period. For each selected kind of data it creates the yyyyMM table, or, if it
+		/// already exists, removes from it the rows that are still live. It then copies the period's rows into that table,
 		/// deletes them from the live table, and finally logs the operation. All of this runs in
 		/// one transaction, with the same commit and rollback rule as ExecAddData.
 		/// </summary>
@@ -293,8 +293,8 @@ namespace UFIDA.U8.HR.Tools.Biz
 				string tablename=period.Substring(0,4)+period.Substring(5,2);
 				int tablenum=Convert.ToInt32(tablename);
 				int year=Convert.ToInt32(period.Substring(0,4));
-				DateTime ds =new DateTime(year,Convert.ToInt32(period.Substring(13,2)),Convert.ToInt32(period.Substring(16,2)));
-				DateTime de=new DateTime(year,Convert.ToInt32(period.Substring(25,2)),Convert.ToInt32(period.Substring(28,2)));
+				DateTime ds =new DateTime(Convert.ToInt32(period.Substring(8,4)),Convert.ToInt32(period.Substring(13,2)),Convert.ToInt32(period.Substring(16,2)));
+				DateTime de=new DateTime(Convert.ToInt32(period.Substring(20,4)),Convert.ToInt32(period.Substring(25,2)),Convert.ToInt32(period.Substring(28,2)));
 				TimeSpan ts =new TimeSpan();
 				ts=de-ds;
 				double chanum=ts.TotalDays;
@@ -303,17 +303,18 @@ namespace UFIDA.U8.HR.Tools.Biz
 				if (isCardData)
 				{
 					pros.Show("正在卸载刷卡数据，请稍等......");
-					// An existing archive table is emptied rather than recreated, so archiving the
-					// same period again replaces the earlier copy instead of duplicating rows. The
+					// An existing archive table is kept, and only rows that are still live are
+					// removed from it, so archiving the same period again replaces those rows
+					// instead of duplicating them. The
 					// constraint names carry the yyyyMM suffix so that they stay unique across
 					// periods.
-					strCommand="if exists(select * from sysobjects where name='hr_tm_OriCardData"+tablenum+"') begin delete hr_tm_OriCardData"+tablenum+" end else create table hr_tm_OriCardData"+tablenum+"";
+					strCommand="if exists(select * from sysobjects where name='hr_tm_OriCardData"+tablenum+"') begin delete hr_tm_OriCardData"+tablenum+" where uRecordId in (select uRecordId from hr_tm_OriCardData) end else create table hr_tm_OriCardData"+tablenum+"";
 					strCommand+="(	[uRecordId] [UFUID] NOT NULL ,	[cPsn_Num] [nvarchar] (20) COLLATE Chinese_PRC_CI_AS NOT NULL ,	[vCardNo] [nvarchar] (20) COLLATE Chinese_PRC_CI_AS NULL ,	[dDateTime] [datetime] NULL ,";
 					strCommand+="[bDuty] [bit] NULL ,	[bOverTime] [bit] NULL ,	[bManual] [bit] NULL ,	[iPeriodId] [nvarchar] (60) COLLATE Chinese_PRC_CI_AS NULL ,	[iFlag] [int] NULL CONSTRAINT [DF__hr_tm_Ori"+tablenum+"__iFlag__780D11B0] DEFAULT (0),	[cOptPsn_Num] [nvarchar] (20) COLLATE Chinese_PRC_CI_AS NULL ,";
 					strCommand+="[dSysTime] [datetime] NULL ,	[vRemark] [nvarchar] (255) COLLATE Chinese_PRC_CI_AS NULL ,	[vReason] [nvarchar] (30) COLLATE Chinese_PRC_CI_AS NULL ,	[dOldDateTime] [datetime] NULL ,	[iRecordID] [int] NULL ,	[bLastFlag] [bit] NULL ,	[vStatus1] [nvarchar] (20) COLLATE Chinese_PRC_CI_AS NULL ,";
 					strCommand+="[nStatus2] [numeric](5, 1) NULL ,	[bEffect] [bit] NULL ,	CONSTRAINT [PK_HR_TM_ORICARDDATA"+tablenum+"] PRIMARY KEY  CLUSTERED	(		[uRecordId]	)  ON [PRIMARY] ) ON [PRIMARY]";
 					session.Exec(strCommand);
-					strCommand="if exists(select * from sysobjects where name='hr_tm_SignCardData"+tablenum+"') begin delete hr_tm_SignCardData"+tablenum+" end else create table hr_tm_SignCardData"+tablenum+"";
+					strCommand="if exists(select * from sysobjects where name='hr_tm_SignCardData"+tablenum+"') begin delete hr_tm_SignCardData"+tablenum+" where uRecordId in (select uRecordId from hr_tm_SignCardData) end else create table hr_tm_SignCardData"+tablenum+"";
 					strCommand+="(	[uRecordId] [UFUID] NOT NULL ,	[cPsn_Num] [nvarchar] (20) COLLATE Chinese_PRC_CI_AS NOT NULL ,	[vCardNo] [nvarchar] (20) COLLATE Chinese_PRC_CI_AS NULL ,	[dDateTime] [datetime] NULL ,	[bDuty] [bit] NULL ,	[bOverTime] [bit] NULL ,	[bManual] [bit] NULL ,	[iPeriodId] [nvarchar] (60) COLLATE Chinese_PRC_CI_AS NULL ,";
 					strCommand+="[iFlag] [int] NULL ,	[cOptPsn_Num] [nvarchar] (20) COLLATE Chinese_PRC_CI_AS NULL ,	[dSysTime] [datetime] NULL ,	[vRemark] [nvarchar] (255) COLLATE Chinese_PRC_CI_AS NULL ,	[vReason] [nvarchar] (30) COLLATE Chinese_PRC_CI_AS NULL ,	[dOldDateTime] [datetime] NULL ,	[iRecordId] [int] NULL ,	[bLastFlag] [bit] NULL ,";
 					strCommand+="[vStatus1] [nvarchar] (50) COLLATE Chinese_PRC_CI_AS NULL ,	[nStatus2] [numeric](5, 1) NULL ,	[bEffect] [bit] NULL ,	CONSTRAINT [PK_hr_tm_SignCardData"+tablenum+"] PRIMARY KEY  CLUSTERED 	(		[uRecordId]	)  ON [PRIMARY] ) ON [PRIMARY]";
@@ -340,7 +341,7 @@ namespace UFIDA.U8.HR.Tools.Biz
 				if (isOverTime)
 				{
 					pros.Show("正在卸载加班数据，请稍等......");
-					strCommand="if exists(select * from sysobjects where name='hr_tm_overtimeresult"+tablenum+"') begin delete hr_tm_overtimeresult"+tablenum+" end else create table hr_tm_overtimeresult"+tablenum+"";
+					strCommand="if exists(select * from sysobjects where name='hr_tm_overtimeresult"+tablenum+"') begin delete hr_tm_overtimeresult"+tablenum+" where uRecordId in (select uRecordId from hr_tm_overtimeresult) end else create table hr_tm_overtimeresult"+tablenum+"";
 					strCommand+="(	[uRecordId] [UFUID] NOT NULL ,	[uOverTimeCode] [UFUID] NOT NULL ,	[cPsn_Num] [nvarchar] (20) COLLATE Chinese_PRC_CI_AS NOT NULL ,	[nOvertimeHours] [numeric](6, 2) NULL CONSTRAINT [DF__hr_tm_Ove__nOver"+tablenum+"__065B3107] DEFAULT (0),	[nSubOVTime] [numeric](10, 4) NULL ,	[vCardTime] [nvarchar] (20) COLLATE Chinese_PRC_CI_AS NULL ,	[nManHours] [numeric](6, 2) NULL ,	[dJbDate] [UFDate] NULL ,	[vJbCode] [nvarchar] (4) COLLATE Chinese_PRC_CI_AS NULL ,	[vReason] [nvarchar] (60) COLLATE Chinese_PRC_CI_AS NULL ,";
 					strCommand+="[vApprover] [nvarchar] (20) COLLATE Chinese_PRC_CI_AS NULL ,	[vRemark] [nvarchar] (255) COLLATE Chinese_PRC_CI_AS NULL ,	[dBeginTime] [UFTime] NULL ,	[dEndTime] [UFTime] NULL ,	[nMaxDelay] [numeric](6, 2) NULL ,	[nMaxLeave] [numeric](6, 2) NULL ,	[nAbsent0] [numeric](6, 2) NULL ,	[nAbsent1] [numeric](6, 2) NULL ,	[nRestTime] [numeric](6, 2) NULL ,	[dDutyTime] [UFTime] NULL ,	[dOffTime] [UFTime] NULL ,	[bOverDate] [int] NULL CONSTRAINT [DF__hr_tm_Ove__bOver"+tablenum+"__71591FDC] DEFAULT (0),";
 					strCommand+="[bOverDate2] [int] NULL CONSTRAINT [DF__hr_tm_Ove__bOver"+tablenum+"__724D4415] DEFAULT (0),	[bPeriod] [int] NULL CONSTRAINT [DF__hr_tm_Ove__bPeri"+tablenum+"__7341684E] DEFAULT (0),	[bCompute] [int] NULL CONSTRAINT [DF__hr_tm_Ove__bComp"+tablenum+"__74358C87] DEFAULT (0),	[iComputeType] [int] NULL ,	[dOVStartCard] [UFDatetime] NULL ,	[dOVEndCard] [UFDatetime] NULL ,	[iRecordId] [int] NULL ,	[bLastFlag] [bit] NULL ,	[vStatus1] [nvarchar] (30) COLLATE Chinese_PRC_CI_AS NULL ,";
@@ -365,7 +366,7 @@ namespace UFIDA.U8.HR.Tools.Biz
 				if (isDayResult)
 				{
 					pros.Show("正在卸载日结果和班段结果数据，请稍等......");
-					strCommand="if exists(select * from sysobjects where name='hr_tm_DayResult"+tablenum+"') begin delete hr_tm_DayResult"+tablenum+" end else create table hr_tm_DayResult"+tablenum+"";
+					strCommand="if exists(select * from sysobjects where name='hr_tm_DayResult"+tablenum+"') begin delete hr_tm_DayResult"+tablenum+" where pk_hr_tm_DayResult in (select pk_hr_tm_DayResult from hr_tm_DayResult) end else create table hr_tm_DayResult"+tablenum+"";
 					// In the archive, iRecordId is an identity column, which is why
 					// GetInsertColumns never lists it in the insert.
 					strCommand+="([iRecordId] [int] IDENTITY (1, 1) NOT NULL ,	[cPsn_Num] [nvarchar] (20) COLLATE Chinese_PRC_CI_AS NULL ,	[dDutyDate] [UFDate] NOT NULL ,	[cDutyCode] [nvarchar] (20) COLLATE Chinese_PRC_CI_AS NULL ,	[nWorkHours] [numeric](4, 2) NULL ,	[nWorkHours1] [numeric](4, 2) NULL ,	[nAbsentHour] [numeric](7, 2) NULL ,	[iAbsentTimes] [int] NULL ,	[nEAbsentMinute] [int] NULL ,	[iEAbsentTimes] [int] NULL ,	[nLAbsentMinute] [int] NULL ,	[iLAbsentTimes] [int] NULL ,	[vRemark] [nvarchar] (500) COLLATE Chinese_PRC_CI_AS NULL ,";
@@ -378,7 +379,7 @@ namespace UFIDA.U8.HR.Tools.Biz
 					strCommand+="[dAuditTime] [nvarchar] (19) COLLATE Chinese_PRC_CI_AS NULL ,	[bAuditFlag] [bit] NULL CONSTRAINT [DF__hr_tm_Day__bAudi"+tablenum+"__5B6153CA] DEFAULT (0),	[cCreatorNum] [nvarchar] (20) COLLATE Chinese_PRC_CI_AS NULL ,	[cCreator] [nvarchar] (20) COLLATE Chinese_PRC_CI_AS NULL ,	[dCreatTime] [nvarchar] (19) COLLATE Chinese_PRC_CI_AS NULL ,	[cOperatorNum] [nvarchar] (20) COLLATE Chinese_PRC_CI_AS NULL ,	[cOperator] [nvarchar] (20) COLLATE Chinese_PRC_CI_AS NULL ,	[dOperatTime] [nvarchar] (19) COLLATE Chinese_PRC_CI_AS NULL ,	CONSTRAINT [PK_HR_TM_DAYRESULT_NEW"+tablenum+"] PRIMARY KEY  CLUSTERED ";
 					strCommand+="	(		[pk_hr_tm_DayResult]	)  ON [PRIMARY] ,	CONSTRAINT [unq_hr_tm_dayresult"+tablenum+"] UNIQUE  NONCLUSTERED 	(		[cPsn_Num],		[dDutyDate]	)  ON [PRIMARY] ) ON [PRIMARY]";
 					session.Exec(strCommand);
-					strCommand="if exists(select * from sysobjects where name='hr_tm_DutyPeriodResult"+tablenum+"') begin delete hr_tm_DutyPeriodResult"+tablenum+" end else create table hr_tm_DutyPeriodResult"+tablenum+"";
+					strCommand="if exists(select * from sysobjects where name='hr_tm_DutyPeriodResult"+tablenum+"') begin delete hr_tm_DutyPeriodResult"+tablenum+" where pk_hr_tm_DutyPeriodResult in (select pk_hr_tm_DutyPeriodResult from hr_tm_DutyPeriodResult) end else create table hr_tm_DutyPeriodResult"+tablenum+"";
 					strCommand+="(	[pk_hr_tm_DutyPeriodResult] [UFUID] NOT NULL ,	[fk_pk_hr_tm_DayResult] [uniqueidentifier] NULL ,	[iRecordId] [int] NULL ,	[bLastFlag] [bit] NULL ,	[vStatus1] [nvarchar] (50) COLLATE Chinese_PRC_CI_AS NULL ,	[nStatus2] [numeric](5, 1) NULL ,	[nWorkMinute] [int] NULL ,	[iLAbsentMinute] [int] NULL ,	[iEAbsentMinute] [int] NULL ,	[iAbsentMinute] [int] NULL ,	[dDutyTime] [UFDatetime] NULL ,	[dOffTime] [UFDatetime] NULL ,	[dBeginTime] [UFDatetime] NULL ,	[dEndTime] [UFDatetime] NULL ,	[dActualDutyTime] [UFDatetime] NULL ,	[rSignCardReason1] [UFreference] NULL ,";
 					strCommand+="[dActualOffTime] [UFDatetime] NULL ,	[rSignCardReason2] [UFreference] NULL ,	[rLeaveType1] [UFreference] NULL ,	[dLeaveStart1] [UFDatetime] NULL ,	[dLeaveEnd1] [UFDatetime] NULL ,	[iLeaveMinute1] [int] NULL ,	[rLeaveType2] [UFreference] NULL ,	[dLeaveStart2] [UFDatetime] NULL ,	[dLeaveEnd2] [UFDatetime] NULL ,	[iLeaveMinute2] [int] NULL ,	[rOverTimeType1] [UFreference] NULL ,	[iOverTimeMinute1] [int] NULL ,	[rOverTimeType2] [UFreference] NULL ,	[iOverTimeMinute2] [int] NULL ,	[iDutyPeriodType] [int] NULL ,	[cPsn_Num] [nvarchar] (20) COLLATE Chinese_PRC_CI_AS NULL ,";
 					strCommand+="[dPrePeriodSignEnd] [UFDatetime] NULL ,	[dPrePeriodOff] [UFDatetime] NULL ,	[dNextPeriodSignStart] [UFDatetime] NULL ,	[dNextPeriodDuty] [UFDatetime] NULL ,	[vVacPeriod1] [nvarchar] (4) COLLATE Chinese_PRC_CI_AS NULL ,	[vVacPeriod2] [nvarchar] (4) COLLATE Chinese_PRC_CI_AS NULL ,	[cDutyCode] [nvarchar] (20) COLLATE Chinese_PRC_CI_AS NULL ,	[iOrder] [int] NULL ,	[bOverTimePeriod] [bit] NULL ,	[bBadResultForOverPeriod] [bit] NULL ,	CONSTRAINT [PK_HR_TM_DutyPeriodResult"+tablenum+"] PRIMARY KEY  CLUSTERED 	(		[pk_hr_tm_DutyPeriodResult]	)  ON [PRIMARY] ) ON [PRIMARY]";
@@ -412,9 +413,9 @@ namespace UFIDA.U8.HR.Tools.Biz
 					if(dtPeriodSource.Rows.Count>0 && dtPeriodOld.Rows.Count>0)
 					{
 						columns=GetInsertColumns(dtPeriodSource,dtPeriodOld);
-						// The key range runs from the day before the start through the end date
-						// inclusive, the same range the restore uses.
-						dtDayResultPk=session.GetDataTable("select pk_hr_tm_dayresult from hr_tm_DayResult where dDutyDate>= '"+ds.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss")+"' and dDutyDate<='"+de.ToString("yyyy-MM-dd HH:mm:ss")+"'");
+						// The key range runs from the day before the start up to but not including
+						// the end date, the same window as the day results archived here.
+						dtDayResultPk=session.GetDataTable("select pk_hr_tm_dayresult from hr_tm_DayResult where dDutyDate>= '"+ds.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss")+"' and dDutyDate<'"+de.ToString("yyyy-MM-dd HH:mm:ss")+"'");
 						if (dtDayResultPk.Rows.Count>0)
 						{
 							for(int i=0;i<dtDayResultPk.Rows.Count;i++)
