@@ -11,7 +11,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 	{
 		/// <summary>
 		/// Holds one command per kind, and each command has its own connection. Methods reuse these
-		/// commands, so every call adds its parameters to the same collection again.
+		/// commands and clear the parameter collection before adding their own parameters.
 		/// </summary>
 		private SqlDataAdapter dsCommand = null;
 		private string cnnString = string.Empty;
@@ -116,6 +116,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				SqlCommand cmd = dsCommand.UpdateCommand;
 
 				//向FirmDbLink中插入新增分析报表数据
+				cmd.Parameters.Clear();
 				cmd.CommandText = "HB_RE_AddAnalyseFirmDb";
 				cmd.CommandType = CommandType.StoredProcedure;
 				cmd.Parameters.Add("@PrivateDbCode", (privateDbCode));
@@ -202,6 +203,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				DataSet ds = new DataSet();
 				SqlCommand cmd = dsCommand.SelectCommand;
 
+				cmd.Parameters.Clear();
 				cmd.CommandText = "HB_RE_GetAnalyseFirmDbByCode";
 				cmd.CommandType = CommandType.StoredProcedure;
 				// @FirmCode stays on the command, so the second procedure below receives the same
@@ -236,6 +238,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			{
 				DataSet ds = new DataSet();
 				SqlCommand cmd = dsCommand.SelectCommand;
+				cmd.Parameters.Clear();
 				cmd.CommandText = "HB_RE_GetAnalyseFirmResList";
 				cmd.CommandType = CommandType.StoredProcedure;
 				dsCommand.Fill(ds, "AnalyseFirmResList");
@@ -262,6 +265,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			{
 				DataSet ds = new DataSet();
 				SqlCommand cmd = dsCommand.SelectCommand;
+				cmd.Parameters.Clear();
 				cmd.CommandText = "HB_RE_GetFirmPrivateDbList";
 				cmd.CommandType = CommandType.StoredProcedure;
 				dsCommand.Fill(ds, "FirmPrivateDbList");
@@ -291,6 +295,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				SqlCommand cmd = dsCommand.DeleteCommand;
 				if (cmd.Connection.State == ConnectionState.Closed) cmd.Connection.Open();
 
+				cmd.Parameters.Clear();
 				cmd.CommandText = "HB_RE_DeleteAnalyseFirmByCode";
 				cmd.CommandType = CommandType.StoredProcedure;
 				cmd.Parameters.Add(new SqlParameter("@FirmCode", analyseFirmCode));
@@ -322,6 +327,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			{
 				DataSet ds = new DataSet();
 				SqlCommand cmd = dsCommand.SelectCommand;
+				cmd.Parameters.Clear();
 				cmd.CommandText = "HB_RE_GetAvailablePrivateDbs";
 				cmd.CommandType = CommandType.StoredProcedure;
 				dsCommand.Fill(ds, "PrivateDbs");
@@ -357,6 +363,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			{
 				DataSet ds = new DataSet();
 				SqlCommand cmd = dsCommand.UpdateCommand;
+				cmd.Parameters.Clear();
 				cmd.CommandText = "HB_RE_SetFirmDbStatus";
 				cmd.CommandType = CommandType.StoredProcedure;
 				cmd.Parameters.Add("@FirmCode", (firmCode));
@@ -435,6 +442,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			{
 				DataSet ds = new DataSet();
 				SqlCommand cmd = dsCommand.UpdateCommand;
+				cmd.Parameters.Clear();
 				cmd.CommandText = "HB_RE_GetAnalyseFirmByCode";
 				cmd.CommandType = CommandType.StoredProcedure;
 				cmd.Parameters.Add("@FirmCode", (firmCode));
@@ -468,6 +476,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			{
 				DataSet ds = new DataSet();
 				SqlCommand cmd = dsCommand.UpdateCommand;
+				cmd.Parameters.Clear();
 				cmd.CommandText = "HB_RE_InserAnalyseFirmDir";
 				cmd.CommandType = CommandType.StoredProcedure;
 				cmd.Parameters.Add("@AnalyseFirmCode", (analyseFirmCode));
