@@ -299,8 +299,8 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// </summary>
 		private SqlCommand GetInsertAuditFormulaCommand()
 		{
-			// The command is built once and cached, and it stays bound to the instance's shared
-			// connection.
+			// The command is built on first use and cached until an insert or update ends, and it
+			// stays bound to the instance's shared connection.
 			if (insertAuditFormulaCommand == null)
 			{
 				insertAuditFormulaCommand = CreateSqlCommand("HB_AF_InsertAuditFormula",connection);
@@ -372,10 +372,16 @@ namespace SELSARO.SYDAFEN.DataAccess
 		{
 			if (adapter==null)
 				throw new ObjectDisposedException(this.GetType().FullName);
+			SqlTransaction myTrans = null;
 			try
 			{
+				connection.Open();
+				myTrans = connection.BeginTransaction();
+				adapter.AcceptChangesDuringUpdate = false;
+				adapter.TableMappings.Clear();
 				adapter.TableMappings.Add("Table","HB_AuditFormula");
 				adapter.InsertCommand = this.GetInsertAuditFormulaCommand();
+				adapter.InsertCommand.Transaction = myTrans;
 				adapter.Update(auditData,"HB_AuditFormula");
 
 				// Only the first formula row is read, so each dataset is expected to hold one
@@ -395,17 +401,22 @@ namespace SELSARO.SYDAFEN.DataAccess
 				adapter.TableMappings.Clear();
 				adapter.TableMappings.Add("Table","HB_AuditFormulaItem");
 				adapter.InsertCommand = GetInsertAuditFormulaItemCommand();
+				adapter.InsertCommand.Transaction = myTrans;
 				adapter.Update(auditData,"HB_AuditFormulaItem");
+				myTrans.Commit();
 
 			}
 
 			catch (Exception Ex)
 			{
+				if (myTrans != null && myTrans.Connection != null)
+					myTrans.Rollback();
 				throw Ex;
 			}
 
 			finally
 			{
+				connection.Close();
 				if(adapter.InsertCommand != null)
 				{
 					if ( adapter.InsertCommand.Connection != null )
@@ -414,6 +425,10 @@ namespace SELSARO.SYDAFEN.DataAccess
 					}
 					adapter.InsertCommand.Dispose();
 				}
+				connection = new SqlConnection(this.GetAccConnStr());
+				updateCommand = null;
+				insertAuditFormulaCommand = null;
+				insertAuditFormulaItemCommand = null;
 			}			
 			// When rows fail, the first error row of each table has its errors cleared and false
 			// is returned without accepting changes.
@@ -503,6 +518,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				if (rowsAffected==-1)
 					throw new Exception();
 
+				adapter.TableMappings.Clear();
 				adapter.TableMappings.Add("Table","HB_AuditFormula");
 				adapter.UpdateCommand = this.GetUpdateCommand();
 				adapter.UpdateCommand.Transaction = myTrans;
@@ -559,6 +575,10 @@ namespace SELSARO.SYDAFEN.DataAccess
 					}
 					adapter.InsertCommand.Dispose();
 				}
+				connection = new SqlConnection(this.GetAccConnStr());
+				updateCommand = null;
+				insertAuditFormulaCommand = null;
+				insertAuditFormulaItemCommand = null;
 			}
 			if(auditData.HasErrors)
 			{
