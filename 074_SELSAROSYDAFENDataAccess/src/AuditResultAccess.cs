@@ -71,6 +71,12 @@ namespace SELSARO.SYDAFEN.DataAccess
 
 				adapter.SelectCommand.Dispose() ;
 			}
+			if( insertAuditResultCommand != null )
+				insertAuditResultCommand.Dispose() ;
+			if( insertAuditResultItemCommand != null )
+				insertAuditResultItemCommand.Dispose() ;
+			if( connection != null )
+				connection.Dispose() ;
 			adapter.Dispose();
 			adapter = null;
 
@@ -281,9 +287,9 @@ namespace SELSARO.SYDAFEN.DataAccess
 
 			try
 			{
-				// This Add runs on every call, and the mappings are cleared only after a
-				// successful first Update, so a call after a failed save can hit a duplicate
-				// "Table" mapping.
+				// This Add runs on every call, so the mappings left by an earlier call are
+				// cleared first.
+				adapter.TableMappings.Clear();
 				adapter.TableMappings.Add("Table", "HB_AuditResult" );
 				adapter.InsertCommand = this.GetInsertAuditResultCommand();
 				adapter.Update( ds , "HB_AuditResult");
@@ -310,14 +316,12 @@ namespace SELSARO.SYDAFEN.DataAccess
 			}
 			finally
 			{
-				// Both insert commands share the connection field, so disposing it here also
-				// affects the cached commands on later calls.
+				// Both insert commands share the connection field, so it is only closed here;
+				// the connection and the cached commands are disposed with the instance.
 				if( adapter.InsertCommand != null ) 
 				{
 					if( adapter.InsertCommand.Connection != null ) 
-						adapter.InsertCommand.Connection.Dispose() ;
-
-					adapter.InsertCommand.Dispose() ;
+						adapter.InsertCommand.Connection.Close() ;
 				}
 			}
 
