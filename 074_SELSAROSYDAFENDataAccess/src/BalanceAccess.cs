@@ -183,10 +183,11 @@ namespace SELSARO.SYDAFEN.DataAccess
 						}
 							
 						// The mirror row is deleted and accepted so it leaves the table and is not
-						// paired again as an outer row. Rows after it shift down, so the outer
-						// index still walks unpaired rows.
+						// paired again as an outer row. Rows after it shift down; when it lay before
+						// the outer row, the outer index steps back with them.
 						balanceData.Tables[0].Rows[q].Delete();
 						balanceData.AcceptChanges();
+						if(q < k) k--;
 						break;
 					}
 				}
@@ -219,12 +220,14 @@ namespace SELSARO.SYDAFEN.DataAccess
 					//求得本级和对方企业的余额
 					diffMoney = drMoney - tempDrMoney2;
 					// A priority firm overrides balanceDeal: its own side's amount is used for
-					// both adjusted values. The comparison is against SelfFirmCode, a column that
-					// is never set on these new rows here.
-					if(priorityFlag && (priorityFirmCode.Equals(tempDr2["SelfFirmCode"]) || priorityFirmCode.Equals(tempDr["SelfFirmCode"])))
+					// both adjusted values. The comparison is against the firm codes of the
+					// outer row, taken for the side each new row stands for.
+					string lenderFirmCode = SYDAFENString.ToString(balanceData.Tables[0].Rows[k][flag ? "OtherFirmCode" : "SelfFirmCode"]);
+					string debtorFirmCode = SYDAFENString.ToString(balanceData.Tables[0].Rows[k][flag ? "SelfFirmCode" : "OtherFirmCode"]);
+					if(priorityFlag && (priorityFirmCode.Equals(lenderFirmCode) || priorityFirmCode.Equals(debtorFirmCode)))
 					{
 						//优先企业为对方时
-						if(priorityFirmCode.Equals(tempDr2["SelfFirmCode"]))
+						if(priorityFirmCode.Equals(lenderFirmCode))
 						{
 							tempDr2["LenderData"] = tempDrMoney2;
 							tempDr["DebtorData"] = tempDrMoney2;
@@ -466,10 +469,10 @@ namespace SELSARO.SYDAFEN.DataAccess
 			}
 			catch (Exception e)
 			{
-				// The exception object is built but not thrown, so a failed query returns an empty
-				// set.
+				// The exception object is built and thrown, so a failed query reaches the caller.
 				CommonException  newE = new CommonException();
 				newE.ErrorCause  = e.Message;
+				throw newE;
 			}
 			finally
 			{
