@@ -111,6 +111,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			// Each sample keeps its data in its own database, so the connection is resolved from
 			// the sample ID on every call.
 			selectCommand.Connection = this.GetPrivateConn(sampleID);
+			selectCommand.Parameters.Clear();
 			
 			SqlParameter  param = new SqlParameter(SAMPLEID, System.Data.SqlDbType.Int);
 			param.Value = sampleID;
@@ -166,6 +167,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 
 			selectCommand.CommandType = CommandType.StoredProcedure;
 			selectCommand.Connection = this.GetPrivateConn(sampleID);
+			selectCommand.Parameters.Clear();
 			
 			SqlParameter  param = new SqlParameter(SAMPLEID, System.Data.SqlDbType.Int);
 			param.Value = sampleID;
