@@ -653,7 +653,7 @@ namespace SELSARO.SYDAFEN.DataAccess
             }
             catch (Exception e) {
                 // If Open throws first, sqlTransactionNew is null, so this Rollback raises a
-                // NullReferenceException. Only the private connection is closed in finally.
+                // NullReferenceException. Both connections are closed in finally.
                 sqlTransactionNew.Rollback();
                 sqlTransactionPri.Rollback();
                 throw e;
@@ -664,6 +664,7 @@ namespace SELSARO.SYDAFEN.DataAccess
                 {
                     deleteDataInPrivateDBCommand.Connection.Close();
                 }
+                connAccount.Dispose();
             }
 
             return true;
