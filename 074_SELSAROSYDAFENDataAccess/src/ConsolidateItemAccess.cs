@@ -511,7 +511,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 					{
 						if(adapter.SelectCommand.Connection != null)
 						{
-							adapter.SelectCommand.Connection.Dispose();
+							adapter.SelectCommand.Connection.Close();
 
 						}
 						adapter.SelectCommand.Dispose();
