@@ -445,17 +445,16 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns>SqlCommand</returns>
 		private SqlCommand GetInsertCommand(int intSampleID)
 		{
-			// The command and its connection are built once per instance from the sample id of the
-			// first call. Later calls with a different sample id reuse the first sample's
-			// database.
+			// The command is built once per instance. Its connection is set on every call from
+			// the sample id passed.
 			if(insertCommand==null)
 			{
 				insertCommand=CreateSqlCommand();
 				insertCommand.CommandText="HB_SORT_InsertConsolidateSort";
 				insertCommand.CommandType=CommandType.StoredProcedure;	
-				insertCommand.Connection = GetPrivateDBConnect_Sample(intSampleID);
 				AddSqlParam(insertCommand,"insert");
 			}
+			insertCommand.Connection = GetPrivateDBConnect_Sample(intSampleID);
 
 			return insertCommand;
 		}
@@ -518,16 +517,16 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns>SqlCommand</returns>
 		public SqlCommand GetUpdateCommand(string sampleID)
 		{
-			// As with insert, the cached command keeps the connection for the first sample id
-			// passed.
+			// As with insert, the cached command gets the connection for the sample id passed on
+			// every call.
 			if(updateCommand==null)
 			{
 				updateCommand = CreateSqlCommand();
 				updateCommand.CommandText = "HB_SORT_UpdateConsolidateSort";
 				updateCommand.CommandType = CommandType.StoredProcedure;      
-				updateCommand.Connection = GetPrivateDBConnect_Sample(int.Parse(sampleID));
 				AddSqlParam(updateCommand,"update");
 			}
+			updateCommand.Connection = GetPrivateDBConnect_Sample(int.Parse(sampleID));
 			return updateCommand;
 		}
 
@@ -714,6 +713,9 @@ namespace SELSARO.SYDAFEN.DataAccess
                 cmd_Paras.Transaction = cnn_tran_Public;
                 cmd_Paras.ExecuteNonQuery();
 
+                cmdDeleteTask.Transaction = cnn_tran_Public;
+                cmdDeleteTask.ExecuteNonQuery();
+
 				cmd_Sort.Transaction=cnn_tran_registerYear;
 				// HB_SORT_DeleteSortByID takes both the id and the stamp. Zero affected rows means
 				// the stamp changed after JudgeTimeStamp ran, so the delete is reported as a
@@ -736,20 +738,20 @@ namespace SELSARO.SYDAFEN.DataAccess
 			catch(Exception ex)
 			{
 				// Both branches roll back and rethrow in the same way. A rollback is attempted
-				// even on a transaction that was never begun, for example when the public
-				// connection fails to open.
+				// only on a transaction that was begun, so a connection that fails to open
+				// leaves its transaction untouched.
 				if(ex.GetType().Equals(typeof(SELSARO.SYDAFEN.SystemFramework.UserException.CommonException)))
 				{
-					cnn_tran_registerYear.Rollback();
-					cnn_tran_register.Rollback();
-					cnn_tran_Public.Rollback();
+					if(cnn_tran_registerYear!=null) cnn_tran_registerYear.Rollback();
+					if(cnn_tran_register!=null) cnn_tran_register.Rollback();
+					if(cnn_tran_Public!=null) cnn_tran_Public.Rollback();
 					throw ex;
 				}
 				else
 				{
-					cnn_tran_registerYear.Rollback();
-					cnn_tran_register.Rollback();
-					cnn_tran_Public.Rollback();
+					if(cnn_tran_registerYear!=null) cnn_tran_registerYear.Rollback();
+					if(cnn_tran_register!=null) cnn_tran_register.Rollback();
+					if(cnn_tran_Public!=null) cnn_tran_Public.Rollback();
 					throw ex;
 				}
 			}
@@ -1186,6 +1188,8 @@ namespace SELSARO.SYDAFEN.DataAccess
 				{
 					// The sample id is read from the first row on every pass, while the id and
 					// stamp come from row i.
+					if(table.Rows[i]["FirmCode"].ToString().Trim()!=firmCode.Trim())
+						continue;
 					string sortId=table.Rows[i]["ID"].ToString();
 					string sampleid=table.Rows[0]["SampleID"].ToString();
 					string stamp=table.Rows[i]["SortStamp"].ToString();
