@@ -273,13 +273,24 @@ namespace SELSARO.SYDAFEN.DataAccess
     {
 
         /// <summary>
+        /// 关闭连接。
+        /// </summary>
+        public void CloseConnection()
+        {
+            if (connection.State != ConnectionState.Closed)
+            {
+                this.connection.Close();
+            }
+        }
+
+        /// <summary>
         /// 构造函数，使用连接字符串建立初始化必要的数据存取对象
         /// </summary>
         /// <param name="connectionString"></param>
         public OleDbStrategy(string connectionString)
         {
             // Same lifecycle as SqlStrategy: the connection is opened here and stays open for the
-            // life of the object. This class has no CloseConnection.
+            // life of the object until CloseConnection is called.
             connection = new OleDbConnection(connectionString);
 
             if (this.connection.State != ConnectionState.Open)
