@@ -149,6 +149,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			// HB_DD_GetSample7DraftData.
 			command.CommandText = "HB_DD_GetSample" + sampleID + "DraftData";
 			command.CommandType = CommandType.StoredProcedure;
+			command.Parameters.Clear();
 			command.Connection = GetPrivateConn(sampleID);
 			try
 			{
@@ -196,10 +197,12 @@ namespace SELSARO.SYDAFEN.DataAccess
 				//定义草稿细胞的样表数据
 				command.Connection = new SqlConnection(GetAccConnStr());
 				command.CommandText = "HB_DD_GetDefineDraftCellContentDataBySampleID";
+				command.CommandType = CommandType.StoredProcedure;
 				SqlParameter param = new SqlParameter("@SampleID",SqlDbType.Int);
 				param.Value = sampleID;
-				// Parameters are not cleared before this add. A parameter left on the shared
-				// command by an earlier call goes along with this procedure call too.
+				// Parameters left on the shared command by an earlier call are cleared before
+				// this add.
+				command.Parameters.Clear();
 				command.Parameters.Add(param);
 				dsCommand.Fill(defineDraftData.Tables["CellContent"]);
 			}
@@ -228,6 +231,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			command.Connection = new SqlConnection(GetAccConnStr());
 			SqlParameter param = new SqlParameter("@SampleID",SqlDbType.Int);
 			param.Value = sampleID;
+			command.Parameters.Clear();
 			command.Parameters.Add(param);
 			try
 			{
