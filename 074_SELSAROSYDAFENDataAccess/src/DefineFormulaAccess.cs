@@ -336,8 +336,9 @@ namespace SELSARO.SYDAFEN.DataAccess
 			catch(Exception)
 			{
 				// If the connection failed to open, the transaction is still null here and
-				// Rollback raises a NullReferenceException instead of the intended error.
-				transaction.Rollback();
+				// there is nothing to roll back.
+				if (transaction != null)
+					transaction.Rollback();
 				CommonException ce = new CommonException();
 				ce.FindErrorByNumber(UpdateDataFailedError);
 				throw(ce);
