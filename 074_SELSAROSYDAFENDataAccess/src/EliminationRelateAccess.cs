@@ -187,9 +187,8 @@ namespace SELSARO.SYDAFEN.DataAccess
 				if(connection.State != ConnectionState.Open)
 					connection.Open ();
 
-                // The transaction is opened once, when the cached insert command is first built,
-                // and is bound to that command. After it commits or rolls back, a second insert on
-                // the same instance reuses a completed transaction.
+                // The transaction is opened when the cached insert command is first built and is
+                // bound to that command; later calls bind a new transaction to it below.
                 SqlTransaction trans = connection.BeginTransaction();
                 //执行存储过程
                 insertCommand = CreateSqlCommand("HB_ER_InsertEliminationRelate", connection,trans);
@@ -211,6 +210,12 @@ namespace SELSARO.SYDAFEN.DataAccess
                 parms[BANLANCE_DEAL].SourceColumn = "BanlanceDeal";
                 parms[ISINCLUDE].SourceColumn = "IsInclude";
                 parms[ChildID].SourceColumn = "ChildID";
+            }
+            else
+            {
+                if(connection.State != ConnectionState.Open)
+                    connection.Open ();
+                insertCommand.Transaction = connection.BeginTransaction();
             }
 			return insertCommand ;
 		}
@@ -236,11 +241,17 @@ namespace SELSARO.SYDAFEN.DataAccess
 				{
 					//从抵消关系，添加SQL命令到数据适配器中
 					adapter.InsertCommand = GetInsertCommand ();
+                    if (adapter.InsertCommand.Parameters.Contains("@EliminationRelateName1"))
+                    {
+                        adapter.InsertCommand.Parameters.RemoveAt("@EliminationRelateName1");
+                        adapter.InsertCommand.Parameters.RemoveAt("@DebtorItemCode1");
+                        adapter.InsertCommand.Parameters.RemoveAt("@LenderItemCode1");
+                    }
                     //选择数据不够两条，则说明定义的不是表间抵消分录
                     if (erData.Tables["EliminationRelate"].Rows.Count >1)
                     {
-                        // These parameters are added to the cached command on every call, so a
-                        // second call adds names that already exist on the command.
+                        // These parameters are added to the cached command on every call; the
+                        // ones left by an earlier call are removed above.
                         adapter.InsertCommand.Parameters.Add("@EliminationRelateName1", erData.Tables["EliminationRelate"].Rows[1]["EliminationRelateName"].ToString());
                         adapter.InsertCommand.Parameters.Add("@DebtorItemCode1",erData.Tables["EliminationRelate"].Rows[1]["DebtorItemCode"].ToString());
                         adapter.InsertCommand.Parameters.Add("@LenderItemCode1", erData.Tables["EliminationRelate"].Rows[1]["LenderItemCode"].ToString());
@@ -475,8 +486,7 @@ namespace SELSARO.SYDAFEN.DataAccess
         /// </summary>
         private SqlCommand GetDeleteCommand(int eliminationRelateID, string stamp)
         {
-            // The ID and stamp are bound only when the command is first built, so later calls on
-            // the same instance run with the values from the first call.
+            // The ID and stamp are bound on every call, after the cached command is built.
             if (deleteCommand == null)
             {
                 deleteCommand = CreateSqlCommand("HB_ER_DeleteEliminationRelate", connection); 
@@ -486,10 +496,9 @@ namespace SELSARO.SYDAFEN.DataAccess
 
                 parms.Add(new SqlParameter(ELIMINATIONRELATE_ID, SqlDbType.Int));
                 parms.Add(new SqlParameter(TimeStamp, SqlDbType.NVarChar));
-
-                parms[ELIMINATIONRELATE_ID].Value = eliminationRelateID;
-                parms[TimeStamp].Value = stamp;
             }
+            deleteCommand.Parameters[ELIMINATIONRELATE_ID].Value = eliminationRelateID;
+            deleteCommand.Parameters[TimeStamp].Value = stamp;
             return deleteCommand;
 
         }
@@ -957,7 +966,7 @@ namespace SELSARO.SYDAFEN.DataAccess
             try
             {
                 //构造数据适配器
-                adapter = new System.Data.SqlClient.SqlDataAdapter(sqlStr, connection);
+                adapter = new System.Data.SqlClient.SqlDataAdapter(sqlStr, new SqlConnection(strCon));
                 // Paging starts at record LineNumPerPage * pageNo, so pageNo counts from 0. For
                 // example, page 2 with 20 rows per page returns records 40 to 59.
                 if (pageNo < 0 || LineNumPerPage == -1)
@@ -984,8 +993,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 					{
 						if ( adapter.SelectCommand.Connection != null )
 						{
-							// This disposes the class's shared connection, since the local adapter
-							// was built on it.
+							// This disposes the local adapter's own connection.
 							adapter.SelectCommand.Connection.Dispose () ;
 						}
 						adapter.SelectCommand.Dispose () ;
@@ -1070,7 +1078,7 @@ namespace SELSARO.SYDAFEN.DataAccess
             try
             {
                 //构造数据适配器
-                adapter = new System.Data.SqlClient.SqlDataAdapter(sqlStr, connection);
+                adapter = new System.Data.SqlClient.SqlDataAdapter(sqlStr, new SqlConnection(strCon));
                 // A null name is sent as an empty string, since AddWithValue cannot take a null
                 // value for this parameter.
                 adapter.SelectCommand.Parameters.AddWithValue("@ERName", erName == null ? "" : erName);
@@ -1093,8 +1101,8 @@ namespace SELSARO.SYDAFEN.DataAccess
                     {
                         if (adapter.SelectCommand.Connection != null)
                         {
-                            // Disposing this connection also disposes the shared field connection
-                            // used by the other methods.
+                            // Disposing this connection leaves the shared field connection
+                            // used by the other methods untouched.
                             adapter.SelectCommand.Connection.Dispose();
                         }
                         adapter.SelectCommand.Dispose();
@@ -1132,8 +1140,8 @@ namespace SELSARO.SYDAFEN.DataAccess
                 throw hbce;
             }
             // updateCommand is cached and may already hold HB_ER_UpdateEliminationRelate from
-            // GetUpdateCommand; in that case the apply procedure is never built. Like the delete
-            // command, its values are bound only on first creation.
+            // GetUpdateCommand; in that case the apply procedure is never built. Its values are
+            // bound on every call.
             if (updateCommand == null)
             {
                 updateCommand = CreateSqlCommand("HB_ER_Apply", connection);
@@ -1143,11 +1151,10 @@ namespace SELSARO.SYDAFEN.DataAccess
                 parms.Add(new SqlParameter(ELIMINATIONRELATE_ID, SqlDbType.Int));
                 parms.Add(new SqlParameter(STATE, SqlDbType.NChar));
                 parms.Add(new SqlParameter(TimeStamp, SqlDbType.NVarChar));
-
-                parms[ELIMINATIONRELATE_ID].Value = eliminationRelateID;
-                parms[STATE].Value = state;
-                parms[TimeStamp].Value = stamp;
             }
+            updateCommand.Parameters[ELIMINATIONRELATE_ID].Value = eliminationRelateID;
+            updateCommand.Parameters[STATE].Value = state;
+            updateCommand.Parameters[TimeStamp].Value = stamp;
             int sdrowaff = 0;
             try
             {
@@ -1189,10 +1196,9 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		public int GetCount ()
 		{
-            // This method, GetMaxID, GetRateName and GetCodeName replace the shared loadCommand
-            // field, so a later call to the cached load getters reuses this command instead of
-            // building its own.
-            loadCommand = CreateSqlCommand("[HB_ER_GetCount]", connection);
+            // This method, GetMaxID, GetRateName and GetCodeName use a local command and leave
+            // the shared loadCommand field untouched.
+            SqlCommand loadCommand = CreateSqlCommand("[HB_ER_GetCount]", connection);
 			loadCommand.CommandType = CommandType.StoredProcedure;
 			int i=-1;
 			try
@@ -1222,7 +1228,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 
         public int GetMaxID()
         {
-            loadCommand = CreateSqlCommand("[HB_ER_GetMaxID]", connection);
+            SqlCommand loadCommand = CreateSqlCommand("[HB_ER_GetMaxID]", connection);
             loadCommand.CommandType = CommandType.StoredProcedure;
             int i = 0;
             try
@@ -1266,7 +1272,7 @@ namespace SELSARO.SYDAFEN.DataAccess
         {
             // Parameters are added to a newly created command on each call, so repeated calls do
             // not accumulate duplicates.
-            loadCommand = CreateSqlCommand("[HB_ER_GetRateName]", connection);
+            SqlCommand loadCommand = CreateSqlCommand("[HB_ER_GetRateName]", connection);
             loadCommand.CommandType = CommandType.StoredProcedure;
             SqlParameterCollection parms = loadCommand.Parameters;
 
@@ -1308,7 +1314,7 @@ namespace SELSARO.SYDAFEN.DataAccess
         /// 
         public string GetCodeName( string code)
         {
-            loadCommand = CreateSqlCommand("[HB_CI_GetConsolidateItemByCode]", connection);
+            SqlCommand loadCommand = CreateSqlCommand("[HB_CI_GetConsolidateItemByCode]", connection);
             loadCommand.CommandType = CommandType.StoredProcedure;
             SqlParameterCollection parms = loadCommand.Parameters;
 
@@ -1354,6 +1360,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		public bool IsRecordChanged(string srcTable, string timeCondition)
 		{
 			int i = 0;
+			SqlCommand loadCommand = null;
 
 			try
 			{
