@@ -979,6 +979,15 @@ namespace SELSARO.SYDAFEN.DataAccess
 				// After this delete, only item rows that Update sends as inserts are saved. Any
 				// line missing from the data set is lost.
 				commandInsertSample2EliminationVoucherItemByVoucherID.ExecuteNonQuery();
+
+				// Every remaining line is sent as an insert, since the stored lines were just deleted.
+				foreach (DataRow itemRow in data.Tables["EliminationVoucherItem"].Rows)
+				{
+					if (itemRow.RowState == DataRowState.Modified)
+						itemRow.AcceptChanges();
+					if (itemRow.RowState == DataRowState.Unchanged)
+						itemRow.SetAdded();
+				}
  
 				//批量保存分录体数据
 				dsCommand.InsertCommand = insertVoucherItemCommand;
