@@ -194,11 +194,13 @@ namespace SELSARO.SYDAFEN.DataAccess
 
 		public  bool CreateFetchParameter(FetchParameterData fetchParameterData)
 		{
-			// Deleting first leaves each company with at most one settings row. Neither statement
-			// is in a transaction, so a failed insert leaves the company with none.
-			string sqlInsertCmd="delete from hb_fetchparameter where firmcode=@FirmCode "
+			// Deleting first leaves each company with at most one settings row. Both statements
+			// run in one transaction, so a failed insert also undoes the delete.
+			string sqlInsertCmd="set xact_abort on begin tran "
+								+"delete from hb_fetchparameter where firmcode=@FirmCode "
 								+"insert into hb_fetchparameter(appservername,datasourcename,accid,accdate,firmcode)"
-								+" values(@AppServerName,@DataSourceName,@AccID,@AccDate,@FirmCode)";
+								+" values(@AppServerName,@DataSourceName,@AccID,@AccDate,@FirmCode) "
+								+"commit tran";
 			SqlCommand cmd=null;
 			SqlConnection cnn=new SqlConnection(GetAccConnStr());
 			cmd=new SqlCommand(sqlInsertCmd,cnn);
