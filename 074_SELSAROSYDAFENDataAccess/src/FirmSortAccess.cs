@@ -213,7 +213,8 @@ namespace SELSARO.SYDAFEN.DataAccess
         /// <returns></returns>
         private SqlCommand GetInsertCommand(FirmSortData fsData)
         {
-            if (insertCommand == null)
+            if (insertCommand == null || (fsData.Tables["FirmSort"].Rows.Count > 0
+                && (insertCommand.CommandText == "HB_FS_InsertRoot") != (SYDAFENString.ToString(fsData.Tables["FirmSort"].Rows[0]["NodeProperty"]) == "R")))
             {
                 // Rows[0] must exist. An empty FirmSort table throws IndexOutOfRangeException
                 // here.
@@ -393,7 +394,8 @@ namespace SELSARO.SYDAFEN.DataAccess
         /// <returns></returns>
         private SqlCommand GetUpdateCommand(FirmSortData fsData)
         {
-            if (updateCommand == null)
+            if (updateCommand == null || (fsData.Tables["FirmSort"].Rows.Count > 0
+                && (updateCommand.CommandText == "HB_FS_UpdateRoot") != (SYDAFENString.ToString(fsData.Tables["FirmSort"].Rows[0]["NodeProperty"]) == "R")))
             {
                 DataRow row = fsData.Tables["FirmSort"].Rows[0];
                 string strNodeProperty = SYDAFENString.ToString(row["NodeProperty"]);
@@ -577,7 +579,7 @@ namespace SELSARO.SYDAFEN.DataAccess
         {
             try
             {
-                getSortStatusByIDCommand = this.UpdateFirmSortSatausCommand();
+                SqlCommand getSortStatusByIDCommand = this.UpdateFirmSortSatausCommand();
                 getSortStatusByIDCommand.Parameters[NODEID].Value = intSortID;
                 getSortStatusByIDCommand.Parameters[STATUS].Value = intStatus;
 
@@ -605,7 +607,8 @@ namespace SELSARO.SYDAFEN.DataAccess
         /// <returns></returns>
         private SqlCommand IsRepeatedCommand(int intType)
         {
-            if (isRepeatedCommand == null)
+            if (isRepeatedCommand == null || isRepeatedCommand.CommandText != (intType == SORT_NAME_REPEATED ? "HB_FS_IsSortNameRepeated"
+                : intType == NODE_NAME_REPEATED ? "HB_FS_IsNodeNameRepeated" : "HB_FS_IsNodeCodeRepeated"))
             {
                 if (intType == SORT_NAME_REPEATED)
                     isRepeatedCommand = CreateSqlCommand("HB_FS_IsSortNameRepeated", connection);
@@ -1039,7 +1042,7 @@ namespace SELSARO.SYDAFEN.DataAccess
             // The local adapter and connection hide the fields of the same name within this
             // method.
             SqlDataAdapter adapter = null;
-            SqlConnection connection = this.connection;
+            SqlConnection connection = new SqlConnection(GetAccConnStr());
             try
             {
                 adapter = new SqlDataAdapter(sql, connection);
