@@ -107,6 +107,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			command.Connection = new SqlConnection(GetAccConnStr());
 			SqlParameter param = new SqlParameter(SAMPLEID,SqlDbType.Int);
 			param.Value = sampleID;
+			command.Parameters.Clear();
 			command.Parameters.Add(param);
 			try
 			{
@@ -146,6 +147,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			command.Connection = new SqlConnection(GetAccConnStr());
 			SqlParameter param = new SqlParameter(SAMPLEID,SqlDbType.Int);
 			param.Value = sampleID;
+			command.Parameters.Clear();
 			command.Parameters.Add(param);
 			try
 			{
@@ -306,12 +308,19 @@ namespace SELSARO.SYDAFEN.DataAccess
 				if(operateType=="Basic" || operateType=="Complex")
 					dsCommand.InsertCommand.Connection.Close();
 			}
-			// Errors are looked for only in BasicIndex. When this branch is reached, BasicIndex
-			// must contain an error row.
+			// Errors are looked for in every table. The first error row found has its errors
+			// cleared.
 			if(data.HasErrors==true)
 			{
 				//数据校验失败
-				data.Tables["BasicIndex"].GetErrors()[0].ClearErrors();
+				foreach(DataTable table in data.Tables)
+				{
+					if(table.HasErrors)
+					{
+						table.GetErrors()[0].ClearErrors();
+						break;
+					}
+				}
 				return false;
 			}
 			data.AcceptChanges();
