@@ -71,8 +71,8 @@ namespace SELSARO.SYDAFEN.DataAccess
 
 			SqlParameter param = new SqlParameter(SAMPLEID, SqlDbType.Int);
 			param.Value = sampleID;
-			// Parameters are added to the reused command and never removed, so a second read on
-			// the same instance carries @SampleID twice.
+			// Parameters left on the reused command by an earlier read are cleared before adding.
+			command.Parameters.Clear();
 			command.Parameters.Add(param);
 
 			try
@@ -151,6 +151,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 
 			SqlCommand command = dsCommand.SelectCommand;
 			command.CommandText = "HB_IF_GetHasDefinedInvestFetchDataBySampleID";
+			command.Parameters.Clear();
 			command.CommandType = CommandType.StoredProcedure;//选择存储过程
 			command.Connection = GetPrivateConn(sampleID);
 
@@ -221,9 +222,12 @@ namespace SELSARO.SYDAFEN.DataAccess
 			}
 			catch (System.Exception)
 			{
-				// If the connection fails to open, myTransaction is still null here and Rollback
-				// throws before error 1031 is raised.
-				myTransaction.Rollback();
+				// If the connection fails to open, myTransaction is still null here and there is
+				// nothing to roll back.
+				if (myTransaction != null)
+				{
+					myTransaction.Rollback();
+				}
 				SELSARO.SYDAFEN.SystemFramework.UserException.CommonException exception = new SELSARO.SYDAFEN.SystemFramework.UserException.CommonException();
 				exception.FindErrorByNumber(UpdateDataFailedError);
 				throw exception;
