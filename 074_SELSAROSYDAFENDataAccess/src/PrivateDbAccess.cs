@@ -97,10 +97,10 @@ namespace SELSARO.SYDAFEN.DataAccess
 
             try
             {
-                // Insert, update and delete all share InsertCommand, and parameters are added on
-                // every call and never cleared, so a second call on the same instance sends the
-                // parameters from before as well.
+                // Insert, update and delete all share InsertCommand, so parameters from an earlier
+                // call on the same instance are cleared before the new ones are added.
                 SqlCommand cmd = dsCommand.InsertCommand;
+                cmd.Parameters.Clear();
                 cmd.CommandText = "HB_RE_InsertNewPrivateDb";
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.Add(new SqlParameter("@DbRegisterCode", dbRegisterCode));
@@ -167,6 +167,7 @@ namespace SELSARO.SYDAFEN.DataAccess
             {
                 SqlCommand cmd = dsCommand.InsertCommand;
                 cmd.CommandText = "HB_RE_UpdatePrivateDbByID";
+                cmd.Parameters.Clear();
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.Add(new SqlParameter("@DbRegisterID", privateDbID));
                 cmd.Parameters.Add(new SqlParameter("@DbRegisterCode", dbRegisterCode));
@@ -219,10 +220,11 @@ namespace SELSARO.SYDAFEN.DataAccess
             {
                 DataSet ds = new DataSet();
 
-                // Lookups share SelectCommand, and its parameters also build up across calls on
-                // the same instance.
+                // Lookups share SelectCommand, so its parameters from an earlier call on the same
+                // instance are cleared first.
                 SqlCommand cmd = dsCommand.SelectCommand;
                 cmd.CommandText = "HB_RE_GetPrivateDbByID";
+                cmd.Parameters.Clear();
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.Add(new SqlParameter("@PrivateDbID", privateDbID));
 
@@ -253,6 +255,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 
                 SqlCommand cmd = dsCommand.SelectCommand;
                 cmd.CommandText = "HB_RE_GetDBFirmsByDBCode";
+                cmd.Parameters.Clear();
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.Add(new SqlParameter("@PrivateDbCode", privateDbCode));
 
@@ -282,6 +285,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 
                 SqlCommand cmd = dsCommand.SelectCommand;
                 cmd.CommandText = "HB_RE_GetPrivateDBList";
+                cmd.Parameters.Clear();
                 cmd.CommandType = CommandType.StoredProcedure;
                 dsCommand.Fill(privateDbData);
 
@@ -309,6 +313,7 @@ namespace SELSARO.SYDAFEN.DataAccess
             {
                 SqlCommand cmd = dsCommand.InsertCommand;
                 cmd.CommandText = "HB_RE_DeletePrivateDbByID";
+                cmd.Parameters.Clear();
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.Add(new SqlParameter("@PrivateDbID", privateDbID));
 
