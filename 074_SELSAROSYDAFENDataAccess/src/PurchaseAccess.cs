@@ -79,9 +79,9 @@ namespace SELSARO.SYDAFEN.DataAccess
 					}
 					catch(Exception dbErr) 
 					{
-						// If a paged fill fails, the method returns null instead of raising error
+						// If a paged fill fails, the error is passed on and reported as error
 						// 3510.
-						p = null;
+						throw;
 					}
 				}
 			}
