@@ -173,6 +173,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		public bool UpdateSurfaceData(SurfaceData ds,string sampleID)
 		{
+			adapter.TableMappings.Clear();
 			adapter.TableMappings.Add("Table", ds.Tables["Surface"].TableName);
 				
 			adapter.UpdateCommand			= GetUpdateCommand(ds,sampleID);
@@ -260,6 +261,8 @@ namespace SELSARO.SYDAFEN.DataAccess
 			try 
 			{
 				deleteCommand = GetDeleteCommand(sampleID,surfaceID,stamp);
+				deleteCommand.Parameters["@SurfaceID"].Value = surfaceID;
+				deleteCommand.Parameters["@stamp"].Value = stamp;
 				if(deleteCommand.Connection.State != System.Data.ConnectionState.Open)
 					deleteCommand.Connection.Open();
 				
@@ -414,10 +417,12 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		public SurfaceData GetSurfaceData(string sampleID,string SurfaceID)
 		{
+			adapter.TableMappings.Clear();
 			adapter.TableMappings.Add("Table", "Surface"); 
 			SurfaceData ds = new SurfaceData(); 
 
 			adapter.SelectCommand = this.GetLoadSurfaceDataCommand(sampleID); 
+			loadCommand = null;
 
 			try 
 			{
@@ -458,6 +463,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			DataSet dsProcessStamp = new DataSet();
 
 			adapter.SelectCommand = this.GetLoadProcessStampCommand(sampleID);
+			loadCommand = null;
 
 			try 
 			{
@@ -485,7 +491,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		private SqlCommand GetLoadSurfaceDataByPeriodCommand(string sampleID)
 		{
 
-			if (loadCommand==null)
+			if (loadCommand==null || loadCommand.CommandText != "HB_RP_Get"+sampleID+"SurfaceDataByPeriod")
 			{
 				loadCommand = CreateSqlCommand("HB_RP_Get"+sampleID+"SurfaceDataByPeriod",GetPrivateConn(Int32.Parse(sampleID)));
 				loadCommand.CommandType = CommandType.StoredProcedure;
@@ -505,10 +511,12 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		public SurfaceData GetSurfaceData(string sampleID,string firmCode,string period, string version)
 		{
+			adapter.TableMappings.Clear();
 			adapter.TableMappings.Add("Table", "Surface"); 
 			SurfaceData ds = new SurfaceData(); 
 
 			adapter.SelectCommand = this.GetLoadSurfaceDataByPeriodCommand(sampleID); 
+			loadCommand = null;
 
 			try 
 			{
@@ -549,10 +557,12 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		public bool IsExist(string sampleID,string period, string reportFirmCode)
 		{
+			adapter.TableMappings.Clear();
 			adapter.TableMappings.Add("Table", "Surface"); 
 			SurfaceData ds = new SurfaceData(); 
 
 			adapter.SelectCommand = this.GetLoadIsExistDataCommand(sampleID); 
+			loadCommand = null;
 
 			try 
 			{
@@ -625,9 +635,11 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		public bool InsertSurfaceData(SurfaceData ds,string sampleID)
 		{
+			adapter.TableMappings.Clear();
 			adapter.TableMappings.Add("Table", "Surface");
 				
 			adapter.InsertCommand			= GetInsertSurfaceDataCommand(sampleID);
+			insertCommand = null;
 			try 
 			{ 
 				adapter.Update(ds,"Surface");
@@ -717,6 +729,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		public string GetCoorAliasList(string sampleID) 
 		{
+			adapter.TableMappings.Clear();
 			adapter.TableMappings.Add("Table", "CoorAlias");
 
 			DataSet ds = new DataSet();
@@ -724,6 +737,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			try 
 			{
 				adapter.SelectCommand = GetLoadCoorAliasListCommand();
+				loadCommand = null;
 				adapter.SelectCommand.Parameters["@SampleID"].Value = sampleID;
 				adapter.Fill(ds);
 				return TransferTable(ds);
@@ -809,6 +823,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			adapter.TableMappings.Add("Table", "Trade");
 				
 			adapter.InsertCommand        = GetInsertTradeCommand(sampleID);
+			insertCommand = null;
 
 			try 
 			{
@@ -888,6 +903,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			adapter.TableMappings.Add("Table", "Sell");
 				
 			adapter.InsertCommand        = GetInsertSellCommand(sampleID);
+			insertCommand = null;
 
 			try 
 			{
@@ -976,6 +992,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			adapter.TableMappings.Add("Table", "Invest");
 				
 			adapter.InsertCommand        = GetInsertInvestCommand(sampleID);
+			insertCommand = null;
 
 			try 
 			{
@@ -1046,6 +1063,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			adapter.TableMappings.Add("Table", "ReadyRate");
 				
 			adapter.InsertCommand        = GetInsertReadyRateCommand(sampleID);
+			insertCommand = null;
 
 			try 
 			{
@@ -1097,10 +1115,12 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		public TradeData GetTradeData(string sampleID,string surfaceID) 
 		{
+			adapter.TableMappings.Clear();
 			adapter.TableMappings.Add("Table", "Trade"); 
 			TradeData ds = new TradeData(); 
 
 			adapter.SelectCommand = GetLoadTradeDataCommand(sampleID);
+			loadCommand = null;
 
 			try 
 			{
@@ -1146,10 +1166,12 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		public SellData GetSellData(string sampleID,string surfaceID) 
 		{
+			adapter.TableMappings.Clear();
 			adapter.TableMappings.Add("Table", "Sell"); 
 			SellData ds = new SellData(); 
 
 			adapter.SelectCommand = GetLoadSellDataCommand(sampleID);
+			loadCommand = null;
 
 			try 
 			{
@@ -1195,10 +1217,12 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		public InvestData GetInvestData(string sampleID,string surfaceID) 
 		{
+			adapter.TableMappings.Clear();
 			adapter.TableMappings.Add("Table", "Invest"); 
 			InvestData ds = new InvestData(); 
 
 			adapter.SelectCommand = GetLoadInvestDataCommand(sampleID);
+			loadCommand = null;
 
 			try 
 			{
@@ -1245,10 +1269,12 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		public ReadyRateData GetReadyRateData(string sampleID,string surfaceID) 
 		{
+			adapter.TableMappings.Clear();
 			adapter.TableMappings.Add("Table", "ReadyRate"); 
 			ReadyRateData ds = new ReadyRateData(); 
 
 			adapter.SelectCommand = GetLoadReadyRateDataCommand(sampleID);
+			loadCommand = null;
 
 			try 
 			{
@@ -1293,10 +1319,12 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		public ReportFirmListData GetReportFirmListForPeriod(string surfaceID, string sampleID) 
 		{
+			adapter.TableMappings.Clear();
 			adapter.TableMappings.Add("Table", "ReportFirmList"); 
 			ReportFirmListData ds = new ReportFirmListData();
 			
 			adapter.SelectCommand = GetLoadReportFirmListForPeriodCommand(sampleID);
+			loadCommand = null;
 
 			try 
 			{
@@ -1708,10 +1736,12 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		public TradeData GetPeriodTradeData(string sampleID, string period, string state) 
 		{
+			adapter.TableMappings.Clear();
 			adapter.TableMappings.Add("Table", "Trade"); 
 			TradeData ds = new TradeData(); 
 
 			adapter.SelectCommand = GetLoadPeriodTradeDataCommand(sampleID);
+			loadCommand = null;
 
 			try 
 			{
@@ -1760,10 +1790,12 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		public SellData GetPeriodSellData(string sampleID, string period, string state) 
 		{
+			adapter.TableMappings.Clear();
 			adapter.TableMappings.Add("Table", "Sell"); 
 			SellData ds = new SellData(); 
 
 			adapter.SelectCommand = GetLoadPeriodSellDataCommand(sampleID);
+			loadCommand = null;
 
 			try 
 			{
@@ -1812,10 +1844,12 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		public InvestData GetPeriodInvestData(string sampleID, string period, string state) 
 		{
+			adapter.TableMappings.Clear();
 			adapter.TableMappings.Add("Table", "Invest"); 
 			InvestData ds = new InvestData(); 
 
 			adapter.SelectCommand = GetLoadPeriodInvestDataCommand(sampleID);
+			loadCommand = null;
 
 			try 
 			{
@@ -1864,10 +1898,12 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		public ReadyRateData GetPeriodReadyRateData(string sampleID, string period, string state) 
 		{
+			adapter.TableMappings.Clear();
 			adapter.TableMappings.Add("Table", "ReadyRate"); 
 			ReadyRateData ds = new ReadyRateData(); 
 
 			adapter.SelectCommand = GetLoadPeriodReadyRateDataCommand(sampleID);
+			loadCommand = null;
 
 			try 
 			{
@@ -2254,7 +2290,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			}
 
 			//如果传入两个期间且期初小于期末，则指标从大到小显示;如果传入两个期间且期初大于期末,则指标顺序显示，没有传入两个期间则期初则直接显示期初
-			if(periodArray[0].Equals(periodArray[1]))
+			if(periodArray.Length < 2 || periodArray[0].Equals(periodArray[1]))
 			{
 				commandText=commandText+" WHERE (Surface_"+sampleID+".TypeValue = '"+ SqlText(periodArray[0]) + "') "
 					+ "AND (Surface_"+sampleID+".Version in" 
@@ -3527,6 +3563,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		public DataSet GetCorrAliasData(string sampleID) 
 		{
+			adapter.TableMappings.Clear();
 			adapter.TableMappings.Add("Table", "CoorAlias");
 
 			DataSet ds = new DataSet();
@@ -3534,6 +3571,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			try 
 			{
 				adapter.SelectCommand = GetLoadCoorAliasListCommand();
+				loadCommand = null;
 				adapter.SelectCommand.Parameters["@SampleID"].Value = sampleID;
 				adapter.Fill(ds);
 				return ds;
@@ -3553,6 +3591,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		public DataSet GetConsolidateCorrAliasData(string sampleID)
 		{
+			adapter.TableMappings.Clear();
 			adapter.TableMappings.Add("Table", "CoorAlias");
 
 			DataSet ds = new DataSet();
