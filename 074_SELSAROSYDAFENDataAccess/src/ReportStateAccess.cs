@@ -361,10 +361,15 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		private SqlCommand GetUpdateCommand(string sampleID, string surfaceID, string status, string stamp)
 		{
-			// Built only once per instance, so later calls reuse the procedure name and connection
-			// of the first sampleID, whatever sampleID they pass.
-			if(updateCommand == null)
+			// Built once and reused while sampleID stays the same; a different sampleID rebuilds
+			// the command with that sample's procedure name and connection.
+			if(updateCommand == null || updateCommand.CommandText != "HB_RP_Set" + sampleID + "Data")
 			{
+				if(updateCommand != null)
+				{
+					if(updateCommand.Connection != null) updateCommand.Connection.Dispose();
+					updateCommand.Dispose();
+				}
 				// The procedure name follows the sample, so sampleID "3" calls HB_RP_Set3Data.
 				updateCommand = CreateSqlCommand("HB_RP_Set" + sampleID + "Data", GetPrivateConn(int.Parse(sampleID)));
 				updateCommand.CommandType = CommandType.StoredProcedure;
