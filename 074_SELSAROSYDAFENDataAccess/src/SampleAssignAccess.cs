@@ -357,8 +357,8 @@ namespace SELSARO.SYDAFEN.DataAccess
         {
             // 创建缓存
             SampleAssignData SampleAssignData = new SampleAssignData();
-            // The firm filter sits in the ON clause of a left join. Samples of other firms are
-            // still returned, only with null assignment columns.
+            // The firm filter sits in the WHERE clause, so only samples of that firm are
+            // returned.
             string sqlText = @"SELECT DISTINCT
 		so.ReportNotice, 
         so.assigntime, 
@@ -375,7 +375,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 	and sa.Apply = 'T'
     left JOIN (select SampleID,ReportNotice,Hypo_FirmCode,IsMustAudite,OperatorId,assigntime from HB_SampleOperate a where sampleoperateid in (select top 1 
 		sampleoperateid from HB_SampleOperate c where a.sampleid=c.sampleid order by assigntime desc)) so 
-  ON sa.SampleAttribID = so.SampleID and sa.FirmCode=" + ASSIGN_FIRM_CODE;
+  ON sa.SampleAttribID = so.SampleID WHERE sa.FirmCode=" + ASSIGN_FIRM_CODE;
             SqlDataAdapter selectAdapter = null;
             try
             {
