@@ -822,7 +822,8 @@ namespace SELSARO.SYDAFEN.DataAccess
 			adapter.SelectCommand=cmd;
 			// Maps the unnamed first result set to SampleAttrib, so Fill(data) loads it into that
 			// table.
-			adapter.TableMappings.Add("Table","SampleAttrib");
+			if(!adapter.TableMappings.Contains("Table"))
+				adapter.TableMappings.Add("Table","SampleAttrib");
 			try
 			{
 				adapter.Fill(data);
