@@ -156,6 +156,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// </summary>
 		private void CreateDbMapping()
 		{
+			adapter.TableMappings.Clear();
             //CellContent单元格内容表
 			adapter.TableMappings.Add("Table","CellContent");
             //SampleAlias样表函数引用表
@@ -749,8 +750,9 @@ namespace SELSARO.SYDAFEN.DataAccess
 			parameter = cmd.Parameters.Add(SAMPLEATTRIBID,SqlDbType.Int);
 			parameter.Value=SampleAttribID;
 			adapter.SelectCommand=cmd;
-			// Mappings pile up on the shared adapter. A second call on the same instance adds
-			// "Table" again and throws, because the name is already mapped.
+			// Mappings left on the shared adapter by an earlier read are cleared first, so
+			// "Table" can be mapped again.
+			adapter.TableMappings.Clear();
 			adapter.TableMappings.Add("Table","SampleAlias");
 			adapter.TableMappings.Add("Table1","SheetAttrib");
 			try
@@ -794,6 +796,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			parameter.Value = sampleID==null ? string.Empty : sampleID;
 			cmd.Connection=cnn;
 			adapter.SelectCommand = cmd;
+			adapter.TableMappings.Clear();
 			adapter.TableMappings.Add("Table","SheetAttrib");
 			try
 			{
@@ -947,13 +950,13 @@ namespace SELSARO.SYDAFEN.DataAccess
 			string strSql="declare @strSheetIDs varchar(8000) "+
 				"select @strSheetIDs='' "+
 				"select @strSheetIDs = @strSheetIDs " +
-				" + convert(varchar,(right(name,len(name)-len(@TablePrefix)))) + ',' from sysobjects where name like @TablePrefix + '%' "+
+				" + convert(varchar,(right(name,len(name)-len(@TablePrefix)))) + ',' from sysobjects where name like replace(@TablePrefix,'_','[_]') + '%' "+
 				"select @strSheetIDs";
 			SqlConnection cnnPrivate	=GetPrivateDbConnection(SampleAttribID);
 			SqlCommand cmd = new SqlCommand(strSql, cnnPrivate);
 			parameter = cmd.Parameters.Add("@TablePrefix", SqlDbType.NVarChar, 128);
-			// LIKE treats "_" as a single-character wildcard, so this prefix can also match names
-			// where other characters stand in those positions.
+			// LIKE treats "_" as a single-character wildcard, so each "_" in the prefix is
+			// bracketed in the query to match only itself.
 			parameter.Value = "Content_"+SampleAttribID+"_";
 			try
 			{
@@ -2045,10 +2048,6 @@ AS
  WHERE SurfaceID = @SurfaceID and SurfaceID in (
  SELECT SurfaceID from Process_"+SampleAttribID+@" where
  RTRIM(CONVERT(nchar,CONVERT(datetime,Process_"+SampleAttribID+@".ProcessStamp),121)) = @stamp )
-    DELETE FROM Process_"+SampleAttribID+@"
- WHERE SurfaceID = @SurfaceID and SurfaceID in (
- SELECT SurfaceID from Process_"+SampleAttribID+@" where
- RTRIM(CONVERT(nchar,CONVERT(datetime,Process_"+SampleAttribID+@".ProcessStamp),121)) = @stamp )
 ";
 			System.Data.DataTable dtAlias = data.Tables["SampleAlias"];
 			int sheetID=-1,i=0;
@@ -2100,6 +2099,11 @@ SELECT SurfaceID from Process_"+SampleAttribID+@" where
 RTRIM(CONVERT(nchar,CONVERT(datetime,Process_"+SampleAttribID+@".ProcessStamp),121)) = @stamp )
 ";
 			}
+			sqlStr+="    DELETE FROM Process_"+SampleAttribID+@"
+ WHERE SurfaceID = @SurfaceID and SurfaceID in (
+ SELECT SurfaceID from Process_"+SampleAttribID+@" where
+ RTRIM(CONVERT(nchar,CONVERT(datetime,Process_"+SampleAttribID+@".ProcessStamp),121)) = @stamp )
+";
 			sqlStr+=" \nCOMMIT TRANSACTION \n  RETURN')\n ";
 
 			return sqlStr;
@@ -2454,11 +2458,6 @@ AS
 AS 
      BEGIN TRANSACTION
  ";
-			sqlStr=sqlStr+@"DELETE FROM Surface_"+sampleID+@"
-	WHERE Surface_"+sampleID+@".SurfaceID in 
-		(Select Surface_"+sampleID+@".SurfaceID from Surface_"+sampleID+@"
-		WHERE (Surface_"+sampleID+@".Version in (@Version1,@Version2,@Version3,@Version4,@Version5)))
-";
 			System.Data.DataTable dtAlias = data.Tables["SampleAlias"];
 			int sheetID=-1,i=0;
 			for(;i<dtAlias.Rows.Count;i++)
@@ -2474,6 +2473,11 @@ AS
 ";
 				}
 			}
+			sqlStr+=@"DELETE FROM Surface_"+sampleID+@"
+	WHERE Surface_"+sampleID+@".SurfaceID in 
+		(Select Surface_"+sampleID+@".SurfaceID from Surface_"+sampleID+@"
+		WHERE (Surface_"+sampleID+@".Version in (@Version1,@Version2,@Version3,@Version4,@Version5)))
+";
 			sqlStr+=" \nCOMMIT TRANSACTION \n  RETURN')\n ";
 			return sqlStr;
 		}
@@ -2781,7 +2785,7 @@ AS
 SET NOCOUNT ON
 BEGIN TRANSACTION
     INSERT EliminationVoucher_"+sampleID+@"(ConsolidateInstanceID,VoucherCode,VoucherSort,EliminationRelateID,Status,
-DateFill,Filler,FirmCode,FirmName)
+DateFill,Filler,FirmCode,FirmName,During)
     SELECT
   @ConsolidateInstanceID,
 	 @VoucherCode,
@@ -2791,7 +2795,8 @@ DateFill,Filler,FirmCode,FirmName)
   @DateFill,
   @Filler,
   @FirmCode,
-  @FirmName
+  @FirmName,
+  @During
 SELECT SCOPE_IDENTITY() as EliminationVoucherID
 SELECT  @VoucherTimeStamp = RTRIM(CONVERT(nchar,CONVERT(datetime,@@DBTS),121))
 COMMIT TRANSACTION
