@@ -290,7 +290,14 @@ namespace SELSARO.SYDAFEN.DataAccess
 					// ExecuteNonQuery needs an open connection, unlike Fill, which opens one
 					// itself.
 					if (commLocal.Connection.State == ConnectionState.Closed) commLocal.Connection.Open();
-					intValue = commLocal.ExecuteNonQuery();
+					try
+					{
+						intValue = commLocal.ExecuteNonQuery();
+					}
+					finally
+					{
+						commLocal.Connection.Close();
+					}
 					// Success means exactly one row was affected; zero or several rows give false.
 					if (intValue == 1) return true;
 						return false;
@@ -352,7 +359,15 @@ namespace SELSARO.SYDAFEN.DataAccess
 				commLocal.Parameters.Add(new SqlParameter("@Offline", offline));
 
 				if (commLocal.Connection.State == ConnectionState.Closed) commLocal.Connection.Open();
-				int intValue = commLocal.ExecuteNonQuery();
+				int intValue;
+				try
+				{
+					intValue = commLocal.ExecuteNonQuery();
+				}
+				finally
+				{
+					commLocal.Connection.Close();
+				}
 				// Only exactly one updated row counts as success.
 				if (intValue == 1) return true;
 					return false;
@@ -386,7 +401,15 @@ namespace SELSARO.SYDAFEN.DataAccess
 				commLocal.Parameters.Add(new SqlParameter("@SessionID", sessionID));
 
 				if (commLocal.Connection.State == ConnectionState.Closed) commLocal.Connection.Open();
-				int intValue = commLocal.ExecuteNonQuery();
+				int intValue;
+				try
+				{
+					intValue = commLocal.ExecuteNonQuery();
+				}
+				finally
+				{
+					commLocal.Connection.Close();
+				}
 				// Any number of deleted rows above zero counts as success, so a session with
 				// several rows is also accepted.
 				return (intValue >= 1);
@@ -445,7 +468,15 @@ namespace SELSARO.SYDAFEN.DataAccess
 				if (commLocal.Connection.State == ConnectionState.Closed) commLocal.Connection.Open();
 				// The cast needs the procedure's first column to be an int; a null or empty result
 				// would throw here.
-				int result = (int)commLocal.ExecuteScalar();
+				int result;
+				try
+				{
+					result = (int)commLocal.ExecuteScalar();
+				}
+				finally
+				{
+					commLocal.Connection.Close();
+				}
 				return (result >= 1);
 			}
 			catch(Exception ex)
@@ -478,7 +509,15 @@ namespace SELSARO.SYDAFEN.DataAccess
 
                 if (commLocal.Connection.State == ConnectionState.Closed) commLocal.Connection.Open();
                 // One or more rows for the session count as a re-login.
-                int result = (int)commLocal.ExecuteScalar();
+                int result;
+                try
+                {
+                    result = (int)commLocal.ExecuteScalar();
+                }
+                finally
+                {
+                    commLocal.Connection.Close();
+                }
                 return (result >= 1);
             }
             catch (Exception ex)
