@@ -108,6 +108,12 @@ namespace SELSARO.SYDAFEN.DataAccess
 						dsCommand.UpdateCommand.Connection.Dispose();
 					dsCommand.UpdateCommand.Dispose();
 				}
+				if (dsCommand.DeleteCommand != null)
+				{
+					if (dsCommand.DeleteCommand.Connection != null)
+						dsCommand.DeleteCommand.Connection.Dispose();
+					dsCommand.DeleteCommand.Dispose();
+				}
 				dsCommand.Dispose();
 				dsCommand = null;
 			}
@@ -128,6 +134,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				DataSet callSetsDs=new DataSet();
 				SqlCommand sqlCommand = dsCommand.InsertCommand;
 				sqlCommand.CommandText = @"HB_RE_InserTaskInfo";
+				sqlCommand.Parameters.Clear();
 				sqlCommand.CommandType = CommandType.StoredProcedure;			
 
 				sqlCommand.Parameters.Add("@TaskID", taskId);
@@ -187,6 +194,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				DataSet callSetsDs=new DataSet();
 				SqlCommand sqlCommand = dsCommand.InsertCommand;
 				sqlCommand.CommandText = @"HB_RE_DeleteTaskInfo";
+				sqlCommand.Parameters.Clear();
 				sqlCommand.CommandType = CommandType.StoredProcedure;		
 				
 				sqlCommand.Parameters.Add("@TaskID", taskId);				
@@ -225,6 +233,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				DataSet callSetsDs=new DataSet();
 				SqlCommand sqlCommand = dsCommand.InsertCommand;
 				sqlCommand.CommandText = @"HB_RE_UpdateTaskStatus";
+				sqlCommand.Parameters.Clear();
 				sqlCommand.CommandType = CommandType.StoredProcedure;		
 				
 				sqlCommand.Parameters.Add("@TaskID", taskId);		
@@ -265,6 +274,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				DataSet callSetsDs=new DataSet();
 				SqlCommand sqlCommand = dsCommand.InsertCommand;
 				sqlCommand.CommandText = @"HB_RE_AdjustTaskPriority";
+				sqlCommand.Parameters.Clear();
 				sqlCommand.CommandType = CommandType.StoredProcedure;
 				sqlCommand.Parameters.Add("@TaskID", taskId);				
 				sqlCommand.Parameters.Add("@NewPriority", newPriority);				
@@ -304,6 +314,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				todoTaskSet = new DataSet();
 				sqlCommand = dsCommand.SelectCommand;
 				sqlCommand.CommandText = @"HB_RE_GetTaskToExecute";
+				sqlCommand.Parameters.Clear();
 				sqlCommand.CommandType = CommandType.StoredProcedure;				
 				try 
 				{
@@ -351,6 +362,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				queryDs = new DataSet();
 				sqlCommand = dsCommand.SelectCommand;
 				sqlCommand.CommandText = @"HB_RE_RetriveSubmittedBy";
+				sqlCommand.Parameters.Clear();
 				sqlCommand.CommandType = CommandType.StoredProcedure;				
 								
 				try 
@@ -482,6 +494,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				queryDs = new DataSet();
 				sqlCommand = dsCommand.SelectCommand;
 				sqlCommand.CommandText = @"HB_RE_GetAllUndoTasks";
+				sqlCommand.Parameters.Clear();
 				sqlCommand.CommandType = CommandType.StoredProcedure;				
 								
 				try 
@@ -524,6 +537,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				queryDs = new DataSet();
 				sqlCommand = dsCommand.SelectCommand;
 				sqlCommand.CommandText = @"HB_RE_GetAllSubmittedTasks";
+				sqlCommand.Parameters.Clear();
 				sqlCommand.CommandType = CommandType.StoredProcedure;				
 								
 				try 
@@ -566,6 +580,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				taskInfoDs = new DataSet();
 				sqlCommand = dsCommand.SelectCommand;
 				sqlCommand.CommandText = @"HB_RE_RetriveTaskInfo";
+				sqlCommand.Parameters.Clear();
 				sqlCommand.CommandType = CommandType.StoredProcedure;
 				sqlCommand.Parameters.Add("@TaskID",taskId);				
 
@@ -606,6 +621,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				DataSet callSetsDs=new DataSet();
 				SqlCommand sqlCommand = dsCommand.InsertCommand;
 				sqlCommand.CommandText = @"HB_RE_CanDeleteTaskByID";
+				sqlCommand.Parameters.Clear();
 				sqlCommand.CommandType = CommandType.StoredProcedure;		
 				
 				sqlCommand.Parameters.Add("@ID", ID);
@@ -651,6 +667,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				queryDs = new DataSet();
 				sqlCommand = dsCommand.SelectCommand;
 				sqlCommand.CommandText = @"HB_RE_RetriveQueueInfo";
+				sqlCommand.Parameters.Clear();
 				sqlCommand.CommandType = CommandType.StoredProcedure;		
 				sqlCommand.Parameters.Add("@TimeSpanId",TimeSpanId);
 								
@@ -691,6 +708,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				queryDs = new DataSet();
 				sqlCommand = dsCommand.SelectCommand;
 				sqlCommand.CommandText = @"HB_RE_RetriveAllTimeSpan";
+				sqlCommand.Parameters.Clear();
 				sqlCommand.CommandType = CommandType.StoredProcedure;				
 								
 				try 
@@ -730,6 +748,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				DataSet callSetsDs=new DataSet();
 				SqlCommand sqlCommand = dsCommand.SelectCommand;
 				sqlCommand.CommandText = @"HB_RE_UpdateQueueInfo";
+				sqlCommand.Parameters.Clear();
 				sqlCommand.CommandType = CommandType.StoredProcedure;		
 				
 				sqlCommand.Parameters.Add("@TimeSpanId", timeSpanId);
@@ -771,6 +790,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				DataSet callSetsDs=new DataSet();
 				SqlCommand sqlCommand = dsCommand.DeleteCommand;
 				sqlCommand.CommandText = @"HB_RE_DeleteTimeSpan";
+				sqlCommand.Parameters.Clear();
 				sqlCommand.CommandType = CommandType.StoredProcedure;		
 				
 				sqlCommand.Parameters.Add("@TimeSpanId", timeSpanId);				
@@ -813,6 +833,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				queryDs = new DataSet();
 				sqlCommand = dsCommand.SelectCommand;
 				sqlCommand.CommandText = @"HB_RE_InsertQueueInfo";
+				sqlCommand.Parameters.Clear();
 				sqlCommand.CommandType = CommandType.StoredProcedure;
 				sqlCommand.Parameters.Add("@StartTime", startTime);
 				sqlCommand.Parameters.Add("@EndTime", endTime);
