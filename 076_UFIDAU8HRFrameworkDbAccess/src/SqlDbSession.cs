@@ -223,6 +223,8 @@ namespace UFIDA.U8.HR.Framework.DbAccess
 			{
 				SqlCommand mySqlCommand = new SqlCommand(tmpSqlString, this._Connection);
                 mySqlCommand.CommandTimeout = TIMEOUT;
+				if (_Transaction != null)
+					mySqlCommand.Transaction = this._Transaction;
 				SqlDataReader mySqlDataReader = mySqlCommand.ExecuteReader(CommandBehavior.SchemaOnly);
 
 				DataTable myDataTable = mySqlDataReader.GetSchemaTable();
@@ -309,7 +311,9 @@ namespace UFIDA.U8.HR.Framework.DbAccess
 
 			if (pageSize == 0 && pageIndex == 0)
 			{
-				sql = string.Format("select {0} from {1} where {2} order by {3}", select, from, where, orderBy);
+				sql = string.Format("select {0} from {1} where {2}", select, from, where);
+				if (!string.IsNullOrEmpty(orderBy))
+					sql += " order by " + orderBy;
 			}
 			else
 			{
@@ -369,7 +373,9 @@ namespace UFIDA.U8.HR.Framework.DbAccess
 
 			if (pageSize == 0 && pageIndex == 0)
 			{
-				sql = string.Format("select {0} from {1} where {2} order by {3}", select, from, where, orderBy);
+				sql = string.Format("select {0} from {1} where {2}", select, from, where);
+				if (!string.IsNullOrEmpty(orderBy))
+					sql += " order by " + orderBy;
 			}
 			else
 			{
