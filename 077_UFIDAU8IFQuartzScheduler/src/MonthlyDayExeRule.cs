@@ -145,8 +145,8 @@ namespace UFIDA.U8.IF.QuartzScheduler
 
         public DateTime GetStartDateTime(int theYear, int theMonth)
         {
-            // StartDay is used here without clamping to the month length.
-            DateTime tempDateTime = new DateTime(theYear, theMonth, StartDay);
+            // StartDay is clamped to the month length, and day 0 gives the last day.
+            DateTime tempDateTime = new DateTime(theYear, theMonth, DateTimeExtensionHelper.GetRealDay(StartDay, DateTime.DaysInMonth(theYear, theMonth)));
             return tempDateTime.Date.Add(DayOfMonths[StartDay].DailyFrequency.StartAt);
         }
 
