@@ -44,9 +44,9 @@ namespace UFIDA.U8.IF.QuartzScheduler
 			//如果是首次初始化,
 			if(_taskStateContext.IsNullForNextActionDateTime)
 			{
-				// At or before the first month, the run lands in the first month of this year. For
+				// Before the first month, the run lands in the first month of this year. For
 				// example, points 3 and 9 in February give March of this year.
-				if(_taskStateContext.CurrentDateTime.Month <= StartMonth)
+				if(_taskStateContext.CurrentDateTime.Month < StartMonth)
 				{
 					return this._monthPoints[StartMonth].GetStartDateTime(this._taskStateContext.CurrentDateTime.Year,StartMonth);
 				}
