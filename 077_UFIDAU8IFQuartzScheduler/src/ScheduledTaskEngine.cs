@@ -117,6 +117,7 @@ namespace UFIDA.U8.IF.QuartzScheduler
         /// </summary>
         private void _StartThread()
         {
+            this._stopEvent.Reset();
             this._startEvent.Set();
             //用线程实现计时调用
             this._workThread = new Thread(new ThreadStart(_ThreadRun));
@@ -237,6 +238,7 @@ namespace UFIDA.U8.IF.QuartzScheduler
             {
                 if (this._taskHandleThreadPool != null)
                     this._taskHandleThreadPool.Dispose();
+                this._taskHandleThreadPool = null;
             }
             catch (Exception ex)
             {
@@ -358,6 +360,9 @@ namespace UFIDA.U8.IF.QuartzScheduler
         /// </summary>
         public void Start()
         {
+            // Stop disposes the task pool, so a start after a stop makes a new one.
+            if (this._taskHandleThreadPool == null)
+                this._InitTaskThread();
             //启动监控引擎
             if (this._engineType == "timer")
             {
