@@ -353,9 +353,9 @@ namespace UFIDA.U8.IF.QuartzScheduler
                                 {
                                     int weekNum = dayOfWk.SequenceForMonth;
                                     if (weekNum == END_DAY_OF_MONTH
-                                        || weekNum > maxWeekNum)
+                                        || weekNum > newMonthMaxWeekNum)
                                     {
-                                        weekNum = maxWeekNum;
+                                        weekNum = newMonthMaxWeekNum;
                                     }
                                     nextMinDay = DateTimeExtensionHelper.GetDayOfMonthByDayOfWeekNum(
                                     weekNum, dayOfWk.OccurAt, newMonth);
@@ -616,9 +616,9 @@ namespace UFIDA.U8.IF.QuartzScheduler
                             {
                                 int weekNum = dayOfWk.SequenceForMonth;
                                 if (weekNum == END_DAY_OF_MONTH
-                                    || weekNum > maxWeekNum)
+                                    || weekNum > newMonthMaxWeekNum)
                                 {
-                                    weekNum = maxWeekNum;
+                                    weekNum = newMonthMaxWeekNum;
                                 }
                                 nextMinDay = DateTimeExtensionHelper.GetDayOfMonthByDayOfWeekNum(
                                 weekNum, dayOfWk.OccurAt, newMonth);
@@ -631,7 +631,7 @@ namespace UFIDA.U8.IF.QuartzScheduler
                             {
                                 //  转为上月
                                 nextMinDay = DateTimeExtensionHelper.GetDayOfMonthByDayOfWeekNum(
-                                    endWeekNum, lastDayOfWk.OccurAt, newMonth);
+                                    (EndWeekNum == END_DAY_OF_MONTH || EndWeekNum > newMonthMaxWeekNum) ? newMonthMaxWeekNum : EndWeekNum, lastDayOfWk.OccurAt, newMonth);
 
                                 var result = new DateTime(newMonth.Year, newMonth.Month, nextMinDay);
                                 return result.Date.Add(lastDayOfWk.DailyFrequency.StartAt);
