@@ -127,7 +127,7 @@ namespace UFIDA.U8.IF.QuartzScheduler
                 // Today's weekday is later than the previous planned run's weekday.
                 if (_taskStateContext.CurrentDateTime.DayOfWeek > _taskStateContext.NextActionDateTime.DayOfWeek)
                 {
-                    if (_maxWeekPoint > (int)_taskStateContext.CurrentDateTime.DayOfWeek)
+                    if (_maxWeekPoint >= (int)_taskStateContext.CurrentDateTime.DayOfWeek)
                     {//上一次执行时间日期小于下一次执行的日期时
                         int theCurrentWeek = (int)_taskStateContext.CurrentDateTime.DayOfWeek;
                         if (_weekPoints.ContainsKey(theCurrentWeek))
@@ -172,7 +172,7 @@ namespace UFIDA.U8.IF.QuartzScheduler
                     }
                     else
                     {
-                        // Today is at or after the latest point, so the next run is in the next
+                        // Today is after the latest point, so the next run is in the next
                         // cycle.
                         nextWeek = true;
                         nextIndex = 0;
