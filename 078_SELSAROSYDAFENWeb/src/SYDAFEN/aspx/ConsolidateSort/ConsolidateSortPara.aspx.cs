@@ -131,10 +131,9 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.ConsolidateSort
                     DropFirmSortName.SelectedIndex = 0;
                 }
                 string selectSampleID = DropFirmSortName.SelectedItem.Value;
-                // This writes the firm tree ID under the same "SelectSampleID" key. Because
-                // BindFirmSortList runs after BindSampleNameList, this value replaces the sample
-                // ID stored earlier when both lists have items.
-                SetAssistantData("ConsolidateSortParaFirst", "SelectSampleID", selectSampleID);
+                // This writes the firm tree ID under its own "SelectFirmSortID" key, so the sample
+                // ID stored earlier by BindSampleNameList is kept.
+                SetAssistantData("ConsolidateSortParaFirst", "SelectFirmSortID", selectSampleID);
             }
         }
 
