@@ -41,7 +41,8 @@ namespace SELSARO.SYDAFEN.WEB.SYDAFEN.aspx.Regulate
             SetAssistantData("InvestDataManagePara", "OtherFirmName", strOtherFirmName);
             SetAssistantData("InvestDataManagePara", "SelfFirmName", strSelfFirmName);
             SetAssistantData("InvestDataManagePara", "SampleID", strSampleID);
-            BindSampleNameList(strSampleID);
+            if (!IsPostBack)
+                BindSampleNameList(strSampleID);
 
         }
 
