@@ -70,6 +70,7 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.Report
         protected SELSARO.SYDAFEN.Web.modules.control.OperateFirmModule operateFirm;
 		protected System.Web.UI.WebControls.Label Label1;
 		protected System.Web.UI.WebControls.Label MessageLabel;
+		private HyperLinkDataColumnTemplate firmLinkTemplate;
 
 		protected void Page_Load(object sender, System.EventArgs e)
 		{
@@ -186,6 +187,11 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.Report
 			// May return no rows; the grid then binds empty.
 			ReportStateData	= iSystem.GetConsolidateInstanceStateListWithRoot(curFirmCode, System.Convert.ToInt32(sSampleID), iTreeCode, period);
 
+			if( firmLinkTemplate != null )
+			{
+				firmLinkTemplate.AppendArgument = "SampleID=" + sSampleID + "&SampleGuid=" + SYDAFENString.ToString(sData.Tables["SampleAttrib"].Rows[0]["SampleGuid"]) +
+					"&Type=C&FirmSortID=" + iTreeCode;
+			}
 			UC_ConsResultManagerList.DataSource = ReportStateData;
 			UC_ConsResultManagerList.DataMember = "ReportState";
 
@@ -273,6 +279,7 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.Report
             ((HyperLinkDataColumnTemplate)TC.ItemTemplate).AppendArgument = "SampleID=" + sSampleID+	"&SampleGuid=" + curSampleGuid +
 				"&Type=C&FirmSortID="+iTreeCode;
 			((HyperLinkDataColumnTemplate)TC.ItemTemplate).Target = "_blank";
+			firmLinkTemplate = (HyperLinkDataColumnTemplate)TC.ItemTemplate;
             //添加合并分类列
             TC = UC_ConsResultManagerList.AddDataColumn("合并分类");
             ((DataColumnTemplate)TC.ItemTemplate).BindColumnCaption = "SortName";
