@@ -83,6 +83,18 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.Report
         //## Constraint NOEXECREPORT = "不可以执行上报！";
         private const string NOEXECREPORT = "不可以执行上报！";
 
+        //期间超链接模板及其参数前缀
+        private HyperLinkDataColumnTemplate periodLinkTemplate;
+        private string periodLinkArgument;
+
+        /// <summary>
+        /// 按当前选择的公司分类设置期间超链接参数
+        /// </summary>
+        private void SetPeriodLinkArgument()
+        {
+            periodLinkTemplate.AppendArgument = periodLinkArgument + SYDAFENString.ToInt(DDLTreeSelect.SelectedValue);
+        }
+
         protected void Page_Load(object sender, System.EventArgs e)
         {
 
@@ -120,8 +132,10 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.Report
 
                 //绑定列表
                 InitDDLData();
+                SetPeriodLinkArgument();
                 GetInitializeData(DDLTreeSelect.SelectedValue);
             }
+            SetPeriodLinkArgument();
         }
 
         /// <summary>
@@ -318,7 +332,9 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.Report
             templateColumn = UC_ConsResultReportList.AddHyperLinkDataColumn(PRRIOD, "../../aspx/Consolidation/TempCell.htm");
             ((HyperLinkDataColumnTemplate)templateColumn.ItemTemplate).BindColumnCaption = "TypeName";
             ((HyperLinkDataColumnTemplate)templateColumn.ItemTemplate).IdentityColumnCaptions = new string[] { "SurfaceID", "STimeStamp", "TypeValue", "SortID", "ReportFirmCode", "ReportFirmName" };
-            ((HyperLinkDataColumnTemplate)templateColumn.ItemTemplate).AppendArgument = "SampleID=" + sampleID + "&SampleGuid=" + sampleGUID + "&Type=C&FirmSortID=" + currentSelect;
+            periodLinkTemplate = (HyperLinkDataColumnTemplate)templateColumn.ItemTemplate;
+            periodLinkArgument = "SampleID=" + sampleID + "&SampleGuid=" + sampleGUID + "&Type=C&FirmSortID=";
+            ((HyperLinkDataColumnTemplate)templateColumn.ItemTemplate).AppendArgument = periodLinkArgument + currentSelect;
             ((HyperLinkDataColumnTemplate)templateColumn.ItemTemplate).Target = "_blank";
 
 
