@@ -149,7 +149,6 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.U8Fetch
                 // After a delete, the list is fetched again from the first page, and the page
                 // count is recalculated.
                 GetInitializeData();
-                InitializeTable();
                SetPageTip(this.resMgr.GetString("Info.DeleteOK"));
             }
             else
