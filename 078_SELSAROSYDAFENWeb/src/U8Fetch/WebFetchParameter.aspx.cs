@@ -53,6 +53,7 @@ namespace U8Fetch
 		/// </summary>
 		private void InitializeComponent()
 		{
+			this.btnOK.ServerClick += new System.EventHandler(this.btnOK_Click);
 			this.ID = "WebFetchParameter";
 		}
 		#endregion
