@@ -112,9 +112,9 @@ namespace U8SYDAFEN_860.SYDAFEN.aspx.OffLineClient
                 sampleEditData = sampleEditSystem.GetSampleEditData(System.Convert.ToInt32(sampleId));
                 for (aliasIndex = 0; aliasIndex < sampleEditData.Tables["SampleAlias"].Rows.Count; aliasIndex++)
                 {
-                    // Alias names and coordinates are concatenated without escaping, so XML
-                    // special characters in them would alter the output markup.
-                    aliasBuilder.Append("<SampleAlias>\n    <SName>" + System.Convert.ToString(sampleEditData.Tables["SampleAlias"].Rows[aliasIndex]["SName"]) + "</SName>\n    <CellCoor>" + System.Convert.ToString(sampleEditData.Tables["SampleAlias"].Rows[aliasIndex]["CellCoor"]) + "</CellCoor>\n</SampleAlias>\n");
+                    // Alias names and coordinates are escaped so XML special characters in them
+                    // cannot alter the output markup.
+                    aliasBuilder.Append("<SampleAlias>\n    <SName>" + System.Security.SecurityElement.Escape(System.Convert.ToString(sampleEditData.Tables["SampleAlias"].Rows[aliasIndex]["SName"])) + "</SName>\n    <CellCoor>" + System.Security.SecurityElement.Escape(System.Convert.ToString(sampleEditData.Tables["SampleAlias"].Rows[aliasIndex]["CellCoor"])) + "</CellCoor>\n</SampleAlias>\n");
                 }
                 // Only the first CellContent row is used; the sample is expected to have exactly
                 // one stored cell file.
@@ -174,7 +174,7 @@ namespace U8SYDAFEN_860.SYDAFEN.aspx.OffLineClient
 
                 // The XML declaration and Excel processing instruction are stripped because the
                 // workbook is embedded inside the UFReport element, where they would be invalid.
-                parts = new string[] { "<UFReport><RelationData>", relationData, "</RelationData><SampleTable SampleID=\"", sampleId, "\" SampleName=\"", sampleName, "\"><CellData SampleID=\"", sampleId, "\" SampleName=\"", sampleName, "\">", this.GetPeriodStyle(), document.OuterXml.Replace("<?xml version=\"1.0\"?>", "").Replace("<?mso-application progid=\"Excel.Sheet\"?>", ""), aliasBuilder.ToString(), "\n", additionalRefXml, "\n</CellData>", reportData, "</SampleTable></UFReport>" };
+                parts = new string[] { "<UFReport><RelationData>", relationData, "</RelationData><SampleTable SampleID=\"", sampleId, "\" SampleName=\"", System.Security.SecurityElement.Escape(sampleName), "\"><CellData SampleID=\"", sampleId, "\" SampleName=\"", System.Security.SecurityElement.Escape(sampleName), "\">", this.GetPeriodStyle(), document.OuterXml.Replace("<?xml version=\"1.0\"?>", "").Replace("<?mso-application progid=\"Excel.Sheet\"?>", ""), aliasBuilder.ToString(), "\n", additionalRefXml, "\n</CellData>", reportData, "</SampleTable></UFReport>" };
                 reportXml = string.Concat(parts);
 
                 applicationPath = base.Request.ApplicationPath;
