@@ -144,10 +144,16 @@ namespace SELSARO.SYDAFEN.Web.aspx.Audit
 			//仅用于添加和修改之后,样表被删除的情况下
 			if(null!=Session["AuditList_SampleID"])
 			{
-				sampleID=Convert.ToString(Session["AuditList_SampleID"]);
-				// The stored index must still fall inside the freshly bound item list, or
-				// Items[...] throws.
-				DDLSampleName.Items[Convert.ToInt32(Session["AuditList_SelectIndex"])].Selected=true;
+				// The stored template is selected by its id; if it is not in this list, the
+				// list's own selection is used so label, formulas and search share one template.
+				ListItem storedItem=DDLSampleName.Items.FindByValue(Convert.ToString(Session["AuditList_SampleID"]));
+				if(storedItem!=null)
+				{
+					storedItem.Selected=true;
+					sampleID=storedItem.Value;
+				}
+				else
+					sampleID=DDLSampleName.SelectedValue;
 			}
 			else
 			{
