@@ -87,7 +87,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.ConsolidateSort
             // 待合并状态列表
             DataView dv1 = new DataView(stateTable);
 
-            dv1.RowFilter = "ReportFirmCode in (" + strFirmInRange + ")";
+            dv1.RowFilter = strFirmInRange.Length > 0 ? "ReportFirmCode in (" + strFirmInRange + ")" : "1 = 0";
 
             this.FirmRangeTable.DataSource = dv1;
             this.FirmRangeTable.DataMember = dv1.Table.TableName;
