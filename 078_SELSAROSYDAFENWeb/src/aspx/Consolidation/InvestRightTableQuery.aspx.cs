@@ -183,11 +183,11 @@ namespace SELSARO.SYDAFEN.Web.aspx.Consolidation
             // are still to be checked.
             for (int k=consoInstanceSon.Rows.Count-1;k>0;k--)
             {
-                // This is a substring test on the quoted, comma-joined list, not an exact match.
-                // For example, code "01" is found inside "'0101','02'", so a firm whose code is
-                // part of another code is kept. When nodeList is empty, every row from 1 up is
+                // The code is looked up together with its quotes in the comma-joined list, so only
+                // a whole entry matches. For example, code "01" is not found inside "'0101','02'".
+                // When nodeList is empty, every row from 1 up is
                 // removed.
-                if(nodeList.IndexOf(consoInstanceSon.Rows[k]["JoinFirmCode"].ToString()) < 0)
+                if(nodeList.IndexOf("'" + consoInstanceSon.Rows[k]["JoinFirmCode"].ToString() + "'") < 0)
                 {
                     consoInstanceSon.Rows.RemoveAt(k);
                 }
