@@ -250,11 +250,10 @@ namespace SELSARO.SYDAFEN.Web.aspx.FirmSort
 		private void Save()
 		{
 			TreeNode tnSelectedNode			= this.TreeViewFirmSort.GetNodeFromIndex(TreeViewFirmSort.SelectedNodeIndex);
-			// Only the first character of the selected index is taken as the root index. "12.3"
-			// gives "1", not "12", so this works only while the root is among the first ten
-			// top-level nodes.
+			// The first segment of the dotted selected index is taken as the root index: "12.3"
+			// gives "12".
 			TreeNode tnRootNode						= this.TreeViewFirmSort.
-				GetNodeFromIndex(this.TreeViewFirmSort.SelectedNodeIndex.Substring(0,1));			
+				GetNodeFromIndex(this.TreeViewFirmSort.SelectedNodeIndex.Split('.')[0]);			
 			// This placeholder is replaced only when a new father is chosen. The later move runs
 			// only on that same condition, so the empty node is never used.
 			TreeNode tnNewFatherTreenode			= new TreeNode();	
@@ -325,7 +324,8 @@ namespace SELSARO.SYDAFEN.Web.aspx.FirmSort
 					intVersionID + "&" + intNodeStatus + "&" + strNodeFullName ;
 				//若父节点发生了改变？
 				if((!this.TxtCurrentFatherID.Value.Equals(""))&&
-					(!this.TxtCurrentFatherID.Value.Equals(((TreeNode) tnSelectedNode.Parent).ID)))
+					(!this.TxtCurrentFatherID.Value.Equals(((TreeNode) tnSelectedNode.Parent).ID))&&
+					(tnNewFatherTreenode != null))
 				{
 					//更新原来的父节点
 					TreeNode tnOldFatherTreenode		= (TreeNode)tnSelectedNode.Parent;
