@@ -323,8 +323,14 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 			// Every query built here is saved as WITHCOMPARE, even when it was restored from a
 			// NOCOMPARE record.
 			info.ConsolidateSearchesType = SearchesTypeEnum.ConsolidateSearchesTypeEnum.BySameSortXIndexYTime;
-			// drpSort.SelectedItem is null when the sample has no sorts, and this line would then
-			// throw.
+			// drpSort.SelectedItem is null when the sample has no sorts, and that case is reported
+			// to the user.
+			if(drpSort.SelectedItem == null)
+			{
+				CommonException sortEx = new CommonException();
+				sortEx.ErrorCause = rm.GetString("Error.ParaIsNull");
+				throw sortEx;
+			}
 			info.SearchesTypeName = "分类名称  " + drpSort.SelectedItem.Text;
 			info.SearchesTableName = this.txtSearchesTable.Text;
 			//排序统计sortID
