@@ -40,9 +40,9 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 		/// <param name="e"></param>
 		protected void Page_Load(object sender, System.EventArgs e)
 		{
-			// OnInit sets FunctionCode to a different value before this line runs, so this value
-			// is the one in effect once the page has loaded.
-			FunctionCode = "SampleAttribList";
+			// OnInit sets FunctionCode before this line runs, and the same value is kept here
+			// once the page has loaded.
+			FunctionCode = "ConsolidateSearches";
 
 			strCnn = this.GetSessionStringValue(PageBase.SESSION_ACCCONNSTR);
 
