@@ -188,6 +188,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 		private void InitializeComponent()
 		{    
             this.ID = "PageBase";
+            this.PreRender += new System.EventHandler(this.Frm_PreRender);
         }
         #region 页面控件构造部分的函数
         /// <summary>
