@@ -205,6 +205,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
         private void InitializeComponent()
         {
             this.ID = "PageBase";
+            this.PreRender += new System.EventHandler(this.Frm_PreRender);
         }
         #endregion
 
