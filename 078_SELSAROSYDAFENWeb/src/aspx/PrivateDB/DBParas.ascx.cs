@@ -153,12 +153,12 @@ namespace SELSARO.SYDAFEN.Web.aspx.PrivateDB
                 {
                     lblDBParasOperation.Text = resMgr.GetString("Content.PrivateDbParaModify");
                     txtDBCode.ReadOnly = true;
-                    txtComputer.ReadOnly = true;
-                    txtInstance.ReadOnly = true;
-                    txtDBName.ReadOnly = true;
-                    txtUserID.ReadOnly = true;
-                    txtPassword.ReadOnly = true;
-                    txtDescription.ReadOnly = true;
+                    txtComputer.ReadOnly = false;
+                    txtInstance.ReadOnly = false;
+                    txtDBName.ReadOnly = false;
+                    txtUserID.ReadOnly = false;
+                    txtPassword.ReadOnly = false;
+                    txtDescription.ReadOnly = false;
                 }
                 else if (this.operType == DBOperTypeEnum.DBDetails)
                 {
