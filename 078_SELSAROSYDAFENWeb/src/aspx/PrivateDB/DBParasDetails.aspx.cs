@@ -44,13 +44,13 @@ namespace SELSARO.SYDAFEN.Web.aspx.PrivateDB
                         DataRow dbRow = ds.Tables[0].Rows[0];
                         if(dbRow != null)
                         {
-                            dbParas.DbRegisterCode = (string) dbRow["DbRegisterCode"];
-                            dbParas.Computer = (string) dbRow["Computer"];
-                            dbParas.Instance = (string) dbRow["Instance"];
-                            dbParas.DBName = (string) dbRow["DBName"];
-                            dbParas.DbUser = (string) dbRow["DbUser"];
-                            dbParas.Pwd = (string) dbRow["Pwd"];
-                            dbParas.Memo = (string) dbRow["Memo"];
+                            dbParas.DbRegisterCode = Convert.ToString(dbRow["DbRegisterCode"]);
+                            dbParas.Computer = Convert.ToString(dbRow["Computer"]);
+                            dbParas.Instance = Convert.ToString(dbRow["Instance"]);
+                            dbParas.DBName = Convert.ToString(dbRow["DBName"]);
+                            dbParas.DbUser = Convert.ToString(dbRow["DbUser"]);
+                            dbParas.Pwd = Convert.ToString(dbRow["Pwd"]);
+                            dbParas.Memo = Convert.ToString(dbRow["Memo"]);
                             this.DBParasOperDetail.DBParameters = dbParas;
                         }
                     }
