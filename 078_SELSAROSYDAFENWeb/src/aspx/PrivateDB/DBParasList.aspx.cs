@@ -398,6 +398,11 @@ namespace SELSARO.SYDAFEN.Web.aspx.PrivateDB
                 Response.Write(CommonFunction.WinMsgBox("连接测试失败，请检查计算机名、实例名、用户名、口令是否正确。"));
                 return false;
             }
+            catch (ConnectionFailureException)
+            {
+                Response.Write(CommonFunction.WinMsgBox("连接测试失败，请检查计算机名、实例名、用户名、口令是否正确。"));
+                return false;
+            }
 
             try
             {
