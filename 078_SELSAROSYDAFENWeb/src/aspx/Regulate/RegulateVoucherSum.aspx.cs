@@ -93,9 +93,10 @@ namespace SELSARO.SYDAFEN.Web.aspx.Regulate
 		{
 			//处理调整发生额明细表的入口方法
 			string accConn = GetSessionStringValue(PageBase.SESSION_ACCCONNSTR);
-			// Only the debtor column is accumulated; the same figure is then written into both
-			// money columns of the total line, for example rows of 100 and 250 give 350 in each.
+			// The debtor and lender columns are accumulated separately and each sum is written
+			// into its own money column of the total line, for example rows of 100 and 250 give 350.
 			double dWorkSum = 0.0;
+			double dLenderSum = 0.0;
 			//增加对参数的非空检查
 			if (accConn==null)
 			{
@@ -134,13 +135,14 @@ namespace SELSARO.SYDAFEN.Web.aspx.Regulate
 				strDirectionString = SYDAFENString.ToString(eliminationVoucherSumRow[4]);
 				
 				dWorkSum += Convert.ToDouble(strDebtorMoney);
+				dLenderSum += Convert.ToDouble(strLenderMoney);
 				//添加节点
 				eliminationVoucherSumData = GetXmlStringByStringValue(xmlDom, strConsolidateItemCode, strConsolidateItemName, strLenderMoney, strDebtorMoney, strDirectionString)
 					.DocumentElement;
 			}
 
 			//添加合计行
-			eliminationVoucherSumData = GetXmlStringByStringValue(xmlDom, "", rm.GetString("Content.TotalSum"), dWorkSum.ToString(), dWorkSum.ToString(), "")
+			eliminationVoucherSumData = GetXmlStringByStringValue(xmlDom, "", rm.GetString("Content.TotalSum"), dLenderSum.ToString(), dWorkSum.ToString(), "")
 				.DocumentElement;
 			// OuterXml of the root element holds every row plus the total row, all appended to the
 			// same document in order.
