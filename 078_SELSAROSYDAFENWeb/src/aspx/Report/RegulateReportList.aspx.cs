@@ -313,7 +313,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 			((HyperLinkDataColumnTemplate)TCol.ItemTemplate).IdentityColumnCaptions=new string[]{"SurfaceID","STimeStamp"};
 			((HyperLinkDataColumnTemplate)TCol.ItemTemplate).AppendArgument="SampleID="+SampleID+"&SampleGuid="+SampleGUID+"&Type=S&PageType=M";
 			((HyperLinkDataColumnTemplate)TCol.ItemTemplate).Target="_blank";
-			string[] ReportState=new string[]{"0",IS_ASSIGN,"1",REPORT,"2",NO_PASS,"3",PASS,"4",CANCEL,"5",FORCE,"6",APPLYCANCEL,"5",NOTMOVE};
+			string[] ReportState=new string[]{"0",IS_ASSIGN,"1",REPORT,"2",NO_PASS,"3",PASS,"4",CANCEL,"5",FORCE,"6",APPLYCANCEL,"7",NOTMOVE};
 			TCol=this.UC_RegulateReportList.AddDataColumn(DEALSTATE,ReportState);
 			((DataColumnTemplate)TCol.ItemTemplate).BindColumnCaption="State";
 			TCol=this.UC_RegulateReportList.AddDataColumn("");
