@@ -312,7 +312,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
             tc = UC_RegulateStateList.AddHyperLinkDataColumn(REPORTFIMR, "../../aspx/Report/ReportListToAnalyse.aspx");
             ((HyperLinkDataColumnTemplate)tc.ItemTemplate).BindColumnCaption = "ReportFirmName";
             ((HyperLinkDataColumnTemplate)tc.ItemTemplate).IdentityColumnCaptions = new string[] { "ReportFirmCode", "TypeValue" };
-            ((HyperLinkDataColumnTemplate)tc.ItemTemplate).AppendArgument = "SampleID="+SampleID+"&version=1&SampleClass="+SampleClass+"&url="+Request.RawUrl;
+            ((HyperLinkDataColumnTemplate)tc.ItemTemplate).AppendArgument = "SampleID="+SampleID+"&version=1&SampleClass="+SampleClass+"&url="+HttpUtility.UrlEncode(Request.RawUrl);
 
             // Maps state codes 0 to 7 to the labels shown. The handlers compare these label texts,
             // not the codes, so labels and constants must stay the same.
