@@ -385,7 +385,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
             ((HyperLinkDataColumnTemplate)templateHyper.ItemTemplate).AppendArgument = "SampleID=" + sampleId
                     + "&version=0"
                     + "&SampleClass=" + sampleClass
-                    + "&url=" + Request.RawUrl;
+                    + "&url=" + Server.UrlEncode(Request.RawUrl);
 
 
             //状态类字符串
