@@ -140,7 +140,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
             SampleAssignSystem sampleAssignSystem = new SampleAssignSystem(GetSessionStringValue(SESSION_ACCCONNSTR));
             //OK则更新样表指派信息返回哈希戳
             string hashStamp = sampleAssignSystem.UpdateSampleAssign(strSampleID, strUserCode, description, aduit, tableStamp);
-            if (!hashStamp.Equals("") && hashStamp != null)
+            if (hashStamp != null && !hashStamp.Equals(""))
             {
                 this.tableStamp.Text = hashStamp;
                 this.SetPageTip(SYDAFENString.Trim(resMgr.GetString("Report.UpdateOK")));
