@@ -245,10 +245,10 @@ namespace SELSARO.SYDAFEN.Web.aspx.Sample
 			XmlDocument node=new XmlDocument();
 			node.LoadXml("<AliasData></AliasData>");
 			XmlNode root=node.DocumentElement;
-			// The trailing comma lets the IndexOf test below also match the last entry of the
-			// comma-separated list. Each entry is then only matched when it is followed by a
-			// comma.
-			multiplyFormula += ",";
+			// The surrounding commas let the IndexOf test below also match the first and last
+			// entries of the comma-separated list. Each entry is then only matched when it is
+			// enclosed by commas.
+			multiplyFormula = "," + multiplyFormula + ",";
 			for(int i=0;i<rowCount;i++)
 			{
 				DataRow rowAlias=table.Rows[i];
@@ -256,7 +256,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Sample
 				cellCoor=SYDAFENString.ToString(rowAlias[2]);
 				sheetAttribID=SYDAFENString.ToString(rowAlias[4]);//别名所在的工作表属性ID
 				//个别别名，如QWSYQYD在公式中已转化为到A35,B35非点定型的别名
-				if(multiplyFormula.IndexOf(cellCoor + ",") < 0)
+				if(multiplyFormula.IndexOf("," + cellCoor + ",") < 0)
 				{
 					XmlNode xmlAlias=node.CreateElement("Alias");
 					XmlAttribute xmlAliasAlias=node.CreateAttribute("SName");
