@@ -58,8 +58,8 @@ namespace SELSARO.SYDAFEN.Web.aspx.Sample
 		}
         private void InitSheetSymbol(string sheetName, string sheetSymbol)
         {
-            // "-1" means no symbol is set, so no radio button is checked; values other than G and
-            // H leave them all unchecked as well.
+            // "-1" means no symbol is set, so no radio button is checked; values other than G, H,
+            // J and F leave them all unchecked as well.
             if ("-1".Equals(sheetSymbol))
                 return;
 
@@ -70,6 +70,12 @@ namespace SELSARO.SYDAFEN.Web.aspx.Sample
                     break;
                 case "H":
                     HSymbolRadio.Checked = true;
+                    break;
+                case "J":
+                    JSymbolRadio.Checked = true;
+                    break;
+                case "F":
+                    FSymbolRadio.Checked = true;
                     break;
             }
         }
