@@ -181,6 +181,8 @@ namespace SELSARO.SYDAFEN.Web.aspx.Template
 
 					TemplateSystem ts = new TemplateSystem(strCnn);
                     bRet = ts.InsertTemplatePrivateData(int.Parse(sampleID), defineDraftData, investFetchData, conItemData, eliRelData);
+                    if (!bRet)
+                        return false;
 
                     #region 导入对方单位提取公式
 
