@@ -91,7 +91,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.U8Fetch
             SetAssistantData("ReportCell","SurfaceID",surefaceID);//提交外部的报表Surface对象
             SetAssistantData("ReportCell","IsConsolidated",isCons);//提交外部检查公式是否合并
             SetAssistantData("ReportCell","OperatrFirmName",firmName);//提交操作单位名称
-            SetAssistantData("ReportCell","Connection",connection);//提交连接字符串
+            SetAssistantData("ReportCell","Connection",string.Empty);//连接字符串只保留在服务器端
 
             SetAssistantData("SampleFetchFormula","AppServerName",AppServerName);//提交应用服务器名
             SetAssistantData("SampleFetchFormula","AccID",AccID);//提交应用账套ID
