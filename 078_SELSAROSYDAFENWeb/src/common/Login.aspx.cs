@@ -69,8 +69,10 @@ namespace SELSARO.SYDAFEN.Web.common
 			Session[PageBase.SESSION_DBNAME]=TxtAcc.Text.Trim();
 			Session[PageBase.SESSION_DBSERVER]=txtDBServer.Text.Trim();
 			Session[PageBase.SESSION_DBPWD]=txtPWD.Text.Trim();
-			Session[PageBase.SESSION_ACCYEAR]=TxtAcc.Text.Trim().Split('_')[2];
-			Session[PageBase.SESSION_ACCID]=TxtAcc.Text.Trim().Split('_')[1];
+			string[] accParts=TxtAcc.Text.Trim().Split('_');
+			if(accParts.Length<3) return;
+			Session[PageBase.SESSION_ACCYEAR]=accParts[2];
+			Session[PageBase.SESSION_ACCID]=accParts[1];
 			Session[PageBase.SESSION_USERCODE]=txtUserName.Text;
 			Session[PageBase.SESSION_USERNAME]=txtUserName.Text;
 			Session[PageBase.SESSION_ISADMIN]=(chkIsAdmin.Checked?"-1":"0");
