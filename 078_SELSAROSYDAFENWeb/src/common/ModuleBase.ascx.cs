@@ -91,9 +91,9 @@ namespace SELSARO.SYDAFEN.Web.common
 		public string GetSessionStringValue(string key)
 		{
 			string strKey = key;
-			// A missing key makes Session[strKey] null, and GetType throws. A value that is not a
+			// A missing key makes Session[strKey] null, which gives "". A value that is not a
 			// string gives "".
-			if (Session[strKey].GetType().ToString().IndexOf("String") >= 0)    
+			if (Session[strKey] != null && Session[strKey].GetType().ToString().IndexOf("String") >= 0)    
 			{   
 				return (string) Session[strKey]; 
 			}
