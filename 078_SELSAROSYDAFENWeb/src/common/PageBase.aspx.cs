@@ -174,7 +174,7 @@ namespace SELSARO.SYDAFEN.Web.common
             string sMessage = FirmAuth.GetCheckResult(strFunctionCode, GetSessionStringValue(SESSION_FIRMSTATUS));
 			if ( !sMessage.Equals(string.Empty) )
 			{
-				string sScript = "<Script language='vbscript'> MsgBox \"" + sMessage + "。\" + vbCrlf + \"请选择分析公司后再操作！\",vbExclamation,\"合并报表\"\r\n document.location = \"" + PageBase.UrlBase + "/SYDAFEN/aspx/OperateFirmSelect/OperateFirmSelect.aspx?FrontPage=" + this.Request.Url + "\"</Script>";
+				string sScript = "<Script language='vbscript'> MsgBox \"" + sMessage + "。\" + vbCrlf + \"请选择分析公司后再操作！\",vbExclamation,\"合并报表\"\r\n document.location = \"" + PageBase.UrlBase + "/SYDAFEN/aspx/OperateFirmSelect/OperateFirmSelect.aspx?FrontPage=" + HttpUtility.UrlEncode(this.Request.Url.ToString()) + "\"</Script>";
 				Response.Write(sScript); Response.Flush(); Response.End();
 				return;
 			}
@@ -226,6 +226,8 @@ namespace SELSARO.SYDAFEN.Web.common
         {
             string strTip = "";
             strTip = GetSystemData("StateBar", "Tip");
+            if (null == strTip || strTip.Length < 5)
+                return "";
             strTip = strTip.Substring(5, strTip.Length - 5);
             return strTip;
         }
@@ -563,7 +565,7 @@ namespace SELSARO.SYDAFEN.Web.common
 		/// </summary>
 		public void ShowSelectFirmMessage(string strMsg)
 		{
-			string sScript = "<Script language='vbscript'> MsgBox \"" + strMsg + ",vbExclamation,\"合并报表\"\r\n document.location = \"" + PageBase.UrlBase + "/SYDAFEN/aspx/OperateFirmSelect/OperateFirmSelect.aspx?FrontPage=" + this.Request.Url + "\"</Script>";
+			string sScript = "<Script language='vbscript'> MsgBox \"" + strMsg + ",vbExclamation,\"合并报表\"\r\n document.location = \"" + PageBase.UrlBase + "/SYDAFEN/aspx/OperateFirmSelect/OperateFirmSelect.aspx?FrontPage=" + HttpUtility.UrlEncode(this.Request.Url.ToString()) + "\"</Script>";
 			Response.Write(sScript); Response.Flush(); Response.End();
 		}
 	}
