@@ -24,19 +24,22 @@ namespace SELSARO.SYDAFEN.Web.common {
 				string strDbServer;
 				string strDbPwd;
 
-				// Each key is matched case-sensitively and must be followed by a ';'. If the key
+				// Each key is matched case-sensitively and its value ends at the next ';'. If the key
 				// is missing, IndexOf returns -1 and the scan starts at index -1 + key length. A
-				// last value with no trailing ';' makes Substring throw.
+				// last value with no trailing ';' runs to the end of the string.
 				int beginIndex = strACCCONNSTR.IndexOf("server=", 0) + "server=".Length;
 				int endIndex = strACCCONNSTR.IndexOf(";", beginIndex);
+				if (endIndex < 0) endIndex = strACCCONNSTR.Length;
 				strDbServer = strACCCONNSTR.Substring(beginIndex, endIndex - beginIndex);
 
 				beginIndex = strACCCONNSTR.IndexOf("Password=", 0) + "Password=".Length;
 				endIndex = strACCCONNSTR.IndexOf(";", beginIndex);
+				if (endIndex < 0) endIndex = strACCCONNSTR.Length;
 				strDbPwd = strACCCONNSTR.Substring(beginIndex, endIndex - beginIndex);
 
 				beginIndex = strACCCONNSTR.IndexOf("database=", 0) + "database=".Length;
 				endIndex = strACCCONNSTR.IndexOf(";", beginIndex);
+				if (endIndex < 0) endIndex = strACCCONNSTR.Length;
 				strDatabaseName = strACCCONNSTR.Substring(beginIndex, endIndex - beginIndex);
 
 				Session[PageBase.SESSION_ACCCONNSTR] = strACCCONNSTR;
