@@ -69,13 +69,14 @@ namespace SELSARO.SYDAFEN.Web.modules.component
 			DataGridItem container=(DataGridItem)ddl.NamingContainer;
 			foreach(ListItem li in columnFixedItemCollection)
 			{
-				ddl.Items.Add(li);
+				ddl.Items.Add(new ListItem(li.Text,li.Value));
 			}
 
 			if(isBind)
 			{
 				string assigned=((DataRowView)container.DataItem)[bindColumnCaption].ToString();
-				columnFixedItemCollection.FindByValue(assigned).Selected=true;
+				ListItem found=ddl.Items.FindByValue(assigned);
+				if(found!=null) found.Selected=true;
 			}
 
 			string id=((DataRowView)container.DataItem)[identityColumnCaption].ToString();
