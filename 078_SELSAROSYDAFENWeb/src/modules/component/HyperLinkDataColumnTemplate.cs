@@ -137,7 +137,7 @@ namespace  SELSARO.SYDAFEN.Web.modules.component
 
 		   if(null==conversion)
 		   {
-			   hl.Text=text;
+			   hl.Text=System.Web.HttpUtility.HtmlEncode(text);
 		   }
 		   else
 		   {
@@ -355,7 +355,7 @@ namespace  SELSARO.SYDAFEN.Web.modules.component
    
 			if(null==conversions)
 			{
-				hl.Text=text;
+				hl.Text=System.Web.HttpUtility.HtmlEncode(text);
 			}
 			else
 			{
