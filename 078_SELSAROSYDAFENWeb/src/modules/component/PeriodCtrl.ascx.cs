@@ -217,7 +217,7 @@ namespace SELSARO.SYDAFEN.Web.modules.component
 				strYear = time[0];
 			}
 			// This pattern covers years 1900 to 2049.
-			Regex reg = new Regex(@"(19[0-9]{2}|20[0-4]{1}[0-9]{1})");
+			Regex reg = new Regex(@"^(19[0-9]{2}|20[0-4]{1}[0-9]{1})$");
 			if(reg.IsMatch(strYear))
 				return true;
 			return false;
