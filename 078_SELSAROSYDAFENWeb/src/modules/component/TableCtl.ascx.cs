@@ -597,7 +597,7 @@ namespace SELSARO.SYDAFEN.Web.modules.component
 					{
 						indentifying = indentifying + "&" + appendArgument;
 					}
-					tr.Attributes.Add("OnDblClick","javascript:ShowDetails('" + indentifying + "')");
+					tr.Attributes.Add("OnDblClick","javascript:ShowDetails('" + HttpUtility.JavaScriptStringEncode(indentifying) + "')");
 					tr.Attributes .Add("OnMouseOver","javascript:MouseOver(this)");
 					tr.Attributes .Add("OnMouseLeave","javascript:MouseLeave(this)");
 					tr.Attributes .Add("Style","CURSOR: hand;");
@@ -623,7 +623,7 @@ namespace SELSARO.SYDAFEN.Web.modules.component
 						{
 							indentifying = indentifying + "&" + appendArgument;
 						}
-						tr.Attributes .Add("OnDblClick","javascript:ShowDetails('" + indentifying + "')");
+						tr.Attributes .Add("OnDblClick","javascript:ShowDetails('" + HttpUtility.JavaScriptStringEncode(indentifying) + "')");
 						tr.Attributes .Add("OnMouseOver","javascript:MouseOver(this)");
 						tr.Attributes .Add("OnMouseLeave","javascript:MouseLeave(this)");
 						tr.Attributes .Add("Style","CURSOR: hand;");
