@@ -55,7 +55,8 @@ namespace SELSARO.SYDAFEN.Web.modules.component {
                     NoRowWarning.Text = "";
                 }
             } else if (DataSource.GetType().Equals(typeof(System.Data.DataSet))) {
-                if (((DataSet)DataSource).Tables[DataMember].Rows.Count == 0) {
+                DataTable dataTable = (null == DataMember || DataMember.Length == 0) ? ((DataSet)DataSource).Tables[0] : ((DataSet)DataSource).Tables[DataMember];
+                if (dataTable.Rows.Count == 0) {
                     NoRowWarning.Text = resMgr.GetString("Info.TableNoData");
                 } else {
                     NoRowWarning.Text = "";
@@ -308,7 +309,7 @@ namespace SELSARO.SYDAFEN.Web.modules.component {
                 ctl = e.Item.FindControl(identityColumnCaption);
                 if (null != ctl) {
                     row = (TableRow)ctl.Parent.Parent;
-                    queryString = "?" + identityColumnCaption + "=" + GetText(ctl);
+                    queryString = "?" + identityColumnCaption + "=" + EncodeValue(GetText(ctl));
                     if (null != appendArgument) {
                         queryString = queryString + "&" + appendArgument;
                     }
@@ -321,10 +322,10 @@ namespace SELSARO.SYDAFEN.Web.modules.component {
                 ctl = e.Item.FindControl(identityColumnCaptions[0]);
                 if (null != ctl) {
                     row = (TableRow)ctl.Parent.Parent;
-                    queryString = "?" + identityColumnCaptions[0] + "=" + GetText(ctl);
+                    queryString = "?" + identityColumnCaptions[0] + "=" + EncodeValue(GetText(ctl));
                     for (i = 1; i < identityColumnCaptions.Length; i++) {
                         ctl = e.Item.FindControl(identityColumnCaptions[i]);
-                        queryString = queryString + "&" + identityColumnCaptions[i] + "=" + GetText(ctl);
+                        queryString = queryString + "&" + identityColumnCaptions[i] + "=" + EncodeValue(GetText(ctl));
                     }
                     if (null != appendArgument) {
                         queryString = queryString + "&" + appendArgument;
@@ -335,6 +336,13 @@ namespace SELSARO.SYDAFEN.Web.modules.component {
                     row.Attributes.Add("Style", "CURSOR: hand;");
                 }
             }
+        }
+
+        private string EncodeValue(string value) {
+            if (null == value) {
+                return value;
+            }
+            return HttpUtility.UrlEncode(HttpUtility.HtmlDecode(value)).Replace("'", "%27");
         }
 
         private string GetText(Control ctl) {
