@@ -33,6 +33,7 @@ namespace SELSARO.SYDAFEN.Web.modules.component
 			if ( ! txt. Value . Equals ("" ) )
 			{ // 初始化服务端ListBox
 				string val = txt.Value ;
+				ls.Items.Clear () ;
 				string[] arr = val.Split (',' ) ;
 				// Integer division drops a trailing unpaired entry; "01,Cash,02,Bank" gives two
 				// items, value 01 text Cash and value 02 text Bank.
