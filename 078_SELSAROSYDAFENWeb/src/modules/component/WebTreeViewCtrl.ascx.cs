@@ -94,13 +94,13 @@ namespace SELSARO.SYDAFEN.Web.modules.component
             //如果这里需要处理组合(树名+自定义) 否则就正常处理
             if (null != customValueColumn )
             {
-                // Direct string casts: a DBNull in the name or custom column throws
-                // InvalidCastException here, unlike the ToString calls used for Text.
-                aNode.NodeData = (string) row[nodeNameColumn] + "&" + (string) row[customValueColumn];
+                // ToString calls, as used for Text: a DBNull in the name or custom column
+                // becomes an empty string here.
+                aNode.NodeData = row[nodeNameColumn].ToString() + "&" + row[customValueColumn].ToString();
             }
             else
             {
-                aNode.NodeData = (string)row[nodeNameColumn];
+                aNode.NodeData = row[nodeNameColumn].ToString();
             }
             
             // A URL column takes precedence over the nodeUrl template; with neither set the node
