@@ -105,11 +105,13 @@ namespace SELSARO.SYDAFEN.Web.modules.control
 				//读取出该记录的相关信息，并设置为相关控件的值
 				DataRow rowFetchParameter=FetchParameterData.Tables["FetchParameter"].Rows[0];
 				txtFirmName.Text=SYDAFENString.ToString(rowFetchParameter["FirmName"]);
-				// The server and data source boxes are filled from the FirmName column, and the
-				// AccID box from FirmCode.
-				txtAppServerName.Text=SYDAFENString.ToString(rowFetchParameter["FirmName"]);
-				txtDataSourceName.Text=SYDAFENString.ToString(rowFetchParameter["FirmName"]);
-				txtAccID.Text=SYDAFENString.ToString(rowFetchParameter["FirmCode"]);
+				txtFirmCode.Text=SYDAFENString.ToString(rowFetchParameter["FirmCode"]);
+				ParentPage.SetAssistantData("FetchParameterModule", "FirmCode", txtFirmCode.Text);
+				// The server, data source and AccID boxes are filled from their own columns.
+				txtAppServerName.Text=SYDAFENString.ToString(rowFetchParameter["AppServerName"]);
+				txtDataSourceName.Text=SYDAFENString.ToString(rowFetchParameter["DataSourceName"]);
+				txtAccID.Text=SYDAFENString.ToString(rowFetchParameter["AccID"]);
+				txtAccDate.Text=SYDAFENString.ToString(rowFetchParameter["AccDate"]);
 				string strTimeStamp=SYDAFENString.ToString(rowFetchParameter["TimeStamp"]);
 				//存储取数参数的日期戳
 				ParentPage.SetAssistantData("FetchParameterModule", "TimeStamp", strTimeStamp);
@@ -139,7 +141,8 @@ namespace SELSARO.SYDAFEN.Web.modules.control
 
 			//判断更新的取数参数的本机方案编号是否被其他取数参数所使用了，
 			//因为取数参数的本机方案编号是作为关键值，不能重复
-			if(!JudgeFetchParameExisted(txtFIRM_CODE)) return false;
+			if(txtFIRM_CODE!=SYDAFENString.ToString(ParentPage.GetAssistantData("FetchParameterModule", "FirmCode"))
+				&& !JudgeFetchParameExisted(txtFIRM_CODE)) return false;
 			// The stamp read at load time is sent with the update, so the facade can detect a
 			// record changed since it was shown.
 			dr["TimeStamp"]=ParentPage.GetAssistantData("FetchParameterModule", "TimeStamp");
