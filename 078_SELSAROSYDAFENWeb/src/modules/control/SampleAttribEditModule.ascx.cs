@@ -75,8 +75,8 @@ namespace SELSARO.SYDAFEN.Web.modules.control
 				LoadSampleAttrib();
 				if(SampleAttribEditModule.Mode.Add==moduleSampleAttribMode)
 				{	//2、新增状态设置控件							
-					// EnableObject(true) changes nothing, so editable state relies on the
-					// controls' markup defaults; only false switches them to read-only.
+					// EnableObject(true) makes the fields editable; false switches them to
+					// read-only.
 					this.EnableObject(true);											
 					//设置文本框只读变色
 					this.txtCreateFirmName.BackColor=System.Drawing.SystemColors.ActiveBorder;
@@ -209,6 +209,16 @@ namespace SELSARO.SYDAFEN.Web.modules.control
 				this.lstType.BackColor=Color.FromArgb(213,213,213);
 				this.txtDescribe.ReadOnly=true;
 				this.txtDescribe.CssClass="ReadOnlyTxt";
+			}
+			else
+			{
+				this.txtSampleName.ReadOnly=false;
+				this.txtSampleName.CssClass="";
+				this.lstType.Enabled=true;
+				this.lstType.ForeColor=Color.Empty;
+				this.lstType.BackColor=Color.Empty;
+				this.txtDescribe.ReadOnly=false;
+				this.txtDescribe.CssClass="";
 			}
 		}
 
