@@ -82,7 +82,7 @@ namespace SELSARO.SYDAFEN.Web.service  {
             
             
             //1、获取样例索引内容
-            string sheetAttribValue = this.GetFormulaStringByData(dataDefineDraft);
+            string sheetAttribValue = (null != dataDefineDraft) ? this.GetFormulaStringByData(dataDefineDraft) : "";
 
             // The field lists pick which columns go into the XML and in what order. SOrder appears
             // twice as written.
