@@ -113,6 +113,7 @@ namespace SELSARO.SYDAFEN.Web.service
             if(null!=sampleEditData)
 			{
 				if(0 == sampleEditData.Tables["CellContent"].Rows.Count)  return null;
+				if(sampleEditData.Tables["CellContent"].Rows[0]["Content"] is DBNull)  return null;
                 
                 strRetXml=Convert.ToBase64String((byte[])sampleEditData.Tables["CellContent"].Rows[0]["Content"]);
                 
@@ -475,7 +476,7 @@ namespace SELSARO.SYDAFEN.Web.service
             //提取XML数据
             SampleFormulaData formulaData = new SampleFormulaData();
             System.IO.StringReader StrStream = new System.IO.StringReader(xmlFormulaStr);
-            formulaData.ReadXml(StrStream);
+            formulaData.ReadXml(StrStream, XmlReadMode.IgnoreSchema);
             StrStream.Close();
 
             formulaData = SetRightFType(formulaData);
