@@ -252,9 +252,8 @@ namespace SelsaRo.U8.Business.Interface
 			if(toType==typeof(CurrencyWrapper))
 				tToType=typeof(decimal);
 			object ret;
-			// The test is on the original value, not the unwrapped one. A CurrencyWrapper is not
-			// IConvertible, so Currency to int ends in NotSupportedException.
-			if(paramValue is IConvertible)
+			// The test is on the unwrapped value, so Currency to int converts the wrapped decimal.
+			if(tparamValue is IConvertible)
 			{
 				// Convert.ChangeType can throw OverflowException or FormatException, for example
 				// for 300 to byte or "abc" to int.
