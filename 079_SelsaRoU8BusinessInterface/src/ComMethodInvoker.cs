@@ -47,7 +47,7 @@ namespace SelsaRo.U8.Business.Interface
 				null,
 				obj,
 				args,
-				modifiers,
+				args.Length > 0 ? modifiers : null,
 				null,
 				null);
 
@@ -102,7 +102,7 @@ namespace SelsaRo.U8.Business.Interface
 			args = new object[a.Count];
 			System.Array.Copy(a.ToArray(),args,args.Length);
 
-			modifier = new ParameterModifier(m.Count);
+			modifier = m.Count > 0 ? new ParameterModifier(m.Count) : new ParameterModifier();
 			for (int i = 0; i < m.Count; i++) 
 			{
 				modifier[i] = (bool)m[i];
