@@ -7,6 +7,8 @@ namespace SelsaRo.U8.Business.Interface
 {
 	public class IOHelper
 	{
+		private static readonly object pathLock = new object();
+
 		public static string GetAppStartPath()
 		{
 			if (HttpContext.Current==null)
@@ -33,6 +35,8 @@ namespace SelsaRo.U8.Business.Interface
 		/// <returns>绝对路径</returns>
 		public static string GetAbsolutionPath(string path)
 		{
+			lock (pathLock)
+			{
 			//得到原始目录
 			string orig =System.IO.Directory.GetCurrentDirectory();
 
@@ -54,6 +58,7 @@ namespace SelsaRo.U8.Business.Interface
 			//恢复设定
 			System.IO.Directory.SetCurrentDirectory(orig);	
 			return temp;
+			}
 		}
 
 		/// <summary>
