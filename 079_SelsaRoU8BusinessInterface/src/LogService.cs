@@ -63,8 +63,11 @@ namespace SelsaRo.U8.Business.Interface
 			}
 			catch(Exception e)
 			{
-				Monitor.Exit(this);
 				throw e;
+			}
+			finally
+			{
+				Monitor.Exit(this);
 			}
 
 		}
