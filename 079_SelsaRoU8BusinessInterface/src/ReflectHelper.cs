@@ -127,8 +127,8 @@ namespace SelsaRo.U8.Business.Interface
 
 			/// <summary>
 			/// For example, "N.S.Outer+Inner,Asm" gives namespace "N.S", container "Outer", short
-			/// name "Inner", full name "N.S.Outer+Inner" and assembly "Asm". Only the last dot is
-			/// treated as the namespace split.
+			/// name "Inner", full name "N.S.Outer+Inner" and assembly "Asm". Only the last dot before
+			/// the first comma (the assembly part) is treated as the namespace split.
 			/// </summary>
 			private void Parase(string className)
 			{
@@ -136,7 +136,8 @@ namespace SelsaRo.U8.Business.Interface
 				string parseObj = className;
 
 				//找出命名空间
-				int li = parseObj.LastIndexOf(Type.Delimiter);
+				int ci = parseObj.IndexOf(',');
+				int li = ci >= 0 ? parseObj.LastIndexOf(Type.Delimiter, ci) : parseObj.LastIndexOf(Type.Delimiter);
 				if (li > 0)
 				{_namespace = parseObj.Substring(0,li);}
 				else
