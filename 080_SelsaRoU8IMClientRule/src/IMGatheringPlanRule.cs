@@ -76,10 +76,13 @@ namespace SelsaRo.U8.IM.Client.Rule
             DataTable tble = _ufdata.Tables[tableName].InnerTable as DataTable;
             if (!tble.Columns.Contains(fieldName))
                 return;
-            // A null in the copy is never copied back, so clearing a credit field in the rule
-            // leaves the caller's old value in place.
+            // A null in the copy is copied back as a null, so clearing a credit field in the rule
+            // also clears the caller's value.
             if (tble.Rows[0][fieldName] == DBNull.Value)
+            {
+                _data.Tables[tableName].Rows[0][fieldName] = DBNull.Value;
                 return;
+            }
             // This compares the boxed objects by reference, so equal values still get reassigned.
             // The assignment only repeats the value.
             if (_data.Tables[tableName].Rows[0][fieldName] != tble.Rows[0][fieldName])
