@@ -53,9 +53,11 @@ namespace SelsaRo.U8.CRM.BO.Actives
             {
                 //始终进行时间戳的校验
                 messageErrors = ValidateTimeStamp();
-                // This overwrites the timestamp result, so in Save a concurrent-edit error from
-                // ValidateTimeStamp is discarded unless Validate also fails; only Delete acts on
-                // it.
+                if (messageErrors != null && messageErrors.Count > 0)
+                {
+                    throw new BizException(messageErrors);
+                }
+                // The timestamp result is checked above before Validate reuses the variable.
                 messageErrors = Validate();
                 if (messageErrors != null && messageErrors.Count > 0)
                 {
