@@ -757,11 +757,11 @@ namespace SelsaRo.U8.CRM.BO.Auth
                 #region  组合物料权限查询语句
                 if (!authInv.Equals("") && !authInv.Equals("1=2"))
                 {
-                    // No WHERE has been written at this point, so this AND becomes part of the ON
-                    // condition of the last join appended. The rule is the same as for
+                    // No WHERE has been written at this point, so this clause opens the WHERE of
+                    // the lead select (not an ON condition). The rule is the same as for
                     // opportunities: the lead is excluded when any of its lines has an item
                     // outside the permitted inventory set, or has no Inventory row (treated as 0).
-                    ldaAuth.Append(" and NOT EXISTS (  ");
+                    ldaAuth.Append(" WHERE NOT EXISTS (  ");
                     ldaAuth.Append(" SELECT cACCode FROM(  ");
                     ldaAuth.Append(" SELECT DISTINCT ld.OID AS cACCode FROM Crm_lead ld ");
                     ldaAuth.Append(" left join crm_lead_s lds on ld.OID = lds.LeadID  ");
