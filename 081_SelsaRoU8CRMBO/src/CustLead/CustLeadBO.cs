@@ -338,7 +338,8 @@ namespace SelsaRo.U8.CRM.BO.CustLead
                     throw new BizException(errors);
                 }
 
-                CustLeadMessageEventArgs customerLeadMessageEventArgs = CreateMessageEventArgs();
+                CustLeadMessageEventArgs customerLeadMessageEventArgs = new CustLeadMessageEventArgs(this, CustLeadMessageAction.Delete);
+                customerLeadMessageEventArgs.Source.context = base.context;
 
                 SendMessage(customerLeadMessageEventArgs);
 
