@@ -128,7 +128,8 @@ namespace SelsaRo.U8.CRM.BO.Document
                     {
                         throw new BizException("DocumentMemberNotExsit", "U8.CRM.BO.documentbo.00414"/*附件已不存在，请重新查看该附件是否已删除。*/);
                     }
-                    PermissionEntity entity = new PermissionEntity(_documentData.cCreator);
+                    DocumentData storedData = LoadByID(_documentData.OID);
+                    PermissionEntity entity = new PermissionEntity(storedData.cCreator);
                     Permission perm = new Permission("User", "W", entity);
 
                     if (!AuthService.HasAuth(perm))
