@@ -34,9 +34,11 @@ namespace SelsaRo.U8.CRM.BO.Observer
                     this.ProcessCourseAdding(e);
                     break;
                 case ComplaintCourseMessageAction.Add:
-                    // Adding and Chng are both run even if the first one recorded an error. A
-                    // caller that stops on the first error has to inspect HasErrors itself.
+                    // Chng runs only when Adding recorded no error, so a rejected step does not
+                    // change the complaint state.
                     this.ProcessCourseAdding(e); 
+                    if (e.HasErrors)
+                        break;
                     this.ProcessCourseChng(e);
                     break;
                 case ComplaintCourseMessageAction.Changing:
