@@ -282,9 +282,10 @@ namespace SelsaRo.U8.CRM.BO.Oppt
             }
             else
             {
-                // A previous state of 0 means no outcome has been set yet; a state already chosen,
-                // such as won or lost, is left untouched and the current state is not set here.
-                if (_courseData.PreviousCourse.bcSalesStateID == 0)
+                // A previous state of 0 or Process means no outcome has been set yet; a state already
+                // chosen, such as won or lost, is left untouched and the current state is not set here.
+                if (_courseData.PreviousCourse.bcSalesStateID == 0
+                    || _courseData.PreviousCourse.bcSalesStateID == OpptCoursePersist.GetBaseCodeID("OpptCourseState", "Process"))
                 {
                     //上一个阶段
 
