@@ -111,8 +111,11 @@ namespace SelsaRo.U8.CRM.BO.SalesMode
 			{
 				// On an existing record this asks the persistence layer to compare the header
 				// timestamp. New records return at once.
-				ValidTimeStamp();
-				MessageErrors key;
+				MessageErrors key = ValidTimeStamp();
+				if(key!=null&&key.Count>0)
+				{
+					throw new BizException(key);
+				}
 
 				if(log.IsDebugEnabled) log.Debug("BO程序值行到这里！！");
 				//校验业务信息：业务主表数据被单据引用，则不能进行删除操作。
