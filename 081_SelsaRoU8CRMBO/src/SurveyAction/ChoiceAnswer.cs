@@ -17,10 +17,10 @@ namespace SelsaRo.U8.CRM.BO.SurveyAction
 	public class ChoiceAnswer : Answer
 	{
         /// <summary>
-        /// Holds ChoiceOptionAnswer items; stays null until addOption is first called, so
-        /// CalculateScore and Complete throw if no option was ever added.
+        /// Holds ChoiceOptionAnswer items; starts empty, so CalculateScore and Complete
+        /// handle a question where no option was added.
         /// </summary>
-        private ArrayList choiceOptionAnswerArray;
+        private ArrayList choiceOptionAnswerArray = new ArrayList();
 
         private SurveyActionPersist _persist;
         public SurveyActionPersist Persist
