@@ -272,7 +272,11 @@ namespace SelsaRo.U8.CRM.BO.SurveyAction
                 ValidChargerExit();
 	            checkDataValid() ; 
 	            CheckAuth() ; 
-	            ValidTimeStamp();
+	            MessageErrors tsErrors = ValidTimeStamp();
+	            if (tsErrors.Count > 0)
+	            {
+	                throw new BizException(tsErrors);
+	            }
                 //审核编码的唯一性
                 MessageErrors errors = ValidCodeDuplicate();
                 if (errors.Count > 0)
