@@ -147,11 +147,10 @@ namespace SelsaRo.U8.CRM.BO.SurveyQuestionaryTemplet
         /// <param name="question"></param>
         public void AddQuestion(SurveyQuestion question,int position)
         {
-            // When the question is already in the list, the entry at position is removed, not the
-            // question's own slot, so the two are assumed to match.
+            // When the question is already in the list, it is removed from its own slot first.
             if (alSurveyQuestion.IndexOf(question) >= 0)
             {
-                alSurveyQuestion.RemoveAt(position);
+                alSurveyQuestion.Remove(question);
             }
             // Insert shifts later entries up; position must lie between 0 and Count, or ArrayList
             // throws.
@@ -208,9 +207,8 @@ namespace SelsaRo.U8.CRM.BO.SurveyQuestionaryTemplet
         {
             for (int i = 0; i < alSurveyQuestion.Count; i++)
             {
-                // Matches on QuestionaryID, not on the question itself, so any question of the
-                // same questionnaire returns the first index.
-                if (((SurveyQuestion)alSurveyQuestion[i]).QuestionaryID.Equals(question.QuestionaryID))
+                // Matches on the question itself.
+                if (alSurveyQuestion[i].Equals(question))
                 {
                     return i;
                 }
