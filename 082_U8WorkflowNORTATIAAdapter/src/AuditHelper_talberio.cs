@@ -96,7 +96,7 @@ namespace U8Workflow.NORTATIA.Adapter
                         {
                             clsService.Start(UFIDA.U8.Audit.BusinessService.Utility.BuildSqlConnectionString(auditCtx.AccConnectionString));
                             clsService.BeginTransaction();
-                            bSuccess = _servicePortal.SubmitAuditMessage(keySet, auditItem, ref bizData, ref errMsg, calledCtx, isBatch, timeStamp);
+                            bSuccess = _servicePortal.SubmitAuditMessage(keySet, auditItem, ref bizData, ref errMsg, calledCtx, isBatch, timeStamp, userId);
                             if (bSuccess == true)
                             {
                                 clsService.Commit();
