@@ -171,7 +171,7 @@ namespace U8Workflow.NORTATIA.Adapter
             XmlNodeList nodes = tmpBizData.SelectNodes("//BatchKeySet/KeySet");
             foreach (XmlNode node in nodes)
             {
-                string voucherId = node.SelectSingleNode("Key[@name=\"VoucherId\"]").Attributes["value"].Value;
+                string voucherId = node.SelectSingleNode("Key[@name=\"VoucherID\" or @name=\"VoucherId\"]").Attributes["value"].Value;
                 string voucherType = node.SelectSingleNode("Key[@name=\"VoucherType\"]").Attributes["value"].Value;
                 string voucherCode = node.SelectSingleNode("Key[@name=\"VoucherCode\"]").Attributes["value"].Value;
                 tmpBizDataTable.Add(string.Format("{0}|{1}|{2}", voucherId.ToLower(), voucherType.ToLower(), voucherCode.ToLower()), node.InnerXml);
