@@ -60,31 +60,31 @@ namespace U8Workflow.NORTATIA.Adapter
                 {
                     str = str.Remove(i, 1);
                     str = str.Insert(i, "&amp;");
-                    i = i + 5;
+                    i = i + 4;
                 }
                 else if (str[i] == '<')
                 {
                     str = str.Remove(i, 1);
                     str = str.Insert(i, "&lt;");
-                    i = i + 4;
+                    i = i + 3;
                 }
                 else if (str[i] == '>')
                 {
                     str = str.Remove(i, 1);
                     str = str.Insert(i, "&gt;");
-                    i = i + 4;
+                    i = i + 3;
                 }
                 else if (str[i] == '\'')
                 {
                     str = str.Remove(i, 1);
                     str = str.Insert(i, "&apos;");
-                    i = i + 6;
+                    i = i + 5;
                 }
                 else if (str[i] == '\"')
                 {
                     str = str.Remove(i, 1);
                     str = str.Insert(i, "&quot;");
-                    i = i + 6;
+                    i = i + 5;
                 }
             }
             return str;
