@@ -227,9 +227,9 @@ namespace U8Workflow.NORTATIA.Adapter
                 foreach (XmlNode node in xmlbill)
                 {
                     xml += "<object name = \"意见\">";
-                    xml += "<prop name = \"taskname\">" + node.Attributes["taskName"].Value.ToString() + "</prop>";
-                    xml = xml + "<prop name = \"approvaluser\">" + node.Attributes["operator"].Value.ToString() + "</prop>";
-                    xml = xml + "<prop name = \"idea\">" + node.Attributes["opinion"].Value.ToString() + "</prop>";
+                    xml += "<prop name = \"taskname\">" + System.Security.SecurityElement.Escape(node.Attributes["taskName"].Value.ToString()) + "</prop>";
+                    xml = xml + "<prop name = \"approvaluser\">" + System.Security.SecurityElement.Escape(node.Attributes["operator"].Value.ToString()) + "</prop>";
+                    xml = xml + "<prop name = \"idea\">" + System.Security.SecurityElement.Escape(node.Attributes["opinion"].Value.ToString()) + "</prop>";
                     switch (node.Attributes["action"].Value.ToString())
                     {
                         case "0":
