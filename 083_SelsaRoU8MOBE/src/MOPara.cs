@@ -616,8 +616,8 @@ namespace SelsaRo.U8.MO.BE
         {
             // Uses the same formulas as __CalcDisplayQtys but without rounding, so these values
             // keep full decimal precision for display. Unlike that method, it does not test the
-            // numerators or denominator for zero.
-            if (!this.IsPropertyNull("BaseQtyD"))
+            // numerators for zero.
+            if (!this.IsPropertyNull("BaseQtyD") && this.BaseQtyD != 0)
             {
                 if (!this.IsPropertyNull("BaseQtyN"))
                 {
