@@ -65,9 +65,8 @@ namespace SelsaRo.U8.MO.BE
         }
 
         /// <summary>
-        /// Rejects a part that another row in this collection already holds under a different
-        /// allocation id. The row being changed shares its own allocation id, so it never trips the
-        /// check against itself.
+        /// Rejects a part that another row in this collection already holds. The row being changed
+        /// is skipped, so it never trips the check against itself.
         /// </summary>
         protected ItemChangeEventArgs __CheckElement_Factor_MoallocateSubPart(BusinessRowItem item, ItemChangeEventArgs args)
         {
@@ -85,7 +84,7 @@ namespace SelsaRo.U8.MO.BE
                     MoallocateSub current = enumerator.Current;
                     // Rows with no part yet are skipped, so a blank row never counts as a
                     // duplicate.
-                    if ((!current.IsPropertyNull("PartId") && (current.PartId == partId)) && (current.AllocateId != allocateId))
+                    if ((!current.IsPropertyNull("PartId") && (current.PartId == partId)) && !object.ReferenceEquals(current, sub))
                     {
                         throw new CheckException(-1014040, this, CResource.CreateResource("U8.BOM.1011809"));
                     }
