@@ -1187,7 +1187,7 @@ namespace SelsaRo.U8.MO.BE
         /// </summary>
         private void __CheckWIPType()
         {
-            if (this.OpSeq == "0000" && this.WIPType == EnumWIPType.委外件)
+            if (!this.IsPropertyNull("OpSeq") && this.OpSeq == "0000" && this.WIPType == EnumWIPType.委外件)
             {
                 throw new CheckException(-1011026, this, CResource.CreateResource("U8.BOM.1011026"));
             }
