@@ -331,7 +331,7 @@ namespace SelsaRo.U8.MO.BE
                     // this call is removed, walking from the end so indexes stay valid. The
                     // exception is then rethrown.
                     this[currow].Qty = oldQty;
-                    for (int k = count + num - 1; k >= count; k--)
+                    for (int k = this.Count - 1; k >= count; k--)
                     {
                         ((IBusinessRowItemContainer)this).Remove(k);
                     }
@@ -437,8 +437,6 @@ namespace SelsaRo.U8.MO.BE
                         // Uses pRow.Qty, which refers to the same row as this[currow], so
                         // deductions accumulate over several substitutes.
                         this[currow].Qty = pRow.Qty - moSubIssQty;
-                        // 成功后将本行子件数量清零
-                        MoallocateSubs[i].SubIssQty = 0;
 
 
                     }
@@ -455,6 +453,15 @@ namespace SelsaRo.U8.MO.BE
 
                         throw e;
                     }
+                }
+            }
+
+            // 全部成功后将子件数量清零
+            for (int i = 0; i < num; i++)
+            {
+                if (MoallocateSubs[i].SubIssQty != 0)
+                {
+                    MoallocateSubs[i].SubIssQty = 0;
                 }
             }
 
