@@ -250,9 +250,12 @@ namespace SelsaRo.U8.MO.BE
         protected ItemChangeEventArgs __CheckPropertyPartId(object oldVal, object newVal)
         {
             // Changing the part re-runs the standard-inventory check and resets ReplaceFlag to
-            // false, so a replace choice never carries over to a different part.
+            // false, so a replace choice never carries over to a different part. A cleared part
+            // raises no event, since the owners' checks compare the new part.
             __CheckPart();
             ReplaceFlag = false;
+            if (this.IsPropertyNull("PartId"))
+                return null;
             ItemChangeEventArgs targetArg = new ItemChangeEventArgs("MoallocateSubPart");
             targetArg.NewData["PartId"] = newVal;
             targetArg.OldData["PartId"] = oldVal;
@@ -299,7 +302,7 @@ namespace SelsaRo.U8.MO.BE
             // Substitute parts must have the standard inventory attribute, otherwise a
             // CheckException is thrown that wraps a ReferenceChangedException for the part's
             // InvCode.
-            if (!this.Part.Inventory.InvAttr.IsStandard)
+            if (!this.IsPropertyNull("PartId") && !this.Part.Inventory.InvAttr.IsStandard)
             {
                 ReferenceChangedItem rci = new ReferenceChangedItem(
                     Part.InvCode);
