@@ -65,13 +65,13 @@ namespace SelsaRo.U8.MO.BE
                 {
                     list.Add(num);
                 }
-                // Null BOM and routing ids are skipped, and these columns are read without the
-                // deleted-row check, so a deleted detail row here could throw.
-                if (!row.IsBomIdNull() && !list2.Contains(row.BomId))
+                // Null BOM and routing ids are skipped, and deleted detail rows are skipped here
+                // since their current values cannot be read.
+                if (((DataRow)row).RowState != DataRowState.Deleted && !row.IsBomIdNull() && !list2.Contains(row.BomId))
                 {
                     list2.Add(row.BomId);
                 }
-                if (!row.IsRoutingIdNull() && !list3.Contains(row.RoutingId))
+                if (((DataRow)row).RowState != DataRowState.Deleted && !row.IsRoutingIdNull() && !list3.Contains(row.RoutingId))
                 {
                     list3.Add(row.RoutingId);
                 }
@@ -133,11 +133,11 @@ namespace SelsaRo.U8.MO.BE
                 {
                     list.Add(num);
                 }
-                if (!row.IsBomIdNull() && !list2.Contains(row.BomId))
+                if (((DataRow)row).RowState != DataRowState.Deleted && !row.IsBomIdNull() && !list2.Contains(row.BomId))
                 {
                     list2.Add(row.BomId);
                 }
-                if (!row.IsRoutingIdNull() && !list3.Contains(row.RoutingId))
+                if (((DataRow)row).RowState != DataRowState.Deleted && !row.IsRoutingIdNull() && !list3.Contains(row.RoutingId))
                 {
                     list3.Add(row.RoutingId);
                 }
