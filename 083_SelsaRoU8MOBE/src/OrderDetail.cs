@@ -1714,10 +1714,12 @@ namespace SelsaRo.U8.MO.BE
 
         public void SetMoTypeId(string moTypeCode)
         {
-            // A null code clears MoTypeId, but execution continues into the type check and lookup
-            // below.
+            // A null code clears MoTypeId and returns without the type check and lookup below.
             if (moTypeCode == null)
+            {
                 this.SetPropertyNull("MoTypeId");
+                return;
+            }
             BRReferenceBEChecker.MoTypeCheck(moTypeCode);
             // The id comes from the reference cache, keyed by the code that was just checked.
             this._SetProperty("MoTypeId", SelsaRo.U8.BAS.BE.MoTypeRef.Instance[moTypeCode].MoTypeId);
