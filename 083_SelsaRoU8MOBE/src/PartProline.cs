@@ -79,10 +79,10 @@ namespace SelsaRo.U8.MO.BE
                 this._SetProperty("AuxUnitCode", value);
                 // ChangeRate is read only when an auxiliary unit exists; with no unit the details
                 // get a rate of zero and group type 1.
-                if (!AuxUnit.IsPropertyNull("ChangeRate"))
+                if (AuxUnit != null && Part != null && !AuxUnit.IsPropertyNull("ChangeRate"))
                 {
-                    // This needs both AuxUnit and Part to be non-null, so the part must be set
-                    // before the auxiliary unit code.
+                    // This needs both AuxUnit and Part to be non-null, which the condition above
+                    // ensures.
                     PartProlineDs.SetDChangeRate(AuxUnit.ChangeRate, Part.Inventory.GroupType);
                 }
                 else
