@@ -789,7 +789,7 @@ namespace SelsaRo.U8.MO.BE
                     }
                     // After a quantity change, the earliest dates are moved back from the latest
                     // ones by the new Days.
-                    if (Days > 0)
+                    if (!IsPropertyNull("Days") && Days > 0)
                     {
                         __ComputDate("LUSD");
                         __ComputDate("LUCD");
