@@ -332,9 +332,9 @@ namespace SelsaRo.U8.MO.BE
                 {
                     m.CopyMoDId = remOrderDetail.MoDId;
                 }
-                else if (!m.IsPropertyNull(RemOrderDetail.__Property.CopyMoDId))
+                else if (!remOrderDetail.IsPropertyNull(RemOrderDetail.__Property.CopyMoDId))
                 {
-                    // Falls back to the source's CopyMoDId only when the target already has a
+                    // Falls back to the source's CopyMoDId only when the source has a
                     // CopyMoDId value. Otherwise the copy link is 0.
                     m.CopyMoDId = remOrderDetail.CopyMoDId;
                 }
