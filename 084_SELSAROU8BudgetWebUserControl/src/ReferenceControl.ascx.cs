@@ -319,8 +319,7 @@ namespace SELSARO.U8.Budget.Web.UserControl
             if (ShowColumn)
             {
                 // When ShowColumn is on, this second table lists the current archive's columns; it
-                // relies on currentArchive being non-null, which the code-rule branch does not
-                // ensure.
+                // is left without rows when the key is not an archive.
                 DataTable collectionDataTable = new DataTable("栏目");
 				
                 //增加集合可选性标记列
@@ -339,6 +338,7 @@ namespace SELSARO.U8.Budget.Web.UserControl
                 collectionNameCell.ColumnName = "栏目名称";
                 collectionDataTable.Columns.Add(collectionNameCell);
 
+                if (currentArchive != null)
                 foreach (BO.ArchiveColumn col in currentArchive.Columns)
                 {
                     DataRow collectionRow = collectionDataTable.NewRow();
