@@ -179,9 +179,9 @@ namespace SelsaRo.U8.EX.Common
                 ICollection<TKey> ic;
                 lock (this)
                 {
-                    // This returns the live key collection, not a copy, so reading it after the
-                    // lock is released can race with the sweep.
-                    ic = _dictionary.Keys;
+                    // This returns a copy of the keys taken under the lock, so reading it after the
+                    // lock is released does not race with the sweep.
+                    ic = new List<TKey>(_dictionary.Keys);
                 }
                 return ic;
             }
@@ -318,10 +318,10 @@ namespace SelsaRo.U8.EX.Common
 
                 var node = new LinkedListNode<ValueSlot<TKey, TValue>>(vs);
 
-                _list.AddFirst(node);
-                // Dictionary.Add throws on a duplicate key after the node is already in _list,
-                // leaving the two out of step; callers must use the indexer setter to overwrite.
+                // Dictionary.Add throws on a duplicate key before the node is put in _list,
+                // keeping the two in step; callers must use the indexer setter to overwrite.
                 _dictionary.Add(item.Key, node);
+                _list.AddFirst(node);
                 // Only one entry can go over the volume per add, so removing a single tail entry
                 // restores the bound.
                 if (_list.Count > _cacheVolume)
