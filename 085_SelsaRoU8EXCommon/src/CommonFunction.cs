@@ -102,7 +102,7 @@ namespace SelsaRo.U8.EX.Common
                 {
                     strTmp = strTmp.Substring(8);
                     strTmp = strTmp.Trim();
-                    strTmp = strTmp.Substring(1);
+                    strTmp = strTmp.Substring(1).Trim();
                     break;
                 }
             }
