@@ -323,8 +323,8 @@ namespace SelsaRo.U8.EX.Common
         private IMVoucherSections() { }
         /// <summary>
         /// Unlike VoucherSections.SectionType, this lookup throws ArgumentException for any
-        /// unlisted section, with no fallback. Constants such as FeeInvoice, UnInvoice and
-        /// SystemInfoHeader are declared but not handled, so passing them throws.
+        /// unlisted section, with no fallback. Every section constant declared in this class is
+        /// handled.
         /// </summary>
         public static VoucherSectionType SectionType(string section)
         {
@@ -346,6 +346,15 @@ namespace SelsaRo.U8.EX.Common
                 case Invoice_Header:
                     return VoucherSectionType.Header;
                 case Invoice_Detail:
+                    return VoucherSectionType.Detail;
+                case UnInvoice_Header:
+                case FeeInvoice_Header:
+                case UnFeeInvoice_Header:
+                case SystemInfoHeader:
+                    return VoucherSectionType.Header;
+                case UnInvoice_Detail:
+                case FeeInvoice_Detail:
+                case UnFeeInvoice_Detail:
                     return VoucherSectionType.Detail;
 
                 //出口财务资金成本核算
