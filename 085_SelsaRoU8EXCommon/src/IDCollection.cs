@@ -88,19 +88,19 @@ namespace SelsaRo.U8.EX.Common
 
         public bool Contains(string g)
         {
+            Guid t;
             try
             {
-                // The parsed value is not used, and a parse failure is swallowed.
-                Guid t = new Guid(g);
+                // Text that does not parse as a Guid cannot match any item.
+                t = new Guid(g);
             }
-            catch (FormatException) { }
+            catch (FormatException) { return false; }
 
 
             foreach (Guid i in List)
             {
-                // The exact text is compared with the lowercase hyphenated form, so differently
-                // formatted text for the same Guid is not found.
-                if (g.Equals(i.ToString()))
+                // The parsed value is compared, so any text format of the same Guid is found.
+                if (i.Equals(t))
                 {
                     return true;
                 }
