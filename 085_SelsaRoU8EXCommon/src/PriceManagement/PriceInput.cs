@@ -129,11 +129,11 @@ namespace SelsaRo.U8.EX.Common.PriceManagement
             {
                 return this._isNull;
             }
-            // The setter ignores the assigned value and always sets true. Once marked null, a
-            // result cannot be cleared back to non-null.
+            // The setter stores the assigned value, so a result marked null can be cleared
+            // back to non-null.
             set
             {
-                this._isNull = true;
+                this._isNull = value;
             }
         }
     }
