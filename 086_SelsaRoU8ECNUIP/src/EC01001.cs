@@ -223,9 +223,9 @@ namespace SelsaRo.U8.ECN.UIP
             // A row with no GradeId has never been saved, so it can always be edited.
             if (this.__detailGradeId == "")	// Add a new row.
                 return true;
-            // Only the New editing mode reaches the back-end check. In every other mode the edit
-            // is allowed here without asking.
-            if (this._BillEditingMode != EnumBillEditingMode.New)
+            // Only the Browse mode skips the back-end check. In every other mode the back end
+            // is asked whether the row may change.
+            if (this._BillEditingMode == EnumBillEditingMode.Browse)
                 return true;
             // The GradeId was stored as an int, so converting its string form back cannot fail.
             return ECNExecutor.BFEcnGrade_CanBeEdit(Convert.ToInt32(this.__detailGradeId), this);
