@@ -1307,12 +1307,10 @@ namespace SelsaRo.U8.ECN.UIP
             //本方法目前没有添加商品信息，只是根据所传入的商品数组进行添加
             int count = __apply.ApplyDetails.Count;
 
-            // Starts at the current line count, so partId[i] becomes line i; entries below that
-            // count are skipped, and nothing is added if the array is no longer than the existing
-            // lines.
-            for (int i = count; i < partId.Length; i++)
+            // New lines are appended after the existing ones, one for each entry of partId.
+            for (int i = 0; i < partId.Length; i++)
             {
-                EcnApplyDetail detail = __apply.ApplyDetails.Insert(i);
+                EcnApplyDetail detail = __apply.ApplyDetails.Insert(count + i);
                 detail.PartId = partId[i];
             }
         }
@@ -1458,15 +1456,17 @@ namespace SelsaRo.U8.ECN.UIP
         /// </summary>
         public void Release()
         {
+            DataSet errDs = null;
             try
             {
                 ECNExecutor.BFEcnProcess_ReleaseProcess((EcnApplyDs)__apply.DataObject, this);
             }
             catch (WELNORENPersistenceError e)
             {
-                __errDs = e.ErrorDataSet;
+                errDs = e.ErrorDataSet;
             }
             LoadById(__apply.ApplyId);
+            __errDs = errDs;
         }
 
         /// <summary>
