@@ -152,8 +152,8 @@ namespace SelsaRo.U8.ECN.UIP {
                 }
                 else {
                     // The new apply code is paired with the current sort sequence. That sequence
-                    // comes from the cached apply line, which this call does not reset.
-                    __note.SetApplyId(value, ApplySortSeq);
+                    // comes from the cached apply line, read before this call resets the caches.
+                    SetApplyId(value, ApplySortSeq);
                 }
             }
         }
@@ -169,7 +169,7 @@ namespace SelsaRo.U8.ECN.UIP {
                 else {
                     // The new sort sequence is paired with the current apply code, which also
                     // comes from the cached apply.
-                    __note.SetApplyId(ApplyCode, value);
+                    SetApplyId(ApplyCode, value);
                 }
             }
         }
@@ -672,9 +672,10 @@ namespace SelsaRo.U8.ECN.UIP {
                 throw new UFRunTimeException("The parameter is invalid to call ECNExecutor.BFEcnNote_LoadData!", exp);
             }
             __note = new EcnNote(ds);
-            // Only the apply cache is reset here. The detail and part caches keep their previous
-            // values.
+            // The apply and detail caches are reset here, and the part caches are rebuilt.
+            __EcnApplyDetail = null;
             __Ecnapply = null;
+            __SetPartVriables();
             CurrentId = __note.NoteId;
             _BillEditingMode = EnumBillEditingMode.ReviewMode;
         }
