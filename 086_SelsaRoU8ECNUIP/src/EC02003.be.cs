@@ -670,6 +670,8 @@ namespace SelsaRo.U8.ECN.UIP
         public void Release()
         {
             __data.TableName = "U8.ECN.Process.Audit.Release";
+
+            __errDs = null;
             
             EcnApplyDs ds;
             EcnApplyProcessDs.EcnApplyProcessRow row;
@@ -682,8 +684,6 @@ namespace SelsaRo.U8.ECN.UIP
                     continue;
 
                 row = __ds.EcnApplyProcess[i];
-
-                __errDs = null;
 
                 if (row.Status == 3)        //执行中
                 {
@@ -701,7 +701,10 @@ namespace SelsaRo.U8.ECN.UIP
                     }
                     catch (WELNORENPersistenceError e)
                     {
-                        __errDs = e.ErrorDataSet;
+                        if (__errDs == null)
+                            __errDs = e.ErrorDataSet;
+                        else if (e.ErrorDataSet != null)
+                            __errDs.Merge(e.ErrorDataSet);
                     }
                 }
             }
@@ -897,7 +900,7 @@ namespace SelsaRo.U8.ECN.UIP
             if(!(dtRows.Length <= 0  || dtRows[0].IsNull("cDepName")))
                DeptName = dtRows[0]["cDepName"].ToString();
 
-            return string.Format(str, dr.ApplyId, dr.DocCode, dr.Ufts1,DeptName);
+            return string.Format(str, dr.ApplyId, System.Security.SecurityElement.Escape(dr.DocCode), dr.Ufts1, System.Security.SecurityElement.Escape(DeptName));
         }
         /// <summary>
         /// 处理批量结果
