@@ -1,4 +1,5 @@
 using System;
+using System.Security;
 using System.Text;
 using SelsaRo.U8.ECN.BE;
 using SelsaRo.U8.WELNOREN.DOSchema.ECN;
@@ -609,29 +610,28 @@ namespace SelsaRo.U8.ECN.UIP
                 // here, before any attribute is appended, or the row would carry the previous
                 // request's values.
                 CurrentRow = i;
-                // Each request becomes one self-closing z:row element. Values are concatenated as
-                // they are, with no escaping, so a value holding a quote or angle bracket changes
-                // the markup.
+                // Each request becomes one self-closing z:row element. Text values are escaped
+                // before they are written into the attributes.
                 _xml.Append("<z:row ");
                 _xml.Append("ApplyId=\"" + ApplyId + "\" ");
-                _xml.Append("DocCode=\"" + DocCode + "\" ");
+                _xml.Append("DocCode=\"" + SecurityElement.Escape(DocCode) + "\" ");
                 _xml.Append("DocDate=\"" + DocDate + "\" ");
                 _xml.Append("PlanAuditDate=\"" + PlanAuditDate + "\" ");
                 _xml.Append("PlanReleaseDate=\"" + PlanReleaseDate + "\" ");
                 _xml.Append("GradeId=\"" + GradeId + "\" ");
-                _xml.Append("GradeCode=\"" + GradeCode + "\" ");
-                _xml.Append("GradeGrade=\"" + GradeGrade + "\" ");
-                _xml.Append("GradeDescription=\"" + GradeDescription + "\" ");
+                _xml.Append("GradeCode=\"" + SecurityElement.Escape(GradeCode) + "\" ");
+                _xml.Append("GradeGrade=\"" + SecurityElement.Escape(GradeGrade) + "\" ");
+                _xml.Append("GradeDescription=\"" + SecurityElement.Escape(GradeDescription) + "\" ");
                 _xml.Append("ReasonId=\"" + ReasonId + "\" ");
-                _xml.Append("ReasonCode=\"" + ReasonCode + "\" ");
-                _xml.Append("ReasonDescription=\"" + ReasonDescription + "\" ");
-                _xml.Append("EmplCode=\"" + EmplCode + "\" ");
-                _xml.Append("EmplName=\"" + EmplName + "\" ");
-                _xml.Append("DeptName=\"" + DeptName + "\" ");
-                _xml.Append("Auditor=\"" + Auditor + "\" ");
+                _xml.Append("ReasonCode=\"" + SecurityElement.Escape(ReasonCode) + "\" ");
+                _xml.Append("ReasonDescription=\"" + SecurityElement.Escape(ReasonDescription) + "\" ");
+                _xml.Append("EmplCode=\"" + SecurityElement.Escape(EmplCode) + "\" ");
+                _xml.Append("EmplName=\"" + SecurityElement.Escape(EmplName) + "\" ");
+                _xml.Append("DeptName=\"" + SecurityElement.Escape(DeptName) + "\" ");
+                _xml.Append("Auditor=\"" + SecurityElement.Escape(Auditor) + "\" ");
                 _xml.Append("AuditDate=\"" + AuditDate + "\" ");
-                _xml.Append("Submitor=\"" + Submitor + "\" ");
-                _xml.Append("Releaser=\"" + Releaser + "\" ");
+                _xml.Append("Submitor=\"" + SecurityElement.Escape(Submitor) + "\" ");
+                _xml.Append("Releaser=\"" + SecurityElement.Escape(Releaser) + "\" ");
                 _xml.Append("ReleaseDate=\"" + ReleaseDate + "\" ");
                 _xml.Append("Status=\"" + Status + "\" ");
                 _xml.Append("AuditStatus=\"" + AuditStatus + "\" ");
@@ -687,18 +687,18 @@ namespace SelsaRo.U8.ECN.UIP
                     _xml.Append("DEcnType=\"" + __detailDEcnType + "\" ");
                     _xml.Append("DType=\"" + __detailDType + "\" ");
                     _xml.Append("DPartId=\"" + __detailDPartId + "\" ");
-                    _xml.Append("DInvCode=\"" + __detailDInvCode + "\" ");
-                    _xml.Append("DInvAddCode=\"" + __detailDInvAddCode + "\" ");
-                    _xml.Append("DInvName=\"" + __detailDInvName + "\" ");
-                    _xml.Append("DInvStd=\"" + __detailDInvStd + "\" ");
-                    _xml.Append("DInvUnit=\"" + __detailDInvUnit + "\" ");
+                    _xml.Append("DInvCode=\"" + SecurityElement.Escape(__detailDInvCode) + "\" ");
+                    _xml.Append("DInvAddCode=\"" + SecurityElement.Escape(__detailDInvAddCode) + "\" ");
+                    _xml.Append("DInvName=\"" + SecurityElement.Escape(__detailDInvName) + "\" ");
+                    _xml.Append("DInvStd=\"" + SecurityElement.Escape(__detailDInvStd) + "\" ");
+                    _xml.Append("DInvUnit=\"" + SecurityElement.Escape(__detailDInvUnit) + "\" ");
 
                     // Free items 1 to 10 are looked up by the same index k in PartFreeItems. An
                     // index is valid only if that collection accepts 1 to 10.
                     for (int k = 1; k <= 10; k++)
                     {
                         _xml.Append("DInvFree_" + k.ToString() + "=\"");
-                        _xml.Append(__GetDetailDInvFreeProperty(k) + "\" ");
+                        _xml.Append(SecurityElement.Escape(__GetDetailDInvFreeProperty(k)) + "\" ");
                     }
 
                     // InvDefined is indexed with 1 to 16 in the same way. The value is passed
@@ -706,16 +706,16 @@ namespace SelsaRo.U8.ECN.UIP
                     for (int k = 1; k <= 16; k++)
                     {
                         _xml.Append("DInvUserdef_" + k.ToString() + "=\"");
-                        _xml.Append(__GetDetailDInvUserdefProperty(k) + "\" ");
+                        _xml.Append(SecurityElement.Escape(__GetDetailDInvUserdefProperty(k)) + "\" ");
                     }
 
                     _xml.Append("DNewFlag=\"" + __detailDNewFlag + "\" ");
                     _xml.Append("DReferenceId=\"" + __detailDReferenceId + "\" ");
                     _xml.Append("DVersion=\"" + __detailDVersion + "\" ");
-                    _xml.Append("DVersionDesc=\"" + __detailDVersionDesc + "\" ");
+                    _xml.Append("DVersionDesc=\"" + SecurityElement.Escape(__detailDVersionDesc) + "\" ");
                     _xml.Append("DVersionEffDate=\"" + __detailDVersionEffDate + "\" ");
-                    _xml.Append("DIdentCode=\"" + __detailDIdentCode + "\" ");
-                    _xml.Append("DIdentDesc=\"" + __detailDIdentDesc + "\" ");
+                    _xml.Append("DIdentCode=\"" + SecurityElement.Escape(__detailDIdentCode) + "\" ");
+                    _xml.Append("DIdentDesc=\"" + SecurityElement.Escape(__detailDIdentDesc) + "\" ");
 
                     // Like the header, DDefined_1 to DDefined_16 always appear, and each is empty
                     // here.
