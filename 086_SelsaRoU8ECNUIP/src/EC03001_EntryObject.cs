@@ -605,10 +605,11 @@ namespace SelsaRo.U8.ECN.UIP {
             if ((this.CurrentId == 0))
                 throw new UFNoDataException();
             this.CurrentId = 0;
-            // Each move rebuilds the component proxy; the detail-item proxy and the __details list
-            // stay bound to the component given at entry.
+            // Each move rebuilds the component proxy and the detail-item proxy; the __details list
+            // stays bound to the component given at entry.
             this.__component = this.__bom.Bom.Components[this.CurrentId];
             this.__cmpProxy = new ComponentProxy(this.__component);
+            this.__detailUDIProxy = new DetailUserDefineItemPropertyProxy(this.__component);
         }
         /// <summary>
         /// <remarks>
@@ -622,6 +623,7 @@ namespace SelsaRo.U8.ECN.UIP {
             this.CurrentId = (this.CurrentId + 1);
             this.__component = this.__bom.Bom.Components[this.CurrentId];
             this.__cmpProxy = new ComponentProxy(this.__component);
+            this.__detailUDIProxy = new DetailUserDefineItemPropertyProxy(this.__component);
         }
         /// <summary>
         /// <remarks>
@@ -636,6 +638,7 @@ namespace SelsaRo.U8.ECN.UIP {
             this.CurrentId = Id;
             this.__component = this.__bom.Bom.Components[this.CurrentId];
             this.__cmpProxy = new ComponentProxy(this.__component);
+            this.__detailUDIProxy = new DetailUserDefineItemPropertyProxy(this.__component);
         }
         /// <summary>
         /// <remarks>
@@ -648,6 +651,7 @@ namespace SelsaRo.U8.ECN.UIP {
             this.CurrentId = (this.CurrentId - 1);
             this.__component = this.__bom.Bom.Components[this.CurrentId];
             this.__cmpProxy = new ComponentProxy(this.__component);
+            this.__detailUDIProxy = new DetailUserDefineItemPropertyProxy(this.__component);
         }
         /// <summary>
         /// <remarks>
@@ -662,6 +666,7 @@ namespace SelsaRo.U8.ECN.UIP {
             this.CurrentId = (this.__bom.Bom.Components.Count - 1);
             this.__component = this.__bom.Bom.Components[this.CurrentId];
             this.__cmpProxy = new ComponentProxy(this.__component);
+            this.__detailUDIProxy = new DetailUserDefineItemPropertyProxy(this.__component);
         }
         /// <summary>
         /// <remarks>
@@ -682,11 +687,12 @@ namespace SelsaRo.U8.ECN.UIP {
         /// </summary>
         public void New() {
             // Points CurrentId one past the last row, so the indexer is expected to supply a row
-            // at index Count; a null component throws NullReferenceException on Equals.
-            if ((__component.Equals(null) == false))
+            // at index Count; this also applies when Delete has cleared the component.
+            if ((__component == null) || (__component.Equals(null) == false))
                 CurrentId = this.__bom.Bom.Components.Count;
             this.__component = this.__bom.Bom.Components[this.CurrentId];
             this.__cmpProxy = new ComponentProxy(this.__component);
+            this.__detailUDIProxy = new DetailUserDefineItemPropertyProxy(this.__component);
         }
         /// <summary>
         /// <remarks>
@@ -702,11 +708,10 @@ namespace SelsaRo.U8.ECN.UIP {
         /// </remarks>
         /// </summary>
         public void DeleteDetail(int row) {
-            // Deletes from the detail list captured at InitEntryData, which belongs to the entry
-            // component even after paging.
+            // Deletes from the detail list of the component currently displayed.
             IBusinessRowItemContainer rowCollection = null;
             try {
-                rowCollection = this.__details;
+                rowCollection = this._Details;
             }
             catch (NullReferenceException e) {
                 throw new UFRunTimeException("Some bom component entity object is null", e);
