@@ -523,21 +523,9 @@ namespace SelsaRo.U8.ECN.UIP
         {
             get
             {
-                // When the value is set, the value shown comes from the row before (row-1), and
-                // the first row shows 0. When it is null, the getter writes 0, so reading it
-                // changes the data.
-                if (!__CurrentDetail.IsPropertyNull("LtPercent"))
-                {
-                    if (_CurrentDetailPropertyRow > 0)
-                    {
-                        __CurrentDetail.LtPercent = __PRouting.PRoutingDetails[_CurrentDetailPropertyRow - 1].LtPercent;
-                    }
-                    else
-                    {
-                        __CurrentDetail.LtPercent = 0;
-                    }
-                }
-                else
+                // When the value is set, the stored value is shown. When it is null, the getter
+                // writes 0, so reading it changes the data.
+                if (__CurrentDetail.IsPropertyNull("LtPercent"))
                 {
                     __CurrentDetail.LtPercent = 0;
                 }
@@ -699,9 +687,9 @@ namespace SelsaRo.U8.ECN.UIP
         {
             get
             {
-                // When the line has its own unit and the header has one, reading copies the header
-                // unit over the line's.
-                if (!__CurrentDetail.IsPropertyNull("AuxUnitCode"))
+                // When the line has no unit and the header has one, reading copies the header
+                // unit into the line.
+                if (__CurrentDetail.IsPropertyNull("AuxUnitCode"))
                 {
                     if (OpUnitCode != "") __CurrentDetail.OpUnitCode = OpUnitCode;
                 }
@@ -943,6 +931,7 @@ namespace SelsaRo.U8.ECN.UIP
                 // When there is no record, the screen is cleared and CurrentId becomes -1 before
                 // the exception is passed on.
                 __entity = null;
+                __prouting = null;
                 CurrentId = -1;
                 throw ex;
             }
@@ -966,6 +955,7 @@ namespace SelsaRo.U8.ECN.UIP
             catch (UFNoDataException ex)
             {
                 __entity = null;
+                __prouting = null;
                 CurrentId = -1;
                 throw ex;
             }
@@ -1027,6 +1017,7 @@ namespace SelsaRo.U8.ECN.UIP
             // The timestamp __ufts comes from the last LoadApply or LoadApplyByCodeSeq call.
             __entity.EcnPRouting.Delete(Convert.ToInt32(ApplyDId), __ufts);
             __entity = null;
+            __prouting = null;
         }
 
         //当前数据放弃更改，恢复数据源原始数据
@@ -1576,7 +1567,7 @@ namespace SelsaRo.U8.ECN.UIP
                 // Cached view of the routing inside the entity. Every place that replaces __entity
                 // also sets __prouting to null; if one forgets, the getters keep reading the old
                 // routing.
-                if (__prouting == null) __prouting = __entity.PRouting.PRouting;
+                if (__prouting == null && __entity != null) __prouting = __entity.PRouting.PRouting;
                 return __prouting;
             }
         }
