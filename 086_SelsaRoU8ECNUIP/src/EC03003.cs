@@ -812,7 +812,7 @@ namespace SelsaRo.U8.ECN.UIP
             __processInfo.Clear();
             // This rebuilds the chosen bills from scratch on every call, in list order, from the
             // current check flags.
-            for (int i = 0; i < __bomList.BomList.Rows.Count; i++)
+            for (int i = 0; __bomList != null && i < __bomList.BomList.Rows.Count; i++)
             {
                 if (__select[i]) __AddRowToProcessInfo(i);
             }
