@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Text;
+using System.Text.RegularExpressions;
 namespace GetPath {
     public class Program {
         /// <summary>
@@ -13,7 +14,7 @@ namespace GetPath {
         /// <returns></returns>
         private static bool GetDatabaseMachine(string connectionString, ref string machineName) {
             // Format full string in lower case
-            string fullStringLower = connectionString.ToLower();
+            string fullStringLower = Regex.Replace(connectionString.ToLower(), @"\s*=\s*", "=");
             //variable with the server name or IP
             string dataSource = String.Empty;
             // In full string search for the data source token
@@ -44,8 +45,20 @@ namespace GetPath {
                     // With no closing brace, end is -1, the length is negative and Substring
                     // throws to the caller.
                     dataSource = fullStringLower.Substring(startIndex, end - startIndex);
+                } else {
+                    // Plain server keyword without curly braces
+                    pattern = "server=";
+                    startIndex = fullStringLower.IndexOf(pattern);
+                    if (startIndex >= 0) {
+                        startIndex += pattern.Length;
+                        end = fullStringLower.IndexOf(';', startIndex);
+                        if (end < 0)
+                            end = fullStringLower.Length;
+                        dataSource = fullStringLower.Substring(startIndex, end - startIndex);
+                    }
                 }
             }
+            dataSource = dataSource.Trim();
             // format the machine name
             // remove port, instance ect.
             string machine = String.Empty;
@@ -147,10 +160,9 @@ namespace GetPath {
                 }
                 if (localHost == true) {
                     // go directly to the database files path otherwise use pipeline will be slowly
-                    GetDatabasePath(connString, database, ref path);
-                    // If GetDatabasePath failed, path is still empty and the result is "\"
-                    // followed by the database name. The return value of GetDatabasePath is not
-                    // checked.
+                    // If GetDatabasePath fails, an error is raised instead of returning a bogus path.
+                    if (!GetDatabasePath(connString, database, ref path))
+                        throw new Exception("Database path not found: " + database);
                     sharedPath = path + "\\" + database;
                 } else {
                     // Builds the hidden share name from the server and database, so server "db01"
