@@ -52,7 +52,7 @@ namespace SelsaRo.U8.MPS.DAC
             object result = _ExecuteScalar("MPS", "SQLCMpsParameter", "GetLstProDate", EnumSqlFunctionType.DefaultFunction, findConditions);
             // When there is no row for the plan type, this returns DateTime.MinValue, so callers
             // should read MinValue as "no processing date recorded".
-            if (object.Equals(result, null))
+            if (object.Equals(result, null) || result is DBNull)
             {
                 return DateTime.MinValue;
             }
