@@ -337,7 +337,7 @@ namespace SelsaRo.U8.SF.UIP
         /// </summary>
         public void New()
         {
-            if (!(this.__resQty.Equals(null)))
+            if (this.__resQty != null)
             {
                 // CurrentId is set to Count, one past the last existing index, and that index is
                 // then read from ResQtys.
@@ -363,7 +363,7 @@ namespace SelsaRo.U8.SF.UIP
             {
                 // The detail collection is read inside the try so a null reference is reported as
                 // a runtime exception with context.
-                items = __details;
+                items = this._Details;
             }
             catch (NullReferenceException ex)
             {
@@ -474,9 +474,8 @@ namespace SelsaRo.U8.SF.UIP
             this.__copyData = (ResourceDs)__res.DataObject.Copy();
             CurrentId = (int)table["Row"];
             __resQty = __res.ResQtys[CurrentId];
-            // The detail collection is cached here from the current ResQty, so DeleteDetail
-            // removes rows from the entry loaded at this point even after paging to another
-            // ResQty.
+            // The detail collection is cached here from the current ResQty; DeleteDetail
+            // reads the detail collection of whichever ResQty is current when it runs.
             __details = this._Details;
         }
 
@@ -489,7 +488,7 @@ namespace SelsaRo.U8.SF.UIP
             data = table;
             // Only an OK close is checked; a failed integrity check returns false and keeps the
             // dialog open, while cancel always closes.
-            if (isOk)
+            if (isOk && this.__resQty != null)
             {
                 try
                 {
