@@ -646,7 +646,7 @@ namespace SelsaRo.U8.SF.UIP
             data = result;
             // The result hashtable is set before the check, so the caller gets the entry copy even
             // when the check fails.
-            if (isOk)
+            if (isOk && !object.Equals(__detail, null))
             {
                 try
                 {
@@ -784,14 +784,14 @@ namespace SelsaRo.U8.SF.UIP
             IBusinessRowItemContainer Details = null;
             try
             {
-                Details = __details;
+                Details = _Details;
             }
             catch (NullReferenceException ex)
             {
                 throw new UFRunTimeException("Some bom ResQty entity object is null", ex);
             }
 
-            // Removes from the collection captured at entry. The sort data is then synced for the
+            // Removes from the collection of the current line. The sort data is then synced for the
             // same row index.
             Details.Remove(row);
             _SynchroDataSortDelete(row);
