@@ -830,7 +830,7 @@ namespace SelsaRo.U8.SF.UIP
         {
             // When a line is current, the index moves to Count, one past the last existing line,
             // before the container is indexed.
-            if (!__detail.Equals(null))
+            if (!ReferenceEquals(__detail, null))
             {
                 CurrentId = __moRouting.MoRoutingDetails.Count;
             }
