@@ -891,7 +891,7 @@ namespace SelsaRo.U8.SF.UIP
 			IBusinessRowItemContainer entityDetailDRess = null;
 			try
 			{
-				entityDetailDRess = __details;
+				entityDetailDRess = _Details;
 			}
 			catch(NullReferenceException ex)
 			{
