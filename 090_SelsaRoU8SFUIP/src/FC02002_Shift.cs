@@ -1386,9 +1386,8 @@ namespace SelsaRo.U8.SF.UIP
 			{
 				return ;
 			}
-			// Equals(null) on a null __detail throws rather than returning true, so this check
-			// only has an effect when __detail is set.
-			if(!__detail.Equals(null))
+			// When no step is loaded, CurrentId is kept as it is.
+			if(__detail != null)
             { 
                 CurrentId = __moRouting.MoRoutingDetails.Count;
             }
@@ -1412,7 +1411,7 @@ namespace SelsaRo.U8.SF.UIP
 			IBusinessRowItemContainer container = null;
 			try
 			{
-				container =__details;
+				container =this._Details;
 			}
 			catch(System.NullReferenceException e)
 			{
@@ -1447,7 +1446,7 @@ namespace SelsaRo.U8.SF.UIP
 
 		public int Save()
 		{
-			if(__detail.Equals(null))
+			if(__detail == null)
 			{
 				return -1;
 			}
