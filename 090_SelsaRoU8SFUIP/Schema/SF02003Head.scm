@@ -83,7 +83,7 @@
 <s:AttributeType name='VTid'><s:datatype dt:type='int'/></s:AttributeType>
 <s:AttributeType name='SourceMoCode'><s:datatype dt:type='string'/></s:AttributeType>
 <s:AttributeType name='SourceMoSeq'><s:datatype dt:type='int'/></s:AttributeType>
-<s:AttributeType name='SourceScrapCode'><s:datatype dt:type='int'/></s:AttributeType>
+<s:AttributeType name='SourceScrapCode'><s:datatype dt:type='string'/></s:AttributeType>
 <s:AttributeType name='QualifiedInQty'><s:datatype dt:type='string'/></s:AttributeType>
 <s:AttributeType name='editprop'><s:datatype dt:type='string'/></s:AttributeType>
 <s:extends type='rs:rowbase'/>

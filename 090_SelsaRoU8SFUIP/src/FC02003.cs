@@ -544,11 +544,8 @@ namespace SelsaRo.U8.SF.UIP {
         
         public string SourceScrapCode {
             get {
-                int nCode = 0;
                 if ((this.__orderdata != null)) {
-                    nCode = System.Convert.ToInt32(this.__orderdata.Tables[0].Rows[0]["SourceMoSeq"]);
-                    if (nCode != 0)
-                        return nCode.ToString();
+                    return System.Convert.ToString(this.__orderdata.Tables[0].Rows[0]["SourceQCCode"]);
                 }
                 return "";
             }
