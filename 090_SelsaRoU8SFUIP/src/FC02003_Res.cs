@@ -995,7 +995,7 @@ namespace SelsaRo.U8.SF.UIP
             IBusinessRowItemContainer boms = null;
             try
             {
-                boms = __details;
+                boms = _Details;
             }
             catch (NullReferenceException exp)
             {
