@@ -1299,7 +1299,7 @@ namespace SelsaRo.U8.SF.UIP
             {
                 return;
             }
-            if (!__detail.Equals(null))
+            if (!object.Equals(__detail, null))
             {
                 // A new operation is addressed one past the last existing index, that is at index
                 // Count.
@@ -1384,7 +1384,7 @@ namespace SelsaRo.U8.SF.UIP
 		/// <returns>保存是否成功</returns>
         public int Save()
         {
-            if (this.__detail.Equals(null))
+            if (object.Equals(this.__detail, null))
             {
                 return -1;
             }
