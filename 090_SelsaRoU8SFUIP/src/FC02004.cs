@@ -788,13 +788,12 @@ namespace SelsaRo.U8.SF.UIP
             strGetNodeData = strGetNodeData + _GetColumnData(drv, "DeptName", "String") + ";";
             strGetNodeData = strGetNodeData + _GetColumnData(drv, "SoCode", "String") + ";"; //销售订单编号
             strGetNodeData = strGetNodeData + _GetColumnData(drv, "SoSeq", "String") + ";"; //销售订单序号                     
-            // DMoClass and DStatus were filled with display text in _LoadData, and here that text
-            // is converted back with Convert.ToInt16, so this works only when _GetColumnData
-            // returns the numeric form.
-            string strClass = _GetColumnData(drv, "DMoClass", "String");
+            // The numeric MoClass and Status columns are read here and converted to display text
+            // through their enums.
+            string strClass = _GetColumnData(drv, "MoClass", "String");
             EnumMoClassQuery ityp = (EnumMoClassQuery)Convert.ToInt16(strClass);
             strGetNodeData = strGetNodeData + DisplayEnumConvert.Instance.GetDisplayValue(ityp) + ";";
-            strClass = _GetColumnData(drv, "DStatus", "String");
+            strClass = _GetColumnData(drv, "Status", "String");
             EnumStatus ityp1 = (EnumStatus)Convert.ToInt16(strClass);
             strGetNodeData = strGetNodeData + DisplayEnumConvert.Instance.GetDisplayValue(ityp1) + ";";
             strGetNodeData = strGetNodeData + _GetColumnData(drv, "SoCodeSeq", "String") + ";";
