@@ -832,14 +832,14 @@ namespace SelsaRo.U8.SF.UIP
                     }
                     maxWcId = wcId;
                     sb.Append("<Wc ");
-                    sb.Append("WcId=\"" + Convert.ToString(dr["WcId"]) +"\" ");
-                    sb.Append("WcCode=\"" + Convert.ToString(dr["WcCode"]) +"\" ");
-                    sb.Append("WcDesc=\"" + Convert.ToString(dr["WcDesc"]) +"\" >");                    
+                    sb.Append("WcId=\"" + getdata(dr["WcId"]) +"\" ");
+                    sb.Append("WcCode=\"" + getdata(dr["WcCode"]) +"\" ");
+                    sb.Append("WcDesc=\"" + getdata(dr["WcDesc"]) +"\" >");                    
                 }
 
-                sb.Append("<Res ResId=\"" + Convert.ToString(dr["ResId"]) +"\" ");	
-				sb.Append("ResCode=\"" + Convert.ToString(dr["ResCode"]) +"\" ");
-                sb.Append("ResDesc=\"" + Convert.ToString(dr["ResDesc"]) +"\" />");
+                sb.Append("<Res ResId=\"" + getdata(dr["ResId"]) +"\" ");	
+				sb.Append("ResCode=\"" + getdata(dr["ResCode"]) +"\" ");
+                sb.Append("ResDesc=\"" + getdata(dr["ResDesc"]) +"\" />");
             }
 
             // The loop always leaves the last Wc element open, and this closes it. Reaching this
