@@ -1697,8 +1697,7 @@ namespace SelsaRo.U8.SF.UIP
         #endregion
 
         /// <summary>
-        /// Row indexes into the routing steps rather than the ticket rows; it relies on the grid
-        /// rows following routing order.
+        /// Row is the ticket row; the routing step passed is the one that row is bound to.
         /// </summary>
         public override Hashtable GetEntryData(string entryType, int row)
         {
@@ -1708,7 +1707,8 @@ namespace SelsaRo.U8.SF.UIP
             try
             {
                 workHrNoteht.Add("WorkHrNote", __workHrNote);
-                workHrNoteht.Add("WorkHrNoteSum", __moRouting.MoRoutingDetails[row]);
+                _CurrentDetailPropertyRow = row;
+                workHrNoteht.Add("WorkHrNoteSum", __moRoutingDetail);
                 workHrNoteht.Add("OrderData", __orderdata);
                 workHrNoteht.Add("Row", row);
                 workHrNoteht.Add("MoRouting", __moRouting);
