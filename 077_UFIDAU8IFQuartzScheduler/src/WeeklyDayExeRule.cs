@@ -197,7 +197,7 @@ namespace UFIDA.U8.IF.QuartzScheduler
                     // 跳转到上个月
                     DayOfWeek endDayOfWk = DayOfWeeks[EndWeekNum];
                     curMinDay = DateTimeExtensionHelper.GetDayOfMonthByDayOfWeekNum(
-                    EndWeekNum, endDayOfWk.OccurAt, dtMonthFirst);
+                    (EndWeekNum == END_DAY_OF_MONTH || EndWeekNum > maxWeekNum) ? maxWeekNum : EndWeekNum, endDayOfWk.OccurAt, dtMonthFirst);
 
                     DateTime result = new DateTime(dtMonthFirst.Year, dtMonthFirst.Month, curMinDay);
                     return result.Date.Add(endDayOfWk.DailyFrequency.StartAt);
@@ -368,7 +368,7 @@ namespace UFIDA.U8.IF.QuartzScheduler
                                 {
                                     //  转为上月
                                     nextMinDay = DateTimeExtensionHelper.GetDayOfMonthByDayOfWeekNum(
-                                        endWeekNum, lastDayOfWk.OccurAt, newMonth);
+                                        (EndWeekNum == END_DAY_OF_MONTH || EndWeekNum > newMonthMaxWeekNum) ? newMonthMaxWeekNum : EndWeekNum, lastDayOfWk.OccurAt, newMonth);
 
                                     var result = new DateTime(newMonth.Year, newMonth.Month, nextMinDay);
                                     return result.Date.Add(lastDayOfWk.DailyFrequency.StartAt);
