@@ -684,6 +684,15 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 base.TaskResult.AddError("ERROR", bex.Message);
             }
+            catch (TargetInvocationException tex)
+            {
+                UFBizException bex = tex.InnerException as UFBizException;
+                if (bex == null)
+                {
+                    bex = new UFBizException("SelsaRo.U8.EX.CommonErrNameRes", "", "SelsaRo.U8.EX.Common.GetDefaultFail", tex);
+                }
+                base.TaskResult.AddError("ERROR", bex.Message);
+            }
             catch (Exception ex)
             {
                 UFBizException bex = new UFBizException("SelsaRo.U8.EX.CommonErrNameRes", "", "SelsaRo.U8.EX.Common.GetDefaultFail", ex);
