@@ -324,8 +324,9 @@ namespace UFIDA.U8.HR.Framework.DbAccess
 
 			if (pageSize == 0 && pageIndex == 0)
 			{
-				sql = string.Format("select {0} from {1} where {2} order by {3}", 
-					select, from, where, orderBy);
+				sql = string.Format("select {0} from {1} where {2}", select, from, where);
+				if (!string.IsNullOrEmpty(orderBy))
+					sql += " order by " + orderBy;
 			}
 			else
 			{
@@ -385,8 +386,9 @@ namespace UFIDA.U8.HR.Framework.DbAccess
 
 			if (pageSize == 0 && pageIndex == 0)
 			{
-				sql = string.Format("select {0} from {1} where {2} order by {3}", 
-					select, from, where, orderBy);
+				sql = string.Format("select {0} from {1} where {2}", select, from, where);
+				if (!string.IsNullOrEmpty(orderBy))
+					sql += " order by " + orderBy;
 			}
 			else
 			{
