@@ -130,12 +130,12 @@ namespace Workflow.Tests
 		}
 
 		[Fact]
-		public void BaseTypesConvertThroughCurrencyButNotFromIt()
+		public void BaseTypesConvertThroughCurrency()
 		{
 			BaseTypeParameterHandler handler = new BaseTypeParameterHandler();
 			CurrencyWrapper money = (CurrencyWrapper)handler.ConvertTo(12.5, handler.GetType(BaseTypeParameterHandler.Currency));
 			Assert.Equal(12.5m, money.WrappedObject);
-			Assert.Throws<NotSupportedException>(() => handler.ConvertTo(money, typeof(int)));
+			Assert.Equal(12, handler.ConvertTo(money, typeof(int)));
 			Assert.Throws<FormatException>(() => handler.ConvertTo("abc", typeof(int)));
 		}
 	}
