@@ -7,7 +7,7 @@ namespace SelsaRo.U8.Business.Interface
 {
 	public class IOHelper
 	{
-		private static readonly object pathLock = new object();
+		internal static readonly object pathLock = new object();
 
 		public static string GetAppStartPath()
 		{

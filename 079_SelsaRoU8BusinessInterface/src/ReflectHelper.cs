@@ -23,8 +23,11 @@ namespace SelsaRo.U8.Business.Interface
 		public static object NewInstance(string className, string assemblyPath)
 		{
 
+			lock (IOHelper.pathLock)
+			{
 			if (Directory.GetCurrentDirectory() != Application.StartupPath)
 			{Directory.SetCurrentDirectory(Application.StartupPath);}
+			}
 			
 			Type t=null;
 			if (assemblyPath !=null && assemblyPath.Trim()!="")
