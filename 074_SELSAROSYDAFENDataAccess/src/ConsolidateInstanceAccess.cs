@@ -517,9 +517,9 @@ namespace SELSARO.SYDAFEN.DataAccess
             }
             catch (Exception e)
             {
-                // If Open or BeginTransaction throws, sqlTransaction is still null, and this
-                // Rollback throws a NullReferenceException that hides the original error.
-                sqlTransaction.Rollback();
+                // If Open or BeginTransaction throws, sqlTransaction is still null and there is
+                // nothing to roll back, so the original error is rethrown.
+                if (sqlTransaction != null) sqlTransaction.Rollback();
                 throw e;
             }
             finally
@@ -652,10 +652,10 @@ namespace SELSARO.SYDAFEN.DataAccess
                 sqlTransactionNew.Commit();
             }
             catch (Exception e) {
-                // If Open throws first, sqlTransactionNew is null, so this Rollback raises a
-                // NullReferenceException. Both connections are closed in finally.
-                sqlTransactionNew.Rollback();
-                sqlTransactionPri.Rollback();
+                // If Open throws first, a transaction is still null and is not rolled back.
+                // Both connections are closed in finally.
+                if (sqlTransactionNew != null) sqlTransactionNew.Rollback();
+                if (sqlTransactionPri != null) sqlTransactionPri.Rollback();
                 throw e;
             }
             finally
@@ -894,7 +894,7 @@ namespace SELSARO.SYDAFEN.DataAccess
             }
             catch (Exception e)
             {
-                sqlTransactionNew.Rollback();
+                if (sqlTransactionNew != null) sqlTransactionNew.Rollback();
                 throw e;
             }
             finally
@@ -939,7 +939,7 @@ namespace SELSARO.SYDAFEN.DataAccess
             }
             catch (Exception e)
             {
-                sqlTransactionNew.Rollback();
+                if (sqlTransactionNew != null) sqlTransactionNew.Rollback();
                 throw e;
             }
             finally
