@@ -663,7 +663,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			}
 			catch (Exception e)
 			{
-				transaction.Rollback();
+				if (transaction != null) transaction.Rollback();
 				throw e;
 			}
 			finally
@@ -791,7 +791,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			}
 			catch (Exception e)
 			{
-				transaction.Rollback();
+				if (transaction != null) transaction.Rollback();
 				throw e;
 			}
 			finally
@@ -886,7 +886,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			}
 			catch (Exception e)
 			{
-				transaction.Rollback();
+				if (transaction != null) transaction.Rollback();
 				throw e;
 			}
 			finally
@@ -998,7 +998,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			}
 			catch (Exception e)
 			{
-				transaction.Rollback();
+				if (transaction != null) transaction.Rollback();
 				throw e;
 			}
 			finally
@@ -1184,7 +1184,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 			{
 				// Any failure is rolled back and reported as error 3121. The original exception is
 				// not passed on.
-				transaction.Rollback();
+				if (transaction != null) transaction.Rollback();
 				CommonException ex = new CommonException();
 				ex.FindErrorByNumber(BatchImportVoucherTemplateDataFailed);
 				throw ex;
