@@ -394,9 +394,8 @@ namespace SELSARO.SYDAFEN.DataAccess
 			}
 			catch (Exception ex)
 			{
-				// If Open fails, myTransaction is null and Rollback throws a
-				// NullReferenceException instead.
-				myTransaction.Rollback();
+				// If Open fails, myTransaction is null and there is nothing to roll back.
+				if (myTransaction != null) myTransaction.Rollback();
 				throw ex;
 			}
 			finally
@@ -452,10 +451,10 @@ namespace SELSARO.SYDAFEN.DataAccess
 				// Both branches roll back and rethrow identically, whatever the exception type.
 				if (ex.GetType() == typeof(CommonException))
 				{
-					myTransaction.Rollback();
+					if (myTransaction != null) myTransaction.Rollback();
 					throw ex;
 				}
-				myTransaction.Rollback();
+				if (myTransaction != null) myTransaction.Rollback();
 				throw ex;
 			}
 			finally
@@ -495,10 +494,10 @@ namespace SELSARO.SYDAFEN.DataAccess
 			{
 				if (ex.GetType() == typeof(CommonException))
 				{
-					myTransaction.Rollback();
+					if (myTransaction != null) myTransaction.Rollback();
 					throw ex;
 				}
-				myTransaction.Rollback();
+				if (myTransaction != null) myTransaction.Rollback();
 				throw ex;
 			}
 			finally
@@ -539,10 +538,10 @@ namespace SELSARO.SYDAFEN.DataAccess
 			{
 				if (ex.GetType() == typeof(CommonException))
 				{
-					myTransaction.Rollback();
+					if (myTransaction != null) myTransaction.Rollback();
 					throw ex;
 				}
-				myTransaction.Rollback();
+				if (myTransaction != null) myTransaction.Rollback();
 				throw ex;
 			}
 			finally
@@ -587,10 +586,10 @@ namespace SELSARO.SYDAFEN.DataAccess
 			{
 				if (ex.GetType() == typeof(CommonException))
 				{
-					myTransaction.Rollback();
+					if (myTransaction != null) myTransaction.Rollback();
 					throw ex;
 				}
-				myTransaction.Rollback();
+				if (myTransaction != null) myTransaction.Rollback();
 				throw ex;
 			}
 			finally
