@@ -502,7 +502,7 @@ namespace SELSARO.SYDAFEN.DataAccess
             }
             catch (Exception)
             {
-                trans.Rollback();
+                if (trans != null) trans.Rollback();
                 CommonException exception = new CommonException();
                 exception.FindErrorByNumber(InsertVoucherTemplateDataFailed);
                 throw exception;
@@ -593,7 +593,7 @@ namespace SELSARO.SYDAFEN.DataAccess
             }
             catch (Exception)
             {
-                trans.Rollback();
+                if (trans != null) trans.Rollback();
                 CommonException exception = new CommonException();
                 exception.FindErrorByNumber(UpdateVoucherTemplateDataFailed);
                 throw exception;
@@ -675,7 +675,7 @@ namespace SELSARO.SYDAFEN.DataAccess
             }
             catch (Exception)
             {
-                trans.Rollback();
+                if (trans != null) trans.Rollback();
                 CommonException exception = new CommonException();
                 exception.FindErrorByNumber(DeleteVoucherTemplateDataFailed);
                 throw exception;
