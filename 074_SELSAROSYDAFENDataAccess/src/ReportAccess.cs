@@ -207,7 +207,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		private SqlCommand GetUpdateCommand(SurfaceData ds,string sampleID)
 		{
-			if (updateCommand==null)
+			if (updateCommand==null || updateCommand.CommandText != "HB_RP_Update"+sampleID+"SurfaceData")
 			{
 				updateCommand = CreateSqlCommand("HB_RP_Update"+sampleID+"SurfaceData",GetPrivateConn(Int32.Parse(sampleID)));
 				updateCommand.CommandType = CommandType.StoredProcedure;
@@ -236,7 +236,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		private SqlCommand GetDeleteCommand(string sampleID,string surfaceID,string stamp)
 		{
-			if (deleteCommand==null)
+			if (deleteCommand==null || deleteCommand.CommandText != "HB_RP_Delete"+sampleID+"Data")
 			{
 				deleteCommand = CreateSqlCommand("HB_RP_Delete"+sampleID+"Data",GetPrivateConn(Int32.Parse(sampleID)));
 				deleteCommand.CommandType = CommandType.StoredProcedure;
