@@ -85,6 +85,11 @@ namespace SELSARO.SYDAFEN.DataAccess
 					if (dsCommand.UpdateCommand.Connection != null) dsCommand.UpdateCommand.Connection.Dispose();
 					dsCommand.UpdateCommand.Dispose();
 				}
+				if (dsCommand.DeleteCommand != null)
+				{
+					if (dsCommand.DeleteCommand.Connection != null) dsCommand.DeleteCommand.Connection.Dispose();
+					dsCommand.DeleteCommand.Dispose();
+				}
 				// Setting this to null is what makes the public methods throw
 				// ObjectDisposedException after Dispose.
 				dsCommand.Dispose();
