@@ -202,10 +202,9 @@ namespace SELSARO.SYDAFEN.Web.aspx.FirmSort
 			string strSelectedIndex				= this.TreeViewFirmSort.SelectedNodeIndex;			
 
 			TreeNode tnSeletedNode				= this.TreeViewFirmSort.GetNodeFromIndex(strSelectedIndex);
-			// The root is taken from the first character of the index, so this is correct only for
-			// the first ten roots. Add splits on '.' and has no such limit.
+			// The root is taken from the first segment of the dotted index, as Add does.
 			TreeNode tnRoot						= this.TreeViewFirmSort.
-				GetNodeFromIndex(this.TreeViewFirmSort.SelectedNodeIndex.Substring(0,1));			
+				GetNodeFromIndex(this.TreeViewFirmSort.SelectedNodeIndex.Split('.')[0]);			
 			string strRootIndex					= tnRoot.GetNodeIndex();
 			clsNodeData odClsNodeData			= new clsNodeData(tnSeletedNode.NodeData);
 			
@@ -231,7 +230,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.FirmSort
 			TreeNode tnSeletedNode				= this.TreeViewFirmSort.
 			GetNodeFromIndex(strSelectedIndex);
 			TreeNode tnRoot						= this.TreeViewFirmSort.
-			GetNodeFromIndex(this.TreeViewFirmSort.SelectedNodeIndex.Substring(0,1));			
+			GetNodeFromIndex(this.TreeViewFirmSort.SelectedNodeIndex.Split('.')[0]);			
 			string strRootIndex					= tnRoot.GetNodeIndex();
 			clsNodeData odClsNodeData			= new clsNodeData(tnSeletedNode.NodeData);
 			int intSortID						= int.Parse((tnSeletedNode.NodeData).Split('&')[4]);						
