@@ -177,9 +177,9 @@ namespace SELSARO.SYDAFEN.Web.service
 				for(int j=0;j<sampleEditData.Tables["SampleAlias"].Rows.Count;j++)
 				{
 					aliasStr.Append("<SampleAlias>"+"\n"
-						+"    <SName>"+Convert.ToString(sampleEditData.Tables["SampleAlias"].Rows[j]["SName"])
+						+"    <SName>"+System.Security.SecurityElement.Escape(Convert.ToString(sampleEditData.Tables["SampleAlias"].Rows[j]["SName"]))
 						+"</SName>"+"\n"
-						+"    <CellCoor>"+Convert.ToString(sampleEditData.Tables["SampleAlias"].Rows[j]["CellCoor"])
+						+"    <CellCoor>"+System.Security.SecurityElement.Escape(Convert.ToString(sampleEditData.Tables["SampleAlias"].Rows[j]["CellCoor"]))
 						+"</CellCoor>"+"\n"
 						+"</SampleAlias>"+"\n");
 				}
@@ -220,8 +220,8 @@ namespace SELSARO.SYDAFEN.Web.service
 					addText = additionalSheet.GetAdditionalRefXml("invest", "sell", "trade");
 				}
 
-				retValue.Append("<SampleTable SampleID=\"" + sampleID + "\" SampleName=\"" + firmSampleTable[5] + "\">"
-					            + "<CellData SampleID=\"" + sampleID + "\" SampleName=\"" + firmSampleTable[5] + "\">\n"
+				retValue.Append("<SampleTable SampleID=\"" + sampleID + "\" SampleName=\"" + System.Security.SecurityElement.Escape(firmSampleTable[5]) + "\">"
+					            + "<CellData SampleID=\"" + sampleID + "\" SampleName=\"" + System.Security.SecurityElement.Escape(firmSampleTable[5]) + "\">\n"
                                 + GetPeriodStyle(sampleAttribType) + "\n"
 								+ cellData.OuterXml.Replace("<?xml version=\"1.0\"?>","").Replace("<?mso-application progid=\"Excel.Sheet\"?>","")+"\n"
 								+ aliasStr.ToString()+"\n"
