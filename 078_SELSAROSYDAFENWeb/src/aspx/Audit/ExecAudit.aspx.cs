@@ -169,8 +169,16 @@ namespace SELSARO.SYDAFEN.Web.aspx.Audit
       //从查询结果页面返回的
       if(Session["AuditList_SampleID"]!=null)
       {
-        sampleID=Convert.ToString(Session["AuditList_SampleID"]);
-        DDLSampleName.Items[Convert.ToInt32(Session["AuditList_SelectIndex"])].Selected=true;
+        // The stored template is selected by its id; if it is not in this list, the list's own
+        // selection is used.
+        System.Web.UI.WebControls.ListItem storedItem=DDLSampleName.Items.FindByValue(Convert.ToString(Session["AuditList_SampleID"]));
+        if(storedItem!=null)
+        {
+          storedItem.Selected=true;
+          sampleID=storedItem.Value;
+        }
+        else
+          sampleID=DDLSampleName.SelectedValue;
       }
       //第一次进入
       else
