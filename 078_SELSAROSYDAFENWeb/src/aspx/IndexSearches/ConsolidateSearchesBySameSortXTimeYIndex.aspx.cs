@@ -302,8 +302,14 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
             // The type is always ConsolidateSortExactFirmXTimeYindex. Reloading still also accepts
             // ExactConsolidateSortXTimeYindex.
             searchesPara.ConsolidateSearchesType = SearchesTypeEnum.ConsolidateSearchesTypeEnum.BySameSortXTimeYIndex;
-            // drpSort.SelectedItem is null when the dropdown is empty, so this line throws if no
-            // categories were loaded.
+            // drpSort.SelectedItem is null when the dropdown is empty, and that case is reported
+            // to the user.
+            if (drpSort.SelectedItem == null)
+            {
+                CommonException sortEx = new CommonException();
+                sortEx.ErrorCause = rm.GetString("Error.ParaIsNull");
+                throw sortEx;
+            }
             searchesPara.SearchesTypeName = "分类名称  " + drpSort.SelectedItem.Text;
             searchesPara.SearchesTableName = txtSearchesTable.Text;
 
