@@ -59,15 +59,14 @@ namespace SELSARO.SYDAFEN.Web.aspx.PrivateDB
                         DataRow row = dsManageDBs.Tables[0].Rows[0];
                         if (row != null)
                         {
-                            // Direct string casts throw on DBNull values. The catch shows that
-                            // message, and the control is not filled.
-                            dbParas.DbRegisterCode = (string)row["DbRegisterCode"];
-                            dbParas.Computer = (string)row["Computer"];
-                            dbParas.Instance = (string)row["Instance"];
-                            dbParas.DBName = (string)row["DBName"];
-                            dbParas.DbUser = (string)row["DbUser"];
-                            dbParas.Pwd = (string)row["Pwd"];
-                            dbParas.Memo = (string)row["Memo"];
+                            // Null columns, such as an empty memo, are read as empty strings.
+                            dbParas.DbRegisterCode = Convert.ToString(row["DbRegisterCode"]);
+                            dbParas.Computer = Convert.ToString(row["Computer"]);
+                            dbParas.Instance = Convert.ToString(row["Instance"]);
+                            dbParas.DBName = Convert.ToString(row["DBName"]);
+                            dbParas.DbUser = Convert.ToString(row["DbUser"]);
+                            dbParas.Pwd = Convert.ToString(row["Pwd"]);
+                            dbParas.Memo = Convert.ToString(row["Memo"]);
                             DBParasOperModify.DBParameters = dbParas;
                         }
 					}//if
