@@ -56,7 +56,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.PrivateDB
                         {
                             txtDbCode.Text = (string)row["DbRegisterCode"];
                             txtComputer.Text = (string)row["Computer"];
-                            txtInstance.Text = (string)row["Instance"];
+                            txtInstance.Text = Convert.ToString(row["Instance"]);
                             txtDbName.Text = (string)row["DBName"];
                         }
                         dgrDbFirms.DataSource = dbData;
