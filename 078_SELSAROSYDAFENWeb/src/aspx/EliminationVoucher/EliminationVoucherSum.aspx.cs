@@ -78,6 +78,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.EliminationVoucher
             //首先得到数据库连接字符串
             string sConnAcct = base.GetSessionStringValue(SESSION_ACCCONNSTR);
             double sumMoney = 0;
+            double lenderSum = 0;
             if (null == sConnAcct)
             {
                 CommonException tempException = new CommonException();
@@ -110,12 +111,13 @@ namespace SELSARO.SYDAFEN.Web.aspx.EliminationVoucher
                 debtor = SYDAFENString.ToString(dr_[3]);
                 directionString = SYDAFENString.ToString(dr_[4]);
                 sumMoney += Convert.ToDouble(debtor);
+                lenderSum += Convert.ToDouble(lender);
                 root = this.GetXmlStringByStringValue(xmldom, itemCode, itemName, lender, debtor, directionString).DocumentElement;
             }
             #region 将合计行加入Xml
-            // The total row repeats the one debtor sum in both money columns, e.g. debtors 100 and
-            // 50 give 150 and 150, with an empty code and direction.
-            root = this.GetXmlStringByStringValue(xmldom, "", rm.GetString("Content.TotalSum"), sumMoney.ToString(), sumMoney.ToString(), "").DocumentElement;
+            // The total row holds the lender sum and the debtor sum in their own money columns,
+            // with an empty code and direction.
+            root = this.GetXmlStringByStringValue(xmldom, "", rm.GetString("Content.TotalSum"), lenderSum.ToString(), sumMoney.ToString(), "").DocumentElement;
             #endregion
             return root.OuterXml;
         }
