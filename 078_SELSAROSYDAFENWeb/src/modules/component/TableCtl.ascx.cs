@@ -218,8 +218,8 @@ namespace SELSARO.SYDAFEN.Web.modules.component
 			}
 			else if(DataSource.GetType().Equals(typeof(DataSet)))
 			{
-				// DataMember must name a table in the set, or the indexer yields nothing to count.
-				if(((DataSet)DataSource).Tables[DataMember].Rows.Count == 0)
+				// An empty DataMember counts the first table, the one the grid binds.
+				if(((null == DataMember || DataMember.Length == 0) ? ((DataSet)DataSource).Tables[0] : ((DataSet)DataSource).Tables[DataMember]).Rows.Count == 0)
 				{
 					NoRowWarning.Text = resMgr.GetString("Info.TableNoData");
 				}
