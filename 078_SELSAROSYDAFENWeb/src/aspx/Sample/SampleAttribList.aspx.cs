@@ -98,7 +98,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Sample
             col = SampleAttribTable.AddImageButtonColumn("../../../image/sydafen/table/delete.gif", resMgr.GetString("Content.Delete"), resMgr.GetString("Info.SampleDeleteConfirm"), "Delete");
             //修改按钮
             col = SampleAttribTable.AddHyperLinkColumn("../../aspx/sample/ModifySampleAttrib.aspx", "../../../image/sydafen/table/Modify.gif", resMgr.GetString("Content.ModifySampleAttrib"));
-            ((HyperLinkColumnTemplate)col.ItemTemplate).AppendArgument = "url=" + Request.RawUrl;   
+            ((HyperLinkColumnTemplate)col.ItemTemplate).AppendArgument = "url=" + Server.UrlEncode(Request.RawUrl);   
             // The modify link carries both the numeric ID and the GUID of the row, and the return
             // URL is passed along with them.
             string[] columns = new string[2];
