@@ -194,9 +194,9 @@ namespace SELSARO.SYDAFEN.BusinessFacade
                  {
                     for (columnsOfPublicFormula = 0; columnsOfPublicFormula < removedDuplicateAliasArray.Length; columnsOfPublicFormula++)
                     {
-                        // Matching on alias plus a trailing comma is not exact: "s1," is also
-                        // found inside "as1,", so such an alias is never appended.
-                        if (filterAliasString.IndexOf(removedDuplicateAliasArray[columnsOfPublicFormula] + ",") == -1)
+                        // The alias is matched with a comma on both sides, so "s1" is not
+                        // taken as found inside "as1,".
+                        if (("," + filterAliasString).IndexOf("," + removedDuplicateAliasArray[columnsOfPublicFormula] + ",") == -1)
                             filterAliasString = filterAliasString + removedDuplicateAliasArray[columnsOfPublicFormula] + ",";
                     }                   
                 }//对左右公式的公共别名生成filterAliasString字符串
@@ -206,7 +206,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
                 {
                     for (columnsOfPublicFormula = 0; columnsOfPublicFormula < removedDuplicateAliasArray.Length; columnsOfPublicFormula++)
                     {
-                        if (filterAliasString.IndexOf(removedDuplicateAliasArray[columnsOfPublicFormula] + ",") == -1)
+                        if (("," + filterAliasString).IndexOf("," + removedDuplicateAliasArray[columnsOfPublicFormula] + ",") == -1)
                             filterAliasString = filterAliasString + removedDuplicateAliasArray[columnsOfPublicFormula] + ",";
                     }
                 }//对左右公式的公共别名生成filterAliasString字符串
