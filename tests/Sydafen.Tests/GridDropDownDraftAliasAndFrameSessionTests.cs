@@ -1,0 +1,114 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Text.RegularExpressions;
+using System.Web;
+using System.Web.Hosting;
+using System.Web.SessionState;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using SELSARO.SYDAFEN.Common.Data;
+using SELSARO.SYDAFEN.Web.aspx.Sample;
+using SELSARO.SYDAFEN.Web.common;
+using SELSARO.SYDAFEN.Web.modules.component;
+using Xunit;
+using LoginPage = SELSARO.SYDAFEN.Web.common.Login;
+
+namespace Sydafen.Tests
+{
+	public class GridDropDownDraftAliasAndFrameSessionTests
+	{
+		// Each row of the grid selects its own value; a value missing from the fixed items leaves its list unselected.
+		[Fact]
+		public void DropDownColumnSelectsEachRowsOwnValue()
+		{
+			DataTable rows = new DataTable();
+			rows.Columns.Add("ID");
+			rows.Columns.Add("Rule");
+			rows.Rows.Add("r1", "1");
+			rows.Rows.Add("r2", "2");
+			rows.Rows.Add("r3", "9");
+			DropDownListColumnTemplate column = new DropDownListColumnTemplate { IsDropDownListColumnBind = true, BindColumnCaption = "Rule", IdentityColumnCaption = "ID" };
+			column.ColumnFixedItemCollection = new ListItemCollection { new ListItem("Debit", "1"), new ListItem("Credit", "2") };
+			DataGrid grid = new DataGrid { ID = "grid", AutoGenerateColumns = false, DataSource = rows };
+			grid.Columns.Add(new TemplateColumn { ItemTemplate = column });
+			grid.DataBind();
+			StringWriter html = new StringWriter();
+			grid.RenderControl(new HtmlTextWriter(html));
+			Assert.Equal(new[] { "1", "2" }, Regex.Matches(html.ToString(), "selected=\"selected\" value=\"(\\d)\"").Cast<Match>().Select(m => m.Groups[1].Value));
+		}
+
+		// A coordinate that only ends a longer multiply target (B1 in AB1) stays in the alias XML; the target itself does not.
+		[Fact]
+		public void DraftKeepsAliasWhoseCoordinateEndsAMultiplyTarget()
+		{
+			DataTable aliases = new DefineDraftData().Tables["SampleAlias"];
+			aliases.Rows.Add(1, "Cash", "B1", "N", 7);
+			aliases.Rows.Add(2, "Total", "AB1", "N", 7);
+			object page = FormatterServices.GetUninitializedObject(typeof(DefineSampleDraft));
+			string xml = (string)typeof(DefineSampleDraft).GetMethod("GetAliasXmlStringAttributeTypeByTable", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { aliases, "AB1" });
+			Assert.Equal("<AliasData><Alias SName=\"Cash\" CellCoor=\"B1\" SheetAttribID=\"7\" /></AliasData>", xml);
+		}
+
+		// The frame fills the session from the configured connection string, whose last value may have no ';'.
+		[Fact]
+		public void FrameReadsConnectionStringEndingWithoutSemicolon()
+		{
+			string root = Path.Combine(Path.GetTempPath(), "frame-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(root);
+			File.WriteAllText(Path.Combine(root, "web.config"), "<configuration><appSettings><add key=\"SYDAFEN.ConnectionString\" value=\"server=127.0.0.1; User ID=sa; Password=pw; database=UFDATA_001_2024\" /></appSettings></configuration>");
+			Process.Start("ln", "-s " + AppDomain.CurrentDomain.BaseDirectory + " " + Path.Combine(root, "bin")).WaitForExit();
+			try
+			{
+				SessionPages pages = (SessionPages)ApplicationHost.CreateApplicationHost(typeof(SessionPages), "/", root);
+				Assert.Equal("UFDATA_001_2024|pw", pages.LoadFrame());
+			}
+			finally
+			{
+				File.Delete(Path.Combine(root, "bin"));
+				File.Delete(Path.Combine(root, "web.config"));
+				Directory.Delete(root);
+			}
+		}
+
+		// An account name without the _id_year parts leaves the login form on its page instead of failing.
+		[Fact]
+		public void LoginWithPlainAccountNameStaysOnTheForm()
+		{
+			Assert.Equal("stayed", new SessionPages().LogIn("UFDATA"));
+		}
+	}
+
+	/// <summary>Runs the frame and login pages' handlers over a fresh session (the pages are not constructed: Page needs a web host).</summary>
+	public class SessionPages : MarshalByRefObject
+	{
+		private static void NewSession()
+		{
+			HttpContext.Current = new HttpContext(new HttpRequest("", "http://127.0.0.1/SYDAFEN/common/main.aspx", ""), new HttpResponse(new StringWriter()));
+			SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("test", new SessionStateItemCollection(),
+				null, 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+		}
+
+		public string LoadFrame()
+		{
+			NewSession();
+			typeof(main).GetMethod("Page_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(FormatterServices.GetUninitializedObject(typeof(main)), new object[] { null, EventArgs.Empty });
+			return HttpContext.Current.Session[PageBase.SESSION_DBNAME] + "|" + HttpContext.Current.Session[PageBase.SESSION_DBPWD];
+		}
+
+		public string LogIn(string account)
+		{
+			NewSession();
+			object page = FormatterServices.GetUninitializedObject(typeof(LoginPage));
+			foreach (string box in new[] { "txtDBServer", "txtPWD", "TxtAcc", "txtUserName" })
+				typeof(LoginPage).GetField(box, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, new TextBox { Text = box == "TxtAcc" ? account : "x" });
+			typeof(LoginPage).GetField("chkIsAdmin", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, new CheckBox());
+			typeof(LoginPage).GetMethod("BtnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+			return "stayed";
+		}
+	}
+}
