@@ -46,6 +46,8 @@ namespace SelsaRo.U8.CRM.BO.Observer
                     break;
                 case ComplaintCourseMessageAction.Change:
                     this.ProcessCourseChnging(e);
+                    if (e.HasErrors)
+                        break;
                     this.ProcessCourseChng(e);
                     break;
                 case ComplaintCourseMessageAction.Deleting:
