@@ -58,9 +58,9 @@ namespace Common.Tests
         [Fact]
         public void SharedPathOfThisMachineAsksTheServerForItsFiles()
         {
-            // This machine's SQL Server does not answer, so no file path comes back.
+            // This machine's SQL Server does not answer, so no file path comes back: an error, not "\UFDATA".
             string conn = "Data Source=" + System.Net.Dns.GetHostName() + ",1;User ID=sa;Connect Timeout=2";
-            Assert.Equal(@"\UFDATA", GetPath.Program.GetSharedPath(conn, "UFDATA"));
+            Assert.StartsWith("err|||||", Assert.Throws<Exception>(() => GetPath.Program.GetSharedPath(conn, "UFDATA")).Message);
         }
 
         [Fact]
