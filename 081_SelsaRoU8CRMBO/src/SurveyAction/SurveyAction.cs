@@ -208,10 +208,10 @@ namespace SelsaRo.U8.CRM.BO.SurveyAction
         #region 众多的Add方法
         public void AddInformant(SurveyActionInformant question, int position)
         {
-            // If the informant is already in the list, the entry at the given position is removed
-            // before inserting, so the position replaces that slot rather than shifting it.
+            // If the informant is already in the list, it is removed from its own slot before
+            // inserting, so it moves to the position instead of standing twice.
             if ((int)this._alSurveyActionInformant.IndexOf(question) >= 0)
-                this._alSurveyActionInformant.RemoveAt(position);
+                this._alSurveyActionInformant.Remove(question);
             this._alSurveyActionInformant.Insert(position, question);
 
         }
