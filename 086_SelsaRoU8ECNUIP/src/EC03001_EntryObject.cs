@@ -582,7 +582,7 @@ namespace SelsaRo.U8.ECN.UIP {
             Hashtable table = new Hashtable();
             table["EntityDataSet"] = this.__copyData;
             data = table;
-            if (isOk) {
+            if (isOk && this.__component != null) {
                 try {
                     this.__component.CheckStructureIntegrity();
                 }
