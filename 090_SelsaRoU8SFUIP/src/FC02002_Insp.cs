@@ -712,7 +712,7 @@ namespace SelsaRo.U8.SF.UIP
 
             // The integrity check runs only on confirm. If it fails, false is returned, but data
             // is already assigned, so the caller still receives the snapshot.
-            if(isOk)
+            if(isOk && __detail != null)
             {
                 try
                 {
