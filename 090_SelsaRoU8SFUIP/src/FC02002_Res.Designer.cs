@@ -764,7 +764,7 @@ namespace SelsaRo.U8.SF.UIP
 			Hashtable hash = new Hashtable();
 			hash["EntityDataSet"] = __copyData;
 			data = hash;
-			if(isOk)
+			if(isOk && __detail != null)
 			{
 				try
 				{
