@@ -1277,7 +1277,7 @@ namespace SelsaRo.U8.SF.UIP
 			data = hashtable;
 			// When the form is closed with OK, it refuses to close if the split rows fail their
 			// structure check. Cancel always closes.
-			if (isOk)
+			if (isOk && __detail != null)
 			{
                 try
                 {
