@@ -869,7 +869,7 @@ namespace SelsaRo.U8.SF.UIP
             objs.Add("EntityDataSet", __copyData);
             data = objs;
             // The integrity check runs only when the dialog is confirmed; a cancel always closes.
-            if (isOk)
+            if (isOk && __detail != null)
             {
                 try
                 {
