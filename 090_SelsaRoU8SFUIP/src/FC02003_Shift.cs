@@ -1176,7 +1176,7 @@ namespace SelsaRo.U8.SF.UIP
 			data = retData;
 			// Only when the user confirms is the shift list checked; a structure error keeps the
 			// screen open instead of closing.
-			if (isOk == true)
+			if (isOk == true && !object.Equals(this.__detail, null))
 			{
 				try {
                     __detail.MoRoutingDShifts.CheckStructureIntegrity();
