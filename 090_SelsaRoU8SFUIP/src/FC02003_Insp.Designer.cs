@@ -538,7 +538,7 @@ namespace SelsaRo.U8.SF.UIP
             System.Collections.Hashtable ht = new System.Collections.Hashtable();
             ht["EntityDataSet"] = __copyData;
             data = ht; 
-            if (isOk)
+            if (isOk && !object.Equals(__detail, null))
             {
                 try
                 {
