@@ -969,7 +969,7 @@ namespace SelsaRo.U8.SF.UIP
 
             // Returns false only when the user confirms and some detail row fails the structure
             // check.
-            if (isOk) //退出时知否要简单检查一下。
+            if (isOk && !object.Equals(this.__workHrNoteSum, null)) //退出时知否要简单检查一下。
             {
                 try
                 {
@@ -1126,7 +1126,7 @@ namespace SelsaRo.U8.SF.UIP
 
         public void New()
         {
-            if (!this.__workHrNoteSum.Equals(null))
+            if (!object.Equals(this.__workHrNoteSum, null))
             {
                 CurrentId = this.__workHrNote.WorkHrNoteSumS.Count;
             }
@@ -1144,7 +1144,7 @@ namespace SelsaRo.U8.SF.UIP
             IBusinessRowItemContainer details = null;
             try
             {
-                details = this.__workHrNoteDetails;
+                details = this._Details;
 
             }
             catch (NullReferenceException ne)
