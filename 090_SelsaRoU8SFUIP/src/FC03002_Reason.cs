@@ -662,8 +662,8 @@ namespace SelsaRo.U8.SF.UIP
             // "Row" selects which operation line of the note this dialog works on. It must be a
             // valid index into WorkHrNoteSumS.
             __workHrNoteSum = __workHrNote.WorkHrNoteSumS[this.CurrentId];
-            // This field is captured once at entry. DeleteDetail removes rows through it, not
-            // through the line selected later by navigation.
+            // This field is captured once at entry; DeleteDetail reads the reasons of the line
+            // current when it runs.
             __WorkhrNoteReasons = this._Details;
             this._BillEditingMode = (EnumBillEditingMode)ht["EditingMode"];
         }
@@ -674,7 +674,7 @@ namespace SelsaRo.U8.SF.UIP
             ht["EntityDataSet"] = __copyData;
             data = ht;
             // Only confirming with OK runs the integrity check. Cancel always closes.
-            if (isOk)
+            if (isOk && __workHrNoteSum != null)
             {
                 try
                 {
@@ -790,7 +790,7 @@ namespace SelsaRo.U8.SF.UIP
         /// </summary>
         public void New()
         {
-            if (!__workHrNoteSum.Equals(null))
+            if (__workHrNoteSum != null)
                 this.CurrentId = __workHrNote.WorkHrNoteSumS.Count;
             __workHrNoteSum = __workHrNote.WorkHrNoteSumS[CurrentId];
         }
@@ -812,7 +812,7 @@ namespace SelsaRo.U8.SF.UIP
             IBusinessRowItemContainer iirdc = null;
             try
             {
-                iirdc = __WorkhrNoteReasons;
+                iirdc = this._Details;
             }
             catch (NullReferenceException ex)
             {
@@ -850,7 +850,7 @@ namespace SelsaRo.U8.SF.UIP
         {
             // Return codes: -1 means no current line, 0 means a blank line that is not saved, 1
             // means saved.
-            if (__workHrNoteSum.Equals(null))
+            if (__workHrNoteSum == null)
                 return -1;
             try
             {
