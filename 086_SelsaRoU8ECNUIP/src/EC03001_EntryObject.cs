@@ -688,8 +688,7 @@ namespace SelsaRo.U8.ECN.UIP {
         public void New() {
             // Points CurrentId one past the last row, so the indexer is expected to supply a row
             // at index Count; this also applies when Delete has cleared the component.
-            if ((__component == null) || (__component.Equals(null) == false))
-                CurrentId = this.__bom.Bom.Components.Count;
+            CurrentId = this.__bom.Bom.Components.Count;
             this.__component = this.__bom.Bom.Components[this.CurrentId];
             this.__cmpProxy = new ComponentProxy(this.__component);
             this.__detailUDIProxy = new DetailUserDefineItemPropertyProxy(this.__component);
