@@ -23,6 +23,11 @@ namespace GetPath {
             // The search runs on the lower-cased copy, so keyword matching ignores case, but the
             // server name found is returned in lower case as well.
             int startIndex = fullStringLower.IndexOf(pattern, 0);
+            if (startIndex < 0 && fullStringLower.IndexOf("server={") < 0) {
+                // Plain server keyword without curly braces
+                pattern = "server=";
+                startIndex = fullStringLower.IndexOf(pattern);
+            }
             if (startIndex >= 0) {
                 // Go to the end of token and get the next position onde is ';'
                 startIndex += pattern.Length;
@@ -45,17 +50,6 @@ namespace GetPath {
                     // With no closing brace, end is -1, the length is negative and Substring
                     // throws to the caller.
                     dataSource = fullStringLower.Substring(startIndex, end - startIndex);
-                } else {
-                    // Plain server keyword without curly braces
-                    pattern = "server=";
-                    startIndex = fullStringLower.IndexOf(pattern);
-                    if (startIndex >= 0) {
-                        startIndex += pattern.Length;
-                        end = fullStringLower.IndexOf(';', startIndex);
-                        if (end < 0)
-                            end = fullStringLower.Length;
-                        dataSource = fullStringLower.Substring(startIndex, end - startIndex);
-                    }
                 }
             }
             dataSource = dataSource.Trim();
