@@ -135,7 +135,8 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.Report
                 SetPeriodLinkArgument();
                 GetInitializeData(DDLTreeSelect.SelectedValue);
             }
-            SetPeriodLinkArgument();
+            else
+                SetPeriodLinkArgument();
         }
 
         /// <summary>
