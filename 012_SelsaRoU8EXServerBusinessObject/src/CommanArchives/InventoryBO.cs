@@ -234,36 +234,34 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.CommanArchives
                 {
                     CheckInventoryConfig("bconfigfree1",
                                            "cfree1",
-                                           item.cconfigfree1, item.Code, item.rowno, _isbaspart, ufe);
+                                           item.cconfigfree1, item.Code, item.rowno, ref _isbaspart, ufe);
                     CheckInventoryConfig("bconfigfree2",
                                              "cfree2",
-                                              item.cconfigfree2, item.Code, item.rowno, _isbaspart, ufe);
+                                              item.cconfigfree2, item.Code, item.rowno, ref _isbaspart, ufe);
                     CheckInventoryConfig("bconfigfree3",
                                                "cfree3",
-                                              item.cconfigfree3, item.Code, item.rowno, _isbaspart, ufe);
+                                              item.cconfigfree3, item.Code, item.rowno, ref _isbaspart, ufe);
                     CheckInventoryConfig("bconfigfree4",
                                              "cfree4",
-                                              item.cconfigfree4, item.Code, item.rowno, _isbaspart, ufe);
+                                              item.cconfigfree4, item.Code, item.rowno, ref _isbaspart, ufe);
                     CheckInventoryConfig("bconfigfree5",
                                              "cfree5",
-                                              item.cconfigfree5, item.Code, item.rowno, _isbaspart, ufe);
+                                              item.cconfigfree5, item.Code, item.rowno, ref _isbaspart, ufe);
                     CheckInventoryConfig("bconfigfree6",
                                              "cfree6",
-                                              item.cconfigfree6, item.Code, item.rowno, _isbaspart, ufe);
+                                              item.cconfigfree6, item.Code, item.rowno, ref _isbaspart, ufe);
                     CheckInventoryConfig("bconfigfree7",
                                              "cfree7",
-                                              item.cconfigfree7, item.Code, item.rowno, _isbaspart, ufe);
+                                              item.cconfigfree7, item.Code, item.rowno, ref _isbaspart, ufe);
                     CheckInventoryConfig("bconfigfree8",
                                              "cfree8",
-                                              item.cconfigfree8, item.Code, item.rowno, _isbaspart, ufe);
+                                              item.cconfigfree8, item.Code, item.rowno, ref _isbaspart, ufe);
                     CheckInventoryConfig("bconfigfree9",
                                              "cfree9",
-                                              item.cconfigfree9, item.Code, item.rowno, _isbaspart, ufe);
+                                              item.cconfigfree9, item.Code, item.rowno, ref _isbaspart, ufe);
                     CheckInventoryConfig("bconfigfree10",
                                              "cfree10",
-                                             item.cconfigfree10, item.Code, item.rowno, _isbaspart, ufe);
-                    for (int n = 1; n <= 10; n++)
-                        _isbaspart = _isbaspart || CommonFunction.getBoolValue(row["bconfigfree" + n]);
+                                             item.cconfigfree10, item.Code, item.rowno, ref _isbaspart, ufe);
                     #endregion
                 }
                 #region 存货管理批次
@@ -508,7 +506,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.CommanArchives
         /// <summary>
         /// 校验量占位数必填
         /// </summary>
-        private void CheckInventoryConfig(string configfree, string free, string freeValue, string invCode, int rowno, bool bbaspart, UFBizException ufe)
+        private void CheckInventoryConfig(string configfree, string free, string freeValue, string invCode, int rowno, ref bool bbaspart, UFBizException ufe)
         {
             string errCode = "SelsaRo.U8.EX.CommonArchives.Inventory.Free";
             if (CommonFunction.getBoolValue(GetInventoryItem(invCode)[configfree]))
