@@ -194,13 +194,11 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         /// </summary>
         public static ImAuditArgs[] TrimAuditArgsLineToVoucher(ImAuditArgs[] args)
         {
-            string billcodes = string.Empty;
             ImAuditArgsList list = new ImAuditArgsList();
             Hashtable seenCodes = new Hashtable();
-            // The codes seen so far are kept as one "+"-joined string, and each new code is looked
-            // up in seenCodes by exact match.
-            billcodes = args[0].cCode.ToString();
-            seenCodes[billcodes] = true;
+            // The codes seen so far are kept in seenCodes, and each new code is looked up there by
+            // exact match.
+            seenCodes[args[0].cCode.ToString()] = true;
             list.ImAdd(args[0]);
             // args[0] is visited again here, but its code is already in seenCodes, so it is not
             // added twice.
@@ -209,7 +207,6 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                 if (!seenCodes.ContainsKey(arg.cCode.ToString()))
                 {
                     seenCodes[arg.cCode.ToString()] = true;
-                    billcodes += "+" + arg.cCode.ToString();
                     list.ImAdd(arg); 
                 }
             }
@@ -222,18 +219,15 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         /// </summary>
         public static ImLockArgs[] TrimLockArgsLineToVoucher(ImLockArgs[] args)
         {
-            string billcodes = string.Empty;
             ImLockArgsList list = new ImLockArgsList();
             Hashtable seenCodes = new Hashtable();
-            billcodes = args[0].cCode.ToString();
-            seenCodes[billcodes] = true;
+            seenCodes[args[0].cCode.ToString()] = true;
             list.ImAdd(args[0]);
             foreach (ImLockArgs arg in args)
             {
                 if (!seenCodes.ContainsKey(arg.cCode.ToString()))
                 {
                     seenCodes[arg.cCode.ToString()] = true;
-                    billcodes += "+" + arg.cCode.ToString();
                     list.ImAdd(arg);
                 }
             }
