@@ -321,12 +321,6 @@ namespace SelsaRo.U8.Framework.Resource
 				localID = "en-US";	
 			}
 			DirectoryInfo resRootDir = new DirectoryInfo(enumCfgFullPath);
-			FileInfo[] fis = resRootDir.GetFiles();
-
-			if (fis.Length == 0 && resRootDir.GetDirectories().Length == 0 && resRootDir.Parent == null)
-			{
-				return null;
-			}
 			string strRsString = FindRsInDir(resRootDir, enumName, index, localID, true);
 			if (strRsString == null && resRootDir.Parent != null)
 			{
