@@ -123,13 +123,8 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 isnull2 = true;
             }
 
-            // Both sides empty returns before the sentinel checks; sides that hold the sentinel are
-            // settled after those checks.
-            if (isnull1 && isnull2)
-            {
-                return true;
-            }
-
+            // A side that is not already empty is parsed again and also counts as empty when it
+            // holds the sentinel.
             if (!isnull1 && decimal.Parse(v1.ToString()) == UFNull.DecimalValue)
             {
                 isnull1 = true;
@@ -140,6 +135,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
 
                 isnull2 = true;
             }
+            // Two empty sides are equal.
             if (isnull1 && isnull2)
             {
                 return true;
