@@ -38,19 +38,6 @@ namespace SelsaRo.U8.EX.Framework.Rule
             return "EX50";
         }
 
-        ///<summary>
-        ///生成带数据权限过滤条件字符串
-        ///</summary>
-        ///<param name="filterString"></param>
-        ///<returns></returns>
-        public override string MakeFilterString(string filterString)
-        {
-            // Uses the base implementation, which keeps the caller's filter and adds the
-            // data-permission conditions. MakeHeaderFilterString is not overridden and also
-            // applies both.
-            return base.MakeFilterString(filterString);
-        }
-
 
 
 
