@@ -591,32 +591,13 @@ namespace SelsaRo.U8.Report.Designer
                 }
 
                 // Rows come out of the binding manager only after the database deletes succeed.
-                // RowIndex searches the reports view and returns -1 for rows it no longer holds.
-                for (int i = 0; i < al.Count; i++)
-                {
-                    int r = RowIndex(al[i] as DataRow);
-                    if (r != -1)
-                    {
-                        bmb.RemoveAt(r);
-                    }
-                }
-
-                this.reports.Table.AcceptChanges();
+                RemoveDeletedRows(al);
             }
             catch (Exception ex)
             {
                 if (al.Count > 0)
                 {
-                    for (int i = 0; i < al.Count; i++)
-                    {
-                        int r = RowIndex(al[i] as DataRow);
-                        if (r != -1)
-                        {
-                            bmb.RemoveAt(r);
-                        }
-                    }
-
-                    this.reports.Table.AcceptChanges();
+                    RemoveDeletedRows(al);
                 }
                 throw ex;
             }
@@ -624,6 +605,25 @@ namespace SelsaRo.U8.Report.Designer
             {
                 base.RegisteredTreeViewEvent();
             }
+        }
+
+        /// <summary>
+        /// Removes the given rows from the binding manager and accepts the table's changes.
+        /// RowIndex searches the reports view and returns -1 for rows it no longer holds; those
+        /// are skipped.
+        /// </summary>
+        private void RemoveDeletedRows(ArrayList al)
+        {
+            for (int i = 0; i < al.Count; i++)
+            {
+                int r = RowIndex(al[i] as DataRow);
+                if (r != -1)
+                {
+                    bmb.RemoveAt(r);
+                }
+            }
+
+            this.reports.Table.AcceptChanges();
         }
 
         protected override int getFileIndex()
