@@ -686,17 +686,24 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         }
 
         /// <summary>
-        /// 删除单据时的校验
+        /// When the BO was not built from a notice, the linked notice is loaded by the header's
+        /// consignmentid.
         /// </summary>
-        private void DeleteCheck()
+        private void EnsureConsignment()
         {
-            // When the BO was not built from a notice, the linked notice is loaded by the header's
-            // consignmentid.
             if (_consignment == null)
             {
                 ConsignmentPersist cp = new ConsignmentPersist(login);
                 _consignment = cp.GetData(_packing.packingHeader.consignmentid) as Consignment;
             }
+        }
+
+        /// <summary>
+        /// 删除单据时的校验
+        /// </summary>
+        private void DeleteCheck()
+        {
+            EnsureConsignment();
             // Any closed line on the whole notice blocks deletion, not only lines copied into this
             // list. isnull makes a null closer count as open.
             UFDataRow[] closedRows = _consignment.consignmentDetail.Select(" isnull(clinecloser,'') <> '' ", "", UFDataViewRowState.CurrentRows);
@@ -821,11 +828,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             // Finish raises each line's packed quantity to the stock-up quantity of its notice row
             // and never lowers it. A null fstockupqty counts as 0. For example, fpackqty 8 with
             // fstockupqty 10 becomes 10, while 12 stays 12. The notice is loaded if not already set.
-            if (_consignment == null)
-            {
-                ConsignmentPersist cp = new ConsignmentPersist(login);
-                _consignment = cp.GetData(_packing.packingHeader.consignmentid) as Consignment;
-            }
+            EnsureConsignment();
             for (int i = 0; i < _packing.packingDetail.Count; i++)
             {
                 PackingDetailItem pdi = _packing.packingDetail[i];
