@@ -113,10 +113,9 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         }
 
         public FareBO(LoginService login, UFDataSet ufds)
-            : base(login)
+            : this(login)
         {
             _data = ufds as Fare;
-            _persist = new FarePersist(this.login);
         }
 
         #endregion

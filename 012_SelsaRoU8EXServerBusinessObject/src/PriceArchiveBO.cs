@@ -74,11 +74,10 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         /// </summary>
         /// <param name="ufds"></param>
         public PriceArchiveBO(LoginService login, UFDataSet ufds)
-            : base(login)
+            : this(login)
         {
-            // A persister is created here too, so Save, Delete and the overlap check work on an
-            // object built this way.
-            _persist = new PriceArchivePersist(this.login);
+            // The (login) constructor creates the persister, so Save, Delete and the overlap check
+            // work on an object built this way.
             _data = ufds as PriceArchive;
         }
 
@@ -87,9 +86,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         /// </summary>
         /// <param name="data"></param>
         public PriceArchiveBO(LoginService login, PriceArchive data)
-            : base(login)
+            : this(login)
         {
-            _persist = new PriceArchivePersist(this.login);
             _data = data;
         }
 
