@@ -195,18 +195,21 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.CommanArchives
                 // Only UnExist results are cached, so a missing code is not queried again
                 // during the life of this object.
                 Hashtable tmpHash = null;
-                if (result == ArciveCheckResult.UnExist && !_tempHashtableCheckCache.Contains(GetArchiveName()))
+                if (result == ArciveCheckResult.UnExist)
                 {
-                    tmpHash = new Hashtable();
-                    tmpHash.Add(item.Code, result);
-                    _tempHashtableCheckCache.Add(GetArchiveName(), tmpHash);
-                }
-                else if (result == ArciveCheckResult.UnExist)
-                {
-                    tmpHash = _tempHashtableCheckCache[GetArchiveName()] as Hashtable;
-                    if (!tmpHash.Contains(item.Code))
+                    if (!_tempHashtableCheckCache.Contains(GetArchiveName()))
                     {
+                        tmpHash = new Hashtable();
                         tmpHash.Add(item.Code, result);
+                        _tempHashtableCheckCache.Add(GetArchiveName(), tmpHash);
+                    }
+                    else
+                    {
+                        tmpHash = _tempHashtableCheckCache[GetArchiveName()] as Hashtable;
+                        if (!tmpHash.Contains(item.Code))
+                        {
+                            tmpHash.Add(item.Code, result);
+                        }
                     }
                 }
             }
