@@ -286,10 +286,7 @@ namespace SELSARO.SYDAFEN.WebControls
 				tempLBoxContent=null;
 				for(int i=0;i< aryListBoxAllLeft.Length;i++)
 				{
-					int sep=(aryListBoxAllLeft[i]).LastIndexOf(':');
-					string [] itemvalue=new string[]{aryListBoxAllLeft[i].Substring(0,sep),aryListBoxAllLeft[i].Substring(sep+1)};
-					this.LeftBoxItems.Add(new ListItem(itemvalue[0],itemvalue[1]));
-					itemvalue=null;
+					this.LeftBoxItems.Add(PostedItem(aryListBoxAllLeft[i]));
 
 					tempLBoxContent+=(aryListBoxAllLeft[i] + ",");
 				}
@@ -301,10 +298,7 @@ namespace SELSARO.SYDAFEN.WebControls
 				tempRBoxContent=null;
 				for(int i=0;i< aryListBoxAllRight.Length;i++)
 				{
-					int sep=(aryListBoxAllRight[i]).LastIndexOf(':');
-					string [] itemvalue=new string[]{aryListBoxAllRight[i].Substring(0,sep),aryListBoxAllRight[i].Substring(sep+1)};
-					this.RightBoxItems.Add(new ListItem(itemvalue[0],itemvalue[1]));
-					itemvalue=null;					
+					this.RightBoxItems.Add(PostedItem(aryListBoxAllRight[i]));
 
 					tempRBoxContent+=(aryListBoxAllRight[i] + ",");
 				}
@@ -312,6 +306,15 @@ namespace SELSARO.SYDAFEN.WebControls
 			}
 
 			return false;
+		}
+
+		/// <summary>
+		/// Builds the list item for one posted "text:value" entry, split at its last colon.
+		/// </summary>
+		private static ListItem PostedItem(string entry)
+		{
+			int sep=entry.LastIndexOf(':');
+			return new ListItem(entry.Substring(0,sep),entry.Substring(sep+1));
 		}
 
 		void IPostBackDataHandler.RaisePostDataChangedEvent()
