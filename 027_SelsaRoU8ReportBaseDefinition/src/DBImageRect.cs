@@ -198,7 +198,6 @@ namespace SelsaRo.U8.Report.BaseDefinition
 				using (MemoryStream mStream = new MemoryStream(bmpBytes))
 				using (System.Drawing.Image img = System.Drawing.Image.FromStream(mStream))
 				{
-				Rectangle src = new Rectangle(0, 0, img.Width, img.Height);
 				switch (_SizeMode)
 				{
 					case System.Windows.Forms.PictureBoxSizeMode.AutoSize:
@@ -213,16 +212,15 @@ namespace SelsaRo.U8.Report.BaseDefinition
 						// starts at the top-left corner and is cut to w - 1 by h - 1. Example: w =
 						// 100, image width 60 gives a left offset of 20 + 1.
 						vRect = new Rectangle(x + (((w - img.Width) < 0 ? 0 : (w - img.Width)) / 2) + 1, y + (((h - img.Height) < 0 ? 0 : (h - img.Height)) / 2) + 1, Math.Min(w - 1, img.Width), Math.Min(h - 1, img.Height));
-						src = new Rectangle(((img.Width - vRect.Width) < 0 ? 0 : (img.Width - vRect.Width)) / 2, ((img.Height - vRect.Height) < 0 ? 0 : (img.Height - vRect.Height)) / 2, vRect.Width, vRect.Height);
 						break;
 					case System.Windows.Forms.PictureBoxSizeMode.Normal:
 						vRect = new Rectangle(x + 1, y + 1, Math.Min(w - 1, img.Width), Math.Min(h - 1, img.Height));
-						src = new Rectangle(0, 0, vRect.Width, vRect.Height);
 						break;
 					case System.Windows.Forms.PictureBoxSizeMode.StretchImage:
 						vRect = new Rectangle(x + 1, y + 1, w - 1, h - 1);
 						break;
 				}
+				Rectangle src = ImageSourceRect(_SizeMode, img, vRect);
 
 				// 画背景
 				g.FillRectangle(brBk, base.x, base.y, base.w, base.h);

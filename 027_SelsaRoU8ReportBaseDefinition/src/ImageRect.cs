@@ -167,7 +167,6 @@ namespace SelsaRo.U8.Report.BaseDefinition
 				Rectangle r=Rectangle.Empty;
 				byte[]	bs	=	Convert.FromBase64String(this._Text);
 				System.Drawing.Image img	=	Image.FromStream(new MemoryStream(bs));
-				Rectangle src=new Rectangle(0, 0, img.Width, img.Height);
 				switch (this._SizeMode)
 				{
 					case PictureBoxSizeMode.AutoSize:
@@ -184,18 +183,17 @@ namespace SelsaRo.U8.Report.BaseDefinition
 						// is 20+1. The +1 and -1 values keep the image inside the border.
 						r	=	new Rectangle(this.x+(this.w-img.Width<0?0:this.w-img.Width)/2+1, this.y+(this.h-img.Height<0?0:this.h-img.Height)/2+1, 
 							Math.Min(w-1,img.Width), Math.Min(h-1,img.Height));
-						src	=	new Rectangle((img.Width-r.Width<0?0:img.Width-r.Width)/2, (img.Height-r.Height<0?0:img.Height-r.Height)/2, r.Width, r.Height);
 						break;
 					case PictureBoxSizeMode.Normal:
 						r	=	new Rectangle(this.x+1, this.y+1, 
 							Math.Min(w-1,img.Width), 
 							Math.Min(h-1,img.Height));
-						src	=	new Rectangle(0, 0, r.Width, r.Height);
 						break;
 					case PictureBoxSizeMode.StretchImage:
 						r	=	new Rectangle(this.x+1, this.y+1, this.w-1, h-1);
 						break;
 				}
+				Rectangle src=ImageSourceRect(this._SizeMode, img, r);
 				// The background and borders are drawn before the image, so the image paints on
 				// top of them.
 				g.FillRectangle(backBrush, this.x, this.y, this.w, this.h);

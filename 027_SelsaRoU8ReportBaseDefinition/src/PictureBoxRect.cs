@@ -183,7 +183,6 @@ namespace SelsaRo.U8.Report.BaseDefinition
                 byte[] Bytes = Convert.FromBase64String(this._Text);
                 System.IO.Stream strTemp = new MemoryStream(Bytes);
                 Image img = System.Drawing.Image.FromStream(strTemp);
-                Rectangle src = new Rectangle(0, 0, img.Width, img.Height);
 
                 switch (this._SizeMode)
                 {
@@ -202,20 +201,18 @@ namespace SelsaRo.U8.Report.BaseDefinition
                         dst = new Rectangle(this.x + Math.Max(this.w - img.Width, 0) / 2 + 1,
                             this.y + Math.Max(this.h - img.Height, 0) / 2 + 1, Math.Min(this.w - 1, img.Width),
                             Math.Min(this.h - 1, img.Height));
-                        src = new Rectangle(Math.Max(img.Width - dst.Width, 0) / 2,
-                            Math.Max(img.Height - dst.Height, 0) / 2, dst.Width, dst.Height);
                         break;
                     case PictureBoxSizeMode.Normal:
                         // Normal draws the picture at its own size from the top-left corner, cut
                         // off at the inner edge of the box.
                         dst = new Rectangle(this.x + 1, this.y + 1, Math.Min(this.w - 1, img.Width),
                             Math.Min(this.h - 1, img.Height));
-                        src = new Rectangle(0, 0, dst.Width, dst.Height);
                         break;
                     case PictureBoxSizeMode.StretchImage:
                         dst = new Rectangle(this.x + 1, this.y + 1, this.w - 1, this.h - 1);
                         break;
                 }
+                Rectangle src = ImageSourceRect(this._SizeMode, img, dst);
 
                 // The background and border are drawn before the picture, so the picture sits on
                 // top of them.

@@ -128,6 +128,24 @@ namespace SelsaRo.U8.Report.BaseDefinition
             rect	= new Rectangle(x,y,w,h);
         }
 
+		/// <summary>
+		/// The part of img drawn into dst: its middle for CenterImage and its top-left corner for
+		/// Normal, each of dst's size, so a larger image is cut rather than squeezed; the whole
+		/// image for the other modes.
+		/// </summary>
+		protected static Rectangle ImageSourceRect(PictureBoxSizeMode mode, Image img, Rectangle dst)
+		{
+			switch (mode)
+			{
+				case PictureBoxSizeMode.CenterImage:
+					return new Rectangle(Math.Max(img.Width - dst.Width, 0) / 2, Math.Max(img.Height - dst.Height, 0) / 2, dst.Width, dst.Height);
+				case PictureBoxSizeMode.Normal:
+					return new Rectangle(0, 0, dst.Width, dst.Height);
+				default:
+					return new Rectangle(0, 0, img.Width, img.Height);
+			}
+		}
+
         /// <summary>
         /// This reports the height the element would need without changing h. It never returns less
         /// than h. With AutoHeight off it returns h unchanged.
