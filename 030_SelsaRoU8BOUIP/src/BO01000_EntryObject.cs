@@ -425,10 +425,6 @@ namespace SelsaRo.U8.BO.UIP
 
                 this.__detailUDIProxy = new DetailUserDefineItemPropertyProxy(__component);
                 this.CurrentId = (int)initData["Row"];
-
-                // _Details is read from the component at entry. DeleteDetail reads _Details again,
-                // so it works on the current component's collection.
-                this.__details = this._Details;
             }
             catch (Exception ex)
             {
@@ -708,8 +704,6 @@ namespace SelsaRo.U8.BO.UIP
         /// 段落实体组成自定义项目
         /// </summary>
         private DetailUserDefineItemPropertyProxy __detailUDIProxy;
-
-        private BusinessRowCollection __details;
 
         private StandardBomDs __copyData;
 

@@ -31,7 +31,6 @@ namespace SelsaRo.U8.ECN.UIP {
         /// </summary>
         private EcnBomEntity __bom = null;
         private Component __component = null;
-        private BusinessRowCollection __details = null;
         protected abstract BusinessRowCollection _Details {
             get;
         }
@@ -566,8 +565,6 @@ namespace SelsaRo.U8.ECN.UIP {
             // Row must be the index of BomComponent within Bom.Components, because paging moves
             // relative to CurrentId.
             this.CurrentId = ((int)(table["Row"]));
-            // Read last because the subclass getter dereferences the component set just above.
-            this.__details = this._Details;
         }
         public override EnumRequirmentOfEntryData IsEntryDataRequired {
             get {
@@ -605,8 +602,7 @@ namespace SelsaRo.U8.ECN.UIP {
             if ((this.CurrentId == 0))
                 throw new UFNoDataException();
             this.CurrentId = 0;
-            // Each move rebuilds the component proxy and the detail-item proxy; the __details list
-            // stays bound to the component given at entry.
+            // Each move rebuilds the component proxy and the detail-item proxy.
             this.__component = this.__bom.Bom.Components[this.CurrentId];
             this.__cmpProxy = new ComponentProxy(this.__component);
             this.__detailUDIProxy = new DetailUserDefineItemPropertyProxy(this.__component);

@@ -21,7 +21,6 @@ namespace SelsaRo.U8.SF.UIP
 		///</summary>
         private Resource __res = null;
         private ResQty __resQty = null;
-        private BusinessRowCollection __details = null;
         private ResourceDs __copyData;
 
         public FC01004_ResException()
@@ -474,9 +473,6 @@ namespace SelsaRo.U8.SF.UIP
             this.__copyData = (ResourceDs)__res.DataObject.Copy();
             CurrentId = (int)table["Row"];
             __resQty = __res.ResQtys[CurrentId];
-            // The detail collection is cached here from the current ResQty; DeleteDetail
-            // reads the detail collection of whichever ResQty is current when it runs.
-            __details = this._Details;
         }
 
         public override bool QueryClose(bool isOk, out object data)

@@ -26,7 +26,6 @@ namespace SelsaRo.U8.SF.UIP
         protected BusinessRowCollection _Details { get { return __detail.PRoutingDRess; } }
         private PRoutingEntity __PRoutingEntity;
         private PRoutingDetail __detail;
-        private BusinessRowCollection __details;
         private PRoutingDs __copyData;
         public FC01006_Res()
             : base("SFC")
@@ -632,10 +631,6 @@ namespace SelsaRo.U8.SF.UIP
 
             CurrentId = (int)ht["Row"];
             __detail = __PRoutingEntity.PRouting.PRoutingDetails[CurrentId];
-            // This keeps the resource collection of the line loaded at entry. The Load methods
-            // reassign __detail but never this field, while _Details always reads through the
-            // current __detail.
-            __details = _Details;
         }
 
         public override bool QueryClose(bool isOk, out object data)

@@ -20,7 +20,6 @@ namespace SelsaRo.U8.SF.UIP
 		#region 内部成员
 		private MoRouting __moRouting;
 		private MoRoutingDetail __detail;
-		private BusinessRowCollection __details;
 		private MoRoutingDs __copyData;
         private int __currentId = -1;
         private DataSet __orderdata;
@@ -749,8 +748,6 @@ namespace SelsaRo.U8.SF.UIP
 
 			CurrentId = (int)inithash["Row"];
             __detail = __moRouting.MoRoutingDetails[this.CurrentId];
-
-            __details = _Details;
 
             __orderdata = (DataSet)inithash["OrderData"];
 		}

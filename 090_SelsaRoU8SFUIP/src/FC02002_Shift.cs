@@ -40,7 +40,6 @@ namespace SelsaRo.U8.SF.UIP
 		#region 类成员字段
         private MoRouting __moRouting;
         private MoRoutingDetail __detail;
-        private BusinessRowCollection __details;
         private MoRoutingDs __copyData;
         private DataSet __orderdata;
         private string __program = string.Empty;
@@ -1264,7 +1263,6 @@ namespace SelsaRo.U8.SF.UIP
 			CurrentId = (int)hashtable["Row"]; 
             __orderdata = (DataSet)hashtable["OrderData"];
 			__detail = __moRouting.MoRoutingDetails[CurrentId];
-			__details = this._Details;
             // The program code decides whether New, Delete and Save act on the routing. For
             // "FC03006" they return early or follow the save path.
             __program = hashtable["Program"].ToString();

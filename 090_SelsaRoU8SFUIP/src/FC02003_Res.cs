@@ -28,7 +28,6 @@ namespace SelsaRo.U8.SF.UIP
         private MoRouting __moRouting = null;
         //工序信息实体
         private MoRoutingDetail __detail = null;
-        private BusinessRowCollection __details = null;
 
         //复制的记录集对象(保存时用到的对象)
         private MoRoutingDs __copyData=null;
@@ -857,7 +856,6 @@ namespace SelsaRo.U8.SF.UIP
             __copyData = (MoRoutingDs)__moRouting.DataObject.Copy();            
             CurrentId = (int)objs["Row"];
             __detail = __moRouting.MoRoutingDetails[CurrentId];
-            __details = _Details;
             __orderdata = (DataSet)objs["OrderData"];
         }
 

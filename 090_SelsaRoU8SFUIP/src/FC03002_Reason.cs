@@ -21,7 +21,6 @@ namespace SelsaRo.U8.SF.UIP
     {
         private WorkHrNote __workHrNote;
         private WorkHrNoteSum __workHrNoteSum;
-        private BusinessRowCollection __WorkhrNoteReasons; //实体
         private WorkHrNoteDs __copyData; //复制数据
         private DataSet __orderdata; //查询结果集
         private MoRouting __moRouting; //工艺路线
@@ -662,9 +661,6 @@ namespace SelsaRo.U8.SF.UIP
             // "Row" selects which operation line of the note this dialog works on. It must be a
             // valid index into WorkHrNoteSumS.
             __workHrNoteSum = __workHrNote.WorkHrNoteSumS[this.CurrentId];
-            // This field is captured once at entry; DeleteDetail reads the reasons of the line
-            // current when it runs.
-            __WorkhrNoteReasons = this._Details;
             this._BillEditingMode = (EnumBillEditingMode)ht["EditingMode"];
         }
 
