@@ -478,9 +478,7 @@ namespace SelsaRo.U8.BO.UIP
 
             CurrentId = 0;
 
-            __component = __bom.Bom.Components[CurrentId];
-            __cmpProxy = new ComponentProxy(__component);
-            __detailUDIProxy = new DetailUserDefineItemPropertyProxy(__component);
+            __BindCurrentComponent();
         }
 
         /// <summary>
@@ -495,9 +493,7 @@ namespace SelsaRo.U8.BO.UIP
             }
             CurrentId++;
 
-            __component = __bom.Bom.Components[CurrentId];
-            __cmpProxy = new ComponentProxy(__component);
-            __detailUDIProxy = new DetailUserDefineItemPropertyProxy(__component);
+            __BindCurrentComponent();
         }
 
 
@@ -512,9 +508,7 @@ namespace SelsaRo.U8.BO.UIP
 
             CurrentId = Id;
 
-            __component = __bom.Bom.Components[CurrentId];
-            __cmpProxy = new ComponentProxy(__component);
-            __detailUDIProxy = new DetailUserDefineItemPropertyProxy(__component);
+            __BindCurrentComponent();
         }
 
         /// <summary>
@@ -529,9 +523,7 @@ namespace SelsaRo.U8.BO.UIP
 
             CurrentId--;
 
-            __component = __bom.Bom.Components[CurrentId];
-            __cmpProxy = new ComponentProxy(__component);
-            __detailUDIProxy = new DetailUserDefineItemPropertyProxy(__component);
+            __BindCurrentComponent();
         }
 
 
@@ -548,9 +540,7 @@ namespace SelsaRo.U8.BO.UIP
 
             CurrentId = __bom.Bom.Components.Count - 1;
 
-            __component = __bom.Bom.Components[CurrentId];
-            __cmpProxy = new ComponentProxy(__component);
-            __detailUDIProxy = new DetailUserDefineItemPropertyProxy(__component);
+            __BindCurrentComponent();
         }
 
         #endregion
@@ -569,9 +559,7 @@ namespace SelsaRo.U8.BO.UIP
             if (this.__component != null)
                 CurrentId = __bom.Bom.Components.Count;
 
-            __component = __bom.Bom.Components[CurrentId];
-            __cmpProxy = new ComponentProxy(__component);
-            __detailUDIProxy = new DetailUserDefineItemPropertyProxy(__component);
+            __BindCurrentComponent();
         }
 
         /// <summary>
@@ -725,6 +713,17 @@ namespace SelsaRo.U8.BO.UIP
             {
                 throw new CheckException(this.__component, CResource.CreateResource("U8.BOM.1011083"));
             }
+        }
+
+        /// <summary>
+        /// Moves to the component at CurrentId and rebuilds the component proxy and the
+        /// detail-item proxy for it.
+        /// </summary>
+        private void __BindCurrentComponent()
+        {
+            __component = __bom.Bom.Components[CurrentId];
+            __cmpProxy = new ComponentProxy(__component);
+            __detailUDIProxy = new DetailUserDefineItemPropertyProxy(__component);
         }
         #endregion
         #endregion

@@ -602,10 +602,7 @@ namespace SelsaRo.U8.ECN.UIP {
             if ((this.CurrentId == 0))
                 throw new UFNoDataException();
             this.CurrentId = 0;
-            // Each move rebuilds the component proxy and the detail-item proxy.
-            this.__component = this.__bom.Bom.Components[this.CurrentId];
-            this.__cmpProxy = new ComponentProxy(this.__component);
-            this.__detailUDIProxy = new DetailUserDefineItemPropertyProxy(this.__component);
+            this.__BindCurrentComponent();
         }
         /// <summary>
         /// <remarks>
@@ -617,9 +614,7 @@ namespace SelsaRo.U8.ECN.UIP {
             if ((this.CurrentId >= (this.__bom.Bom.Components.Count - 1)))
                 throw new UFNoDataException();
             this.CurrentId = (this.CurrentId + 1);
-            this.__component = this.__bom.Bom.Components[this.CurrentId];
-            this.__cmpProxy = new ComponentProxy(this.__component);
-            this.__detailUDIProxy = new DetailUserDefineItemPropertyProxy(this.__component);
+            this.__BindCurrentComponent();
         }
         /// <summary>
         /// <remarks>
@@ -632,9 +627,7 @@ namespace SelsaRo.U8.ECN.UIP {
             if ((Id < 0) | (Id >= this.__bom.Bom.Components.Count))
                 throw new UFNoDataException();
             this.CurrentId = Id;
-            this.__component = this.__bom.Bom.Components[this.CurrentId];
-            this.__cmpProxy = new ComponentProxy(this.__component);
-            this.__detailUDIProxy = new DetailUserDefineItemPropertyProxy(this.__component);
+            this.__BindCurrentComponent();
         }
         /// <summary>
         /// <remarks>
@@ -645,9 +638,7 @@ namespace SelsaRo.U8.ECN.UIP {
             if ((this.CurrentId <= 0))
                 throw new UFNoDataException();
             this.CurrentId = (this.CurrentId - 1);
-            this.__component = this.__bom.Bom.Components[this.CurrentId];
-            this.__cmpProxy = new ComponentProxy(this.__component);
-            this.__detailUDIProxy = new DetailUserDefineItemPropertyProxy(this.__component);
+            this.__BindCurrentComponent();
         }
         /// <summary>
         /// <remarks>
@@ -660,9 +651,7 @@ namespace SelsaRo.U8.ECN.UIP {
             if ((this.CurrentId == (this.__bom.Bom.Components.Count - 1)))
                 throw new UFNoDataException();
             this.CurrentId = (this.__bom.Bom.Components.Count - 1);
-            this.__component = this.__bom.Bom.Components[this.CurrentId];
-            this.__cmpProxy = new ComponentProxy(this.__component);
-            this.__detailUDIProxy = new DetailUserDefineItemPropertyProxy(this.__component);
+            this.__BindCurrentComponent();
         }
         /// <summary>
         /// <remarks>
@@ -685,9 +674,7 @@ namespace SelsaRo.U8.ECN.UIP {
             // Points CurrentId one past the last row, so the indexer is expected to supply a row
             // at index Count; this also applies when Delete has cleared the component.
             CurrentId = this.__bom.Bom.Components.Count;
-            this.__component = this.__bom.Bom.Components[this.CurrentId];
-            this.__cmpProxy = new ComponentProxy(this.__component);
-            this.__detailUDIProxy = new DetailUserDefineItemPropertyProxy(this.__component);
+            this.__BindCurrentComponent();
         }
         /// <summary>
         /// <remarks>
@@ -789,6 +776,15 @@ namespace SelsaRo.U8.ECN.UIP {
             if ((BASBEValidater.IsValidPart(this.__component.ComponentPart) == false)) {
                 throw new CheckException(this.__component, CResource.CreateResource("U8.BOM.1011083"));
             }
+        }
+        /// <summary>
+        /// Moves to the component at CurrentId; each move rebuilds the component proxy and the
+        /// detail-item proxy.
+        /// </summary>
+        private void __BindCurrentComponent() {
+            this.__component = this.__bom.Bom.Components[this.CurrentId];
+            this.__cmpProxy = new ComponentProxy(this.__component);
+            this.__detailUDIProxy = new DetailUserDefineItemPropertyProxy(this.__component);
         }
         #endregion
     }
