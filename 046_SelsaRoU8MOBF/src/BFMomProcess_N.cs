@@ -17,22 +17,13 @@ namespace SelsaRo.U8.MO.BF
     [ServiceVisible(true), Guid("AE07DD9D-4448-473f-9B75-FF96A7435742"), ClassInterface(ClassInterfaceType.AutoDual)]
     class BFMomProcess_N : BFObject
     {
-        private static readonly object s_resolveLock = new object();
-        private static bool s_resolveHooked;
-
-        public BFMomProcess_N()
+        static BFMomProcess_N()
         {
-            // Only the first instance adds the handler to the AppDomain, so the handler runs
-            // once per resolve.
-            lock (s_resolveLock)
-            {
-                if (!s_resolveHooked)
-                {
-                    AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
-                    s_resolveHooked = true;
-                }
-            }
+            // The static constructor runs once, before the first instance is made, so the handler
+            // is added to the AppDomain once and runs once per resolve.
+            AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
         }
+
         /// <summary>
         /// 审核
         /// </summary>
@@ -312,7 +303,7 @@ namespace SelsaRo.U8.MO.BF
         /// <param name="sender"></param>
         /// <param name="args"></param>
         /// <returns></returns>
-        private System.Reflection.Assembly OnAssemblyResolve(object sender, ResolveEventArgs args)
+        private static System.Reflection.Assembly OnAssemblyResolve(object sender, ResolveEventArgs args)
         {
             string name = args.Name;
             string[] strArrAsmName = name.Split(new char[] { ',' }, 2);
