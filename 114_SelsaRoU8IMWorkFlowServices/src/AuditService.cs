@@ -9,20 +9,12 @@ namespace SelsaRo.U8.IM.WorkFlow.Services
     [System.EnterpriseServices.Transaction(System.EnterpriseServices.TransactionOption.Required)]
     public class AuditService : System.EnterpriseServices.ServicedComponent
     {
-        private static readonly object s_resolveLock = new object();
-        private static bool s_resolveHooked;
-
-        public AuditService()
+        static AuditService()
         {
             //EA 事务会将应用程序目录设为 系统32目录， 会带来 某个程序集无法加载问题，自行处理解决
-            lock (s_resolveLock)
-            {
-                if (!s_resolveHooked)
-                {
-                    AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
-                    s_resolveHooked = true;
-                }
-            }
+            // The static constructor runs once, before the first instance is made, so the handler
+            // is added to the AppDomain once.
+            AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
         }
         /// <summary>
         /// 解决COM操作DLL时发生概率性丢失部分依赖程序集的问题
@@ -35,7 +27,7 @@ namespace SelsaRo.U8.IM.WorkFlow.Services
         /// <param name="sender"></param>
         /// <param name="args"></param>
         /// <returns></returns>
-        private Assembly OnAssemblyResolve(Object sender, ResolveEventArgs args)
+        private static Assembly OnAssemblyResolve(Object sender, ResolveEventArgs args)
         {
             string assemblyName = args.Name;
 
