@@ -216,7 +216,7 @@ namespace SelsaRo.U8.WELNOREN.WorkFlow.Util
         }
 
         #region 加载U8M部件均在WA目录下
-        private Assembly OnAssemblyResolve(object sender, ResolveEventArgs args)
+        private static Assembly OnAssemblyResolve(object sender, ResolveEventArgs args)
         {
             string fileName = args.Name;
             string[] name = fileName.Split(new char[] { ',' }, 2);
@@ -254,7 +254,7 @@ namespace SelsaRo.U8.WELNOREN.WorkFlow.Util
             return assembly;
         }
 
-        private string GetFilePath(string instPath, string file)
+        private static string GetFilePath(string instPath, string file)
         {
             string libPath = instPath + @"\Workflow\Lib\";
             string usmcommPath = instPath + @"\Workflow\Common\";
@@ -302,8 +302,6 @@ namespace SelsaRo.U8.WELNOREN.WorkFlow.Util
         private short __state;
         private string __opopinion = string.Empty;
         private CalledContext __context;
-        private static readonly object s_resolveLock = new object();
-        private static bool s_resolveHooked;
 
         /// <summary>
         /// 构造函数
@@ -312,14 +310,13 @@ namespace SelsaRo.U8.WELNOREN.WorkFlow.Util
         public BatchAuditUtil(CalledContext context)
         {
             this.__context = context;
-            lock (s_resolveLock)
-            {
-                if (!s_resolveHooked)
-                {
-                    AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
-                    s_resolveHooked = true;
-                }
-            }
+        }
+
+        // The static constructor runs once, before the first instance is made, so the handler is
+        // added to the AppDomain once.
+        static BatchAuditUtil()
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
         }
 
         /// <summary>

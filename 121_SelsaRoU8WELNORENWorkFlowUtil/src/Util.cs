@@ -248,7 +248,7 @@ namespace SelsaRo.U8.WELNOREN.WorkFlow.Util
 
 
         #region 加载U8M部件均在WA目录下
-        private Assembly OnAssemblyResolve(object sender, ResolveEventArgs args)
+        private static Assembly OnAssemblyResolve(object sender, ResolveEventArgs args)
         {
             string fileName = args.Name;
             string[] name = fileName.Split(new char[] { ',' }, 2);
@@ -286,7 +286,7 @@ namespace SelsaRo.U8.WELNOREN.WorkFlow.Util
             return assembly;
         }
 
-        private string GetFilePath(string instPath, string file)
+        private static string GetFilePath(string instPath, string file)
         {
             string libPath = instPath + @"\Workflow\Lib\";
             string usmcommPath = instPath + @"\Workflow\Common\";
@@ -371,8 +371,6 @@ namespace SelsaRo.U8.WELNOREN.WorkFlow.Util
         private short __state;
         private string __opopinion = string.Empty;
         private CalledContext __context;
-        private static readonly object s_resolveLock = new object();
-        private static bool s_resolveHooked;
 
         #endregion
 
@@ -383,14 +381,13 @@ namespace SelsaRo.U8.WELNOREN.WorkFlow.Util
         public Util(CalledContext context)
         {
             this.__context = context;
-            lock (s_resolveLock)
-            {
-                if (!s_resolveHooked)
-                {
-                    AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
-                    s_resolveHooked = true;
-                }
-            }
+        }
+
+        // The static constructor runs once, before the first instance is made, so the handler is
+        // added to the AppDomain once.
+        static Util()
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
         }
 
         /// <summary>
