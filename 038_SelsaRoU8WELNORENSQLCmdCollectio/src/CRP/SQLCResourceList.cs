@@ -42,43 +42,13 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.CRP
 		//获取CurrentId所对应的上一条资源需求的Id
 		protected SqlCommand _newPrevResListId()
 		{
-			// @CurrentId is matched against PartId, not ResListId, so the caller passes the part
-			// id of the current list. The range is the rows whose InvCode and Free1 to Free10
-			// sort before the current part's, so parts that share an InvCode are ordered by their
-			// free fields. With no earlier row the reader is empty.
-			SqlCommand command = new SqlCommand("SELECT TOP 1 crp_resourcelist.ResListId"
-				+" FROM crp_resourcelist "
-				+" ,bas_part p1 "
-				+" ,bas_part p2 "
-				+" WHERE p2.PartId=@CurrentId "
-				+" And p1.InvCode<=p2.InvCode" + _partKeyCompare("<")
-				+" And crp_resourcelist.PartId=p1.PartId"
-				+" And crp_resourcelist.PartId<>@CurrentId"
-				+" Order By P1.InvCode Desc,P1.Free1 Desc,P1.Free2 Desc,P1.Free3 Desc,P1.Free4 Desc,P1.Free5 Desc,P1.Free6 Desc,P1.Free7 Desc,P1.Free8 Desc,P1.Free9 Desc,P1.Free10 Desc ");			
-			command.Parameters.Add(
-				new SqlParameter("@CurrentId",SqlDbType.Int,4));
-			return command;
-
+			return _newPrevResListId(null);
 		}
 
 		//获取CurrentId所对应的下一条资源需求的Id
 		protected SqlCommand _newNextResListId()
 		{
-			// This mirrors the previous-row query. @CurrentId is a part id, the range is the rows
-			// whose InvCode and free fields sort after the current part's, and the list for the current part itself is excluded by
-			// PartId. An empty result means there is no next list.
-			SqlCommand command = new SqlCommand("SELECT TOP 1 crp_resourcelist.ResListId"
-				+" FROM crp_resourcelist "
-				+" ,bas_part p1 "
-				+" ,bas_part p2 "
-				+" WHERE p2.PartId=@CurrentId "
-				+" And p1.InvCode>=p2.InvCode" + _partKeyCompare(">")
-				+" And crp_resourcelist.PartId=p1.PartId"
-				+" And crp_resourcelist.PartId<>@CurrentId"
-				+" Order By P1.InvCode,P1.Free1,P1.Free2,P1.Free3, P1.Free4,P1.Free5,P1.Free6,P1.Free7,P1.Free8,P1.Free9,P1.Free10 " );            
-			command.Parameters.Add(
-				new SqlParameter("@CurrentId",SqlDbType.Int,4));
-			return command;
+			return _newNextResListId(null);
 		}
 
 		//获取最后一个资源需求的Id
@@ -350,6 +320,10 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.CRP
 		//获取CurrentId所对应的上一条资源需求的Id
 		protected SqlCommand _newPrevResListId(Hashtable controlParams)
 		{
+			// @CurrentId is matched against PartId, not ResListId, so the caller passes the part
+			// id of the current list. The range is the rows whose InvCode and Free1 to Free10
+			// sort before the current part's, so parts that share an InvCode are ordered by their
+			// free fields. With no earlier row the reader is empty.
 			SqlCommand command = new SqlCommand("SELECT TOP 1 crp_resourcelist.ResListId"
 				+" FROM crp_resourcelist "
 				+" ,bas_part p1 "
@@ -375,6 +349,9 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.CRP
 		//获取CurrentId所对应的下一条资源需求的Id
 		protected SqlCommand _newNextResListId(Hashtable controlParams)
 		{
+			// This mirrors the previous-row query. @CurrentId is a part id, the range is the rows
+			// whose InvCode and free fields sort after the current part's, and the list for the
+			// current part itself is excluded by PartId. An empty result means there is no next list.
 			SqlCommand command = new SqlCommand("SELECT TOP 1 crp_resourcelist.ResListId"
 				+" FROM crp_resourcelist "
 				+" ,bas_part p1 "

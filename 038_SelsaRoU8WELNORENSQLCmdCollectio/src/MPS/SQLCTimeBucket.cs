@@ -196,52 +196,35 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
             return sqlCommand;
         }
 
+        // The parameterless commands are the overloads below given no control table.
         protected SqlCommand _newFirstId()
         {
-            // Navigation reads TbId from mps_timebucket, so a bucket with no period rows is still
-            // reached by first, previous, next or last.
-            SqlCommand sqlCommand = new SqlCommand("SELECT min(TbId) FROM mps_timebucket");
-
-            return sqlCommand;
+            return _newFirstId(null);
         }
 
         protected SqlCommand _newPrevId()
         {
-            // MAX over no rows returns one row holding NULL, so moving back from the first bucket
-            // yields DBNull rather than an empty result; for ids 3, 7 and 9 with @TbId = 7 the
-            // result is 3.
-            SqlCommand sqlCommand = new SqlCommand("SELECT max(TbId) FROM mps_timebucket WHERE TbId < @TbId");
-
-            sqlCommand.Parameters.Add("@TbId", SqlDbType.Int, 10);
-
-            return sqlCommand;
+            return _newPrevId(null);
         }
 
         protected SqlCommand _newNextId()
         {
-            // MIN over no rows also returns NULL, so moving past the last bucket yields DBNull;
-            // for ids 3, 7 and 9 with @TbId = 7 the result is 9.
-            SqlCommand sqlCommand = new SqlCommand("SELECT min(TbId) FROM mps_timebucket WHERE TbId > @TbId");
-
-            sqlCommand.Parameters.Add("@TbId", SqlDbType.Int, 10);
-
-            return sqlCommand;
+            return _newNextId(null);
         }
 
         protected SqlCommand _newLastId()
         {
-            SqlCommand sqlCommand = new SqlCommand("SELECT max(TbId) FROM mps_timebucket ");
-
-            return sqlCommand;
+            return _newLastId(null);
         }
 
         /// <summary>
-        /// These overloads return the same queries as the parameterless ones and also record in
-        /// controlParams which columns hold the creating user and the template id; a null table is
-        /// skipped.
+        /// These overloads build the navigation queries and also record in controlParams which
+        /// columns hold the creating user and the template id; a null table is skipped.
         /// </summary>
         protected SqlCommand _newFirstId(Hashtable controlParams)
         {
+            // Navigation reads TbId from mps_timebucket, so a bucket with no period rows is still
+            // reached by first, previous, next or last.
             SqlCommand sqlCommand = new SqlCommand("SELECT min(TbId) FROM mps_timebucket");
 
             if (controlParams != null)
@@ -255,6 +238,9 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
 
         protected SqlCommand _newPrevId(Hashtable controlParams)
         {
+            // MAX over no rows returns one row holding NULL, so moving back from the first bucket
+            // yields DBNull rather than an empty result; for ids 3, 7 and 9 with @TbId = 7 the
+            // result is 3.
             SqlCommand sqlCommand = new SqlCommand("SELECT max(TbId) FROM mps_timebucket WHERE TbId < @TbId");
 
             sqlCommand.Parameters.Add("@TbId", SqlDbType.Int, 10);
@@ -270,6 +256,8 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
 
         protected SqlCommand _newNextId(Hashtable controlParams)
         {
+            // MIN over no rows also returns NULL, so moving past the last bucket yields DBNull;
+            // for ids 3, 7 and 9 with @TbId = 7 the result is 9.
             SqlCommand sqlCommand = new SqlCommand("SELECT min(TbId) FROM mps_timebucket WHERE TbId > @TbId");
 
             sqlCommand.Parameters.Add("@TbId", SqlDbType.Int, 10);

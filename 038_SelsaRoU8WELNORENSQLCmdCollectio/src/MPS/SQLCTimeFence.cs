@@ -140,42 +140,32 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
             cmd.Parameters.Add(new SqlParameter("@Ufts", SqlDbType.Timestamp, 8, ParameterDirection.Input, true, ((byte)(0)), ((byte)(0)), "Ufts", DataRowVersion.Original, null));
             return cmd;
         }
+        // The parameterless commands are the overloads below given no control table.
         protected SqlCommand _newFirstId() 
         {
-            // MIN over an empty table still returns one row holding NULL, which ExecuteScalar
-            // reports as DBNull, not null.
-            SqlCommand cmd = new SqlCommand(@"SELECT min(TfId) FROM mps_timefence");
-            return cmd;
+            return _newFirstId(null);
         }
         protected SqlCommand _newPrevId() 
         {
-            // Returns NULL (DBNull) when the given id is already the smallest, which marks the
-            // start of browsing. For example, with ids 3, 7 and 9, @TfId = 7 gives 3 and @TfId = 3
-            // gives NULL.
-            SqlCommand cmd = new SqlCommand(@"SELECT max(TfId) FROM mps_timefence WHERE TfId < @TfId");
-            cmd.Parameters.Add(new SqlParameter("@TfId", SqlDbType.Int, 10));
-            return cmd;
+            return _newPrevId(null);
         }
         protected SqlCommand _newNextId() 
         {
-            // Mirrors the previous-id query. With ids 3, 7 and 9, @TfId = 7 gives 9 and @TfId = 9
-            // gives NULL.
-            SqlCommand cmd = new SqlCommand(@"SELECT min(TfId) FROM mps_timefence WHERE TfId > @TfId");
-            cmd.Parameters.Add(new SqlParameter("@TfId", SqlDbType.Int, 10));
-            return cmd;
+            return _newNextId(null);
         }
         protected SqlCommand _newLastId() 
         {
-            SqlCommand cmd = new SqlCommand(@"SELECT max(TfId) FROM mps_timefence ");
-            return cmd;
+            return _newLastId(null);
         }
         /// <summary>
-        /// The overloads taking controlParams run the same queries and also record which columns
-        /// hold the owning user and the template, so the caller can apply user and template
+        /// The overloads taking controlParams build the navigation queries and also record which
+        /// columns hold the owning user and the template, so the caller can apply user and template
         /// filters. A null table is allowed and skips the recording.
         /// </summary>
         protected SqlCommand _newFirstId(Hashtable controlParams) 
         {
+            // MIN over an empty table still returns one row holding NULL, which ExecuteScalar
+            // reports as DBNull, not null.
             SqlCommand cmd = new SqlCommand(@"SELECT min(TfId) FROM mps_timefence");
             if(controlParams != null) 
             {
@@ -188,6 +178,9 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
         }
         protected SqlCommand _newPrevId(Hashtable controlParams) 
         {
+            // Returns NULL (DBNull) when the given id is already the smallest, which marks the
+            // start of browsing. For example, with ids 3, 7 and 9, @TfId = 7 gives 3 and @TfId = 3
+            // gives NULL.
             SqlCommand cmd = new SqlCommand(@"SELECT max(TfId) FROM mps_timefence WHERE TfId < @TfId");
             cmd.Parameters.Add(new SqlParameter("@TfId", SqlDbType.Int, 10));
             if(controlParams != null) 
@@ -199,6 +192,8 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
         }
         protected SqlCommand _newNextId(Hashtable controlParams) 
         {
+            // Mirrors the previous-id query. With ids 3, 7 and 9, @TfId = 7 gives 9 and @TfId = 9
+            // gives NULL.
             SqlCommand cmd = new SqlCommand(@"SELECT min(TfId) FROM mps_timefence WHERE TfId > @TfId");
             cmd.Parameters.Add(new SqlParameter("@TfId", SqlDbType.Int, 10));
             if(controlParams != null) 

@@ -225,31 +225,13 @@ public class SQLCMoRouting :SqlCmdCollection
     #region
     protected SqlCommand _newPrevIdMoOrder()
     {
-        // This steps backwards through order lines. The order is MoCode first, then SortSeq within
-        // the same MoCode. For example, from (MO2, 3) the candidates are every row with MoCode <
-        // MO2, plus (MO2, 1) and (MO2, 2). Descending order with top 1 then picks (MO2, 2). AND
-        // binds tighter than OR, so the condition reads as "MoCode less, or same MoCode and
-        // SortSeq less".
-        SqlCommand cmd = new SqlCommand("SELECT top 1 sfc_morouting.MoRoutingId FROM sfc_morouting,mom_morder,mom_orderdetail,mom_order where sfc_morouting.MoId = mom_order.MoId and mom_orderdetail.MoDId = sfc_morouting.MoDId and sfc_morouting.MoDId = mom_morder.MoDId and (mom_order.MoCode < @MoCode or mom_order.MoCode = @MoCode and mom_orderdetail.SortSeq < @MoSeq) order by mom_order.MoCode desc,mom_orderdetail.SortSeq desc");
-        cmd.Parameters.Add(new SqlParameter("@id", SqlDbType.Int,10 ));
-        cmd.Parameters.Add(new SqlParameter("@MoSeq", SqlDbType.Int));
-        cmd.Parameters.Add(new SqlParameter("@MoCode", SqlDbType.NChar,30));
-
-        return cmd;
+        return _newPrevIdMoOrder(null);
     }
     #endregion 
     #region
     protected SqlCommand _newNextIdMoOrder()
     {
-        // This steps forwards using the same (MoCode, SortSeq) order as the backward query, in
-        // ascending order. On the last line no row is returned, and the caller has to handle that
-        // empty result.
-        SqlCommand cmd = new SqlCommand("SELECT top 1 sfc_morouting.MoRoutingId FROM sfc_morouting,mom_morder,mom_orderdetail,mom_order where sfc_morouting.MoId = mom_order.MoId and mom_orderdetail.MoDId = sfc_morouting.MoDId and sfc_morouting.MoDId = mom_morder.MoDId and (mom_order.MoCode > @MoCode or mom_order.MoCode = @MoCode and mom_orderdetail.SortSeq > @MoSeq) order by mom_order.MoCode,mom_orderdetail.SortSeq ");
-        cmd.Parameters.Add(new SqlParameter("@id", SqlDbType.Int,10 ));
-        cmd.Parameters.Add(new SqlParameter("@MoSeq", SqlDbType.Int));
-        cmd.Parameters.Add(new SqlParameter("@MoCode", SqlDbType.NChar,30));
-
-        return cmd;
+        return _newNextIdMoOrder(null);
     }
     #endregion 
     #region
@@ -275,23 +257,13 @@ public class SQLCMoRouting :SqlCmdCollection
     #region
     protected SqlCommand _newPrevIdRemOrder()
     {
-        SqlCommand cmd = new SqlCommand("SELECT top 1 sfc_morouting.MoRoutingId FROM sfc_morouting,mom_remorder,mom_orderdetail,mom_order where sfc_morouting.MoId = mom_order.MoId and mom_orderdetail.MoDId = sfc_morouting.MoDId and sfc_morouting.MoDId = mom_remorder.MoDId and (mom_order.MoCode < @MoCode or mom_order.MoCode = @MoCode and mom_orderdetail.SortSeq < @MoSeq) order by mom_order.MoCode desc,mom_orderdetail.SortSeq desc");
-        cmd.Parameters.Add(new SqlParameter("@id", SqlDbType.Int,10 ));
-        cmd.Parameters.Add(new SqlParameter("@MoSeq", SqlDbType.Int));
-        cmd.Parameters.Add(new SqlParameter("@MoCode", SqlDbType.NChar,30));
-
-        return cmd;
+        return _newPrevIdRemOrder(null);
     }
     #endregion 
     #region
     protected SqlCommand _newNextIdRemOrder()
     {
-        SqlCommand cmd = new SqlCommand("SELECT top 1 sfc_morouting.MoRoutingId FROM sfc_morouting,mom_remorder,mom_orderdetail,mom_order where sfc_morouting.MoId = mom_order.MoId and mom_orderdetail.MoDId = sfc_morouting.MoDId and sfc_morouting.MoDId = mom_remorder.MoDId and (mom_order.MoCode > @MoCode or mom_order.MoCode = @MoCode and mom_orderdetail.SortSeq > @MoSeq) order by mom_order.MoCode,mom_orderdetail.SortSeq ");
-        cmd.Parameters.Add(new SqlParameter("@id", SqlDbType.Int,10 ));
-        cmd.Parameters.Add(new SqlParameter("@MoSeq", SqlDbType.Int));
-        cmd.Parameters.Add(new SqlParameter("@MoCode", SqlDbType.NChar,30));
-
-        return cmd;
+        return _newNextIdRemOrder(null);
     }
     #endregion 
     #region
@@ -774,8 +746,11 @@ public class SQLCMoRouting :SqlCmdCollection
 	}
 	protected SqlCommand _newPrevIdMoOrder(Hashtable controlParams)
     {
-		// The same backward step as the overload without a Hashtable. Both overloads declare
-		// @MoSeq (int) and @MoCode (NChar 30), so values can be bound to them.
+		// This steps backwards through order lines. The order is MoCode first, then SortSeq within
+		// the same MoCode. For example, from (MO2, 3) the candidates are every row with MoCode <
+		// MO2, plus (MO2, 1) and (MO2, 2). Descending order with top 1 then picks (MO2, 2). AND
+		// binds tighter than OR, so the condition reads as "MoCode less, or same MoCode and
+		// SortSeq less".
 		SqlCommand cmd = new SqlCommand("SELECT top 1 sfc_morouting.MoRoutingId FROM sfc_morouting,mom_morder,mom_orderdetail,mom_order where sfc_morouting.MoId = mom_order.MoId and mom_orderdetail.MoDId = sfc_morouting.MoDId and sfc_morouting.MoDId = mom_morder.MoDId and (mom_order.MoCode < @MoCode or mom_order.MoCode = @MoCode and mom_orderdetail.SortSeq < @MoSeq) order by mom_order.MoCode desc,mom_orderdetail.SortSeq desc");
 		cmd.Parameters.Add( new SqlParameter( "@id", SqlDbType.Int, 10 ) );
 		cmd.Parameters.Add( new SqlParameter( "@MoSeq", SqlDbType.Int ) );
@@ -796,6 +771,9 @@ public class SQLCMoRouting :SqlCmdCollection
 	}
 	protected SqlCommand _newNextIdMoOrder(Hashtable controlParams)
     {
+		// This steps forwards using the same (MoCode, SortSeq) order as the backward query, in
+		// ascending order. On the last line no row is returned, and the caller has to handle that
+		// empty result.
 		SqlCommand cmd = new SqlCommand("SELECT top 1 sfc_morouting.MoRoutingId FROM sfc_morouting,mom_morder,mom_orderdetail,mom_order where sfc_morouting.MoId = mom_order.MoId and mom_orderdetail.MoDId = sfc_morouting.MoDId and sfc_morouting.MoDId = mom_morder.MoDId and (mom_order.MoCode > @MoCode or mom_order.MoCode = @MoCode and mom_orderdetail.SortSeq > @MoSeq) order by mom_order.MoCode,mom_orderdetail.SortSeq ");
 		cmd.Parameters.Add( new SqlParameter( "@id", SqlDbType.Int, 10 ) );
 		cmd.Parameters.Add( new SqlParameter( "@MoSeq", SqlDbType.Int ) );
