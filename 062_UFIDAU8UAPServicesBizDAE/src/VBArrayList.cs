@@ -75,6 +75,14 @@ namespace UFIDA.U8.UAP.Services.BizDAE
 		{
 			return InnerList.Contains(obj);
 		}
+		/// <summary>
+		/// Casts each element of objs to T, for the typed collections' object[] overloads. A null
+		/// array throws ArgumentNullException, and an element of another type InvalidCastException.
+		/// </summary>
+		protected static T[] CastAll<T>(object[] objs)
+		{
+			return Array.ConvertAll<object,T>(objs,delegate(object o){return (T)o;});
+		}
 		#endregion //方法
 	}
 }

@@ -27,7 +27,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 		}
 		public override void AddRange(object[] _conditions)
 		{
-			this.AddRange(Array.ConvertAll<object,FilterCondition>(_conditions,delegate(object o){return (FilterCondition)o;}),"");
+			this.AddRange(CastAll<FilterCondition>(_conditions),"");
 		}
 		public override void Insert(int index, object condition)
 		{
@@ -36,7 +36,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 
 		public override void InertRange(int index, object[] _conditions)
 		{
-			this.InsertRange(index,Array.ConvertAll<object,FilterCondition>(_conditions,delegate(object o){return (FilterCondition)o;}),"");
+			this.InsertRange(index,CastAll<FilterCondition>(_conditions),"");
 		}
 		public void Add(FilterCondition condition,string curProjectNo)
 		{

@@ -31,7 +31,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 		}
 		public override void AddRange(object[] _params)
 		{
-			this.AddRange(Array.ConvertAll<object,Parameter>(_params,delegate(object o){return (Parameter)o;}),"");
+			this.AddRange(CastAll<Parameter>(_params),"");
 		}
 		public override void Insert(int index, object param)
 		{
@@ -40,7 +40,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 
 		public override void InertRange(int index, object[] _params)
 		{
-			this.InsertRange(index,Array.ConvertAll<object,Parameter>(_params,delegate(object o){return (Parameter)o;}),"");
+			this.InsertRange(index,CastAll<Parameter>(_params),"");
 		}
 		public void Add(Parameter param,string curProjectNo)
 		{

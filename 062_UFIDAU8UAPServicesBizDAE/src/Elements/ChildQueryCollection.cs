@@ -32,7 +32,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 		}
 		public override void AddRange(object[] childQuerys)
 		{
-			AddRange(Array.ConvertAll<object,QuerySetting>(childQuerys,delegate(object o){return (QuerySetting)o;}),"");
+			AddRange(CastAll<QuerySetting>(childQuerys),"");
 		}
 		public override void Insert(int index, object childQuery)
 		{
@@ -40,7 +40,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 		}
 		public override void InertRange(int index, object[] childQuerys)
 		{
-			InsertRange(index ,Array.ConvertAll<object,QuerySetting>(childQuerys,delegate(object o){return (QuerySetting)o;}),"");
+			InsertRange(index ,CastAll<QuerySetting>(childQuerys),"");
 		}
 
 

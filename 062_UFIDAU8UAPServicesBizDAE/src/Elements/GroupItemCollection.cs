@@ -44,7 +44,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 
         public override void AddRange(object[] items)
         {
-            this.AddRange(Array.ConvertAll<object, GroupItem>(items, delegate(object o) { return (GroupItem)o; }), "");
+            this.AddRange(CastAll<GroupItem>(items), "");
         }
 
         public override void Insert(int index, object item)
@@ -53,7 +53,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
         }
         public override void InertRange(int index, object[] items)
         {
-            this.InsertRange(index, Array.ConvertAll<object, GroupItem>(items, delegate(object o) { return (GroupItem)o; }), "");
+            this.InsertRange(index, CastAll<GroupItem>(items), "");
         }
 #endregion
 

@@ -41,7 +41,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 
 		public override void AddRange(object[] items)
 		{
-			this.AddRange(Array.ConvertAll<object, SortItem>(items, delegate(object o) { return (SortItem)o; }), "");
+			this.AddRange(CastAll<SortItem>(items), "");
 		}
 
 		public override void Insert(int index, object item)
@@ -50,7 +50,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 		}
 		public override void InertRange(int index, object[] items)
 		{
-            this.InsertRange(index, Array.ConvertAll<object, SortItem>(items, delegate(object o) { return (SortItem)o; }), "");
+            this.InsertRange(index, CastAll<SortItem>(items), "");
 		}
 		#endregion
 		#region 重载自查询安全开发项目编号的传入项目编号的方法
