@@ -1,9 +1,5 @@
 using System;
-using System.IO;
 using System.Reflection;
-using System.Web;
-using System.Web.Hosting;
-using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
@@ -14,25 +10,11 @@ namespace Sydafen.Tests
 {
 	public class WebPageEventWiringTests
 	{
-		private static T InWebDomain<T>(Func<WiredPages, T> run)
-		{
-			string bin = Path.Combine(WebHost.WebRoot, "bin", Path.GetFileName(typeof(WiredPages).Assembly.Location));
-			File.Copy(typeof(WiredPages).Assembly.Location, bin, true);
-			try
-			{
-				return run((WiredPages)ApplicationHost.CreateApplicationHost(typeof(WiredPages), "/", WebHost.WebRoot));
-			}
-			finally
-			{
-				File.Delete(bin);
-			}
-		}
-
 		// Each search page attaches the client switch between firms and categories when it renders.
 		[Fact]
 		public void RenderedSearchPagesSwitchSpreadTypeOnClick()
 		{
-			string[] onclick = InWebDomain(pages => Array.ConvertAll(new[] { "IndexFirmTime", "IndexTimeFirm", "TimeFirmIndex", "TimeIndexFirm" }, pages.SpreadTypeOnClick));
+			string[] onclick = WebHost.InWebDomain((WiredPages pages) => Array.ConvertAll(new[] { "IndexFirmTime", "IndexTimeFirm", "TimeFirmIndex", "TimeIndexFirm" }, pages.SpreadTypeOnClick));
 			Assert.Equal(new[] { "rbtFirmSpreadType_OnClick()", "rbtFirmSpreadType_OnClick()", "rbtFirmSpreadType_OnClick()", "rbtFirmSpreadType_OnClick()" }, onclick);
 		}
 
@@ -40,7 +22,7 @@ namespace Sydafen.Tests
 		[Fact]
 		public void FetchParameterOkButtonSavesUpToTheDatabase()
 		{
-			Assert.Equal("SqlException", InWebDomain(pages => pages.ClickFetchParameterOk()));
+			Assert.Equal("SqlException", WebHost.InWebDomain((WiredPages pages) => pages.ClickFetchParameterOk()));
 		}
 	}
 
@@ -51,10 +33,7 @@ namespace Sydafen.Tests
 
 		private static Page Wired(Type type, params object[] fieldsAndControls)
 		{
-			HttpContext.Current = new HttpContext(new SimpleWorkerRequest("SYDAFEN/common/main.aspx", "", new StringWriter()));
-			SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("test", new SessionStateItemCollection(),
-				null, 20, false, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-			HttpContext.Current.Session[PageBase.SESSION_ACCCONNSTR] = SELSARO.SYDAFEN.Common.SYDAFENConfiguration.ConnectionString;
+			WebHost.NewSession("SYDAFEN/common/main.aspx");
 			Page page = (Page)Activator.CreateInstance(type);
 			for (int i = 0; i < fieldsAndControls.Length; i += 2)
 				type.GetField((string)fieldsAndControls[i], Any).SetValue(page, fieldsAndControls[i + 1]);

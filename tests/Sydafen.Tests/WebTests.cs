@@ -46,6 +46,30 @@ namespace Sydafen.Tests
 			host.Kill();
 			host.WaitForExit();
 		}
+
+		/// <summary>Runs <paramref name="run"/> on a T made in the web application's domain, the test dll in its bin meanwhile.</summary>
+		public static TResult InWebDomain<T, TResult>(Func<T, TResult> run) where T : MarshalByRefObject
+		{
+			string bin = Path.Combine(WebRoot, "bin", Path.GetFileName(typeof(T).Assembly.Location));
+			File.Copy(typeof(T).Assembly.Location, bin, true);
+			try
+			{
+				return run((T)ApplicationHost.CreateApplicationHost(typeof(T), "/", WebRoot));
+			}
+			finally
+			{
+				File.Delete(bin);
+			}
+		}
+
+		/// <summary>In the web application's domain: a request for the page, its session holding the account connection as main.aspx fills it.</summary>
+		public static void NewSession(string page)
+		{
+			HttpContext.Current = new HttpContext(new SimpleWorkerRequest(page, "", new StringWriter()));
+			SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("test", new SessionStateItemCollection(),
+				null, 20, false, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+			HttpContext.Current.Session[PageBase.SESSION_ACCCONNSTR] = SYDAFENConfiguration.ConnectionString;
+		}
 	}
 
 	public class LoginFormTests : IClassFixture<WebHost>
@@ -98,17 +122,7 @@ namespace Sydafen.Tests
 		[Fact]
 		public void CreatePageReadsTheRelationModuleUpToTheDatabase()
 		{
-			string bin = Path.Combine(WebHost.WebRoot, "bin", Path.GetFileName(typeof(CreatePage).Assembly.Location));
-			File.Copy(typeof(CreatePage).Assembly.Location, bin, true);
-			try
-			{
-				CreatePage page = (CreatePage)ApplicationHost.CreateApplicationHost(typeof(CreatePage), "/", WebHost.WebRoot);
-				Assert.Equal("CommonException 2052", page.Save("Sales and purchases"));
-			}
-			finally
-			{
-				File.Delete(bin);
-			}
+			Assert.Equal("CommonException 2052", WebHost.InWebDomain((CreatePage page) => page.Save("Sales and purchases")));
 		}
 	}
 
@@ -117,10 +131,7 @@ namespace Sydafen.Tests
 	{
 		public string Save(string name)
 		{
-			HttpContext.Current = new HttpContext(new SimpleWorkerRequest("SYDAFEN/aspx/EliminationRelate/CreateEliminationRelate.aspx", "", new StringWriter()));
-			SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("test", new SessionStateItemCollection(),
-				null, 20, false, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-			HttpContext.Current.Session[PageBase.SESSION_ACCCONNSTR] = SYDAFENConfiguration.ConnectionString;
+			WebHost.NewSession("SYDAFEN/aspx/EliminationRelate/CreateEliminationRelate.aspx");
 			CreateEliminationRelate page = (CreateEliminationRelate)BuildManager.CreateInstanceFromVirtualPath("~/SYDAFEN/aspx/EliminationRelate/CreateEliminationRelate.aspx", typeof(Page));
 			EliminationRelateModule module = (EliminationRelateModule)page.LoadControl("~/SYDAFEN/modules/control/EliminationRelateModule.ascx");
 			module.txtNameC.Text = name;
