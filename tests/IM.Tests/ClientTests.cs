@@ -17,12 +17,18 @@ namespace IM.Tests
 
         public ClientTests()
         {
+            SignInToIM();
+        }
+
+        /// <summary>The product context SubLogin("IM") gives, with a token the sign-in refuses.</summary>
+        internal static void SignInToIM()
+        {
             ProductContext product = new ProductContext();
             product.calledContext = new CalledContext { token = "im-token", subId = "IM" };
             LoginProductContext.ProductContext = product;
         }
 
-        private static string Errors(TaskResult result)
+        internal static string Errors(TaskResult result)
         {
             string text = "";
             foreach (Error error in result.Errors)

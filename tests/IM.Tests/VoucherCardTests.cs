@@ -1,7 +1,6 @@
 using System;
 using SelsaRo.U8.EX.Common.ChangedItems;
 using SelsaRo.U8.EX.Framework.Reference;
-using SelsaRo.U8.Framework.LoginContext;
 using SelsaRo.U8.Framework.UIProcess;
 using SelsaRo.U8.IM.Client;
 using SelsaRo.U8.IM.Client.Controllers;
@@ -19,9 +18,7 @@ namespace IM.Tests
     {
         public VoucherCardTests()
         {
-            ProductContext product = new ProductContext();
-            product.calledContext = new CalledContext { token = "im-token", subId = "IM" };
-            LoginProductContext.ProductContext = product;
+            ClientTests.SignInToIM();
         }
 
         private class Card : InvoiceCard
@@ -34,16 +31,6 @@ namespace IM.Tests
         {
             public TaskResult Start(Task task) { return new TaskResult(); }
             public void End() { }
-        }
-
-        private static string Errors(TaskResult result)
-        {
-            string text = "";
-            foreach (Error error in result.Errors)
-            {
-                text += error + "\n";
-            }
-            return text;
         }
 
         [Fact]
@@ -86,7 +73,7 @@ namespace IM.Tests
         {
             ControllerBase controller = (ControllerBase)Activator.CreateInstance(card);
             TaskResult result = controller.Start(new OpenFlow(), new Task("Open"));
-            Assert.Contains("usertoken is not valid", Errors(result));
+            Assert.Contains("usertoken is not valid", ClientTests.Errors(result));
         }
     }
 }
