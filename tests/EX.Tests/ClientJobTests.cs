@@ -24,7 +24,7 @@ namespace EX.Tests
     [Collection("SignIn")]
     public class ClientJobTests
     {
-        private static void StartModule()
+        internal static void StartModule()
         {
             ProductContext session = new ProductContext();
             session.calledContext.token = "ex-token";

@@ -1,12 +1,9 @@
 using System;
 using System.Data;
 using SelsaRo.U8.EX.Client.Controller;
-using SelsaRo.U8.EX.Client.Flow;
 using SelsaRo.U8.EX.Framework.DataModel;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.Framework.DataModel;
-using SelsaRo.U8.Framework.LoginContext;
-using SelsaRo.U8.Framework.UIProcess;
 using Xunit;
 
 namespace EX.Tests
@@ -55,12 +52,7 @@ namespace EX.Tests
         [Fact]
         public void APriceArchiveLowestPriceAboveTheNormalPriceIsRefused()
         {
-            ProductContext session = new ProductContext();
-            session.calledContext.token = "ex-token";
-            session.calledContext.subId = "EX";
-            Task start = new Task("Start");
-            start["PRODUCTCONTEXT"] = session;
-            new StartFlow().Start(start);
+            ClientJobTests.StartModule();
             // the lines as ex_pricearchivedetail gives them
             DataSet ds = new DataSet("PriceArchive");
             ds.Tables.Add("PriceArchiveHeader").Columns.Add("id", typeof(int));
