@@ -63,17 +63,25 @@ namespace Common.Tests
             Assert.StartsWith("err|||||", Assert.Throws<Exception>(() => GetPath.Program.GetSharedPath(conn, "UFDATA")).Message);
         }
 
-        [Fact]
-        public void WorkflowLogIsAppendedInTheSiteBin()
+        // A new site whose bin holds the log writer and this test dll, and a T made in its domain; log is where the writer's log goes.
+        internal static T LogSite<T>(out string log) where T : MarshalByRefObject
         {
             string site = Path.Combine(Path.GetTempPath(), "nortatia-site-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(site, "bin"));
-            foreach (Type t in new[] { typeof(LogHost), typeof(U8Workflow.NORTATIA.LogWriter.LogHelper), typeof(Xunit.Assert) })
+            foreach (Type t in new[] { typeof(T), typeof(U8Workflow.NORTATIA.LogWriter.LogHelper), typeof(Xunit.Assert) })
                 File.Copy(t.Assembly.Location, Path.Combine(site, "bin", Path.GetFileName(t.Assembly.Location)));
-            var host = (LogHost)ApplicationHost.CreateApplicationHost(typeof(LogHost), "/", site);
+            log = Path.Combine(site, "bin", "Log.txt");
+            return (T)ApplicationHost.CreateApplicationHost(typeof(T), "/", site);
+        }
+
+        [Fact]
+        public void WorkflowLogIsAppendedInTheSiteBin()
+        {
+            string log;
+            var host = LogSite<LogHost>(out log);
             host.Write("first;");
             host.Write("second");
-            Assert.Equal("first;second", File.ReadAllText(Path.Combine(site, "bin", "Log.txt")));
+            Assert.Equal("first;second", File.ReadAllText(log));
         }
 
         public class LogHost : MarshalByRefObject

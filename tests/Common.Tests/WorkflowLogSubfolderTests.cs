@@ -11,13 +11,10 @@ namespace Common.Tests
         [Fact]
         public void WorkflowLogFromASubfolderPageGoesToTheSiteBin()
         {
-            string site = Path.Combine(Path.GetTempPath(), "nortatia-sub-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(site, "bin"));
-            foreach (Type t in new[] { typeof(SubLogHost), typeof(U8Workflow.NORTATIA.LogWriter.LogHelper), typeof(Xunit.Assert) })
-                File.Copy(t.Assembly.Location, Path.Combine(site, "bin", Path.GetFileName(t.Assembly.Location)));
-            var host = (SubLogHost)ApplicationHost.CreateApplicationHost(typeof(SubLogHost), "/", site);
+            string log;
+            var host = SmallLibrariesTests.LogSite<SubLogHost>(out log);
             host.Write("from sub");
-            Assert.Equal("from sub", File.ReadAllText(Path.Combine(site, "bin", "Log.txt")));
+            Assert.Equal("from sub", File.ReadAllText(log));
         }
 
         public class SubLogHost : MarshalByRefObject
