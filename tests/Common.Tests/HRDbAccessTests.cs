@@ -43,6 +43,16 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void UnpagedSelectsWithoutOrderHaveNoOrderByClause()
+        {
+            IDbSession session = DbSessionFactory.CreateDbSession(Conn, false);
+            var e = Assert.Throws<DbAccessException>(() => session.GetDataTable("*", "hr_hi_person", "1=1", "cPsn_Num", "", 0, 0));
+            Assert.Contains("（select * from hr_hi_person where 1=1）", e.Message);
+            e = Assert.Throws<DbAccessException>(() => session.GetDataTable("", "", "*", "hr_hi_person", "1=1", "cPsn_Num", "", 0, 0));
+            Assert.Contains("（select * from hr_hi_person where 1=1）", e.Message);
+        }
+
+        [Fact]
         public void OnlySqlCommandsFillDataSets()
         {
             foreach (IDbSession session in new[] { DbSessionFactory.CreateDbSession(Conn, true), DbSessionFactory.CreateDbSession(Conn, false) })
