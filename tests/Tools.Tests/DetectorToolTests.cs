@@ -154,8 +154,10 @@ namespace Tools.Tests
             }
         }
 
-        [Fact]
-        public void RepairCopiesWow64BranchInTemporaryMachine()
+        // A temporary machine: windir is a new folder whose SysWoW64 holds UFComsql\a.xml, U8MultiLangFramework\zh-CN\b.txt
+        // and Rar.exe, and the machine registry (MONO_REGISTRY_PATH) is an empty one under it. Runs repair in a domain of
+        // its own there, hands that domain to check before unloading it, and returns the machine's windir.
+        internal static string InTemporaryMachine(CrossAppDomainDelegate repair, Action<AppDomain> check)
         {
             string root = Path.Combine(Path.GetTempPath(), "repair-" + Guid.NewGuid().ToString("N"));
             string wow = Path.Combine(root, "SysWoW64");
@@ -171,9 +173,8 @@ namespace Tools.Tests
             AppDomain domain = AppDomain.CreateDomain("repair", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
-                domain.DoCallBack(RepairInOwnRegistry);
-                Assert.Equal("8.700", domain.GetData("version"));
-                Assert.Equal("/opt/u8", domain.GetData("path"));
+                domain.DoCallBack(repair);
+                check(domain);
             }
             finally
             {
@@ -181,6 +182,17 @@ namespace Tools.Tests
                 Environment.SetEnvironmentVariable("windir", oldWindir);
                 Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", oldRegistry);
             }
+            return root;
+        }
+
+        [Fact]
+        public void RepairCopiesWow64BranchInTemporaryMachine()
+        {
+            string root = InTemporaryMachine(RepairInOwnRegistry, domain =>
+            {
+                Assert.Equal("8.700", domain.GetData("version"));
+                Assert.Equal("/opt/u8", domain.GetData("path"));
+            });
             string sys = Path.Combine(root, "System32");
             Assert.Equal("a", File.ReadAllText(Path.Combine(sys, "UFComsql", "a.xml")));
             Assert.Equal("b", File.ReadAllText(Path.Combine(sys, "U8MultiLangFramework", "zh-CN", "b.txt")));
