@@ -50,12 +50,7 @@ namespace Scheduler.Tests
         public void EngineRunsDueTaskOnTimerAndKeepsItsState()
         {
             string dir = Scratch.NewProgramDir();
-            Scratch.WriteState(dir, "Cleaner", DateTime.Now.AddMinutes(-1));
-            XmlDocument tasks = new XmlDocument();
-            tasks.LoadXml(Scratch.TaskList(Scratch.Task("Cleaner", Scratch.HourlyPlan)));
-            ScheduledTaskEngine engine = new ScheduledTaskEngine(new LogHelper("QuartzScheduler"));
-            engine.Init(tasks, Path.Combine(dir, "QuartzScheduledTasks.xml"),
-                new DirectoryInfo(Path.Combine(dir, "TaskStateContexts")), new DirectoryInfo(Path.Combine(dir, "TaskExecutors")));
+            ScheduledTaskEngine engine = Scratch.DueCleanerEngine(dir);
             string state = Path.Combine(dir, "TaskStateContexts", "Cleaner.xml");
             IScheduledTask task = engine.ScheduledTasks["Cleaner"];
             DateTime started = DateTime.Now;

@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Xml;
 using UFIDA.U8.IF.QuartzScheduler;
 using Xunit;
 
@@ -64,13 +62,7 @@ namespace Scheduler.Tests
         [InlineData("timer")]
         public void EngineStoppedAndStartedAgainRunsDueTasks(string engineType)
         {
-            string dir = Scratch.NewProgramDir();
-            Scratch.WriteState(dir, "Cleaner", DateTime.Now.AddMinutes(-1));
-            XmlDocument tasks = new XmlDocument();
-            tasks.LoadXml(Scratch.TaskList(Scratch.Task("Cleaner", Scratch.HourlyPlan), engineType));
-            ScheduledTaskEngine engine = new ScheduledTaskEngine(new LogHelper("QuartzScheduler"));
-            engine.Init(tasks, Path.Combine(dir, "QuartzScheduledTasks.xml"),
-                new DirectoryInfo(Path.Combine(dir, "TaskStateContexts")), new DirectoryInfo(Path.Combine(dir, "TaskExecutors")));
+            ScheduledTaskEngine engine = Scratch.DueCleanerEngine(Scratch.NewProgramDir(), engineType);
             IScheduledTask task = engine.ScheduledTasks["Cleaner"];
 
             DateTime started = DateTime.Now;

@@ -49,6 +49,18 @@ namespace Scheduler.Tests
                 "<description></description></last-perform-status><next-at>" + nextAt + "</next-at></task-state-context>");
         }
 
+        /// <summary>An engine (not started) over the program folder, with the hourly Cleaner task due a minute ago.</summary>
+        public static ScheduledTaskEngine DueCleanerEngine(string dir, string engineType = "timer")
+        {
+            WriteState(dir, "Cleaner", DateTime.Now.AddMinutes(-1));
+            XmlDocument tasks = new XmlDocument();
+            tasks.LoadXml(TaskList(Task("Cleaner", HourlyPlan), engineType));
+            ScheduledTaskEngine engine = new ScheduledTaskEngine(new LogHelper("QuartzScheduler"));
+            engine.Init(tasks, Path.Combine(dir, "QuartzScheduledTasks.xml"),
+                new DirectoryInfo(Path.Combine(dir, "TaskStateContexts")), new DirectoryInfo(Path.Combine(dir, "TaskExecutors")));
+            return engine;
+        }
+
         public static XmlDocument ReadState(string stateFile)
         {
             XmlDocument doc = new XmlDocument();
