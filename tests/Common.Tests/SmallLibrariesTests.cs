@@ -53,6 +53,7 @@ namespace Common.Tests
             Assert.Equal(@"\\dbhost\UFDATA$", GetPath.Program.GetSharedPath("Data Source=DBHost\\SQL2008,1433;Initial Catalog=UFSystem;User ID=sa", "UFDATA"));
             Assert.Equal(@"\\dbhost\UFDATA$", GetPath.Program.GetSharedPath("Provider=SQLOLEDB;Server={dbhost};Database=x", "UFDATA"));
             Assert.Equal(@"\\dbhost\UFDATA$", GetPath.Program.GetSharedPath("data source=dbhost", "UFDATA"));
+            Assert.Equal(@"\\dbhost\UFDATA$", GetPath.Program.GetSharedPath("Server = DBHost;Database=x;User ID=sa", "UFDATA"));
         }
 
         [Fact]

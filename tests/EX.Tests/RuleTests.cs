@@ -75,15 +75,10 @@ namespace EX.Tests
         {
             Assert.Equal("零元", UpperCaseConvert.ConvertToChinese("0.001"));
             Assert.EndsWith("整", UpperCaseConvert.ConvertToChinese("100"));
-            UFBizException e = Assert.Throws<UFBizException>(() => UpperCaseConvert.ConvertToChinese("12345678901234567"));
-            Assert.Equal("SelsaRo.U8.EX.Common.ValueOverFlow", e.Message);
-        }
-
-        [Fact]
-        public void AmountsInWords_OneHundredMillionAndASpaceBeforeTheMinus()
-        {
             Assert.Equal("壹亿元整", UpperCaseConvert.ConvertToChinese("100000000"));
             Assert.StartsWith("负伍", UpperCaseConvert.ConvertToChinese(" -5"));
+            UFBizException e = Assert.Throws<UFBizException>(() => UpperCaseConvert.ConvertToChinese("12345678901234567"));
+            Assert.Equal("SelsaRo.U8.EX.Common.ValueOverFlow", e.Message);
         }
 
         [Fact]

@@ -25,6 +25,8 @@ namespace Framework.Resource.Tests
             Assert.Equal("By access count", en.GetItemByIndex(0).ResString);
             Assert.Equal("By latest access time", en.GetItemByIndex(1).ResString);
             Assert.Equal("1", EnumLangService.Instance.GetEnumItem(typeof(ResCacheStrategy), "By latest access time", "en-US").Number);
+            // taking the en-US enum leaves the zh-CN one held above as it was
+            Assert.Equal("按访问次数淘汰", zh.GetItemByIndex(0).ResString);
         }
 
         [Fact]
@@ -40,13 +42,8 @@ namespace Framework.Resource.Tests
         }
 
         [Fact]
-        public void AnotherLanguageLeavesTheEnumACallerHoldsAndFindsTextsInSubfolders()
+        public void EnumTextsAreFoundInSubfoldersOfTheEnumFolder()
         {
-            EnumLangService.Instance.Init("enums");
-            U8Enum zh = EnumLangService.Instance.GetEnum(typeof(ResCacheStrategy), "zh-CN");
-            EnumLangService.Instance.GetEnum(typeof(ResCacheStrategy), "en-US");
-            Assert.Equal("按访问次数淘汰", zh.GetItemByIndex(0).ResString);
-
             // an enum whose file sits in a subfolder of the enum folder
             string root = Path.Combine(Path.GetTempPath(), "enums-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(root, "enums", "bom"));

@@ -8,13 +8,6 @@ namespace HRPerformance.Tests
     public class PieceRateInputTests
     {
         [Fact]
-        public void ElementNameWithAMinusSignIsRefused()
-        {
-            var ele = new PRElement { Code = "Ele0008", Name = "工序-二", Operate = OperateType.Add };
-            Assert.Equal(MngMultiLan.LoadFormat("U8.HR.WA.Bll.setprfieldbaseclass.00048", "工序-二"), new SetPRElement().CheckPRElement(ele, FieldAttribute.faName).ErrMsg);
-        }
-
-        [Fact]
         public void UnitPriceRowWithoutAKeyFailsItsCheck()
         {
             var set = new SetPRPrice();

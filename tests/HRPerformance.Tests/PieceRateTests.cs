@@ -51,6 +51,8 @@ namespace HRPerformance.Tests
             Assert.Equal(MngMultiLan.LoadFormat("U8.HR.WA.Bll.setprfieldbaseclass.00047", "1号工序"), set.CheckPRElement(ele, FieldAttribute.faName).ErrMsg);
             ele.Name = "工序,二";
             Assert.Equal(MngMultiLan.LoadFormat("U8.HR.WA.Bll.setprfieldbaseclass.00048", "工序,二"), set.CheckPRElement(ele, FieldAttribute.faName).ErrMsg);
+            ele.Name = "工序-二";
+            Assert.Equal(MngMultiLan.LoadFormat("U8.HR.WA.Bll.setprfieldbaseclass.00048", "工序-二"), set.CheckPRElement(ele, FieldAttribute.faName).ErrMsg);
             ele.Name = new string('长', 21);
             Assert.False(set.CheckPRElement(ele, FieldAttribute.faName).Success);
             ele.Name = "工序二";

@@ -172,22 +172,16 @@ namespace UAP.Tests
             Assert.Equal("WHERE 1=1 AND cCode='A'", query.GetAllWhereScript());
             query.FilterWherePart = " or x=1";
             Assert.Equal("WHERE 1=1  or x=1", query.GetAllWhereScript());
+            // a column whose name begins with OR or AND is not taken for the connector
+            query.FilterWherePart = "OrderNo='A'";
+            Assert.Equal("WHERE 1=1 AND OrderNo='A'", query.GetAllWhereScript());
+            query.FilterWherePart = "ANDCode='A'";
+            Assert.Equal("WHERE 1=1 AND ANDCode='A'", query.GetAllWhereScript());
 
             query.OnlyPaginateChange = true;
             QuerySetting copy = query.Clone();
             Assert.False(copy.OnlyPaginateChange);
             Assert.Equal(1, copy.Parameters["p"]);
-        }
-
-        [Fact]
-        public void AFilterOnAColumnWhoseNameBeginsWithOrIsJoinedWithAnd()
-        {
-            QuerySetting query = new QuerySetting();
-            query.WherePart = "WHERE 1=1";
-            query.FilterWherePart = "OrderNo='A'";
-            Assert.Equal("WHERE 1=1 AND OrderNo='A'", query.GetAllWhereScript());
-            query.FilterWherePart = "ANDCode='A'";
-            Assert.Equal("WHERE 1=1 AND ANDCode='A'", query.GetAllWhereScript());
         }
 
         [Fact]
