@@ -161,7 +161,8 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.UI
                 {
                     ToolbarItemMeta toolbarItem = item;
                     //如果事件类型为工具栏，那么作为工具栏按钮
-                    if (toolbarItem.UseInType == UseInTypeEnum.ToolbarButton)
+                    if (toolbarItem.UseInType == UseInTypeEnum.ToolbarButton
+                        || toolbarItem.UseInType == UseInTypeEnum.ToolbarAndContextMenu)
                     {
                         //auto add convert menu item at voucher list view open
                         if (toolbarItem.EventType == UIEventTypeEnum.VoucherConvert
@@ -222,47 +223,6 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.UI
                         ListAction itemAction = this.ToolbarItemToAction(
                             toolbarItem);
                         ListService.ListPanel.AddContextMenu(itemAction);
-                    }
-                    else if (toolbarItem.UseInType == UseInTypeEnum.ToolbarAndContextMenu)
-                    {
-                        //auto add convert menu item at voucher list view open
-                        if (toolbarItem.EventType == UIEventTypeEnum.VoucherConvert
-                            && !InitVoucherConvertItem(toolbarItem))
-                        {
-                            continue;
-                        }
-
-                        ListAction itemAction = this.ToolbarItemToAction(
-                            toolbarItem);
-                        //非编辑状态的视图，与视图工具栏有紧密的联系
-                        if (BeEditView)
-                            itemAction.TypeName = toolbarAction.Id;
-                        // As in the ToolbarButton branch, this also calls AddContextMenu.
-                        _actions.Add(itemAction);
-                        ListService.ListPanel.AddContextMenu(itemAction);
-
-                        Keys keys = Keys.None;
-                        KeysConverter keysConvert = new KeysConverter();
-                        EnumConverter enumConvert = new EnumConverter(typeof(Shortcut));
-
-                        if (enumConvert.IsValid(toolbarItem.ShortKey))
-                        {
-                            Shortcut shortCut = (Shortcut)enumConvert.ConvertFrom(toolbarItem.ShortKey);
-                            if (shortCut != Shortcut.None)
-                                keys = (Keys)keysConvert.ConvertFrom(((int)shortCut).ToString());
-                        }
-                        else
-                            keys = (Keys)keysConvert.ConvertFrom(toolbarItem.ShortKey);
-
-                        if (keys != Keys.None)
-                        {
-                            if (!shortCutKeys.ContainsKey((int)keys))
-                            {
-                                shortCutKeys.Add((int)keys, itemAction);
-                            }
-
-                            itemAction.ToolTipText = itemAction.ToolTipText + "(" + GetKeyDisplayText(keys) + ")";
-                        }
                     }
 
                 }
