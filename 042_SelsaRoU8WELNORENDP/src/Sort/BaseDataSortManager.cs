@@ -459,10 +459,6 @@ namespace SelsaRo.U8.WELNOREN.DP.Sort
                 // A clone made here is local to this method and is not returned to the caller.
                 targetDS = sourceDS.Clone();
             }
-            // Accepted so that Copy and the view below see every row as current, including pending
-            // deletions that are now removed.
-            sourceDS = sourceDS.Copy();
-            sourceDS.AcceptChanges();
 
             foreach (System.Data.DataTable sourceDataTable in sourceDS.Tables)
             {
@@ -478,7 +474,10 @@ namespace SelsaRo.U8.WELNOREN.DP.Sort
                     targetDS.Tables.Add(targetDataTable = sourceDataTable.Clone());
                 }
 
+                // Only the copy is accepted, so the caller's DataSet keeps its row states, and the
+                // view below sees every row as current, with pending deletions removed.
                 DataTable sourceTable = sourceDataTable.Copy();
+                sourceTable.AcceptChanges();
                 //在工作表sourceTable上创建“用于排序标志的字段'WELNORENSortedKey'”
                 sourceTable.Columns.Add("WELNORENSortedKey", typeof(Int32));
                 int rowCount = sourceTable.Rows.Count;
