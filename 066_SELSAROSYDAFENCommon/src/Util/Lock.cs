@@ -61,9 +61,23 @@ namespace SELSARO.SYDAFEN.Common.Util
         [MethodImpl(MethodImplOptions.Synchronized)]
         public static void GetSampleLock(LockInfo userInfo)
         {
+            // Both methods synchronize on the Lock type and the monitor is re-entrant, so the
+            // check and the add below stay one atomic step.
+            IsSampleUsed(userInfo);
+
+            // Reached only when no live conflicting lock was found.
+            locks.Add(userInfo);
+        }
+
+        /// <summary>
+        /// The conflict check GetSampleLock runs before it records the lock. On its own it records
+        /// nothing when there is no conflict.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        public static void IsSampleUsed(LockInfo userInfo)
+        {
             string funcCode = userInfo.funcCode;
             string funcData = userInfo.funcData;
-            string sessionID = userInfo.sessionID;
 
             for (int i = 0; i < locks.Count; i++)
             {
@@ -72,41 +86,6 @@ namespace SELSARO.SYDAFEN.Common.Util
                 {
                     // A conflicting lock older than one hour is treated as stale instead of
                     // blocking the caller.
-                    if ((DateTime.Now - info.currentTiem) > new TimeSpan(1, 0, 0))//时间超过一小时就释放
-                    {
-                        ReleaseSampleLock(info.sessionID, info.funcCode, info.funcData);
-                        i--;
-                    }
-                    else
-                    {
-                        SELSARO.SYDAFEN.SystemFramework.UserException.CommonException erorr = new SELSARO.SYDAFEN.SystemFramework.UserException.CommonException();
-                        erorr.ErrorTitle = "功能互斥";
-                        erorr.ErrorCause = "用户" + info.userName + "在客户端" + info.hostName + "上" + info.operate + "。或者用户进行此操作时没有正常退出。";
-                        erorr.ErrorResolve = "请稍后再试！如果用户操作时没有正常退出，请用户" + info.userName + "重新登陆。";
-                        throw erorr;
-                    }
-                }
-            }
-
-            // Reached only when no live conflicting lock was found.
-            locks.Add(userInfo);
-        }
-
-        /// <summary>
-        /// Same check as GetSampleLock, but nothing is recorded when there is no conflict.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.Synchronized)]
-        public static void IsSampleUsed(LockInfo userInfo)
-        {
-            string funcCode = userInfo.funcCode;
-            string funcData = userInfo.funcData;
-            string sessionID = userInfo.sessionID;
-
-            for (int i = 0; i < locks.Count; i++)
-            {
-                LockInfo info = (LockInfo)locks[i];
-                if (funcLockInfo[funcCode].IndexOf("," + info.funcCode + ",") >= 0 && funcData.Equals(info.funcData))
-                {
                     if ((DateTime.Now - info.currentTiem) > new TimeSpan(1, 0, 0))//时间超过一小时就释放
                     {
                         ReleaseSampleLock(info.sessionID, info.funcCode, info.funcData);
