@@ -89,7 +89,7 @@ namespace UFIDA.U8.HR.Framework.Biz
             {
                 IDbSession session = GetDbSession();
                 string sql = string.Format("select COUNT(*) from department where 1=1");
-                sql = AddOther(sql).Replace(" order by cdepcode asc", "");
+                sql = AddFilter(sql);
                 object o = session.GetScalar(sql);
                 return DataChecker.ToInt(o);
             }
@@ -98,6 +98,14 @@ namespace UFIDA.U8.HR.Framework.Biz
         #endregion
 
         private string AddOther(string sql)
+        {
+            return string.Format("{0} order by cdepcode asc", AddFilter(sql));
+        }
+
+        /// <summary>
+        /// The department filters of AddOther without its ORDER BY, for the count.
+        /// </summary>
+        private string AddFilter(string sql)
         {
             per.UserSession = this.UserSession;
             string theSql = sql;
@@ -109,7 +117,6 @@ namespace UFIDA.U8.HR.Framework.Biz
             {
                 theSql = string.Format("{0} and cdepcode in ({1})", theSql, per.GetDptAndSuperAuthForOperate(this.UserSession.Operator));
             }
-            theSql = string.Format("{0} order by cdepcode asc", theSql);
             return theSql;
         }
 
