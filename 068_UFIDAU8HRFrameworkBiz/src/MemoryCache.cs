@@ -6,7 +6,9 @@ namespace UFIDA.U8.HR.Framework.Biz
 {
     public class MemoryCache : ICache
     {
-        private static MemoryCache cache;
+        // Made once by the type initializer, which the runtime runs only once, so concurrent
+        // first calls to Instance() all get this one cache.
+        private static readonly MemoryCache cache = new MemoryCache();
         private Hashtable hash = new Hashtable();
 
         public MemoryCache()
@@ -16,11 +18,6 @@ namespace UFIDA.U8.HR.Framework.Biz
 
         public static MemoryCache Instance()
         {
-            if (cache == null)
-            {
-                cache = new MemoryCache();
-            }
-
             return cache;
         }
 
