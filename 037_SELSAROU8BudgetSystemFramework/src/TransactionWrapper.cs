@@ -71,6 +71,14 @@ namespace SELSARO.U8.Budget.SystemFramework
             // Example: Open, Open, Close leaves the count at 1, so the connection stays open.
             Interlocked.Increment(ref connRefCount);
 
+            EnsureConnectionOpen();
+        }
+
+        /// <summary>
+        /// Makes the connection on first use and opens it when it is closed.
+        /// </summary>
+        private void EnsureConnectionOpen()
+        {
             if (conn == null)
             {
                 conn = new SqlConnection(connStr);
@@ -96,15 +104,7 @@ namespace SELSARO.U8.Budget.SystemFramework
             if (transaction == null)
             {
                 // A connection already made by Open is reused, so Close still closes it.
-                if (conn == null)
-                {
-                    conn = new SqlConnection(connStr);
-                }
-
-                if (conn.State == ConnectionState.Closed)
-                {
-                    conn.Open();
-                }
+                EnsureConnectionOpen();
 
                 transaction = conn.BeginTransaction(level);
             }
