@@ -450,8 +450,10 @@ namespace UFIDA.U8.HR.WA.Biz
             string strField = "" , strValue = "";
             foreach ( Field item in view )
             {
-                if ( item.DataType != FieldDataType.Timestamp )
-                    strField = strField + item.ItemCode + ",";
+                // SQL Server sets timestamp columns itself, so they get neither a name nor a value.
+                if ( item.DataType == FieldDataType.Timestamp )
+                    continue;
+                strField = strField + item.ItemCode + ",";
                 switch ( item.DataType )
                 {
                     case FieldDataType.Int:
@@ -463,8 +465,6 @@ namespace UFIDA.U8.HR.WA.Biz
                             strValue = strValue + "1,";
                         else
                             strValue = strValue + "0,";
-                        break;
-                    case FieldDataType.Timestamp:
                         break;
                     default:
                         strValue = strValue + "'" + DataChecker.ToStr( entity[item.ItemCode].Value ).Replace( "'" , "''" ) + "',";
