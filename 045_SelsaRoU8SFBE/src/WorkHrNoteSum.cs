@@ -442,15 +442,17 @@ namespace SelsaRo.U8.SF.BE{
 			WorkHrNoteDetail ocWorkHrNoteDetail =null;
             int mordsh = morDetail.MoRoutingDShifts.Count;
 
+            // With at least one shift, one reason row is added at index 0 to hold the details.
+            if (mordsh > 0)
+            {
+                vi1.Insert(0);
+            }
+
             // One pass per operation shift. Shift ci fills the detail at position ci under the
             // first reason. All four quantities are reset to 0, and the shift, employee and
             // equipment are copied, null included.
             for (int ci = 0; (ci < mordsh); ci++)
             {
-                if (ci == 0)
-                {
-                    vi1.Insert(0);
-                }
                 this.WorkhrNoteReasons[0].WorkHrSumId = this.WorkHrSumId;
 
                 IBusinessRowItemContainer dc = this.WorkhrNoteReasons[0].WorkHrNoteDetails;
