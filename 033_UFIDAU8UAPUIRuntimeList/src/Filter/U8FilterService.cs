@@ -148,9 +148,9 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.Filter
 		/// <param name="beHidden"></param>
 		private void SetFilterInfo(bool beHidden)
 		{
-		    bool beERQuery = ListService.DataAccessor.BeERQuery;
-			ListService.Query.FilterWherePart=beERQuery ? _filterSrv.GetDAEWhere : _filterSrv.GetSQLWhere();
-			ListService.StatisticQuery.FilterWherePart=beERQuery ? _filterSrv.GetDAEWhere : _filterSrv.GetSQLWhere();
+			string wherePart = ListService.DataAccessor.BeERQuery ? _filterSrv.GetDAEWhere : _filterSrv.GetSQLWhere();
+			ListService.Query.FilterWherePart=wherePart;
+			ListService.StatisticQuery.FilterWherePart=wherePart;
 
 			ListService.ChangeVoucherSumState(_filterSrv.ShowSumType);
 
