@@ -134,24 +134,9 @@ namespace SELSARO.SYDAFEN.BusinessRules
             {
                 reValue = reportAccess.InsertSampleData(ds, sampleID); 
             }
-                if(reValue&&ifConsolidationSample)
-                { 
-                using (ReportAccess reportAccess = new ReportAccess(GetAccConnStr()))
-                {
-                    reValue = reportAccess.InsertTradeData(sampleID, tradeXml);
-                }
-                using (ReportAccess reportAccess = new ReportAccess(GetAccConnStr()))
-                {
-                    reValue = reValue && reportAccess.InsertSellData(sampleID, sellXml);
-                }
-                using (ReportAccess reportAccess = new ReportAccess(GetAccConnStr()))
-                {
-                    reValue = reValue && reportAccess.InsertReadyRateData(sampleID, readyRateXml);
-                }
-                using (ReportAccess reportAccess = new ReportAccess(GetAccConnStr()))
-                {
-                    reValue = reValue && reportAccess.InsertInvestData(sampleID, investXml);
-                }
+            if (reValue && ifConsolidationSample)
+            {
+                reValue = InsertConsolidationData(sampleID, tradeXml, sellXml, readyRateXml, investXml);
             }
             if (reValue)
                 return reFalseValue+","+SYDAFENString.ToString(surfaceData.Tables["Surface"].Rows[0]["STimeStamp"]);
@@ -258,31 +243,43 @@ namespace SELSARO.SYDAFEN.BusinessRules
                 {
                      reValue = reportAccess.InsertSampleData(ds, sampleID);
                 }
-                if (ifConsolidationSample)
+                if (reValue && ifConsolidationSample)
                 {
-
-                    using (ReportAccess reportAccess = new ReportAccess(GetAccConnStr()))
-                    {
-                        reValue = reValue && reportAccess.InsertTradeData(sampleID, tradeXml);
-                    }
-                    using (ReportAccess reportAccess = new ReportAccess(GetAccConnStr()))
-                    {
-                        reValue = reValue && reportAccess.InsertSellData(sampleID, sellXml);
-                    }
-                    using (ReportAccess reportAccess = new ReportAccess(GetAccConnStr()))
-                    {
-                        reValue = reValue && reportAccess.InsertReadyRateData(sampleID, readyRateXml);
-                    }
-                    using (ReportAccess reportAccess = new ReportAccess(GetAccConnStr()))
-                    {
-                        reValue = reValue && reportAccess.InsertInvestData(sampleID, investXml);
-                    }
+                    reValue = InsertConsolidationData(sampleID, tradeXml, sellXml, readyRateXml, investXml);
                 }
             }
             if(reValue)
                 return SYDAFENString.ToString(surfaceData.Tables["Surface"].Rows[0]["STimeStamp"]);
             else
                 return "-1";
+        }
+
+        /// <summary>
+        /// Inserts the trade, sell, ready-rate and invest data of a consolidation sample, each
+        /// through its own ReportAccess. After the first failure the later inserts are skipped and
+        /// false is returned.
+        /// </summary>
+        private bool InsertConsolidationData(string sampleID, TradeData tradeXml, SellData sellXml,
+            ReadyRateData readyRateXml, InvestData investXml)
+        {
+            bool reValue;
+            using (ReportAccess reportAccess = new ReportAccess(GetAccConnStr()))
+            {
+                reValue = reportAccess.InsertTradeData(sampleID, tradeXml);
+            }
+            using (ReportAccess reportAccess = new ReportAccess(GetAccConnStr()))
+            {
+                reValue = reValue && reportAccess.InsertSellData(sampleID, sellXml);
+            }
+            using (ReportAccess reportAccess = new ReportAccess(GetAccConnStr()))
+            {
+                reValue = reValue && reportAccess.InsertReadyRateData(sampleID, readyRateXml);
+            }
+            using (ReportAccess reportAccess = new ReportAccess(GetAccConnStr()))
+            {
+                reValue = reValue && reportAccess.InsertInvestData(sampleID, investXml);
+            }
+            return reValue;
         }
 
         /// <summary>
