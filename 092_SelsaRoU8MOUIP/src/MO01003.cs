@@ -503,9 +503,7 @@ namespace SelsaRo.U8.MO.UIP
             data.AddData("AuxUnitName", AuxUnitName);
 
             m_partProxy.AppendStandardXmlData(data, false);
-            // A new proxy is built over CommonItem here, while the CreateUser/ModifyDate
-            // properties read m_CmmItemProxy instead.
-            new EntityCommonItemProxy(__partProline.CommonItem).AppendStandardXmlData(data, false);
+            m_CmmItemProxy.AppendStandardXmlData(data, false);
             data.AddData("VTid", VTid);
            
             data.EndDataRow();
@@ -576,6 +574,7 @@ namespace SelsaRo.U8.MO.UIP
             // The part proxy is rebuilt for each new entity so that header reads follow the
             // current part.
             m_partProxy = new PartProperyProxy(__partProline.Part);
+            m_CmmItemProxy = new EntityCommonItemProxy(__partProline.CommonItem);
         }
 
 
@@ -590,6 +589,7 @@ namespace SelsaRo.U8.MO.UIP
             {
                 __partProline = new PartProline(aPPLDs);
                 m_partProxy = new PartProperyProxy(__partProline.Part);
+                m_CmmItemProxy = new EntityCommonItemProxy(__partProline.CommonItem);
                 // The part's group type is pushed down to every detail row as soon as the entity
                 // is built.
                 __partProline.PartProlineDs.SetDGroupType(__partProline.Part.Inventory.GroupType);
