@@ -307,8 +307,7 @@ namespace SelsaRo.U8.MO.UIP
                     #region ShowingDs
                     int r = __xmlds.Tables[0].Rows.Count;
                     // The sort, enum bridging, copy and selcol column all happen only when rows
-                    // exist. With zero rows, __xmlds1 keeps its earlier value, which is null on
-                    // the first load.
+                    // exist. With zero rows, the cleared factory dataset and an empty selection result.
                     if (r > 0) //屏蔽掉以后注意看底下对selcol设置部分！！！
                     {
                         // With merge on, rows are grouped by department first; otherwise they are
@@ -357,6 +356,12 @@ namespace SelsaRo.U8.MO.UIP
                             for (int n = __select.Length - 1; n >= 0; n--)
                                 __select[n] = false;
                         }
+                    }
+                    else
+                    {
+                        __dsFactory.Clear();
+                        __select = new bool[0];
+                        return __dsFactory.DataSet;
                     }
                     #endregion
                     return __xmlds1;
