@@ -105,10 +105,9 @@ namespace SelsaRo.U8.MO.UIP
                         // separately, so it is only found when it belongs to the plan cached by
                         // partline.
                         int index = partline.PartProlineDs.GetIndexByid(__partprolinedid);
-                        // A line id missing from the loaded plan returns null without caching, but
-                        // __partprolinedid is already updated. Until the id changes, later reads
-                        // return whatever __partProlineDetail held before.
-                        if (index < 0) return null;
+                        // A line id missing from the loaded plan caches null, so later reads for
+                        // the same id also return null.
+                        if (index < 0) { __partProlineDetail = null; return null; }
                         __partProlineDetail = partline.PartProlineDs[index];
                     }
                     return __partProlineDetail;
@@ -435,8 +434,8 @@ namespace SelsaRo.U8.MO.UIP
             // The detail row count sets both the number of display rows and the size of the
             // selection array, so grid index i, detail row i and __select[i] must stay aligned.
             int row = ods.Tables[_OrderDetailTableName].Rows.Count;
-            // With zero detail rows, __SetDataSetData is not called, so __dsFactory and __select
-            // keep their contents from the previous load.
+            // With zero detail rows, __SetDataSetData is not called; the display table and
+            // __select are cleared instead.
             if (row > 0)
             {
                 __SetDataSetData(row);
@@ -449,6 +448,11 @@ namespace SelsaRo.U8.MO.UIP
                     for (int i = __select.Length - 1; i >= 0; i--)
                         __select[i] = false;
                 }
+            }
+            else
+            {
+                __dsFactory.Clear();
+                __select = new bool[0];
             }
             return __dsFactory.DataSet;
         }
