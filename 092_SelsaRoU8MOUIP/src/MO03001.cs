@@ -877,11 +877,15 @@ namespace SelsaRo.U8.MO.UIP
         }
 
         /// <summary>
-        /// Refreshes ticked open or released orders one call each. The result lists are not cleared
-        /// here, so they keep whatever earlier entries they hold.
+        /// Refreshes ticked open or released orders one call each. The result lists are cleared
+        /// first, so only this run's results are reported.
         /// </summary>
         public void Refresh()
         {
+            __succId.Clear();
+            __lostId.Clear();
+            __lostCnt.Clear();
+            __notprocessId.Clear();
             foreach (MOProcessBaseDataDs.MOProcessBaseDataRow row in __ds.MOProcessBaseData.Rows)
             {
                 if (row.Flag)
@@ -913,13 +917,12 @@ namespace SelsaRo.U8.MO.UIP
         public void Submit()
         {
             int[] mids = __InitMoDid("Submit");
-            ArrayList ufts = __InitUfts();
 
             //批量执行
             for (int i = 0; i < mids.Length; i++)
             {
-                // The ufts entry is cast to byte[]. A value of any other type throws here.
-                Hashtable dataTable = MOMExecutor.BFMomProcess_Submit(mids[i], (byte[])ufts[i], this);
+                // The order's own ufts2 value is cast to byte[]. A value of any other type throws here.
+                Hashtable dataTable = MOMExecutor.BFMomProcess_Submit(mids[i], (byte[])__ds.MOProcessBaseData.FindByMoDId(mids[i])["ufts2"], this);
                 bool flag = (bool)dataTable["YN"];
                 int cnt = Convert.ToInt32(dataTable["Cnt"]);
                 if (flag)
