@@ -20,7 +20,6 @@ namespace SelsaRo.U8.MO.UIP
     public class MO03001_DCLEntry : DPBill, IBillCommand, IDataLoad
     {
         MParameters __mp = MParameters.Instance;
-        string __auxDesc;
         int auxscale = 0;
         int changeratescal = 0;
         int scale = 0;
@@ -343,9 +342,7 @@ namespace SelsaRo.U8.MO.UIP
                         (!BASBEValidater.IsValidMetricUnit(__detailUnitRef)
                         || __detailUnitRef.GroupCode != detail.GroupCode))
                         throw new UFBusinessException(CResource.CreateResource("U8.BAS.1019918", value));
-                    // The unit name is cached here for __detailDAuxUnitName. ChangeRate is reset
-                    // to the unit's own rate before any quantity is derived.
-                    __auxDesc = __detailUnitRef.UnitName;
+                    // ChangeRate is reset to the unit's own rate before any quantity is derived.
                     detail.ChangeRate = __detailUnitRef.ChangeRate;
                     if (detail.IsAuxQtyNull()
                         || (detail.GroupType == 2 && __mp.ChgBenchmark == EnumChgBenchmark.Count))
@@ -379,10 +376,6 @@ namespace SelsaRo.U8.MO.UIP
         {
             get
             {
-                // A cached name from the last aux unit edit takes precedence over a lookup on the
-                // current row.
-                if (__auxDesc != null)
-                    return __auxDesc;
                 if (BASBEValidater.IsValidMetricUnit(__detailUnitRef))
                     return __detailUnitRef.UnitName;
                 else
