@@ -383,9 +383,8 @@ namespace SelsaRo.U8.MO.UIP
                     // row again reuses the data already prepared.
                     if (entry.HeadRow == __ds.QueryResult[this._CurrentDetailPropertyRow])
                         return true;
-                    // This goes to the base implementation, which is not the override above, to
-                    // build the entry data.
-                    Hashtable ht = base.GetEntryData(entryType, this._CurrentDetailPropertyRow);
+                    // Builds the entry data through the override above.
+                    Hashtable ht = this.GetEntryData(entryType, this._CurrentDetailPropertyRow);
                     entry.InitEntryData(ht);
                     return true;
                 }
