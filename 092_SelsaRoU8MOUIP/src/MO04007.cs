@@ -44,12 +44,11 @@ namespace SelsaRo.U8.MO.UIP
             : base("MOM")
         {
             // Each of the first three statuses starts out selected according to a module option. A
-            // selected slot is given enumOpening, not its slot index, so it reads as selected only
-            // where the two values are equal.
+            // selected slot is given its own 1-based index, as SetStatusProperty stores it.
             SelsaRo.U8.WELNORENCommon.GSetup.MParameters.MP_MOptions mOps = MParameters.Instance.Options;
-            this.__status[0] = mOps.MoLogNAStatus ? (int)EnumMoOrderStatus.enumOpening : (int)EnumMoOrderStatus.enumNone;
-            this.__status[1] = mOps.MoLogFMStatus ? (int)EnumMoOrderStatus.enumOpening : (int)EnumMoOrderStatus.enumNone;
-            this.__status[2] = mOps.MoLogOPStatus ? (int)EnumMoOrderStatus.enumOpening : (int)EnumMoOrderStatus.enumNone;
+            this.__status[0] = mOps.MoLogNAStatus ? 1 : (int)EnumMoOrderStatus.enumNone;
+            this.__status[1] = mOps.MoLogFMStatus ? 2 : (int)EnumMoOrderStatus.enumNone;
+            this.__status[2] = mOps.MoLogOPStatus ? 3 : (int)EnumMoOrderStatus.enumNone;
             // The fourth status is never preselected.
             this.__status[3] = (int)EnumMoOrderStatus.enumNone;
         }
