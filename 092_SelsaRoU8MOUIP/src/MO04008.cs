@@ -85,8 +85,8 @@ namespace SelsaRo.U8.MO.UIP
             if (mOWarnDefine != null)
             {
                 this.__status[0] = mOWarnDefine.NAStatus ? 1 : 0;
-                this.__status[1] = mOWarnDefine.FMStatus ? 1 : 0;
-                this.__status[2] = mOWarnDefine.OPStatus ? 1 : 0;
+                this.__status[1] = mOWarnDefine.FMStatus ? 2 : 0;
+                this.__status[2] = mOWarnDefine.OPStatus ? 3 : 0;
                 // Each day threshold is used only when its Exist flag is set. Otherwise it stays
                 // -1, so a configured 0 remains distinct from "not configured".
                 this.__startLeadDays = mOWarnDefine.ExistStartLeadDays ? mOWarnDefine.StartLeadDays : -1;
