@@ -591,11 +591,12 @@ namespace SelsaRo.U8.MO.UIP
             {
                 MOQcRejectGenDataDs.MOQcRejectGenDataRow _CurrentDetail = this.__ds.MOQcRejectGenData[this._CurrentDetailPropertyRow];
                 decimal detailUnQty;
-                // Only the quantity is null-checked here; a null QcUnRmQty still throws on read.
+                // A null QcUnRmQty counts as 0, as in the quantity setter.
+                decimal prev = (!_CurrentDetail.IsQcUnRmQtyNull()) ? _CurrentDetail.QcUnRmQty : new decimal(0);
                 if (_CurrentDetail.IsQtyNull())
-                    detailUnQty = _CurrentDetail.QcUnRmQty;
+                    detailUnQty = prev;
                 else
-                    detailUnQty = _CurrentDetail.QcUnRmQty - _CurrentDetail.Qty;
+                    detailUnQty = prev - _CurrentDetail.Qty;
                 return detailUnQty.ToString();
             }
         }
