@@ -99,8 +99,8 @@ namespace SelsaRo.U8.MO.UIP
             // 判断生产订单选项是否需求需要记录
             bool bchange = false;           // 生产订单是否变更
             bool ballocate = false;         // 生产订单的材料分配页是否变化
-            bool bnew = false;              // 是否需要进行新建变化表体的数据记录
-            bool bmodify = true;            // 是否需要进行修改变化表体的数据记录
+            bool bnew = orderDs.Order[0].RowState == System.Data.DataRowState.Added;              // 是否需要进行新建变化表体的数据记录
+            bool bmodify = !bnew;            // 是否需要进行修改变化表体的数据记录
 
             if (orderDs.MOrderDetails.GetChanges() != null)
             {
