@@ -124,18 +124,19 @@ namespace SelsaRo.U8.MO.UIP
                 string result;
                 if (_orderDetail.IsSfc)
                 {
-                    // Descriptions are cached by operation sequence alone, so the first lookup for
-                    // a given OpSeq is reused for every later row that has the same sequence.
-                    if (!__hbOpDesc.ContainsKey(__detailDOpSeq))
+                    // Descriptions are cached by detail id and operation sequence, so a lookup is
+                    // reused only for rows of the same line that have the same sequence.
+                    string key = "S|" + _orderDetail.MoDId + "|" + __detailDOpSeq;
+                    if (!__hbOpDesc.ContainsKey(key))
                     {
                         // Shop floor orders look up the description by the detail id. Other orders
                         // use the routing id, and without a routing they show an empty
                         // description.
                         result = SFExecutor.BFSfcProcess_GetOpDesc(_orderDetail.IsSfc, _orderDetail.MoDId, __detailDOpSeq, this);
-                        __hbOpDesc.Add(__detailDOpSeq, result);
+                        __hbOpDesc.Add(key, result);
                     }
                     else
-                        result = __hbOpDesc[__detailDOpSeq].ToString();
+                        result = __hbOpDesc[key].ToString();
                 }
                 else
                 {
@@ -143,13 +144,14 @@ namespace SelsaRo.U8.MO.UIP
                         result = "";
                     else
                     {
-                        if (!__hbOpDesc.ContainsKey(__detailDOpSeq))
+                        string key = "R|" + _orderDetail.RoutingId + "|" + __detailDOpSeq;
+                        if (!__hbOpDesc.ContainsKey(key))
                         {
                             result = SFExecutor.BFSfcProcess_GetOpDesc(_orderDetail.IsSfc, _orderDetail.RoutingId, __detailDOpSeq, this);
-                            __hbOpDesc.Add(__detailDOpSeq, result);
+                            __hbOpDesc.Add(key, result);
                         }
                         else
-                            result = __hbOpDesc[__detailDOpSeq].ToString();
+                            result = __hbOpDesc[key].ToString();
                     }
                 }
                 return result;
