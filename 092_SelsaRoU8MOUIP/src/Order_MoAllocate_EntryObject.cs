@@ -24,11 +24,6 @@ namespace SelsaRo.U8.MO.UIP
         protected Moallocate __moAllocate = null;
         protected IOrderDetail __orderDetail = null;
         protected BusinessRowCollection __details = null;
-        /// <summary>
-        /// Row of the allocation this window opened on. Save writes back to this row even after
-        /// paging moves CurrentId.
-        /// </summary>
-        protected int __currow = 0;  //当前行
         protected Order_MoAllocateBase __parentUIP = null;
 
         /// <summary>
@@ -377,13 +372,10 @@ namespace SelsaRo.U8.MO.UIP
         {
             Hashtable source = (Hashtable)data;
 
-            // The window is opened on the given row. CurrentId and __currow start equal, but only
-            // CurrentId changes when paging.
+            // The window is opened on the given row. CurrentId changes when paging.
             __parentUIP = source["ParentUIP"] as Order_MoAllocateBase;
             __orderDetail = (OrderDetail)source["OrderDetail"];
             CurrentId = (int)source["Row"];
-
-            __currow = (int)source["Row"];
 
             // Indexing by row throws if the row is outside the detail's allocations.
             __moAllocate = __orderDetail.MoAllocates[CurrentId];
@@ -562,8 +554,8 @@ namespace SelsaRo.U8.MO.UIP
         /// <returns>保存成功返回1</returns>
         public int Save()
         {
-            // Writes back to the row this window opened on, not the row currently shown.
-            __orderDetail.MoAllocates.SetAllocateFromCompSub(__moAllocate.MoAllocateSubs,__currow);
+            // Writes back to the row currently shown.
+            __orderDetail.MoAllocates.SetAllocateFromCompSub(__moAllocate.MoAllocateSubs,CurrentId);
             return 1;
         }
 
