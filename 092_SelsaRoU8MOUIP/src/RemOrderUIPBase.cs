@@ -613,10 +613,13 @@ namespace SelsaRo.U8.MO.UIP
                     {
                         __partprolinedid = _CurrentRemOrderDetail.PartProLineDId;
                         int index = _Partline.PartProlineDs.GetIndexByid(__partprolinedid);
-                        // Returning here leaves __partprolinedid already updated, so a later read
-                        // with the same id returns the cached detail without checking it.
+                        // A line id missing from the loaded line caches null, so later reads for
+                        // the same id also return null.
                         if (index < 0)
+                        {
+                            __partProlineDetail = null;
                             return null;
+                        }
                         __partProlineDetail = _Partline.PartProlineDs[index];
                     }
                     return __partProlineDetail;
