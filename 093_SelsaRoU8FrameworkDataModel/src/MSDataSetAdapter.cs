@@ -319,12 +319,17 @@ namespace SelsaRo.U8.Framework.DataModel
             // copied rows enter as Added and keep no original values, unlike Copy, which keeps row
             // states.
             DataSet innerDataSet = _dataSet.Clone();
+            innerDataSet.EnforceConstraints = false;
             foreach (DataTable dt in _dataSet.Tables)
             {
                 // Lookup by name works because Clone keeps every table name.
                 DataTable ndt = innerDataSet.Tables[dt.TableName];
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
+                    if (dt.Rows[i].RowState == DataRowState.Deleted)
+                    {
+                        continue;
+                    }
                     DataRow dr = ndt.NewRow();
                     // Only current values are copied, so computed (expression) columns are
                     // recalculated in the new table.
@@ -332,6 +337,7 @@ namespace SelsaRo.U8.Framework.DataModel
                     ndt.Rows.Add(dr);
                 }
             }
+            innerDataSet.EnforceConstraints = _dataSet.EnforceConstraints;
             return new UFDataSet(innerDataSet);
         }
 
