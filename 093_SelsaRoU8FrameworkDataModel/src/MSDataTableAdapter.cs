@@ -424,8 +424,17 @@ namespace SelsaRo.U8.Framework.DataModel
                         "IsNull(" + dc.ColumnName + ",0) < 8 ) OR ");
                 }
             }
-            sbremote.Remove(sbremote.Length - 4, 4);
-            sbedit.Remove(sbedit.Length - 4, 4);
+            if (sbremote.Length >= 4)
+            {
+                sbremote.Remove(sbremote.Length - 4, 4);
+                sbedit.Remove(sbedit.Length - 4, 4);
+            }
+            else
+            {
+                // Without state columns no cell is marked, so both views are empty.
+                sbremote.Append("false");
+                sbedit.Append("false");
+            }
             rowstateExpress = sbremote.ToString();
             roweditstateExpress = sbedit.ToString();
         }
