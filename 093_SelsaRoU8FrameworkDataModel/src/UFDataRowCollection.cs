@@ -15,7 +15,7 @@ namespace SelsaRo.U8.Framework.DataModel
 		private DataTableAdapter _tableAdapter;
 		/// <summary>
 		/// The cached row is not serialized, and after deserialization the index field holds 0
-		/// rather than -1, so index 0 may return a null cache.
+		/// rather than -1, so a null cached row is always rebuilt.
 		/// </summary>
 		[NonSerialized]
 		private UFDataRow _tempCacheRow = null;
@@ -79,7 +79,7 @@ namespace SelsaRo.U8.Framework.DataModel
 			{
 				// Only the most recently read index is cached; reading indexes alternately builds
 				// a new wrapper each time.
-				if(_tempCacheRowIndex!=index)
+				if(_tempCacheRowIndex!=index || _tempCacheRow == null)
 				{
 					_tempCacheRow = _table.BuildDataRow(_tableAdapter[index]);
 					_tempCacheRow.SetTable(this._table);
