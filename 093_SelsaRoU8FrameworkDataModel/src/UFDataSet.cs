@@ -257,6 +257,8 @@ namespace SelsaRo.U8.Framework.DataModel
 		
 				for(int j=0;j<table.Rows.Count;j++)
 				{
+					if(table.Rows[j].RowState == DataRowState.Deleted)
+						continue;
 					DataRow row = retDatatable.NewRow();
 					row.ItemArray = table.Rows[j].ItemArray;
 					retDatatable.Rows.Add(row);
