@@ -337,10 +337,9 @@ namespace SelsaRo.U8.Framework.DataModel
         /// </summary>
         public object DisableEvent()
         {
-            // The saved value comes from the getter, so it is true when only the data set has
-            // events closed; handing it back to EnableEvent then sets this table's own flag to
-            // true.
-            object status = this.bCloseEvent;
+            // The saved value is this table's own flag, so handing it back to EnableEvent restores
+            // only that flag and leaves the data set's state alone.
+            object status = this._bCloseEvent;
             this.bCloseEvent = true;
             return status;
         }
