@@ -17,7 +17,6 @@ namespace SelsaRo.U8.Framework.DataModel
         private UFDataSet _dataSet;
         private DataSetAdapter _dataSetAdapter;
         private int _defaultTableNameIndex;
-        private int _tempCacheUFDataTableIndex = -1;
         private String _tempCacheUFDataTableName = "";
 
         private Hashtable _tableHt;
@@ -92,6 +91,7 @@ namespace SelsaRo.U8.Framework.DataModel
         {
             _dataSetAdapter.AddTable(table);
             _baseAdd(table);
+            tableHt[table.TableName] = table;
         }
         /// <summary>
         /// 为UFDataTableCollectionAdapter添加一个表对象范围。
@@ -104,6 +104,7 @@ namespace SelsaRo.U8.Framework.DataModel
             foreach (UFDataTable table in tables)
             {
                 _baseAdd(table);
+                tableHt[table.TableName] = table;
             }
         }
         /// <summary>
@@ -112,9 +113,9 @@ namespace SelsaRo.U8.Framework.DataModel
         public void Clear()
         {
             _dataSetAdapter.ClearTables();
-            // _refreshCache(-1) asks the adapter for a table name at index -1 after the tables
-            // have been cleared, so how this call ends depends on that adapter.
-            _refreshCache(-1);
+            // Every cached wrapper is detached from the data set and dropped once the tables are cleared.
+            ExpireCache();
+            _expireCahce();
         }
         /// <summary>
         /// 判断UFDataTableCollection中是否有指定名称的表对象存在。
@@ -168,10 +169,11 @@ namespace SelsaRo.U8.Framework.DataModel
         /// </summary>
         public void RemoveAt(int index)
         {
-            // The name is looked up by index after the table was removed, so the cache may match
-            // the table that moved into that slot rather than the one removed.
+            // The name is looked up by index before the table is removed, so the cache entry of
+            // the removed table is the one dropped.
+            string name = _dataSetAdapter.GetTableNameByIndex(index);
             _dataSetAdapter.RemoveAtTable(index);
-            _refreshCache(index);
+            _refreshCache(name);
         }
         /// <summary>
         /// 失效TableCollection中内部数据表UFDataTable对象的缓存，连接到1.5.2中原生数据表。
@@ -241,7 +243,6 @@ namespace SelsaRo.U8.Framework.DataModel
                             _tempCacheUFDataTable = tableHt[tableName] as UFDataTable;
                         }
                         _tempCacheUFDataTableName = tableName;
-                        _tempCacheUFDataTableIndex = this.IndexOf(tableName);
                     }
                     return _tempCacheUFDataTable;
                 }
@@ -263,20 +264,6 @@ namespace SelsaRo.U8.Framework.DataModel
         #endregion
 
         #region refresh cache methods
-        private void _refreshCache(int index)
-        {
-            if (tableHt.Contains(_dataSetAdapter.GetTableNameByIndex(index)))
-            {
-                (tableHt[_dataSetAdapter.GetTableNameByIndex(index)] as UFDataTable).ClearDataSet();
-                tableHt.Remove(_dataSetAdapter.GetTableNameByIndex(index));
-            }
-            // Any removal at or before the cached index drops the cached entry, because later
-            // tables shift down by one.
-            if (_tempCacheUFDataTableIndex >= index)
-            {
-                _expireCahce();
-            }
-        }
         private void _refreshCache(string tableName)
         {
             if (tableHt.Contains(tableName))
@@ -303,7 +290,6 @@ namespace SelsaRo.U8.Framework.DataModel
         }
         private void _expireCahce()
         {
-            _tempCacheUFDataTableIndex = -1;
             _tempCacheUFDataTableName = "";
             _tempCacheUFDataTable = null;
         }
