@@ -195,10 +195,15 @@ namespace SelsaRo.U8.Framework.DataModel
         /// </summary>
         public int IndexOf(UFDataRowView rowView)
         {
-            // The position is taken from the table's default view, not this view, so it may differ
-            // from this view's own index when filter or sort differ.
-            System.Collections.IList IList = (IList)this.DataTable.TableAdapter.DefaultView;
-            return IList.IndexOf(rowView.InnerDataRowView);
+            // The position is taken from this view, so it follows this view's filter and sort.
+            for (int i = 0; i < _viewAdapter.Count; i++)
+            {
+                if (object.Equals(_viewAdapter[i].InnerDataRowView, rowView.InnerDataRowView))
+                {
+                    return i;
+                }
+            }
+            return -1;
         }
         #endregion
 
