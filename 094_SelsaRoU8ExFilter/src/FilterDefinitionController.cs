@@ -71,20 +71,18 @@ namespace SelsaRo.U8.Ex.Filter
 			this.InitTree();
 			this.SetToolbar();
 
-			// The tree was just filled from the models, so this is true only when there are no
-			// definitions at all.
-			if (this.tvFilter.Nodes.Count == 0)
-			{
-				this.LoadDefaultFilter();
-			}
-			// Handlers are attached after the first bind so that loading the default definition
-			// does not trigger save prompts or edit state.
+			// Save is still disabled, so the first selection asks nothing, and the load below
+			// detaches AfterSelect and TextChanged around its own changes, so each stays attached
+			// once and loading leaves no edit state.
 			this.tvFilter.BeforeSelect += new TreeViewCancelEventHandler(tvFilter_BeforeSelect);
 			this.tvFilter.AfterSelect += new TreeViewEventHandler(tvFilter_AfterSelect);
 			this.grid.CurrentCellChanged += new EventHandler(this.grid_CurrentCellChanged);
 			this.grid.Click += new EventHandler(grid_Click);
 			this.toolBar.ButtonClick += new ToolBarButtonClickEventHandler(this.toolBar_ButtonClick);
 			this.txtName.TextChanged += new EventHandler(this.txtName_TextChanged);
+			// The tree was just filled from the models; the first definition is loaded, or the
+			// form is emptied when there are no definitions at all.
+			this.LoadDefaultFilter();
 		}
 
 		protected override void setViewWithEventsReference()
@@ -372,7 +370,8 @@ namespace SelsaRo.U8.Ex.Filter
 
 		/// <summary>
 		/// The AfterSelect handler is detached while the first node is selected so the data is
-		/// bound once, here, without going through SavePrompt.
+		/// bound once, here. BeforeSelect still runs SavePrompt, which asks nothing because Save is
+		/// disabled whenever this is called.
 		/// </summary>
 		private void LoadDefaultFilter()
 		{
