@@ -10,6 +10,8 @@ namespace SelsaRo.U8.Ex.Filter
 {
 	public class FilterDefinitionControllerFactory : ControllerFactory
 	{
+		private Exception _loadError;
+
 		public FilterDefinitionControllerFactory() :
 			base()
 		{
@@ -35,8 +37,13 @@ namespace SelsaRo.U8.Ex.Filter
 			ProgressArgs processArgs = new ProgressArgs();
 			processArgs.CallBack = pw;
 
+			_loadError = null;
 			ThreadPool.QueueUserWorkItem(new WaitCallback(this.getModel), processArgs);
 			pw.ShowDialog();
+			if (_loadError != null)
+			{
+				throw _loadError;
+			}
 			object[] model = processArgs.Result;
 			return model;
 		}
@@ -111,6 +118,10 @@ namespace SelsaRo.U8.Ex.Filter
 			}
 			catch (ThreadAbortException) { }
 			catch (ThreadInterruptedException) { }
+			catch (Exception ex)
+			{
+				_loadError = ex;
+			}
 			finally
 			{
 				if (callbackFromChild != null)
