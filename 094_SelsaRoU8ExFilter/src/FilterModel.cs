@@ -21,6 +21,7 @@ namespace SelsaRo.U8.Ex.Filter
         protected System.Data.DataTable _dataitemtable;
         protected string _source = "";  //当前过滤器所关联的数据表
         protected string _sourcecaption = "";  //当前过滤器所关联的数据表的标签
+        private Exception _loadError;
         /// <summary>
         /// An existing filter: _op is 1, so Save runs as an update. LoadData, LoadDataDirectly or
         /// LoadDataItems must run before DataItems or Save, or _dataitemtable is null.
@@ -384,8 +385,11 @@ namespace SelsaRo.U8.Ex.Filter
             pw.Text = ResourceHelper.GetString("SelsaRo.U8.Ex.Resource.LoadingFilter");
 			ProgressArgs args = new ProgressArgs();
 			args.CallBack = pw;
+            _loadError = null;
             System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(PLoadData),args);
             pw.ShowDialog();
+            if (_loadError != null)
+                throw _loadError;
         }
 		private void PLoadData(object state)
 		{
@@ -452,6 +456,10 @@ namespace SelsaRo.U8.Ex.Filter
 			catch(System.Threading.ThreadInterruptedException)
 			{
 
+			}
+			catch(Exception ex)
+			{
+				_loadError = ex;
 			}
 			finally
 			{
