@@ -151,9 +151,9 @@ namespace SelsaRo.U8.Ex.Filter
                 command.CommandType = System.Data.CommandType.Text;
                 command.CommandText = "select cuser_name from UFSystem.dbo.UA_User where cuser_id=@code";
                 command.Parameters.Add(new SqlParameter("@code", code ?? string.Empty));
-                object o = command.ExecuteScalar().ToString();
+                object o = command.ExecuteScalar();
                 trans.Commit();
-                return o.ToString();
+                return Convert.ToString(o);
             }
             catch (System.Exception err)
             {
