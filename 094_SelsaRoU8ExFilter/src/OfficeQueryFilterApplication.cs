@@ -69,7 +69,7 @@ namespace SelsaRo.U8.Ex.Filter
         protected virtual void InitialForm()
         {
             // A null Tag makes the first real source choice differ from TagString and reload the
-            // grid.
+            // grid; an existing filter's source is put in Tag below, with its grid.
             cmbSource.Tag = null;
             txtName.Text = filtermodel.Name;
             cmbSource.PropertyType = typeof(DataSourceObject);
@@ -81,6 +81,11 @@ namespace SelsaRo.U8.Ex.Filter
             so.Name = filtermodel.Source;
             cmbSource.Value = filtermodel.SourceCaption;
             AddGridStyle();
+            if (filtermodel.Source != null && filtermodel.Source.Length > 0)
+            {
+                cmbSource.Tag = filtermodel.Source;
+                InitialGrid();
+            }
         }
         
         /// <summary>
