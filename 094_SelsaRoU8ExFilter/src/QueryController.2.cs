@@ -614,6 +614,8 @@ namespace SelsaRo.U8.Ex.Filter
     /// </summary>
     public class QueryDefinitionControllerFactory : ControllerFactory
     {
+        private Exception loadError;
+
         public QueryDefinitionControllerFactory()
         {
 
@@ -633,8 +635,12 @@ namespace SelsaRo.U8.Ex.Filter
             window.Text = ResourceServer.ResourceHelper.GetString("SelsaRo.U8.Ex.Resource.LoadingData");
             ProgressArgs args = new ProgressArgs();
             args.CallBack = window;
+            loadError = null;
             System.Threading.ThreadPool.QueueUserWorkItem(getModel, args);
             window.ShowDialog();
+
+            if (loadError != null)
+                throw loadError;
 
 
             return args.Result;
@@ -710,6 +716,10 @@ namespace SelsaRo.U8.Ex.Filter
             }
             catch (System.Threading.ThreadInterruptedException)
             {
+            }
+            catch (Exception e)
+            {
+                loadError = e;
             }
             finally
             {
