@@ -612,7 +612,7 @@ namespace SelsaRo.U8.Ex.Filter
                                 }
                             }
 
-                            for (int i = 0; i < deleteIndex.Count; i++)
+                            for (int i = deleteIndex.Count - 1; i >= 0; i--)
                             {
                                 this.schemaDetails.RemoveAt((int)deleteIndex[i]);
                             }
@@ -635,7 +635,7 @@ namespace SelsaRo.U8.Ex.Filter
                                 }
                             }
 
-                            for (int i = 0; i < deleteIndex.Count; i++)
+                            for (int i = deleteIndex.Count - 1; i >= 0; i--)
                             {
                                 this.schemaDetails.RemoveAt((int)deleteIndex[i]);
                             }
@@ -1091,7 +1091,8 @@ namespace SelsaRo.U8.Ex.Filter
                         if (dvSchema[i]["RowKey"].ToString() == ""
                             && dvSchema[i]["RowValue"].ToString() == ""
                             && dvSchema[i]["RowValue2"].ToString() == ""
-                            && dvSchema[i]["RightBracket"].ToString() == "")
+                            && dvSchema[i]["RightBracket"].ToString() == ""
+                            && dvSchema[i]["LeftBracket"].ToString() == "")
                         {
                             dvSchema[i].Delete();
                         }
@@ -1754,7 +1755,7 @@ namespace SelsaRo.U8.Ex.Filter
         }
 
         /// <summary>
-        /// Deletes are turned on only for this removal, and turned off afterwards.
+        /// Deletes are turned on for this removal, and the previous setting is put back afterwards.
         /// </summary>
         private void DeleteFromGrid(QuerySchemaDetail qsd)
         {
@@ -1762,9 +1763,10 @@ namespace SelsaRo.U8.Ex.Filter
             int index = GetRowIndexFromRowID(qsd.RowID);
             if (index != -1)
             {
+                bool allowDelete = dvSchema.AllowDelete;
                 dvSchema.AllowDelete = true;
                 dvSchema.Delete(index);
-                dvSchema.AllowDelete = false;
+                dvSchema.AllowDelete = allowDelete;
             }
         }
 
