@@ -79,15 +79,18 @@ namespace SelsaRo.U8.Ex.Filter
             backgroudCmd.Append("] ");
             //添加查询框中的输入过滤条件
             string vFilter = "";
-            // The typed value is a prefix match on ReturnColumn, for example "C01" becomes [col]
+            // The typed value, or the row's reference column value when nothing is typed, is a
+            // prefix match on ReturnColumn, for example "C01" becomes [col]
             // like 'C01%'. Single quotes are doubled so the value stays inside the literal.
-            if (_value.Value != null && _value.Value.ToString() != "")
+            string lookupValue = (_value.Value != null && _value.Value != "")
+                ? _value.Value : _value.Row[_value.ReferenceColumn].ToString();
+            if (lookupValue != "")
             {
                 StringBuilder sbLike = new StringBuilder();
                 sbLike.Append(" [");
                 sbLike.Append(_value.ReturnColumn);
                 sbLike.Append("] like '");
-                sbLike.Append(EscapeSqlLiteral(_value.Value));
+                sbLike.Append(EscapeSqlLiteral(lookupValue));
                 sbLike.Append("%'");
                 vFilter = sbLike.ToString();
             }
