@@ -135,6 +135,8 @@ namespace SelsaRo.U8.Ex.Filter
 
         private void DateTimeEnabled()
         {
+            // Unbinding the hidden grid keeps the rows of an earlier table out of the OK checks.
+            grid.DataSource = null;
             grid.Visible = false;
             chkFixedSize.Visible = false;
 
@@ -259,10 +261,8 @@ namespace SelsaRo.U8.Ex.Filter
             {
                 cmbSource.Value = null;
                 cmbSource.Tag = null;
-                // Turning the lookup off clears the source at once. ShowColumns and ReturnColumn
-                // are cleared only when OK is pressed.
-                _row["ReferenceSource"] = "";
-                _row["ChnName"] = "";
+                // Turning the lookup off clears the picker. The stored source, name, ShowColumns
+                // and ReturnColumn are cleared only when OK is pressed.
                 AllUnabled();
             }
         }
@@ -667,6 +667,7 @@ namespace SelsaRo.U8.Ex.Filter
             if (radioNo.Checked)
             {
                 _row["ReferenceSource"] = "";
+                _row["ChnName"] = "";
                 _row["ShowColumns"] = "";
                 _row["ReturnColumn"] = "";
             }
@@ -708,6 +709,22 @@ namespace SelsaRo.U8.Ex.Filter
                         return;
                     }
                 }
+                bool bTableSource = _object.Name != ReferSourceHelper.DateTimeSource && IDataDictionary.IsEnum(_object.Name) == null && IDataDictionary.IsEnumTable(_object.Name) == null;
+                int width = 0;
+                int height = 0;
+                if (bTableSource && chkFixedSize.Checked)
+                {
+                    if (!int.TryParse(txtWidth.Text, out width))
+                    {
+                        UFMessageBox.ShowMessage("SelsaRo.U8.Ex.Resource.WidthIsWrong", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
+                    if (!int.TryParse(txtHeight.Text, out height))
+                    {
+                        UFMessageBox.ShowMessage("SelsaRo.U8.Ex.Resource.HeightIsWrong", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
+                }
                 _row["ReferenceSource"] = _object.Name;
                 _row["ChnName"] = _object.Value;
                 if (_bShowReferenceBizClass && txtBizClass.Text.ToString() != string.Empty)
@@ -717,9 +734,13 @@ namespace SelsaRo.U8.Ex.Filter
                     // "Customers" with "Retail" gives "Customers[Retail]".
                     _row["ChnName"] = _object.Value + "[" + txtBizClass.Text + "]";
                 }
+                else if (_bShowReferenceBizClass)
+                {
+                    _row["ReferenceBizClass"] = "";
+                }
                 
 
-                if (_object.Name != ReferSourceHelper.DateTimeSource && IDataDictionary.IsEnum(_object.Name) == null && IDataDictionary.IsEnumTable(_object.Name) == null)
+                if (bTableSource)
                 {
                     StringBuilder sb = new StringBuilder();
                     for (int i = 0; i < view.Count; i++)
@@ -745,10 +766,10 @@ namespace SelsaRo.U8.Ex.Filter
                     _row["bFixedSize"] = chkFixedSize.Checked;
                     if (chkFixedSize.Checked)
                     {
-                        // These values are parsed only when the size is fixed. Empty or
-                        // non-numeric text makes Convert.ToInt32 throw here.
-                        _row["RefWinWidth"] = Convert.ToInt32(txtWidth.Text);
-                        _row["RefWinHeight"] = Convert.ToInt32(txtHeight.Text);
+                        // These values are stored only when the size is fixed. They were parsed
+                        // and checked above.
+                        _row["RefWinWidth"] = width;
+                        _row["RefWinHeight"] = height;
                     }
                 }
             }
