@@ -64,7 +64,7 @@ namespace SelsaRo.U8.Ex.Filter
             // This list has fifteen entries but the caption list has thirteen, so the two cannot
             // be paired by index.
             string retStr = DataType_Text + "," + DataType_DateTime + "," + DataType_Int + "," + DataType_Float + "," + DataType_Decimal + "," + DataType_Money + "," + DataType_GUID + "," +
-               DataType_Image + "," + DataType_Weight + "," + "Volumn" + "," + DataType_Quantity + "," + DataType_Num + "," + DataType_ExchangeRate + "," + DataType_TaxRate + "," + DataType_BillPrice;
+               DataType_Image + "," + DataType_Weight + "," + DataType_Volumn + "," + DataType_Quantity + "," + DataType_Num + "," + DataType_ExchangeRate + "," + DataType_TaxRate + "," + DataType_BillPrice;
             return retStr;
         }
         //临时解决货币别的显示问题
