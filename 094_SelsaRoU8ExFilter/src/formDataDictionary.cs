@@ -1236,8 +1236,15 @@ namespace SelsaRo.U8.Ex.Filter
 				}
 			}
 
-            // Accepting changes only after commit keeps rows marked as added or modified if the
-            // transaction fails, so the user can retry.
+            // The new versions are copied to the bound rows and changes are accepted only after
+            // commit, so a failed transaction leaves the rows added or modified with their old
+            // versions, and the user can retry.
+            int j=0;
+            foreach (DataRow row in dv.Table.Rows)
+            {
+                if (dt!=null&&(row.RowState==DataRowState.Added||row.RowState==DataRowState.Modified))
+                    row["ts"] = dt.Rows[j++]["ts"];
+            }
             dv.Table.AcceptChanges();
 			// The tree node keeps the text that was saved; currentNode is the node LoadData last
 			// bound.
@@ -1477,13 +1484,14 @@ namespace SelsaRo.U8.Ex.Filter
                                 newrow["SaveType"] = "Image";
                                 break;
                             case 35:    //text
+                                newrow["SaveType"] = "Text";
+                                break;
                             case 36:    //uniqueidentifier
                                 newrow["SaveType"] = "GUID";
                                 break;
                             case 48:    //tinyint
                             case 52:    //smallint
                             case 56:    //int
-                            case 108:   //numeric
                             case 127:   //bigint
                                 newrow["SaveType"] = "Int";
                                 break;
@@ -1493,6 +1501,7 @@ namespace SelsaRo.U8.Ex.Filter
                                 break;
                             case 59:    //real
                             case 106:   //decimal
+                            case 108:   //numeric
                                 newrow["SaveType"] = "Decimal";
                                 break;
                             case 60:    //money
