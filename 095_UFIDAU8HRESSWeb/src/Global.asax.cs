@@ -15,6 +15,7 @@ using System.IO;
 public class Global : System.Web.HttpApplication
 {
 	private System.ComponentModel.IContainer components = null;
+    private static readonly object sessionLogLock = new object();
 
     public static string ConnectionString
     {
@@ -175,7 +176,7 @@ public class Global : System.Web.HttpApplication
     public static void ShowConfirm(string msg)
     {
         System.Web.HttpContext.Current.Response.Write("<script>");
-        System.Web.HttpContext.Current.Response.Write("return window.confirm('是否真的要删除该条反馈!');");
+        System.Web.HttpContext.Current.Response.Write("window.confirm('" + msg + "');");
         System.Web.HttpContext.Current.Response.Write("</script>");
     }
 
@@ -229,9 +230,12 @@ public class Global : System.Web.HttpApplication
  
 	protected void Session_Start(Object sender, EventArgs e)
 	{
-        StreamWriter sw = new StreamWriter(@"c:\Application_End.txt", true);
-        sw.WriteLine("会话开始:" + System.DateTime.Now.ToLongDateString());
-        sw.Close();
+        lock (sessionLogLock)
+        {
+            StreamWriter sw = new StreamWriter(@"c:\Application_End.txt", true);
+            sw.WriteLine("会话开始:" + System.DateTime.Now.ToLongDateString());
+            sw.Close();
+        }
 	}
 
 	protected void Application_BeginRequest(Object sender, EventArgs e)
@@ -256,9 +260,12 @@ public class Global : System.Web.HttpApplication
 
 	protected void Session_End(Object sender, EventArgs e)
 	{
-        StreamWriter sw = new StreamWriter(@"c:\Application_End.txt", true);
-        sw.WriteLine("会话结束:" + System.DateTime.Now.ToLongDateString());
-        sw.Close();
+        lock (sessionLogLock)
+        {
+            StreamWriter sw = new StreamWriter(@"c:\Application_End.txt", true);
+            sw.WriteLine("会话结束:" + System.DateTime.Now.ToLongDateString());
+            sw.Close();
+        }
 	}
 
 	protected void Application_End(Object sender, EventArgs e)
