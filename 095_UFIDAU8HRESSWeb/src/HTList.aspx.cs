@@ -6,6 +6,7 @@ using UFIDA.U8.HR.WEB.Common;
 using UFIDA.U8.HR.Framework.DbAccess;
 using UFIDA.U8.HR.Framework.EM;
 using System.Web.UI.WebControls;
+using System.Web;
 
 namespace UFIDA.U8.HR.ESS.Web
 {
@@ -126,6 +127,15 @@ namespace UFIDA.U8.HR.ESS.Web
 
         }
 
+        /// <summary>
+        /// Encodes a value twice, since the browser decodes a javascript: link once before running it.
+        /// </summary>
+        private static string EncodeLinkValue(string value)
+        {
+            string once = HttpUtility.UrlEncode(value).Replace("'", "%27");
+            return HttpUtility.UrlEncode(once);
+        }
+
         private void DataGrid1_ItemDataBound(object sender, System.Web.UI.WebControls.DataGridItemEventArgs e)
         {
             // Only data rows get a link; header and footer rows are skipped.
@@ -204,8 +214,8 @@ namespace UFIDA.U8.HR.ESS.Web
                 if (UrlNum != "")
                 {
                     url1 = (HyperLink)e.Item.FindControl("ContractId");
-                    // The values go into the link without URL encoding.
-                    url = string.Format("javascript:openWindow('../Report/Card.aspx?id={0}&key={1}&val={2}', 600, 500)", UrlNum, KeyName, KeyValue);
+                    // The contract code is URL encoded before it goes into the link.
+                    url = string.Format("javascript:openWindow('../Report/Card.aspx?id={0}&key={1}&val={2}', 600, 500)", UrlNum, KeyName, EncodeLinkValue(KeyValue));
                     url1.NavigateUrl = url;
                 }
 
