@@ -574,7 +574,8 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
                 PsnIds = Request.Form["txtName_hidden"] + "";
                 _OverTimeResult.Save(Entity,PsnIds);
             }
-            _OverTimeResult.Save(Entity);
+            else
+                _OverTimeResult.Save(Entity);
             this.Mode = "edit";
             this.ShowData();
             if (changed)
