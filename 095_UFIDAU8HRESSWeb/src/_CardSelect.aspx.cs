@@ -72,7 +72,7 @@ namespace UFIDA.U8.HR.ESS.Web
 					Response.End();
 
 				}
-				else
+				else if(!IsPostBack)
 				{
 					this.DropDownList1.DataSource=dt;
 					// Column 0 is the display name and column 1 the form code, the same order used
