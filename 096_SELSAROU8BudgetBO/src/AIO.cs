@@ -770,11 +770,14 @@ namespace SELSARO.U8.Budget.BO
         /// </summary>
         public SubjectContradistinguishPacket this[string AccountID] { 
         	get { return ((SubjectContradistinguishPacket)(Dictionary[AccountID])); }
-            // The setter writes only to the dictionary, not the values list, so a replaced or
-            // newly added item is seen by key lookup but not by enumeration, GetXml, or the
-            // index-free iteration; Count follows the dictionary and can differ from what
-            // enumeration yields.
-            set { this.Dictionary[AccountID] = value; }
+            // The setter writes to the dictionary and the values list, replacing an existing item
+            // in place or appending a new one, so enumeration and GetXml match key lookup.
+            set
+            {
+                int i = this.Dictionary.Contains(AccountID) ? this.Values.IndexOf(this.Dictionary[AccountID]) : -1;
+                this.Dictionary[AccountID] = value;
+                if (i >= 0) { this.Values[i] = value; } else { this.Values.Add(value); }
+            }
         }
 
         /// <summary>
@@ -959,9 +962,14 @@ namespace SELSARO.U8.Budget.BO
         /// </summary>
         public CtrlVersion this[string versioncode] { 
         	get { return ((CtrlVersion)(Dictionary[versioncode])); }
-            // Same as the other keyed collections: this setter updates the dictionary only, so
-            // enumeration and GetXml keep the old object or miss a new key.
-            set { this.Dictionary[versioncode] = value; }
+            // Same as the other keyed collections: this setter updates the dictionary and the
+            // values list, so enumeration and GetXml see the assigned object.
+            set
+            {
+                int i = this.Dictionary.Contains(versioncode) ? this.Values.IndexOf(this.Dictionary[versioncode]) : -1;
+                this.Dictionary[versioncode] = value;
+                if (i >= 0) { this.Values[i] = value; } else { this.Values.Add(value); }
+            }
         }
 
         /// <summary>
@@ -1349,9 +1357,14 @@ namespace SELSARO.U8.Budget.BO
         /// </summary>
         public WF_Entity this[string pkid] { 
         	get { return ((WF_Entity)(Dictionary[pkid])); }
-            // Setting by key bypasses the values list, so GetXml and the integer indexer do not
-            // see the assigned entity.
-            set { this.Dictionary[pkid] = value; }
+            // Setting by key also updates the values list, so GetXml and the integer indexer see
+            // the assigned entity.
+            set
+            {
+                int i = this.Dictionary.Contains(pkid) ? this.Values.IndexOf(this.Dictionary[pkid]) : -1;
+                this.Dictionary[pkid] = value;
+                if (i >= 0) { this.Values[i] = value; } else { this.Values.Add(value); }
+            }
         }
 
         /// <summary>
@@ -1647,9 +1660,14 @@ namespace SELSARO.U8.Budget.BO
         /// </summary>
         public WF_Activity this[string ActPKID] { 
         	get { return ((WF_Activity)(Dictionary[ActPKID])); }
-            // Setting by key bypasses the values list, so enumeration, CreateEntitys and GetXml
-            // keep using the object stored before.
-            set { this.Dictionary[ActPKID] = value; }
+            // Setting by key also updates the values list, so enumeration, CreateEntitys and
+            // GetXml use the assigned object.
+            set
+            {
+                int i = this.Dictionary.Contains(ActPKID) ? this.Values.IndexOf(this.Dictionary[ActPKID]) : -1;
+                this.Dictionary[ActPKID] = value;
+                if (i >= 0) { this.Values[i] = value; } else { this.Values.Add(value); }
+            }
         }
 
         /// <summary>
