@@ -67,7 +67,9 @@ namespace SELSARO.U8.Budget.BO
             }
             set
             {
+                int i = Dictionary.Contains(key) ? Values.IndexOf(Dictionary[key]) : -1;
                 Dictionary[key] = value;
+                if (i >= 0) Values[i] = value; else Values.Add(value);
             }
         }
 
@@ -203,10 +205,10 @@ namespace SELSARO.U8.Budget.BO
         {
             foreach(AccountPeriodMapData item in Values)
             {
-                // Matches by the budget date range, not the control range. Dates are parsed on
+                // Matches by the control date range. Dates are parsed on
                 // every pass with the current culture, and the first match in insertion order
                 // wins.
-                if(item.BGAccID==budgetAccID && item.CtrlAccID==ctrlAccID && Convert.ToDateTime(ctrlDate)>=Convert.ToDateTime(item.BGDateBegin) && Convert.ToDateTime(ctrlDate)<=Convert.ToDateTime(item.BGDateEnd))
+                if(item.BGAccID==budgetAccID && item.CtrlAccID==ctrlAccID && Convert.ToDateTime(ctrlDate)>=Convert.ToDateTime(item.CtrlDateBegin) && Convert.ToDateTime(ctrlDate)<=Convert.ToDateTime(item.CtrlDateEnd))
                 {
                     return item;
                 }
@@ -301,8 +303,8 @@ namespace SELSARO.U8.Budget.BO
             foreach (AccountPeriodMapData item in Values)
             {
                 // Filters only on the control account, so one control date can return several
-                // budget-account mappings. It also tests against the budget date range.
-                if (item.CtrlAccID == ctrlAccID && Convert.ToDateTime(ctrlDate) >= Convert.ToDateTime(item.BGDateBegin) && Convert.ToDateTime(ctrlDate) <= Convert.ToDateTime(item.BGDateEnd))
+                // budget-account mappings. It tests against the control date range.
+                if (item.CtrlAccID == ctrlAccID && Convert.ToDateTime(ctrlDate) >= Convert.ToDateTime(item.CtrlDateBegin) && Convert.ToDateTime(ctrlDate) <= Convert.ToDateTime(item.CtrlDateEnd))
                 {
                     result.Add (item);
                 }
