@@ -183,9 +183,11 @@ namespace SELSARO.U8.Budget.BO.Alert
             }
             set
             {
-                // The indexer setter updates only the dictionary, so GetXml still writes the old
-                // object from the list.
+                // The indexer setter keeps the ordered list in step with the dictionary: an
+                // existing entry is replaced in place, a new one is appended.
+                int i = Dictionary.Contains(sAlertID) ? _formulas.IndexOf(Dictionary[sAlertID]) : -1;
                 Dictionary[sAlertID] = value;
+                if (i >= 0) _formulas[i] = value; else _formulas.Add(value);
             }
         }
         public int Count
