@@ -162,6 +162,9 @@ namespace SELSARO.U8.Budget.BO
             FilterCondition.SetAttribute("PeriodType", System.Convert.ToString(this.PeriodType));
             FilterCondition.SetAttribute("PeriodStart", System.Convert.ToString(this.PeriodStart));
             FilterCondition.SetAttribute("PeriodEnd", System.Convert.ToString(this.PeriodEnd));
+            FilterCondition.SetAttribute("ConditionExpression", this.ConditionExpression);
+            FilterCondition.SetAttribute("ConditionExpressionShow", this.ConditionExpressionShow);
+            FilterCondition.SetAttribute("ConditionExpressionSql", this.ConditionExpressionSql);
 
             #region VarianceAnalysis
             #region 取出分析元素，加入到xml
@@ -214,6 +217,12 @@ namespace SELSARO.U8.Budget.BO
             this.PeriodStart = pStart;
             this.PeriodEnd = pEnd;
             this.VarianceAnalysis = privarianceAnalysis;
+            if (FilterCondition.Attributes["ConditionExpression"] != null)
+                this.ConditionExpression = FilterCondition.Attributes["ConditionExpression"].Value;
+            if (FilterCondition.Attributes["ConditionExpressionShow"] != null)
+                this.ConditionExpressionShow = FilterCondition.Attributes["ConditionExpressionShow"].Value;
+            if (FilterCondition.Attributes["ConditionExpressionSql"] != null)
+                this.ConditionExpressionSql = FilterCondition.Attributes["ConditionExpressionSql"].Value;
 
             #region  TargetColumns
             XmlNode FormConstitute = formNode.SelectSingleNode("Constitute");
