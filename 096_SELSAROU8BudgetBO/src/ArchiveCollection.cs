@@ -74,7 +74,12 @@ namespace SELSARO.U8.Budget.BO
 		public Archive this[string key]
 		{
 			get { return (Archive)Dictionary[key]; }
-			set { Dictionary[key] = value; }
+			set
+			{
+				int i = Dictionary.Contains(key) ? Values.IndexOf(Dictionary[key]) : -1;
+				Dictionary[key] = value;
+				if (i >= 0) Values[i] = value; else Values.Add(value);
+			}
 		}
 
 		public Archive this[int index]
