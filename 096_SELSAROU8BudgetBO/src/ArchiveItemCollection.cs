@@ -177,7 +177,12 @@ namespace SELSARO.U8.Budget.BO
         public ArchiveItem this[string key]
         {
             get { return (ArchiveItem)Dictionary[key]; }
-            set { Dictionary[key] = value; }
+            set
+            {
+                int i = Dictionary.Contains(key) ? Values.IndexOf(Dictionary[key]) : -1;
+                Dictionary[key] = value;
+                if (i >= 0) Values[i] = value; else Values.Add(value);
+            }
         }
 
         public int Count
