@@ -92,7 +92,9 @@ namespace SELSARO.U8.Budget.BO
 		{
 			set
 			{
+				int i=Dictionary.Contains(uid) ? Values.IndexOf(Dictionary[uid]) : -1;
 				Dictionary[uid] = value;
+				if(i>=0) Values[i]=value; else Values.Add(value);
 			}
 			get
 			{
