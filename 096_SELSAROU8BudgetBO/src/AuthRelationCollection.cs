@@ -99,9 +99,11 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
-				// This setter changes only the dictionary, so the list and enumeration keep the
-				// old object for that key.
+				// The list entry of the old object for that key is replaced in place; a new key
+				// appends to the list.
+				int idx = Dictionary.Contains(RelAuthID) ? Values.IndexOf(Dictionary[RelAuthID]) : -1;
 				Dictionary[RelAuthID]=value;
+				if (idx >= 0) Values[idx] = value; else Values.Add(value);
 			}
 		}
 		public AuthRelation this[int i]
@@ -114,9 +116,10 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
-				// This setter changes only the list, so lookup by RelAuthID keeps returning the
-				// old object.
+				// Replaces the list entry and moves the dictionary entry to the new RelAuthID.
+				Dictionary.Remove(((AuthRelation)mValues[i]).RelAuthID);
 				mValues[i] = value;
+				Dictionary[value.RelAuthID] = value;
 			}
 		}
 		/// <summary>
