@@ -61,9 +61,13 @@ namespace SELSARO.U8.Budget.BO
         public BudgetAccount this[string accountid]
         {
             get { return (BudgetAccount)Dictionary[accountid]; }
-            // This setter changes only the dictionary entry, not Values, so Count and enumeration
-            // can then disagree with what the indexer returns.
-            set { Dictionary[accountid] = value; }
+            // This setter changes the dictionary entry and keeps Values in step with it.
+            set
+            {
+                int i = Dictionary.Contains(accountid) ? Values.IndexOf(Dictionary[accountid]) : -1;
+                Dictionary[accountid] = value;
+                if (i >= 0) Values[i] = value; else Values.Add(value);
+            }
         }
         public int Count
         {
