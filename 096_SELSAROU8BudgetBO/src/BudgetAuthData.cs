@@ -48,10 +48,10 @@ namespace SELSARO.U8.Budget.BO
             {
                 ArrayList arrauth = new ArrayList();
                 IBudgetAuthDataTable table;
-                // The merged table is read only when both the user and role tables have rows. If
-                // either has no rows, the keys come from AuthRelations instead. Either table being
-                // null throws here.
-                if (userauthdata.Rows.Count > 0 && userroleauthdata.Rows.Count > 0)
+                // The merged table is read when either the user or role table has rows. If
+                // neither has rows, the keys come from AuthRelations instead. A null table
+                // throws here unless the user table already has rows.
+                if (userauthdata.Rows.Count > 0 || userroleauthdata.Rows.Count > 0)
                 {
                     // Rows whose four auth keys match are collapsed before scanning, so each key
                     // combination is read once.
