@@ -57,8 +57,13 @@ namespace SELSARO.U8.Budget.BO.BudgetControl
 		public OverBudgetAuditEntity this[string accountid]
 		{
 			get{return (OverBudgetAuditEntity)Dictionary[accountid];}
-			// The setter updates only the dictionary; enumeration still returns the old entity.
-			set{Dictionary[accountid] = value;}
+			// The setter replaces an existing entity in place in the ordered list, or appends a new one.
+			set
+			{
+				int i = Dictionary.Contains(accountid) ? Values.IndexOf(Dictionary[accountid]) : -1;
+				Dictionary[accountid] = value;
+				if(i >= 0) Values[i] = value; else Values.Add(value);
+			}
 		}
 
 
