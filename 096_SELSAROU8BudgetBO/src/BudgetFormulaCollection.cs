@@ -175,7 +175,7 @@ namespace SELSARO.U8.Budget.BO
 				System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
 				xmlDoc.LoadXml("<BudgetFormulas></BudgetFormulas>");
 				XmlElement xmlBudgetFormulas  = xmlDoc.DocumentElement;	
-				// Each property has ToString called on it, so a null string property throws here.
+				// Most properties have ToString called on them, so a null in one of those throws here.
 				// The PKID, code and expression fields have no default value.
 				foreach(BudgetFormula obj in this.Values)
 				{
@@ -281,10 +281,13 @@ namespace SELSARO.U8.Budget.BO
 					xmlNode.InnerText = obj.Expr.ToString();
 					xmlBudgetFormula.AppendChild(xmlNode);
 					xmlNode = null;
-					xmlNode = xmlDoc.CreateElement("TmpTableName");
-					xmlNode.InnerText = obj.TmpTableName.ToString();
-					xmlBudgetFormula.AppendChild(xmlNode);
-					xmlNode = null;
+					if (obj.TmpTableName != null)
+					{
+						xmlNode = xmlDoc.CreateElement("TmpTableName");
+						xmlNode.InnerText = obj.TmpTableName.ToString();
+						xmlBudgetFormula.AppendChild(xmlNode);
+						xmlNode = null;
+					}
 					
 
 					xmlNode = xmlDoc.CreateElement("Stamp");
