@@ -74,8 +74,8 @@ namespace SELSARO.U8.Budget.BO
 			return this.Dictionary.Contains(index);
 		}
 		/// <summary>
-		/// Set writes only the dictionary, so enumeration through Values does not see a replacement
-		/// made here.
+		/// Set writes both stores; a replacement keeps the entry's place in Values, and a new
+		/// index is appended.
 		/// </summary>
 		public BudgetFormulaParse this[int index]
 		{
@@ -85,7 +85,16 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
+				int i = this.Dictionary.Contains(index) ? this.Values.IndexOf(this.Dictionary[index]) : -1;
 				this.Dictionary[index]= value;
+				if(i >= 0)
+				{
+					this.Values[i]= value;
+				}
+				else
+				{
+					this.Values.Add(value);
+				}
 			}
 		}			
 		public int Count
@@ -122,7 +131,7 @@ namespace SELSARO.U8.Budget.BO
                 obj = new BudgetFormulaParse();
                 // Index must parse as Int16. Text like "abc" or "40000" throws a FormatException
                 // or an OverflowException.
-                obj.Index = System.Convert.ToInt16(childNode.SelectSingleNode("Index").InnerText);//索引
+                obj.Index = System.Convert.ToInt16((childNode.SelectSingleNode("Index") ?? childNode.SelectSingleNode("PKID")).InnerText);//索引
 				obj.Expr = System.Convert.ToString(childNode.SelectSingleNode("Expr").InnerText);//表达式
 				obj.Version = System.Convert.ToString(childNode.SelectSingleNode("Version").InnerText);//版本
                 obj.Item = System.Convert.ToString(childNode.SelectSingleNode("Item").InnerText);//预算项目
