@@ -291,9 +291,11 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
-				// This setter writes only the keyed dictionary. Enumeration and GetXml read the
-				// Values list.
+				// This setter writes the keyed dictionary and keeps the Values list in step, which
+				// enumeration and GetXml read.
+				int idx = Dictionary.Contains( itemCodeTargetGroup ) ? Values.IndexOf( Dictionary[ itemCodeTargetGroup ] ) : -1;
 				Dictionary[ itemCodeTargetGroup ] = value ;
+				if (idx >= 0) Values[idx] = value; else Values.Add(value);
 			}
 		}
 
@@ -977,8 +979,10 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
-				// Updates the dictionary only. The int indexer and GetXml read the Values list.
+				// Updates the dictionary and the Values list, which the int indexer and GetXml read.
+				int idx = Dictionary.Contains( key ) ? Values.IndexOf( Dictionary[ key ] ) : -1;
 				Dictionary[ key ] = value ;
+				if (idx >= 0) Values[idx] = value; else Values.Add(value);
 			}
 		}
 		public WF_Keyword this[int index ]
@@ -1305,7 +1309,9 @@ namespace SELSARO.U8.Budget.BO.MakingData
 			}
 			set
 			{
+				int idx = Dictionary.Contains(hypDataKey) ? items.IndexOf(Dictionary[hypDataKey]) : -1;
 				Dictionary[hypDataKey] = value;
+				if (idx >= 0) items[idx] = value; else items.Add(value);
 			}
 		}
 
