@@ -61,8 +61,13 @@ namespace SELSARO.U8.Budget.BO.CheckData
 		public CheckError this[string FormCode]
 		{
 			get{return (CheckError)Dictionary[FormCode];}
-			// The setter bypasses Values, so the new object is not written out by GetXml.
-			set{Dictionary[FormCode] = value;}
+			// The setter keeps Values in step, replacing an existing entry in place.
+			set
+			{
+				int index = Dictionary.Contains(FormCode) ? Values.IndexOf(Dictionary[FormCode]) : -1;
+				Dictionary[FormCode] = value;
+				if(index >= 0) Values[index] = value; else Values.Add(value);
+			}
 		}
 
 		public int Count
