@@ -85,10 +85,19 @@ namespace SELSARO.U8.Budget.BO.CheckData
             {
                 return ((CheckErrorByOrgan)Dictionary[OrganCode]);
             }
-            // Updates only the dictionary, so enumeration and GetXml keep the earlier object.
+            // Updates the dictionary and the ordered list, replacing an existing entry in place.
             set
             {
+                int index = Dictionary.Contains(OrganCode) ? Values.IndexOf(Dictionary[OrganCode]) : -1;
                 Dictionary[OrganCode] = value;
+                if (index >= 0)
+                {
+                    Values[index] = value;
+                }
+                else
+                {
+                    Values.Add(value);
+                }
             }
         }
 
