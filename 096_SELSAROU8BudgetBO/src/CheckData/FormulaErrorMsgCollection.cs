@@ -98,9 +98,11 @@ namespace SELSARO.U8.Budget.BO.CheckData
             }
             set
             {
-                // Replaces only the dictionary entry. Values and GetXml still hold the old
-                // message.
+                // Replaces the dictionary entry and the old message in Values at its position,
+                // or appends the message when the code is new.
+                int index = Dictionary.Contains(FormulaCode) ? Values.IndexOf(Dictionary[FormulaCode]) : -1;
                 Dictionary[FormulaCode] = value;
+                if (index >= 0) Values[index] = value; else Values.Add(value);
             }
         }
 
