@@ -81,9 +81,18 @@ namespace SELSARO.U8.Budget.BO
             }
             set
             {
-                // Setting by key updates only the dictionary, not Values, so GetXml, which reads
-                // Values, keeps writing the old entry.
+                // Setting by key updates both the dictionary and Values, so GetXml writes the
+                // current entry.
+                int index = Dictionary.Contains(objectkey) ? Values.IndexOf(Dictionary[objectkey]) : -1;
                 Dictionary[objectkey] = value;
+                if (index >= 0)
+                {
+                    Values[index] = value;
+                }
+                else
+                {
+                    Values.Add(value);
+                }
             }
         }
 
