@@ -150,8 +150,14 @@ namespace SELSARO.U8.Budget.BO
             doc.DocumentElement.AppendChild(values);
             foreach (DataRow row in this.Rows)
             {
+                if (row.RowState == DataRowState.Deleted)
+                {
+                    continue;
+                }
                 XmlElement item = doc.CreateElement("Item");
                 item.SetAttribute("Code", row[0].ToString());
+                item.SetAttribute("IsOwnerOrgan", ((ColumnDataRow)row).IsOwnerOrgan.ToString());
+                item.SetAttribute("Source", ((ColumnDataRow)row).Source.ToString());
                 // RowState is written, but values are always current ones and no Original
                 // attribute is emitted, so a read returns Modified rows with the current value as
                 // the original as well.
@@ -191,6 +197,7 @@ namespace SELSARO.U8.Budget.BO
                 columnNames.Add(nameNode.InnerText);
             }
             BuildTable(columnNames);
+            ClearIndex();
 
             XmlNodeList valueNodes = columnDataNode.SelectNodes("ColumnValues/Item");
             String state;
@@ -209,6 +216,11 @@ namespace SELSARO.U8.Budget.BO
                 if (ownerOrganNode != null)
                 { 
                     row.IsOwnerOrgan =Convert.ToBoolean( ownerOrganNode.Value);
+                }
+                XmlNode sourceNode = valueNode.Attributes["Source"];
+                if (sourceNode != null)
+                {
+                    row.Source = (BGEnum.SourceEnum)Enum.Parse(typeof(BGEnum.SourceEnum), sourceNode.Value);
                 }
                 row[0] = code;
                 // Cells map by position to columns 1..n; extra cells beyond the column count
