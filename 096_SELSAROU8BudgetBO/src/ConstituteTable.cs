@@ -98,9 +98,9 @@ namespace SELSARO.U8.Budget.BO
         public string GetXml()
         {
             DataSet ds = new DataSet();
-            // A DataTable can belong to only one DataSet, so this throws if the table is already
-            // in one, including on a second call.
-            ds.Tables.Add(this);
+            // A DataTable can belong to only one DataSet, so a copy is added to leave this table
+            // free of the temporary set.
+            ds.Tables.Add(this.Copy());
             return ds.GetXml();
         }
     }
