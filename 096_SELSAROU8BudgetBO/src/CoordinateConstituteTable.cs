@@ -47,12 +47,15 @@ namespace SELSARO.U8.Budget.BO
 
 		public void ReadXml(string xml)
 		{
-			// The table is put into a DataSet named CoordinateConstituteData; Tables.Add throws if
-			// it already belongs to another DataSet.
-			DataSet ds = new DataSet("CoordinateConstituteData");
-			ds.Tables.Add(this);
+			// The table is put into a DataSet named CoordinateConstituteData unless it already
+			// belongs to a DataSet, which is then reused.
+			if(this.DataSet == null)
+			{
+				DataSet ds = new DataSet("CoordinateConstituteData");
+				ds.Tables.Add(this);
+			}
 			StringReader sr = new StringReader(xml);
-			ds.ReadXml(sr);
+			this.DataSet.ReadXml(sr);
 		}
 
 		public string GetXml()
