@@ -147,8 +147,8 @@ namespace SELSARO.U8.Budget.BO
             XmlElement tableElement;
             XmlNode columnNode;
 
-            // Any null field throws when ToString is called on it, including AccountName, which
-            // the reader treats as optional.
+            // Any null field throws when ToString is called on it, except AccountName, which
+            // the reader treats as optional and is omitted when null.
             foreach (CtrlAccount obj in Values)
             {
                 tableElement = doc.CreateElement("CtrlAccount");
@@ -188,16 +188,18 @@ namespace SELSARO.U8.Budget.BO
                 columnNode = null;
 
                 columnNode = doc.CreateElement("IsGroupVer");
-                // bool.ToString writes "True" or "False", but ReadXml converts through Int32, so
-                // this output does not read back and throws on load.
-                columnNode.InnerText = obj.IsGroupVer.ToString();
+                // Written as "1" or "0" because ReadXml converts through Int32.
+                columnNode.InnerText = Convert.ToInt32(obj.IsGroupVer).ToString();
                 tableElement.AppendChild(columnNode);
                 columnNode = null;
 
-                columnNode = doc.CreateElement("AccountName");
-                columnNode.InnerText = obj.AccountName.ToString();
-                tableElement.AppendChild(columnNode);
-                columnNode = null;
+                if (obj.AccountName != null)
+                {
+                    columnNode = doc.CreateElement("AccountName");
+                    columnNode.InnerText = obj.AccountName.ToString();
+                    tableElement.AppendChild(columnNode);
+                    columnNode = null;
+                }
 
                 root.AppendChild(tableElement);
             }
