@@ -65,7 +65,10 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
-				this.Dictionary[accountid.ToUpper()+sysid.ToUpper()+pkid.ToUpper()]= value;
+				string key = accountid.ToUpper()+sysid.ToUpper()+pkid.ToUpper();
+				int i = this.Dictionary.Contains(key) ? this.Values.IndexOf(this.Dictionary[key]) : -1;
+				this.Dictionary[key]= value;
+				if(i >= 0) this.Values[i] = value; else this.Values.Add(value);
 			}
 		}			
 		public int Count
@@ -97,7 +100,7 @@ namespace SELSARO.U8.Budget.BO
 			{
 				obj = new CtrlAuditInfo();
 				obj.AccountId = System.Convert.ToString(childNode.SelectSingleNode("AccountId").InnerText);
-				obj.SysId = System.Convert.ToString(childNode.SelectSingleNode("SysId").InnerText);
+				obj.SysId = System.Convert.ToString((childNode.SelectSingleNode("SysId") ?? childNode.SelectSingleNode("SysID")).InnerText);
 				obj.PKID = System.Convert.ToString(childNode.SelectSingleNode("PKID").InnerText);
 				obj.AuditInfoXml = System.Convert.ToString(childNode.SelectSingleNode("AuditInfoXml").InnerText);
 				obj.Stamp = System.Convert.ToString(childNode.SelectSingleNode("Stamp").InnerText);
