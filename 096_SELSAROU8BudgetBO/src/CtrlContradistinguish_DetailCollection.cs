@@ -59,9 +59,14 @@ namespace SELSARO.U8.Budget.BO
         public CtrlContradistinguish_Detail this[string key]
         {
             get { return (CtrlContradistinguish_Detail)Dictionary[key]; }
-            // The indexer setter replaces only the dictionary entry. Values still holds the old
-            // object, so enumeration and XML output will not see the new one.
-            set { Dictionary[key] = value; }
+            // The indexer setter replaces the entry in both the dictionary and Values, so
+            // enumeration and XML output see the new object.
+            set
+            {
+                int i = Dictionary.Contains(key) ? Values.IndexOf(Dictionary[key]) : -1;
+                Dictionary[key] = value;
+                if (i >= 0) { Values[i] = value; } else { Values.Add(value); }
+            }
         }
         public int Count
         {
