@@ -124,7 +124,12 @@ namespace SELSARO.U8.Budget.BO
         public CtrlContradistinguish_Master this[string key]
         {
             get { return (CtrlContradistinguish_Master)Dictionary[key]; }
-            set { Dictionary[key] = value; }
+            set
+            {
+                int index = Dictionary.Contains(key) ? Values.IndexOf(Dictionary[key]) : -1;
+                Dictionary[key] = value;
+                if (index >= 0) { Values[index] = value; } else { Values.Add(value); }
+            }
         }
 
         /// <summary>
