@@ -64,17 +64,25 @@ namespace SELSARO.U8.Budget.BO
             }
             set
             {
-                // The setter writes only the dictionary. Replacing a row here leaves the old
-                // object in Values, so enumeration and GetXml still see the old row.
+                // The setter writes the dictionary and keeps Values in step: a replaced row takes
+                // the old row's place in Values, and a new key is appended.
+                int index = Dictionary.Contains(key) ? Values.IndexOf(Dictionary[key]) : -1;
                 Dictionary[key] = value;
+                if (index >= 0)
+                {
+                    Values[index] = value;
+                }
+                else
+                {
+                    Values.Add(value);
+                }
             }
         }
         public int Count
         {
             get
             {
-                // The count comes from the dictionary, which can differ from Values.Count after
-                // the indexer setter has been used.
+                // The count comes from the dictionary, which matches Values.Count.
                 return Dictionary.Count;
             }
         }
@@ -103,16 +111,17 @@ namespace SELSARO.U8.Budget.BO
                 item.CaliberCode2 = Convert.ToString(childElement.SelectSingleNode("CaliberCode2").InnerText);
                 item.CaliberKey3 = Convert.ToString(childElement.SelectSingleNode("CaliberKey3").InnerText);
                 item.CaliberCode3 = Convert.ToString(childElement.SelectSingleNode("CaliberCode3").InnerText);
-                // All twelve Period tags are read whatever the period count, so XML from GetXml,
-                // which writes only the start months of each block, fails on a Period tag that is
-                // absent. The name-suffixed tags GetXml adds are not read back.
+                // Each of the twelve Period tags is read when present. GetXml writes only the start
+                // months of each block, so absent Period tags are skipped. The name-suffixed tags
+                // GetXml adds are not read back.
                 for (int i = 1; i <= 12; i++)
                 {
-                    // An empty Period element skips that group and leaves the target group in
-                    // PeriodList untouched.
-                    if (Convert.ToString(childElement.SelectSingleNode("Period" + i.ToString()).InnerXml) != "")
+                    // An absent or empty Period element skips that group and leaves the target
+                    // group in PeriodList untouched.
+                    XmlNode periodNode = childElement.SelectSingleNode("Period" + i.ToString());
+                    if (periodNode != null && Convert.ToString(periodNode.InnerXml) != "")
                     {
-                        ((CtrlFactDatasTargetGroup)item.PeriodList[i - 1]).ReadXml(Convert.ToString(childElement.SelectSingleNode("Period" + i.ToString()).InnerXml));
+                        ((CtrlFactDatasTargetGroup)item.PeriodList[i - 1]).ReadXml(Convert.ToString(periodNode.InnerXml));
                     }
                 }
                 
