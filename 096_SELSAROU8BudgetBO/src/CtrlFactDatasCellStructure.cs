@@ -188,15 +188,18 @@ namespace SELSARO.U8.Budget.BO
             xmlDoc.LoadXml(strXml);
 
             XmlElement xmlElement = xmlDoc.DocumentElement;
-            // ItemName, the three caliber names and StartCtrl are not read back, although GetXml
-            // writes the names. After a round trip the names keep their previous values.
+            // StartCtrl is not read back, as GetXml does not write it.
             this.ItemCode = Convert.ToString(xmlElement.SelectSingleNode("ItemCode").InnerText);
+            this.ItemName = Convert.ToString(xmlElement.SelectSingleNode("ItemName").InnerText);
             this.TargetGroup = Convert.ToString(xmlElement.SelectSingleNode("TargetGroup").InnerText);
             this.Period = Convert.ToInt32(xmlElement.SelectSingleNode("Period").InnerText);
             this.AverageFunction = Convert.ToInt32(xmlElement.SelectSingleNode("AverageFunction").InnerText);
             this.CaliberCode1 = Convert.ToString(xmlElement.SelectSingleNode("CaliberCode1").InnerText);
             this.CaliberCode2 = Convert.ToString(xmlElement.SelectSingleNode("CaliberCode2").InnerText);
             this.CaliberCode3 = Convert.ToString(xmlElement.SelectSingleNode("CaliberCode3").InnerText);
+            this.CaliberCode1Name = Convert.ToString(xmlElement.SelectSingleNode("CaliberCode1Name").InnerText);
+            this.CaliberCode2Name = Convert.ToString(xmlElement.SelectSingleNode("CaliberCode2Name").InnerText);
+            this.CaliberCode3Name = Convert.ToString(xmlElement.SelectSingleNode("CaliberCode3Name").InnerText);
             // The details are read from the inner XML of the wrapper element, matching how GetXml
             // stores them there.
             this.CtrlFactDatasCellDetails.ReadXml(xmlElement.SelectSingleNode("CtrlFactDatasCellDetailsAll").InnerXml);
@@ -208,8 +211,7 @@ namespace SELSARO.U8.Budget.BO
         /// <returns></returns>
         public string GetXml()
         {
-            // All string fields start as null here, so ToString throws unless ItemName and every
-            // caliber code and name are set first.
+            // All string fields start as null here; an unset field is written as empty text.
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.LoadXml("<CtrlFactDatasCellStructure></CtrlFactDatasCellStructure>");
             XmlElement rootElement = xmlDoc.DocumentElement;
@@ -218,19 +220,19 @@ namespace SELSARO.U8.Budget.BO
 
             //指定预算项目编码
             element = xmlDoc.CreateElement("ItemCode");
-            element.InnerText = this.ItemCode.ToString();
+            element.InnerText = this.ItemCode ?? string.Empty;
             rootElement.AppendChild(element);
             element = null;
 
             //指定预算项目名称
             element = xmlDoc.CreateElement("ItemName");
-            element.InnerText = this.ItemName.ToString();
+            element.InnerText = this.ItemName ?? string.Empty;
             rootElement.AppendChild(element);
             element = null;
 
             //指定统计口径组 
             element = xmlDoc.CreateElement("TargetGroup");
-            element.InnerText = this.TargetGroup.ToString();
+            element.InnerText = this.TargetGroup ?? string.Empty;
             rootElement.AppendChild(element);
             element = null;
 
@@ -250,37 +252,37 @@ namespace SELSARO.U8.Budget.BO
 
             //指定口径值1
             element = xmlDoc.CreateElement("CaliberCode1");
-            element.InnerText = this.CaliberCode1.ToString();
+            element.InnerText = this.CaliberCode1 ?? string.Empty;
             rootElement.AppendChild(element);
             element = null;
 
             //指定口径值2
             element = xmlDoc.CreateElement("CaliberCode2");
-            element.InnerText = this.CaliberCode2.ToString();
+            element.InnerText = this.CaliberCode2 ?? string.Empty;
             rootElement.AppendChild(element);
             element = null;
 
             //指定口径值3
             element = xmlDoc.CreateElement("CaliberCode3");
-            element.InnerText = this.CaliberCode3.ToString();
+            element.InnerText = this.CaliberCode3 ?? string.Empty;
             rootElement.AppendChild(element);
             element = null;
 
             //指定口径值名称1
             element = xmlDoc.CreateElement("CaliberCode1Name");
-            element.InnerText = this.CaliberCode1Name.ToString();
+            element.InnerText = this.CaliberCode1Name ?? string.Empty;
             rootElement.AppendChild(element);
             element = null;
 
             //指定口径值名称2
             element = xmlDoc.CreateElement("CaliberCode2Name");
-            element.InnerText = this.CaliberCode2Name.ToString();
+            element.InnerText = this.CaliberCode2Name ?? string.Empty;
             rootElement.AppendChild(element);
             element = null;
 
             //指定口径值名称3
             element = xmlDoc.CreateElement("CaliberCode3Name");
-            element.InnerText = this.CaliberCode3Name.ToString();
+            element.InnerText = this.CaliberCode3Name ?? string.Empty;
             rootElement.AppendChild(element);
             element = null;
 
