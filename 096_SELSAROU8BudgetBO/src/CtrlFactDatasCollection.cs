@@ -85,14 +85,24 @@ namespace SELSARO.U8.Budget.BO
         public CtrlFactDatas this[string rowid]
         {
             get { return (CtrlFactDatas)Dictionary[rowid]; }
-            set { Dictionary[rowid] = value; }
+            set
+            {
+                int idx = Dictionary.Contains(rowid) ? Values.IndexOf(Dictionary[rowid]) : -1;
+                Dictionary[rowid] = value;
+                if (idx >= 0) Values[idx] = value; else Values.Add(value);
+            }
         }
 
         public CtrlFactDatas this[int i]
         {
             // Position follows the order in which items were added.
             get { return (CtrlFactDatas)Values[i]; }
-            set { Values[i] = value; }
+            set
+            {
+                Dictionary.Remove(((CtrlFactDatas)Values[i]).RowID);
+                Values[i] = value;
+                Dictionary[value.RowID] = value;
+            }
         }
 
         /// <summary>
