@@ -65,9 +65,11 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
-				// Writes only to the dictionary. The int indexer, enumeration and GetXml keep the
-				// old object.
+				// Writes to the dictionary and to Values, replacing an existing object in place
+				// or appending a new one.
+				int i = Dictionary.Contains(id) ? Values.IndexOf(Dictionary[ id ]) : -1;
 				Dictionary[ id ] = value;
+				if(i >= 0) Values[i] = value; else Values.Add(value);
 			}
 		}
 
@@ -112,19 +114,24 @@ namespace SELSARO.U8.Budget.BO
 				obj.OrganCode=Convert.ToString(node.SelectSingleNode("OrganCode").InnerText);
 				obj.UserID=Convert.ToString(node.SelectSingleNode("UserID").InnerText);
 				obj.UserName=Convert.ToString(node.SelectSingleNode("UserName").InnerText);
-				// Flags are read as numbers, where 0 means false and any other value means true.
-				// GetXml writes "True"/"False", which Convert.ToInt16 cannot parse, so its output
-				// does not load back here.
-				obj.Group=Convert.ToBoolean(Convert.ToInt16(node.SelectSingleNode("Group").InnerText));
-				obj.Email=Convert.ToBoolean(Convert.ToInt16(node.SelectSingleNode("Email").InnerText));
-				obj.Note=Convert.ToBoolean(Convert.ToInt16(node.SelectSingleNode("Note").InnerText));
-				obj.Portal=Convert.ToBoolean(Convert.ToInt16(node.SelectSingleNode("Portal").InnerText));
+				// Flags are read as numbers, where 0 means false and any other value means true,
+				// or as the "True"/"False" text that GetXml writes.
+				obj.Group=ReadFlag(node.SelectSingleNode("Group").InnerText);
+				obj.Email=ReadFlag(node.SelectSingleNode("Email").InnerText);
+				obj.Note=ReadFlag(node.SelectSingleNode("Note").InnerText);
+				obj.Portal=ReadFlag(node.SelectSingleNode("Portal").InnerText);
 				obj.WaitAuditInfo=Convert.ToString(node.SelectSingleNode("WaitAuditInfo").InnerText);
 				obj.AuditInfo=Convert.ToString(node.SelectSingleNode("AuditInfo").InnerText);
 				obj.AssignMode=Convert.ToInt16(node.SelectSingleNode("AssignMode").InnerText);
 				Add(obj);
 				obj=null;
 			}
+		}
+
+		private static bool ReadFlag(string text)
+		{
+			bool b;
+			return bool.TryParse(text, out b) ? b : Convert.ToBoolean(Convert.ToInt16(text));
 		}
 
 		public string GetXml()
@@ -137,8 +144,7 @@ namespace SELSARO.U8.Budget.BO
 			foreach(CtrlInfoPassData obj in Values)
 			{
 				XmlElement subRoot= doc.CreateElement("CtrlInfoPassData");
-				// UserName is not written. Reading requires it, so a round trip through GetXml
-				// fails on a missing element.
+				// Every element that ReadXml requires is written, including UserName.
 				XmlNode node=doc.CreateElement("ID");
 				node.InnerText=obj.ID.ToString();
 				subRoot.AppendChild(node);
@@ -159,6 +165,10 @@ namespace SELSARO.U8.Budget.BO
 				node.InnerText=obj.UserID.ToString();
 				subRoot.AppendChild(node);
 				node=null;
+				node=doc.CreateElement("UserName");
+				node.InnerText=obj.UserName ?? string.Empty;
+				subRoot.AppendChild(node);
+				node=null;
 				node=doc.CreateElement("Group");
 				node.InnerText=obj.Group.ToString();
 				subRoot.AppendChild(node);
@@ -176,11 +186,11 @@ namespace SELSARO.U8.Budget.BO
 				subRoot.AppendChild(node);
 				node=null;
 				node=doc.CreateElement("WaitAuditInfo");
-				node.InnerText=obj.WaitAuditInfo.ToString();
+				node.InnerText=obj.WaitAuditInfo ?? string.Empty;
 				subRoot.AppendChild(node);
 				node=null;
 				node=doc.CreateElement("AuditInfo");
-				node.InnerText=obj.AuditInfo.ToString();
+				node.InnerText=obj.AuditInfo ?? string.Empty;
 				subRoot.AppendChild(node);
 				node=null;
 				node=doc.CreateElement("AssignMode");
