@@ -66,7 +66,12 @@ namespace SELSARO.U8.Budget.BO
 		public CtrlObject this[string sysid]
 		{
 			get{return (CtrlObject)Dictionary[sysid];}
-			set{Dictionary[sysid] = value;}
+			set
+			{
+				int i = Dictionary.Contains(sysid) ? Values.IndexOf(Dictionary[sysid]) : -1;
+				Dictionary[sysid] = value;
+				if(i >= 0) Values[i] = value; else Values.Add(value);
+			}
 		}
 
 
