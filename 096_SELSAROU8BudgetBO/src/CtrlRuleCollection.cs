@@ -117,9 +117,14 @@ namespace SELSARO.U8.Budget.BO
         public CtrlRule this[string id]
         {
             get{return (CtrlRule) Dictionary[id];}
-            // The setter replaces only the dictionary entry, not the ordered list. After a set,
-            // enumeration and int indexing still return the old object.
-            set { Dictionary[id] = value; }
+            // The setter replaces the dictionary entry and the matching list entry in place, or
+            // appends to the list when the id is new.
+            set
+            {
+                int index = Dictionary.Contains(id) ? Values.IndexOf(Dictionary[id]) : -1;
+                Dictionary[id] = value;
+                if (index >= 0) { Values[index] = value; } else { Values.Add(value); }
+            }
         }
 
         /// <summary>
@@ -140,7 +145,7 @@ namespace SELSARO.U8.Budget.BO
             get
             {
                 // Counts the dictionary. This matches the list only while all changes go through
-                // Add, Remove and Clear.
+                // Add, Remove, Clear and the string indexer.
                 return Dictionary.Count;
             }
         }
