@@ -85,7 +85,12 @@ namespace SELSARO.U8.Budget.BO
 		public CtrlRulePara this[string id]
 		{
 			get{return (CtrlRulePara)Dictionary[id];}
-			set{ Dictionary[id] = value ;}
+			set
+			{
+				int i = Dictionary.Contains(id) ? Values.IndexOf(Dictionary[id]) : -1;
+				Dictionary[id] = value ;
+				if(i >= 0) Values[i] = value; else Values.Add(value);
+			}
 		}
 		/// <summary>
 		/// index accessor for collection
@@ -145,7 +150,8 @@ namespace SELSARO.U8.Budget.BO
 				tempCtrlRulePara.CaliberKey3 = Convert.ToString(node.SelectSingleNode("CaliberKey3").InnerText);
 				// The detail block is handed on as inner XML, so its own reader parses it from a
 				// fresh string.
-				tempCtrlRulePara.CtrlRulesDetail.ReadXml(node.SelectSingleNode("CtrlRulesDetail").InnerXml);
+				XmlNode detailNode = node.SelectSingleNode("CtrlRulesDetailAll") ?? node.SelectSingleNode("CtrlRulesDetail");
+				tempCtrlRulePara.CtrlRulesDetail.ReadXml(detailNode.InnerXml);
 				tempCtrlRulePara.Stamp = Convert.ToString(node.SelectSingleNode("Stamp").InnerText);
 
 				// Goes through Add, so a repeated ID in the XML throws partway through the read.
