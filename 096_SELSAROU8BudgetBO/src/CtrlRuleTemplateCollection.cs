@@ -90,7 +90,13 @@ namespace SELSARO.U8.Budget.BO
         {
             // Returns null when the pair is absent.
             get { return (CtrlRuleTemplate)Dictionary[itemgroupcode + "#" + targetGroupCode]; }
-            set { Dictionary[itemgroupcode + "#" + targetGroupCode] = value; }
+            set
+            {
+                string key = itemgroupcode + "#" + targetGroupCode;
+                int i = Dictionary.Contains(key) ? Values.IndexOf(Dictionary[key]) : -1;
+                Dictionary[key] = value;
+                if (i >= 0) Values[i] = value; else Values.Add(value);
+            }
         }
 
         /// <summary>
