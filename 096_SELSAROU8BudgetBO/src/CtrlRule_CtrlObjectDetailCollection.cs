@@ -68,18 +68,27 @@ namespace SELSARO.U8.Budget.BO
         }
 
         /// <summary>
-        /// The setter replaces only the dictionary entry; Values keeps the old object, so
-        /// enumeration and GetXml still see it.
+        /// The setter replaces the dictionary entry and the matching item in Values, keeping
+        /// its position.
         /// </summary>
-        public CtrlObject this[string accountid, string sysid]
+        public CtrlRule_CtrlObjectDetail this[string accountid, string sysid]
         {
             get
             {
-                return (CtrlObject)this.Dictionary[(accountid + sysid)];
+                return (CtrlRule_CtrlObjectDetail)this.Dictionary[(accountid + sysid)];
             }
             set
             {
+                int index = this.Dictionary.Contains((accountid + sysid)) ? this.Values.IndexOf(this.Dictionary[(accountid + sysid)]) : -1;
                 this.Dictionary[(accountid + sysid)] = value;
+                if (index >= 0)
+                {
+                    this.Values[index] = value;
+                }
+                else
+                {
+                    this.Values.Add(value);
+                }
             }
         }
 
@@ -101,7 +110,7 @@ namespace SELSARO.U8.Budget.BO
         /// <summary>
         /// Appends to the current contents without clearing, so reading twice or reading a
         /// duplicate key throws. Each child must have all five elements or SelectSingleNode returns
-        /// null and InnerText throws. IsStart is written by GetXml but never read back.
+        /// null and InnerText throws. IsStart is read back when the element is present.
         /// </summary>
         public void ReadXml(string strXml)
         {
@@ -117,6 +126,11 @@ namespace SELSARO.U8.Budget.BO
                 todo.CtrlRuleId = Convert.ToString(item.SelectSingleNode("CtrlRuleId").InnerText);
                 todo.Stamp = Convert.ToString(item.SelectSingleNode("Stamp").InnerText);
                 todo.Name = Convert.ToString(item.SelectSingleNode("Name").InnerText);
+                XmlNode isStartNode = item.SelectSingleNode("IsStart");
+                if (isStartNode != null)
+                {
+                    todo.IsStart = Convert.ToBoolean(isStartNode.InnerText);
+                }
 
                 this.Add(todo);
                 todo = null;
