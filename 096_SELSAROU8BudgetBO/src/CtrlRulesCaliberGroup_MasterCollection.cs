@@ -56,7 +56,7 @@ namespace SELSARO.U8.Budget.BO
 			return this.Dictionary.Contains(code);
 		}
 		/// <summary>
-		/// Set writes only the dictionary, so enumeration through Values does not reflect it.
+		/// Set writes both the dictionary and Values, replacing an existing entry in place.
 		/// </summary>
 		public CtrlRulesCaliberGroup_Master this[string code]
 		{
@@ -66,7 +66,9 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
+				int i = this.Dictionary.Contains(code) ? this.Values.IndexOf(this.Dictionary[code]) : -1;
 				this.Dictionary[code]= value;
+				if(i >= 0) this.Values[i] = value; else this.Values.Add(value);
 			}
 		}			
 		public int Count
