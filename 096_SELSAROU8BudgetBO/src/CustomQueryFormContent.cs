@@ -91,8 +91,8 @@ namespace SELSARO.U8.Budget.BO
         protected override void ReadOrtherXmlData(XmlNode formNode)
         {
             // FilterCondition and its five attributes must exist; a missing one gives a null and
-            // throws. ConditionExpressionShow and ConditionExpressionSql are not read back and
-            // keep their current values.
+            // throws. ConditionExpressionShow is read back when present; ConditionExpressionSql is
+            // not read back and keeps its current value.
             XmlNode nodeOtherInfo = formNode.SelectSingleNode("FilterCondition");
             string versionCode = nodeOtherInfo.Attributes["VersionCode"].Value;
             BGEnum.PeriodType periodType = BGEnum.ToPeriodType(nodeOtherInfo.Attributes["PeriodType"].Value);
@@ -106,6 +106,9 @@ namespace SELSARO.U8.Budget.BO
             PeriodStart = periodStart;
             PeriodEnd = periodEnd;
             ConditionExpression = conditionExpression;
+            XmlAttribute attrShow = nodeOtherInfo.Attributes["ConditionExpressionShow"];
+            if (attrShow != null)
+                ConditionExpressionShow = attrShow.Value;
         }
     }
 }
