@@ -104,9 +104,18 @@ namespace SELSARO.U8.Budget.BO
             }
             set
             {
-                // Setting by key replaces only the dictionary entry. Values still holds the old
-                // object, so enumeration and GetXml show the old value.
+                // Setting by key replaces the dictionary entry and the object at the same place in
+                // Values; a new key is appended to Values.
+                int i = Dictionary.Contains(key) ? Values.IndexOf(Dictionary[key]) : -1;
                 Dictionary[key] = value;
+                if (i >= 0)
+                {
+                    Values[i] = value;
+                }
+                else
+                {
+                    Values.Add(value);
+                }
             }
         }
 
@@ -118,8 +127,8 @@ namespace SELSARO.U8.Budget.BO
         {
             get
             {
-                // The count comes from the dictionary. It can differ from Values if the two stores
-                // get out of step.
+                // The count comes from the dictionary, which Add, Remove, Clear and the indexer
+                // keep in step with Values.
                 return Dictionary.Count;
             }
         }
