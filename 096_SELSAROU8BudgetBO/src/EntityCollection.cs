@@ -93,7 +93,12 @@ namespace SELSARO.U8.Budget.BO
 		// Gives null for an unknown key, because Hashtable-backed dictionaries return null rather
 		// than throwing.
 		get{return (T)Dictionary[key];}
-		set{ Dictionary[key] = value ;}
+		set
+		{
+			int i = Dictionary.Contains(key) ? Values.IndexOf(Dictionary[key]) : -1;
+			Dictionary[key] = value ;
+			if(i >= 0) Values[i] = value; else Values.Add(value);
+		}
 	}
 	/// <summary>
 	/// index accessor for collection
