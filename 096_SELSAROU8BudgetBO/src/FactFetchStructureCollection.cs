@@ -101,9 +101,17 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
-				// Writes only the dictionary; enumeration over Values still returns the old
-				// object.
+				// Keeps Values in step: the old object is replaced in place, a new key is appended.
+				int i = this.Dictionary.Contains(pkid) ? this.Values.IndexOf(this.Dictionary[pkid]) : -1;
 				this.Dictionary[pkid] = value;
+				if(i >= 0)
+				{
+					this.Values[i] = value;
+				}
+				else
+				{
+					this.Values.Add(value);
+				}
 			}
 		}
 
