@@ -69,16 +69,27 @@ namespace SELSARO.U8.Budget.BO
 		public FactFormula this[string pkid]
 		{
 			get{return (FactFormula)Dictionary[pkid];}
-			// The setter writes only the dictionary. Values keeps the old object, so enumeration
-			// and GetXml do not see the replacement.
-			set{Dictionary[pkid] = value;}
+			// The setter writes the dictionary and puts the new object in Values, in place of the
+			// old one or at the end, so enumeration and GetXml see it.
+			set
+			{
+				int i = Dictionary.Contains(pkid) ? Values.IndexOf(Dictionary[pkid]) : -1;
+				Dictionary[pkid] = value;
+				if(i >= 0)
+				{
+					Values[i] = value;
+				}
+				else
+				{
+					Values.Add(value);
+				}
+			}
 		}
 
 
 		public int Count
 		{
-			// Count reads the dictionary and can differ from Values after the indexer setter is
-			// used.
+			// Count reads the dictionary, which holds the same formulas as Values.
 			get{return Dictionary.Count;}
 		}
 
