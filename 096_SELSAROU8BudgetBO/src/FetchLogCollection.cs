@@ -89,8 +89,17 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
-				// Updates only the dictionary; the list and enumeration keep the previous object.
+				// Updates the dictionary and keeps the list in step, in place for an existing key.
+				int i = Dictionary.Contains(flid) ? Values.IndexOf(Dictionary[flid]) : -1;
 				Dictionary[flid]=value;
+				if (i >= 0)
+				{
+					Values[i] = value;
+				}
+				else
+				{
+					Values.Add(value);
+				}
 			}
 		}
 		/// <summary>
