@@ -75,11 +75,20 @@ namespace SELSARO.U8.Budget.BO
             {
                 return ((Genre)Dictionary[genrecode]);
             }
-            // Replaces only the dictionary entry and leaves the ordered list untouched, so
-            // enumeration and GetXml still return the old object.
+            // Replaces the dictionary entry and the matching item in the ordered list, or appends
+            // to the list when the code is new.
             set
             {
+                int i = Dictionary.Contains(genrecode) ? Values.IndexOf(Dictionary[genrecode]) : -1;
                 Dictionary[genrecode] = value;
+                if (i >= 0)
+                {
+                    Values[i] = value;
+                }
+                else
+                {
+                    Values.Add(value);
+                }
             }
         }
 
