@@ -81,8 +81,8 @@ namespace SELSARO.U8.Budget.BO
 
 
         /// <summary>
-        /// The setter writes only the dictionary, so Values and GetXml keep the previous group and
-        /// skip the admin rule in Add.
+        /// The setter replaces the stored group in place in both the dictionary and Values, and
+        /// skips the admin rule in Add.
         /// </summary>
         public Group this[string groupid]
         {
@@ -92,7 +92,16 @@ namespace SELSARO.U8.Budget.BO
             }
             set
             {
+                int i = this.Dictionary.Contains(groupid) ? this.Values.IndexOf(this.Dictionary[groupid]) : -1;
                 this.Dictionary[groupid] = value;
+                if (i >= 0)
+                {
+                    this.Values[i] = value;
+                }
+                else
+                {
+                    this.Values.Add(value);
+                }
             }
         }
 
