@@ -98,7 +98,16 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
+				int i = this.Dictionary.Contains(hypcode) ? this.Values.IndexOf(this.Dictionary[hypcode]) : -1;
 				this.Dictionary[hypcode] = value;
+				if(i >= 0)
+				{
+					this.Values[i] = value;
+				}
+				else
+				{
+					this.Values.Add(value);
+				}
 			}
 		}
 
