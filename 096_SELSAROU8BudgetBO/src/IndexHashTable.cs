@@ -33,6 +33,23 @@ namespace SELSARO.U8.Budget.BO
             keys.Add(key);
         }
 
+        public override object this[object key]
+        {
+            get
+            {
+                return base[key];
+            }
+            set
+            {
+                bool isNew = !base.ContainsKey(key);
+                base[key] = value;
+                if (isNew)
+                {
+                    keys.Add(key);
+                }
+            }
+        }
+
         public override void Clear()
         {
             base.Clear();
