@@ -33,10 +33,12 @@ namespace SELSARO.U8.Budget.BO
 		public string GetXml()
 		{
 			DataSet ds = new DataSet("Data");
-			// A DataTable can belong to one DataSet only, so calling GetXml again, or ReadXml
-			// after it, throws on this Add.
+			// A DataTable can belong to one DataSet only, so it is removed again once the XML
+			// has been produced.
 			ds.Tables.Add(this);
-            return ds.GetXml();
+            string xml = ds.GetXml();
+			ds.Tables.Remove(this);
+			return xml;
 		}
 		/// <summary>
 		/// 读入数据集合的XML
@@ -54,7 +56,14 @@ namespace SELSARO.U8.Budget.BO
 			settings.XmlResolver = null;
 			// Rows are appended to the existing ones; columns are matched by the constant names
 			// above.
-			ds.ReadXml(XmlReader.Create(reader, settings));
+			try
+			{
+				ds.ReadXml(XmlReader.Create(reader, settings));
+			}
+			finally
+			{
+				ds.Tables.Remove(this);
+			}
 		}
 	}
 }
