@@ -77,11 +77,13 @@ namespace SELSARO.U8.Budget.BO
 			{
 				return (IoItem)Dictionary[itemcode];
 			}
-			// Writes only the dictionary. The list keeps any old object under that code, and a new
-			// code never appears in enumeration or GetXml.
+			// Writes the dictionary and keeps the list in step: any old object under that code is
+			// replaced in place, and a new code is appended.
 			set
 			{
+				int i = Dictionary.Contains(itemcode) ? Values.IndexOf(Dictionary[itemcode]) : -1;
 				Dictionary[itemcode] = value;
+				if (i >= 0) Values[i] = value; else Values.Add(value);
 			}
 		}
 		public IoItem this[int index] 
@@ -90,10 +92,11 @@ namespace SELSARO.U8.Budget.BO
 			{
 				return (IoItem)Values[index];
 			}
-			// The list slot is replaced, but the dictionary entry for the old item's code stays,
-			// so both codes then resolve.
+			// The list slot is replaced, and the dictionary entry for the old item's code is
+			// dropped before the new code is stored.
 			set
 			{
+				Dictionary.Remove(((IoItem)Values[index]).strcode);
 				Values[index] = value;
 				Dictionary[value.strcode] = value;
 			}
