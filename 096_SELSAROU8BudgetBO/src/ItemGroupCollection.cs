@@ -66,8 +66,7 @@ namespace SELSARO.U8.Budget.BO
 		}
 
         /// <summary>
-        /// The setter changes only the keyed store, so Values, the int indexer and GetXml do not
-        /// see the change.
+        /// The setter updates both the keyed store and Values, replacing an existing group in place.
         /// </summary>
         public ItemGroup this[string groupID] 
 		{
@@ -77,7 +76,9 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
+                int i = Dictionary.Contains(groupID) ? Values.IndexOf(Dictionary[groupID]) : -1;
                 Dictionary[groupID] = value;
+                if (i >= 0) Values[i] = value; else Values.Add(value);
 			}
         }      
 
