@@ -78,8 +78,8 @@ namespace SELSARO.U8.Budget.BO
 		}
 
 		/// <summary>
-		/// The setter replaces only the dictionary entry. Values still holds the old object, so
-		/// enumeration and GetXml will not see the new one.
+		/// The setter replaces the entry in both stores, keeping its position in Values, or
+		/// appends a new one.
 		/// </summary>
 		public ItemRelation this [int order]
 		{
@@ -89,7 +89,16 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
+				int i = Dictionary.Contains(order) ? Values.IndexOf(Dictionary[order]) : -1;
 				Dictionary[order] = value;
+				if(i >= 0)
+				{
+					Values[i] = value;
+				}
+				else
+				{
+					Values.Add(value);
+				}
 			}
 		}
 
