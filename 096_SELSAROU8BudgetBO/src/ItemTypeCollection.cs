@@ -86,8 +86,10 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
-				// Updates only the dictionary; the list and enumeration keep the previous object.
+				// Replaces the previous object in the list at its position, or appends a new entry.
+				int i = Dictionary.Contains(itemtypecode) ? Values.IndexOf(Dictionary[itemtypecode]) : -1;
 				Dictionary[itemtypecode]=value;
+				if (i>=0) Values[i]=value; else Values.Add(value);
 			}
 		}
 		
