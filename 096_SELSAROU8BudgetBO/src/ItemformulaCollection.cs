@@ -89,11 +89,19 @@ namespace SELSARO.U8.Budget.BO
 			{	
 				return (Itemformula)this.Dictionary[code];
 			}
-			// The setter writes only the dictionary, so Values, ContainsName and GetXml still see
-			// the old item.
+			// The setter replaces the item in Values at its old position, or appends a new one.
 			set	
 			{	
+				int i = this.Dictionary.Contains(code) ? this.Values.IndexOf(this.Dictionary[code]) : -1;
 				this.Dictionary[code] = value;
+				if (i >= 0)
+				{
+					this.Values[i] = value;
+				}
+				else
+				{
+					this.Values.Add(value);
+				}
 			}
 		}
 
