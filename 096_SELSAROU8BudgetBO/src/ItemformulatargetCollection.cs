@@ -9,8 +9,8 @@ namespace SELSARO.U8.Budget.BO
 	public class ItemformulatargetCollection:DictionaryBase , IXmlSerialization
 	{
 		/// <summary>
-		/// Values keeps insertion order next to the UID-keyed Dictionary. Add, Remove and Clear
-		/// keep the two in step.
+		/// Values keeps insertion order next to the UID-keyed Dictionary. Add, Remove, Clear and
+		/// the indexer setter keep the two in step.
 		/// </summary>
 		private ArrayList mValues;
 		/// <summary>
@@ -125,7 +125,9 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
+				int i = Dictionary.Contains(uid) ? Values.IndexOf(Dictionary[uid]) : -1;
 				Dictionary[uid]= value;
+				if (i >= 0) Values[i] = value; else Values.Add(value);
 			}
 		}
 
