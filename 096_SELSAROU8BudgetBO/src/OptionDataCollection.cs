@@ -82,7 +82,12 @@ namespace SELSARO.U8.Budget.BO
 		public OptionData this[string name]
 		{
 			get { return (OptionData)Dictionary[name]; }
-			set { Dictionary[name] = value; }
+			set
+			{
+				int i = Dictionary.Contains(name) ? Values.IndexOf(Dictionary[name]) : -1;
+				Dictionary[name] = value;
+				if (i >= 0) Values[i] = value; else Values.Add(value);
+			}
 		}
 
 		/// <summary>
