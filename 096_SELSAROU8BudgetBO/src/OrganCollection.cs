@@ -100,9 +100,10 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
-				// Writes only the dictionary; the list keeps the old object, and a new key changes
-				// Count without adding a list entry.
+				// Replaces the old object in the list at its position, or appends a new key to the list.
+				int i = this.Dictionary.Contains(organcode) ? this.Values.IndexOf(this.Dictionary[organcode]) : -1;
 				this.Dictionary[organcode] = value;
+				if (i >= 0) this.Values[i] = value; else this.Values.Add(value);
 			}
 		}
 		/// <summary>
@@ -118,8 +119,10 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
-				// Writes only the list; the dictionary still maps the old code to the old object.
+				// Writes the list and remaps the dictionary from the old code to the new object.
+				this.Dictionary.Remove(((Organ)this.Values[i]).OrganCode);
 				this.Values[i] = value;
+				this.Dictionary[value.OrganCode] = value;
 			}
 		}
 
@@ -130,8 +133,7 @@ namespace SELSARO.U8.Budget.BO
 		{
 			get
 			{
-				// Count comes from the dictionary and may differ from Values once either indexer
-				// setter has been used.
+				// Count comes from the dictionary, which the indexer setters keep in step with Values.
 				return this.Dictionary.Count;
 			}
 		}
