@@ -89,7 +89,12 @@ namespace SELSARO.U8.Budget.BO
         public CustomQueryFormContent this[string formcode]
         {
             get { return (CustomQueryFormContent)Dictionary[formcode]; }
-            set { Dictionary[formcode] = value; }
+            set
+            {
+                int i = Dictionary.Contains(formcode) ? Values.IndexOf(Dictionary[formcode]) : -1;
+                Dictionary[formcode] = value;
+                if (i >= 0) Values[i] = value; else Values.Add(value);
+            }
         }
 
         /// <summary>
