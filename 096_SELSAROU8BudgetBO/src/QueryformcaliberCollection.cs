@@ -82,7 +82,12 @@ namespace SELSARO.U8.Budget.BO
         {
             // Returns null when the uid is absent.
             get { return (Queryformcaliber)Dictionary[uid]; }
-            set { Dictionary[uid] = value; }
+            set
+            {
+                int i = Dictionary.Contains(uid) ? Values.IndexOf(Dictionary[uid]) : -1;
+                Dictionary[uid] = value;
+                if (i >= 0) Values[i] = value; else Values.Add(value);
+            }
         }
         /// <summary>
         /// 获取记录数
