@@ -76,10 +76,19 @@ namespace SELSARO.U8.Budget.BO
 			{	
 				return (Queryformitem)this.Dictionary[uid];
 			}
-			// The setter writes only the dictionary, so Values and GetXml keep the old item.
+			// The setter writes the dictionary and replaces the old item in Values at its position.
 			set	
 			{	
+				int i = this.Dictionary.Contains(uid) ? this.Values.IndexOf(this.Dictionary[uid]) : -1;
 				this.Dictionary[uid] = value;
+				if (i >= 0)
+				{
+					this.Values[i] = value;
+				}
+				else
+				{
+					this.Values.Add(value);
+				}
 			}
 		}
 
