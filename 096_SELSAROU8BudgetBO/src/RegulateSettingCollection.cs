@@ -54,15 +54,20 @@ namespace SELSARO.U8.Budget.BO
         }
         public new bool Contains(string keyStr)
         {
-            // Only Contains lower-cases the key, and the whole key at that. The indexer and Remove
-            // use the key exactly as given, and a QueryName with upper-case letters will not be
-            // found through Contains.
-            return Dictionary.Contains(keyStr.ToLower());
+            // Only Contains lower-cases the key, and only its UserID part, as ReadXml does. The
+            // indexer and Remove use the key exactly as given.
+            int sep = keyStr.IndexOf('#');
+            return Dictionary.Contains(sep < 0 ? keyStr.ToLower() : keyStr.Substring(0, sep).ToLower() + keyStr.Substring(sep));
         }
         public RegulateSetting this[string keyStr]
         {
             get { return (RegulateSetting)Dictionary[keyStr]; }
-            set { Dictionary[keyStr] = value; }
+            set
+            {
+                int i = Dictionary.Contains(keyStr) ? Values.IndexOf(Dictionary[keyStr]) : -1;
+                Dictionary[keyStr] = value;
+                if (i >= 0) Values[i] = value; else Values.Add(value);
+            }
         }
         public int Count
         {
