@@ -144,9 +144,10 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
-				// Writes only the dictionary; Values still holds the old object, and a new key
-				// changes Count but not the list.
+				// Replaces the old object in Values at its position, or appends for a new key.
+				int i = this.Dictionary.Contains(rbid) ? this.Values.IndexOf(this.Dictionary[rbid]) : -1;
 				this.Dictionary[rbid] = value;
+				if (i >= 0) this.Values[i] = value; else this.Values.Add(value);
 			}
 		}
 
@@ -163,9 +164,10 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
-				// Writes only the list; the dictionary keeps the old object under its key, so a
-				// lookup by id and a lookup by position can disagree.
+				// Writes the list and moves the dictionary entry from the old object's key to the new one.
+				this.Dictionary.Remove(((Regulatebills)this.Values[i]).RBId);
 				this.Values[i] = value;
+				this.Dictionary[value.RBId] = value;
 			}
 		}
 
@@ -176,8 +178,8 @@ namespace SELSARO.U8.Budget.BO
 		{
 			get
 			{
-				// Count is the dictionary's; it matches Values.Count only while both stores are
-				// changed together.
+				// Count is the dictionary's; both Add methods, Remove, Clear and both indexer setters
+				// change the two stores together.
 				return this.Dictionary.Count;
 			}
 		}
