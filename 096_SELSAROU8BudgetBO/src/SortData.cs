@@ -18,8 +18,8 @@ namespace SELSARO.U8.Budget.BO
 
 		/// <summary>
 		/// Links each item under the parent that the rule derives from its code. An empty parent
-		/// code places the item at the top. Children lists are appended to without clearing, so
-		/// each call adds the links again.
+		/// code places the item at the top. Children lists are appended to without clearing, and
+		/// links already present are skipped.
 		/// </summary>
 		private SortItem Build()
 		{
@@ -40,7 +40,10 @@ namespace SELSARO.U8.Budget.BO
 						throw new AppException("can not find parentCode("+parentCode+") for "+ rule.ObjectName, 0);
 					}
 					SortItem parent = items[parentCode];
-					parent.Children.Add(item);
+					if (!parent.Children.Contain(item.Code))
+					{
+						parent.Children.Add(item);
+					}
 				}
 			}
 			return topParent;
