@@ -43,7 +43,7 @@ namespace SELSARO.U8.Budget.BO
 		/// </summary>
 		public void Remove(string ID)
 		{
-			this.Values.Remove((SubjectContradistinguish_Master)this.Dictionary[ID]);
+			this.Values.Remove((SubjectContradistinguish)this.Dictionary[ID]);
 			this.Dictionary.Remove(ID);
 		}
 		public void Clear()
@@ -56,17 +56,19 @@ namespace SELSARO.U8.Budget.BO
 			return this.Dictionary.Contains(ID);
 		}
 		/// <summary>
-		/// Set writes only the dictionary, so Values and enumeration are not updated.
+		/// Set replaces the entry in Values at its position, or appends a new ID.
 		/// </summary>
-		public SubjectContradistinguish_Master this[string ID]
+		public SubjectContradistinguish this[string ID]
 		{
 			get
 			{
-				return (SubjectContradistinguish_Master)this.Dictionary[ID];
+				return (SubjectContradistinguish)this.Dictionary[ID];
 			}
 			set
 			{
+				int i = this.Dictionary.Contains(ID) ? this.Values.IndexOf(this.Dictionary[ID]) : -1;
 				this.Dictionary[ID]= value;
+				if (i >= 0) this.Values[i] = value; else this.Values.Add(value);
 			}
 		}			
 		public int Count
