@@ -96,8 +96,10 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
-				// Updates only the dictionary; the list keeps the previous object.
+				// Updates the dictionary and replaces the previous object in the list at its position.
+				int i = Dictionary.Contains(key) ? Values.IndexOf(Dictionary[key]) : -1;
 				Dictionary[key]=value;
+				if (i >= 0) Values[i]=value; else Values.Add(value);
 			}
 		}
 
