@@ -73,8 +73,8 @@ namespace SELSARO.U8.Budget.BO {
 		}
 
         /// <summary>
-        /// The setter writes only to the keyed store, so a replaced or new entry set here does not
-        /// appear in Values, GetEnumerator or GetXml.
+        /// The setter writes to both stores; a replaced entry keeps its place in Values and a new
+        /// entry is appended.
         /// </summary>
         public SubjectContradistinguish_Master this[string key] 
 		{
@@ -84,13 +84,14 @@ namespace SELSARO.U8.Budget.BO {
 			}
 			set
 			{
+				int i = Dictionary.Contains(key) ? Values.IndexOf(Dictionary[key]) : -1;
 				Dictionary[key] = value;
+				if (i >= 0) Values[i] = value; else Values.Add(value);
 			}
         }      
 
         /// <summary>
-        /// This counts keyed entries, which can differ from Values.Count after a write through the
-        /// indexer.
+        /// This counts keyed entries, which match Values.Count.
         /// </summary>
         public new int Count 
 		{
