@@ -83,7 +83,12 @@ namespace SELSARO.U8.Budget.BO
         {
             // Returns null when the key is absent.
             get { return (SynExpr)Dictionary[key]; }
-            set { Dictionary[key] = value; }
+            set
+            {
+                int i = Dictionary.Contains(key) ? Values.IndexOf(Dictionary[key]) : -1;
+                Dictionary[key] = value;
+                if (i >= 0) Values[i] = value; else Values.Add(value);
+            }
         }
         /// <summary>
         /// 获取记录数
