@@ -63,7 +63,9 @@ namespace SELSARO.U8.Budget.BO
             }
             set
             {
+                int i = Dictionary.Contains(syncode) ? Values.IndexOf(Dictionary[syncode]) : -1;
                 Dictionary[syncode] = value;
+                if (i >= 0) Values[i] = value; else Values.Add(value);
             }
         }
 
