@@ -217,7 +217,16 @@ namespace SELSARO.U8.Budget.BO
             }
             set
             {
+                if (Dictionary.Contains(pkid))
+                {
+                    WF_ActivityDefine old = (WF_ActivityDefine)Dictionary[pkid];
+                    OnlyIndex.Remove(old.GetKey());
+                    Values[Values.IndexOf(old)] = value;
+                }
+                else
+                    Values.Add(value);
                 Dictionary[pkid] = value;
+                OnlyIndex[value.GetKey()] = pkid;
             }
         }
 
