@@ -91,7 +91,20 @@ namespace SELSARO.U8.Budget.BO
 		{
 			// Gives null when the user has no favourite with that URI.
 			get{return (UserFavourite)Dictionary[userid+favouriteURI];}
-			set{ Dictionary[userid+favouriteURI] = value ;}
+			set
+			{
+				string key = userid+favouriteURI;
+				int i = Dictionary.Contains(key) ? Values.IndexOf(Dictionary[key]) : -1;
+				Dictionary[key] = value ;
+				if(i >= 0)
+				{
+					Values[i] = value;
+				}
+				else
+				{
+					Values.Add(value);
+				}
+			}
 		}
 		/// <summary>
 		/// index accessor for collection
@@ -140,9 +153,8 @@ namespace SELSARO.U8.Budget.BO
                 // UserID.
                 tempCtrlRulePara.UserID = Convert.ToString(node.SelectSingleNode("UserId").InnerText);
                 tempCtrlRulePara.FavouriteURI = Convert.ToString(node.SelectSingleNode("FavouriteURI").InnerText);
-                // FavouriteInfo is read as InnerXml but written as InnerText. Text holding markup
-                // characters is therefore read back in its escaped form.
-                tempCtrlRulePara.FavouriteInfo = Convert.ToString(node.SelectSingleNode("FavouriteInfo").InnerXml);
+                // FavouriteInfo is read as InnerText, matching how it is written.
+                tempCtrlRulePara.FavouriteInfo = Convert.ToString(node.SelectSingleNode("FavouriteInfo").InnerText);
                 tempCtrlRulePara.MenuID = Convert.ToString(node.SelectSingleNode("MenuID").InnerText);
                 // A repeated user and URI pair in the XML throws from Add during the read.
                 this.Add(tempCtrlRulePara);
@@ -173,7 +185,7 @@ namespace SELSARO.U8.Budget.BO
                 unitnode = null;
 
                 unitnode = objXmlDocument.CreateElement("FavouriteInfo");
-                unitnode.InnerText = item.FavouriteInfo.ToString();
+                unitnode.InnerText = Convert.ToString(item.FavouriteInfo);
                 configelement.AppendChild(unitnode);
                 unitnode = null;
 
