@@ -114,7 +114,9 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
+				int i = this.Dictionary.Contains(PKID) ? this.Values.IndexOf(this.Dictionary[PKID]) : -1;
 				this.Dictionary[PKID] = value;
+				if (i >= 0) this.Values[i] = value; else this.Values.Add(value);
 			}
 		}
 
