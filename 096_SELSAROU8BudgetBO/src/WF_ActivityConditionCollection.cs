@@ -88,11 +88,13 @@ namespace SELSARO.U8.Budget.BO
 			{	
 				return (WF_ActivityCondition)this.Dictionary[PKID];
 			}
-			// The setter writes only the dictionary, so Values and the integer indexer keep the
-			// previous object.
+			// The setter replaces the previous object in Values at its position, or appends a
+			// new key to Values.
 			set	
 			{	
+				int i = this.Dictionary.Contains(PKID) ? this.Values.IndexOf(this.Dictionary[PKID]) : -1;
 				this.Dictionary[PKID] = value;
+				if (i >= 0) this.Values[i] = value; else this.Values.Add(value);
 			}
 		}
 
