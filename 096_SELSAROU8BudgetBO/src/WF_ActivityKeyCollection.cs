@@ -116,7 +116,12 @@ namespace SELSARO.U8.Budget.BO
         public WF_ActivityKey this[string PKID]
         {
             get { return (WF_ActivityKey)Dictionary[PKID]; }
-            set { Dictionary[PKID] = value; }
+            set
+            {
+                int i = Dictionary.Contains(PKID) ? Values.IndexOf(Dictionary[PKID]) : -1;
+                Dictionary[PKID] = value;
+                if (i >= 0) Values[i] = value; else Values.Add(value);
+            }
         }
         /// <summary>
         /// 根据Key获取WF_ActivityKey
