@@ -72,7 +72,16 @@ namespace SELSARO.U8.Budget.BO
 		{
 			set
 			{
+				int i = Dictionary.Contains(authid) ? Values.IndexOf(Dictionary[authid]) : -1;
 				Dictionary[authid] = value;
+				if(i >= 0)
+				{
+					Values[i] = value;
+				}
+				else
+				{
+					Values.Add(value);
+				}
 			}
 			get
 			{
