@@ -10,8 +10,8 @@ namespace SELSARO.U8.Budget.BO
     public class WF_ConditionCollection : DictionaryBase, IXmlSerialization
     {
         /// <summary>
-        /// Values keeps insertion order next to the ConditionID-keyed Dictionary. Add, Remove and
-        /// Clear change both.
+        /// Values keeps insertion order next to the ConditionID-keyed Dictionary. Add, Remove,
+        /// Clear and the string indexer change both.
         /// </summary>
         private ArrayList mValues;
 
@@ -104,7 +104,16 @@ namespace SELSARO.U8.Budget.BO
             }
             set
             {
+                int i = Dictionary.Contains(conditionid) ? Values.IndexOf(Dictionary[conditionid]) : -1;
                 Dictionary[conditionid] = value;
+                if (i >= 0)
+                {
+                    Values[i] = value;
+                }
+                else
+                {
+                    Values.Add(value);
+                }
             }
         }
 
