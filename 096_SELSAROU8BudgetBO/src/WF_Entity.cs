@@ -215,7 +215,7 @@ namespace SELSARO.U8.Budget.BO
 			// though State is an int.
 			State = Convert.ToInt16(root.SelectSingleNode("iState").InnerText);
 			Stamp = Convert.ToString(root.SelectSingleNode("tStamp").InnerText);
-			LoginXml = Convert.ToString(root.SelectSingleNode("LoginXml").InnerText);
+			LoginXml = Convert.ToString(root.SelectSingleNode("LoginXml").InnerXml);
 		}
 		
 		public string GetXml()
@@ -309,9 +309,9 @@ namespace SELSARO.U8.Budget.BO
 			node= doc.CreateElement("LoginXml");
 			
 			// LoginXml is inserted as markup through InnerXml, not as text. It must be a
-			// well-formed fragment, and a null LoginXml throws on ToString. ReadXml reads it back
-			// only as InnerText.
-			node.InnerXml = this.LoginXml.ToString();
+			// well-formed fragment, and a null LoginXml is written as an empty element. ReadXml
+			// reads it back as InnerXml.
+			node.InnerXml = (this.LoginXml == null ? "" : this.LoginXml);
 			root.AppendChild(node);
 			node=null;
 
