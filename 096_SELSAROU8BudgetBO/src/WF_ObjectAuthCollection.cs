@@ -72,9 +72,13 @@ namespace SELSARO.U8.Budget.BO
 		public WF_ObjectAuth this[string PKID]
 		{
 			get{return (WF_ObjectAuth)Dictionary[PKID]; }
-			// The setter changes only the dictionary, so Values and enumeration can still return
-			// the old object for that PKID.
-			set{Dictionary[PKID] = value;}
+			// The setter replaces the object for that PKID in both the dictionary and Values.
+			set
+			{
+				int i = this.Dictionary.Contains(PKID) ? this.Values.IndexOf(this.Dictionary[PKID]) : -1;
+				this.Dictionary[PKID] = value;
+				if (i >= 0) this.Values[i] = value; else this.Values.Add(value);
+			}
 		}
 
 		public WF_ObjectAuth this[int index]
