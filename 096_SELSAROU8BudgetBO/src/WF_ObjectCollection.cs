@@ -58,9 +58,14 @@ namespace SELSARO.U8.Budget.BO
 		public WF_Object this[string objid]
 		{
 			get{return (WF_Object)Dictionary[objid];}
-			// The string setter updates only the dictionary, so this[int], enumeration and GetXml
-			// still see the old object.
-			set{Dictionary[objid] = value;}
+			// The string setter updates the dictionary and the insertion-order list together,
+			// so this[int], enumeration and GetXml see the new object.
+			set
+			{
+				int i = Dictionary.Contains(objid) ? Values.IndexOf(Dictionary[objid]) : -1;
+				Dictionary[objid] = value;
+				if (i >= 0) Values[i] = value; else Values.Add(value);
+			}
 		}
 
 		/// <summary>
