@@ -112,7 +112,16 @@ namespace SELSARO.U8.Budget.BO
             }
             set
             {
+                int i = Dictionary.Contains(PKID) ? Values.IndexOf(Dictionary[PKID]) : -1;
                 Dictionary[PKID] = value;
+                if (i >= 0)
+                {
+                    Values[i] = value;
+                }
+                else
+                {
+                    Values.Add(value);
+                }
             }
         }
 
