@@ -105,9 +105,18 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
-				// Writes only the dictionary: Values, the int indexer and enumeration keep the old
-				// object, and a new key raises the dictionary's Count without adding a list entry.
+				// Writes the dictionary, then replaces the old object in Values at its position,
+				// or appends the object when the key is new.
+				int i = this.Dictionary.Contains(taskid) ? this.Values.IndexOf(this.Dictionary[taskid]) : -1;
 				this.Dictionary[taskid] = value;
+				if(i >= 0)
+				{
+					this.Values[i] = value;
+				}
+				else
+				{
+					this.Values.Add(value);
+				}
 			}
 		}
 
@@ -132,7 +141,7 @@ namespace SELSARO.U8.Budget.BO
 			get
 			{
 				// Count comes from the dictionary while the int indexer and enumeration use
-				// Values, so they agree only while all changes go through Add, Remove and Clear.
+				// Values; Add, Remove, Clear and the string indexer keep the two in step.
 				return this.Dictionary.Count;
 			}
 		}
