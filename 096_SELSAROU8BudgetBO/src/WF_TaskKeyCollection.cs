@@ -95,11 +95,19 @@ namespace SELSARO.U8.Budget.BO
 			{	
 				return (WF_TaskKey)this.Dictionary[PKID];
 			}
-			// The setter writes only the dictionary, so Values, the integer indexer and GetXml can
-			// drift from it.
+			// The setter keeps Values in step: a replaced item keeps its position, a new one is appended.
 			set	
 			{	
+				int i = this.Dictionary.Contains(PKID) ? this.Values.IndexOf(this.Dictionary[PKID]) : -1;
 				this.Dictionary[PKID] = value;
+				if (i >= 0)
+				{
+					this.Values[i] = value;
+				}
+				else
+				{
+					this.Values.Add(value);
+				}
 			}
 		}
 
