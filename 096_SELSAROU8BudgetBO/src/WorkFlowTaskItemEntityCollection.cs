@@ -63,7 +63,16 @@ namespace SELSARO.U8.Budget.BO
             }
             set
             {
+                int i = Dictionary.Contains(ctkid) ? Values.IndexOf(Dictionary[ctkid]) : -1;
                 Dictionary[ctkid] = value;
+                if (i >= 0)
+                {
+                    Values[i] = value;
+                }
+                else
+                {
+                    Values.Add(value);
+                }
             }
         }
 
