@@ -273,7 +273,7 @@ namespace SELSARO.U8.Budget.Facade
 		/// <summary>
 		/// Keys are the dimension keys and values are their display names. Item and Form are always
 		/// present and caliber archives follow. An archive key equal to Item, Form or one already
-		/// added makes Add throw. Organ is not added here.
+		/// added makes Add throw. Organ is added when no archive already uses that key.
 		/// </summary>
 		public SortedList GetAllRelAuths()
 		{
@@ -286,6 +286,8 @@ namespace SELSARO.U8.Budget.Facade
 			{
 				hashTable.Add(archive.Key,archive.Name);
 			}
+			if(!hashTable.ContainsKey("Organ"))
+				hashTable.Add("Organ","预算组织");
 
 
 			return hashTable;
@@ -321,7 +323,7 @@ namespace SELSARO.U8.Budget.Facade
 				XmlElement elementName= doc.CreateElement("Name"+index);
 				if(key!="")
 				{
-					// Throws if the stored key has no entry in GetAllRelAuths, for example Organ.
+					// Throws if the stored key has no entry in GetAllRelAuths.
 					string name=dicsLevelNames[key].ToString();
 					elementKey.InnerText=key;
 					elementName.InnerText=name;
