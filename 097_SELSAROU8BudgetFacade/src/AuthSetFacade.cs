@@ -661,8 +661,7 @@ namespace SELSARO.U8.Budget.Facade
 			else
 			{
                 // Several permission XMLs joined by '@' return one "true"/"false" per part, also
-                // joined by '@'. A part whose permission string is empty adds nothing, which can
-                // leave the separators out of step.
+                // joined by '@'. A part whose permission string is empty counts as "false".
                 if (authXml.IndexOf("@") >= 0)
 				{
 					string values = "";
@@ -671,16 +670,11 @@ namespace SELSARO.U8.Budget.Facade
 						ModuleAuth mAuth = GetModuleAuth(authXml.Split('@')[i].ToString());
 						string smAuthStr = mAuth.GetAuthString(mAuth);//如果权限tree中有一个下级的权限是有的，那么上级权限就应该是没有的。以下层的权限串来判断权限，将权限拆开，分别取算出来，如有权限就为1，没有权限抛错误信息
 						
-						if (smAuthStr != "")
-						{
-							// authID is the digit position within the permission string. A
-							// position past the end makes Substring throw.
-							string id = smAuthStr.Substring(Convert.ToInt32(authID), 1);
-                            if (id == "1") values += "true"; else values += "false";
-							if (i != authXml.Split('@').Length - 1)
+						// authID is the digit position within the permission string. A
+						// position past the end makes Substring throw.
+						if (smAuthStr != "" && smAuthStr.Substring(Convert.ToInt32(authID), 1) == "1") values += "true"; else values += "false";
+						if (i != authXml.Split('@').Length - 1)
 							values += "@";
-							
-						}
 					}
 					return values;
 				}
