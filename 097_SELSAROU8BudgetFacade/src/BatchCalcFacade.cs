@@ -72,10 +72,8 @@ namespace SELSARO.U8.Budget.Facade
                 // Marks all data as needing calculation, so the batch run that follows recomputes
                 // everything.
                 access.SetNeedCalcFlag(versionCode, organCode);
-                // The result of BatchCalc is ignored, so this method returns "ok" even when that
-                // run failed.
-                BatchCalc(versionCode, organCode);
-                return "ok";
+                // The result of BatchCalc is passed on, so a failed run returns its error text.
+                return BatchCalc(versionCode, organCode);
             }
             catch (Exception ex)
             {
