@@ -979,8 +979,11 @@ namespace SELSARO.U8.Budget.Facade
                 }
             }
             dt.AcceptChanges();
-            DataSet dst = new DataSet();
-            dst.Tables.Add(dt);
+            if (dt.DataSet == null)
+            {
+                DataSet dst = new DataSet();
+                dst.Tables.Add(dt);
+            }
             return dt;
         }
 
