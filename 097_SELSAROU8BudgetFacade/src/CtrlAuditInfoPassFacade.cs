@@ -136,10 +136,9 @@ namespace SELSARO.U8.Budget.Facade
                     SB.Append(".D 6," + i + ",0," + System.Convert.ToInt16(ctrlInfoPassData.Note) + "\n");
                     SB.Append(".D 7," + i + ",0," + System.Convert.ToInt16(ctrlInfoPassData.Portal) + "\n");
 
-                    // Replace is called before the null check below, so a null WaitAuditInfo or
-                    // AuditInfo throws here and the method returns the exception message.
-                    SB.Append(".S 8," + i + ",0,\"" + ctrlInfoPassData.WaitAuditInfo.Replace("\"", "\"\"") + "\"\n");
-                    SB.Append(".S 9," + i + ",0,\"" + ctrlInfoPassData.AuditInfo.Replace("\"", "\"\"") + "\"\n");
+                    // A null WaitAuditInfo or AuditInfo is written as an empty text.
+                    SB.Append(".S 8," + i + ",0,\"" + (ctrlInfoPassData.WaitAuditInfo ?? "").Replace("\"", "\"\"") + "\"\n");
+                    SB.Append(".S 9," + i + ",0,\"" + (ctrlInfoPassData.AuditInfo ?? "").Replace("\"", "\"\"") + "\"\n");
                     // Input mode 5 is set on columns 8 and 9 only when their text is empty.
                     if (ctrlInfoPassData.WaitAuditInfo == null || ctrlInfoPassData.WaitAuditInfo.Length == 0)
                         SB.Append(".SetCellInput 8," + i + ",0,5\n");
