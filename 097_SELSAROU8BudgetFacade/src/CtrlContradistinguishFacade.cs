@@ -60,7 +60,7 @@ namespace SELSARO.U8.Budget.Facade
                         code.InnerText = allArchives[i].KeyWord;
 
                         XmlElement element;
-                        if (i == 0)
+                        if (root.ChildNodes.Count == 1)
                         {
                             element = doc.CreateElement("ConnectionString");
                             row.AppendChild(element);
