@@ -63,12 +63,15 @@ namespace SELSARO.U8.Budget.Facade
         /// <returns>是否成功完成</returns>
         public string HappenDataFetchByThread(string beginPeriod, string endPeriod, string itemCodeList)
         {
+            bool started = false;
             try
             {
                 if (fetchThread != null)
                 {
                     if (fetchThread.ThreadState == ThreadState.Running || fetchThread.ThreadState == ThreadState.Suspended || fetchThread.ThreadState == ThreadState.WaitSleepJoin)
                     {
+                        // The running fetch holds the task, so it is not freed here.
+                        started = true;
                         throw new Exception("Err:抽取正在进行，不要重复抽取");
                     }
                     else if (fetchThread.ThreadState == ThreadState.Stopped)
@@ -76,7 +79,19 @@ namespace SELSARO.U8.Budget.Facade
                         fetchThread = null;
                     }
                 }
-                fetchThread = new Thread(new ParameterizedThreadStart(GetCalcRule().CalcByThread));
+                Rules.Calc.FetchCalc threadRule = GetCalcRule();
+                LoginData threadLogin = GetLoginData();
+                fetchThread = new Thread(new ParameterizedThreadStart(delegate(object p)
+                {
+                    try
+                    {
+                        threadRule.CalcByThread(p);
+                    }
+                    finally
+                    {
+                        threadLogin.FreeTask("BM070202");
+                    }
+                }));
                 if (!GetLoginData().ApplyTask("BM070202"))
                 {
                     throw new AppException("Err:" + GetLoginData().TaskErrDescript, 9999);
@@ -94,6 +109,7 @@ namespace SELSARO.U8.Budget.Facade
                 para.Add(itemCodes);
                 //后台抽取
                 fetchThread.Start(para);
+                started = true;
             }
             catch (Exception ex)
             {
@@ -101,7 +117,10 @@ namespace SELSARO.U8.Budget.Facade
             }
             finally
             {
-                GetLoginData().FreeTask("BM070202");
+                if (!started)
+                {
+                    GetLoginData().FreeTask("BM070202");
+                }
             }
             return "";
         }
