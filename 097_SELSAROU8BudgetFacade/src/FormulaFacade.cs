@@ -165,6 +165,8 @@ namespace SELSARO.U8.Budget.Facade
         {
             FormAccess dac = new FormAccess(GetLoginData(), null);
             ItemTargetGroup itemTag= dac.GetInputItemTargetGroup(itemCode, targetGroupCode);
+            if (itemTag == null)
+                return "";
             // PeriodType is returned as its numeric value in text form, not as the enum name.
             return Convert.ToInt32(itemTag.PeriodType).ToString();
         }
