@@ -822,15 +822,17 @@ namespace SELSARO.U8.Budget.Facade
                     criteria += " and @cCaliberCode3=\"" + ds.Tables[0].Rows[i]["cCaliberCode3"].ToString() + "\"";
 
                     //文本送数，单元格分段
+                    XmlNode xmlParentNode;
                     if (targetCode.Substring(3, 1) == "7")
-                        xmlSubNode = xmlRoot.ChildNodes[2].SelectSingleNode("*[" + criteria + "]");
+                        xmlParentNode = xmlRoot.ChildNodes[2];
                     else
-                        xmlSubNode = xmlRoot.ChildNodes[1].SelectSingleNode("*[" + criteria + "]");
+                        xmlParentNode = xmlRoot.ChildNodes[1];
+                    xmlSubNode = xmlParentNode.SelectSingleNode("*[" + criteria + "]");
 
                     if (xmlSubNode == null)
                     {
                         //该行加上行号，目的是当相同的公式应用的整行时，不会只有一个起作用
-                        xmlSubNode = XmlFunction.XmlAppendChild(xmlDoc, xmlRoot.ChildNodes[1], "Cell" + col + "-" + row, "");
+                        xmlSubNode = XmlFunction.XmlAppendChild(xmlDoc, xmlParentNode, "Cell" + col + "-" + row, "");
                         XmlFunction.XmlAppendAttribute(xmlDoc, xmlSubNode, "cItemCode", ds.Tables[0].Rows[i]["cItemCode"].ToString());
                         XmlFunction.XmlAppendAttribute(xmlDoc, xmlSubNode, "cTargetCode", ds.Tables[0].Rows[i]["cTargetCode"].ToString());
                         XmlFunction.XmlAppendAttribute(xmlDoc, xmlSubNode, "cCaliberKey1", ds.Tables[0].Rows[i]["cCaliberKey1"].ToString());
