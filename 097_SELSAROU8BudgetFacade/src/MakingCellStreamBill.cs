@@ -38,17 +38,14 @@ namespace SELSARO.U8.Budget.Facade
             //<ArchiveItem Name="预算责任中心" ItemName="[预算责任中心]张三 000201张三" MType="Text" ValueContent="000201张三" IsAllItem="false"/><ArchiveItem Name="单位" ItemName="[单位]000001卡车1号（车辆/租金） 1" MType="Text" ValueContent="000001卡车1号（车辆/租金） 1" IsAllItem="false"/>
             //<ArchiveItem Name="假设" ItemName="[假设]00022通货膨胀因素 2" MType="Text" ValueContent="00022通货膨胀因素 2" IsAllItem="false" /></Archive></cellConstitute>
             XmlDocument doc = new XmlDocument();
-            // InParam must be XML whose first three children are the begin date, the end date and
-            // an integer; the third is read only for its parse and is then overwritten.
+            // InParam must be XML whose first two children are the begin date and the end date;
+            // the other values are found by name.
             doc.LoadXml(InParam);
             // 日期范围
             string beginDate = doc.DocumentElement.ChildNodes[0].InnerText;
             string endDate = doc.DocumentElement.ChildNodes[1].InnerText;
-            // Convert.ToInt32 throws if the third child is not an integer, even though the value
-            // is never used.
-            int index = Convert.ToInt32(doc.DocumentElement.ChildNodes[2].InnerText);
             // 预算数
-            index = XmlFunction.XmlHasChildNode(doc.DocumentElement, "fValue1");
+            int index = XmlFunction.XmlHasChildNode(doc.DocumentElement, "fValue1");
             double fValue1 = DataTypeConvert.ConvertToDouble(doc.DocumentElement.ChildNodes[index].InnerText);
             // 实际执行数
             index = XmlFunction.XmlHasChildNode(doc.DocumentElement, "fValue2");
