@@ -163,11 +163,11 @@ namespace SELSARO.U8.Budget.Facade
             Hashtable htFormStyle = new Hashtable();
             string strFormStyle = fform.GetStyleData(strFormCode).StyleOption;
             XmlDocument styleXmlDoc = new XmlDocument();
-            styleXmlDoc.LoadXml(strFormStyle);
+            if (strFormStyle != "") styleXmlDoc.LoadXml(strFormStyle);
             XmlElement styleDoc = styleXmlDoc.DocumentElement;
             // Hands over only the inner XML of the style root; an empty style document therefore
             // reaches GetFormStyleHT as "" and takes the generated-layout branch.
-            htFormStyle = GetFormStyleHT(strFormCode, styleDoc.InnerXml);
+            htFormStyle = GetFormStyleHT(strFormCode, styleDoc == null ? "" : styleDoc.InnerXml);
 
            
 
@@ -451,9 +451,9 @@ namespace SELSARO.U8.Budget.Facade
                 Hashtable htFormStyle = new Hashtable();
                 string strFormStyle = fform.GetStyleData(strFormCode).StyleOption;//表样式
                 XmlDocument styleXmlDoc = new XmlDocument();
-                styleXmlDoc.LoadXml(strFormStyle);
+                if (strFormStyle != "") styleXmlDoc.LoadXml(strFormStyle);
                 XmlElement styleDoc = styleXmlDoc.DocumentElement;
-                htFormStyle = GetFormStyleHTForExec(strFormCode, styleDoc.InnerXml);
+                htFormStyle = GetFormStyleHTForExec(strFormCode, styleDoc == null ? "" : styleDoc.InnerXml);
 
                 Hashtable hsStyleXml = new Hashtable();
 
