@@ -1,6 +1,7 @@
 using System;
 using System.Xml;
 using System.Collections;
+using System.Security;
 
 using CELL50LibU;
 using SELSARO.U8.Budget.Rules;
@@ -71,9 +72,9 @@ namespace SELSARO.U8.Budget.Facade
                 foreach (ArchiveContent ac in content.CaliberContents)
                 {
                     cell.S(1, row, 0, ac.Archive.Name);        //显示辅助核算项目名
-                    // The note is built as XML by concatenation, so a name containing an
-                    // apostrophe would stop it from parsing when it is later loaded from ht.
-                    strXml = "<Title Type='Caliber' Key='" + ac.Archive.Key + "' Name='" + ac.Archive.Name + "'/>";
+                    // The note is built as XML by concatenation, so values are escaped to keep
+                    // it parsing when it is later loaded from ht.
+                    strXml = "<Title Type='Caliber' Key='" + SecurityElement.Escape(ac.Archive.Key) + "' Name='" + SecurityElement.Escape(ac.Archive.Name) + "'/>";
                     cell.SetCellNote(1, row, 0, strXml); //辅助核算项目辅助信息
                     cell.SetCellInput(1, row, 0, 5);
                     cell.SetCellTextStyle(1, row, 0, 2);//左对齐
@@ -82,8 +83,8 @@ namespace SELSARO.U8.Budget.Facade
                     foreach (ArchiveColumn ach in ac.Archive.Columns)
                     {
                         cell.S(1, row, 0, ach.ColumnName);
-                        strXml = "<Title Type='Column' CaliberKey='" + ac.Archive.Key + "' ";
-                        strXml += " Key='" + ach.ColumnCode + "' Name='" + ach.ColumnName + "'/>";
+                        strXml = "<Title Type='Column' CaliberKey='" + SecurityElement.Escape(ac.Archive.Key) + "' ";
+                        strXml += " Key='" + SecurityElement.Escape(ach.ColumnCode) + "' Name='" + SecurityElement.Escape(ach.ColumnName) + "'/>";
                         cell.SetCellNote(1, row, 0, strXml);
                         cell.SetCellInput(1, row, 0, 5);
                         cell.SetCellTextStyle(1, row, 0, 2);//左对齐
@@ -103,8 +104,8 @@ namespace SELSARO.U8.Budget.Facade
                 {
                     cell.S(1, row, 0, items[target.ItemCode].ItemName + "-" + target.TargetShowName);
                     // New target rows default to Show='1'.
-                    strXml = "<Title Type='ItemTarget' Show='1' ItemCode='" + target.ItemCode + "'";
-                    strXml += " TargetCode='" + target.TargetCode + "' Name='" + items[target.ItemCode].ItemName + "-" + target.TargetShowName + "'/>";
+                    strXml = "<Title Type='ItemTarget' Show='1' ItemCode='" + SecurityElement.Escape(target.ItemCode) + "'";
+                    strXml += " TargetCode='" + SecurityElement.Escape(target.TargetCode) + "' Name='" + SecurityElement.Escape(items[target.ItemCode].ItemName + "-" + target.TargetShowName) + "'/>";
                     cell.SetCellNote(1, row, 0, strXml);
                     cell.SetCellInput(1, row, 0, 5);
                     cell.SetCellTextStyle(1, row, 0, 2);//左对齐
