@@ -201,6 +201,8 @@ namespace SELSARO.U8.Budget.Facade
 
 				for (int i = 0; i < s.Length / 5 + 1; i++)
                 {
+                    if (i * 5 + 4 < s.Length && !string.Equals(s[i * 5 + 4], "and", StringComparison.OrdinalIgnoreCase) && !string.Equals(s[i * 5 + 4], "or", StringComparison.OrdinalIgnoreCase))
+                        throw new AppException("查询条件连接符无效!", AppErrorSeverity.Error);
                     s[i * 5 + 3] = ReplaceConditionValuetoSql(s[i * 5 + 1], s[i * 5 + 3]);
 					s[i * 5 + 2] = ReplaceConditionOptoSql(s[i * 5 + 1], s[i * 5 + 2]);
                     s[i * 5] = ReplaceItemtoSql(s[i * 5]);
@@ -231,9 +233,9 @@ namespace SELSARO.U8.Budget.Facade
 			if (!IsComparisonOperator(op))
 				throw new AppException("查询条件运算符无效!", AppErrorSeverity.Error);
 			if (targetCode[3] == '7')
-				return " and fPeriod" + op;
+				return " and fPeriod " + op;
 			else
-				return " and fPeriodNumber" + op;
+				return " and fPeriodNumber " + op;
 
         }
 
