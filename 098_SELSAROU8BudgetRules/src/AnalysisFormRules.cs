@@ -139,7 +139,7 @@ namespace SELSARO.U8.Budget.Rules
                     // widened by one column. Otherwise "(预算数)" is appended once.
                     if (styleCell.GetCellString(copyTimes, rows + 1, sheet) != "")
                     {
-                        styleCell.MergeCells(iI, rows, endCols + 1, rows);
+                        styleCell.MergeCells(Row, rows, endCols + 1, rows);
                     }
                     else
                     {
