@@ -35,9 +35,9 @@ namespace SELSARO.U8.Budget.Rules
 		{
 			if( null == this.mAccess )
 			{
-                // A null transaction is passed, so reads through this accessor run outside the
+                // The rules' transaction is passed, so calls through this accessor run inside the
                 // update transaction opened below.
-                this.mAccess = new AuthRelationAccess(this.GetLoginData(), null);
+                this.mAccess = new AuthRelationAccess(this.GetLoginData(), Transaction);
 			}
 			return this.mAccess;
 		}
