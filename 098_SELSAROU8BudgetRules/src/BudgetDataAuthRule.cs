@@ -172,20 +172,20 @@ namespace SELSARO.U8.Budget.Rules
 			foreach (XmlNode node in args.CurrentNode.ChildNodes)//过滤掉没有权限的节点
 			{
 				args.CurrentNode = node;
-				IDataAuthRule dataAuthRule = BudegetDataAuthFactory.getBudgetDataAuthRule(args);
-				try
+				foreach (object key in args.OrganCollection.Keys)
 				{
-					foreach (object key in args.OrganCollection.Keys)
+					args.CurrentOrgan = (Organ)args.OrganCollection[key];
+					IDataAuthRule dataAuthRule = BudegetDataAuthFactory.getBudgetDataAuthRule(args);
+					try
 					{
-						args.CurrentOrgan = (Organ)args.OrganCollection[key];
 						if (!dataAuthRule.getModuleAuth(args.LoginDatas, args.TransactionWrappers).getModuleAuth("HasItemAuth"))
 							remvoelist.Add(args.CurrentOrgan.OrganCode);
 					}
-				}
-				finally
-				{
-					if (dataAuthRule != null)
-						dataAuthRule.Dispose();
+					finally
+					{
+						if (dataAuthRule != null)
+							dataAuthRule.Dispose();
+					}
 				}
 			}
 
@@ -233,24 +233,26 @@ namespace SELSARO.U8.Budget.Rules
 			ArrayList remvoelist = new ArrayList();
 			foreach (CtrlInfoPassData item in args.CtrlInfoPassCollection)
 			{
+				args.CtrlInfoPass = item;
 				IDataAuthRule dataAuthRule = BudegetDataAuthFactory.getBudgetDataAuthRule(args);
+				string logindatauser = args.LoginDatas.UserID;
+				IAuthData loginauth = args.LoginDatas.LoginAuthData;
 				try
 				{
-					string logindatauser = args.LoginDatas.UserID;
-					args.CtrlInfoPass = item;
 					args.LoginDatas.UserID = item.UserID;
 					dataAuthRule.setExtralInfo("isGroup", item.Group);
 					args.LoginDatas.LoginAuthData = BudgetAuthDataManager.getAuthData(args.LoginDatas);
 					if (!dataAuthRule.getModuleAuth(args.LoginDatas, args.TransactionWrappers).getModuleAuth("IsControlUpdate"))
 						remvoelist.Add(item);
 					// ShutDown runs only when the item's user differs from the user saved before
-					// this iteration. That UserID is not written back here, so on later iterations
-					// the comparison is against the previous item's user.
+					// this iteration. The login's UserID and auth data are restored after each item.
 					if (!logindatauser.Equals(item.UserID))
 						args.LoginDatas.ShutDown();
 				}
 				finally
 				{
+					args.LoginDatas.UserID = logindatauser;
+					args.LoginDatas.LoginAuthData = loginauth;
 					if (dataAuthRule != null)
 						dataAuthRule.Dispose();
 				}
