@@ -55,10 +55,18 @@ namespace SELSARO.U8.Budget.Rules.Calc
 
 		public void Remove(string key)
 		{
-			// ArrayList.Remove is given the boxed index value rather than the node, so it does not
-			// remove by position, and the positions stored for later keys are not shifted.
-			mValues.Remove(Convert.ToInt16(mNodes[key]));
+			// Removes the node at its stored position and shifts the positions stored for later keys.
+			if (!mNodes.Contains(key))
+				return;
+			int index = Convert.ToInt32(mNodes[key]);
+			mValues.RemoveAt(index);
 			mNodes.Remove(key);
+			foreach (object k in new ArrayList(mNodes.Keys))
+			{
+				int pos = Convert.ToInt32(mNodes[k]);
+				if (pos > index)
+					mNodes[k] = pos - 1;
+			}
 		}
         public IEnumerator GetEnumerator()
         {
