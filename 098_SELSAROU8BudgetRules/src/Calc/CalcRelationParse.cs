@@ -15,6 +15,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
 		private SELSARO.U8.Budget.Access.ItemRelationAccess mItemRelationAccess;
 		private ItemRelationCollection mRelations;
 		private ArrayList mOrderList;
+		private ArrayList mPathList;
 
 	
 
@@ -49,6 +50,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
 		{
 			
 			mOrderList = new ArrayList();
+			mPathList = new ArrayList();
             ArrayList arrleftitem = new ArrayList();
 
 			string itemCode,targetGroupCode;
@@ -68,6 +70,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
         {
 
             mOrderList = new ArrayList();
+            mPathList = new ArrayList();
             ArrayList arrleftitem = new ArrayList();
 
             string itemCode, targetGroupCode;
@@ -89,6 +92,12 @@ namespace SELSARO.U8.Budget.Rules.Calc
 		private void GetLeftList(string itemCode, string targetGroupCode,ArrayList retlst)
 		{
 			ItemRelationCollection objLeftRelations = new ItemRelationCollection();
+			string curKey = ConvertBase.GetItemTargetGroup(itemCode,targetGroupCode);
+			if(mPathList.IndexOf(curKey) != -1)
+			{
+				return;
+			}
+			mPathList.Add(curKey);
 			
 			string leftKey;
 
@@ -126,6 +135,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
 					}
 				}
 			}
+			mPathList.Remove(curKey);
 		}
 
         private void GetLeftList1(string itemCode, string targetGroupCode, ArrayList retlst)
