@@ -59,8 +59,6 @@ namespace SELSARO.U8.Budget.Rules.Calc
 			{
 				GetXml(n,CalcNodes,doc,root);
 			}
-			// Every call writes a file to a fixed local path as well as returning the XML.
-			doc.Save("d:\\calctree.xml");
 			return doc.InnerXml;
 		}
 
