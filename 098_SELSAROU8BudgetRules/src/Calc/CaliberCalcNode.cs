@@ -148,9 +148,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
                         int p = parms.Point;
                         foreach (CalcNode node in CalcNodes)
                         {
-                            // This appends numeric values via GetValue, unlike the other branch,
-                            // which appends text.
-                            sum.Append(node.GetValue(parms, valueindex));
+                            sum.Append(node.GetTextValue(parms, valueindex));
                             parms.Point = p;
                         }
                         return sum.ToString();
