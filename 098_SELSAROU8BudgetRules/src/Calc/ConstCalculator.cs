@@ -39,14 +39,8 @@ namespace SELSARO.U8.Budget.Rules.Calc
                 {
                     string targetCode = db["cTargetCode"].ToString();
 
-                    // Target1 equal to "2" locks the cell before the MoneyUnit check, so that
-                    // check can only unlock cells whose Target1 is something else.
-                    if (BudgetTarget.GetTarget1(targetCode) == "2")
-                    {
-                        db["bReadOnly"] = true;
-                    }
                     // 是亿元指标 && 是合计位置 则该单元格可输入
-                    else if ((BudgetTarget.GetTargetType(targetCode) == SELSARO.U8.Budget.BO.BGEnum.TargetType.MoneyUnit) && (BudgetTarget.GetTarget2(targetCode) == "1"))
+                    if ((BudgetTarget.GetTargetType(targetCode) == SELSARO.U8.Budget.BO.BGEnum.TargetType.MoneyUnit) && (BudgetTarget.GetTarget2(targetCode) == "1"))
                     {
                         db["bReadOnly"] = false;
                     }
