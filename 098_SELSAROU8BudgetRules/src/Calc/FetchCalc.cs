@@ -293,6 +293,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
                 catch (Exception ex)
                 {
                     LogFile.WriteLog("遇到错误：" + ex.Message);
+                    throw;
                 }
 
                 LogFile.WriteLog("对照计算结束，并且抽取数保存完毕，用时" + Convert.ToDecimal(Convert.ToDecimal(System.Environment.TickCount - tick) / 1000).ToString("n2") + "秒");
