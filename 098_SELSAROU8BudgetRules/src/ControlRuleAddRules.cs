@@ -293,9 +293,9 @@ namespace SELSARO.U8.Budget.Rules
 		}
 
 		/// <summary>
-		/// Applies only to new rules (empty Stamp) on items that already have rules: an item may
-		/// have at most one amount-like rule (types 1 and 3 count together) and at most one
-		/// quantity rule, and an effective control version must exist.
+		/// Applies only to new rules (empty Stamp): an item may have at most one amount-like
+		/// rule (types 1 and 3 count together) and at most one quantity rule, and an effective
+		/// control version must exist.
 		/// </summary>
 		private bool CheckItemAndTargetGroup(CtrlRulePara objCtrlRulePara)
 		{
@@ -311,7 +311,7 @@ namespace SELSARO.U8.Budget.Rules
 				TargetRules objTargetRules = new TargetRules(this.GetLoginData(),this.Transaction);
 
 				CtrlRulesMasterCollection objCtrlRulesMasterCollection = objCtrlRulesMasterAccess.GetCtrlRulesMaster(objCtrlRulePara.ItemCode);
-                if (objCtrlRulePara.Stamp == "" && objCtrlRulesMasterCollection.Count > 0)
+                if (objCtrlRulePara.Stamp == "")
                 {
                     foreach (CtrlRulesMaster EachCtrlRulesMaster in objCtrlRulesMasterCollection)
                     {
@@ -351,8 +351,8 @@ namespace SELSARO.U8.Budget.Rules
 
                     //考察控制是否生效版本，没有生效版本就不能控制
                     CtrlVersionCollection objCtrlVersionCollection = new CtrlVersionAccess(this.GetLoginData(), this.Transaction).GetCtrlVersions();
-                    // This version check is reached only for new rules on items that already have
-                    // rules; a first rule on an item skips it.
+                    // This version check is reached for every new rule, including the first rule
+                    // on an item.
                     if (objCtrlVersionCollection.Count < 1)
                     {
                         throw new Exception("请先在控制选项中选择生效版本，然后再进行控制规则设置！");
