@@ -363,8 +363,12 @@ namespace SELSARO.U8.Budget.Rules
                 ItemCode=Convert.ToString(xlNode.SelectSingleNode("ItemCode").InnerText);
                 TargetGroup=Convert.ToString(xlNode.SelectSingleNode("cTargetGroup").InnerText);
                 // This lookup uses a null transaction. If no rule exists for the pair,
-                // objCtrlRulesMaster is null and the StartCtrl check below throws.
+                // objCtrlRulesMaster is null and the pair is skipped.
                 objCtrlRulesMaster=objCtrlRulesMasterAccess.GetCtrlRulesMaster(ItemCode,TargetGroup);
+                if(objCtrlRulesMaster==null)
+                {
+                    continue;
+                }
          
                 // The method returns as soon as it meets the first blocking condition. "Start"
                 // means a listed rule is already started, "GL" means a control-object detail
