@@ -55,6 +55,7 @@ namespace SELSARO.U8.Budget.Rules
             {
                 return infos;
             }
+            ArrayList emptyInfos = new ArrayList();
             foreach (CtrlAuditInfo info in infos)
             {
                 XmlDocument xmldoc = new XmlDocument();
@@ -94,6 +95,12 @@ namespace SELSARO.U8.Budget.Rules
                 }
                 // The filtered XML replaces the stored text only on the returned objects.
                 info.AuditInfoXml = xmldoc.InnerXml;
+                if (xmldoc.DocumentElement.SelectNodes("//Detail").Count == 0)
+                    emptyInfos.Add(info);
+            }
+            foreach (CtrlAuditInfo info in emptyInfos)
+            {
+                infos.Remove(info.AccountId, info.SysId, info.PKID);
             }
             return infos;
         }
