@@ -615,7 +615,7 @@ public void DeleteArchive (string cKey)
 						|| oldArchive.IsSort != archive.IsSort || oldArchive.SortKey != archive.SortKey)
 					{
 						
-						if (oldArchive.Name != archive.Name)
+						if (oldArchive.CodingRule == archive.CodingRule && oldArchive.IsSort == archive.IsSort && oldArchive.SortKey == archive.SortKey)
 						{
 							foreach (ICaliberArchiveUsed item in Rules.GetUsingArchiveObjects())
 							{
