@@ -529,7 +529,7 @@ namespace SELSARO.U8.Budget.Rules
                     XmlNode nodeOrg = this.GetArchiveNodeByCellNote(cellNote);
                     if (nodeItem == null && nodeOrg == null)
                         continue;
-                    if (b2)
+                    if (b2 && nodeItem != null && nodeOrg != null)
                     {
                         String yy = nodeItem.Attributes["Code"].Value;
                         String jj = nodeOrg.Attributes["Code"].Value;
@@ -559,7 +559,7 @@ namespace SELSARO.U8.Budget.Rules
                         XmlNode nodeOrg = this.GetArchiveNodeByCellNote(cell2);
                         if (nodeItem == null && nodeOrg == null)
                             continue;
-                        if (b2)
+                        if (b2 && nodeItem != null && nodeOrg != null)
                         {
                             String yy = nodeItem.Attributes["Code"].Value;
                             String jj = nodeOrg.Attributes["Code"].Value;
@@ -698,10 +698,10 @@ namespace SELSARO.U8.Budget.Rules
                 foreach (Object info in hAuth)
                 {
                     System.Collections.DictionaryEntry v = (System.Collections.DictionaryEntry)info;
-                    // "> 0" requires text before the apostrophe, so a key such as "A01'B02"
-                    // matches organ B02. The match is a substring match, so a longer organ code
-                    // that begins with B02 also matches.
-                    if (v.Key.ToString().IndexOf("'" + cc) > 0)
+                    // Text is required before the apostrophe, so a key such as "A01'B02"
+                    // matches organ B02. The key must end with the organ code, so a longer organ
+                    // code that begins with B02 does not match.
+                    if (v.Key.ToString().EndsWith("'" + cc, StringComparison.Ordinal) && v.Key.ToString().Length > cc.Length + 1)
                     {
                         bDelete = false;
                         break;
