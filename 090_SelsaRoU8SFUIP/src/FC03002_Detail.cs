@@ -328,10 +328,9 @@ namespace SelsaRo.U8.SF.UIP
             get
             {
                 decimal completedQty = new decimal(0);
-                WorkHrNoteSum workHrNoteSum = this.__workHrNote.WorkHrNoteSumS[base._CurrentDetailPropertyRow];
-                if (!workHrNoteSum.IsPropertyNull("MoRoutingDId"))
+                if (!this.__workHrNoteSum.IsPropertyNull("MoRoutingDId"))
                 {
-                    completedQty = SFExecutor.BFWorkHrNote_GetCompletedQtyByMoRoutingDId(workHrNoteSum.MoRoutingDId, this);
+                    completedQty = SFExecutor.BFWorkHrNote_GetCompletedQtyByMoRoutingDId(this.__workHrNoteSum.MoRoutingDId, this);
                 }
                 return completedQty;
             }
@@ -1164,7 +1163,7 @@ namespace SelsaRo.U8.SF.UIP
             IBusinessRowItemContainer details = null;
             try
             {
-                details = this.__workHrNoteSum.WorkhrNoteReasons[0].WorkHrNoteDetails;
+                details = this.__workHrNote.WorkHrNoteSumS;
             }
             catch (NullReferenceException ne)
             {
