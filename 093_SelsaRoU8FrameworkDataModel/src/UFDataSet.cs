@@ -249,6 +249,7 @@ namespace SelsaRo.U8.Framework.DataModel
             // Clone copies only the schema; rows are copied by value afterwards, so all copied
             // rows arrive as Added, with no original versions.
             DataSet dataset = (this.InnerDataSet as DataSet).Clone();
+			dataset.EnforceConstraints = false;
 			DataTable retDatatable;
 			foreach(DataTable table in (this.InnerDataSet as DataSet).Tables)
 			{
@@ -264,6 +265,7 @@ namespace SelsaRo.U8.Framework.DataModel
 					retDatatable.Rows.Add(row);
 				}
 			}
+			dataset.EnforceConstraints = (this.InnerDataSet as DataSet).EnforceConstraints;
 			return dataset;
 		}
 
