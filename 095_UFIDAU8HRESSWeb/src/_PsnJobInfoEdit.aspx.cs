@@ -102,16 +102,9 @@ namespace UFIDA.U8.HR.ESS.Web
             TBarButton btnSave = (TBarButton)UltraWebToolbar1.Items[0];
             TBarButton btnReturn = (TBarButton)UltraWebToolbar1.Items[1];
             
-            // In add mode Save stays disabled; once the record is saved, the mode becomes edit and
-            // Save is enabled again.
-            if(Mode == "add" )
-            {
-                btnSave.Enabled = false;
-            }
-            else
-            {
-                btnSave.Enabled = true;
-            }
+            // Save is enabled in add mode too, so a new record can be saved; once it is saved, the
+            // mode becomes edit.
+            btnSave.Enabled = true;
         }
 
         /// <summary>
