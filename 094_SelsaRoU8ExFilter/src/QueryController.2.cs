@@ -118,14 +118,6 @@ namespace SelsaRo.U8.Ex.Filter
             InitTree();
             SetToolbar();
 
-            // With an empty list the fields are cleared and locked; otherwise nothing is selected
-            // until the user picks a node.
-            if (tvFilter.Nodes.Count == 0)
-            {
-                LoadDefaultQuery();
-            }
-
-
             tvFilter.BeforeSelect += new TreeViewCancelEventHandler(tvFilter_BeforeSelect);
             tvFilter.AfterSelect += new TreeViewEventHandler(tvFilter_AfterSelect);
             toolBar.ButtonClick += new ToolBarButtonClickEventHandler(toolBar_ButtonClick);
@@ -134,6 +126,11 @@ namespace SelsaRo.U8.Ex.Filter
             cmbSource.ValueChanged += new EventHandler(cmbSource_ValueChanged);
             cmbSource.BeforeReference += new EventHandler(cmbSource_BeforeReference);
             btnAdd.Click += new EventHandler(btnAdd_Click);            
+
+            // The first scheme is loaded, or with an empty list the fields are cleared and locked.
+            // Save is still disabled, so the selection asks nothing, and the load detaches the
+            // select and text handlers around its own changes.
+            LoadDefaultQuery();
         }
 
         protected override void setViewWithEventsReference()
