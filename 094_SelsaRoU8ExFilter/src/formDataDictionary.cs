@@ -25,6 +25,7 @@ namespace SelsaRo.U8.Ex.Filter
 		private System.ComponentModel.IContainer components;
 		private U8Login.clsLogin _login;
 		private string _connstring;
+		private Exception _loadError;
 
 		private System.Windows.Forms.ContextMenu contextMenu;
 		private System.Windows.Forms.MenuItem menuNew;
@@ -471,10 +472,13 @@ namespace SelsaRo.U8.Ex.Filter
 			args.CallBack = wnd;
             // Loading runs on a pool thread while the modal progress window blocks; ShowDialog
             // returns once the worker calls End.
+            _loadError = null;
             ThreadPool.QueueUserWorkItem(new WaitCallback(PLoadReportTable), args);
             wnd.ShowDialog();
 
-            // If the load throws, Result is never set and this cast throws here on the UI thread.
+            // A failed load is thrown here on the UI thread.
+            if (_loadError != null)
+                throw _loadError;
             return ((object[])args.Result)[0] as DataTable;
 		}
 		private void PLoadReportTable(object state)
@@ -502,6 +506,10 @@ namespace SelsaRo.U8.Ex.Filter
             }
             catch (ThreadInterruptedException)
             {
+            }
+            catch (Exception ex)
+            {
+                _loadError = ex;
             }
             finally
             {
@@ -1015,8 +1023,11 @@ namespace SelsaRo.U8.Ex.Filter
 			wnd.Text=ResourceHelper.GetString("SelsaRo.U8.Ex.Resource.LoadingData");
 			ProgressArgs args = new ProgressArgs();
 			args.CallBack = wnd;
+            _loadError = null;
             ThreadPool.QueueUserWorkItem(new WaitCallback(PLoadData), args);
             wnd.ShowDialog();
+            if (_loadError != null)
+                throw _loadError;
 
 			// The caption handler is detached while the text is set from code so that loading does
 			// not switch the form into edit state.
@@ -1066,6 +1077,10 @@ namespace SelsaRo.U8.Ex.Filter
             }
             catch (ThreadInterruptedException)
             {
+            }
+            catch (Exception ex)
+            {
+                _loadError = ex;
             }
             finally
             {
