@@ -822,7 +822,9 @@ namespace SELSARO.U8.Budget.BO
             }
             set
             {
+                int i = Dictionary.Contains(itemcode) ? Values.IndexOf(Dictionary[itemcode]) : -1;
                 Dictionary[itemcode] = value;
+                if (i >= 0) Values[i] = value; else Values.Add(value);
             }
         }
 
@@ -835,9 +837,9 @@ namespace SELSARO.U8.Budget.BO
 
             set
             {
-                // Replaces the list slot and adds or overwrites the Dictionary entry for the new
-                // code. A different code at that slot leaves the old code's Dictionary entry in
-                // place.
+                // Replaces the list slot and moves the Dictionary entry from the old code to the
+                // new one.
+                Dictionary.Remove(((Item)Values[index]).ItemCode);
                 Values[index] = value;
                 Dictionary[((Item)value).ItemCode] = (Item)value;
             }
@@ -1250,7 +1252,9 @@ namespace SELSARO.U8.Budget.BO
             }
             set
             {
+                int i = Dictionary.Contains(itemcode) ? Values.IndexOf(Dictionary[itemcode]) : -1;
                 Dictionary[itemcode] = value;
+                if (i >= 0) Values[i] = value; else Values.Add(value);
             }
         }
 
@@ -1263,6 +1267,7 @@ namespace SELSARO.U8.Budget.BO
 
             set
             {
+                Dictionary.Remove(((Code)Values[index]).ccode);
                 Values[index] = value;
                 Dictionary[((Code)value).ccode] = (Code)value;
             }
