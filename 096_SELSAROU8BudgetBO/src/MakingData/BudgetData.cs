@@ -255,6 +255,7 @@ namespace SELSARO.U8.Budget.BO.MakingData
                     {
                         //都没有取到则设为新的guid
                         aGuid.Value = System.Guid.NewGuid().ToString();
+                        xmlKeys[key] = aGuid.Value;
                     }
                 }
             }
