@@ -101,8 +101,10 @@ namespace SELSARO.U8.Budget.BO
             }
             set
             {
-                // Replaces only the dictionary entry; Values and GetXml keep the old object.
+                // Replaces the entry in Values at its position, or appends a new PKID.
+                int i = Dictionary.Contains(pkid) ? Values.IndexOf(Dictionary[pkid]) : -1;
                 Dictionary[pkid] = value;
+                if (i >= 0) Values[i] = value; else Values.Add(value);
             }
         }
 
@@ -117,8 +119,10 @@ namespace SELSARO.U8.Budget.BO
             }
             set
             {
-                // Replaces only the list entry; lookup by PKID still returns the old object.
+                // Replaces the list entry and moves the dictionary entry to the new PKID.
+                Dictionary.Remove(((FormOrgan)Values[index]).PKID);
                 Values[index] = value;
+                Dictionary[value.PKID] = value;
             }
         }
         /// <summary>
