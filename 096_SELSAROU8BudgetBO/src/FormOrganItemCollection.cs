@@ -66,8 +66,7 @@ namespace SELSARO.U8.Budget.BO
 		}
 
 		/// <summary>
-		/// The setter updates only the dictionary, so Values and GetXml still return the previous
-		/// object.
+		/// The setter replaces the previous object in Values at its position, or appends a new key.
 		/// </summary>
 		public FormOrganItem this [string pkid]
 		{
@@ -77,7 +76,9 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
+				int i = Dictionary.Contains(pkid) ? Values.IndexOf(Dictionary[pkid]) : -1;
 				Dictionary[pkid] = value;
+				if (i >= 0) Values[i] = value; else Values.Add(value);
 			}
 		}
 
