@@ -97,7 +97,9 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
+				int i = this.Dictionary.Contains(id) ? this.Values.IndexOf(this.Dictionary[id]) : -1;
 				this.Dictionary[id] = value;
+				if (i >= 0) this.Values[i] = value; else this.Values.Add(value);
 			}
 		}
 
