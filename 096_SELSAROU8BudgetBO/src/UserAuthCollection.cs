@@ -101,7 +101,9 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
+				int i = this.Dictionary.Contains(uid) ? this.Values.IndexOf(this.Dictionary[uid]) : -1;
 				this.Dictionary[uid] = value;
+				if (i >= 0) this.Values[i] = value; else this.Values.Add(value);
 			}
 		}
 
