@@ -355,7 +355,7 @@ namespace SELSARO.U8.Budget.Facade
                 // Visibility is looked up with character 1 of the target code replaced by "1", so
                 // all variants of a target share one show flag.
                 string showTargetCode = it.TargetCode.Substring(0, 1) + "1" + it.TargetCode.Substring(2);
-                if (!Convert.ToBoolean(colHidden[it.ItemCode + "'" + showTargetCode]))
+                if (colHidden != null && !Convert.ToBoolean(colHidden[it.ItemCode + "'" + showTargetCode]))
                     cell.SetColHidden(l, l);
 
                 if (htCol.Contains(it.ItemCode))

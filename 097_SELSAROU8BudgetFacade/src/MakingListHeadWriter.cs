@@ -188,8 +188,8 @@ namespace SELSARO.U8.Budget.Facade
                 cell.SetCellNote(index, 4, 0, GetPerision(target.TargetCode).ToString()); //设置小数位
                 cell.SetCellInput(index, 4, 0, 5);
                 // A target absent from the show table converts null to false, so its column is
-                // hidden.
-                if (!Convert.ToBoolean(isShow[target.ItemCode + "'" + target.TargetCode])) cell.SetColHidden(index, index);
+                // hidden; with no style (no table) every column is shown.
+                if (isShow != null && !Convert.ToBoolean(isShow[target.ItemCode + "'" + target.TargetCode])) cell.SetColHidden(index, index);
                 //构建HASH表
                 if (ItemTartgetHt.Contains(target.ItemCode))
                 {

@@ -278,7 +278,7 @@ namespace SELSARO.U8.Budget.Facade
                 cell.SetCellInput(iCurCol, 4, 0, 5);
                 string txt = htNotes[iCurCol].ToString();
                 cell.SetCellNote(iCurCol, 0, 0, txt);
-                if (!Convert.ToBoolean(htShow[it.ItemCode + "'" + it.TargetCode]))
+                if (htShow != null && !Convert.ToBoolean(htShow[it.ItemCode + "'" + it.TargetCode]))
                     cell.SetColHidden(iCurCol, iCurCol);
                 if (htRow.Contains(it.ItemCode))
                 {

@@ -29,6 +29,8 @@ namespace SELSARO.U8.Budget
             /// </summary>
             protected Hashtable GetItemTargetShowHt(string styleXml)
             {
+                // An empty style defines no columns: null, and every target column is shown.
+                if (styleXml == "") return null;
                 Hashtable itemTargetShowHt = new Hashtable();
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.LoadXml(styleXml);
