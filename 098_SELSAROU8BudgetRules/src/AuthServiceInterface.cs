@@ -170,6 +170,8 @@ namespace SELSARO.U8.Budget.Rules
             {
                 Relauths.Add(archive.Key, archive.Name);
             }
+            if (!Relauths.ContainsKey("Organ"))
+                Relauths.Add("Organ", "预算组织");
             return Relauths;
         }
         /// <summary>
