@@ -286,7 +286,7 @@ namespace SELSARO.U8.Budget.Rules
         /// <returns>bool</returns>
         public bool RegulateAuthData(int control, string relAuthID, bool isHaveAuth)
         {
-            return GetAccess().RegulateAuthData(control, relAuthID, isHaveAuth);
+            return new AuthSetAccess(this.GetLoginData(), Transaction).RegulateAuthData(control, relAuthID, isHaveAuth);
         }
 
 
