@@ -30,6 +30,20 @@ namespace MO.Tests
             AssertColumnsDeclared((string)result["DetailXml"], 0);
         }
 
+        [Fact]
+        public void NewPartRoutingCardGivesItsCreatorAndModifierFields()
+        {
+            UIPController controller = new UIPController();
+            Assert.Equal(TaskResultCode.OK, JobTests.Run(controller, "MO01003", "New").State);
+            Task read = new Task("GetHeadProperty");
+            read["CreateUser"] = "";
+            read["ModifyDate"] = "";
+            TaskResult result = controller.Execute(read, "GetHeadProperty");
+            Assert.Equal(TaskResultCode.OK, result.State);
+            Assert.Equal("", result["CreateUser"]);
+            Assert.Equal("", result["ModifyDate"]);
+        }
+
         /// <summary>The rowset has the rows, and its schema declares each column they carry.</summary>
         private static void AssertColumnsDeclared(string xml, int rows)
         {
