@@ -52,7 +52,7 @@ namespace SELSARO.U8.Budget.BO
         {
             // The lookup key is accountid + sysid, the same order Add uses, even though the
             // parameters are listed as sysid then accountid.
-            this.Values.Remove((CtrlObject)this.Dictionary[(accountid + sysid)]);
+            this.Values.Remove((CtrlRule_CtrlObjectDetail)this.Dictionary[(accountid + sysid)]);
             this.Dictionary.Remove((accountid + sysid));
         }
 
