@@ -9,8 +9,8 @@ namespace SELSARO.U8.Budget.BO
 	public class UserCollection:DictionaryBase , IXmlSerialization
 	{
 		/// <summary>
-		/// Values keeps the items in insertion order next to the keyed Dictionary. Add, Remove and
-		/// Clear update both together.
+		/// Values keeps the items in insertion order next to the keyed Dictionary. Add, Remove,
+		/// Clear and the string indexer update both together.
 		/// </summary>
 		private ArrayList mValues;
 		/// <summary>
@@ -100,7 +100,9 @@ namespace SELSARO.U8.Budget.BO
 			}
 			set
 			{
+				int i = Dictionary.Contains(userid.ToLower()) ? Values.IndexOf(Dictionary[userid.ToLower()]) : -1;
 				Dictionary[userid.ToLower()]= value;
+				if (i >= 0) Values[i] = value; else Values.Add(value);
 			}
 		}
 
