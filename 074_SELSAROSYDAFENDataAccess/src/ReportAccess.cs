@@ -491,7 +491,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		private SqlCommand GetLoadSurfaceDataByPeriodCommand(string sampleID)
 		{
 
-			if (loadCommand==null || loadCommand.CommandText != "HB_RP_Get"+sampleID+"SurfaceDataByPeriod")
+			if (loadCommand==null)
 			{
 				loadCommand = CreateSqlCommand("HB_RP_Get"+sampleID+"SurfaceDataByPeriod",GetPrivateConn(Int32.Parse(sampleID)));
 				loadCommand.CommandType = CommandType.StoredProcedure;
