@@ -243,11 +243,9 @@ namespace SELSARO.SYDAFEN.DataAccess
 				SqlParameterCollection deleteParms = deleteCommand.Parameters;
 				deleteParms.Add(new SqlParameter("@SurfaceID", SqlDbType.Int));
 				deleteParms.Add(new SqlParameter("@stamp", SqlDbType.NVarChar,40));
-
-					deleteParms["@SurfaceID"].Value     = surfaceID;
-					deleteParms["@stamp"].Value    = stamp;
-				
 			}
+			deleteCommand.Parameters["@SurfaceID"].Value     = surfaceID;
+			deleteCommand.Parameters["@stamp"].Value    = stamp;
 			return deleteCommand;
 		}
 		/// <summary>
@@ -261,8 +259,6 @@ namespace SELSARO.SYDAFEN.DataAccess
 			try 
 			{
 				deleteCommand = GetDeleteCommand(sampleID,surfaceID,stamp);
-				deleteCommand.Parameters["@SurfaceID"].Value = surfaceID;
-				deleteCommand.Parameters["@stamp"].Value = stamp;
 				if(deleteCommand.Connection.State != System.Data.ConnectionState.Open)
 					deleteCommand.Connection.Open();
 				
