@@ -25,6 +25,17 @@ namespace SELSARO.SYDAFEN.DataAccess
         protected IDbCommand command;
 
         /// <summary>
+        /// 关闭连接。
+        /// </summary>
+        public void CloseConnection()
+        {
+            if (connection.State != ConnectionState.Closed)
+            {
+                this.connection.Close();
+            }
+        }
+
+        /// <summary>
         /// 参数处理函数
         /// </summary>
         /// <param name="parms"></param>
@@ -54,17 +65,6 @@ namespace SELSARO.SYDAFEN.DataAccess
     /// </summary>
     public class SqlStrategy : DbStrategy
     {
-
-        /// <summary>
-        /// 关闭连接。
-        /// </summary>
-        public void CloseConnection()
-        {
-            if (connection.State != ConnectionState.Closed)
-            {
-                this.connection.Close();
-            }
-        }
 
         /// <summary>
         /// 构造函数，使用连接字符串建立初始化必要的数据存取对象
@@ -271,17 +271,6 @@ namespace SELSARO.SYDAFEN.DataAccess
     /// </summary>
     public class OleDbStrategy : DbStrategy
     {
-
-        /// <summary>
-        /// 关闭连接。
-        /// </summary>
-        public void CloseConnection()
-        {
-            if (connection.State != ConnectionState.Closed)
-            {
-                this.connection.Close();
-            }
-        }
 
         /// <summary>
         /// 构造函数，使用连接字符串建立初始化必要的数据存取对象

@@ -21,11 +21,10 @@ namespace SELSARO.SYDAFEN.DataAccess
         /// </summary>
         public void CloseConnection()
         {
-            // Only SqlStrategy has CloseConnection. For any other strategy the cast throws, the
-            // exception is swallowed, and the connection is left as it is.
+            // Any exception from closing is swallowed.
             try
             {
-                ((SqlStrategy)dbsLocal).CloseConnection();
+                dbsLocal.CloseConnection();
             }
             catch (Exception)
             {
