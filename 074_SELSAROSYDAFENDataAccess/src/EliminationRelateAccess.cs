@@ -180,16 +180,16 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		private SqlCommand GetInsertCommand ()
 		{
+			if(connection.State != ConnectionState.Open)
+				connection.Open ();
+
+            // A new transaction is begun on every call. It is bound to the insert command when
+            // the cached command is first built, and to the cached command on later calls.
+            SqlTransaction trans = connection.BeginTransaction();
 			//构造插入SqlCommand
 			if ( insertCommand == null )
 			{
                 //构造执行查询的SQL命令
-				if(connection.State != ConnectionState.Open)
-					connection.Open ();
-
-                // The transaction is opened when the cached insert command is first built and is
-                // bound to that command; later calls bind a new transaction to it below.
-                SqlTransaction trans = connection.BeginTransaction();
                 //执行存储过程
                 insertCommand = CreateSqlCommand("HB_ER_InsertEliminationRelate", connection,trans);
                 insertCommand.CommandType = CommandType.StoredProcedure;
@@ -213,9 +213,7 @@ namespace SELSARO.SYDAFEN.DataAccess
             }
             else
             {
-                if(connection.State != ConnectionState.Open)
-                    connection.Open ();
-                insertCommand.Transaction = connection.BeginTransaction();
+                insertCommand.Transaction = trans;
             }
 			return insertCommand ;
 		}
