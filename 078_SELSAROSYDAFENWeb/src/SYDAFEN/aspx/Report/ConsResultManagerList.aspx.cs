@@ -187,11 +187,8 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.Report
 			// May return no rows; the grid then binds empty.
 			ReportStateData	= iSystem.GetConsolidateInstanceStateListWithRoot(curFirmCode, System.Convert.ToInt32(sSampleID), iTreeCode, period);
 
-			if( firmLinkTemplate != null )
-			{
-				firmLinkTemplate.AppendArgument = "SampleID=" + sSampleID + "&SampleGuid=" + SYDAFENString.ToString(sData.Tables["SampleAttrib"].Rows[0]["SampleGuid"]) +
-					"&Type=C&FirmSortID=" + iTreeCode;
-			}
+			firmLinkTemplate.AppendArgument = "SampleID=" + sSampleID + "&SampleGuid=" + SYDAFENString.ToString(sData.Tables["SampleAttrib"].Rows[0]["SampleGuid"]) +
+				"&Type=C&FirmSortID=" + iTreeCode;
 			UC_ConsResultManagerList.DataSource = ReportStateData;
 			UC_ConsResultManagerList.DataMember = "ReportState";
 
@@ -209,15 +206,12 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.Report
 		private void InitializeTable()
 		{
 			
-			//当前合并分类ID
-			int iTreeCode	= SYDAFENString.ToInt(DDLTreeSelect.SelectedValue);
 			string sSampleID  = SYDAFENString.Trim(Request["SampleID"]);	
 
 			SampleAttribSystem sSystem = new SampleAttribSystem(GetSessionStringValue(SESSION_ACCCONNSTR));				
 			SampleAttribData sData = new SampleAttribData();			
 			sData = sSystem.GetSampleAttribByID(int.Parse(sSampleID));
 			string sSampleClass = sData.Tables["SampleAttrib"].Rows[0]["SType"].ToString();
-			string curSampleGuid = SYDAFENString.ToString(sData.Tables["SampleAttrib"].Rows[0]["SampleGuid"]);
 			string sSampleName = SYDAFENString.ToString(sData.Tables["SampleAttrib"].Rows[0]["SName"]);
 			
 			UC_ConsResultManagerList.OnItemCommandHandler += new TableCtlNoNavi.ItemCommandHandler(this.ItemCommand);
@@ -276,8 +270,6 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.Report
 			TC = UC_ConsResultManagerList.AddHyperLinkDataColumn(REPORTFIMR,"../../aspx/Consolidation/TempCell.htm");
 			((HyperLinkDataColumnTemplate)TC.ItemTemplate).BindColumnCaption ="ReportFirmName";
 			((HyperLinkDataColumnTemplate)TC.ItemTemplate).IdentityColumnCaptions = new string[]{"SurfaceID","STimeStamp","TypeValue","SortID","ReportFirmCode","ReportFirmName"};
-            ((HyperLinkDataColumnTemplate)TC.ItemTemplate).AppendArgument = "SampleID=" + sSampleID+	"&SampleGuid=" + curSampleGuid +
-				"&Type=C&FirmSortID="+iTreeCode;
 			((HyperLinkDataColumnTemplate)TC.ItemTemplate).Target = "_blank";
 			firmLinkTemplate = (HyperLinkDataColumnTemplate)TC.ItemTemplate;
             //添加合并分类列

@@ -184,7 +184,6 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.Report
         /// </summary>
         private void InitializeTable()
         {
-            int currentSelect = SYDAFENString.ToInt(DDLTreeSelect.SelectedValue);
             string sampleID = Request["SampleID"];
             SampleAttribSystem sas = new SampleAttribSystem(GetSessionStringValue(SESSION_ACCCONNSTR));
             //根据样本ID获取样本基本信息
@@ -335,7 +334,6 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.Report
             ((HyperLinkDataColumnTemplate)templateColumn.ItemTemplate).IdentityColumnCaptions = new string[] { "SurfaceID", "STimeStamp", "TypeValue", "SortID", "ReportFirmCode", "ReportFirmName" };
             periodLinkTemplate = (HyperLinkDataColumnTemplate)templateColumn.ItemTemplate;
             periodLinkArgument = "SampleID=" + sampleID + "&SampleGuid=" + sampleGUID + "&Type=C&FirmSortID=";
-            ((HyperLinkDataColumnTemplate)templateColumn.ItemTemplate).AppendArgument = periodLinkArgument + currentSelect;
             ((HyperLinkDataColumnTemplate)templateColumn.ItemTemplate).Target = "_blank";
 
 
