@@ -10,8 +10,6 @@ namespace SelsaRo.U8.Ex.Filter
 {
 	public class FilterDefinitionControllerFactory : ControllerFactory
 	{
-		private Exception _loadError;
-
 		public FilterDefinitionControllerFactory() :
 			base()
 		{
@@ -37,12 +35,11 @@ namespace SelsaRo.U8.Ex.Filter
 			ProgressArgs processArgs = new ProgressArgs();
 			processArgs.CallBack = pw;
 
-			_loadError = null;
 			ThreadPool.QueueUserWorkItem(new WaitCallback(this.getModel), processArgs);
 			pw.ShowDialog();
-			if (_loadError != null)
+			if (processArgs.Error != null)
 			{
-				throw _loadError;
+				throw processArgs.Error;
 			}
 			object[] model = processArgs.Result;
 			return model;
@@ -120,7 +117,7 @@ namespace SelsaRo.U8.Ex.Filter
 			catch (ThreadInterruptedException) { }
 			catch (Exception ex)
 			{
-				_loadError = ex;
+				args.Error = ex;
 			}
 			finally
 			{

@@ -21,7 +21,6 @@ namespace SelsaRo.U8.Ex.Filter
         protected System.Data.DataTable _dataitemtable;
         protected string _source = "";  //当前过滤器所关联的数据表
         protected string _sourcecaption = "";  //当前过滤器所关联的数据表的标签
-        private Exception _loadError;
         /// <summary>
         /// An existing filter: _op is 1, so Save runs as an update. LoadData, LoadDataDirectly or
         /// LoadDataItems must run before DataItems or Save, or _dataitemtable is null.
@@ -385,11 +384,10 @@ namespace SelsaRo.U8.Ex.Filter
             pw.Text = ResourceHelper.GetString("SelsaRo.U8.Ex.Resource.LoadingFilter");
 			ProgressArgs args = new ProgressArgs();
 			args.CallBack = pw;
-            _loadError = null;
             System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(PLoadData),args);
             pw.ShowDialog();
-            if (_loadError != null)
-                throw _loadError;
+            if (args.Error != null)
+                throw args.Error;
         }
 		private void PLoadData(object state)
 		{
@@ -459,7 +457,7 @@ namespace SelsaRo.U8.Ex.Filter
 			}
 			catch(Exception ex)
 			{
-				_loadError = ex;
+				args.Error = ex;
 			}
 			finally
 			{

@@ -611,8 +611,6 @@ namespace SelsaRo.U8.Ex.Filter
     /// </summary>
     public class QueryDefinitionControllerFactory : ControllerFactory
     {
-        private Exception loadError;
-
         public QueryDefinitionControllerFactory()
         {
 
@@ -632,12 +630,11 @@ namespace SelsaRo.U8.Ex.Filter
             window.Text = ResourceServer.ResourceHelper.GetString("SelsaRo.U8.Ex.Resource.LoadingData");
             ProgressArgs args = new ProgressArgs();
             args.CallBack = window;
-            loadError = null;
             System.Threading.ThreadPool.QueueUserWorkItem(getModel, args);
             window.ShowDialog();
 
-            if (loadError != null)
-                throw loadError;
+            if (args.Error != null)
+                throw args.Error;
 
 
             return args.Result;
@@ -716,7 +713,7 @@ namespace SelsaRo.U8.Ex.Filter
             }
             catch (Exception e)
             {
-                loadError = e;
+                args.Error = e;
             }
             finally
             {

@@ -25,7 +25,6 @@ namespace SelsaRo.U8.Ex.Filter
 		private System.ComponentModel.IContainer components;
 		private U8Login.clsLogin _login;
 		private string _connstring;
-		private Exception _loadError;
 
 		private System.Windows.Forms.ContextMenu contextMenu;
 		private System.Windows.Forms.MenuItem menuNew;
@@ -472,13 +471,12 @@ namespace SelsaRo.U8.Ex.Filter
 			args.CallBack = wnd;
             // Loading runs on a pool thread while the modal progress window blocks; ShowDialog
             // returns once the worker calls End.
-            _loadError = null;
             ThreadPool.QueueUserWorkItem(new WaitCallback(PLoadReportTable), args);
             wnd.ShowDialog();
 
             // A failed load is thrown here on the UI thread.
-            if (_loadError != null)
-                throw _loadError;
+            if (args.Error != null)
+                throw args.Error;
             return ((object[])args.Result)[0] as DataTable;
 		}
 		private void PLoadReportTable(object state)
@@ -509,7 +507,7 @@ namespace SelsaRo.U8.Ex.Filter
             }
             catch (Exception ex)
             {
-                _loadError = ex;
+                args.Error = ex;
             }
             finally
             {
@@ -1023,11 +1021,10 @@ namespace SelsaRo.U8.Ex.Filter
 			wnd.Text=ResourceHelper.GetString("SelsaRo.U8.Ex.Resource.LoadingData");
 			ProgressArgs args = new ProgressArgs();
 			args.CallBack = wnd;
-            _loadError = null;
             ThreadPool.QueueUserWorkItem(new WaitCallback(PLoadData), args);
             wnd.ShowDialog();
-            if (_loadError != null)
-                throw _loadError;
+            if (args.Error != null)
+                throw args.Error;
 
 			// The caption handler is detached while the text is set from code so that loading does
 			// not switch the form into edit state.
@@ -1080,7 +1077,7 @@ namespace SelsaRo.U8.Ex.Filter
             }
             catch (Exception ex)
             {
-                _loadError = ex;
+                args.Error = ex;
             }
             finally
             {
