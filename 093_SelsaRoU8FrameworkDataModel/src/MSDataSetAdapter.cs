@@ -315,12 +315,22 @@ namespace SelsaRo.U8.Framework.DataModel
         /// <returns>返回复制了此DataSet对象数据模式及数据的UFDataSet实例</returns>
         internal override UFDataSet Clone()
         {
+            // The copied rows enter as Added and keep no original values, unlike Copy, which keeps
+            // row states.
+            return new UFDataSet(CopyCurrentRows(_dataSet));
+        }
+
+        /// <summary>
+        /// Copies the schema of source and the current values of its rows that are not deleted.
+        /// Clone and UFDataSet.ColoneDataSet both use it.
+        /// </summary>
+        internal static DataSet CopyCurrentRows(DataSet source)
+        {
             // DataSet.Clone copies the schema only, so the rows are copied by hand below. The
-            // copied rows enter as Added and keep no original values, unlike Copy, which keeps row
-            // states.
-            DataSet innerDataSet = _dataSet.Clone();
+            // copied rows enter as Added and keep no original values.
+            DataSet innerDataSet = source.Clone();
             innerDataSet.EnforceConstraints = false;
-            foreach (DataTable dt in _dataSet.Tables)
+            foreach (DataTable dt in source.Tables)
             {
                 // Lookup by name works because Clone keeps every table name.
                 DataTable ndt = innerDataSet.Tables[dt.TableName];
@@ -337,8 +347,8 @@ namespace SelsaRo.U8.Framework.DataModel
                     ndt.Rows.Add(dr);
                 }
             }
-            innerDataSet.EnforceConstraints = _dataSet.EnforceConstraints;
-            return new UFDataSet(innerDataSet);
+            innerDataSet.EnforceConstraints = source.EnforceConstraints;
+            return innerDataSet;
         }
 
         /// <summary>

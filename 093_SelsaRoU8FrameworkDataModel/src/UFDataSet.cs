@@ -246,27 +246,9 @@ namespace SelsaRo.U8.Framework.DataModel
 
 		public object ColoneDataSet()
 		{
-            // Clone copies only the schema; rows are copied by value afterwards, so all copied
-            // rows arrive as Added, with no original versions.
-            DataSet dataset = (this.InnerDataSet as DataSet).Clone();
-			dataset.EnforceConstraints = false;
-			DataTable retDatatable;
-			foreach(DataTable table in (this.InnerDataSet as DataSet).Tables)
-			{
-				// Tables are matched by name between source and clone.
-				retDatatable = dataset.Tables[table.TableName];
-		
-				for(int j=0;j<table.Rows.Count;j++)
-				{
-					if(table.Rows[j].RowState == DataRowState.Deleted)
-						continue;
-					DataRow row = retDatatable.NewRow();
-					row.ItemArray = table.Rows[j].ItemArray;
-					retDatatable.Rows.Add(row);
-				}
-			}
-			dataset.EnforceConstraints = (this.InnerDataSet as DataSet).EnforceConstraints;
-			return dataset;
+            // The same copy as Colone, returned as the plain DataSet: all copied rows arrive as
+            // Added, with no original versions.
+			return MSDataSetAdapter.CopyCurrentRows(this.InnerDataSet as DataSet);
 		}
 
 		public virtual UFDataSet Copy()
