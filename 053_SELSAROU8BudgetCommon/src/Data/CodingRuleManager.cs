@@ -171,9 +171,13 @@ namespace SELSARO.U8.Budget.Common.Data
 			if(g0==1)
 				return null;
 			int[] rule=GetRule(sKey);
-			// Removes the last segment. The weighted length is cut by the same count as
-			// GetCodeLength, so codes with wide characters are cut at the right place.
-			return SELSARO.U8.Budget.SystemFramework.Utility.StringFunction.GetSubstringWithChinese(code,GetCodeLength(code)-rule[g0-1]);
+			// Removes the last segment. The weighted length is converted to a character index
+			// before Substring, so codes with wide characters are cut at the right place.
+			int n=GetCodeLength(code)-rule[g0-1];
+			int i=0;
+			for(int w=0;w<n&&i<code.Length;i++)
+				w+=(code[i]>255)?2:1;
+			return code.Substring(0,i);
 		}
 
 		/// <summary>
