@@ -110,7 +110,6 @@ namespace UFIDA.U8.HR.Tools.Biz
 				// when it created the tables.
 				string tablename=period.Substring(0,4)+period.Substring(5,2);
 				int tablenum=Convert.ToInt32(tablename);
-				int year=Convert.ToInt32(period.Substring(0,4));
 				// The start date is read at offsets 13 and 16 and the end date at offsets 25 and
 				// 28 of the period text. Each date takes its own year from offsets 8 and 20, so a
 				// range that crosses a year boundary is built correctly.
@@ -292,7 +291,6 @@ namespace UFIDA.U8.HR.Tools.Biz
 				session.BeginTransaction();
 				string tablename=period.Substring(0,4)+period.Substring(5,2);
 				int tablenum=Convert.ToInt32(tablename);
-				int year=Convert.ToInt32(period.Substring(0,4));
 				DateTime ds =new DateTime(Convert.ToInt32(period.Substring(8,4)),Convert.ToInt32(period.Substring(13,2)),Convert.ToInt32(period.Substring(16,2)));
 				DateTime de=new DateTime(Convert.ToInt32(period.Substring(20,4)),Convert.ToInt32(period.Substring(25,2)),Convert.ToInt32(period.Substring(28,2)));
 				TimeSpan ts =new TimeSpan();
