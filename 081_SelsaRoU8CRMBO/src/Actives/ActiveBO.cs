@@ -506,9 +506,7 @@ namespace SelsaRo.U8.CRM.BO.Actives
                 #region 实际开始日期和实际结束日期
                 if (this.log.IsDebugEnabled)
                     this.log.Debug(">>>>>>>>_header.bcActStatus" + header.bcActStatus);
-                int bcActStatus = header.bcActStatus == null ? 0 : int.Parse(header.bcActStatus);
-                string BaseCodeCode = header.bcActStatus == null ? null : Persist.GetBaseCodeCode(bcActStatus);
-                if (header.bcActStatus != null && BaseCodeCode.Equals("F"))
+                if (header.bcActStatus != null && Persist.GetBaseCodeCode(int.Parse(header.bcActStatus)).Equals("F"))
                 {                   
                     if (header.dFactBeginDate.CompareTo(DateTime.MinValue) > 0 && header.dFactEndDate.CompareTo(DateTime.MinValue) > 0)
                     {
