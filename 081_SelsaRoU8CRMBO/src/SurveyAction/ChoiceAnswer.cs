@@ -52,10 +52,6 @@ namespace SelsaRo.U8.CRM.BO.SurveyAction
         //@@Begin Method
         public void addOption(ChoiceOptionAnswer coa)
         {
-            if (choiceOptionAnswerArray == null)
-            {
-                choiceOptionAnswerArray = new ArrayList();
-            }
             choiceOptionAnswerArray.Add(coa);
         }
 
