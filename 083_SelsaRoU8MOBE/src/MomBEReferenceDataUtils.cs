@@ -60,20 +60,20 @@ namespace SelsaRo.U8.MO.BE
                 else
                 {
                     num = row.PartId;
+                    // Null BOM and routing ids are skipped. Deleted detail rows never get here,
+                    // since their current values cannot be read.
+                    if (!row.IsBomIdNull() && !list2.Contains(row.BomId))
+                    {
+                        list2.Add(row.BomId);
+                    }
+                    if (!row.IsRoutingIdNull() && !list3.Contains(row.RoutingId))
+                    {
+                        list3.Add(row.RoutingId);
+                    }
                 }
                 if (!list.Contains(num))
                 {
                     list.Add(num);
-                }
-                // Null BOM and routing ids are skipped, and deleted detail rows are skipped here
-                // since their current values cannot be read.
-                if (((DataRow)row).RowState != DataRowState.Deleted && !row.IsBomIdNull() && !list2.Contains(row.BomId))
-                {
-                    list2.Add(row.BomId);
-                }
-                if (((DataRow)row).RowState != DataRowState.Deleted && !row.IsRoutingIdNull() && !list3.Contains(row.RoutingId))
-                {
-                    list3.Add(row.RoutingId);
                 }
             }
 
@@ -128,18 +128,18 @@ namespace SelsaRo.U8.MO.BE
                 else
                 {
                     num = row.PartId;
+                    if (!row.IsBomIdNull() && !list2.Contains(row.BomId))
+                    {
+                        list2.Add(row.BomId);
+                    }
+                    if (!row.IsRoutingIdNull() && !list3.Contains(row.RoutingId))
+                    {
+                        list3.Add(row.RoutingId);
+                    }
                 }
                 if (!list.Contains(num))
                 {
                     list.Add(num);
-                }
-                if (((DataRow)row).RowState != DataRowState.Deleted && !row.IsBomIdNull() && !list2.Contains(row.BomId))
-                {
-                    list2.Add(row.BomId);
-                }
-                if (((DataRow)row).RowState != DataRowState.Deleted && !row.IsRoutingIdNull() && !list3.Contains(row.RoutingId))
-                {
-                    list3.Add(row.RoutingId);
                 }
             }
 
