@@ -202,9 +202,13 @@ namespace SELSARO.U8.Budget.Rules.FormStyle
             this.SetNoteAttributeValue(detail.Code);
             if (detail.IsSum)
             {
-                // Once set, IsSum is never removed from the shared document, so later non-sum
-                // details return a note that still carries it.
+                // IsSum is set for sum details and removed again for the others, since the
+                // document is shared between calls.
                 docDetailNote.DocumentElement.SetAttribute("IsSum", "");
+            }
+            else
+            {
+                docDetailNote.DocumentElement.RemoveAttribute("IsSum");
             }
             return this.docDetailNote.InnerXml;
         }
