@@ -144,10 +144,6 @@ namespace SELSARO.U8.Budget.Rules.FormStyle
 					labels.Append( "0.00" );
 				}
 
-				// This removes one more character after the trim above, so the formula passed to
-				// SetFormula is one character shorter than the built expression.
-				labels.Remove( labels.Length - 1, 1 );
-
 				styleCell.SetFormula( sumCol, currCellRow, 0, labels.ToString() );
                 styleCell.SetCellSeparator(sumCol, currCellRow, 0, 2);
 				//设置总计行输入锁定设置.
