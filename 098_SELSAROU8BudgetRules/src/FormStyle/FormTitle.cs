@@ -559,7 +559,9 @@ namespace SELSARO.U8.Budget.Rules.FormStyle
             // example, the codes 1, 1.1 and 1.1.1 sort in that order.
             values.Sort();
 
-            // With an empty range (rowStart == rowEnd), values is empty and values[0] throws.
+            // An empty range (rowStart == rowEnd) has no values and records no indents.
+            if (values.Count == 0)
+                return;
             htIndents.Add(values[0], 0);
             for (j = 1; j < values.Count; j++)
             {
@@ -1517,8 +1519,8 @@ namespace SELSARO.U8.Budget.Rules.FormStyle
                                     num2 = i;
                             }
                         }
-                        if (num == 0)
-                            num = ColsdetailCombinations.Rows.Count;
+                        if (num2 == 0)
+                            num2 = ColsdetailCombinations.Rows.Count;
 
                     }
                 }
