@@ -599,7 +599,10 @@ namespace SELSARO.U8.Budget.Rules.FormStyle
 					sb.Remove(sb.Length-1,1);
 					// A deleted combination that has no match gives a null row here.
 					DataRow dr = (DataRow)htCaliberCombinations[sb.ToString()];
-					dr.Delete();
+					if (dr != null)
+					{
+						dr.Delete();
+					}
 				}
 				// Makes the deletions final so the item groups never see the deleted rows.
 				caliberCombinations.AcceptChanges();
