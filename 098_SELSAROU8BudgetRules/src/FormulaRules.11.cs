@@ -130,14 +130,14 @@ namespace SELSARO.U8.Budget.Rules
                                 newRow["cItemCode"] = rowsub["cItemCode"].ToString();
                                 newRow["cTargetCode"] = row1sub["cTargetCode"].ToString();
                                 newRow[Period_Field] = DataTypeConvert.ConvertToInt16(rowsub[Period_Field]);
-                                // The caliber values are read through the mapped column names, so
-                                // keys and codes land in the slots the mapping chose.
-                                newRow["cCaliberKey1"] = rowsub[strCaliberKey1].ToString();
-                                newRow["cCaliberCode1"] = rowsub[strCaliberCode1].ToString();
-                                newRow["cCaliberKey2"] = rowsub[strCaliberKey2].ToString();
-                                newRow["cCaliberCode2"] = rowsub[strCaliberCode2].ToString();
-                                newRow["cCaliberKey3"] = rowsub[strCaliberKey3].ToString();
-                                newRow["cCaliberCode3"] = rowsub[strCaliberCode3].ToString();
+                                // The template rows are already in the item's layout, so keys and
+                                // codes are copied slot for slot.
+                                newRow["cCaliberKey1"] = rowsub["cCaliberKey1"].ToString();
+                                newRow["cCaliberCode1"] = rowsub["cCaliberCode1"].ToString();
+                                newRow["cCaliberKey2"] = rowsub["cCaliberKey2"].ToString();
+                                newRow["cCaliberCode2"] = rowsub["cCaliberCode2"].ToString();
+                                newRow["cCaliberKey3"] = rowsub["cCaliberKey3"].ToString();
+                                newRow["cCaliberCode3"] = rowsub["cCaliberCode3"].ToString();
                                 table.Rows.Add(newRow);
 
                             }
