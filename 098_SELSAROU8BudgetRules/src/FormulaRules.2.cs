@@ -56,20 +56,20 @@ namespace SELSARO.U8.Budget.Rules
                     {
                         sbq.Append("'" + EscapeQuote(dr["cItemCode"]) + "',");
                     }
-                    // Each non-empty key fills the first empty slot among sCaliberKey1..3, in the
-                    // order the rows are read. The second key of a row is read only when its first
-                    // key is set, and the third only when its second is set.
+                    // Each non-empty key not already held in a slot fills the first empty slot among
+                    // sCaliberKey1..3, in the order the rows are read. The second key of a row is
+                    // read only when its first key is set, and the third only when its second is set.
                     if (dr["cCaliberKey1"].ToString() != "")
                     {
                         if (sCaliberKey1 == "")
                         {
                             sCaliberKey1 = dr["cCaliberKey1"].ToString();
                         }
-                        else if (sCaliberKey2 == "")
+                        else if (sCaliberKey2 == "" && dr["cCaliberKey1"].ToString() != sCaliberKey1)
                         {
                             sCaliberKey2 = dr["cCaliberKey1"].ToString();
                         }
-                        else if (sCaliberKey3 == "")
+                        else if (sCaliberKey3 == "" && dr["cCaliberKey1"].ToString() != sCaliberKey1 && dr["cCaliberKey1"].ToString() != sCaliberKey2)
                         {
                             sCaliberKey3 = dr["cCaliberKey1"].ToString();
                         }
@@ -106,11 +106,11 @@ namespace SELSARO.U8.Budget.Rules
                             {
                                 sCaliberKey1 = dr["cCaliberKey2"].ToString();
                             }
-                            else if (sCaliberKey2 == "")
+                            else if (sCaliberKey2 == "" && dr["cCaliberKey2"].ToString() != sCaliberKey1)
                             {
                                 sCaliberKey2 = dr["cCaliberKey2"].ToString();
                             }
-                            else if (sCaliberKey3 == "")
+                            else if (sCaliberKey3 == "" && dr["cCaliberKey2"].ToString() != sCaliberKey1 && dr["cCaliberKey2"].ToString() != sCaliberKey2)
                             {
                                 sCaliberKey3 = dr["cCaliberKey2"].ToString();
                             }
@@ -144,11 +144,11 @@ namespace SELSARO.U8.Budget.Rules
                                 {
                                     sCaliberKey1 = dr["cCaliberKey3"].ToString();
                                 }
-                                else if (sCaliberKey2 == "")
+                                else if (sCaliberKey2 == "" && dr["cCaliberKey3"].ToString() != sCaliberKey1)
                                 {
                                     sCaliberKey2 = dr["cCaliberKey3"].ToString();
                                 }
-                                else if (sCaliberKey3 == "")
+                                else if (sCaliberKey3 == "" && dr["cCaliberKey3"].ToString() != sCaliberKey1 && dr["cCaliberKey3"].ToString() != sCaliberKey2)
                                 {
                                     sCaliberKey3 = dr["cCaliberKey3"].ToString();
                                 }
