@@ -611,7 +611,7 @@ namespace SELSARO.U8.Budget.Rules
         /// With one row on one side and none on the other, the answer is false. For any other case
         /// rows must not be empty, because rows[0] is read without a check. Rows are compared by
         /// the concatenation of the item code and all caliber keys and codes, and any difference
-        /// returns true. Saved rows are compared from index 1, so oldrows[0] is never examined.
+        /// returns true. Every saved row, from index 0, is compared.
         /// </summary>
         private bool CheckPriceTargetIsCollectByRG(DataRow[] rows, DataRow[] oldrows)
         {
@@ -649,7 +649,7 @@ namespace SELSARO.U8.Budget.Rules
                 }
             }
 
-            for (int i = 1; i < oldrows.Length; i++)
+            for (int i = 0; i < oldrows.Length; i++)
             {
                 str2 = oldrows[i]["cItemCode"].ToString();
                 str2 += oldrows[i]["cCaliberKey1"].ToString();
