@@ -478,7 +478,14 @@ namespace SELSARO.U8.Budget.Rules
                                 }
                             }
                         }
-                        itemselectSql = itemselectSql.Remove(itemselectSql.Length - 1, 1);
+                        if (itemselectSql.Length > 0)
+                        {
+                            itemselectSql = itemselectSql.Remove(itemselectSql.Length - 1, 1);
+                        }
+                        else
+                        {
+                            itemselectSql = item;
+                        }
                         if (GetMakingAccess().ItemIsDown(item))
                         {
                             string depts = GetMakingAccess().AlreadyDownItemDept(item);
