@@ -382,6 +382,8 @@ namespace SELSARO.U8.Budget.Rules
                 // The new row is filled the same way as a matched one and always flagged constant.
                 drrow["fPeriod1".Remove(("fPeriod1".Length - 1), 1)] = calcrow[Value_Field];
                 drrow[bConst_Field] = true;
+                drrow[Period_Field] = Convert.ToInt16(calcrow[Period_Field].ToString());
+                data.Tables[0].Rows.Add(drrow);
             }
         }
 
