@@ -386,10 +386,10 @@ namespace SELSARO.U8.Budget.Rules
                         }
                         break;
                     case "月":
-                        // For month items, the check runs before any key matching. Any month-type
-                        // opening row therefore throws when no adjusted row matched the requested
-                        // quarter, even if its own key was never adjusted.
-                        if (!bExistPeriod)
+                        // For month items, the check runs before the column sums. A month-type
+                        // opening row whose key was adjusted throws when no adjusted row matched
+                        // the requested quarter.
+                        if (!bExistPeriod && isExistsRowByRegulate(row, rows))
                         {
                             throw new AppException("没有找到此周期");
                         }
@@ -545,9 +545,9 @@ namespace SELSARO.U8.Budget.Rules
             foreach (DataRow row in oldrows)
             {
                 strPeriodType = GetPeriodTypeByItemCode(row["cItemCode"].ToString());
-                // Only month-type opening rows contribute here. Rows of other types from the
-                // opening data are ignored.
-                if (strPeriodType == "月")
+                // Month-type opening rows contribute here, and under target 24 so do quarter- and
+                // year-type rows. Rows of other types from the opening data are ignored.
+                if (strPeriodType == "月" || ((strPeriodType == "季" || strPeriodType == "年") && TargetCode.Substring(2, 2) == "24"))
                 {
                     if (!isExistsRowByRegulate(row, rows))
                     {
