@@ -71,8 +71,8 @@ namespace SELSARO.U8.Budget.Rules
 		}
 
 		/// <summary>
-		/// Returns true when any node on the path has the same item part and the same first four
-		/// target characters as sItemTarget. "A01@1001" and "A01@1001X" count as equal. Every value
+		/// Returns true when any node on the path has the item of sItemTarget or one above it, and
+		/// the same first four target characters. "A01@1001" and "A01@1001X" count as equal. Every value
 		/// needs at least four characters after "@", or Substring throws.
 		/// </summary>
 		private bool IsExistsItemTarget(Hashtable items, string sItemTarget)
@@ -84,10 +84,9 @@ namespace SELSARO.U8.Budget.Rules
 				string temp = ht.Value.ToString();
 				int temp1 = temp.IndexOf("@");
 				string temp2 = temp.Substring(temp1 + 1, 4);
-				// The item prefix is cut at the "@" position of each string in turn, so the match
-				// holds whichever string has the shorter item code.
-				if(((temp.Length > iSpace) && (sItemTarget.Length > iSpace)) && ((temp.Substring(0, iSpace) == sItemTarget.Substring(0, iSpace)) && (sTargetCode == temp2)))
-					return true;
+				// The item prefix is cut at the "@" position of the path node, so the match holds
+				// for the node's own item and the items under it (computing an item computes its
+				// sub-items too), not for the items above it.
 				if(((temp.Length > temp1) && (sItemTarget.Length > temp1)) && ((sItemTarget.Substring(0, temp1) == temp.Substring(0, temp1)) && (sTargetCode == temp2)))
 					return true;
 			}
