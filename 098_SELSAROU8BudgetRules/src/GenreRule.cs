@@ -36,15 +36,21 @@ namespace SELSARO.U8.Budget.Rules
             if (this.CheckCode(dt))
             {	//按编码排序
                 // Rows are copied in cGenreCode order, so the access layer receives them sorted.
-                System.Data.DataView dv = new DataView(dt, "", "cGenreCode", DataViewRowState.CurrentRows | DataViewRowState.Added);
+                System.Data.DataView dv = new DataView(dt, "", "cGenreCode", DataViewRowState.CurrentRows | DataViewRowState.Deleted);
 
                 DataTable dtTemp = dt.Copy();
                 dtTemp.Clear();
 
                 foreach (DataRowView drvTemp in dv)
                 {
+                    if (drvTemp.Row.RowState == DataRowState.Deleted)
+                    {
+                        dtTemp.ImportRow(drvTemp.Row);
+                        continue;
+                    }
+
                     //load原表内容到临时表
-                    DataRow drTemp = dtTemp.LoadDataRow(drvTemp.Row.ItemArray, false);
+                    DataRow drTemp = dtTemp.LoadDataRow(drvTemp.Row.ItemArray, drvTemp.Row.RowState != DataRowState.Added);
 
                     if (drvTemp.Row.RowState == DataRowState.Modified)
                     {
