@@ -520,6 +520,10 @@ namespace SELSARO.U8.Budget.Rules
                     ShareString = e.Message;
                     b = false;
                 }
+                if (!dealCommit(b, cmd))
+                {
+                    b = false;
+                }
                 return b;
             }
         }
@@ -532,25 +536,20 @@ namespace SELSARO.U8.Budget.Rules
             }
             else
             {
-                BgFormRules bgform = new BgFormRules(AccountSqlConnectionString);
+                ProjectRule project = new ProjectRule(AccountSqlConnectionString);
                 bool b = false;
-                string strSqlMessage = "";
                 try
                 {
-                    bgform.ReceiveGroupBgForm(ds, cmd);
-                    strSqlMessage = bgform.ShareString;
-                    if ((strSqlMessage == "") || (strSqlMessage == null))
-                    {
-                        b = true;
-                    }
-                    else
-                    {
-                        b = false;
-                    }
+                    project.ReceiveProject(new ProjectData().getProjectData(ds.GetXml()), cmd);
+                    b = true;
                 }
                 catch (Exception e)
                 {
                     ShareString = e.Message;
+                    b = false;
+                }
+                if (!dealCommit(b, cmd))
+                {
                     b = false;
                 }
                 return b;
