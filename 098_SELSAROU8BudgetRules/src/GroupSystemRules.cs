@@ -598,16 +598,24 @@ namespace SELSARO.U8.Budget.Rules
             // GetTransCommand returns null when the connection or the transaction cannot be
             // started, and the message is then in ShareString.
             SqlCommand comm = GetTransCommand();
-            MakingRules makingAccess = new MakingRules(AccountSqlConnectionString);
-            // The marking runs inside one transaction, so either all forms are marked or none are.
-            if (makingAccess.BudgetDataDownTag(formCodes, OrganCode, comm))
+            try
             {
-                comm.Transaction.Commit();
+                MakingRules makingAccess = new MakingRules(AccountSqlConnectionString);
+                // The marking runs inside one transaction, so either all forms are marked or none are.
+                if (makingAccess.BudgetDataDownTag(formCodes, OrganCode, comm))
+                {
+                    comm.Transaction.Commit();
+                }
+                else
+                {
+                    comm.Transaction.Rollback();
+                    throw new AppException(makingAccess.ShareString);
+                }
             }
-            else
+            finally
             {
-                comm.Transaction.Rollback();
-                throw new AppException(makingAccess.ShareString);
+                if (comm != null)
+                    comm.Connection.Close();
             }
             return result;
         }
