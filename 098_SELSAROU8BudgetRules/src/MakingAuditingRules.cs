@@ -454,6 +454,7 @@ namespace SELSARO.U8.Budget.Rules
 			}
 			if( formCode.Length != 0 )
 				formCode = formCode.Substring(0,formCode.Length -1);
+			string batchFormCode = formCode;
 
 			using( MakingAuditingAccess access = new MakingAuditingAccess( this.GetLoginData(),null) )
 			{
@@ -544,7 +545,7 @@ namespace SELSARO.U8.Budget.Rules
 				//执行批次
 				try
 				{
-                    if (!access.BatchAuditing(versionCode, formCode, organCode, auditor, iCount))
+                    if (!access.BatchAuditing(versionCode, batchFormCode, organCode, auditor, iCount))
                     {
                         this.ShareString = access.ShareString;
                         return false;
