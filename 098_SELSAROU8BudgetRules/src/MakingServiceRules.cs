@@ -142,13 +142,13 @@ namespace SELSARO.U8.Budget.Rules
 
                     tableName = "BG_FormFactTextDatas";
                     dsBGText = (BudgetDataText)mExecBudgetDataUpAccess.GroupBudgetDataUp("", "", versionCode, BudgetDataType.Text, tableName, (short)BudgetEnum.FormType.Exec);
-                    // Fails only when both tables are missing. If only the text table is null, the
-                    // GetXml call below throws NullReferenceException.
+                    // Fails only when both tables are missing. If only the text table is null, an
+                    // empty text dataset is sent in its place.
                     if (dsBGFormData == null && dsBGText == null)
                     {
                         throw new AppException("Making.NoData");
                     }
-                    XmlFunction.XmlAppendChild(bgXmlDoc, bgXmlDoc.DocumentElement, "BG_FormBGTextDatas", ((DataSet)dsBGText).GetXml());
+                    XmlFunction.XmlAppendChild(bgXmlDoc, bgXmlDoc.DocumentElement, "BG_FormBGTextDatas", ((DataSet)(dsBGText == null ? new BudgetDataText() : dsBGText)).GetXml());
 
                     this.Transaction.Commit();
                     return GetDataExchangeObject(entity, "", bgXmlDoc.OuterXml, BudgetResMgr.GetResString("Group.ExecDataUp"));
@@ -654,11 +654,15 @@ namespace SELSARO.U8.Budget.Rules
 
             if (dtSum.Tables[0].Rows.Count > 0)
             {
-                // The result grid is sized from the largest iRowPos in the summary rows, with 256
-                // fixed columns. A data row with a higher iRowPos, or an iColPos of 256 or more,
-                // throws IndexOutOfRangeException.
+                // The result grid is sized from the largest iRowPos in the summary and data rows,
+                // with at least 256 columns, widened to hold every data row's iColPos.
                 int dtRows = Convert.ToInt32(dtSum.Tables[0].Select("", "iRowPos desc")[0]["iRowPos"]);
                 int dtCols = 256;
+                for (n = 0; n < queryTable.Tables[0].Rows.Count; n++)
+                {
+                    dtRows = Math.Max(dtRows, Convert.ToInt32(queryTable.Tables[0].Rows[n]["iRowPos"]));
+                    dtCols = Math.Max(dtCols, Convert.ToInt32(queryTable.Tables[0].Rows[n]["iColPos"]) + 1);
+                }
 
                 DataRow[,] dcHold = new DataRow[dtRows + 1, dtCols];
 
@@ -766,9 +770,8 @@ namespace SELSARO.U8.Budget.Rules
                     DataTable dtReferTypes = dsReferTypes.Tables[0];
                     if (busAccess.IsAllDynamicRowForm(formCode))
                         isDynamic = true;
-                    // A version whose form has no inter-table relations is skipped. The break
-                    // below ends the whole version loop as soon as one version finds no adjustable
-                    // data.
+                    // A version whose form has no inter-table relations is skipped, as is a
+                    // version that finds no adjustable data.
                     if (dtReferTypes.Rows.Count == 0)
                         continue;
 
@@ -846,7 +849,7 @@ namespace SELSARO.U8.Budget.Rules
                     dsBGFormData = (BudgetData)busAccess.GetFormAdjustData(BudgetDataType.Number, itemTargets);
                     dsBGText = (BudgetDataText)busAccess.GetFormAdjustData(BudgetDataType.Text, itemTargets);
                     if (dsBGFormData.BG_FormBGDatas.Rows.Count == 0 && dsBGText.BG_FormBGDatas.Rows.Count == 0)
-                        break;
+                        continue;
 
                     for (int i = 0; i < dsBGFormData.BG_FormBGDatas.Rows.Count; i++)
                     {
@@ -1295,11 +1298,9 @@ namespace SELSARO.U8.Budget.Rules
                 return;
 
             //按照项目排序
-            dtTemp = dt;
-            // Setting DefaultView.Sort does not reorder dt.Rows, and the loops below walk Rows in
-            // table order. The prefix grouping therefore depends on the rows already being in code
-            // order.
-            dtTemp.DefaultView.Sort = "cItemCode";
+            // The loops below walk Rows in table order, so each pass works on a copy of dt whose
+            // rows are in code order.
+            dtTemp = SortedCopy(dt, "cItemCode");
 
             strtmp = "";
             for (i = 0; i < dtTemp.Rows.Count; i++)
@@ -1333,12 +1334,12 @@ namespace SELSARO.U8.Budget.Rules
 
             // Stops at the first empty caliber key. Keys after it are never read, and their lists
             // stay empty.
-            string caliber1 = dtTemp.Rows[0]["cCaliberKey1"].ToString();
+            string caliber1 = dt.Rows[0]["cCaliberKey1"].ToString();
             if (caliber1.Length == 0)
                 return;
             if (IsSortCaliberKey(caliber1))
             {
-                dtTemp.DefaultView.Sort = "cCaliberCode1";
+                dtTemp = SortedCopy(dt, "cCaliberCode1");
 
                 strtmp = "";
                 for (i = 0; i < dtTemp.Rows.Count; i++)
@@ -1368,7 +1369,7 @@ namespace SELSARO.U8.Budget.Rules
                     else
                     {
                         //暂时跳过
-                        i = m0;
+                        i = m0 - 1;
                     }
                 }
                 if (CaliberList1.Length > 0)
@@ -1376,12 +1377,12 @@ namespace SELSARO.U8.Budget.Rules
             }
 
 
-            string caliber2 = dtTemp.Rows[0]["cCaliberKey2"].ToString();
+            string caliber2 = dt.Rows[0]["cCaliberKey2"].ToString();
             if (caliber2.Length == 0)
                 return;
             if (IsSortCaliberKey(caliber2))
             {
-                dtTemp.DefaultView.Sort = "cCaliberCode2";
+                dtTemp = SortedCopy(dt, "cCaliberCode2");
 
                 //1.2.3数层
                 //具体操作
@@ -1412,19 +1413,19 @@ namespace SELSARO.U8.Budget.Rules
                     else
                     {
                         //暂时跳过
-                        i = m0;
+                        i = m0 - 1;
                     }
                 }
                 if (CaliberList2.Length > 0)
                     CaliberList2 = CaliberList2.Substring(1);
             }
 
-            string caliber3 = dtTemp.Rows[0]["cCaliberKey3"].ToString();
+            string caliber3 = dt.Rows[0]["cCaliberKey3"].ToString();
             if (caliber3.Length == 0)
                 return;
             if (IsSortCaliberKey(caliber3))
             {
-                dtTemp.DefaultView.Sort = "cCaliberCode3";
+                dtTemp = SortedCopy(dt, "cCaliberCode3");
 
                 strtmp = "";
                 for (i = 0; i < dtTemp.Rows.Count; i++)
@@ -1452,7 +1453,7 @@ namespace SELSARO.U8.Budget.Rules
                     else
                     {
                         //暂时跳过
-                        i = m0;
+                        i = m0 - 1;
                     }
                 }
                 if (CaliberList3.Length > 0)
@@ -1806,6 +1807,14 @@ namespace SELSARO.U8.Budget.Rules
                 }
             }
             ds.AcceptChanges();
+        }
+
+        private static DataTable SortedCopy(DataTable dt, string sort)
+        {
+            DataTable sorted = dt.Clone();
+            foreach (DataRow dr in dt.Select("", sort))
+                sorted.ImportRow(dr);
+            return sorted;
         }
 
         private static void SwapByRef(ref string x, ref string y)
