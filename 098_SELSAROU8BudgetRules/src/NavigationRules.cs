@@ -57,22 +57,28 @@ namespace SELSARO.U8.Budget.Rules
             // Only pairs named by a relation are moved afterwards.
             tableOrder.Sort();
             //根据表关系排序
-            for (int index = 0; index < formRelation.Rows.Count; index++)
+            bool moved = true;
+            for (int pass = 0; moved && pass <= tableOrder.Count * tableOrder.Count; pass++)
             {
-                object source = formRelation.Rows[index]["cLeftFormCode"];   //前一个表
-                object dec = formRelation.Rows[index]["cRightFormCode"];    //后一个表
-                int sindex = tableOrder.IndexOf(source);
-                int dindex = tableOrder.IndexOf(dec);
-                // The pass runs once over the relation rows and only swaps a pair when the left
-                // form stands after the right one. For example, with order A,B,C and relations C
-                // before B and B before A, this gives C,B,A. A later swap can still break an
-                // earlier pair, so chains are not fully ordered. A code missing from the form list
-                // gives index -1, and comparing against -1 can swap it with a real position.
-                if (sindex > dindex) //交换两个表的位置，这样可以先计算前一个表，再计算后一个表
+                moved = false;
+                for (int index = 0; index < formRelation.Rows.Count; index++)
                 {
-                    object obj = tableOrder[sindex];
-                    tableOrder[sindex] = tableOrder[dindex];
-                    tableOrder[dindex] = obj;
+                    object source = formRelation.Rows[index]["cLeftFormCode"];   //前一个表
+                    object dec = formRelation.Rows[index]["cRightFormCode"];    //后一个表
+                    int sindex = tableOrder.IndexOf(source);
+                    int dindex = tableOrder.IndexOf(dec);
+                    // Passes over the relation rows repeat until none moves a form. A left form
+                    // standing after its right form is moved to just before it. For example, with
+                    // order A,B,C and relations C before B and B before A, this gives C,B,A.
+                    // Cyclic relations stop after a bounded number of passes. A right code missing
+                    // from the form list is skipped.
+                    if (dindex >= 0 && sindex > dindex) //交换两个表的位置，这样可以先计算前一个表，再计算后一个表
+                    {
+                        object obj = tableOrder[sindex];
+                        tableOrder.RemoveAt(sindex);
+                        tableOrder.Insert(dindex, obj);
+                        moved = true;
+                    }
                 }
             }
 
@@ -308,8 +314,7 @@ namespace SELSARO.U8.Budget.Rules
         internal string initTableOrder()
         {
             DataSet ds = new DataSet();
-            // ds holds only the empty table added here. The relation table read into dt is never
-            // put into ds, so GetTableOrderString always sees zero rows.
+            // ds starts with an empty table, which is replaced by the relation table read into dt.
             ds.Tables.Add();
             DataTable dt = ds.Tables[0];
             using (BudgetFormulaRules fromulaBaseRules = new BudgetFormulaRules(base.GetLoginData(), null))
@@ -324,6 +329,8 @@ namespace SELSARO.U8.Budget.Rules
                     return "<Root/>";
                 }
             }
+            ds.Tables.Clear();
+            ds.Tables.Add(dt);
             using (FormAccess formAccess = new FormAccess(base.GetLoginData(), null))
             {
                 FormCollection bgForms = formAccess.GetForms(BGEnum.FormType.normalForm, BGEnum.FormType.multiForm);
