@@ -113,11 +113,6 @@ namespace SELSARO.U8.Budget.Rules
                 }
             }
 
-            if (dataRowCol.Count != 0)
-            {
-                strDepCode = organData.Tables["Bg_Organ"].Rows[0]["cOrganCode"].ToString();
-            }
-
             using (RegulateAccess regulateAccess = new RegulateAccess(this.AccountSqlConnectionString))
             {
                 strBillCode = regulateAccess.GetLastBillCode(strDepCode);
@@ -2146,18 +2141,18 @@ namespace SELSARO.U8.Budget.Rules
                 }
                 else
                 {
-                    if (NewRow["fOldValue"] == DBNull.Value)//只能是新增和修改的数据才能产生集团调整单，删除的数据不能
+                    if (NewRow["fOldValue"] != DBNull.Value)//只能是新增和修改的数据才能产生集团调整单，删除的数据不能
                     {
-                        CopyRow(NewRow, row, rowCount);
+                        NewRow2 = dtContent.NewRow();
+
+                        CopyRow(NewRow2, NewRow, rowCount2);
+
+                        dtContent.Rows.Add(NewRow2);
                     }
 
-                    NewRow2 = dtContent.NewRow();
-
-                    CopyRow(NewRow2, NewRow, rowCount2);
-
-                    dtContent.Rows.Add(NewRow2);
-
                     NewRow = dtContent.NewRow();
+
+                    CopyRow(NewRow, row, rowCount);
                 }
 
                 OldRow = row;
