@@ -1719,7 +1719,7 @@ out BudgetDataText budgetDataText)
             {
                 // The choice between the combined item-and-organ check and the item-only check is
                 // made from the first child alone.
-                if (itemCount > 0 && regulateBillsCollection[0].CaliberKey1 == "Organ")
+                if (regulateBillsCollection.Count > 0 && regulateBillsCollection[0].CaliberKey1 == "Organ")
                 {
                     regulateBillsCollection = FillItemAndOrganAuth(regulateBillsCollection);
                 }
