@@ -76,7 +76,7 @@ namespace SELSARO.U8.Budget.Rules
                 }
                 // An empty iPeriodType takes its period type from the form map. If no key matches,
                 // the row keeps the default PeriodType of a new CalcBudgetRow. A non-empty value
-                // is not read in this pass.
+                // is converted with BGEnum.ToPeriodType.
                 if (row["iPeriodType"].ToString() == "")
                 {
                     // Lookups only hit for targets whose second character is already "2", because
@@ -85,6 +85,10 @@ namespace SELSARO.U8.Budget.Rules
                     {
 				        CalcBudgetRow.PeriodType = (PeriodType)ht[CalcBudgetRow.ItemCode + "," + CalcBudgetRow.TargetCode];
                     }
+                }
+                else
+                {
+                    CalcBudgetRow.PeriodType = BGEnum.ToPeriodType(row["iPeriodType"].ToString());
                 }
                 CalcBudgetRow.Period = Convert.ToInt16(row["iPeriod"]);
                 CalcBudgetRow.CaliberKey1 = row["cCaliberKey1"].ToString();
@@ -115,8 +119,8 @@ namespace SELSARO.U8.Budget.Rules
                 CalcBudgetRow.TargetCode = row["cTargetCode"].ToString();
                 if (SELSARO.U8.Budget.BO.BudgetTarget.GetTargetType(CalcBudgetRow.TargetCode) == TargetType.Text)
                 {
-                    // Unlike the numeric pass, a non-empty iPeriodType is parsed here. An empty
-                    // one falls back to the form map the same way.
+                    // As in the numeric pass, a non-empty iPeriodType is parsed here and an empty
+                    // one falls back to the form map.
                     if (row["iPeriodType"].ToString() == "")
                     {
                         if (ht.Contains(CalcBudgetRow.ItemCode + "," + CalcBudgetRow.TargetCode))
