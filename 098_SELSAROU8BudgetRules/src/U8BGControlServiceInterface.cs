@@ -299,6 +299,10 @@ namespace SELSARO.U8.Budget.Rules
                 {
                     objSubs = (CtrlRulesCaliberGroup_DetailCollection)this.hashDefaultCaliberGroup[hashKey];
                 }
+                if (objCtrlRulesMaster == null)
+                {
+                    return "false";
+                }
                 bool isCtrl = false;
                 CtrlRulesCaliberGroup_Master objMaster = new CtrlRulesCaliberGroup_Master();
                 objMaster.CaliberKey1 = objCtrlRulesMaster.CaliberKey1;
