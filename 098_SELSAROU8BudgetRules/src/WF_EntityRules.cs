@@ -302,7 +302,6 @@ namespace SELSARO.U8.Budget.Rules
                     entity.DataKey = entity.GetDataKey();
                     continue;
                 }
-                break;
             }
             foreach (WF_Entity entity in addAll)
             {
@@ -349,7 +348,6 @@ namespace SELSARO.U8.Budget.Rules
                     entity.DataKey = entity.GetDataKey();
                     continue;
                 }
-                break;
             }
             foreach (WF_Entity entity in addAll)
             {
