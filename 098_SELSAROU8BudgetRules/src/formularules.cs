@@ -349,6 +349,7 @@ namespace SELSARO.U8.Budget.Rules
                 int index = n + 1;
                 int p;
                 int k = 0;
+                int q = 0;
                 n = index;
 
                 // Depth k counts open brackets; the ")" that arrives when k is 1 closes the call
@@ -356,6 +357,15 @@ namespace SELSARO.U8.Budget.Rules
                 // Substring throws, so callers must pass balanced brackets.
                 for (; n <= expression.Length; n++)
                 {
+                    if (expression.Substring(n, 1) == "\"")
+                    {
+                        q++;
+                        continue;
+                    }
+                    if (q % 2 != 0)
+                    {
+                        continue;
+                    }
                     if (expression.Substring(n, 1) == "(")
                     {
                         k++;
@@ -918,7 +928,7 @@ namespace SELSARO.U8.Budget.Rules
                     // Clauses for different keys are joined with "and", so a row must satisfy
                     // every collected key.
                     if (strCaliberfor1.Length + strCaliberfor2.Length + strCaliberfor3.Length + strCaliberfors.Length <= 20000)
-                        strCaliberfors.Append(" and (" + strCaliberfor1.ToString() + strCaliberfor2.ToString() + strCaliberfor3.ToString() + ")");
+                        strCaliberfors.Append((strCaliberfors.Length > 0 ? " and (" : "(") + strCaliberfor1.ToString() + strCaliberfor2.ToString() + strCaliberfor3.ToString() + ")");
                     if (strCaliber3.Length > 0)
                     {
                         strCaliber3.Remove(strCaliber3.Length - 1, 1);
@@ -946,7 +956,7 @@ namespace SELSARO.U8.Budget.Rules
                         strCaliberfor2.Append(")) or cCaliberKey2 is null)");
                         strCaliberfor3.Append(")) or cCaliberKey3 is null)");
                         if (strCaliberfor1.Length + strCaliberfor2.Length + strCaliberfor3.Length + strCaliberfors.Length <= 20000)
-                            strCaliberfors.Append(" and (" + strCaliberfor1.ToString() + strCaliberfor2.ToString() + strCaliberfor3.ToString() + ")");
+                            strCaliberfors.Append((strCaliberfors.Length > 0 ? " and (" : "(") + strCaliberfor1.ToString() + strCaliberfor2.ToString() + strCaliberfor3.ToString() + ")");
                     }
                 }
             }
