@@ -24,7 +24,11 @@ namespace SelsaRo.U8.CRM.Framework.Entity
 		}
 		public EntityObject(System.Collections.IDictionary dictionary)
 		{
-			innerHash = new System.Collections.Hashtable(dictionary);
+			innerHash = new System.Collections.Hashtable(dictionary.Count);
+			foreach (DictionaryEntry entry in dictionary)
+			{
+				this[(string)entry.Key] = entry.Value;
+			}
 		}
 
         /// <summary>
@@ -38,7 +42,11 @@ namespace SelsaRo.U8.CRM.Framework.Entity
 
 		public EntityObject(System.Collections.IDictionary dictionary, float loadFactor)
 		{
-			innerHash = new System.Collections.Hashtable(dictionary,loadFactor);
+			innerHash = new System.Collections.Hashtable(dictionary.Count, loadFactor);
+			foreach (DictionaryEntry entry in dictionary)
+			{
+				this[(string)entry.Key] = entry.Value;
+			}
 		}
 
 		public EntityObject(System.Collections.IHashCodeProvider codeProvider, System.Collections.IComparer comparer)
@@ -53,7 +61,11 @@ namespace SelsaRo.U8.CRM.Framework.Entity
 
 		public EntityObject(System.Collections.IDictionary dictionary, System.Collections.IHashCodeProvider codeProvider, System.Collections.IComparer comparer)
 		{
-			innerHash = new System.Collections.Hashtable(dictionary, codeProvider, comparer);
+			innerHash = new System.Collections.Hashtable(dictionary.Count, codeProvider, comparer);
+			foreach (DictionaryEntry entry in dictionary)
+			{
+				this[(string)entry.Key] = entry.Value;
+			}
 		}
 
 		public EntityObject(int capacity, System.Collections.IHashCodeProvider codeProvider, System.Collections.IComparer comparer)
@@ -63,7 +75,11 @@ namespace SelsaRo.U8.CRM.Framework.Entity
 
 		public EntityObject(System.Collections.IDictionary dictionary, float loadFactor, System.Collections.IHashCodeProvider codeProvider, System.Collections.IComparer comparer)
 		{
-			innerHash = new System.Collections.Hashtable(dictionary, loadFactor, codeProvider, comparer);
+			innerHash = new System.Collections.Hashtable(dictionary.Count, loadFactor, codeProvider, comparer);
+			foreach (DictionaryEntry entry in dictionary)
+			{
+				this[(string)entry.Key] = entry.Value;
+			}
 		}
 
 		public EntityObject(int capacity, float loadFactor, System.Collections.IHashCodeProvider codeProvider, System.Collections.IComparer comparer)
