@@ -66,8 +66,10 @@ namespace SelsaRo.U8.CRM.Framework.Entity
 		/// <returns>数据库字段类型</returns>
 		public static DataType GetDataType( MemberInfo member )
 		{
-			// The table is built lazily on first use with no lock, so two threads entering
-			// together can both build it; each only reads its own copy afterwards.
+			// The table is built lazily on first use under a lock, so no thread reads it before
+			// it is completely filled.
+			lock( typeof(DataType) )
+			{
 			if( _defaultDataTypeAttributeTable == null )
 			{
 				_defaultDataTypeAttributeTable = new Hashtable();
@@ -87,6 +89,7 @@ namespace SelsaRo.U8.CRM.Framework.Entity
 				_defaultDataTypeAttributeTable.Add( typeof(System.Byte).FullName, new ByteDataTypeAttribute() );
 				_defaultDataTypeAttributeTable.Add( typeof(System.Byte[]).FullName, new ByteArrayDataTypeAttribute() );
 				_defaultDataTypeAttributeTable.Add( typeof(System.Char).FullName, new CharDataTypeAttribute() );
+			}
 			}
 
             // An explicit DataTypeAttribute on the member always wins over the enum rule and the
