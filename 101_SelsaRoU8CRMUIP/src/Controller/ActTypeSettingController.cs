@@ -268,10 +268,12 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             catch (BizException ex)
             {
                 ResourceConvert.Converse((BizException)ex, t, "");
+                OnNotify(t);
             }
             catch (Exception ex)
             {
                 ResourceConvert.Converse(new BizException(ex), t, "");
+                OnNotify(t);
                 log.Debug("错误:ActTypeSettingController.ActTypeTable_PropertyChanging" + ex.ToString());
             }
         }
