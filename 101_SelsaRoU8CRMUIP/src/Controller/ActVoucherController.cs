@@ -22,11 +22,11 @@ namespace SelsaRo.U8.CRM.UIP.Controller
     public class ActVoucherController : ControllerBase
     {
         /// <summary>
-        /// The record currently on screen, shared by every task of this controller and, being
-        /// static, by every instance of it; Save, Edit, Copy, ActAuth and the field handler all
+        /// The record currently on screen, shared by every task of this controller instance;
+        /// Save, Edit, Copy, ActAuth and the field handler all
         /// read the header from here, so a task that leaves it null makes those throw.
         /// </summary>
-        protected static ActiveViewData actViewData = null;
+        protected ActiveViewData actViewData = null;
         static readonly log4net.ILog log = log4net.LogManager.GetLogger(typeof(ActVoucherController));
         /// <summary>
         /// 视图基础数据对象
@@ -502,10 +502,12 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             catch (BizException bize)
             {
                 ResourceConvert.Converse(bize, tr, "");
+                OnNotify(tr);
             }
             catch (Exception rgdex)
             {
                 ResourceConvert.Converse(new BizException(rgdex), tr, "");
+                OnNotify(tr);
             }
         }
         /// <summary>
@@ -533,6 +535,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 string type = (string)((NamedValue)task)["MoveType"];
                 string id = (string)((NamedValue)task)["ID"];
                 string cSource = (string)((NamedValue)task)["cSource"];//得到单据类型
+                ActiveViewData current = actViewData;
 
                 // An unknown MoveType leaves actViewData as it was, and the current record is
                 // shown again.
@@ -553,8 +556,9 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 }
                 // When paging runs past either end and no record with an OID comes back, the view
                 // goes out without rebuilding the head from a missing record.
-                if (actViewData == null || actViewData.Header.OID == null)
+                if (actViewData == null || actViewData.Header == null || actViewData.Header.OID == null)
                 {
+                    actViewData = current;
                     ((NamedValue)base.TaskResult).Add("DataView", view);
                 }
                 else
