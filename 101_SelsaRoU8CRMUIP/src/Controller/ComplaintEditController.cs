@@ -30,10 +30,10 @@ namespace SelsaRo.U8.CRM.UIP.Controller
         static private string ComplaintCourse_TABLE = "Crm_ComplaintCourse";
 
         /// <summary>
-        /// This is static, so every instance of this controller shares one current complaint. Save
+        /// Each instance of this controller holds its own current complaint. Save
         /// and ComplAuth act on whatever Load, Add or Move last put here.
         /// </summary>
-        protected static SelsaRo.U8.CRM.ViewDO.Complaint.ComplaintViewData complViewData = null;
+        protected SelsaRo.U8.CRM.ViewDO.Complaint.ComplaintViewData complViewData = null;
         protected SelsaRo.U8.CRM.ViewDO.Complaint.ComplaintBasicViewData headerStructure;
         protected SelsaRo.U8.CRM.ViewDO.Complaint.ComplaintCourseViewData complaintCourseViewData;
 
@@ -240,7 +240,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 SelsaRo.U8.CRM.BF.ComplaintBF bfProxy = new SelsaRo.U8.CRM.BF.ComplaintBF();
                 LoginProductContext.SetContext(bfProxy);
                 
-                // This saves the shared complaint built by Load, Add or Move and edited through
+                // This saves the current complaint built by Load, Add or Move and edited through
                 // the view. The screen receives the returned OID so it can refer to the saved
                 // record.
                 string OID = bfProxy.Save(complViewData);
@@ -778,7 +778,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 SelsaRo.U8.CRM.BF.ComplaintQueryBF bfProxy = new SelsaRo.U8.CRM.BF.ComplaintQueryBF();
                 LoginProductContext.SetContext(bfProxy);
                 
-                // Rights are checked against the shared current complaint, so a complaint must
+                // Rights are checked against this controller's current complaint, so a complaint must
                 // have been loaded, added or moved to first.
                 PersonAuthViewData personInfo = bfProxy.ValidateAuth(complViewData);
 
