@@ -236,7 +236,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 doc.LoadXml(_CusConiXML);
                 XmlNodeList nodes = doc.SelectNodes("/CusPyramidcondition/Layers/Layer");
                 // The filtered condition is written to a new temporary file and read back in, and
-                // the file is left on disk after this method.
+                // the file is deleted once it has been read.
                 string filePath = Path.GetTempFileName();
                 XmlTextWriter xml = new XmlTextWriter(filePath, Encoding.UTF8);
                 xml.Formatting = Formatting.Indented;
@@ -275,6 +275,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 XmlDocument filedoc = new XmlDocument();
                 filedoc.XmlResolver = null;
                 filedoc.Load(filePath);
+                File.Delete(filePath);
                 // The result is the root element's outer XML only, without the XML declaration
                 // written above.
                 XmlNode filenodes = filedoc.SelectSingleNode("descendant::CusPyramidcondition");
