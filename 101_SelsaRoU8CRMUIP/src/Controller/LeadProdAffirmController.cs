@@ -108,13 +108,17 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                     test();
                     if (log.IsDebugEnabled) { log.Debug("Enter into oppBF.CreateByLead"); }
                     LoginProductContext.SetContext(oppBF);
-                    // The result is still passed to ShowOpptData and put into the view after a
-                    // null check that only logs. With a null result and debug logging on,
-                    // ShowOpptData dereferences it and the generic catch handles the error.
+                    // A null result, or one without a header, is reported as an error (the
+                    // first warning when there is one) and the task stops there.
                     var result = oppBF.CreateByLead(viewData);
                     if (result == null || result.Header == null)
                     {
                         if (log.IsDebugEnabled) { log.Debug("转商机失败"); }
+                        if (oppBF.context.warnings != null && oppBF.context.warnings.Count > 0)
+                            ResourceConvert.Converse((oppBF.context.warnings[0] as BizException), this.TaskResult, "");
+                        else
+                            ResourceConvert.Converse(new BizException(new Exception("转商机失败")), this.TaskResult, "");
+                        return "OK";
                     }
                     // Only the first warning reaches the task result; any further warnings on the
                     // same context are not reported.
@@ -265,12 +269,13 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             catch (BizException ex)
             {
                 ResourceConvert.Converse(ex, result, "");
-
+                OnNotify(result);
             }
             catch (Exception ex)
             {
                 ResourceConvert.Converse(new BizException(ex), result, "");
                 log.Debug("错误:" + ex.ToString());
+                OnNotify(result);
             }
         }
         #endregion
