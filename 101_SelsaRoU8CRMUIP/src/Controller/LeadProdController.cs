@@ -308,6 +308,10 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 {
                     ResourceConvert.Converse(bf.context.warnings[0], result, string.Empty);
                 }
+                if (vCusInfo == null)
+                {
+                    vCusInfo = new CustomerContactRefViewData();
+                }
                 if (log.IsDebugEnabled)
                 {
                     log.Debug(">>>>客户参照>>>>");
@@ -340,6 +344,10 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 if (bf.context.warnings.Count > 0)
                 {
                     ResourceConvert.Converse(bf.context.warnings[0], result, string.Empty);
+                }
+                if (vLeadCusInfo == null)
+                {
+                    vLeadCusInfo = new LeadCustomerContactRefViewData();
                 }
                 if (log.IsDebugEnabled)
                 {
@@ -406,6 +414,10 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                         }
 
 
+                        if (vCusInfo == null)
+                        {
+                            vCusInfo = new CustomerContactRefViewData();
+                        }
                         NV1.Add("LEADCUSCONTACTID", vCusInfo.cContactCode != null ? vCusInfo.cContactCode : "");
                         NV1.Add("CCONTACTNAME", vCusInfo.cContactName != null ? vCusInfo.cContactName : "");
                         NV1.Add("CCUSPHONE", vCusInfo.cCusPhone != null ? vCusInfo.cCusPhone : "");
@@ -419,6 +431,10 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                         if (bf.context.warnings.Count > 0)
                         {
                             ResourceConvert.Converse(bf.context.warnings[0], result, string.Empty);
+                        }
+                        if (vCusInfo == null)
+                        {
+                            vCusInfo = new LeadCustomerContactRefViewData();
                         }
 
 
@@ -507,6 +523,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             // was.
             string moveType = (string)task["MoveType"];
             string oid = (string)task["ID"];
+            CustLeadViewData previous = viewData;
             switch (moveType)
             {
                 case "ToFirst": viewData = bf.GetFirstVoucher(); break;
@@ -524,6 +541,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             if (viewData == null || viewData.Header.OID == null)
             {
                 log.Debug("Move error!");
+                viewData = previous;
                 TaskResult.Add("DataView", view);
                 return "OK";
             }
