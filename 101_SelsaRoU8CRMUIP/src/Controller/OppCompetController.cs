@@ -218,10 +218,12 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             catch (Common.BizException ex)
             {
                 ResourceConvert.Converse(ex, taskResult, "");
+                OnNotify(taskResult);
             }
             catch (Exception ex)
             {
                 ResourceConvert.Converse(new Common.BizException(ex), taskResult, "");                
+                OnNotify(taskResult);
             }
         }
 
