@@ -118,9 +118,9 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                     }
                 }
                 {
-                    // The row type given is CompetitorRefViewData, while the list holds
-                    // OpptCompetResultViewData. The table's columns follow the type given here.
-                    DataView.EntityTable competResultTable = new EntityTable(arrayCompetResultList, typeof(CompetitorRefViewData));
+                    // The row type given is OpptCompetResultViewData, matching what the list holds.
+                    // The table's columns follow the type given here.
+                    DataView.EntityTable competResultTable = new EntityTable(arrayCompetResultList, typeof(OpptCompetResultViewData));
                     view.AddTable(CompetResult_TABLE, competResultTable);
                     // Both load tasks add "DataView" to TaskResult, each holding this controller's
                     // single view.
