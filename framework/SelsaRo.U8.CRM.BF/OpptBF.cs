@@ -38,7 +38,16 @@ namespace SelsaRo.U8.CRM.BF
 
         public OpptViewData Create()
         {
-            return Try(() => ToView(Bo<OpptBO>().Create()));
+            return Try(() => ToView(WithPrecisions(Bo<OpptBO>().Create())));
+        }
+
+        /// <summary>A new opportunity's header gets the account's precisions, as GetOpptVoucher's does.</summary>
+        private OpptData WithPrecisions(OpptData data)
+        {
+            SelsaRo.U8.CRM.Persist.PersistBase account = new SelsaRo.U8.CRM.Persist.PersistBase(context.calledContext);
+            data.Header.iQuanPrec = account.GetQuantityPrecision();
+            data.Header.iPricePrec = account.GetPricePrecision();
+            return data;
         }
 
         public OpptViewData Copy(OpptViewData view)
@@ -85,7 +94,7 @@ namespace SelsaRo.U8.CRM.BF
                     detail.cInvName = item.cInvName;
                     data.Details.Add(detail);
                 }
-                return ToView(data);
+                return ToView(WithPrecisions(data));
             });
         }
 

@@ -183,8 +183,6 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 }
                 VoucherSchema();
 
-                // iQuanNum and iPricNum are set only on Load. PriceChange rounds the native price
-                // to iPricNum places, so forms opened another way round with 0 decimals.
                 headerStructure = HeadStructure.Entity as OpptHeaderViewData;
                 iQuanNum = headerStructure.iQuanPrec;
                 iPricNum = headerStructure.iPricePrec;
@@ -1021,7 +1019,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 OpptDetailViewData tempbody = (OpptDetailViewData)e.Entity;
                 // A default quantity is offered only when the row has no quantity or a zero one; a
                 // quantity the user already entered is kept.
-                if (tempbody.fOppInvQuan == null || double.Parse(tempbody.fOppInvQuan) == 0)
+                if (tempbody.fOppInvQuan == null || tempbody.fOppInvQuan.Trim().Length == 0 || double.Parse(tempbody.fOppInvQuan) == 0)
                     bodyItem.Add("FOPPINVQUAN", ReplaceNull(inv_refData.fDefaultQuan, ""));
                 bodyItem.Add("CINVDEFINE1", ReplaceNull(inv_refData.cInvDefine1, ""));
                 bodyItem.Add("CINVDEFINE2", ReplaceNull(inv_refData.cInvDefine2, ""));
@@ -1083,6 +1081,8 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             // bMul is reloaded from the header every time a voucher is shown, so the conversion
             // direction always follows the loaded header.
             bMul = headerStructure.MulDiv;
+            iQuanNum = headerStructure.iQuanPrec;
+            iPricNum = headerStructure.iPricePrec;
         }
         #endregion
 
@@ -1331,12 +1331,14 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                     {
                         temp = double.Parse(entity.mInvIntendSaleroom.ToString()) / double.Parse((e.NewValue as object).ToString());
                         bodyItem.Add("FOPPINVQUAN", (temp != 0) ? temp : 0);
+                        entity.fOppInvQuan = temp.ToString();
                     }
 
                 }
 
                 // Both branches below parse entity.fOppInvQuan even when the quantity branch above
-                // was skipped, so an empty or null quantity raises here and is reported through
+                // was skipped; a quantity back-derived above is stored on the entity first, and
+                // otherwise an empty or null quantity raises here and is reported through
                 // the general exception handler.
                 if (bMul)
                 {
