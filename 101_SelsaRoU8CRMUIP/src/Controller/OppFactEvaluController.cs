@@ -202,9 +202,9 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                         {
                             if (e.NewValue != null)
                             {
-                                // double.Parse accepts fractions here, but Save later reads the
+                                // Parsed as an integer here, because Save later reads the
                                 // same cells with int.Parse.
-                                if(double.Parse(e.NewValue.ToString()) <0 || double.Parse(e.NewValue.ToString()) >100)
+                                if(int.Parse(e.NewValue.ToString()) <0 || int.Parse(e.NewValue.ToString()) >100)
                                 {
                                     string strAlertInfo1 = "U8.CRM.UIP.oppfactevalucontroller.00146";//客户方影响力要在0与100之间。
                                     MessageErrors ex1 = new MessageErrors();
