@@ -55,7 +55,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                     = new U8.CRM.UIP.DataView.EntityStructure(_Questionnaire.Summary);
                 headView.PropertyChanging += new CRM.UIP.DataView.PropertyChangingEventHandler(headData_PropertyChanging);
                 view.AddStructure("HeadData", headView);
-                view.AddTable("QuestionTalbe", questionView);
+                view.AddTable("QuestionTable", questionView);
                 this.TaskResult.Add("DataView", view);
 
             }
