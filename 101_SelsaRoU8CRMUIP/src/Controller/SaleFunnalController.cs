@@ -34,14 +34,14 @@ namespace SelsaRo.U8.CRM.UIP.Controller
 
         private SelsaRo.U8.Framework.UIP.Model.DataView view;
 		/// <summary>
-		/// Shared by every instance and request because it is static; the report tasks run through
-		/// this one ReportController.
+		/// Each instance has its own; this controller's report tasks run through this one
+		/// ReportController.
 		/// </summary>
-		private static ReportController rptCtrl = new ReportController();
+		private ReportController rptCtrl = new ReportController();
         /// <summary>
         /// 当前用户查询漏斗数据的权限
         /// </summary>
-        private static string strPower;
+        private string strPower;
 
 		/// <summary>
 		/// 构造函数
@@ -108,6 +108,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 qVo.salemodeCode = salemodeCode;
                 qVo.deptCode = deptCode;
                 qVo.OppPrincipal = personCode;
+                strPower = null;
 
                 // One query feeds both charts; only the ratio that is read changes between the
                 // amount chart and the count chart.
@@ -232,9 +233,8 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                         string description = pvd.phaseName;
                         string phaseOID = pvd.phaseOID;
                         allPhasesOid.Add(phaseOID);
-                        // Phase names are put into the attribute without escaping, so a quote, <
-                        // or & in a name would produce broken XML.
-                        sb.Append(@"<phase quota=""" + quota + @""" id=""" + id + @""" description=""" + description + @""" " + show + @"/>");
+                        // Phase names are escaped before they are put into the attribute.
+                        sb.Append(@"<phase quota=""" + quota + @""" id=""" + id + @""" description=""" + System.Security.SecurityElement.Escape(description) + @""" " + show + @"/>");
                     }
                     else
                     {
@@ -252,7 +252,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                         string description = pvd.phaseName;
                         string phaseOID = pvd.phaseOID;
                         allPhasesOid.Add(phaseOID);
-                        sb.Append(@"<phase quota=""" + quota + @""" id=""" + id + @""" description=""" + description + @""" " + show + @"/>");
+                        sb.Append(@"<phase quota=""" + quota + @""" id=""" + id + @""" description=""" + System.Security.SecurityElement.Escape(description) + @""" " + show + @"/>");
                     }
                     // The power string is overwritten for each phase, so the value from the last
                     // phase is the one kept.
@@ -287,7 +287,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             string title4 = ResourceBroker.GetResource("U8.CRM.UIP.salefunnalcontroller.00185", null, lang);
             string title5 = ResourceBroker.GetResource("U8.CRM.UIP.salefunnalcontroller.00186", null, lang);
             string title6 = ResourceBroker.GetResource("U8.CRM.UIP.salefunnalcontroller.00187", null, lang);
-            title1 = ResourceBroker.GetResource("U8.CRM.UIP.salefunnalcontroller.00182", new object[] { title1, saleModeName }, lang);
+            title1 = ResourceBroker.GetResource("U8.CRM.UIP.salefunnalcontroller.00182", new object[] { System.Security.SecurityElement.Escape(title1), System.Security.SecurityElement.Escape(saleModeName) }, lang);
             sb.Append(@"<title pos=""top"" description= """ + title1 + @""" />" +
                        @"<title pos=""left"" description=""" + title2 + @""" />" +
                        @"<title pos=""bottom"" description=""" + title3 + @""" />" +
