@@ -360,7 +360,11 @@ namespace SelsaRo.U8.CRM.UIP.Controller
 				{
 					case RowActionEnum.InsertRow:
 						int index = int.Parse(((NamedValue)task)["ROW"].ToString());
-                        saleModeViewData.RemovePhase(index);
+                        // The phase is inserted here, so the table's own insert is cancelled and the
+                        // table is rebuilt over the new phase list.
+                        saleModeViewData.PluginPhase(salemodeID, index);
+                        e.Cancel = true;
+                        VoucherSchema();
                         OnNotify(TaskResult);
 						break;
 					case RowActionEnum.NotSetRow:
