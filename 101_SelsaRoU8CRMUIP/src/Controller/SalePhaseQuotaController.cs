@@ -35,8 +35,8 @@ namespace SelsaRo.U8.CRM.UIP.Controller
         //销售配额视图
         SalesPhaseQuotaViewData quotaViewData;
         /// <summary>
-        /// Ticket value per bill taken from the last matched sales mode; it feeds Calculate
-        /// together with the monthly target, and stays 0 until a mode has been matched.
+        /// Ticket value per bill taken from the matched sales mode; it feeds Calculate
+        /// together with the monthly target, and is 0 while no mode matches.
         /// </summary>
         private decimal mSaleroomPerBill = 0;
 
@@ -378,6 +378,11 @@ namespace SelsaRo.U8.CRM.UIP.Controller
 
                         if (obf.context.warnings.Count > 0)
                             ResourceConvert.Converse((BizException)(obf.context.warnings[0]), result, "");
+                        if (newMode == null)
+                        {
+                            OnNotify(result);
+                            break;
+                        }
                         //添加销售模式参照编码
                         if (newMode!=null && newMode.cSalModeCode !=null)
                             quotaViewData.Header.SalModeCode = newMode.cSalModeCode;
@@ -452,7 +457,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
 
                         if (obf.context.warnings.Count > 0)
                             ResourceConvert.Converse((BizException)(obf.context.warnings[0]), result, "");
-                        mSaleroomPerBill = mode.mSaleroomPerBill;
+                        mSaleroomPerBill = mode != null ? mode.mSaleroomPerBill : 0;
                         // decimal.Parse throws on non-numeric input; the general catch below
                         // reports that as a business error.
                         decimal saleroom = decimal.Parse(e.NewValue.ToString());
@@ -506,8 +511,11 @@ namespace SelsaRo.U8.CRM.UIP.Controller
 
                         log.Debug("oid:"+oid);
                         log.Debug("编码:"+e.NewValue.ToString());
-                        log.Debug("ctag"+quotaViewData.Header.cQuotaTag);
-                        log.Debug("cQuotaObject"+quotaViewData.Header.cQuotaObject);
+                        if (quotaViewData != null && quotaViewData.Header != null)
+                        {
+                            log.Debug("ctag"+quotaViewData.Header.cQuotaTag);
+                            log.Debug("cQuotaObject"+quotaViewData.Header.cQuotaObject);
+                        }
                         
 
                         salesmode.ValidDuplicatePhaseCode(oid, e.NewValue.ToString());
