@@ -326,7 +326,7 @@ namespace SelsaRo.U8.CRM.UIP.SurveyReport
 				string [,] textTable = new string[RowCount,N_Column];
 				for (int i=0;i<RowCount;i++)
 				{
-					for (int j=0;j<count;j++)
+					for (int j=0;j<Ct;j++)
 					{
 						textTable[i,index[j]] = table.GetValue(content[j],i);
 					}
