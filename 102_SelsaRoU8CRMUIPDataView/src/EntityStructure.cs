@@ -55,10 +55,10 @@ namespace SelsaRo.U8.CRM.UIP.DataView
 			OnPropertyChanging(arg);
 			if (!arg.Cancel)
 			{
-				// A handler may swap the entity; _entity takes the replacement, but the value is
-				// still written to the entity passed in.
+				// A handler may swap the entity; _entity takes the replacement, and the value is
+				// written to it.
 				_entity = arg.Entity!;
-				base.SetProperty(entity, propertyName, arg.NewValue);
+				base.SetProperty(_entity, propertyName, arg.NewValue);
 			}
 		}
 
