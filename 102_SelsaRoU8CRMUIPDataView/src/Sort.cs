@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Globalization;
 
 namespace SelsaRo.U8.CRM.UIP.DataView {
     /// <summary>
@@ -144,14 +145,14 @@ namespace SelsaRo.U8.CRM.UIP.DataView {
     }
 
     /// <summary>
-    /// Integer types, double and decimal compare as numbers; every other type, including float and
+    /// Integer types, float, double and decimal compare as numbers; every other type, including
     /// DateTime, compares as text.
     /// </summary>
     public class SortDataFactory {
         public static ISortDataType getSortData(object? o,Type type) {
             if(type.Equals(typeof(short)) || type.Equals(typeof(int)) || type.Equals(typeof(long)) ||
                type.Equals(typeof(ushort)) || type.Equals(typeof(uint)) || type.Equals(typeof(ulong)) ||
-               type.Equals(typeof(double)) || type.Equals(typeof(decimal))) {
+               type.Equals(typeof(float)) || type.Equals(typeof(double)) || type.Equals(typeof(decimal))) {
                 return new SortNum(o);
             } else if(type.Equals(typeof(string))) {
                 return new SortString(o);
@@ -172,10 +173,19 @@ namespace SelsaRo.U8.CRM.UIP.DataView {
     }
 
     /// <summary>
-    /// Null counts as 0. Values are compared as float, so large longs or decimals that differ can
-    /// compare equal, and a parse failure means neither bigger nor equal.
+    /// Null counts as 0. Values are compared as decimal, or as double when out of decimal range,
+    /// and a parse failure means neither bigger nor equal.
     /// </summary>
     public class SortNum:ISortDataType {
+        private static int compareNum(object a, object b) {
+            string sa = a.ToString()!;
+            string sb = b.ToString()!;
+            NumberStyles style = NumberStyles.Float | NumberStyles.AllowThousands;
+            if(decimal.TryParse(sa, style, null, out decimal da) && decimal.TryParse(sb, style, null, out decimal db)) {
+                return da.CompareTo(db);
+            }
+            return double.Parse(sa).CompareTo(double.Parse(sb));
+        }
         public SortNum(object? o) {
             if(o == null) {
                 o = 0;
@@ -184,9 +194,7 @@ namespace SelsaRo.U8.CRM.UIP.DataView {
         }
         public override bool isBigTo(ISortDataType iSortDataType) {
             try {
-                float me = float.Parse(getSortData()!.ToString()!);
-                float outside = float.Parse(iSortDataType.getSortData()!.ToString()!);
-                if(me > outside) {
+                if(compareNum(getSortData()!, iSortDataType.getSortData()!) > 0) {
                     return true;
                 }
             } catch {
@@ -195,9 +203,7 @@ namespace SelsaRo.U8.CRM.UIP.DataView {
         }
         public override bool isEqual(ISortDataType iSortDataType) {
             try {
-                float me = float.Parse(getSortData()!.ToString()!);
-                float outside = float.Parse(iSortDataType.getSortData()!.ToString()!);
-                if(me == outside) {
+                if(compareNum(getSortData()!, iSortDataType.getSortData()!) == 0) {
                     return true;
                 }
             } catch {
