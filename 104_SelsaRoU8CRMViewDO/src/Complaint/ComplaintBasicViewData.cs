@@ -77,7 +77,7 @@ namespace SelsaRo.U8.CRM.ViewDO.Complaint
 			set
 			{ 
 				mcDetailPersonName = value;
-				this["cDetailPersonName "] = value;
+				this["cDetailPersonName"] = value;
                 if (value != null)
                 {
                     // This has no effect when cComplaintDetailName already holds a value,
