@@ -767,7 +767,7 @@ namespace SelsaRo.U8.CRM.ViewDO.CustLead
 
         /// <summary>
         /// Rows whose OID is null, empty or whitespace were never saved and have nothing to delete.
-        /// They return here without being taken out of Items or added to RemovedList. A saved row
+        /// They are taken out of Items but not added to RemovedList. A saved row
         /// is removed from Items by ArrayList.Remove (first Equals match) and queued in RemovedList
         /// for deletion. Calling this twice with the same row queues it twice. A null Item throws.
         /// </summary>
@@ -775,6 +775,8 @@ namespace SelsaRo.U8.CRM.ViewDO.CustLead
         {
             if (Item.OID == null || Item.OID.Trim().Length == 0)
             {
+                if (_items != null)
+                    _items.Remove(Item);
                 return;
             }
             // Items may still be null here. The row is queued in RemovedList even when it was not
