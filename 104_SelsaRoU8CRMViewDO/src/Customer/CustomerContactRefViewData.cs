@@ -267,7 +267,7 @@ namespace SelsaRo.U8.CRM.ViewDO.Customer
             set 
             {
                 mcDepName = value;
-                this["cDepName "] = value;
+                this["cDepName"] = value;
             }
         }
 		
