@@ -46,7 +46,7 @@ namespace SelsaRo.U8.CRM.ViewDO.Customer
             set
             {
                 mcDepName = value;
-                base["cDepName "] = value;
+                base["cDepName"] = value;
             }
         }
 
