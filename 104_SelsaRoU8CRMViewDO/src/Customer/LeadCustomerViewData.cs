@@ -57,12 +57,13 @@ namespace SelsaRo.U8.CRM.ViewDO.Customer
         }
         /// <summary>
         /// Only a contact with a non-blank OID is moved to RemovedList; a contact whose OID is null
-        /// or whitespace is left in Contacts untouched, since it has no stored row to delete.
+        /// or whitespace is only removed from Contacts, since it has no stored row to delete.
         /// </summary>
         public void RemoveDetail(ContactViewData contact)
         {
             if (contact.OID == null || contact.OID.Trim().Length == 0)
             {
+                Contacts.Remove(contact);
                 return;
             }
             // Remove is a no-op if the contact is absent, but it is still added to RemovedList, so
