@@ -70,13 +70,14 @@ namespace SelsaRo.U8.CRM.ViewDO.SalesMode
 
         #region 方法 + void RemoveDetail()
         /// <summary>
-        /// A phase with no OID was never stored, so it is neither moved to RemovedList nor taken
-        /// out of Details; only stored phases are tracked for deletion.
+        /// A phase with no OID was never stored, so it is taken out of Details but not moved to
+        /// RemovedList; only stored phases are tracked for deletion.
         /// </summary>
         public void RemoveDetail(SalesPhaseViewData detaildata)
         {
             if (detaildata.OID == null || detaildata.OID.Trim().Length ==0)
             {
+                Details.Remove(detaildata);
                 return;
             }
             RemovedList.Add(detaildata);
