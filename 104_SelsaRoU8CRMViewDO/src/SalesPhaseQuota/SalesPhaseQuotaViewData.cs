@@ -62,9 +62,10 @@ namespace SelsaRo.U8.CRM.ViewDO.SalesPhaseQuota
         /// <param name="Item"></param>
         public void RemoveDetail(SalesPhaseQuotaItemViewData Item)
         {
-            // Items with no OID are left in place and not recorded as removed.
+            // Items with no OID are taken out of Items but not recorded as removed.
             if (Item.OID == null || Item.OID.Trim().Length == 0)
             {
+                Items.Remove(Item);
                 return;
             }
             // Uses the field, not the property, so this throws if Items was never read or set.
