@@ -241,7 +241,7 @@ namespace SelsaRo.U8.CRM.ViewData.SurveyQuestionary
         #endregion
     }
     /// <summary>
-    /// Clone copies the fields but not QuestionOptionID, so that field is null in the copy.
+    /// Clone copies every field, cloning strings and the byte array.
     /// </summary>
     [Serializable]
     public class OptionViewData : SelsaRo.U8.CRM.Framework.Entity.EntityObject, ICloneable
@@ -270,7 +270,7 @@ namespace SelsaRo.U8.CRM.ViewData.SurveyQuestionary
             oOptionDO.Mark = this.Mark;
             oOptionDO.Tag = this.Tag;
             oOptionDO.Ufts = (byte[])(this.Ufts == null ? null : this.Ufts.Clone()); 
-            oOptionDO.Answer = (string)(this.Answer == null ? null : this.Answer.Clone()); 
+            oOptionDO.QuestionOptionID = (string)(this.QuestionOptionID == null ? null : this.QuestionOptionID.Clone()); 
             return oOptionDO;
         }
 
