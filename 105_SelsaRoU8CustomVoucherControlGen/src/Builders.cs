@@ -107,9 +107,10 @@ namespace SelsaRo.U8.CustomVoucher.ControlGenerator
             for (int i = 0; i < iis.Length; i++)
             {
                 // Any Type not listed in BuildControl goes to EmptyBuilder, which returns null,
-                // and that null value is passed to Add.
+                // and that null value is not added.
                 System.Windows.Forms.Control c = BuildControl(iis[i]);
-                cs.Add(c);
+                if (c != null)
+                    cs.Add(c);
                 // Nested entities are expanded recursively, but a Grid is not, because
                 // DataGridBuilder turns the grid's child elements into columns rather than
                 // separate controls. Each parent is added before its children, so the result is
