@@ -493,7 +493,7 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO
         {
             // Runs as a stored procedure that removes the shop-floor data linked to one MoId.
             // @v_MoId must be set before executing.
-            SqlCommand _Command = new SqlCommand("exec Usp_FC_DelMomSfc");
+            SqlCommand _Command = new SqlCommand("Usp_FC_DelMomSfc");
             _Command.CommandType = System.Data.CommandType.StoredProcedure;
             _Command.Parameters.Add(new SqlParameter("@v_MoId", System.Data.SqlDbType.Int, 4));
             return _Command;
@@ -504,7 +504,7 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO
         /// </summary>
         public SqlCommand DeleteMOrderRelationDataByMoDId()
         {
-            SqlCommand _Command = new SqlCommand("exec Usp_FC_DelMomSfcByMoDId");
+            SqlCommand _Command = new SqlCommand("Usp_FC_DelMomSfcByMoDId");
             _Command.CommandType = System.Data.CommandType.StoredProcedure;
             _Command.Parameters.Add(new SqlParameter("@v_MoDId", System.Data.SqlDbType.Int, 4));
             return _Command;
