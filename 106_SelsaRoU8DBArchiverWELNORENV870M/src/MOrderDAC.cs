@@ -274,8 +274,9 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO
             DateTime endDate)
         {
             int[] moIds = GetMoIDsByCreateDateRange(startDate, endDate);
-            // No null check here, unlike the condition overload, so a null id list from the query
-            // would throw.
+            // A null result means no matching orders and nothing is deleted.
+            if (moIds == null)
+                return;
             foreach(int moId in moIds)
             {
                 DeleteMORelationDataByMoId(moId);
