@@ -220,7 +220,7 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO
         {
             // With CommandType set to StoredProcedure, the command text is sent as the procedure
             // name. The caller must set @v_MoId before executing.
-            SqlCommand cmd = new SqlCommand("exec Usp_FC_DelMomSfc_872");
+            SqlCommand cmd = new SqlCommand("Usp_FC_DelMomSfc_872");
             cmd.CommandType = CommandType.StoredProcedure;
             cmd.Parameters.Add(new SqlParameter("@v_MoId", SqlDbType.Int, 4));
             return cmd;
@@ -229,7 +229,7 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO
         {
             // This is the line-level counterpart of the order-level delete procedure and takes a
             // single @v_MoDId.
-            SqlCommand cmd = new SqlCommand("exec Usp_FC_DelMomSfcByMoDId_872");
+            SqlCommand cmd = new SqlCommand("Usp_FC_DelMomSfcByMoDId_872");
             cmd.CommandType = CommandType.StoredProcedure;
             cmd.Parameters.Add(new SqlParameter("@v_MoDId", SqlDbType.Int, 4));
             return cmd;

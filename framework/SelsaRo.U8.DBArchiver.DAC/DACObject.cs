@@ -9,8 +9,7 @@ namespace SelsaRo.U8.DBArchiver.DAC
     /// Base of the archiving tasks' data access: a command runs on the connection and transaction
     /// given to the constructor (a closed connection is opened for the command and closed again),
     /// with the values of ExecuteParameters set on the parameters of the same name (added when the
-    /// command lacks one; null is sent as NULL). A command written as "exec &lt;procedure&gt;" with
-    /// CommandType StoredProcedure calls that procedure.
+    /// command lacks one; null is sent as NULL).
     /// </summary>
     public abstract class DACObject
     {
@@ -58,10 +57,6 @@ namespace SelsaRo.U8.DBArchiver.DAC
 
         private T __Run<T>(SqlCommand cmd, ExecuteParameters parameters, Func<T> work)
         {
-            if (cmd.CommandType == CommandType.StoredProcedure && cmd.CommandText.TrimStart().StartsWith("exec ", StringComparison.OrdinalIgnoreCase))
-            {
-                cmd.CommandText = cmd.CommandText.Trim().Substring(5).Trim();
-            }
             if (parameters != null)
             {
                 foreach (DictionaryEntry value in parameters)
