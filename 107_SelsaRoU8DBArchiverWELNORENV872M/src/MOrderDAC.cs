@@ -379,6 +379,9 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO
             #endregion
             #region 生产订单
             DAC_MOrder DacMOrder = new DAC_MOrder(this.m_conn, this.m_tran);
+            DacMOrder.Da_ReformDetail.Update(ds.mom_reformdetail);
+            DacMOrder.Da_Reform.Update(ds.mom_reform);
+            DacMOrder.Da_MomBoo.Update(ds.mom_boo);
             DacMOrder.Da_MoAllocateSub.Update(ds.mom_moallocatesub);
             DacMOrder.Da_MoAllocate.Update(ds.mom_moallocate);
             DacMOrder.Da_MOrder.Update(ds.mom_morder);
