@@ -121,7 +121,7 @@ namespace SelsaRo.U8.EX.Framework.CommonArchives.BF
 							// The call context is read back so that changes made on the server
 							// side reach this proxy. If the slot holds another type, the cast
 							// throws.
-							_context =(LogicalContext) CallContext.GetData("UserContext");
+							_context =(LogicalContext) CallContext.GetData("UserContext") ?? _context;
 				if(_context !=null)
 				{
 					// When the slot comes back empty, the user context from before the call is
@@ -156,7 +156,7 @@ namespace SelsaRo.U8.EX.Framework.CommonArchives.BF
 				CallContext.SetData("UserContext", _context);
     	        
 				object result = _obj.GetArchive2(code);
-							_context =(LogicalContext) CallContext.GetData("UserContext");
+							_context =(LogicalContext) CallContext.GetData("UserContext") ?? _context;
 				if(_context !=null)
 				{
 					_userContext =_context.UserContext;
