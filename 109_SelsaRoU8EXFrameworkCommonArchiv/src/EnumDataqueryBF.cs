@@ -115,7 +115,7 @@ namespace SelsaRo.U8.EX.Framework.CommonArchives.BF
 				SelsaRo.U8.Framework.DataModel.UFDataSet result = _obj.GetEnumData(langId, enumTable);
 							// Reading back picks up any context the server changed; a value of
 							// another type makes the cast throw.
-							_context =(LogicalContext) CallContext.GetData("UserContext");
+							_context =(LogicalContext) CallContext.GetData("UserContext") ?? _context;
 				if(_context !=null)
 				{
 					// If nothing came back, the previous user context stays in place.
