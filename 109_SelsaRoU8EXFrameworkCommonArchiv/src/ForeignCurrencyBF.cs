@@ -119,7 +119,7 @@ namespace SelsaRo.U8.EX.Framework.CommonArchives.BF
 				SelsaRo.U8.Framework.DataModel.UFDataSet result = _obj.GetExchDefault(ccode, ddate);
 							// The server may change the context, and this read-back keeps those
 							// changes. A value of any other type in the slot makes the cast throw.
-							_context =(LogicalContext) CallContext.GetData("UserContext");
+							_context =(LogicalContext) CallContext.GetData("UserContext") ?? _context;
 				if(_context !=null)
 				{
 					// An empty slot leaves the pre-call user context unchanged.
@@ -153,7 +153,7 @@ namespace SelsaRo.U8.EX.Framework.CommonArchives.BF
 				CallContext.SetData("UserContext", _context);
     	        
 				SelsaRo.U8.Framework.DataModel.UFDataSet result = _obj.GetForeignCurrency(archivename, code);
-							_context =(LogicalContext) CallContext.GetData("UserContext");
+							_context =(LogicalContext) CallContext.GetData("UserContext") ?? _context;
 				if(_context !=null)
 				{
 					_userContext =_context.UserContext;
