@@ -213,7 +213,7 @@ namespace SelsaRo.U8.Ex.ReportServer
 					cmd.CommandText = "select isnull(hassub,0) as hassub from VQD_Rpt_ReportView where guid =@guid";
 					cmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@guid", iss.IReport.Guid.ToString()));
 					object obj2 = cmd.ExecuteScalar();
-					if(obj2 != null && bool.Parse(obj2.ToString()))
+					if(obj2 != null && bool.Parse(obj2.ToString()) && ds.Tables.Contains(iss.IReport.DataSource.Name))
 					{
 						ds.Tables.Remove(iss.IReport.DataSource.Name);
 					}
