@@ -91,12 +91,15 @@ namespace SelsaRo.U8.Framework.NEP.Common.Data
 			}
 		}
 		/// <summary>
-		/// The key is the current Count. After a Remove, a later Add can reuse an existing key, and
-		/// Hashtable.Add then throws.
+		/// The key is the current Count, or the next unused key above it when that one is
+		/// already taken after a Remove.
 		/// </summary>
 		public void Add(ParserTreeNode node)
 		{			
-			m_nodes.Add(m_nodes.Count,node);
+			int key=m_nodes.Count;
+			while ( m_nodes.ContainsKey(key))
+				key++;
+			m_nodes.Add(key,node);
 		}
 
 		public void Remove(int index)
