@@ -372,10 +372,12 @@ namespace SelsaRo.U8.Framework.NEP.Common.Data
 			XmlNode xmlFunc = root.SelectSingleNode("Funcs");
 
 			ServiceFunction sfunc;
-			// Every child of Funcs is read as a function, including comment nodes. Functions are
+			// Every element child of Funcs is read as a function; comments and other nodes are skipped. Functions are
 			// keyed by FuncName, and repeated names keep the first.
 			foreach (XmlNode node in xmlFunc.ChildNodes)
 			{
+				if (node.NodeType != XmlNodeType.Element)
+					continue;
 				sfunc = new ServiceFunction();
 
 				sfunc.Name = node.SelectSingleNode("FuncName").InnerText;
