@@ -507,15 +507,15 @@ namespace SelsaRo.U8.Framework.NEP
                     {
 
 
-                        // This is a plain substring test, so a key also matches inside longer
-                        // identifiers, and later keys see text already rewritten by earlier ones.
+                        // Only whole identifiers matching the key are rewritten, and later keys
+                        // see text already rewritten by earlier ones.
                         if (currentExp.IndexOf(key) >= 0)
                         {
                             //重新分割，以便还原为有效的表达式
                             string alias = (string)m_aliasTable[key];
                             // The stored alias-table value replaces the key text in place;
                             // segments that are string literals are left untouched.
-                            sExpArray[i] = sExpArray[i].Replace(key, alias);
+                            sExpArray[i] = ReplaceWholeName(sExpArray[i], key, alias);
                             bReplaced = true;
                         }
 
@@ -530,6 +530,24 @@ namespace SelsaRo.U8.Framework.NEP
                 return expression;
 
 
+        }
+
+        private static string ReplaceWholeName(string text, string key, string value)
+        {
+            int pos = text.IndexOf(key);
+            while (pos >= 0 && key.Length > 0)
+            {
+                int end = pos + key.Length;
+                bool joinedBefore = pos > 0 && (Char.IsLetterOrDigit(text[pos - 1]) || text[pos - 1] == '_');
+                bool joinedAfter = end < text.Length && (Char.IsLetterOrDigit(text[end]) || text[end] == '_');
+                if (!joinedBefore && !joinedAfter)
+                {
+                    text = text.Substring(0, pos) + value + text.Substring(end);
+                    end = pos + value.Length;
+                }
+                pos = text.IndexOf(key, end);
+            }
+            return text;
         }
 
         /// <summary>
@@ -668,8 +686,8 @@ namespace SelsaRo.U8.Framework.NEP
 
 
         /// <summary>
-        /// Counts occurrences of find that end at or before End; each search resumes one character
-        /// past the previous match end.
+        /// Counts occurrences of find that end at or before End; each search resumes at the
+        /// previous match end.
         /// </summary>
         private int InStrCount(string Expression, string find, int Start, int End)
         {
@@ -677,10 +695,10 @@ namespace SelsaRo.U8.Framework.NEP
             {
                 int num = 0;
                 int pos = Expression.IndexOf(find, Start);
-                while (pos + find.Length <= End)
+                while (pos >= 0 && pos + find.Length <= End)
                 {
                     num++;
-                    pos = Expression.IndexOf(find, pos + find.Length + 1);
+                    pos = Expression.IndexOf(find, pos + find.Length);
                     if (pos < 0)
                     {
                         break;
@@ -702,17 +720,14 @@ namespace SelsaRo.U8.Framework.NEP
                 int k1 = Expression.IndexOf(find, Start);
                 if (k1 < 0)
                     return -1;
-                int k2 = Start;
-                // An odd count of quotes before the match means it lies inside a string literal,
-                // so the search moves to the next occurrence.
-                while (InStrCount(Expression, "\"", k2, k1 - 1) % 2 != 0)
+                // An odd count of quotes between Start and the match means it lies inside a string
+                // literal, so the search moves to the next occurrence.
+                while (InStrCount(Expression, "\"", Start, k1) % 2 != 0)
                 {
-                    k2 = k1;
                     k1 = Expression.IndexOf(find, k1 + find.Length);
-                    // If no later occurrence exists, the last match found inside the literal is
-                    // returned.
+                    // If no later occurrence exists, there is no match outside a literal.
                     if (k1 == -1)
-                        return k2;
+                        return -1;
                 }
                 return k1;
             }
