@@ -25,8 +25,8 @@ namespace SelsaRo.U8.Framework.NEP.Functions
 			Object[] os = new Object [count];
 			for(int i=0;i<os.Length;i++)
 			{
-				// Popping reverses the stack, so the value pushed last becomes the first argument.
-				os[i]=inStack.Pop();
+				// Popping reverses the stack, so values are stored from the end to keep the pushed order.
+				os[os.Length-1-i]=inStack.Pop();
 			}
 			Object o = Invoke(m_binder,m_name,os);
 			inStack.Push(o);
