@@ -39,8 +39,8 @@ namespace SelsaRo.U8.Framework.NEP.Functions {
             {
                 // 取得待输出数值、类型标记
                 string resultValue = Convert.ToString(param2);
-                // The type name must match exactly, in lower case. A name not listed here pushes
-                // nothing, so the caller's later Pop finds no result.
+                // The type name must match exactly, in lower case. A name not listed here raises
+                // a ParseException.
                 switch (Convert.ToString(param1))
                 {
                     case "int16":
@@ -60,6 +60,8 @@ namespace SelsaRo.U8.Framework.NEP.Functions {
                     case "string":
                         inStack.Push(Convert.ToString(resultValue));
                         break;
+                    default:
+                        throw new ParseException("Convert exception.");
                 }
             }
             catch (System.Exception e)
