@@ -7,6 +7,7 @@ namespace SelsaRo.U8.Framework.NEP.Functions {
 	/// Random 的作用是得到一个大于等于 0.0 并小于 1.0 的随机数 。
 	/// </summary>
     internal class RandomFunction : AbstractPostfixMathCommand, IPostfixMathCommand {
+		private static readonly Random s_random = new Random();
 		#region Constructor
 		///<summary>
 		///构造函数
@@ -25,9 +26,12 @@ namespace SelsaRo.U8.Framework.NEP.Functions {
 		    // Takes no arguments.
 		    CheckStack(inStack);
 
-            // A new Random is created for each call. Calls made very close together can share a
-            // time-based seed and return the same value.
-            inStack.Push((new Random()).NextDouble());
+            // One shared Random is used for all calls, so successive values are independent.
+            double value;
+            lock (s_random) {
+                value = s_random.NextDouble();
+            }
+            inStack.Push(value);
 
 		}
 	    #endregion
