@@ -1184,9 +1184,9 @@ namespace SelsaRo.U8.Framework.NEP {
 			Token t = ConsumeToken(FLOAT);
 			double d;
 			try {
-				// Double.Parse uses the current culture's decimal separator. Any parse failure,
+				// Double.Parse uses the invariant culture's decimal separator. Any parse failure,
 				// including overflow, yields 0 and an error entry, and parsing continues.
-				d = Double.Parse(t.Image);
+				d = Double.Parse(t.Image, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch (Exception )
 			{
