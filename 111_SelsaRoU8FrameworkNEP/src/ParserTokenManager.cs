@@ -578,7 +578,10 @@ private static ulong[] BITVECTOR = { 0x0L, 0x0L, 0xffffffffffffffffL, 0xffffffff
 
 	try { m_inputstream.backup(0);
 			 while (m_currentchar == ' ' || m_currentchar == '\t' || m_currentchar == '\n' || m_currentchar == '\r')
+			 {
 			      m_currentchar = m_inputstream.BeginToken();
+			      if (m_inputstream.HasError) { m_matchedkind = 0; return FillTokenByMatchedKind(); }
+			 }
 	}
 	catch (IOException e1) { continue; }	// we currently ignore this exception
 	 m_matchedkind = 0x7fffffff;
