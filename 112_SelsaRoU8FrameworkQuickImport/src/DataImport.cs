@@ -121,8 +121,7 @@ namespace SelsaRo.U8.Framework.QuickImport
 
                         if ((xmldata == null) || (xmldata.Length == 0))
                         {
-                            this.fpBar.ClosePro();
-                            return true;
+                            break;
                         }
                         for (int num = 0; num < xmldata.Length; num++)
                         {
