@@ -932,14 +932,20 @@ namespace SelsaRo.U8.Framework.QuickImport
     private void cmdRestore_Click(object sender, System.EventArgs e)
     {
       XmlNode classnode = ModelList.SelectSingleNode("//class[@id='" + curClassName +"']");
-      for (int i = 0; i < _table.Rows.Count; i++)
+      int row = 0;
+      for (int i = 0; i < classnode.ChildNodes.Count && row < _table.Rows.Count; i++)
       {
-				// Pairs table row i with child node i, which only lines up when the class has no
-				// "hrdts" item before or at that position.
-				_table.Rows[i]["Path"] = MDIMain.g_InstallPath + "\\Model\\" + classnode.ChildNodes.Item(i).Attributes.GetNamedItem("filename").Value;
+				// Skips "hrdts" items as Rad_Click does, so each table row is paired with the
+				// child node it was built from.
+				if (classnode.ChildNodes.Item(i).Attributes.GetNamedItem("id").Value == "hrdts")
+				{
+					continue;
+				}
+				_table.Rows[row]["Path"] = MDIMain.g_InstallPath + "\\Model\\" + classnode.ChildNodes.Item(i).Attributes.GetNamedItem("filename").Value;
 
 				ChangeFilePath(classnode.ChildNodes.Item(i).Attributes.GetNamedItem("name").Value, 
 					MDIMain.g_InstallPath + "\\Model\\" + classnode.ChildNodes.Item(i).Attributes.GetNamedItem("filename").Value);
+				row++;
       }
     }
 
