@@ -485,14 +485,19 @@ namespace SelsaRo.U8.Framework.QuickImport
 
         private void cmdRestore_Click(object sender, System.EventArgs e)
         {
-            // Row i is paired with child i. That holds only while no child was skipped when
-            // building rows; once the "hrdts" item is left out, the rows after it pair with the
-            // wrong children.
+            // Rows are paired with children in order, skipping the "hrdts" item just as
+            // building the rows does.
             XmlNode pNode = this.ModelList.SelectSingleNode("//class[@id='" + this.curClassName + "']");
-            for (int i = 0; i < this._table.Rows.Count; i++)
+            int row = 0;
+            for (int i = 0; i < pNode.ChildNodes.Count && row < this._table.Rows.Count; i++)
             {
-                this._table.Rows[i]["Path"] = MDIMain.g_InstallPath + "\\Model\\" + pNode.ChildNodes.Item(i).Attributes.GetNamedItem("filename").Value;
+                if (pNode.ChildNodes.Item(i).Attributes.GetNamedItem("id").Value == "hrdts")
+                {
+                    continue;
+                }
+                this._table.Rows[row]["Path"] = MDIMain.g_InstallPath + "\\Model\\" + pNode.ChildNodes.Item(i).Attributes.GetNamedItem("filename").Value;
                 this.ChangeFilePath(pNode.ChildNodes.Item(i).Attributes.GetNamedItem("name").Value, MDIMain.g_InstallPath + "\\Model\\" + pNode.ChildNodes.Item(i).Attributes.GetNamedItem("filename").Value);
+                row++;
             }
         }
 
