@@ -771,9 +771,13 @@ namespace SelsaRo.U8.Framework.QuickImport
 			// as user-set paths through ChangeFilePath.
 			XmlNode curClass = ModelList.SelectSingleNode("//class[@id='"+this.curClassName+"']");
 
-			for (int i=0;i<_table.Rows.Count;i++)
+			for (int i=0,r=0;i<curClass.ChildNodes.Count;i++)
 			{
-                _table.Rows[i]["Path"] = MDIMain.g_InstallPath + "\\Model\\" + curClass.ChildNodes.Item(i).Attributes.GetNamedItem("filename").Value;
+                if (curClass.ChildNodes.Item(i).Attributes.GetNamedItem("id").Value == "hrdts")
+                {
+                    continue;
+                }
+                _table.Rows[r++]["Path"] = MDIMain.g_InstallPath + "\\Model\\" + curClass.ChildNodes.Item(i).Attributes.GetNamedItem("filename").Value;
                 ChangeFilePath(curClass.ChildNodes.Item(i).Attributes.GetNamedItem("name").Value, MDIMain.g_InstallPath + "\\Model\\" + curClass.ChildNodes.Item(i).Attributes.GetNamedItem("filename").Value);
 			}
 		}
