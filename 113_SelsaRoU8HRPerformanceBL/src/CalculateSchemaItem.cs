@@ -173,7 +173,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                     this.SetAttrib("hr_pf_CalSchemaItems-Fk_PK_hr_pf_CalSchema",new StringEX());
 					this.SetAttrib("hr_pf_CalSchemaItems-vItemName",new StringEX());
 					this.SetAttrib("hr_pf_CalSchemaItems-vCondition",new StringEX());
-					this.SetAttrib("hr_pf_CalSchemaItems-iCompareNum",new LongEx());
+					this.SetAttrib("hr_pf_CalSchemaItems-iCompareItemNum",new LongEx());
 					this.SetAttrib("hr_pf_CalSchemaItems-iCancelMostPointNum",new LongEx());
 					this.SetAttrib("hr_pf_CalSchemaItems-iCancelLowestPointNum",new LongEx());
 					this.SetAttrib("hr_pf_CalSchemaItems-iRecordID",new LongEx());
