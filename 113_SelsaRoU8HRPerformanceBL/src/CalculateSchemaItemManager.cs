@@ -149,12 +149,12 @@ namespace SelsaRo.U8.HR.Performance.BL
 			// scheme's items instead of colliding with the stored rows.
 			sSQL += this.GenerateClearSql();
 		
-			// Only items still marked ADDED get an insert; loaded rows are also set to ADDED in
+			// Only items marked ADDED or MODIFIED get an insert; loaded rows are also set to ADDED in
 			// GetDataListFromDB, so every item in the list is written back after the clear.
 			foreach (DictionaryEntry aValue in m_pDataList) 
 			{
 				pCalSchema = (CalculateSchemaItem)m_pDataList[aValue.Key];
-				if (pCalSchema != null && pCalSchema.DataState == DataExistType.ADDED)
+				if (pCalSchema != null && (pCalSchema.DataState == DataExistType.ADDED || pCalSchema.DataState == DataExistType.MODIFIED))
 				{
 					//新增数据
 					sSQL += this.GenerateAddSql(pCalSchema);
@@ -182,12 +182,14 @@ namespace SelsaRo.U8.HR.Performance.BL
 			}
 			catch (Exception pException)
 			{
-				// The cast assumes every exception here is a COMException; any other kind throws
-				// an InvalidCastException out of the catch.
-				TempResult.ErrorCode = ((COMException)pException).ErrorCode.ToString();
+				// The COM error code is recorded only when the exception is a COMException.
+				if (pException is COMException)
+				{
+					TempResult.ErrorCode = ((COMException)pException).ErrorCode.ToString();
+				}
 				// This error code gets a message asking the user to refresh and retry, since it is
 				// taken as concurrent users working on the same data.
-				if (((COMException)pException).ErrorCode == -2147467259)
+				if (pException is COMException && ((COMException)pException).ErrorCode == -2147467259)
 				{
 					TempResult.ErrorMessage = "可能有很多用户在同时操作引起操作失败!请刷新后重新操作!";
 				}
@@ -461,8 +463,9 @@ namespace SelsaRo.U8.HR.Performance.BL
 			CalculateSchemaItem pKPI =(CalculateSchemaItem) this.GetUniqueInstance(ModifyObject.ObjectGUID.Value.ToString());
 			if (pKPI != null)
 			{
-				// This only changes the local variable; the stored item is not replaced, and
-				// DataState is set on the object that was passed in.
+				// The stored item is replaced by the object that was passed in, and DataState is
+				// set on that object.
+				this.SetUniqueInstance(ModifyObject.ObjectGUID.Value.ToString(), ModifyObject);
 				pKPI = ModifyObject;
 				pKPI.DataState=DataExistType.MODIFIED;
 			}
@@ -584,8 +587,10 @@ namespace SelsaRo.U8.HR.Performance.BL
 					}
 				}
 			}
-			catch (Exception aExce)
+			catch (Exception)
 			{
+				this.ClearList();
+				throw;
 			}
 		}
         
