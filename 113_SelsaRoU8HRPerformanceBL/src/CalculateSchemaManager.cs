@@ -151,7 +151,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             #region 异常描述
             catch (Exception e)
             {
-                COMException eCOM = ((COMException)e);
+                COMException eCOM = (e is COMException) ? (COMException)e : new COMException(e.Message, Marshal.GetHRForException(e));
                 rsInfo.ErrorCode = eCOM.ErrorCode.ToString();
                 // This COM error code is shown as a retry hint about several users working at
                 // once; other codes pass their own message through.
@@ -199,8 +199,15 @@ namespace SelsaRo.U8.HR.Performance.BL
             try
             {
                 ADODB.RecordsetClass rsTemp;
+                if (sSelectString == "")
+                {
+                    return rsInfo;
+                }
                 rsTemp = pBroker.Query(sSelectString);
-                rsTemp.MoveFirst();
+                if (rsTemp.RecordCount > 0)
+                {
+                    rsTemp.MoveFirst();
+                }
 
 
                 // The loop walks RecordCount rows and stops at the first exact, case-sensitive
@@ -221,7 +228,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             #region 异常描述
             catch (Exception e)
             {
-                COMException eCOM = ((COMException)e);
+                COMException eCOM = (e is COMException) ? (COMException)e : new COMException(e.Message, Marshal.GetHRForException(e));
                 rsInfo.ErrorCode = eCOM.ErrorCode.ToString();
                 if (eCOM.ErrorCode == -2147467259)
                 {
@@ -413,7 +420,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             #region 异常描述
             catch (Exception e)
             {
-                COMException eCOM = ((COMException)e);
+                COMException eCOM = (e is COMException) ? (COMException)e : new COMException(e.Message, Marshal.GetHRForException(e));
                 rsInfo.ErrorCode = eCOM.ErrorCode.ToString();
                 if (eCOM.ErrorCode == -2147467259)
                 {
@@ -471,7 +478,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             #region 异常描述
             catch (Exception e)
             {
-                COMException eCOM = ((COMException)e);
+                COMException eCOM = (e is COMException) ? (COMException)e : new COMException(e.Message, Marshal.GetHRForException(e));
                 rsInfo.ErrorCode = eCOM.ErrorCode.ToString();
                 if (eCOM.ErrorCode == -2147467259)
                 {
@@ -550,7 +557,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             #region 异常描述
             catch (Exception e)
             {
-                COMException eCOM = ((COMException)e);
+                COMException eCOM = (e is COMException) ? (COMException)e : new COMException(e.Message, Marshal.GetHRForException(e));
                 rsInfo.ErrorCode = eCOM.ErrorCode.ToString();
                 if (eCOM.ErrorCode == -2147467259)
                 {
@@ -608,7 +615,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             #region 异常描述
             catch (Exception e)
             {
-                COMException eCOM = ((COMException)e);
+                COMException eCOM = (e is COMException) ? (COMException)e : new COMException(e.Message, Marshal.GetHRForException(e));
                 rsInfo.ErrorCode = eCOM.ErrorCode.ToString();
                 if (eCOM.ErrorCode == -2147467259)
                 {
