@@ -275,9 +275,8 @@ namespace SelsaRo.U8.HR.Performance.BL
 			}
 			else
 			{
-				// The department branch filters on rDepartment, whereas the other setters use
-				// cDepCode.
-				sql = string.Format("UPDATE hr_pf_CheckObject SET bAuditState ={0} WHERE fk_PK_hr_pf_PfTable={1} AND rDepartment={2}", state.ToString(), SqlDb.QuotedStr(tableId), SqlDb.QuotedStr(checkee));
+				// The department branch filters on cDepCode, like the other setters.
+				sql = string.Format("UPDATE hr_pf_CheckObject SET bAuditState ={0} WHERE fk_PK_hr_pf_PfTable={1} AND cDepCode={2}", state.ToString(), SqlDb.QuotedStr(tableId), SqlDb.QuotedStr(checkee));
 			} 
 			SqlDb.Exec(sql);
 		}
