@@ -254,6 +254,8 @@ namespace SelsaRo.U8.HR.Performance.BL
                 // Clearing these makes the lazy getters that test for null reload from the new
                 // person; TableName does not test for null and returns whatever GetRefData last
                 // set.
+                _PersonName = null;
+                _JobCode = null;
                 _DepartmentName = null;
                 _JobName = null;
                 _TableName = null;
