@@ -132,7 +132,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			try
 			{
 				PersistBroker pb=new PersistBroker();				
-				ri=TableRecordAccesser.Remove(Table.HR_PF_FEEDBACK.TableName,this.ObjectGUID);
+				ri=TableRecordAccesser.Remove(Table.HR_PF_FEEDBACK.TableName,new GuidEX(ObjectGUID));
 			}
 			catch(System.Exception ex)
 			{
@@ -162,7 +162,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			PersistBroker pb=new PersistBroker();			
 			BaseRecordItem br;
 
-			br=TableRecordAccesser.GetRecordItem(Table.HR_PF_FEEDBACK.TableName,ObjectGUID);
+			br=TableRecordAccesser.GetRecordItem(Table.HR_PF_FEEDBACK.TableName,((BaseBL)ModifyedObject).ObjectGUID);
 			for(int i=0;i<ModifyedObject.GetAttribNameList().Count;i++)
 			{
                 fn = (ExtendFieldName)ModifyedObject.GetAttribNameList()[i];
