@@ -583,8 +583,10 @@ namespace SelsaRo.U8.HR.Performance.BL
 		{
 			get
 			{
-				// Reads the cache directly without calling GetRefData. It stays null until some
-				// other lazy property, such as PerformancePlanName, has loaded the reference data.
+				if(Object.Equals(_TableName,null))
+				{
+					GetRefData();
+				}
 				return _TableName;
 			}
 		}
@@ -626,7 +628,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		{
 			get
 			{
-				// Like TableName, this is only filled as a side effect of GetRefData.
+				// This is only filled as a side effect of GetRefData.
 				return _PerformancePlanID;
 			}
 		}
