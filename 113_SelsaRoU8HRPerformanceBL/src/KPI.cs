@@ -94,7 +94,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				
 				ADOCOMMON.ExtendDataType exValue = this.GetAttrib(sFieldName);//数据列对应的内容
 
-				RecordItem.SetFieldValue(sFieldName,exValue);
+				RecordItem.SetFieldValue(((ExtendFieldName)alColumns[i]).FieldCode,exValue);
 			}
 
 			ri = TableRecordAccesser.RecordCheck(RecordItem);
