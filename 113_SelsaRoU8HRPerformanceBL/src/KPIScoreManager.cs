@@ -538,7 +538,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				_NumberScoreGroupGuid.Value=result.ErrorMessage;
                 
 				// A failure here is not an error. It routes the item to the level-group
-				// conversion, and the last item's result is what the method returns.
+				// conversion, and the method still returns success.
 				if(result.ISSuccess==true)//成功但info.isSuccess也等于false,失败，则isSuccess等于false
 				{
 					//转化为实际得分,导入得到相应的实际值
@@ -559,6 +559,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				}
 			}
 
+			result=new ResultInfo(true);
 			return result;
 		}
 
