@@ -225,11 +225,10 @@ namespace SelsaRo.U8.HR.Performance.BL
                 tempTableKPIScorePercentItem = (TableKPIScorePercentItem)m_pDataList[de.Key];
                 if (tempTableKPIScorePercentItem != null)
                 {
-                    // Only rows marked InfoAdd are written. Rows loaded from the database and rows
-                    // from AddRowData carry InfoAdd, so after the clear they are all re-inserted.
-                    // A row switched to InfoModify by ChangeRowData is deleted and not
-                    // re-inserted.
-                    if (tempTableKPIScorePercentItem.DataState == DataExistType.InfoAdd)
+                    // Rows marked InfoAdd or InfoModify are written. Rows loaded from the database
+                    // and rows from AddRowData carry InfoAdd, and rows changed by ChangeRowData
+                    // carry InfoModify, so after the clear they are all re-inserted.
+                    if (tempTableKPIScorePercentItem.DataState == DataExistType.InfoAdd || tempTableKPIScorePercentItem.DataState == DataExistType.InfoModify)
                     {
                         sSql += this.GenerateAddSql(tempTableKPIScorePercentItem);
                     }
@@ -481,12 +480,13 @@ namespace SelsaRo.U8.HR.Performance.BL
         public void ChangeRowData(TableKPIScorePercentItem ModifyObject)
         {
             //取得对象
-            TableKPIScorePercentItem pKPIScorePercentItem = (TableKPIScorePercentItem)GetUniqueInstance(ModifyObject.ObjectGUID.ToString());
+            TableKPIScorePercentItem pKPIScorePercentItem = (TableKPIScorePercentItem)GetUniqueInstance(ModifyObject.ObjectGUID.Value);
             if(pKPIScorePercentItem != null)
             {
                 //对对象进行修改
                 pKPIScorePercentItem = ModifyObject;
                 pKPIScorePercentItem.DataState = DataExistType.InfoModify;
+                SetUniqueInstance(ModifyObject.ObjectGUID.Value, pKPIScorePercentItem);
             }
         }
         #endregion
@@ -542,7 +542,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                 //构造SQL语句
                 if(sDataRange == "")
 		        {
-                    SQLString1 = (@"select * from hr_pf_TTopIndex");
+                    SQLString1 = (@"select *,convert(char,convert(money,hrts),2) as stamp from hr_pf_TTopIndex");
 		        }
 		        else
 		        {
