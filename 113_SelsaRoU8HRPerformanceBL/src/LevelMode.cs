@@ -52,7 +52,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		}
 
 		/// <summary>
-		/// Unlike GetLevelRankList, this passes vRankCode into LevelRank, whose constructor matches
+		/// Like GetLevelRankList, this passes vRankName into LevelRank, whose constructor matches
 		/// on vRankName.
 		/// </summary>
 		public static ArrayList GetLevelList(string mode)
@@ -65,7 +65,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
             foreach (DataRow drRank in dtLevels.Rows)
 			{
-				rankName = drRank["vRankCode"].ToString();
+				rankName = drRank["vRankName"].ToString();
 				rank = new LevelRank(mode,rankName);
 				ranks.Add(rank);
 			}
