@@ -128,8 +128,8 @@ namespace SelsaRo.U8.HR.Performance.BL
 		}
 
 		/// <summary>
-		/// Divides the raw score by the width of the range and scales it to 100; the minimum is not
-		/// subtracted first. Example: max 10, min 0, score 7 gives 70.
+		/// Subtracts the minimum from the raw score, divides by the width of the range and scales it
+		/// to 100. Example: max 10, min 0, score 7 gives 70.
 		/// </summary>
 		public DoubleEx ToSTDScore(IScore Score)
 		{
@@ -139,11 +139,11 @@ namespace SelsaRo.U8.HR.Performance.BL
 			double CScore=System.Convert.ToDouble(Score.Value);
 			// When max equals min the divisor is zero, so double arithmetic yields Infinity or NaN
 			// rather than an exception.
-			pSTDScore.Value=System.Convert.ToString((CScore*100/(MaxValue-MinValue)));
+			pSTDScore.Value=System.Convert.ToString(((CScore-MinValue)*100/(MaxValue-MinValue)));
 			return pSTDScore;
 		}
 		/// <summary>
-		/// Inverse of ToSTDScore: multiplies a 100-point score by the range width. Example: max 10,
+		/// Inverse of ToSTDScore: multiplies a 100-point score by the range width and adds the minimum. Example: max 10,
 		/// min 0, standard 70 gives 7. A null or blank input yields a score with an empty value.
 		/// </summary>
 		public IScore ToActualScore(DoubleEx Score)
@@ -154,7 +154,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				double MaxValue=System.Convert.ToDouble(nMaxValue.Value);
 				double MinValue=System.Convert.ToDouble(nMinValue.Value);
 				double CScore=System.Convert.ToDouble(Score.Value);
-				pNumberScore.Value=new StringEX(System.Convert.ToString((CScore*(MaxValue-MinValue)/100)));
+				pNumberScore.Value=new StringEX(System.Convert.ToString((CScore*(MaxValue-MinValue)/100+MinValue)));
 				return pNumberScore;
 			}
 			else
