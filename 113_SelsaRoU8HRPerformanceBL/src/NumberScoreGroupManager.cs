@@ -367,10 +367,11 @@ namespace SelsaRo.U8.HR.Performance.BL
                 if (extendField.TableCode == "hr_pf_GradeMode")
                 {
                     HRItem.SetFieldValue(extendField.FieldCode, sourceValue);
-                    NumberItem.SetFieldValue("fk_PK_hr_pr_grademode", sourceValue);
+                    if (extendField.FieldCode.ToUpper().Trim() == "PK_hr_pf_GradeMode".ToUpper().Trim())
+                        NumberItem.SetFieldValue("fk_PK_hr_pf_GradeMode", sourceValue);
                         
                 }
-                else if (extendField.TableCode == "hr_pf_NumMode" && extendField.FieldCode != "fk_PK_hr_pr_grademode")
+                else if (extendField.TableCode == "hr_pf_NumMode" && extendField.FieldCode.ToUpper().Trim() != "fk_PK_hr_pf_GradeMode".ToUpper().Trim())
                 {
                     NumberItem.SetFieldValue(extendField.FieldCode, sourceValue);
                 }
