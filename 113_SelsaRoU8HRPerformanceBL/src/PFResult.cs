@@ -86,12 +86,13 @@ namespace SelsaRo.U8.HR.Performance.BL
 			
 			string score = "";
 			// NegativeInfinity marks "no score"; only then does the text stay empty and the number
-			// keep its value.
+			// is stored as 0.
 			if(percentScore != float.NegativeInfinity)
 			{ 
 				score = sm.ToActualScore(percentScore);
-				// After conversion the numeric grade is stored as 0; only the text form carries
-				// the score.
+			}
+			else
+			{
 				percentScore = 0;
 			}
 			
@@ -358,11 +359,14 @@ namespace SelsaRo.U8.HR.Performance.BL
 				fieldName = reader["cItemCode"].ToString();
 			}
 			reader.Close();
+			if(tableName.Length == 0 || fieldName.Length == 0)
+			{
+				return;
+			}
 
 			if(tableType == "1")
 			{ 
-				// Table and column names are spliced in unquoted; with no mapping found both are
-				// empty and the UPDATE fails.
+				// Table and column names are spliced in unquoted.
 				sql = string.Format("UPDATE {0} SET {1} = {2} WHERE fk_PK_hr_pf_PfTable={3} AND cPsn_Num={4}", tableName, fieldName, SqlDb.QuotedStr(score), SqlDb.QuotedStr(tableId), SqlDb.QuotedStr(checkee));
 			}
 			else
