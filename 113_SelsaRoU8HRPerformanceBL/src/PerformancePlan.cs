@@ -909,7 +909,11 @@ namespace SelsaRo.U8.HR.Performance.BL
             {
                 if (SQL != "")
                 {
-                    objDB.ExecNoData(SQL);
+                    objResult = objDB.ExecNoData(SQL);
+                }
+                if (objResult.ISSuccess)
+                {
+                    this.TempGUID = null;
                 }
 
             }
@@ -939,7 +943,11 @@ namespace SelsaRo.U8.HR.Performance.BL
             {
                 if (SQL != "")
                 {
-                    objDB.ExecNoData(SQL);
+                    objResult = objDB.ExecNoData(SQL);
+                }
+                if (objResult.ISSuccess)
+                {
+                    this.TempGUID = null;
                 }
             }
             catch (Exception ex)
@@ -953,8 +961,8 @@ namespace SelsaRo.U8.HR.Performance.BL
         }
 
         /// <summary>
-        /// Null until TempPlanProject runs. FilledChildren uses this to tell a staged copy from a
-        /// saved plan.
+        /// Null until TempPlanProject runs, and again after SaveTableSql or CancelTableSql
+        /// succeeds. FilledChildren uses this to tell a staged copy from a saved plan.
         /// </summary>
         public GuidEX TempGUID
         {
