@@ -320,9 +320,8 @@ namespace SelsaRo.U8.HR.Performance.BL
 
                 r_Value = ModifyedObject.GetAttrib(key);
 
-                if (((ExtendFieldName)r_Array[i]).FieldCode.ToLower() != "bGoFlow".ToLower() || 
-                    ((ExtendFieldName)r_Array[i]).FieldCode.ToLower() != "bSeal".ToLower() || 
-                    ((ExtendFieldName)r_Array[i]).FieldCode.ToLower() != "bStartup".ToLower()  || 
+                // Seal and state have their own operations (EnlopePlan, UnEnlopePlan, AutoUpdatePlanStatus).
+                if (((ExtendFieldName)r_Array[i]).FieldCode.ToLower() != "bSeal".ToLower() && 
                     ((ExtendFieldName)r_Array[i]).FieldCode.ToLower() != "rPlanState".ToLower()  )
                 {
                     r_BaseItem.SetFieldValue(((ExtendFieldName)r_Array[i]).FieldCode, r_Value);
