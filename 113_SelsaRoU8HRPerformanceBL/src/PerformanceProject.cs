@@ -1010,7 +1010,10 @@ namespace SelsaRo.U8.HR.Performance.BL
                // TempGUID is still set, however.
                if (sResult!="")
 			    {
-		            pb.ExecNoData(sResult); 
+		            if (!pb.ExecNoData(sResult).ISSuccess)
+		            {
+		                return null;
+		            }
 			    }
                
             return Children;
@@ -1173,12 +1176,13 @@ namespace SelsaRo.U8.HR.Performance.BL
 
             //支持评价流程
             sSql = sSql + "delete hr_pf_EvaluateTime where fk_PK_hr_pf_PfTable ='" + EscapeQuote(ObjectGUID.Value) + "'; update hr_pf_EvaluateTime set fk_PK_hr_pf_PfTable='" + EscapeQuote(ObjectGUID.Value) + "' where fk_PK_hr_pf_PfTable='" + EscapeQuote(TempGUID.Value) + "'; ";
+            sSql = sSql + "delete hr_pf_processsequence where fk_PK_hr_pf_PfTable ='" + EscapeQuote(ObjectGUID.Value) + "'; update hr_pf_processsequence set fk_PK_hr_pf_PfTable='" + EscapeQuote(ObjectGUID.Value) + "' where fk_PK_hr_pf_PfTable='" + EscapeQuote(TempGUID.Value) + "'; ";
 
             try
             {
                 if (sSql != "")
                 {
-                    pb.ExecNoData(sSql);
+                    info = pb.ExecNoData(sSql);
                 }
             }
             catch (System.Exception ee)
@@ -1212,6 +1216,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
             //支持评价流程
             sSql = sSql + "delete hr_pf_EvaluateTime where fk_PK_hr_pf_PfTable ='" + EscapeQuote(TempGUID.Value) + "'; ";
+            sSql = sSql + "delete hr_pf_processsequence where fk_PK_hr_pf_PfTable ='" + EscapeQuote(TempGUID.Value) + "'; ";
             try
             {
                 if (sSql != "")
@@ -1341,7 +1346,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                 TempGUID = null;
                 // After clearing, the item no longer counts as a copy, so GetTableDetailSql
                 // returns "" for it.
-                rTable.Value = "";
+                GetAttrib(sMainTableCode + "-rTable").Value = "";
 
             }
         }
@@ -1355,10 +1360,10 @@ namespace SelsaRo.U8.HR.Performance.BL
             if (TempGUID != null)
             {
                 PersistBroker persist = new PersistBroker();
-                // This is a mixed outcome. Check objects, principals, departments and evaluation
-                // times from the temporary key replace this table's rows. For type "1", the
-                // temporary index rows are discarded, and the indexes are handed to KPISPManager
-                // under this table's key.
+                // This is a mixed outcome. Check objects, principals, departments, evaluation
+                // times and process steps from the temporary key replace this table's rows. For
+                // type "1", the temporary index rows are discarded, and the indexes are handed to
+                // KPISPManager under this table's key.
                 KPISPManager.UpdateDataListCopyID(this.ObjectGUID.Value);
                 string sGUID = EscapeQuote(TempGUID.Value);
                 string sSql = "";
@@ -1380,6 +1385,10 @@ namespace SelsaRo.U8.HR.Performance.BL
                 sSql = sSql + "delete hr_pf_EvaluateTime where fk_PK_hr_pf_PfTable ='" + EscapeQuote(this.ObjectGUID.Value) + "';";
 
                 sSql = sSql + "update hr_pf_EvaluateTime set fk_PK_hr_pf_PfTable='" + EscapeQuote(this.ObjectGUID.Value) + "' where fk_PK_hr_pf_PfTable='" + sGUID + "';";
+
+                sSql = sSql + "delete hr_pf_processsequence where fk_PK_hr_pf_PfTable ='" + EscapeQuote(this.ObjectGUID.Value) + "';";
+
+                sSql = sSql + "update hr_pf_processsequence set fk_PK_hr_pf_PfTable='" + EscapeQuote(this.ObjectGUID.Value) + "' where fk_PK_hr_pf_PfTable='" + sGUID + "';";
                 // The deletes here target the temporary key, not ObjectGUID, so the existing index
                 // rows of this table are kept.
                 if (rTableType.Value == "1")
@@ -1392,7 +1401,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                     persist.ExecNoData(sSql);
                 }
                 TempGUID = null;
-                rTable.Value = "";
+                GetAttrib(sMainTableCode + "-rTable").Value = "";
 
             }
         }
