@@ -442,8 +442,9 @@ namespace SelsaRo.U8.HR.Performance.BL
                     }
                     else
                     {
-                        // Unlike Add, quotes are doubled without collapsing first, so an already
-                        // escaped formula is escaped again here.
+                        // As in Add, doubled quotes are collapsed before doubling, so an already
+                        // escaped formula is not escaped again here.
+                        pData.Value = pData.Value.Replace("''", "'");
                         pData.Value = pData.Value.Replace("'", "''");
                         pRecord.SetFieldValue(((ExtendFieldName)(pAttrNameArray[i])).FieldCode, pData);
                     }
