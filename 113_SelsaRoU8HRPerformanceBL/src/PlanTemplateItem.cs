@@ -52,14 +52,13 @@ namespace  SelsaRo.U8.HR.Performance.BL
             ResultInfo pInfo = new ResultInfo();
 
             pInfo.ISSuccess = true;
-            // Throws when the code or name attribute has not been set, because Value is read on a
-            // null.
-            if (this.vTempletCode.Value.Trim() == "")
+            // A code or name attribute that has not been set counts as empty.
+            if (this.vTempletCode == null || this.vTempletCode.Value.Trim() == "")
             {
                 pInfo.ISSuccess = false;
                 pInfo.ErrorMessage = "模版编码不能为空";
             }
-            else if (this.vTempletName.Value.Trim() == "")
+            else if (this.vTempletName == null || this.vTempletName.Value.Trim() == "")
             {
                 pInfo.ISSuccess = false;
                 pInfo.ErrorMessage = "模版名称不能为空";
