@@ -357,8 +357,8 @@ namespace SelsaRo.U8.HR.Performance.BL
 
         }
         /// <summary>
-        /// Children go first: index mappings, then top indicators, then the template. If the child
-        /// delete fails, the template row is kept.
+        /// Children go first: index mappings, then top indicators, then the template, in one
+        /// transaction: if a delete fails, the children and the template row are all kept.
         /// </summary>
         public override ResultInfo Remove(string ObjectGUID)
         {
@@ -374,13 +374,14 @@ namespace SelsaRo.U8.HR.Performance.BL
                 sSql = GenerateDelSubClass(EscapeSql(ObjectGUID.Trim().Trim('{').Trim('}')));
                 if (sSql != "")
                 {
-                    ri = pb.ExecNoData(sSql);
-                }
-
-                if (!ri.ISSuccess)
-                {
+                    ri = pb.ExecNoData("set xact_abort on;begin tran;" + sSql + ";delete hr_pf_pftemplet where PK_hr_pf_pftemplet = '" + EscapeSql(ObjectGUID.Trim().Trim('{').Trim('}')) + "';commit tran;set xact_abort off");
+                    if (!ri.ISSuccess)
+                    {
+                        pb.ExecNoData("set xact_abort off");
+                    }
                     return ri;
                 }
+
                 ri = pb.ExecNoData("delete hr_pf_pftemplet where PK_hr_pf_pftemplet = '" + EscapeSql(ObjectGUID.Trim().Trim('{').Trim('}')) + "'");
                 return ri;
 
