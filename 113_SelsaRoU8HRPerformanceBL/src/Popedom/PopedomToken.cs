@@ -25,7 +25,7 @@ namespace SelsaRo.U8.HR.Performance.BL.Popedom
 		
 		/// <summary>
 		/// Role bit set from GetOwnerRole. Bit 1 means principal (owner). Each relation row read
-		/// from the database adds 2^roletype, so roletype 5 gives bit 32.
+		/// from the database adds the bit of its role, so roletype 5 gives bit 16.
 		/// </summary>
 		int Roles;
         bool ISDepartmentPerformance;
@@ -269,9 +269,9 @@ namespace SelsaRo.U8.HR.Performance.BL.Popedom
 			while(!Rst.EOF)
 			{
 				a= Convert.ToInt16(Rst.Fields["roletype"].Value.ToString());
-				// Roletype n adds bit 2^n. Roletype 5 gives 32 and roletype 3 gives 8. A
+				// Roletype 3 adds bit 32, 5 adds 16 and 4 adds 8; any other n adds bit 2^n. A
 				// non-numeric roletype throws.
-				RoleNumber=(int)Math.Pow(2,(int)a); 
+				RoleNumber=(a==3)?32:(a==5)?16:(a==4)?8:(int)Math.Pow(2,(int)a); 
 				i|=RoleNumber;
 				Rst.MoveNext();
 			}
@@ -597,7 +597,7 @@ namespace SelsaRo.U8.HR.Performance.BL.Popedom
 				//end if 
 			}
 
-			// Starts at 0 and is only ever ANDed, so it stays 0. It is not used after this.
+			// Collects the relation bits whose results the table lets this user view.
 			int CheckRelation=0;
 			TableRolePopedomMatrix TableRolePopedomMatrix =new TableRolePopedomMatrix(TableID);//获取可按角色查看的模块
 			if(
@@ -605,34 +605,34 @@ namespace SelsaRo.U8.HR.Performance.BL.Popedom
 				&& (this.Roles & 16) > 0 
 				)
 			{
-				CheckRelation &= 16;
+				CheckRelation |= 16;
 			}//end if 	
 			if(
 				(TableRolePopedomMatrix.DirectJunior  & 32) > 0 
 				&& (this.Roles & 32) > 0 
 				)
-				CheckRelation &= 32;
+				CheckRelation |= 32;
 			//end if 	
 			if( 
 				(TableRolePopedomMatrix.DirectSuperior & 32) > 0 
 				&& (this.Roles & 4) > 0 
 				)
-				CheckRelation &= 4;
+				CheckRelation |= 4;
 			//end if 	
 			if(
 				(TableRolePopedomMatrix.Homopolarity & 32) > 0 
 				&& (this.Roles & 8) > 0 
 				)
-				CheckRelation &= 8;
+				CheckRelation |= 8;
 			//end if 	
 			if(
 				(TableRolePopedomMatrix.IndirectSuperior & 32) > 0 
 				&& (this.Roles & 2) > 0 
 				)
-				CheckRelation &= 2;
+				CheckRelation |= 2;
 			//end if 	
 			
-			string RoleList = this.GetDBRoleTypeList(Roles);//转换为DBRole指
+			string RoleList = this.GetDBRoleTypeList(CheckRelation);//转换为DBRole指
 
 			if(ISDepartmentPerformance)
 				Sql ="select rpersonchecked,hr_pf_tabledetail.cdepcode,rcheckrelation,rcheckperson "
@@ -744,10 +744,11 @@ namespace SelsaRo.U8.HR.Performance.BL.Popedom
 				}
 				else
                     Sql = "select distinct case rCheckType when  1  then hr_pf_CheckObject.rPerson  "+
-                         "when  2 then hr_pf_CheckObject.rDptCheckPsn  end as UserName from hr_pf_CheckObject,hr_pf_PfTable "+
+                         "when  2 then hr_pf_CheckObject.cDepCode  end as UserName from hr_pf_CheckObject,hr_pf_PfTable "+
                          ",hr_pf_TableDetail where   hr_pf_PfTable.pk_hr_pf_PfTable='" + SqlValue(TableID.Value) + "'" +
 							" and  hr_pf_CheckObject.fk_PK_hr_pf_PfTable=hr_pf_PfTable.pk_hr_pf_PfTable and   "+
 							"hr_pf_TableDetail.fk_PK_hr_pf_PfTable=hr_pf_CheckObject.fk_PK_hr_pf_PfTable "+
+							(ISDepartmentPerformance ? " and hr_pf_TableDetail.cDepCode=hr_pf_CheckObject.cDepCode " : " and hr_pf_TableDetail.rPersonChecked=hr_pf_CheckObject.rPerson ") +
 							" and rCheckPerson='" + SqlValue(PersonID.Trim()) + "' and rCheckRelation='" + _RoleID + "'";
 
 		
@@ -761,13 +762,13 @@ namespace SelsaRo.U8.HR.Performance.BL.Popedom
 							") and rPersonChecked in("+
 							Sql+")";
 				else
-                    Sql = "select distinct cDepCode as rpersonchecked　 ," +
+                    Sql = "select distinct hr_pf_CheckObject.cDepCode as rpersonchecked　 ," +
                         "rCheckPerson,rCheckRelation from hr_pf_TableDetail ,hr_pf_CheckObject " +
                         " where  hr_pf_CheckObject.fk_PK_hr_pf_PfTable=hr_pf_TableDetail.fk_PK_hr_pf_PfTable and " +
                         " hr_pf_CheckObject.fk_PK_hr_pf_PfTable='" + SqlValue(TableID.Value) + "' and " +
                         " hr_pf_CheckObject.cDepCode =hr_pf_TableDetail.cDepCode and " +
                         " rCheckRelation in (" + GetDBRoleTypeList(UserRoleID) +
-							") and cDepCode in("+
+							") and hr_pf_CheckObject.cDepCode in("+
 							Sql+")";
 			
 			//得到符合权限的人
