@@ -668,14 +668,14 @@ namespace SelsaRo.U8.HR.Performance.BL
             //查询存在的
             ResultInfo result = new ResultInfo();
             ADODB.Recordset rds;
-            // Succeeds only when another row for the same check object and table has a higher
-            // iLevel than the row given by pk. No such row yields the failure message.
+            // Fails when another row for the same check object and table has a higher iLevel
+            // than the row given by pk. No such row means the person is the last principal.
             string sqlcheck = "select 1 from hr_pf_Principal where fk_hr_pf_CheckObject in " +
                 "(select fk_pk_hr_pf_CheckObject from hr_pf_principal where PK_hr_pf_Principal=" + SqlDb.QuotedStr(pk) + ") " +
                 "and fk_pk_hr_pf_pftable=" + SqlDb.QuotedStr(tableId) + " and iLevel > " +
                 "(select iLevel from hr_pf_principal where PK_hr_pf_Principal=" + SqlDb.QuotedStr(pk) + ")";
             rds = pPersistBroker.Query(sqlcheck);
-            if (rds.EOF)
+            if (!rds.EOF)
             {
                 result.ISSuccess = false;
                 result.ErrorMessage = "该人员不是最后的负责人！";
@@ -1075,11 +1075,16 @@ namespace SelsaRo.U8.HR.Performance.BL
                 " and cPsn_num={1} and fk_pk_hr_pf_checkobject={2}",
                 SqlDb.QuotedStr(tableId), SqlDb.QuotedStr(currentPrincipal), SqlDb.QuotedStr(checkObject));
             rds = pPersistBroker.Query(sqlcmd);
-            // When the principal is not found, iLevel stays 1, so the delete below removes every
-            // row for that object, level 1 included.
+            // When the principal is not found, nothing is deleted for that object.
             if (rds.RecordCount != 0)
             {
                 iLevel = Convert.ToInt16(rds.Collect["iLevel"]);
+            }
+            else
+            {
+                rds.Close();
+                result.ISSuccess = true;
+                return result;
             }
             rds.Close();
             //删除自身及比自身层级低的负责人（后继负责人）
