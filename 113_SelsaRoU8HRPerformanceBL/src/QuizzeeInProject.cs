@@ -68,7 +68,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                 if (this.DataType == DataExistType.Modifyed)
                 {
                     result = TableRecordAccesser.NoRepeatInfo("hr_pf_GatherGrade", " PK_hr_pf_GatherGrade= '" + SqlText(this.ObjectGUID.Value.ToString()) +
-                        "' and convert(char ,convert(money ,hrts) ,2) = " +this.TimeFlag.Value );
+                        "' and convert(char ,convert(money ,hrts) ,2) = '" + SqlText(this.TimeFlag.Value) + "'");
                     if(result.ISSuccess)
                     {
                         result.ISSuccess = false;
@@ -616,6 +616,10 @@ namespace SelsaRo.U8.HR.Performance.BL
                                     " and cDepCode='" + SqlText(_item.cDepCode.Value) + "';";
                         }
                         result = broker.ExecNoData(strSql);
+                        if (!result.ISSuccess)
+                        {
+                            return result;
+                        }
                         //将考核计划状态改为待评价
                         PerformancePlanManager pfManager = new PerformancePlanManager();
                         result = pfManager.AutoUpdatePlanStatus(_item.fk_PK_hr_pf_Plan.Value, PlanStatus.WaitingChecking);
@@ -663,6 +667,10 @@ namespace SelsaRo.U8.HR.Performance.BL
                                " and cDepCode='" + SqlText(_item.cDepCode.Value) + "';";
                     }
                     result = broker.ExecNoData(strSql);
+                    if (!result.ISSuccess)
+                    {
+                        return result;
+                    }
 
                     PerformancePlanManager pfManager = new PerformancePlanManager();
                     result = pfManager.AutoUpdatePlanStatus(_item.fk_PK_hr_pf_Plan.Value, PlanStatus.WaitingChecking);
@@ -849,7 +857,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             Recordset rec;
             string strSql = "";
             bool _blAudit = false;
-            strSql = "select count(1) as reccount from hr_pf_GatherGrade where bAuditState<>'1' and fk_PK_hr_pf_PfTable='" + SqlText(fk_PK_hr_pf_PfTable.Value) + "'";
+            strSql = "select count(1) as reccount from hr_pf_GatherGrade where (bAuditState<>'1' or bAuditState is null) and fk_PK_hr_pf_PfTable='" + SqlText(fk_PK_hr_pf_PfTable.Value) + "'";
             try
             {
                 rec = Broker.Query(strSql);
@@ -1034,6 +1042,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                 LevelScoreGroupItem Lpresnt = new LevelScoreGroupItem();
                 Lpresnt = LSGmanager.GetLevelScoreGroupItem(guid.Value);
                 vGatherGrade = Lpresnt.ToActualScore(nGatherGrade);
+                result.ISSuccess = true;
             }
             return result;
         }
