@@ -401,6 +401,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                     }
                 }
             }
+            reader.Close();
             if (strErrInfo != "")
             {
                 throw new Exception(strErrInfo);
