@@ -651,10 +651,15 @@ namespace SelsaRo.U8.HR.Performance.BL
             if (strExeSql.Trim() != "")
             {
                 // Saving replaces the whole scheme: all its rows are deleted and every level in
-                // the list is inserted again. If the list is empty no statement is built and the
-                // existing rows are left as they are.
-                pPersistBroker.ExecNoData("Delete hr_pf_CharMode where fk_PK_hr_pf_GradeMode='" + EscapeSqlValue(fkKey.Value.Trim()) + "'");
-                pPersistBroker.ExecNoData(strExeSql);
+                // the list is inserted again, in one transaction so a failed insert keeps the old
+                // rows. If the list is empty no statement is built and the existing rows are left
+                // as they are.
+                rInfo = pPersistBroker.ExecNoData("set xact_abort on; begin tran; Delete hr_pf_CharMode where fk_PK_hr_pf_GradeMode='" + EscapeSqlValue(fkKey.Value.Trim()) + "';" + strExeSql + " commit tran; set xact_abort off;");
+                if (!rInfo.ISSuccess)
+                {
+                    pPersistBroker.ExecNoData("set xact_abort off");
+                    return rInfo;
+                }
             }            
             rInfo.ISSuccess = true;
             return rInfo;
@@ -855,10 +860,11 @@ namespace SelsaRo.U8.HR.Performance.BL
                 }
              
             }
-            // All stale levels are listed in one message, but the result stays successful, so
-            // SaveList goes on to save.
+            // All stale levels are listed in one message and the result fails, so SaveList
+            // stops before saving.
             if (rInfo.ErrorMessage.Trim() != "")
             {
+                rInfo.ISSuccess = false;
                 rInfo.ErrorMessage += "请刷新后再修改这些记录";
             }
             return rInfo;
