@@ -349,7 +349,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				// delete commands from the select. The table needs a primary key, or updates and
 				// deletes fail.
 				new SqlCommandBuilder(adp);  
-				adp.Update(ds);
+				adp.Update(ds, ds.Tables.Contains("Table") ? "Table" : "t");
 			}
 			catch(Exception e)
 			{
