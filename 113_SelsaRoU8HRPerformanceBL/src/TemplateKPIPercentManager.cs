@@ -345,18 +345,18 @@ namespace SelsaRo.U8.HR.Performance.BL
 				pName = ( ExtendFieldName )m_pArrayList[i] ;
 				if(pName.FieldCode != "hrts" )
 				{
-					if( pName.TableCode == "hr_pf_TopIndex" )
+					if( pName.TableCode == "hr_pf_TempIndex" )
 					{
 						k_Sql = k_Sql + pName.FieldCode + "='" + EscapeSqlText( pObj.GetAttrib( pName.TableCode + "-" + pName.FieldCode ).Value.ToString() ) +  "',";
 					}
-					else if( pName.TableCode == "hr_pf_TempIndex" )
+					else if( pName.TableCode == "hr_pf_TopIndex" )
 					{
-						topKPISql = topKPISql + pName.TableCode + "='" + EscapeSqlText( pObj.GetAttrib( pName.TableCode + "-" + pName.FieldCode ).Value.ToString() ) +  "',";
+						topKPISql = topKPISql + pName.FieldCode + "='" + EscapeSqlText( pObj.GetAttrib( pName.TableCode + "-" + pName.FieldCode ).Value.ToString() ) +  "',";
 					}
 				}
 			}
-			k_Sql = k_Sql.Remove( k_Sql.Length - 1 , 1 ) + " where hr_pf_TopIndex-PK_hr_pf_TopIndex = '" + EscapeSqlText( pObj.ObjectGUID.ToString() ) + "';" ;
-			topKPISql = topKPISql.Remove( topKPISql.Length - 1 , 1 ) + " where hr_pf_TempIndex-PK_hr_pf_TempIndex = '" + EscapeSqlText( pObj.GetAttrib("hr_pf_TempIndex-PK_hr_pf_TempIndex").Value.ToString() ) + "';" ;
+			k_Sql = k_Sql.Remove( k_Sql.Length - 1 , 1 ) + " where PK_hr_pf_TempIndex = '" + EscapeSqlText( pObj.GetAttrib("hr_pf_TempIndex-PK_hr_pf_TempIndex").Value.ToString() ) + "';" ;
+			topKPISql = topKPISql.Remove( topKPISql.Length - 1 , 1 ) + " where PK_hr_pf_TopIndex = '" + EscapeSqlText( pObj.GetAttrib("hr_pf_TopIndex-PK_hr_pf_TopIndex").Value.ToString() ) + "';" ;
 			return sSql + k_Sql + topKPISql ;  
 		}
 
@@ -549,6 +549,8 @@ namespace SelsaRo.U8.HR.Performance.BL
 			}
 			catch(Exception)
 			{
+				ClearList() ;
+				throw ;
 			}
 		}
 
@@ -606,6 +608,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			string strSql;
 			int i ;
 			ADODB.Recordset rs;
+			ExtendDataType pData;
 			ExtendFieldName pTempName = new ExtendFieldName("","") ;
 			m_pArrayList = pObj.GetArrayList();
 			if ( m_pArrayList == null )
@@ -623,10 +626,12 @@ namespace SelsaRo.U8.HR.Performance.BL
 					for( i = 0; i < m_pArrayList.Count ; i ++ )
 					{
 						pTempName = ( ExtendFieldName )m_pArrayList[i] ;
-						if(pTempName.TableCode == "hr_pf_TempIndex" )
+						if(pTempName.TableCode == "hr_pf_TempIndex" && pTempName.FieldCode.ToUpper() != "hrts".ToUpper() )
 						{
 							myObj = rs.get_Collect( pTempName.FieldCode );
-							pObj.SetAttrib( "hr_pf_TempIndex-" + pTempName.TableCode , myObj ) ;
+							pData = pObj.GetDefaultExtendData( pTempName.TableCode , pTempName.FieldCode ) ;
+							pData.Value = myObj.ToString().Trim().Trim( new char[]{'{'} ).Trim( new char[]{'}'} ) ;
+							pObj.SetAttrib( "hr_pf_TempIndex-" + pTempName.FieldCode , pData ) ;
 						}
 					}
 				}
@@ -642,10 +647,12 @@ namespace SelsaRo.U8.HR.Performance.BL
 					for( i = 0; i < m_pArrayList.Count ; i ++ )
 					{
 						pTempName = ( ExtendFieldName )m_pArrayList[i] ;
-						if(pTempName.TableCode == "hr_pf_TopIndex" )
+						if(pTempName.TableCode == "hr_pf_TopIndex" && pTempName.FieldCode.ToUpper() != "hrts".ToUpper() )
 						{
 							myObj = rs.get_Collect( pTempName.FieldCode );
-							pObj.SetAttrib( "hr_pf_TopIndex-" + pTempName.TableCode , myObj ) ;
+							pData = pObj.GetDefaultExtendData( pTempName.TableCode , pTempName.FieldCode ) ;
+							pData.Value = myObj.ToString().Trim().Trim( new char[]{'{'} ).Trim( new char[]{'}'} ) ;
+							pObj.SetAttrib( "hr_pf_TopIndex-" + pTempName.FieldCode , pData ) ;
 						}
 					}
 				}
@@ -980,13 +987,16 @@ namespace SelsaRo.U8.HR.Performance.BL
 				if(pObj != null)
 				{
 					pObj.PFTEMPLETGUID.Value = sTempGuid ;
-					pObjCopy.PFTEMPLETGUID.Value = sTempGuid ;
 					pObj.PFTOPKPIGUID.Value = System.Guid.NewGuid().ToString() ;
 					pObj.ObjectGUID.Value = System.Guid.NewGuid().ToString() ;
 					pObj.TOPKPIGUID.Value = pObj.PFTOPKPIGUID.Value ;
-					pObjCopy.PFTOPKPIGUID.Value = pObj.PFTOPKPIGUID.Value ;
-					pObjCopy.ObjectGUID.Value = pObj.ObjectGUID.Value ;
-					pObjCopy.TOPKPIGUID.Value = pObjCopy.PFTOPKPIGUID.Value ;
+					if( pObjCopy != null )
+					{
+						pObjCopy.PFTEMPLETGUID.Value = sTempGuid ;
+						pObjCopy.PFTOPKPIGUID.Value = pObj.PFTOPKPIGUID.Value ;
+						pObjCopy.ObjectGUID.Value = pObj.ObjectGUID.Value ;
+						pObjCopy.TOPKPIGUID.Value = pObjCopy.PFTOPKPIGUID.Value ;
+					}
 				}
 			}
 		}
