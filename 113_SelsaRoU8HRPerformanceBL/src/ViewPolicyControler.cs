@@ -33,6 +33,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		public ViewPolicyControler(GuidEX PerformancePlanID)
 		{
 			ObjectGUID=PerformancePlanID;
+			_ViewPolicies=new int[nRoles,nAuths];
 		}
 
 		public ViewPolicyControler()
