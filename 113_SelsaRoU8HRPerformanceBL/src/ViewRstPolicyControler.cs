@@ -33,6 +33,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		public ViewRstPolicyControler(GuidEX  SchemaID)
 		{
 			ObjectGUID=SchemaID;
+			_ViewPolicies=new int[nRoles,nAuths];
 		}
 
 		public ViewRstPolicyControler()
