@@ -77,7 +77,7 @@ namespace SelsaRo.U8.IM.WorkFlowPlugins
 				// The fresh timestamp is written back only on success, so a failed step leaves the
 				// flow's Ufts as it was.
 				if(bSuccess)
-					ServiceFunc.SetFlowXmlInfo(primBizData,FlowConstResource.Para_Ufts,Ufts);
+					primBizData = ServiceFunc.SetFlowXmlInfo(primBizData,FlowConstResource.Para_Ufts,Ufts);
 				Logger.Log("DoAudition-End in Success and Return "+bSuccess.ToString() + ".errMsg = "+errMsg);
 				return bSuccess;
 			
@@ -163,7 +163,7 @@ namespace SelsaRo.U8.IM.WorkFlowPlugins
 						break;
 				}				
 				if(bSuccess)
-					ServiceFunc.SetFlowXmlInfo(primBizData,FlowConstResource.Para_Ufts,Ufts);
+					primBizData = ServiceFunc.SetFlowXmlInfo(primBizData,FlowConstResource.Para_Ufts,Ufts);
 				
 				Logger.Log("AuditPlugin.UnDoAudition end with Success and Return "+bSuccess.ToString());
 				return bSuccess;

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
+using System.Xml;
 using System.Resources;
 using System.Resources.Tools;
 using System.Runtime.InteropServices;
@@ -119,19 +120,31 @@ namespace SelsaRo.U8.IM.WorkFlowPlugins.Common
         }
 
         /// <summary>
-        /// This edits a Hashtable parsed from a copy of BizData. The string itself is not changed.
+        /// Returns BizData with the value of the Key named BizName set to BizValue (the Key is added
+        /// when absent). Any parse error returns BizData unchanged.
         /// </summary>
-        public static void SetFlowXmlInfo(string BizData, string BizName, string BizValue)
+        public static string SetFlowXmlInfo(string BizData, string BizName, string BizValue)
         {
             try
             {
-                KeySetDataReader ksdr = new KeySetDataReader(BizData);
-                ksdr[BizName] = BizValue;
-
+                XmlDocument doc = new XmlDocument();
+                doc.XmlResolver = null;
+                doc.LoadXml(BizData);
+                XmlElement key = null;
+                foreach (XmlElement e in doc.GetElementsByTagName("Key"))
+                    if (e.GetAttribute("name") == BizName)
+                        key = e;
+                if (key == null)
+                {
+                    key = (XmlElement)doc.DocumentElement.AppendChild(doc.CreateElement("Key"));
+                    key.SetAttribute("name", BizName);
+                }
+                key.SetAttribute("value", BizValue);
+                return doc.OuterXml;
             }
             catch (Exception)
             {
-                //do nothing
+                return BizData;
             }
         }
 
