@@ -103,9 +103,9 @@ namespace SelsaRo.U8.IM.WorkFlowPlugins
 			try
 			{
 				SetLogin(login);
-				// A new connection is opened for each call and is never closed or disposed in this
-				// method.
-				SqlConnection conn = ServiceFunc.GetNewConnection( login);
+				// A new connection is opened for each call and is disposed when this method ends.
+				using (SqlConnection conn = ServiceFunc.GetNewConnection( login))
+				{
 				conn.Open();
 				// Value_Ignore leaves iReturnCount unchanged. A false return means the row was
 				// missing, the timestamp differed, or SQL failed.
@@ -122,6 +122,7 @@ namespace SelsaRo.U8.IM.WorkFlowPlugins
 				Ufts = ServiceFunc.GetUftsField(conn, HeaderTableName, id);
 				Logger.Log("DoAudition_Agree End in Success");
 				return true;
+				}
 			}
 			catch(Exception e)
 			{
@@ -137,7 +138,8 @@ namespace SelsaRo.U8.IM.WorkFlowPlugins
 			{
 				Logger.Log("UndoAudition_Agree Begin");
                 SetLogin(login);
-				SqlConnection conn = ServiceFunc.GetNewConnection(login);
+				using (SqlConnection conn = ServiceFunc.GetNewConnection(login))
+				{
 				conn.Open();
 				if(!ServiceFunc.UpdateFlowField(conn, HeaderTableName, id, 
 					FlowConstResource.Value_FlowState_InAudit, FlowConstResource.Value_Ignore, 
@@ -148,6 +150,7 @@ namespace SelsaRo.U8.IM.WorkFlowPlugins
 				Ufts = ServiceFunc.GetUftsField(conn, HeaderTableName, id);
 				Logger.Log("UndoAudition_Agree Begin End in Success");
 				return true;
+				}
 			}
 			catch(Exception e)
 			{
@@ -166,7 +169,8 @@ namespace SelsaRo.U8.IM.WorkFlowPlugins
 			{	
                 Logger.Log("DoAudition_DisAgree Begin");
 				SetLogin(login);
-				SqlConnection conn = ServiceFunc.GetNewConnection(login);
+				using (SqlConnection conn = ServiceFunc.GetNewConnection(login))
+				{
 				conn.Open();
 				if(!ServiceFunc.UpdateFlowField(conn, HeaderTableName, id,
 					FlowConstResource.Value_FlowState_DisAgree, FlowConstResource.Value_Ignore, 
@@ -175,6 +179,7 @@ namespace SelsaRo.U8.IM.WorkFlowPlugins
 				Ufts = ServiceFunc.GetUftsField(conn, HeaderTableName, id);
 				Logger.Log("DoAudition_DisAgree  End in Success");
 				return true;
+				}
 			}
 			catch(Exception e)
 			{
@@ -190,7 +195,8 @@ namespace SelsaRo.U8.IM.WorkFlowPlugins
 			{	
 				Logger.Log("UndoAudition_DisAgree Begin");
                 SetLogin(login);
-                SqlConnection conn = ServiceFunc.GetNewConnection(login);
+                using (SqlConnection conn = ServiceFunc.GetNewConnection(login))
+				{
 				conn.Open();
 				if(!ServiceFunc.UpdateFlowField(conn, HeaderTableName, id, 
 					FlowConstResource.Value_FlowState_InAudit, FlowConstResource.Value_Ignore, 
@@ -199,6 +205,7 @@ namespace SelsaRo.U8.IM.WorkFlowPlugins
 				Ufts = ServiceFunc.GetUftsField(conn, HeaderTableName, id);
                 Logger.Log("UndoAudition_DisAgree  End in Success");
 				return true;
+				}
 			}
 			catch(Exception e)
 			{
@@ -218,7 +225,8 @@ namespace SelsaRo.U8.IM.WorkFlowPlugins
 			{	
                 Logger.Log("DoAudition_Reject Begin");
 				SetLogin(login);
-                SqlConnection conn = ServiceFunc.GetNewConnection(login);
+                using (SqlConnection conn = ServiceFunc.GetNewConnection(login))
+				{
 				conn.Open();
 				if(!ServiceFunc.UpdateFlowField(conn, HeaderTableName, id, 
 					FlowConstResource.Value_FlowState_Default, FlowConstResource.Value_Ignore, 
@@ -227,6 +235,7 @@ namespace SelsaRo.U8.IM.WorkFlowPlugins
 				Ufts = ServiceFunc.GetUftsField(conn, HeaderTableName, id);
                 Logger.Log("DoAudition_Reject  End in Success");
 				return true;
+				}
 			}
 			catch(Exception e)
 			{
@@ -242,7 +251,8 @@ namespace SelsaRo.U8.IM.WorkFlowPlugins
 			{	
                 Logger.Log("UndoAudition_Reject Begin");
                 SetLogin(login);
-                SqlConnection conn = ServiceFunc.GetNewConnection(login);
+                using (SqlConnection conn = ServiceFunc.GetNewConnection(login))
+				{
 				conn.Open();
 				if(!ServiceFunc.UpdateFlowField(conn, HeaderTableName, id, 
 					FlowConstResource.Value_FlowState_InAudit, FlowConstResource.Value_Ignore, 
@@ -251,6 +261,7 @@ namespace SelsaRo.U8.IM.WorkFlowPlugins
 				Ufts = ServiceFunc.GetUftsField(conn, HeaderTableName, id);
                 Logger.Log("UndoAudition_Reject  End in Success");
 				return true;
+				}
 			}
 			catch(Exception e)
 			{
