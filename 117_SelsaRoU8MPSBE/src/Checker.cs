@@ -50,10 +50,8 @@ namespace SelsaRo.U8.MPS.BE
                 return _Rules[tp];
             }
 
-            // The rule is built by reflection through its public parameterless constructor.
-            // InventoryRestrainDemandTraceBusinessRule declares only a private constructor, so for
-            // that type this call does not return a Rule instance.
-            object obj = tp.Assembly.CreateInstance(tp.FullName);
+            // The rule is built by reflection through its parameterless constructor, public or not.
+            object obj = Activator.CreateInstance(tp, true);
 
             Rule rule = obj as Rule;
 
