@@ -635,9 +635,9 @@ namespace SelsaRo.U8.MPS.BE
                         // instead.
                         if (this.ChangeRate != 0)
                         {
-                            // The result is rounded with the main quantity precision, unlike the
+                            // The result is rounded with the secondary quantity precision, like the
                             // ChangeRate case, which uses auxscale.
-                            auxvalue = DataConvertor.Round(this.FQty / this.ChangeRate, scale);
+                            auxvalue = DataConvertor.Round(this.FQty / this.ChangeRate, auxscale);
                         }
                         // _SetPropertyValue writes without firing the AuxFQty handler, so the two
                         // handlers do not call each other in a loop.
