@@ -648,8 +648,7 @@ namespace SelsaRo.U8.MPS.BE.InternalClass
 
         #region 方法
         /// <summary>
-        /// Because this constructor is private, Assembly.CreateInstance in Checker.GetRule cannot
-        /// create this rule through its public-only lookup.
+        /// Private; Checker.GetRule creates it by reflection, non-public constructors included.
         /// </summary>
         private InventoryRestrainDemandTraceBusinessRule() { }
         /// <summary>
