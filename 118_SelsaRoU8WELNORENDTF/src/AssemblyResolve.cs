@@ -131,7 +131,10 @@ namespace SelsaRo.U8.WELNOREN.DTF
 			// only when this flag is set.
 			__writeRoot=writeRootNode;
 			__writer = new System.Xml.XmlTextWriter(__tw);
-			__writer.WriteStartElement(XmlDataCreator.Const_ErrorRoot);
+			if (__writeRoot)
+			{
+				__writer.WriteStartElement(XmlDataCreator.Const_ErrorRoot);
+			}
 		}
 		/// <summary>
 		/// 新的数据行
