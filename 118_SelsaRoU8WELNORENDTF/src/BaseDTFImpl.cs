@@ -73,9 +73,15 @@ namespace SelsaRo.U8.WELNOREN.DTF
 		}
 		protected bool _IsValidDocType(string docType)
 		{
-			// Enum.Parse throws on an invalid name, so this overload never returns false.
-			Enum.Parse(typeof(EnumDocType), docType);
-			return true;
+			// Enum.Parse throws on an invalid name, which is reported here as false.
+			try
+			{
+				return this._IsValidDocType((EnumDocType)Enum.Parse(typeof(EnumDocType), docType));
+			}
+			catch (ArgumentException)
+			{
+				return false;
+			}
 		}
 		protected bool _IsValidDocType(EnumDocType docType)
 		{
