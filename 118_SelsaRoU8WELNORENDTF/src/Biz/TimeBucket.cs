@@ -51,7 +51,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
             {
                 TimeBucketDS.BodyRow row = (TimeBucketDS.BodyRow)(rows[j]);
                 iB.SetDetailProperty(j, "DSortSeq", row.SortSeq.ToString());
-                iB.SetDetailProperty(j, "DTbType", row.TbType);
+                iB.SetDetailProperty(j, "DTbType", row.IsTbTypeNull() ? string.Empty : row.TbType);
                 // Which extra field is set depends on the bucket range: 1 writes Days, 2 writes
                 // StartLoc, and any other value or a blank type writes neither.
                 if (!row.IsTbTypeNull() && row.TbType.Length > 0)
