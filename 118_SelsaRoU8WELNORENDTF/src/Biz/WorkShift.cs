@@ -82,6 +82,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                 {
                     bill.Save();
                     rowCount = bill.LoadData().Tables[0].Rows.Count;
+                    bill.Edit();
                 }
                 j++;
             }
