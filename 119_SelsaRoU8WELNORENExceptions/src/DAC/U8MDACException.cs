@@ -51,18 +51,17 @@ namespace SelsaRo.U8.WELNOREN.Exceptions.DAC
 
         public U8MDACException(int errNo, CResource cResource) : base(errNo, cResource) 
         {
-            // Keeps the whole id, prefix included, so Message then reads "string:..." instead of
-            // the plain text.
+            // Keeps the id without its prefix, so Message then reads the plain text.
             if (cResource != null && cResource.Id.StartsWith("string:"))
             {
-                __dacExceptionDesc = cResource.Id;
+                __dacExceptionDesc = cResource.Id.Substring("string:".Length);
             }
         }
         public U8MDACException(int errNo, CResource cResource, Exception innerException) : base(errNo, cResource, innerException) 
         {
             if (cResource != null && cResource.Id.StartsWith("string:"))
             {
-                __dacExceptionDesc = cResource.Id;
+                __dacExceptionDesc = cResource.Id.Substring("string:".Length);
             }
         }
 
@@ -72,7 +71,7 @@ namespace SelsaRo.U8.WELNOREN.Exceptions.DAC
             ErrorData = data;
             if (cResource != null && cResource.Id.StartsWith("string:"))
             {
-                __dacExceptionDesc = cResource.Id;
+                __dacExceptionDesc = cResource.Id.Substring("string:".Length);
             }
         }
         public U8MDACException(int errNo, CResource cResource, object data, Exception innerException)
@@ -81,7 +80,7 @@ namespace SelsaRo.U8.WELNOREN.Exceptions.DAC
             ErrorData = data;
             if (cResource != null && cResource.Id.StartsWith("string:"))
             {
-                __dacExceptionDesc = cResource.Id;
+                __dacExceptionDesc = cResource.Id.Substring("string:".Length);
             }
         }
 
@@ -217,11 +216,10 @@ namespace SelsaRo.U8.WELNOREN.Exceptions.DAC
     public class U8MDACConnectionCanBeResumedException : U8MDACException
     {
         /// <summary>
-        /// These two constructors use the configuration error number and message, while the
-        /// inner-exception overload uses the resumable-connection number.
+        /// All constructors use the resumable-connection error number.
         /// </summary>
-        public U8MDACConnectionCanBeResumedException() : base(ErrorNoDef.ErrorNo_U8MDACConfigurationException, ConstDef.Default_Resource_Message_U8MDACConfigurationException) { }
-        public U8MDACConnectionCanBeResumedException(string message) : base(ErrorNoDef.ErrorNo_U8MDACConfigurationException, message) { }
+        public U8MDACConnectionCanBeResumedException() : base(ErrorNoDef.ErrorNo_U8MDACConnectionCanBeResumedException, ConstDef.Default_Resource_Message_U8MDACConnectionCanBeResumedException) { }
+        public U8MDACConnectionCanBeResumedException(string message) : base(ErrorNoDef.ErrorNo_U8MDACConnectionCanBeResumedException, message) { }
         public U8MDACConnectionCanBeResumedException(string message, Exception innerException)
             : base(ErrorNoDef.ErrorNo_U8MDACConnectionCanBeResumedException, message, innerException)
         { }
@@ -235,13 +233,12 @@ namespace SelsaRo.U8.WELNOREN.Exceptions.DAC
     public class U8MDACConnectionException : U8MDACException
     {
         /// <summary>
-        /// The first two constructors use the configuration number, and the third uses the
-        /// resumable-connection number, not the connection number.
+        /// All constructors use the connection error number.
         /// </summary>
-        public U8MDACConnectionException() : base(ErrorNoDef.ErrorNo_U8MDACConfigurationException, ConstDef.Default_Resource_Message_U8MDACConfigurationException) { }
-        public U8MDACConnectionException(string message) : base(ErrorNoDef.ErrorNo_U8MDACConfigurationException, message) { }
+        public U8MDACConnectionException() : base(ErrorNoDef.ErrorNo_U8MDACConnectionException, ConstDef.Default_Resource_Message_U8MDACConnectionException) { }
+        public U8MDACConnectionException(string message) : base(ErrorNoDef.ErrorNo_U8MDACConnectionException, message) { }
         public U8MDACConnectionException(string message, Exception innerException)
-            : base(ErrorNoDef.ErrorNo_U8MDACConnectionCanBeResumedException, message, innerException)
+            : base(ErrorNoDef.ErrorNo_U8MDACConnectionException, message, innerException)
         { }
         public U8MDACConnectionException(SerializationInfo info, StreamingContext context)
             : base(info, context)
@@ -266,7 +263,7 @@ namespace SelsaRo.U8.WELNOREN.Exceptions.DAC
         { }
 
         /// <summary>
-        /// The string overloads go through this one, so Message becomes the "string:"-prefixed id.
+        /// The string overloads go through this one, so Message becomes the id without its "string:" prefix.
         /// </summary>
         public U8MDBConcurrentException(int errNo, CResource cResource) : base(errNo, cResource) { }
         public U8MDBConcurrentException(int errNo, CResource cResource, Exception innerException) : base(errNo, cResource, innerException) { }
