@@ -322,9 +322,9 @@ namespace SelsaRo.U8.Framework.DAC.Engine
 			//声明影响的行数
 			int rtnCnt = 0;
 
-            // In local mode no SqlTransaction is started here. The three commands share one
-            // connection but each commits on its own. If the insert fails after the delete
-            // succeeded, the delete stays applied.
+            // In local mode a SqlTransaction is started on the shared connection. The three
+            // commands commit together. If the insert fails after the delete succeeded, closing
+            // the connection rolls the delete back.
             if (!DACController.UseOuterTrans) //以本地事务方式调用
             {   
                 //定义数据连接对象
@@ -334,10 +334,12 @@ namespace SelsaRo.U8.Framework.DAC.Engine
                     // is overwritten with it, so whatever connection the caller had attached to
                     // the command is replaced.
                     insertConn.Open();//建立连接
+                    SqlTransaction localTrans = insertConn.BeginTransaction();
                     //定义执行对象
                     if (deleteCommand != null)
                     {
                         deleteCommand.Connection = insertConn;
+                        deleteCommand.Transaction = localTrans;
                         try
                         {
                             rtnCnt += deleteCommand.ExecuteNonQuery();
@@ -360,6 +362,7 @@ namespace SelsaRo.U8.Framework.DAC.Engine
                     if (insertCommand!=null)
                     {
                         insertCommand.Connection = insertConn;
+                        insertCommand.Transaction = localTrans;
                         //再来执行插入
                         try
                         {
@@ -376,9 +379,10 @@ namespace SelsaRo.U8.Framework.DAC.Engine
                         }
                     }
                     //先判断是否需要执行更新
-                    if (updateCommand == null) return rtnCnt;
+                    if (updateCommand == null) { localTrans.Commit(); return rtnCnt; }
                     //更新
                     updateCommand.Connection = insertConn;
+                    updateCommand.Transaction = localTrans;
                     try
                     {
                         rtnCnt += updateCommand.ExecuteNonQuery();
@@ -392,6 +396,7 @@ namespace SelsaRo.U8.Framework.DAC.Engine
                         CommandExecutor.ResetRowCountAffected(ref rtnCnt);
                         throw new DACException(ex.Message, ex);
                     }
+                    localTrans.Commit();
                 }
             }
             else //以外部（消费者提供的）事务方式调用
@@ -578,8 +583,8 @@ namespace SelsaRo.U8.Framework.DAC.Engine
                             //记录错误日志
                             LogHelper.LogUponErrorEnabled(fullTypeName, "ExecuteNoQuery",
                                                                ex.Message, ex.StackTrace);
-                            // As in the fixed-order overload, there is no local transaction. Rows
-                            // processed before the failing row remain written to the database.
+                            // There is no local transaction here. Rows processed before the
+                            // failing row remain written to the database.
                             sqlCnn.Close();
                             CommandExecutor.ResetRowCountAffected(ref rtnCnt);
                             throw new DACException(ex.Message, ex);
