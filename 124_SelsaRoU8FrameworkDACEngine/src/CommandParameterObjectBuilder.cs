@@ -22,8 +22,8 @@ namespace SelsaRo.U8.Framework.DAC.Engine
 		#region BuildCommandParameters
 		/// <summary>
 		/// Copies only the entries whose keys start with "@" into the result; every other key is
-		/// treated as a control parameter and skipped. The SqlParameter built here is never stored,
-		/// so the map holds the raw values, not parameter objects.
+		/// treated as a control parameter and skipped. The SqlParameter built here is stored,
+		/// so the map holds parameter objects, not the raw values.
 		/// </summary>
 		public CommandParameterObjectHashtable BuildCommandParameters( Hashtable paraFromHt )
 		{
@@ -37,7 +37,7 @@ namespace SelsaRo.U8.Framework.DAC.Engine
 				if( s.StartsWith("@") ) 
 				{
 					sp = new SqlParameter( DE.Key.ToString(), DE.Value );
-					commandParameterObjectHashtable.Add( s, DE.Value );
+					commandParameterObjectHashtable.Add( s, sp );
 				}
 			}
 
