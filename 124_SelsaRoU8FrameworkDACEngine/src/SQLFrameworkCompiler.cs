@@ -169,9 +169,9 @@ namespace SelsaRo.U8.Framework.DAC.Engine
 
 			//建立文件(.cst)
 			FileInfo fileWhetherExist = new FileInfo( sCommandPath + @"\" + sCommandFile + ".cst" );
-			// An existing .cst file is never overwritten. If the stored text for an SQLID changes
-			// while the old file remains, the old file is what gets compiled.
-			if( !fileWhetherExist.Exists )
+			// An existing .cst file is rewritten only when its content differs from the stored text
+			// for the SQLID, so the compiled file always matches the text it is cached under.
+			if( !fileWhetherExist.Exists || File.ReadAllText( fileWhetherExist.FullName ) != commandCstText + Environment.NewLine )
 			{
 				using( StreamWriter fileWriter = fileWhetherExist.CreateText() )
 				{
@@ -204,10 +204,14 @@ namespace SelsaRo.U8.Framework.DAC.Engine
 
 			// When the map is empty, assignment is skipped and the template renders with its own
 			// property defaults.
-			if( cntrlParaFromHt.Count > 0 )
-				ControlParameterAssigner.ReplaceControlParameter( commandCstText, evolvingCodeTemplate, cntrlParaFromHt );
+			string evolvedComandText;
+			lock( evolvingCodeTemplate )
+			{
+				if( cntrlParaFromHt.Count > 0 )
+					ControlParameterAssigner.ReplaceControlParameter( commandCstText, evolvingCodeTemplate, cntrlParaFromHt );
 
-			string evolvedComandText = Render( evolvingCodeTemplate );
+				evolvedComandText = Render( evolvingCodeTemplate );
+			}
 			miscSQLUnit.SQLText = evolvedComandText;
 		}
 
