@@ -27,7 +27,7 @@ namespace SelsaRo.U8.Framework.DAC.Engine
 		/// </summary>
 		private SQLUnit( SQLUnit sqlUnit ) : this()
 		{
-			m_susSchema = sqlUnit.Schema.Clone() as SQLUnitSchema;
+			m_susSchema = null == sqlUnit.Schema ? null : sqlUnit.Schema.Clone() as SQLUnitSchema;
 			m_sSQLDescription = sqlUnit.SQLDescription;
 			m_sSQLID = sqlUnit.SQLID;
 			m_sSQLText = sqlUnit.SQLText;
