@@ -761,11 +761,11 @@ namespace SELSARO.U8.Budget.Rules
                         {
                             strCaliber1Key = dr["cCaliberKey1"].ToString();
                         }
-                        else if (strCaliber2Key == "")
+                        else if (strCaliber2Key == "" && dr["cCaliberKey1"].ToString() != strCaliber1Key)
                         {
                             strCaliber2Key = dr["cCaliberKey1"].ToString();
                         }
-                        else if (strCaliber3Key == "")
+                        else if (strCaliber3Key == "" && dr["cCaliberKey1"].ToString() != strCaliber1Key && dr["cCaliberKey1"].ToString() != strCaliber2Key)
                         {
                             strCaliber3Key = dr["cCaliberKey1"].ToString();
                         }
@@ -793,11 +793,11 @@ namespace SELSARO.U8.Budget.Rules
                             {
                                 strCaliber1Key = dr["cCaliberKey2"].ToString();
                             }
-                            else if (strCaliber2Key == "")
+                            else if (strCaliber2Key == "" && dr["cCaliberKey2"].ToString() != strCaliber1Key)
                             {
                                 strCaliber2Key = dr["cCaliberKey2"].ToString();
                             }
-                            else if (strCaliber3Key == "")
+                            else if (strCaliber3Key == "" && dr["cCaliberKey2"].ToString() != strCaliber1Key && dr["cCaliberKey2"].ToString() != strCaliber2Key)
                             {
                                 strCaliber3Key = dr["cCaliberKey2"].ToString();
                             }
@@ -825,11 +825,11 @@ namespace SELSARO.U8.Budget.Rules
                                 {
                                     strCaliber1Key = dr["cCaliberKey3"].ToString();
                                 }
-                                else if (strCaliber2Key == "")
+                                else if (strCaliber2Key == "" && dr["cCaliberKey3"].ToString() != strCaliber1Key)
                                 {
                                     strCaliber2Key = dr["cCaliberKey3"].ToString();
                                 }
-                                else if (strCaliber3Key == "")
+                                else if (strCaliber3Key == "" && dr["cCaliberKey3"].ToString() != strCaliber1Key && dr["cCaliberKey3"].ToString() != strCaliber2Key)
                                 {
                                     strCaliber3Key = dr["cCaliberKey3"].ToString();
                                 }
