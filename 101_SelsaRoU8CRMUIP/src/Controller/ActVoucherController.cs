@@ -409,6 +409,10 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                         {
                             ResourceConvert.Converse((CRM.Common.BizException)actQuery.context.warnings[0], tr, "");
                         }
+                        if (contactData == null)
+                        {
+                            contactData = new CustomerContactRefViewData();
+                        }
                         if (log.IsDebugEnabled)
                         {
                             log.Debug(">>>>联系人名称" + contactData.cContactName);
