@@ -300,6 +300,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
 
                 string Move_Type = (string)task["MoveType"];
                 OppID = (string)task["ID"];
+                OpptViewData previous = opptViewData;
 
                 switch (Move_Type)
                 {
@@ -312,6 +313,9 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                     case "ToPrevious":
                         opptViewData = queryBF.GetPrevOpptVoucher(OppID); break;
                 }
+                // Paging past either end keeps the current opportunity.
+                if (opptViewData == null)
+                    opptViewData = previous;
                 if (queryBF.context.warnings.Count > 0)
                 {
                     ResourceConvert.Converse((BizException)queryBF.context.warnings[0], TaskResult, "");
