@@ -190,6 +190,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 LoginProductContext.SetContext(bfProxy);
                 string moveType = (string)task["MoveType"];
                 ComplID = (string)task["ID"]; ;
+                SelsaRo.U8.CRM.ViewDO.Complaint.ComplaintViewData previous = complViewData;
                 // An unknown MoveType leaves the current complaint unchanged. The schema is still
                 // rebuilt from it.
                 switch (moveType)
@@ -209,6 +210,9 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                         complViewData = bfProxy.GetPrevComplaint(ComplID);
                         break;
                 }
+                // Paging past either end keeps the current complaint.
+                if (complViewData == null)
+                    complViewData = previous;
                 if (bfProxy.context.warnings.Count > 0)
                 {
                     ResourceConvert.Converse(bfProxy.context.warnings[0] as SelsaRo.U8.CRM.Common.BizException, TaskResult, "");
