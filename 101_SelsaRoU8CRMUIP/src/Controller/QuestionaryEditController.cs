@@ -463,6 +463,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 // is used only by ToNext and ToPrevious.
                 String moveType = (String)this.task["MoveType"];
                 String oid = (String)this.task["OID"];
+                QuestionnaireViewData previous = this._Questionnaire;
                 SelsaRo.U8.CRM.BF.SurveyQuestionary.SurveyQuestionaryQueryBF bf
                       = new SelsaRo.U8.CRM.BF.SurveyQuestionary.SurveyQuestionaryQueryBF();
                 LoginProductContext.SetContext(bf);
@@ -483,6 +484,9 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                         this._Questionnaire = bf.QuerySurveyPrevious(oid);
                         break;
                 }
+                // Paging past either end keeps the current questionnaire.
+                if (this._Questionnaire == null)
+                    this._Questionnaire = previous;
                 this.reloadData();
             }
             catch (Common.BizException ex)
