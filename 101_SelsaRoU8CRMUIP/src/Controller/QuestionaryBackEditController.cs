@@ -335,6 +335,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 string _OID = (string)((NamedValue)task)["OID"]; //单据ID
                 string objectOID = ((NamedValue)task)["ObjectOID"].ToString();
                 SurveyActionQueryBF querybf = new SurveyActionQueryBF();
+                SurveyObjectViewData previous = _Object;
 
                 SelsaRo.U8.CRM.UIP.LoginProductContext.SetContext(querybf);
                 // An unknown MoveType leaves _Object unchanged, and the current questionnaire is
@@ -354,6 +355,9 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                         _Object = querybf.QuerySurveyQuestionFeedBackNext(_OID, objectOID);
                         break;
                 }
+                // Paging past either end keeps the current answer.
+                if (_Object == null)
+                    _Object = previous;
                 reloadData();
             }
             catch (BizException bizEx)
