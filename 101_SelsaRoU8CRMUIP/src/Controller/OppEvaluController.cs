@@ -197,7 +197,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
 
         /// <summary>
         /// Refresh values go into a separate "RefreshEvalu" result, not into TaskResult. Errors
-        /// land there and are not sent through OnNotify.
+        /// land there too and are sent through OnNotify.
         /// </summary>
         private void OppContactTable_PropertyChanging(object sender, PropertyChangingEventArgs e)
         {
@@ -254,10 +254,12 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             catch (BizException be)
             {
                 ResourceConvert.Converse(be, taskResult1, "");
+                OnNotify(taskResult1);
             }
             catch (Exception e1)
             {
                 ResourceConvert.Converse(new BizException(e1), taskResult1, "");
+                OnNotify(taskResult1);
             }
         }
 
