@@ -191,10 +191,12 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             {
                 //根据key值给出文化资源描述
                 ResourceConvert.Converse(biz, refreshDoc, "");
+                OnNotify(refreshDoc);
             }
             catch (Exception ex)
             {
                 ResourceConvert.Converse(new BizException(ex), refreshDoc, "");
+                OnNotify(refreshDoc);
             }
         }
 
