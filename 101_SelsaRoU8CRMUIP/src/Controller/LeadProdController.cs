@@ -587,7 +587,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
         catch (BizException e1)
         {
             ResourceConvert.Converse(e1, result, string.Empty);
-           
+            OnNotify(result);
         }
         catch (Exception ex)
         {
@@ -596,7 +596,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 log.Debug("OppController.bodyData_PropertyChanging" + e.ToString());
             }
             ResourceConvert.Converse(new BizException(ex), result, string.Empty);
-            
+            OnNotify(result);
         }
     }
    
