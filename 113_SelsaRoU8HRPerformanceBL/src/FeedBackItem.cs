@@ -252,8 +252,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             if (AttribName.ToUpper().Trim() == Table.HR_PF_FEEDBACK.RFEEDBACKPSN.ToUpper().Trim())
             {
                 // Clearing these makes the lazy getters that test for null reload from the new
-                // person; TableName does not test for null and returns whatever GetRefData last
-                // set.
+                // person.
                 _PersonName = null;
                 _JobCode = null;
                 _DepartmentName = null;
@@ -382,10 +381,10 @@ namespace SelsaRo.U8.HR.Performance.BL
         /// </summary>
         public StringEX TableName
         {
-            // This getter has no lazy load; read PersonName or another lazy property first, or it
-            // returns null.
             get
             {
+                if (_TableName == null)
+                    GetRefData();
                 return _TableName;
             }
         }
