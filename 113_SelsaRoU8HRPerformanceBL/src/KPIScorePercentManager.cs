@@ -534,8 +534,8 @@ namespace SelsaRo.U8.HR.Performance.BL
             m_pArrayList = tmpItem.GetArrayList();
             if(m_pArrayList == null)
             m_pArrayList = tmpItem.GetAttribNameList();
-            // The lists are cleared before the query, so an exception leaves them empty. The catch
-            // returns silently with no error reported.
+            // The lists are cleared before the query and again in the catch, so an exception
+            // leaves them empty and is rethrown.
             ClearList();
             try
             {
@@ -627,10 +627,10 @@ namespace SelsaRo.U8.HR.Performance.BL
                     }
                 }
             }
-            catch (System.Exception err)
+            catch (System.Exception)
             {
-                err.Message.ToString();
-                return;
+                ClearList();
+                throw;
             }
         }
         #endregion
