@@ -533,7 +533,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
             try
             {
-                BaseRecordItem record = TableRecordAccesser.GetRecordItem("hr_pf_CalSchema", ObjectGUID);
+                BaseRecordItem record = TableRecordAccesser.GetRecordItem("hr_pf_CalSchema", ((BaseBL)ModifyedObject).ObjectGUID);
                 // When no stored record is found nothing is written and the result stays
                 // successful.
                 if (record != null)
