@@ -132,9 +132,8 @@ namespace SelsaRo.U8.HR.Performance.BL
             catch (Exception e)
             {
                 System.Runtime.InteropServices.COMException exp;
-                // The cast assumes every failure is a COMException; any other exception type makes
-                // this cast throw.
-                exp = (System.Runtime.InteropServices.COMException)e;
+                // Any other exception type is wrapped in a COMException with its own HRESULT.
+                exp = (e is System.Runtime.InteropServices.COMException) ? (System.Runtime.InteropServices.COMException)e : new System.Runtime.InteropServices.COMException(e.Message, System.Runtime.InteropServices.Marshal.GetHRForException(e));
                 ri.ErrorCode = exp.ErrorCode.ToString();
                 // This HRESULT gets a "many users at once, please refresh" message; every other
                 // code shows the raw message.
@@ -203,7 +202,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             catch (Exception e)
             {
                 System.Runtime.InteropServices.COMException exp;
-                exp = (System.Runtime.InteropServices.COMException)e;
+                exp = (e is System.Runtime.InteropServices.COMException) ? (System.Runtime.InteropServices.COMException)e : new System.Runtime.InteropServices.COMException(e.Message, System.Runtime.InteropServices.Marshal.GetHRForException(e));
                 ri.ErrorCode = exp.ErrorCode.ToString();
                 if (exp.ErrorCode == -2147467259)
                 {
@@ -338,7 +337,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             catch (Exception e)
             {
                 System.Runtime.InteropServices.COMException exp;
-                exp = (System.Runtime.InteropServices.COMException)e;
+                exp = (e is System.Runtime.InteropServices.COMException) ? (System.Runtime.InteropServices.COMException)e : new System.Runtime.InteropServices.COMException(e.Message, System.Runtime.InteropServices.Marshal.GetHRForException(e));
                 ri.ErrorCode = exp.ErrorCode.ToString();
                 if (exp.ErrorCode == -2147467259)
                 {
@@ -392,7 +391,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             {
 
                 System.Runtime.InteropServices.COMException exp;
-                exp = (System.Runtime.InteropServices.COMException)e;
+                exp = (e is System.Runtime.InteropServices.COMException) ? (System.Runtime.InteropServices.COMException)e : new System.Runtime.InteropServices.COMException(e.Message, System.Runtime.InteropServices.Marshal.GetHRForException(e));
                 ri.ErrorCode = exp.ErrorCode.ToString();
                 if (exp.ErrorCode == -2147467259)
                 {
@@ -458,7 +457,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             catch (Exception e)
             {
                 System.Runtime.InteropServices.COMException exp;
-                exp = (System.Runtime.InteropServices.COMException)e;
+                exp = (e is System.Runtime.InteropServices.COMException) ? (System.Runtime.InteropServices.COMException)e : new System.Runtime.InteropServices.COMException(e.Message, System.Runtime.InteropServices.Marshal.GetHRForException(e));
                 ri.ErrorCode = exp.ErrorCode.ToString();
                 if (exp.ErrorCode == -2147467259)
                 {
