@@ -179,7 +179,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			}
 			catch(Exception e)
 			{
-				COMException pError = ( COMException )e ;
+				COMException pError = ( e is COMException ) ? ( COMException )e : new COMException( e.Message , Marshal.GetHRForException( e ) ) ;
 				Info.ErrorCode = pError.ErrorCode.ToString() ;
 				if( pError.ErrorCode == -2147467259 )
 				{
@@ -736,7 +736,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			}
 			catch(Exception e)
 			{
-				COMException pError = ( COMException )e ;
+				COMException pError = ( e is COMException ) ? ( COMException )e : new COMException( e.Message , Marshal.GetHRForException( e ) ) ;
 				Info.ErrorCode = pError.ErrorCode.ToString() ;
 				if( pError.ErrorCode == -2147467259 )
 				{
