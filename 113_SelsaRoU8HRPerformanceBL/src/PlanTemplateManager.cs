@@ -440,7 +440,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             try
             {
                 //针对基本表的操作
-                BaseRecordItem RecordValues = TableRecordAccesser.GetRecordItem("hr_pf_PfTemplet", this.ObjectGUID);
+                BaseRecordItem RecordValues = TableRecordAccesser.GetRecordItem("hr_pf_PfTemplet", ((BaseBL)ModifyedObject).ObjectGUID);
                 if (RecordValues != null)
                 {
                     for (int i = 0; i < ModifyedObject.GetAttribNameList().Count; i++)
