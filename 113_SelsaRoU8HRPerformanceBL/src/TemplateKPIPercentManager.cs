@@ -160,7 +160,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			foreach( DictionaryEntry pDictionaryEntry in m_pDataList )
 			{
 				pObj = ( KPIScorePercentItem )m_pDataList[pDictionaryEntry.Key] ;
-				if(  pObj != null && pObj.DataState == DataExistType.New )
+				if(  pObj != null && ( pObj.DataState == DataExistType.New || pObj.DataState == DataExistType.Modify ) )
 				{
 					allSQL = allSQL + this.GenerateAddSql( pObj ) ;
 				}
@@ -417,6 +417,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			{
 				pKPIScorePercentItem = ModifyObject;
 				pKPIScorePercentItem.DataState = DataExistType.Modify;
+				this.SetUniqueInstance(ModifyObject.ObjectGUID.ToString(), pKPIScorePercentItem);
 			}
 		}
 
