@@ -758,7 +758,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
                 if (SQL != "")
                 {
-                    objDB.ExecNoData(SQL);
+                    objResult = objDB.ExecNoData(SQL);
                 }
 
             }
@@ -851,7 +851,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                 // success with an empty SqlSubset.
                 if (SQL != "")
                 {
-                    objDB.ExecNoData(SQL);
+                    objResult = objDB.ExecNoData(SQL);
                 }
             }
             catch (Exception ex)
