@@ -49,7 +49,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                 // The stored hrts is compared in the same convert(char, convert(money, hrts), 2)
                 // text form that GetBussinessItem loads into TimeFlag; no match means another save
                 // changed the row since it was read.
-                objResultInfo = this.NoRepeatInfo("hr_pf_CustomizeData", "vItemName", new StringEX(" PK_hr_pf_CustomizeData= " + SqlDb.QuotedStr(objItem.ObjectGUID.Value) + " and convert(char ,convert(money ,hrts) ,2) = " + objItem.TimeFlag.Value));
+                objResultInfo = this.NoRepeatInfo("hr_pf_CustomizeData", "vItemName", new StringEX(" PK_hr_pf_CustomizeData= " + SqlDb.QuotedStr(objItem.ObjectGUID.Value) + " and convert(char ,convert(money ,hrts) ,2) = " + SqlDb.QuotedStr(objItem.TimeFlag.Value)));
                 if (objResultInfo.ISSuccess == true)
                 {
                     objResultInfo.ISSuccess = false;
