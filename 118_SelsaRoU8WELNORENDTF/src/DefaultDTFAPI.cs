@@ -80,10 +80,16 @@ namespace SelsaRo.U8.WELNOREN.DTF
         /// </summary>
         protected bool _IsValidDocType(string docType)
         {
-            // An unknown name makes Enum.Parse throw, so this returns true or throws.
-            EnumDocType edocType = (EnumDocType)Enum.Parse(typeof(EnumDocType), docType);
-          
-            return true;
+            // An unknown name makes Enum.Parse throw, which is reported here as false.
+            try
+            {
+                EnumDocType edocType = (EnumDocType)Enum.Parse(typeof(EnumDocType), docType);
+                return edocType != EnumDocType.UnKnown;
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
         }
 
         /// <summary>
