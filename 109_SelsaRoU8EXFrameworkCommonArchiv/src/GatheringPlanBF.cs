@@ -117,7 +117,7 @@ namespace SelsaRo.U8.EX.Framework.CommonArchives.BF
 				SelsaRo.U8.Framework.DataModel.UFDataSet result = _obj.GetGatheringPlan(code, ccuscode);
 							// The read-back adopts server-side changes to the context. The cast
 							// throws if the slot holds another type.
-							_context =(LogicalContext) CallContext.GetData("UserContext");
+							_context =(LogicalContext) CallContext.GetData("UserContext") ?? _context;
 				if(_context !=null)
 				{
 					// If the slot is empty, the earlier user context is kept.
@@ -150,7 +150,7 @@ namespace SelsaRo.U8.EX.Framework.CommonArchives.BF
 				CallContext.SetData("UserContext", _context);
     	        
 				SelsaRo.U8.Framework.DataModel.UFDataSet result = _obj.GetGatheringPlanVen(code, cvencode);
-							_context =(LogicalContext) CallContext.GetData("UserContext");
+							_context =(LogicalContext) CallContext.GetData("UserContext") ?? _context;
 				if(_context !=null)
 				{
 					_userContext =_context.UserContext;
