@@ -117,7 +117,7 @@ namespace SelsaRo.U8.EX.Framework.CommonArchives.BF
 				SelsaRo.U8.Framework.DataModel.UFDataSet result = _obj.GetArchive(code);
 							// Context changes made on the server are taken over here; a value of
 							// the wrong type makes the cast throw.
-							_context =(LogicalContext) CallContext.GetData("UserContext");
+							_context =(LogicalContext) CallContext.GetData("UserContext") ?? _context;
 				if(_context !=null)
 				{
 					// An empty slot keeps the previous user context.
