@@ -114,7 +114,7 @@ namespace SelsaRo.U8.EX.Framework.CommonArchives.BF
 				// back afterwards.
 				_obj.QueryChangePriceAuth();
 							// The cast throws if the slot holds another type.
-							_context =(LogicalContext) CallContext.GetData("UserContext");
+							_context =(LogicalContext) CallContext.GetData("UserContext") ?? _context;
 				if(_context !=null)
 				{
 					// If the slot came back empty, the previous user context is kept.
