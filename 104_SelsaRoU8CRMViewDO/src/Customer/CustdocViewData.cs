@@ -63,13 +63,14 @@ namespace SelsaRo.U8.CRM.ViewDO.Customer
 		}
 
 		/// <summary>
-		/// Same rule as for lead items: a contact with a blank OID leaves both lists untouched, and
+		/// Same rule as for lead items: a contact with a blank OID is only taken out of Contacts, and
 		/// a saved contact moves from Contacts to RemovedList.
 		/// </summary>
 		public void RemoveDetail(SelsaRo.U8.CRM.ViewDO.Contact.ContactViewData contact)
 		{
 			if(contact.OID == null || contact.OID.Trim().Length == 0) 
 			{
+				Contacts.Remove(contact);
 				return;
 			}
 			Contacts.Remove(contact);
