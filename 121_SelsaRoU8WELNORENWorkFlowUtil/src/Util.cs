@@ -326,7 +326,8 @@ namespace SelsaRo.U8.WELNOREN.WorkFlow.Util
             doc.LoadXml(result);
 
             flag = (doc.DocumentElement.Attributes["AuditResult"].Value.ToLower() == "true");
-            msg = doc.DocumentElement.Attributes["errMsg"].Value;
+            XmlAttribute errAttr = doc.DocumentElement.Attributes["errMsg"];
+            msg = (errAttr != null) ? errAttr.Value : result;
             return;
         }
         #endregion
