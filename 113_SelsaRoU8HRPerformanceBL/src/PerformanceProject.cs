@@ -1160,7 +1160,8 @@ namespace SelsaRo.U8.HR.Performance.BL
             PersistBroker pb = new PersistBroker();
 
             // For each table, this table's current rows are deleted and the rows held under
-            // TempGUID are moved to ObjectGUID. It requires TempGUID to be set.
+            // TempGUID are moved to ObjectGUID. It requires TempGUID to be set, and clears it
+            // once the batch succeeds.
             sSql = "delete hr_pf_TTopIndex where fk_PK_hr_pf_PfTable ='" + EscapeQuote(ObjectGUID.Value) + "'; update hr_pf_TTopIndex set fk_PK_hr_pf_PfTable='" + EscapeQuote(ObjectGUID.Value) + "' where fk_PK_hr_pf_PfTable='" + EscapeQuote(TempGUID.Value) + "'; ";
 
             sSql = sSql + "delete hr_pf_TableIndex where fk_PK_hr_pf_PfTable ='" + EscapeQuote(ObjectGUID.Value) + "'; update hr_pf_TableIndex set fk_PK_hr_pf_PfTable='" + EscapeQuote(ObjectGUID.Value) + "' where fk_PK_hr_pf_PfTable='" + EscapeQuote(TempGUID.Value) + "'; ";
@@ -1184,6 +1185,10 @@ namespace SelsaRo.U8.HR.Performance.BL
                 {
                     info = pb.ExecNoData(sSql);
                 }
+                if (info.ISSuccess)
+                {
+                    TempGUID = null;
+                }
             }
             catch (System.Exception ee)
             {
@@ -1203,7 +1208,8 @@ namespace SelsaRo.U8.HR.Performance.BL
             PersistBroker pb = new PersistBroker();
 
             // This discards everything stored under the temporary key and leaves this table's own
-            // rows untouched. It requires TempGUID to be set.
+            // rows untouched. It requires TempGUID to be set, and clears it once the batch
+            // succeeds.
             sSql =  "delete hr_pf_TTopIndex where fk_PK_hr_pf_PfTable ='" + EscapeQuote(TempGUID.Value) + "'; ";
 
             sSql = sSql + "delete hr_pf_TableIndex where fk_PK_hr_pf_PfTable ='" + EscapeQuote(TempGUID.Value) + "'; ";
@@ -1221,7 +1227,11 @@ namespace SelsaRo.U8.HR.Performance.BL
             {
                 if (sSql != "")
                 {
-                    pb.ExecNoData(sSql);
+                    info = pb.ExecNoData(sSql);
+                }
+                if (info.ISSuccess)
+                {
+                    TempGUID = null;
                 }
             }
             catch (System.Exception ee)

@@ -137,8 +137,8 @@ namespace SelsaRo.U8.HR.Performance.BL
                 pInfo = ((PerformanceProject)(NewObject)).SaveTableSubsetSql();
                 if (pInfo.ISSuccess)
                 {
-                    // This clears only the local variable; the item's TempGUID property keeps its
-                    // value.
+                    // This clears only the local variable; SaveTableSubsetSql has already cleared
+                    // the item's TempGUID.
                     TempGUID = null;
                 }
             }
