@@ -151,11 +151,10 @@ namespace SelsaRo.U8.HR.Performance.BL
             #region 异常描述
             catch (Exception e)
             {
-                COMException eCOM = (e is COMException) ? (COMException)e : new COMException(e.Message, Marshal.GetHRForException(e));
-                rsInfo.ErrorCode = eCOM.ErrorCode.ToString();
+                rsInfo.ErrorCode = e.HResult.ToString();
                 // This COM error code is shown as a retry hint about several users working at
                 // once; other codes pass their own message through.
-                if (eCOM.ErrorCode == -2147467259)
+                if (e.HResult == -2147467259)
                 {
                     rsInfo.ErrorMessage = "可能有很多用户在同时操作引起操作失败!请刷新后重新操作!";
                 }
@@ -228,9 +227,8 @@ namespace SelsaRo.U8.HR.Performance.BL
             #region 异常描述
             catch (Exception e)
             {
-                COMException eCOM = (e is COMException) ? (COMException)e : new COMException(e.Message, Marshal.GetHRForException(e));
-                rsInfo.ErrorCode = eCOM.ErrorCode.ToString();
-                if (eCOM.ErrorCode == -2147467259)
+                rsInfo.ErrorCode = e.HResult.ToString();
+                if (e.HResult == -2147467259)
                 {
                     rsInfo.ErrorMessage = "可能有很多用户在同时操作引起操作失败!请刷新后重新操作!";
                 }
@@ -420,9 +418,8 @@ namespace SelsaRo.U8.HR.Performance.BL
             #region 异常描述
             catch (Exception e)
             {
-                COMException eCOM = (e is COMException) ? (COMException)e : new COMException(e.Message, Marshal.GetHRForException(e));
-                rsInfo.ErrorCode = eCOM.ErrorCode.ToString();
-                if (eCOM.ErrorCode == -2147467259)
+                rsInfo.ErrorCode = e.HResult.ToString();
+                if (e.HResult == -2147467259)
                 {
                     rsInfo.ErrorMessage = "可能有很多用户在同时操作引起操作失败!请刷新后重新操作!";
                 }
@@ -478,9 +475,8 @@ namespace SelsaRo.U8.HR.Performance.BL
             #region 异常描述
             catch (Exception e)
             {
-                COMException eCOM = (e is COMException) ? (COMException)e : new COMException(e.Message, Marshal.GetHRForException(e));
-                rsInfo.ErrorCode = eCOM.ErrorCode.ToString();
-                if (eCOM.ErrorCode == -2147467259)
+                rsInfo.ErrorCode = e.HResult.ToString();
+                if (e.HResult == -2147467259)
                 {
                     rsInfo.ErrorMessage = "可能有很多用户在同时操作引起操作失败!请刷新后重新操作!";
                 }
@@ -557,9 +553,8 @@ namespace SelsaRo.U8.HR.Performance.BL
             #region 异常描述
             catch (Exception e)
             {
-                COMException eCOM = (e is COMException) ? (COMException)e : new COMException(e.Message, Marshal.GetHRForException(e));
-                rsInfo.ErrorCode = eCOM.ErrorCode.ToString();
-                if (eCOM.ErrorCode == -2147467259)
+                rsInfo.ErrorCode = e.HResult.ToString();
+                if (e.HResult == -2147467259)
                 {
                     rsInfo.ErrorMessage = "可能有很多用户在同时操作引起操作失败!请刷新后重新操作!";
                 }
@@ -615,9 +610,8 @@ namespace SelsaRo.U8.HR.Performance.BL
             #region 异常描述
             catch (Exception e)
             {
-                COMException eCOM = (e is COMException) ? (COMException)e : new COMException(e.Message, Marshal.GetHRForException(e));
-                rsInfo.ErrorCode = eCOM.ErrorCode.ToString();
-                if (eCOM.ErrorCode == -2147467259)
+                rsInfo.ErrorCode = e.HResult.ToString();
+                if (e.HResult == -2147467259)
                 {
                     rsInfo.ErrorMessage = "可能有很多用户在同时操作引起操作失败!请刷新后重新操作!";
                 }

@@ -131,13 +131,10 @@ namespace SelsaRo.U8.HR.Performance.BL
             }
             catch (Exception e)
             {
-                System.Runtime.InteropServices.COMException exp;
-                // Any other exception type is wrapped in a COMException with its own HRESULT.
-                exp = (e is System.Runtime.InteropServices.COMException) ? (System.Runtime.InteropServices.COMException)e : new System.Runtime.InteropServices.COMException(e.Message, System.Runtime.InteropServices.Marshal.GetHRForException(e));
-                ri.ErrorCode = exp.ErrorCode.ToString();
+                ri.ErrorCode = e.HResult.ToString();
                 // This HRESULT gets a "many users at once, please refresh" message; every other
                 // code shows the raw message.
-                if (exp.ErrorCode == -2147467259)
+                if (e.HResult == -2147467259)
                 {
                     ri.ErrorMessage = "可能有很多用户在同时操作引起操作失败!请刷新后重新操作!";
                 }
@@ -201,10 +198,8 @@ namespace SelsaRo.U8.HR.Performance.BL
             }
             catch (Exception e)
             {
-                System.Runtime.InteropServices.COMException exp;
-                exp = (e is System.Runtime.InteropServices.COMException) ? (System.Runtime.InteropServices.COMException)e : new System.Runtime.InteropServices.COMException(e.Message, System.Runtime.InteropServices.Marshal.GetHRForException(e));
-                ri.ErrorCode = exp.ErrorCode.ToString();
-                if (exp.ErrorCode == -2147467259)
+                ri.ErrorCode = e.HResult.ToString();
+                if (e.HResult == -2147467259)
                 {
                     ri.ErrorMessage = "可能有很多用户在同时操作引起操作失败!请刷新后重新操作!";
 
@@ -336,10 +331,8 @@ namespace SelsaRo.U8.HR.Performance.BL
             }
             catch (Exception e)
             {
-                System.Runtime.InteropServices.COMException exp;
-                exp = (e is System.Runtime.InteropServices.COMException) ? (System.Runtime.InteropServices.COMException)e : new System.Runtime.InteropServices.COMException(e.Message, System.Runtime.InteropServices.Marshal.GetHRForException(e));
-                ri.ErrorCode = exp.ErrorCode.ToString();
-                if (exp.ErrorCode == -2147467259)
+                ri.ErrorCode = e.HResult.ToString();
+                if (e.HResult == -2147467259)
                 {
                     ri.ErrorMessage = "可能有很多用户在同时操作引起操作失败!请刷新后重新操作!";
 
@@ -390,10 +383,8 @@ namespace SelsaRo.U8.HR.Performance.BL
             catch (Exception e)
             {
 
-                System.Runtime.InteropServices.COMException exp;
-                exp = (e is System.Runtime.InteropServices.COMException) ? (System.Runtime.InteropServices.COMException)e : new System.Runtime.InteropServices.COMException(e.Message, System.Runtime.InteropServices.Marshal.GetHRForException(e));
-                ri.ErrorCode = exp.ErrorCode.ToString();
-                if (exp.ErrorCode == -2147467259)
+                ri.ErrorCode = e.HResult.ToString();
+                if (e.HResult == -2147467259)
                 {
                     ri.ErrorMessage = "可能有很多用户在同时操作引起操作失败!请刷新后重新操作!";
 
@@ -456,10 +447,8 @@ namespace SelsaRo.U8.HR.Performance.BL
             }
             catch (Exception e)
             {
-                System.Runtime.InteropServices.COMException exp;
-                exp = (e is System.Runtime.InteropServices.COMException) ? (System.Runtime.InteropServices.COMException)e : new System.Runtime.InteropServices.COMException(e.Message, System.Runtime.InteropServices.Marshal.GetHRForException(e));
-                ri.ErrorCode = exp.ErrorCode.ToString();
-                if (exp.ErrorCode == -2147467259)
+                ri.ErrorCode = e.HResult.ToString();
+                if (e.HResult == -2147467259)
                 {
                     ri.ErrorMessage = "可能有很多用户在同时操作引起操作失败!请刷新后重新操作!";
                 }

@@ -179,9 +179,8 @@ namespace SelsaRo.U8.HR.Performance.BL
 			}
 			catch(Exception e)
 			{
-				COMException pError = ( e is COMException ) ? ( COMException )e : new COMException( e.Message , Marshal.GetHRForException( e ) ) ;
-				Info.ErrorCode = pError.ErrorCode.ToString() ;
-				if( pError.ErrorCode == -2147467259 )
+				Info.ErrorCode = e.HResult.ToString() ;
+				if( e.HResult == -2147467259 )
 				{
 					Info.ErrorMessage = "可能有很多用户在同时操作引起操作失败!请刷新后重新操作!" ;
 				}
@@ -737,9 +736,8 @@ namespace SelsaRo.U8.HR.Performance.BL
 			}
 			catch(Exception e)
 			{
-				COMException pError = ( e is COMException ) ? ( COMException )e : new COMException( e.Message , Marshal.GetHRForException( e ) ) ;
-				Info.ErrorCode = pError.ErrorCode.ToString() ;
-				if( pError.ErrorCode == -2147467259 )
+				Info.ErrorCode = e.HResult.ToString() ;
+				if( e.HResult == -2147467259 )
 				{
 					Info.ErrorMessage = "可能有很多用户在同时操作引起操作失败!请刷新后重新操作!" ;
 				}
