@@ -106,16 +106,13 @@ namespace SelsaRo.U8.CRM.ViewDO.Actives {
         /// </summary>
         /// <param name="Item">活动关联行视图实体对象ActiveItemViewData</param>
         public void RemoveDetail(ActiveItemViewData Item) {
-            // A row with no OID was never saved, so it is only removed from the list and not
-            // queued. The check also treats a whitespace-only OID as
-            // empty.
-            if( Item.OID == null || Item.OID.Trim().Length == 0 ) {
-                _items.Remove(Item);
-                return;
-            }
             // Throws if Items was never assigned. Remove compares by reference unless the row type
             // overrides Equals, and removing a missing row does nothing but still queues it.
             _items.Remove(Item);
+            // A row with no OID was never saved, so it is not queued. The check also treats a
+            // whitespace-only OID as empty.
+            if( Item.OID == null || Item.OID.Trim().Length == 0 )
+                return;
             // Queued even if it was not in the list, so calling this twice with one row queues it
             // twice.
             this.RemovedItem.Add(Item);
@@ -126,13 +123,11 @@ namespace SelsaRo.U8.CRM.ViewDO.Actives {
         /// </summary>
         /// <param name="Alert">活动提醒视图实体对象ActiveAlertViewData</param>
         public void RemoveDetail(ActiveAlertViewData Alert) {
-            // Unsaved alerts, with a null or blank OID, are removed from the list and not queued.
-            if( Alert.OID == null || Alert.OID.Trim().Length == 0 ) {
-                _alerts.Remove(Alert);
-                return;
-            }
             // Throws if Alerts was never assigned.
             _alerts.Remove(Alert);
+            // Unsaved alerts, with a null or blank OID, are not queued.
+            if( Alert.OID == null || Alert.OID.Trim().Length == 0 )
+                return;
             this.RemovedAlert.Add(Alert);
         }
 

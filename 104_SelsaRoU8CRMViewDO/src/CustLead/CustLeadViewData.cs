@@ -773,16 +773,14 @@ namespace SelsaRo.U8.CRM.ViewDO.CustLead
         /// </summary>
         public void RemoveDetail(CustLeadItemViewData Item)
         {
-            if (Item.OID == null || Item.OID.Trim().Length == 0)
-            {
-                if (_items != null)
-                    _items.Remove(Item);
-                return;
-            }
-            // Items may still be null here. The row is queued in RemovedList even when it was not
-            // found in Items.
+            // Items may still be null here. A saved row is queued in RemovedList even when it was
+            // not found in Items.
             if (_items != null)
                 _items.Remove(Item);
+            if (Item.OID == null || Item.OID.Trim().Length == 0)
+            {
+                return;
+            }
             // RemovedList creates itself on first read, so this Add never hits a null list.
             RemovedList.Add(Item);
         }

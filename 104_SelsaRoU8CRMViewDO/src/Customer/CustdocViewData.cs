@@ -68,12 +68,11 @@ namespace SelsaRo.U8.CRM.ViewDO.Customer
 		/// </summary>
 		public void RemoveDetail(SelsaRo.U8.CRM.ViewDO.Contact.ContactViewData contact)
 		{
+			Contacts.Remove(contact);
 			if(contact.OID == null || contact.OID.Trim().Length == 0) 
 			{
-				Contacts.Remove(contact);
 				return;
 			}
-			Contacts.Remove(contact);
 			RemovedList.Add(contact);
 		}
 

@@ -61,14 +61,13 @@ namespace SelsaRo.U8.CRM.ViewDO.Customer
         /// </summary>
         public void RemoveDetail(ContactViewData contact)
         {
+            // Remove is a no-op if the contact is absent, but a saved contact is still added to
+            // RemovedList, so repeated calls can list it twice.
+            Contacts.Remove(contact);
             if (contact.OID == null || contact.OID.Trim().Length == 0)
             {
-                Contacts.Remove(contact);
                 return;
             }
-            // Remove is a no-op if the contact is absent, but it is still added to RemovedList, so
-            // repeated calls can list it twice.
-            Contacts.Remove(contact);
             RemovedList.Add(contact);
         }
     }

@@ -75,13 +75,12 @@ namespace SelsaRo.U8.CRM.ViewDO.SalesMode
         /// </summary>
         public void RemoveDetail(SalesPhaseViewData detaildata)
         {
+            Details.Remove(detaildata);
             if (detaildata.OID == null || detaildata.OID.Trim().Length ==0)
             {
-                Details.Remove(detaildata);
                 return;
             }
             RemovedList.Add(detaildata);
-            Details.Remove(detaildata);
         }    
         #endregion
 
