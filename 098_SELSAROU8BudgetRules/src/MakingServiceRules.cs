@@ -1300,7 +1300,7 @@ namespace SELSARO.U8.Budget.Rules
             //按照项目排序
             // The loops below walk Rows in table order, so each pass works on a copy of dt whose
             // rows are in code order.
-            dtTemp = SortedCopy(dt, "cItemCode");
+            dtTemp = new DataView(dt, "", "cItemCode", DataViewRowState.CurrentRows).ToTable();
 
             strtmp = "";
             for (i = 0; i < dtTemp.Rows.Count; i++)
@@ -1339,7 +1339,7 @@ namespace SELSARO.U8.Budget.Rules
                 return;
             if (IsSortCaliberKey(caliber1))
             {
-                dtTemp = SortedCopy(dt, "cCaliberCode1");
+                dtTemp = new DataView(dt, "", "cCaliberCode1", DataViewRowState.CurrentRows).ToTable();
 
                 strtmp = "";
                 for (i = 0; i < dtTemp.Rows.Count; i++)
@@ -1382,7 +1382,7 @@ namespace SELSARO.U8.Budget.Rules
                 return;
             if (IsSortCaliberKey(caliber2))
             {
-                dtTemp = SortedCopy(dt, "cCaliberCode2");
+                dtTemp = new DataView(dt, "", "cCaliberCode2", DataViewRowState.CurrentRows).ToTable();
 
                 //1.2.3数层
                 //具体操作
@@ -1425,7 +1425,7 @@ namespace SELSARO.U8.Budget.Rules
                 return;
             if (IsSortCaliberKey(caliber3))
             {
-                dtTemp = SortedCopy(dt, "cCaliberCode3");
+                dtTemp = new DataView(dt, "", "cCaliberCode3", DataViewRowState.CurrentRows).ToTable();
 
                 strtmp = "";
                 for (i = 0; i < dtTemp.Rows.Count; i++)
@@ -1807,14 +1807,6 @@ namespace SELSARO.U8.Budget.Rules
                 }
             }
             ds.AcceptChanges();
-        }
-
-        private static DataTable SortedCopy(DataTable dt, string sort)
-        {
-            DataTable sorted = dt.Clone();
-            foreach (DataRow dr in dt.Select("", sort))
-                sorted.ImportRow(dr);
-            return sorted;
         }
 
         private static void SwapByRef(ref string x, ref string y)
