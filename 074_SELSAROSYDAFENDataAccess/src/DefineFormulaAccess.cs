@@ -244,7 +244,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		private string FindCoorByAlias(string alias, DataSet aliasAndcoorData)
 		{
 			// Only the first table of the alias data is used, and it must have a CellCoor column.
-			DataTable table = (DataTable)aliasAndcoorData.Tables[0];
+			DataTable table = aliasAndcoorData.Tables[0];
 			DataView view = table.DefaultView;
 			// Sorting on the first column lets Find look up the alias by that column; the lookup
 			// is by exact key, so the alias text must match the stored value.
