@@ -224,7 +224,7 @@ namespace SelsaRo.U8.SF.UIP
 					// The display text is mapped back to its enum integer. An empty value stores
 					// 0, the same as the default.
 					int intvalue = _GetEnumValueFromDisplayValue(EnumDisplayType.EnumMQSoType,value);
-					__condition["SoType"]=(int)intvalue;
+					__condition["SoType"]=intvalue;
 				}
 				
 			}
