@@ -116,7 +116,7 @@ namespace SelsaRo.U8.MPS.BE
                 // example, PlanQty 260, VBase 100 and VLeadTime 2 give 5.2, which rounds up to 6.
                 // Adding a fixed LeadTime of 3 gives 9 days.
                 iLeadTime_t = this.PlanQty / this.Part.Inventory.VBase * (decimal)this.Part.Inventory.VLeadTime;
-                iLeadTime = (int)(decimal)iLeadTime_t;
+                iLeadTime = (int)iLeadTime_t;
                 if ((iLeadTime_t - (decimal)iLeadTime) > 0)
                 {
                     iLeadTime = iLeadTime + 1;
@@ -164,7 +164,7 @@ namespace SelsaRo.U8.MPS.BE
                 // quantity-scaled part is rounded up, and the fixed LeadTime is added. For
                 // example, 5.2 becomes 6, plus 3 gives 9.
                 iLeadTime_t = this.PlanQty / this.Part.Inventory.VBase * (decimal)this.Part.Inventory.VLeadTime;
-                iLeadTime = (int)(decimal)iLeadTime_t;
+                iLeadTime = (int)iLeadTime_t;
                 if ((iLeadTime_t-(decimal)iLeadTime) > 0)
                 {
                     iLeadTime = iLeadTime + 1;
