@@ -694,7 +694,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 						// GetDataListFromDB.
 						if (TempItem.TableCode == "hr_pf_CalSchemaItems")
 						{
-							object ovalue  = ((Recordset)aRecordSet).get_Collect(TempItem.FieldCode);
+							object ovalue  = aRecordSet.get_Collect(TempItem.FieldCode);
 							aCalculateSchemaItem.SetAttrib("hr_pf_CalSchemaItems" + "-" + TempItem.FieldCode,ovalue);
 						}
 					}

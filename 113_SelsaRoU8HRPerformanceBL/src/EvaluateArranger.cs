@@ -567,9 +567,9 @@ namespace SelsaRo.U8.HR.Performance.BL
 					pEvaluateArrange = (EvaluateArrangeItem)objItem.Value;
 					// Each key is quoted and prefixed with a comma, so three entries give
 					// ",'a','b','c'"; the leading comma is cut off below to form the IN list.
-					TablePK =TablePK +",'"+ EscapeSql(((EvaluateArrangeItem) pEvaluateArrange).ObjectGUID.Value)+"'";
-					PsnCode =PsnCode +",'"+ EscapeSql(((EvaluateArrangeItem) pEvaluateArrange).Quizzee.Value)+"'";
-					DepCode =DepCode +",'"+ EscapeSql(((EvaluateArrangeItem) pEvaluateArrange).DepartmentID.Value)+"'";
+					TablePK =TablePK +",'"+ EscapeSql(pEvaluateArrange.ObjectGUID.Value)+"'";
+					PsnCode =PsnCode +",'"+ EscapeSql(pEvaluateArrange.Quizzee.Value)+"'";
+					DepCode =DepCode +",'"+ EscapeSql(pEvaluateArrange.DepartmentID.Value)+"'";
 				}
 				
 				TablePK=TablePK.Substring(1);

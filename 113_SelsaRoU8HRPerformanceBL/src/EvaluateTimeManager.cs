@@ -94,7 +94,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			
 			SelsaRo.U8.HR.Common.DataAccessLayer.Schema.SchemaTable tmpTableRecord  = SelsaRo.U8.HR.Common.DataAccessLayer.Schema.TableSchemaDataLoader.GetTableSchemaRecord("hr_pf_EvaluateTime");
 			
-			if (!((GuidEX)ObjectID).IsNull)
+			if (!ObjectID.IsNull)
 			{
 				BaseRecordItem tmpRecordItem  = TableRecordAccesser.GetRecordItem("hr_pf_EvaluateTime",ObjectID);
 				if (object.Equals(tmpRecordItem,null))
@@ -117,7 +117,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 						{
 							tmpRecordset = tmpPersistBroker.Query("select convert(char,convert(money,hrts),2) as stamp from hr_pf_EvaluateTime  where "
 								+"replace(replace( cast(PK_hr_pf_EvaluateTime as char(40)),'{',''),'}','') = '"
-								+SqlText(((GuidEX)ObjectID).Value)+"'");
+								+SqlText(ObjectID.Value)+"'");
 							if (!(tmpRecordset.EOF && tmpRecordset.BOF))
 							{	
 								tmpTimeStamp = tmpRecordset.get_Collect("stamp");

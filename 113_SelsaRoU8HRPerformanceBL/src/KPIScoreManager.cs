@@ -199,7 +199,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 					{
 						// The row stamp is re-read as text through money with style 2, so it can
 						// be stored as a StringEX on the item.
-						r=oPersist.Query("select convert(char,convert(money,hrts),2) as stamp from hr_pf_GradeResult where PK_hr_pf_GradeResult = '"+SqlValue(((GuidEX)ObjectID).Value.ToString())+"'");
+						r=oPersist.Query("select convert(char,convert(money,hrts),2) as stamp from hr_pf_GradeResult where PK_hr_pf_GradeResult = '"+SqlValue(ObjectID.Value.ToString())+"'");
 			
 						if(r.EOF == false || r.BOF == false)
 						{

@@ -239,7 +239,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                 fReturn = float.NegativeInfinity;
             }
             readerTemp.Close();
-            fReturn = (float)Math.Round((float)fReturn, 2, MidpointRounding.AwayFromZero);
+            fReturn = (float)Math.Round(fReturn, 2, MidpointRounding.AwayFromZero);
             return fReturn;
         }
         /// <summary>
@@ -609,7 +609,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                 fReturn = float.NegativeInfinity;
             }
             readerTemp.Close();
-            fReturn = (float)Math.Round((float)fReturn, 2, MidpointRounding.AwayFromZero);
+            fReturn = (float)Math.Round(fReturn, 2, MidpointRounding.AwayFromZero);
             return fReturn;
         }
 
@@ -694,7 +694,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                     fReturnScore = float.NegativeInfinity;
                 }
 
-                fReturnScore = (float)Math.Round((float)fReturnScore, 2, MidpointRounding.AwayFromZero);
+                fReturnScore = (float)Math.Round(fReturnScore, 2, MidpointRounding.AwayFromZero);
                 return fReturnScore;
             }
         }
@@ -733,7 +733,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                 {
                     fReturnScore = float.NegativeInfinity;
                 }
-                fReturnScore = (float)Math.Round((float)fReturnScore, 2, MidpointRounding.AwayFromZero);
+                fReturnScore = (float)Math.Round(fReturnScore, 2, MidpointRounding.AwayFromZero);
                 return fReturnScore;
             }
         }
