@@ -32,7 +32,7 @@ namespace SelsaRo.U8.Framework.NEP.Functions.Trigonometric{
 		}
 	    #endregion
         public object Evaluate( double param ) {
-	        return (double)Math.Acos((double)param);
+	        return Math.Acos(param);
 	    }
 	}
 }
