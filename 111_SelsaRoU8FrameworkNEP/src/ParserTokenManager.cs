@@ -36,7 +36,7 @@ internal class ParserTokenManager {
     int startsAt = 0;
     int newStatesCount = 1;
     int kind = 0x7fffffff;
-    m_newstateinsertindex = 28;
+    m_newstateinsertindex = STATELEN;
 
     m_newstates[0] = startstate;
     ulong l;
@@ -331,7 +331,7 @@ internal class ParserTokenManager {
 		kind = 0x7fffffff;
       }
       ++currentposition;
-      if ((newStatesCount = m_newstateinsertindex) == (startsAt = 28 - (m_newstateinsertindex = startsAt)))
+      if ((newStatesCount = m_newstateinsertindex) == (startsAt = STATELEN - (m_newstateinsertindex = startsAt)))
         return currentposition;
       try { m_currentchar = m_inputstream.ReadChar(); if (m_inputstream.HasError) return currentposition; }
       catch(IOException e) { return currentposition; }
