@@ -301,8 +301,8 @@ namespace SELSARO.U8.Budget.Facade
                 {
                     if (this._InputType != Convert.ToInt32(FormType.ForFormDefine))
                     {
-                        WriteHypothesisValues((CellClass)objCell, 0); //纵
-                        WriteHypothesisValues((CellClass)objCell, 2); //横
+                        WriteHypothesisValues(objCell, 0); //纵
+                        WriteHypothesisValues(objCell, 2); //横
                     }
                     // xmlDoc is reused from here on as scratch space for SetCellNoteByDynamic. It
                     // has to be reset only after _Const was taken.
@@ -564,16 +564,16 @@ namespace SELSARO.U8.Budget.Facade
                     // Column and both-direction values were written earlier, before any inserts.
                     if (this._InputType != Convert.ToInt32(FormType.ForFormDefine))
                     {
-                        WriteHypothesisValues((CellClass)objCell, 1);
+                        WriteHypothesisValues(objCell, 1);
                     }
                 }
                 else if (this._InputType == Convert.ToInt32(FormType.ForMaking))
                 {
                     // The ForMaking type has no dynamic-row step, so all three directions are
                     // written together.
-                    WriteHypothesisValues((CellClass)objCell, 0); //纵
-                    WriteHypothesisValues((CellClass)objCell, 1); //横
-                    WriteHypothesisValues((CellClass)objCell, 2); //横
+                    WriteHypothesisValues(objCell, 0); //纵
+                    WriteHypothesisValues(objCell, 1); //横
+                    WriteHypothesisValues(objCell, 2); //横
                 }
 
                 object objBuffer=null;
