@@ -646,9 +646,9 @@ namespace SELSARO.U8.Budget.Facade
                         break;
                     }
                     int offset = noteValue.IndexOf(".") + 1;
-                    int strLen = noteValue.IndexOf("\"",offset);
-                    if (!caliberKeys.Contains(noteValue.Substring(offset, strLen - offset)))
-                        caliberKeys.Add(noteValue.Substring(offset, strLen-offset), i);
+                    int quoteIndex = noteValue.IndexOf("\"",offset);
+                    if (!caliberKeys.Contains(noteValue.Substring(offset, quoteIndex - offset)))
+                        caliberKeys.Add(noteValue.Substring(offset, quoteIndex-offset), i);
                 }
             }
             return caliberKeys;
