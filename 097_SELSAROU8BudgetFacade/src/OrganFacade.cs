@@ -37,7 +37,7 @@ namespace SELSARO.U8.Budget.Facade
         {
             try
             {
-                this.ApplyTask("BM010302");
+                this.ApplyTask(taskID);
                 this.GetRules().Delete(organcode);
                 return "true";
             }
@@ -47,7 +47,7 @@ namespace SELSARO.U8.Budget.Facade
             }
             finally
             {
-                this.FreeTask("BM010302");
+                this.FreeTask(taskID);
             }
         }
 
@@ -59,7 +59,7 @@ namespace SELSARO.U8.Budget.Facade
         {
             try
             {
-                this.ApplyTask("BM010302");
+                this.ApplyTask(taskID);
                 OrganCollection objs = new OrganCollection();
                 objs.ReadXml(organs);
                 this.GetRules().Update(objs);
@@ -71,7 +71,7 @@ namespace SELSARO.U8.Budget.Facade
             }
             finally
             {
-                this.FreeTask("BM010302");
+                this.FreeTask(taskID);
             }
         }
 
@@ -145,7 +145,7 @@ namespace SELSARO.U8.Budget.Facade
         {
             try
             {
-                this.ApplyTask("BM010302");
+                this.ApplyTask(taskID);
                 OrganAccess oa = new OrganAccess(GetLoginData(), null);
                 oa.ImportDepartment();
                 return "true";
@@ -156,7 +156,7 @@ namespace SELSARO.U8.Budget.Facade
             }
             finally
             {
-                this.FreeTask("BM010302");
+                this.FreeTask(taskID);
             }
         }
     }
