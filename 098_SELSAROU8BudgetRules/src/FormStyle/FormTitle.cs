@@ -896,7 +896,7 @@ namespace SELSARO.U8.Budget.Rules.FormStyle
             // list their values in the same order, or every row is removed.
             foreach (DataRow dr in detailCombinations.Rows)
             {
-                drCell = (DataRow)dr;
+                drCell = dr;
                 sb.Remove(0, sb.Length);
                 for (int i = 0; i < detailCombinationsColumns; i++)
                 {
@@ -925,7 +925,7 @@ namespace SELSARO.U8.Budget.Rules.FormStyle
 
             foreach (DataRow dr in this.detailCombinations.Rows)
             {
-                drCell = (DataRow)dr;
+                drCell = dr;
                 // A duplicate key makes Hashtable.Add throw. Each surviving combination must map
                 // to a distinct key.
                 htRowIndexForCustomQuery.Add(drCell["CombinationNote"].ToString(), index);
