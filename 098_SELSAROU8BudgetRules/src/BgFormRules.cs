@@ -127,7 +127,7 @@ namespace SELSARO.U8.Budget.Rules
             //来源为预制表
             xn.Attributes["source"].Value = "0";
             XmlNode _xn;
-            ArchiveAccess aa = new ArchiveAccess(sqlComm);
+            ArchiveAccess archiveAccess = new ArchiveAccess(sqlComm);
             #region convert the DataSource key and code in style
             //转换档案所在sql sever中的key值
             for (int i = 0; i < xn.ChildNodes.Count; i++)
@@ -137,7 +137,7 @@ namespace SELSARO.U8.Budget.Rules
                     if (xn.ChildNodes[i].ChildNodes[j].Name == "Archive")
                     {
                         // Custom archives are not remapped. Their nodes are kept as they are.
-                        if (!aa.GetArchive(xn.ChildNodes[i].ChildNodes[j].Attributes[0].Value).IsCustom)
+                        if (!archiveAccess.GetArchive(xn.ChildNodes[i].ChildNodes[j].Attributes[0].Value).IsCustom)
                         {
                             //sArckey1 id
                             string sArckey1 = xn.ChildNodes[i].ChildNodes[j].Attributes[0].Value;
@@ -147,13 +147,13 @@ namespace SELSARO.U8.Budget.Rules
                             for (int k = 0; k < xn.ChildNodes[i].ChildNodes[j].ChildNodes.Count; k--, k++)
                             {
                                 _xn = xn.ChildNodes[i].ChildNodes[j].ChildNodes[k];
-                                DataTable dtArchive = aa.GetChildArchiveData(sArckey1, _xn.Attributes[0].Value);
+                                DataTable dtArchive = archiveAccess.GetChildArchiveData(sArckey1, _xn.Attributes[0].Value);
                                 if (dtArchive.Rows.Count >= 1)
                                 {
                                     //档案在目的sql中存在，更改档案id和档案名称
                                     #region change archive id and name
                                     xn.ChildNodes[i].ChildNodes[j].Attributes[0].Value = dtArchive.Rows[0]["sArcKey"].ToString();
-                                    xn.ChildNodes[i].ChildNodes[j].Attributes[1].Value = aa.GetArchive(dtArchive.Rows[0]["sArcKey"].ToString()).Name;
+                                    xn.ChildNodes[i].ChildNodes[j].Attributes[1].Value = archiveAccess.GetArchive(dtArchive.Rows[0]["sArcKey"].ToString()).Name;
                                     #endregion
                                     //change the child
                                     #region change the child
@@ -175,7 +175,7 @@ namespace SELSARO.U8.Budget.Rules
                                             // Each extra attribute of an item is filled from the
                                             // local archive column of the same name, looked up by
                                             // item code. If no row comes back, Rows[0] throws.
-                                            string _value = aa.GetArchive(xn.ChildNodes[i].ChildNodes[j].Attributes[0].Value).
+                                            string _value = archiveAccess.GetArchive(xn.ChildNodes[i].ChildNodes[j].Attributes[0].Value).
                                                 GetArchiveColumnData(columnNames, columnValues, false).Tables[0].Rows[0][_xcn.Attributes[l].Name].ToString();
                                             // Boolean column values are shown as 是/否. The six
                                             // spellings cover the usual casings of "true" and
@@ -220,9 +220,9 @@ namespace SELSARO.U8.Budget.Rules
                         {
                             DataTable dtArchive = new DataTable();
                             _xn = xnfirstchild.ChildNodes[k];
-                            if (!aa.GetArchive(_xn.Attributes[1].Value).IsCustom)
+                            if (!archiveAccess.GetArchive(_xn.Attributes[1].Value).IsCustom)
                             {
-                                dtArchive = aa.GetChildArchiveData(_xn.Attributes[1].Value, _xn.Attributes[0].Value);
+                                dtArchive = archiveAccess.GetChildArchiveData(_xn.Attributes[1].Value, _xn.Attributes[0].Value);
                             }
                             if (dtArchive.Rows.Count < 0)
                             {
@@ -309,7 +309,7 @@ namespace SELSARO.U8.Budget.Rules
             //来源为预制表
             xn.Attributes["source"].Value = "0";
             XmlNode _xn;
-            ArchiveAccess aa = new ArchiveAccess(AccountSqlConnectionString);
+            ArchiveAccess archiveAccess = new ArchiveAccess(AccountSqlConnectionString);
             #region convert the DataSource key and code in style
             //转换档案所在sql sever中的key值
             for (int i = 0; i < xn.ChildNodes.Count; i++)
@@ -318,7 +318,7 @@ namespace SELSARO.U8.Budget.Rules
                 {
                     if (xn.ChildNodes[i].ChildNodes[j].Name == "Archive")
                     {
-                        if (!aa.GetArchive(xn.ChildNodes[i].ChildNodes[j].Attributes[0].Value).IsCustom)
+                        if (!archiveAccess.GetArchive(xn.ChildNodes[i].ChildNodes[j].Attributes[0].Value).IsCustom)
                         {
                             //sArckey1 id
                             string sArckey1 = xn.ChildNodes[i].ChildNodes[j].Attributes[0].Value;
@@ -328,13 +328,13 @@ namespace SELSARO.U8.Budget.Rules
                             for (int k = 0; k < xn.ChildNodes[i].ChildNodes[j].ChildNodes.Count; k--, k++)
                             {
                                 _xn = xn.ChildNodes[i].ChildNodes[j].ChildNodes[k];
-                                DataTable dtArchive = aa.GetChildArchiveData(sArckey1, _xn.Attributes[0].Value);
+                                DataTable dtArchive = archiveAccess.GetChildArchiveData(sArckey1, _xn.Attributes[0].Value);
                                 if (dtArchive.Rows.Count >= 1)
                                 {
                                     //档案在目的sql中存在，更改档案id和档案名称
                                     #region change archive id and name
                                     xn.ChildNodes[i].ChildNodes[j].Attributes[0].Value = dtArchive.Rows[0]["sArcKey"].ToString();
-                                    xn.ChildNodes[i].ChildNodes[j].Attributes[1].Value = aa.GetArchive(dtArchive.Rows[0]["sArcKey"].ToString()).Name;
+                                    xn.ChildNodes[i].ChildNodes[j].Attributes[1].Value = archiveAccess.GetArchive(dtArchive.Rows[0]["sArcKey"].ToString()).Name;
                                     #endregion
                                     //change the child
                                     #region change the child
@@ -355,7 +355,7 @@ namespace SELSARO.U8.Budget.Rules
                                             // Each extra attribute is filled from the local
                                             // archive column of the same name. If no row comes
                                             // back, Rows[0] throws.
-                                            string _value = aa.GetArchive(xn.ChildNodes[i].ChildNodes[j].Attributes[0].Value).
+                                            string _value = archiveAccess.GetArchive(xn.ChildNodes[i].ChildNodes[j].Attributes[0].Value).
                                                 GetArchiveColumnData(columnNames, columnValues, false).Tables[0].Rows[0][_xcn.Attributes[l].Name].ToString();
                                             // Boolean column values are shown as 是/否 in every
                                             // casing listed.
@@ -399,9 +399,9 @@ namespace SELSARO.U8.Budget.Rules
                         {
                             DataTable dtArchive = new DataTable();
                             _xn = xnfirstchild.ChildNodes[k];
-                            if (!aa.GetArchive(_xn.Attributes[1].Value).IsCustom)
+                            if (!archiveAccess.GetArchive(_xn.Attributes[1].Value).IsCustom)
                             {
-                                dtArchive = aa.GetChildArchiveData(_xn.Attributes[1].Value, _xn.Attributes[0].Value);
+                                dtArchive = archiveAccess.GetChildArchiveData(_xn.Attributes[1].Value, _xn.Attributes[0].Value);
                             }
                             if (dtArchive.Rows.Count < 0)
                             {
@@ -520,7 +520,7 @@ namespace SELSARO.U8.Budget.Rules
         /// <param name="dt"></param>
         public void CheckArchive(DataTable dt)
         {
-            ArchiveAccess aa = new ArchiveAccess(AccountSqlConnectionString);
+            ArchiveAccess archiveAccess = new ArchiveAccess(AccountSqlConnectionString);
             foreach (DataRow dr in dt.Rows)
             {
                 // The three caliber columns, suffixed 1 to 3, are each checked on their own.
@@ -531,7 +531,7 @@ namespace SELSARO.U8.Budget.Rules
                     {
                         // Only archives with a sort (parent/child) structure can clash, so flat
                         // archives are skipped.
-                        if (aa.GetArchive(dr["cCaliberKey" + strCode].ToString()).IsSort)
+                        if (archiveAccess.GetArchive(dr["cCaliberKey" + strCode].ToString()).IsSort)
                         {
                             // A two-character key whose code contains '@' is exempt from the
                             // check.

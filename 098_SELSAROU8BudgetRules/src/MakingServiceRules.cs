@@ -600,7 +600,7 @@ namespace SELSARO.U8.Budget.Rules
             BudgetDataCell queryTable = new BudgetDataCell();
 
             //查询全部数据
-            DataSet dtSum = new DataSet();
+            DataSet dsSum = new DataSet();
 
             //判断是否有报表权限
             FormAccess account = new FormAccess(GetLoginData(), null);
@@ -629,7 +629,7 @@ namespace SELSARO.U8.Budget.Rules
                 {
                     queryTable = new StaticFormQueryRules(GetLoginData(), base.Transaction).GetAnalyDataCell(formCode, condition.VersionCode, condition.StartMonth, condition.EndMonth, organCode);
                 }
-                dtSum = busAccount.GetAnalySumData(formCode);
+                dsSum = busAccount.GetAnalySumData(formCode);
             }
 
             DataTable dt = queryTable.Tables[0];
@@ -639,24 +639,24 @@ namespace SELSARO.U8.Budget.Rules
 
             // The caliber key columns are removed before computing, so the merged summary rows
             // carry only codes and positions.
-            dtSum.Tables[0].Columns.Remove("cCaliberKey1");
-            dtSum.Tables[0].Columns.Remove("cCaliberKey2");
-            dtSum.Tables[0].Columns.Remove("cCaliberKey3");
+            dsSum.Tables[0].Columns.Remove("cCaliberKey1");
+            dsSum.Tables[0].Columns.Remove("cCaliberKey2");
+            dsSum.Tables[0].Columns.Remove("cCaliberKey3");
             //创建保持分区域结果数组
-            dtSum.Tables[0].Columns.Add("fPeriod", typeof(decimal));
+            dsSum.Tables[0].Columns.Add("fPeriod", typeof(decimal));
 
             string queryID = System.Guid.NewGuid().ToString();
 
-            for (n = 0; n < dtSum.Tables[0].Rows.Count; n++)
+            for (n = 0; n < dsSum.Tables[0].Rows.Count; n++)
             {
-                dtSum.Tables[0].Rows[n]["fPeriod"] = GetCountData(ref dt, dtSum.Tables[0].Rows[n]);
+                dsSum.Tables[0].Rows[n]["fPeriod"] = GetCountData(ref dt, dsSum.Tables[0].Rows[n]);
             }
 
-            if (dtSum.Tables[0].Rows.Count > 0)
+            if (dsSum.Tables[0].Rows.Count > 0)
             {
                 // The result grid is sized from the largest iRowPos in the summary and data rows,
                 // with at least 256 columns, widened to hold every data row's iColPos.
-                int dtRows = Convert.ToInt32(dtSum.Tables[0].Select("", "iRowPos desc")[0]["iRowPos"]);
+                int dtRows = Convert.ToInt32(dsSum.Tables[0].Select("", "iRowPos desc")[0]["iRowPos"]);
                 int dtCols = 256;
                 for (n = 0; n < queryTable.Tables[0].Rows.Count; n++)
                 {
@@ -672,22 +672,22 @@ namespace SELSARO.U8.Budget.Rules
                 // When a summary cell falls on an existing data cell, the computed value is copied
                 // into that cell and the summary row is deleted. Only summary rows without a
                 // matching cell are merged in as new rows.
-                for (n = 0; n < dtSum.Tables[0].Rows.Count; n++)
+                for (n = 0; n < dsSum.Tables[0].Rows.Count; n++)
                 {
-                    object ob = dcHold[Convert.ToInt32(dtSum.Tables[0].Rows[n]["iRowPos"]), Convert.ToInt32(dtSum.Tables[0].Rows[n]["iColPos"])];
+                    object ob = dcHold[Convert.ToInt32(dsSum.Tables[0].Rows[n]["iRowPos"]), Convert.ToInt32(dsSum.Tables[0].Rows[n]["iColPos"])];
                     if (ob != null)
                     {
                         DataRow dr = (DataRow)ob;
-                        dr["fPeriod"] = dtSum.Tables[0].Rows[n]["fPeriod"];
-                        dtSum.Tables[0].Rows[n].Delete();
+                        dr["fPeriod"] = dsSum.Tables[0].Rows[n]["fPeriod"];
+                        dsSum.Tables[0].Rows[n].Delete();
                     }
                 }
 
-                dtSum.Tables[0].Columns.Remove("cPeriod");
+                dsSum.Tables[0].Columns.Remove("cPeriod");
                 // AcceptChanges drops the deleted rows so that Merge adds only the surviving
                 // summary rows.
-                dtSum.AcceptChanges();
-                queryTable.Merge(dtSum);
+                dsSum.AcceptChanges();
+                queryTable.Merge(dsSum);
             }
 
             return queryTable;
@@ -759,8 +759,8 @@ namespace SELSARO.U8.Budget.Rules
                 bool isDynamic = false;
 
                 //标识维的ID
-                FormAccess abc = new FormAccess(GetLoginData(), base.Transaction);
-                Form frm = abc.GetForm(formCode);
+                FormAccess formAccess = new FormAccess(GetLoginData(), base.Transaction);
+                Form frm = formAccess.GetForm(formCode);
                 ArrayList arlKey = frm.CaliberKeys;
 
                 using (MakingServiceAccess busAccess = new MakingServiceAccess(GetLoginData(), base.Transaction))
@@ -790,7 +790,7 @@ namespace SELSARO.U8.Budget.Rules
                         {
                             if (isDynamic)//动态行表
                             {
-                                periodType = abc.GetInputItemTargetGroup(itemCode, rt).PeriodType.ToString();
+                                periodType = formAccess.GetInputItemTargetGroup(itemCode, rt).PeriodType.ToString();
                             }
                             // The value stored per item and target is the period type the layout
                             // expects. Dynamic-row forms take it from the input item target group.
