@@ -392,7 +392,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                             }
                             else
                             {
-                                customerAddress = bfProxy.GetMatchContact((string)e.NewValue, (string)contactName);
+                                customerAddress = bfProxy.GetMatchContact((string)e.NewValue, contactName);
                             }
 
                             ControllerCommon.GetBizExceptionMsg(bfProxy.context.warnings);
