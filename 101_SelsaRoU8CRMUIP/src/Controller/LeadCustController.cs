@@ -156,7 +156,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 LoginProductContext.SetContext(bf);
                 // Debug dump of the prospect and its first contact before the delete; it reads
                 // viewData.Header, so viewData must already be loaded.
-                test();
+                LogViewData();
                 if (log.IsDebugEnabled)
                 {
                     log.Debug("Enter into Delete");
@@ -195,7 +195,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 log.Debug("Enter into Save");
                 CustomerBF bf = new CustomerBF();
                 LoginProductContext.SetContext(bf);
-                test();
+                LogViewData();
                 // An existing OID means update. An empty OID, or a null viewData or Header, falls
                 // through to insert. A null OID is not "" and so counts as an update.
                 if (viewData != null && viewData.Header != null && !"".Equals(viewData.Header.OID))
@@ -498,7 +498,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
         /// Logs every header field and the first contact at debug level. It reads Header and
         /// Contacts without null checks, so viewData must be loaded before it is called.
         /// </summary>
-        private void test()
+        private void LogViewData()
         {
             if(log.IsDebugEnabled)
             {

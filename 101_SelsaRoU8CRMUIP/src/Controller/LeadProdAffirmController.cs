@@ -103,9 +103,9 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 else if (optType.Equals("UptoOppt"))
                 {
                     OpptBF oppBF = new OpptBF();
-                    // test() reads viewData.Header whenever debug logging is on, so it fails if
+                    // LogViewData() reads viewData.Header whenever debug logging is on, so it fails if
                     // Load has not filled viewData.
-                    test();
+                    LogViewData();
                     if (log.IsDebugEnabled) { log.Debug("Enter into oppBF.CreateByLead"); }
                     LoginProductContext.SetContext(oppBF);
                     // A null result, or one without a header, is reported as an error (the
@@ -139,7 +139,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 else if (optType.Equals("Save"))
                 {
                     CustLeadBF custLeadBF = new CustLeadBF(); LoginProductContext.SetContext(custLeadBF);
-                    test();
+                    LogViewData();
                     if (log.IsDebugEnabled) { log.Debug("Enter into custLeadBF.UpdateCustLead"); }
 
                     custLeadBF.UpdateCustLead(viewData);
@@ -407,7 +407,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
         #endregion
 
         #region 日志输出
-        void test()
+        void LogViewData()
         {
             if (log.IsDebugEnabled)
             {

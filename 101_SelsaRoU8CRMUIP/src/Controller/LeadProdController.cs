@@ -635,7 +635,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
     {
         get { return (EntityStructure)view.GetStructure("HeadData"); }
     }
-    private void test()
+    private void LogViewData()
     {
 
          if (log.IsDebugEnabled)

@@ -203,7 +203,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                     SalesModeBF saveBF=new SalesModeBF();
                     LoginProductContext.SetContext(saveBF);
                     
-                    test();
+                    LogViewData();
 					
 					// A null or empty header OID marks an unsaved mode and picks insert; any other
 					// value picks update of the existing record.
@@ -403,7 +403,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                     saleModeViewData.Header.OID = "";
                 }
                 saleModeViewData.AddPhase(saleModeViewData.Header.OID);
-                test();
+                LogViewData();
                 VoucherSchema();
                 ((NamedValue)TaskResult).Add("DataView", view);
             }
@@ -685,7 +685,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
         /// Dumps the header and every phase to the debug log; it does nothing unless debug logging
         /// is enabled, but Header and Details must be non-null.
         /// </summary>
-        private void test()
+        private void LogViewData()
         {
             if (log.IsDebugEnabled)
             {

@@ -209,7 +209,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
 
                 // Only writes the header to the debug log; it reads quotaViewData.Header, so it
                 // relies on the defaults having returned a header.
-                test();
+                LogViewData();
 
                 this.TaskResult.Add("DataView", this.view);
             }
@@ -675,7 +675,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
         /// Debug dump of the header; reads the header, so it must only run after quotaViewData has
         /// been set.
         /// </summary>
-        private void test()
+        private void LogViewData()
         {
             if (log.IsDebugEnabled)
             {
