@@ -1429,7 +1429,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     {
                         this.headerTable.ClearCellEditState();
                     }                    
-                    if (((DataTable)this._data.Tables[0].InnerTable).Columns.Contains("fexchrate"))
+                    if (this._data.Tables[0].InnerTable.Columns.Contains("fexchrate"))
                     {
                         string exchname = "";
                         string srcExchname = "";
