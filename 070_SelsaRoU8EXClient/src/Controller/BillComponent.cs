@@ -52,12 +52,12 @@ namespace SelsaRo.U8.EX.Client.Controller
                 XmlNode BillRule = xml.DocumentElement.SelectSingleNode("/单据编号");
                 // When the rule allows manual editing, no trial number is made and the method
                 // returns an empty string.
-                bool strBillRepair = Convert.ToBoolean(BillRule.Attributes.GetNamedItem("允许手工修改").Value);
+                bool blnBillRepair = Convert.ToBoolean(BillRule.Attributes.GetNamedItem("允许手工修改").Value);
                 // An ObjectId missing from the table in GetMainTableName gives an empty table
                 // name, so the prefix lookup below fails and every prefix seed is cleared.
                 string MainTable = BC.GetMainTableName(strVoucherCode);
                 string GetNewBillNumber = "";
-                if (!strBillRepair)
+                if (!blnBillRepair)
                 {
                     XmlNodeList preFixNodes = xml.DocumentElement.SelectNodes("前缀");
                     foreach (XmlNode preFixNode in preFixNodes)
