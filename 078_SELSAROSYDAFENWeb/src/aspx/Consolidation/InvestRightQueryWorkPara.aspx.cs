@@ -57,7 +57,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Consolidation
                 string hasWorkPara = "";
                 
                 //获取session变量
-                string userCode = (string)this.GetSessionStringValue(PageBase.SESSION_USERCODE).ToString();
+                string userCode = this.GetSessionStringValue(PageBase.SESSION_USERCODE).ToString();
                 cnsSystem = new ConsolidateSystem(GetSessionStringValue(PageBase.SESSION_ACCCONNSTR)); 
                 
                 ConsolidateArguments cnsArgus = new ConsolidateArguments(); //合并参数类对象

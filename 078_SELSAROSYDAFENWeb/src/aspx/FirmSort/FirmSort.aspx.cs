@@ -290,7 +290,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.FirmSort
 					intNewFatherNodeID		= int.Parse(((TreeNode) tnSelectedNode.Parent).ID);
 			}
 
-			int intRootID = int.Parse(((TreeNode) tnRootNode).ID);
+			int intRootID = int.Parse(tnRootNode.ID);
 			// The node's own stamp, field 3, goes into the row sent to Update. The tree-level
 			// stamp cached under STAMP_FIRM_SORT_ is what CanSave checks.
 			long strStamp = Convert.ToInt64((tnSelectedNode.NodeData).Split('&')[3]);
@@ -442,7 +442,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.FirmSort
 				// The first segment of the dotted index is the top-level node: "2.0.1" gives "2".
 				string strIndex0			= strIndex.Split('.')[0];//获得当前选中节点的树根节点
 				intRootID					= int.Parse(this.TreeViewFirmSort.GetNodeFromIndex(strIndex0).ID);
-				intNodeID					= int.Parse(((TreeNode) tnSelectedNode).ID);
+				intNodeID					= int.Parse(tnSelectedNode.ID);
 				intSortID					= int.Parse((this.TreeViewFirmSort.GetNodeFromIndex(strIndex0).NodeData).Split('&')[4]);			
 				intVersionID				= int.Parse((this.TreeViewFirmSort.GetNodeFromIndex(strIndex0).NodeData).Split('&')[5]);			
 				intNodeStatus				= int.Parse((this.TreeViewFirmSort.GetNodeFromIndex(strIndex0).NodeData).Split('&')[6]);			
@@ -501,7 +501,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.FirmSort
 				tnSelectedNode.Expanded				= true;
 				// The S image is set only when the parent is not the root node. The root keeps its
 				// own image.
-				if (!((int.Parse(((TreeNode)tnSelectedNode).ID))==intRootID))
+				if (!((int.Parse(tnSelectedNode.ID))==intRootID))
 					tnSelectedNode.ImageUrl			= CommonFunction.GetImagePath("S",false);
 
 				clsNodeData odClsNodeData			= new clsNodeData(tnAddTreenode.NodeData);
@@ -884,7 +884,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.FirmSort
 		private TreeNode GetNodebyNodeID( TreeNode node, string nodeID)
 		{
 			// This is a depth-first search that returns the first node whose ID matches, or null.
-			if (((TreeNode) node).ID.Equals(nodeID))
+			if (node.ID.Equals(nodeID))
 				return node;
 			else 
 			{ 

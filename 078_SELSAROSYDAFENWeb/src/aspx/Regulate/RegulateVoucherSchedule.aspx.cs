@@ -81,10 +81,10 @@ namespace SELSARO.SYDAFEN.Web.aspx.Regulate
 			XmlDocument xmlDom = new XmlDocument();
 			xmlDom.LoadXml("<VoucherData></VoucherData>");
 			XmlNode seedRow = xmlDom.DocumentElement;
-			String compAccount = SYDAFENString.ToString(((DataRow)table.Rows[0])[2]);
-			if(SYDAFENString.ToString(((DataRow)table.Rows[0])[8]).ToUpper().Equals("F"))
+			String compAccount = SYDAFENString.ToString(table.Rows[0][2]);
+			if(SYDAFENString.ToString(table.Rows[0][8]).ToUpper().Equals("F"))
 				compAccount += "（已作废）";
-			String compDate = SYDAFENString.ToString(((DataRow)table.Rows[0])[1]);
+			String compDate = SYDAFENString.ToString(table.Rows[0][1]);
 			double debtorInfo = 0.0,lendorInfo = 0.0;
 			for (int i = 0;i < tableRows;i++)
 			{
