@@ -145,10 +145,10 @@ namespace SELSARO.SYDAFEN.Web.aspx.ConsolidateSort
 		/// <summary>
 		/// This overload queries without a firm code filter, unlike Page_Load and Delete.
 		/// </summary>
-		private void SortLsit_Bind(string strFirmCode,string intFirmSortIDSelected, string strSampleIDSelected)
+		private void SortLsit_Bind(string strFirmCode,string strFirmSortIDSelected, string strSampleIDSelected)
 		{
 			ConsolidateSortData Tempdata;
-				Tempdata = GetConsolidateSortListBySampleAndFirmSort(Int32.Parse(strSampleIDSelected),intFirmSortIDSelected);
+				Tempdata = GetConsolidateSortListBySampleAndFirmSort(Int32.Parse(strSampleIDSelected),strFirmSortIDSelected);
 
 				this.TableCtlNoNavi_ConsolidateSort.DataSource = Tempdata;
 				this.TableCtlNoNavi_ConsolidateSort.DataMember = Tempdata.Tables["ConsolidateSort"].TableName;

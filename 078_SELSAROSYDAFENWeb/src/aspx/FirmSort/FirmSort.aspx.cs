@@ -293,7 +293,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.FirmSort
 			int intRootID = int.Parse(tnRootNode.ID);
 			// The node's own stamp, field 3, goes into the row sent to Update. The tree-level
 			// stamp cached under STAMP_FIRM_SORT_ is what CanSave checks.
-			long strStamp = Convert.ToInt64((tnSelectedNode.NodeData).Split('&')[3]);
+			long lngStamp = Convert.ToInt64((tnSelectedNode.NodeData).Split('&')[3]);
 			intSortID = int.Parse((tnSelectedNode.NodeData).Split('&')[4]);
 			intVersionID = int.Parse((tnSelectedNode.NodeData).Split('&')[5]);
 			int intNodeStatus	= int.Parse((tnSelectedNode.NodeData).Split('&')[6]);
@@ -304,14 +304,14 @@ namespace SELSARO.SYDAFEN.Web.aspx.FirmSort
 			{
 				FirmSortSystem oFirmSortSystem		= new FirmSortSystem(GetSessionStringValue(SESSION_ACCCONNSTR));
 				FirmSortData oFirmSortData			= this.GetFirmSortData(intNodeID,intSortID,intVersionID,
-					strNodeCode,strNodeName,intNewFatherNodeID,intRootID,strNodeProperty, strStamp, true);
+					strNodeCode,strNodeName,intNewFatherNodeID,intRootID,strNodeProperty, lngStamp, true);
 				oFirmSortSystem.Update(oFirmSortData);
 				this.SetPageTip(SYDAFENString.Trim("保存成功！"));
 
 				DataRow drUpdatedRow	=oFirmSortData.Tables["FirmSort"].Rows[0];
 				// The stamp is taken from the row returned by Update, so the next save from this
 				// page sends the new stamp and is not treated as a concurrent change.
-				strStamp				=System.Convert.ToInt64(drUpdatedRow["Stamp"]);
+				lngStamp				=System.Convert.ToInt64(drUpdatedRow["Stamp"]);
 															
 				tnSelectedNode.Text		= strNodeName + " " + strNodeCode + strNodeFullName;
 				
@@ -319,7 +319,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.FirmSort
 				// Split('&') reads expect. A '&' inside a node name or company name would shift
 				// every later field.
 				tnSelectedNode.NodeData	= strNodeCode + "&" + strNodeName + "&" + 
-					strNodeProperty + 	"&" + strStamp.ToString() + "&"	+ intSortID + "&" + 
+					strNodeProperty + 	"&" + lngStamp.ToString() + "&"	+ intSortID + "&" + 
 					intVersionID + "&" + intNodeStatus + "&" + strNodeFullName ;
 				//若父节点发生了改变？
 				if((!this.TxtCurrentFatherID.Value.Equals(""))&&
@@ -363,7 +363,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.FirmSort
 		{			
 			TreeNode tnSelectedNode			= this.TreeViewFirmSort.GetNodeFromIndex(TreeViewFirmSort.SelectedNodeIndex);
 			if (tnSelectedNode==null) return;
-			long strStamp					= Convert.ToInt64((tnSelectedNode.NodeData).Split('&')[3]);
+			long lngStamp					= Convert.ToInt64((tnSelectedNode.NodeData).Split('&')[3]);
 			int intSortID						= int.Parse((tnSelectedNode.NodeData).Split('&')[4]);									
 
 			if(this.CanDelete(intSortID,GetAssistantData("FirmSort","STAMP_FIRM_SORT_"+intSortID)))
@@ -482,13 +482,13 @@ namespace SELSARO.SYDAFEN.Web.aspx.FirmSort
 				string strNodeID						=SYDAFENString.ToString(dr["NodeID"]);
 				intSortID								=Convert.ToInt32(dr["SortID"]);
 				intVersionID							=Convert.ToInt32(dr["VersionID"]);
-				long strStamp							=Convert.ToInt64(dr["Stamp"]);
+				long lngStamp							=Convert.ToInt64(dr["Stamp"]);
 
 				TreeNode tnAddTreenode				= new TreeNode();
 				tnAddTreenode.ID					= strNodeID;
 				tnAddTreenode.Text					= strNodeName + " " + strNodeCode + strNodeFullName;
 				tnAddTreenode.NodeData				= strNodeCode + "&" + strNodeName + "&" + 
-					strNodeProperty + "&" + strStamp + "&" + intSortID + "&" 
+					strNodeProperty + "&" + lngStamp + "&" + intSortID + "&" 
 					+ intVersionID + "&" + intNodeStatus + "&" + strNodeFullName;
 				tnAddTreenode.ImageUrl 				= CommonFunction.GetImagePath(strNodeProperty,false);
 				
@@ -517,13 +517,13 @@ namespace SELSARO.SYDAFEN.Web.aspx.FirmSort
 		/// <summary>
 		/// 初始化页面
 		/// </summary>
-		private void myInitialize(string intRoot)
+		private void myInitialize(string strRoot)
 		{				
 			// 初始化树类型列表
-			InitRoot(intRoot);
+			InitRoot(strRoot);
 
 			// 初始化树型菜单
-			InitTreeView(int.Parse(intRoot),0);
+			InitTreeView(int.Parse(strRoot),0);
 
 			// 设置界面
 			this.SetViewState();

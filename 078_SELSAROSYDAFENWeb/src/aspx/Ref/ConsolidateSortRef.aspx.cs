@@ -163,12 +163,12 @@ namespace SELSARO.SYDAFEN.Web.aspx.Ref
 		///  公司合并任务查找绑定
 		/// </summary>
 		/// <param name="strFirmCode"> 公司ID </param>
-		/// <param name="intFirmSortIDSelected"> 公司合并任务ID </param>
+		/// <param name="strFirmSortIDSelected"> 公司合并任务ID </param>
 		/// <param name="strSampleIDSelected"> 样表ID </param>
-		private void SortLsit_Bind( string strFirmCode, string intFirmSortIDSelected, string strSampleIDSelected  )
+		private void SortLsit_Bind( string strFirmCode, string strFirmSortIDSelected, string strSampleIDSelected  )
 		{
 			ConsolidateSortData consolidateSortData = 
-				GetConsolidateSortListBySampleAndFirmSort( Int32.Parse(strSampleIDSelected), intFirmSortIDSelected);
+				GetConsolidateSortListBySampleAndFirmSort( Int32.Parse(strSampleIDSelected), strFirmSortIDSelected);
 
 			TableCtlNoNavi_ConsolidateSort.DataSource = consolidateSortData;
 			TableCtlNoNavi_ConsolidateSort.DataMember = consolidateSortData.Tables["ConsolidateSort"].TableName;

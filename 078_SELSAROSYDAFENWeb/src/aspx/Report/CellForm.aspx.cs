@@ -53,7 +53,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 		{
 			if ( !IsPostBack )
 			{
-				string intSampleID = SYDAFENString.ToString( Request["SampleID"] );
+				string strSampleID = SYDAFENString.ToString( Request["SampleID"] );
 				string strSampleGUID = SYDAFENString.ToString( Request["SampleGUID"] );
 				string strType = SYDAFENString.ToString( Request["Type"] );
 				string strSurfaceID = SYDAFENString.ToString( Request["SurfaceID"] );
@@ -64,7 +64,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 				#region 注释
 
 				/*计算按钮计算的是滴单公司内部各级次合并表*/
-				string strIsCons = GetIsCons( intSampleID );
+				string strIsCons = GetIsCons( strSampleID );
 
 				#endregion
 				//单位代码,公司名称通过参数传入现在由Session中获得
@@ -107,7 +107,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 				ReportSystem reportSystem = new ReportSystem( GetSessionStringValue(SESSION_ACCCONNSTR) ); 
 				//报表系统
 				string strFirmCode1 = "";
-				string returnValue = reportSystem.IsUsefulReport(intSampleID, strFirmCode, out strFirmCode1);
+				string returnValue = reportSystem.IsUsefulReport(strSampleID, strFirmCode, out strFirmCode1);
 				if (returnValue != null)
 				{
 					RepealButton.Visible = false;
@@ -156,7 +156,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 				if ( strType.Equals("M") || strType.Equals("S"))
 				{
 					//年报和季报时;
-					if( DataIsModify(intSampleID,strSurfaceID,strTimeStamp) )
+					if( DataIsModify(strSampleID,strSurfaceID,strTimeStamp) )
 					{
 						RepealButton.Visible = false;
 						Print.Visible = false;
@@ -172,7 +172,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 					}
 				}
 				//根据模板调取公式库中的公式统一进行替换,只替换月报年报的公式.
-				string strAliasToCoor = reportSystem.RetrieveCoorAliasList( intSampleID );
+				string strAliasToCoor = reportSystem.RetrieveCoorAliasList( strSampleID );
 				AliasToCoor.Value = strAliasToCoor;
 
 				if( strType == "M" || strType == "A" || strType == "P" )
@@ -180,12 +180,12 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 					DefineFormulaSystem defineFormulaSystem = 
 						new DefineFormulaSystem( GetSessionStringValue(SESSION_ACCCONNSTR) );
 					SampleFormulaData SampleFormulaData = 
-						defineFormulaSystem.GetFormulaBySampleID_Full( intSampleID );
+						defineFormulaSystem.GetFormulaBySampleID_Full( strSampleID );
 					txtFormulaData.Value = SampleFormulaData.GetXml();
 				}
 
 				//用户
-				string intOperator = GetSessionStringValue(SESSION_USERCODE);
+				string strOperator = GetSessionStringValue(SESSION_USERCODE);
 
 				//从帐套库中调取必要的参数
 				string accountingServerAddress = ""; //Appserver服务器
@@ -207,7 +207,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 
 				FetchFormulaSystem fsys = new FetchFormulaSystem( GetSessionStringValue(SESSION_ACCCONNSTR) );
 				//取得本公司取值公式时间戳
-				string strFetchFormulaStamp = fsys.GetFetchFormulaStamp( intSampleID, strFirmCode ); 
+				string strFetchFormulaStamp = fsys.GetFetchFormulaStamp( strSampleID, strFirmCode ); 
 
 				SetAssistantData( "SampleFetchFormula","AppServerName",accountingServerAddress);
 				SetAssistantData( "SampleFetchFormula","AccID",accID); 
@@ -215,11 +215,11 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 				SetAssistantData( "SampleFetchFormula","DataSourceName",dataSourceName);
 				SetAssistantData( "SampleFetchFormula","FetchFormulaStamp",strFetchFormulaStamp);
                 
-				SetAssistantData( "ReportCell","SampleID",intSampleID);
+				SetAssistantData( "ReportCell","SampleID",strSampleID);
 				SetAssistantData( "ReportCell","SampleGUID",strSampleGUID); 
 				SetAssistantData( "ReportCell","OperateFirmCode",strOperateFirmCode);
 
-				SetAssistantData( "ReportCell","Operator",intOperator);
+				SetAssistantData( "ReportCell","Operator",strOperator);
 				SetAssistantData( "ReportCell","Type",strType);
 				SetAssistantData( "ReportCell","SurfaceID",strSurfaceID);
 				SetAssistantData( "ReportCell","IsConsolidated",strIsCons);
