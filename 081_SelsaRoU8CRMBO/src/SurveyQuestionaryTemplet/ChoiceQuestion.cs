@@ -104,11 +104,11 @@ namespace SelsaRo.U8.CRM.BO.SurveyQuestionaryTemplet
         {
             if (_alChoiceOption == null)
             {
-                throw new BizException("SurveyActive","U8.CRM.SurveyActive.2000", new object[]{this.QuestionSeq});
+                throw new BizException(ERR_KEY,"U8.CRM.SurveyActive.2000", new object[]{this.QuestionSeq});
             }
             if (_alChoiceOption.Count < 2)
             {
-                throw new BizException("SurveyActive","U8.CRM.SurveyActive.2000", new object[]{this.QuestionSeq});
+                throw new BizException(ERR_KEY,"U8.CRM.SurveyActive.2000", new object[]{this.QuestionSeq});
             }
             if (this.QuestionCont.Trim() == "")
             {
