@@ -81,21 +81,21 @@ namespace SelsaRo.U8.CRM.BO.CusValue
         public CusValueViewReturnData queryCusValue(string cusValueModelID, string TradeStartTime, string TradeEndTime, string CusConi, string cusCodeXmls)
         {
             #region 客户价值主模型查询
-            log4net.ILog aaa = log4net.LogManager.GetLogger("CusValue");
+            log4net.ILog cusValueLog = log4net.LogManager.GetLogger("CusValue");
            System.DateTime dt1 = DateTime.Now;
-            if (aaa.IsDebugEnabled)
+            if (cusValueLog.IsDebugEnabled)
             {
-                aaa.Debug("*********************取客户价值主模型 begin *****************\n");
+                cusValueLog.Debug("*********************取客户价值主模型 begin *****************\n");
                 dt1 = DateTime.Now;
             }
             CusModelMainData[] modelMainDatas = this.queryCusModelMain(cusValueModelID);
-            if (aaa.IsDebugEnabled)
+            if (cusValueLog.IsDebugEnabled)
             {
                  System.DateTime dt2 = DateTime.Now;
                 TimeSpan ts = dt2.Subtract(dt1);
-                aaa.Debug("*********************Rpt Running*****************\n");
-                aaa.Debug("取客户价值主模型Run耗时:" + ts.Seconds + "秒" + ts.Milliseconds + "毫秒\n");
-                aaa.Debug("***********************************************\n");
+                cusValueLog.Debug("*********************Rpt Running*****************\n");
+                cusValueLog.Debug("取客户价值主模型Run耗时:" + ts.Seconds + "秒" + ts.Milliseconds + "毫秒\n");
+                cusValueLog.Debug("***********************************************\n");
             }
             if (modelMainDatas.Length <= 0)
             {
@@ -106,25 +106,25 @@ namespace SelsaRo.U8.CRM.BO.CusValue
                 CusModelMainData cusModelMainData = modelMainDatas[0];
                 #endregion
                 #region 查询客户价值子模型
-                if (aaa.IsDebugEnabled)
+                if (cusValueLog.IsDebugEnabled)
                 {
                     dt1 = DateTime.Now;
                 }
 
                 CusModelSubData[] cusModelSubDatas = this.queryCusModelSub(cusModelMainData.OID);
 
-                if (aaa.IsDebugEnabled)
+                if (cusValueLog.IsDebugEnabled)
                 {
                     System.DateTime dt2 = DateTime.Now;
                     TimeSpan ts = dt2.Subtract(dt1);
-                    aaa.Debug("*********************Rpt Running*****************\n");
-                    aaa.Debug("取客户价值子模型Run耗时:" + ts.Seconds + "秒" + ts.Milliseconds + "毫秒\n");
-                    aaa.Debug("***********************************************\n");
+                    cusValueLog.Debug("*********************Rpt Running*****************\n");
+                    cusValueLog.Debug("取客户价值子模型Run耗时:" + ts.Seconds + "秒" + ts.Milliseconds + "毫秒\n");
+                    cusValueLog.Debug("***********************************************\n");
                 }
 
                 #endregion
                 #region 查询符合指标的客户
-                if (aaa.IsDebugEnabled)
+                if (cusValueLog.IsDebugEnabled)
                 {
                     dt1 = DateTime.Now;
                 }
@@ -134,16 +134,16 @@ namespace SelsaRo.U8.CRM.BO.CusValue
                 cusValueViewDatas = distributeCusValue(cusModelMainData, CusConi, TradeStartTime, TradeEndTime);
               
 
-                if (aaa.IsDebugEnabled)
+                if (cusValueLog.IsDebugEnabled)
                 {
                     System.DateTime dt2 = DateTime.Now;
                     TimeSpan ts = dt2.Subtract(dt1);
-                    aaa.Debug("*********************Rpt Running*****************\n");
-                    aaa.Debug("取客户价值排名数据Run耗时:" + ts.Seconds + "秒" + ts.Milliseconds + "毫秒\n");
-                    aaa.Debug("***********************************************\n");
+                    cusValueLog.Debug("*********************Rpt Running*****************\n");
+                    cusValueLog.Debug("取客户价值排名数据Run耗时:" + ts.Seconds + "秒" + ts.Milliseconds + "毫秒\n");
+                    cusValueLog.Debug("***********************************************\n");
                 }
                 #endregion
-                if (aaa.IsDebugEnabled)
+                if (cusValueLog.IsDebugEnabled)
                 {
                     dt1 = DateTime.Now;
                 }
@@ -176,34 +176,34 @@ namespace SelsaRo.U8.CRM.BO.CusValue
                 }
                 #endregion
 
-                if (aaa.IsDebugEnabled)
+                if (cusValueLog.IsDebugEnabled)
                 {
                     System.DateTime dt2 = DateTime.Now;
                     TimeSpan ts = dt2.Subtract(dt1);
-                    aaa.Debug("*********************Rpt Running*****************\n");
-                    aaa.Debug("筛选出有效的客户价值排名数据 Run耗时:" + ts.Seconds + "毫秒\n");
-                    aaa.Debug("***********************************************\n");
+                    cusValueLog.Debug("*********************Rpt Running*****************\n");
+                    cusValueLog.Debug("筛选出有效的客户价值排名数据 Run耗时:" + ts.Seconds + "毫秒\n");
+                    cusValueLog.Debug("***********************************************\n");
                 }
 
                 #region 分配客户到各层
-                if (aaa.IsDebugEnabled)
+                if (cusValueLog.IsDebugEnabled)
                 {
                     dt1 = DateTime.Now;
                 }
 
                 cusValueViewDatas = CusValueCalcuSingle(cusValueViewDatas, cusModelSubDatas, cusModelMainData.iRankPlot);
-                if (aaa.IsDebugEnabled)
+                if (cusValueLog.IsDebugEnabled)
                 {
                     System.DateTime dt2 = DateTime.Now;
                     TimeSpan ts = dt2.Subtract(dt1);
-                    aaa.Debug("*********************Rpt Running*****************\n");
-                    aaa.Debug("计算客户价值等级数据 Run耗时:" + ts.Seconds + "秒" + ts.Milliseconds + "毫秒\n");
-                    aaa.Debug("***********************************************\n");
+                    cusValueLog.Debug("*********************Rpt Running*****************\n");
+                    cusValueLog.Debug("计算客户价值等级数据 Run耗时:" + ts.Seconds + "秒" + ts.Milliseconds + "毫秒\n");
+                    cusValueLog.Debug("***********************************************\n");
                 }
                 #endregion
 
                 #region 生成金字塔xml数据
-                if (aaa.IsDebugEnabled)
+                if (cusValueLog.IsDebugEnabled)
                 {
                     dt1 = DateTime.Now;
                 }
@@ -236,36 +236,36 @@ namespace SelsaRo.U8.CRM.BO.CusValue
 
                     string pyramidxml = GetSinglePyramidXml(cusValueViewDatas, cusModelSubDatas, dProfitAll, isCount);
 
-                    if (aaa.IsDebugEnabled)
+                    if (cusValueLog.IsDebugEnabled)
                     {
                         System.DateTime dt2 = DateTime.Now;
                         TimeSpan ts = dt2.Subtract(dt1);
-                        aaa.Debug("*********************Rpt Running*****************\n");
-                        aaa.Debug("创建金字塔xml数据 Run耗时:" + ts.Seconds + "秒" + ts.Milliseconds + "毫秒\n");
-                        aaa.Debug("***********************************************\n");
+                        cusValueLog.Debug("*********************Rpt Running*****************\n");
+                        cusValueLog.Debug("创建金字塔xml数据 Run耗时:" + ts.Seconds + "秒" + ts.Milliseconds + "毫秒\n");
+                        cusValueLog.Debug("***********************************************\n");
                     }
                     #endregion
 
                     #region 生成客户条件xml数据
-                    if (aaa.IsDebugEnabled)
+                    if (cusValueLog.IsDebugEnabled)
                     {
                         dt1 = DateTime.Now;
                     }
 
                     string customerxml = GetCusDetailXml(cusValueViewDatas);
 
-                    if (aaa.IsDebugEnabled)
+                    if (cusValueLog.IsDebugEnabled)
                     {
                         System.DateTime dt2 = DateTime.Now;
                         TimeSpan ts = dt2.Subtract(dt1);
-                        aaa.Debug("*********************Rpt Running*****************\n");
-                        aaa.Debug("创建客户条件xml数据 Run耗时:" + ts.Seconds + "秒" + ts.Milliseconds + "毫秒\n");
-                        aaa.Debug("***********************************************\n");
+                        cusValueLog.Debug("*********************Rpt Running*****************\n");
+                        cusValueLog.Debug("创建客户条件xml数据 Run耗时:" + ts.Seconds + "秒" + ts.Milliseconds + "毫秒\n");
+                        cusValueLog.Debug("***********************************************\n");
                     }
                     #endregion
 
                     #region 组装返回条件
-                    if (aaa.IsDebugEnabled)
+                    if (cusValueLog.IsDebugEnabled)
                     {
                         dt1 = DateTime.Now;
                     }
@@ -278,12 +278,12 @@ namespace SelsaRo.U8.CRM.BO.CusValue
                     cvvResult.proFitAll = dProfitAll;
                     cvvResult.isCount = isCount;
 
-                    if (aaa.IsDebugEnabled)
+                    if (cusValueLog.IsDebugEnabled)
                     {
                         System.DateTime dt2 = DateTime.Now;
                         TimeSpan ts = dt2.Subtract(dt1);
-                        aaa.Debug("组装返回条件 Run耗时:" + ts.Seconds + "秒" + ts.Milliseconds + "毫秒\n");
-                        aaa.Debug("***********************************************\n");
+                        cusValueLog.Debug("组装返回条件 Run耗时:" + ts.Seconds + "秒" + ts.Milliseconds + "毫秒\n");
+                        cusValueLog.Debug("***********************************************\n");
                     }
                     return cvvResult;
                     #endregion
@@ -722,11 +722,11 @@ namespace SelsaRo.U8.CRM.BO.CusValue
             #region 获取数据权限控制
 
 
-            log4net.ILog aaa = log4net.LogManager.GetLogger("CusValue");
+            log4net.ILog cusValueLog = log4net.LogManager.GetLogger("CusValue");
             System.DateTime dt1 = DateTime.Now;
-            if (aaa.IsDebugEnabled)
+            if (cusValueLog.IsDebugEnabled)
             {
-                aaa.Debug("*********************获取数据权限控制 begin *****************\n");
+                cusValueLog.Debug("*********************获取数据权限控制 begin *****************\n");
                 dt1 = DateTime.Now;
             }
 
@@ -753,13 +753,13 @@ namespace SelsaRo.U8.CRM.BO.CusValue
             Hashtable table = new Hashtable();
             table.Add("@Power", cusCodePermissionCondition);
 
-            if (aaa.IsDebugEnabled)
+            if (cusValueLog.IsDebugEnabled)
             {
                 System.DateTime dt2 = DateTime.Now;
                 TimeSpan ts = dt2.Subtract(dt1);
-                aaa.Debug("*********************Rpt Running*****************\n");
-                aaa.Debug("获取数据权限控制 Run耗时:" + ts.Seconds + "秒" + ts.Milliseconds + "毫秒\n");
-                aaa.Debug("***********************************************\n");
+                cusValueLog.Debug("*********************Rpt Running*****************\n");
+                cusValueLog.Debug("获取数据权限控制 Run耗时:" + ts.Seconds + "秒" + ts.Milliseconds + "毫秒\n");
+                cusValueLog.Debug("***********************************************\n");
             }
             #endregion
 
@@ -1034,11 +1034,11 @@ namespace SelsaRo.U8.CRM.BO.CusValue
             {
 
                 #region 时间处理
-                log4net.ILog aaa = log4net.LogManager.GetLogger("CusValue");
+                log4net.ILog cusValueLog = log4net.LogManager.GetLogger("CusValue");
                 System.DateTime dt1 = DateTime.Now;
-                if (aaa.IsDebugEnabled)
+                if (cusValueLog.IsDebugEnabled)
                 {
-                    aaa.Debug("*********************组装查询时间 begin *****************\n");
+                    cusValueLog.Debug("*********************组装查询时间 begin *****************\n");
                     dt1 = DateTime.Now;
                 }
 
@@ -1071,55 +1071,55 @@ namespace SelsaRo.U8.CRM.BO.CusValue
                     TradeEndTime = TradeEndTime.Substring(0, 7);
                 }
                     time = time + " and cast(iyear as nvarchar)+N'-'+(case imonth when N'10' then cast(imonth as nvarchar) when N'11' then cast(imonth as nvarchar)when N'12' then cast(imonth as nvarchar) else  (N'0'+cast(imonth as nvarchar)) end)<=N'" + TradeEndTime.Replace("'", "''") + "'";
-                if (aaa.IsDebugEnabled)
+                if (cusValueLog.IsDebugEnabled)
                 {
                     System.DateTime dt2 = DateTime.Now;
                     TimeSpan ts = dt2.Subtract(dt1);
-                    aaa.Debug("*********************Rpt Running*****************\n");
-                    aaa.Debug("组装查询时间 Run耗时:" + ts.Milliseconds + "毫秒\n");
-                    aaa.Debug("***********************************************\n");
+                    cusValueLog.Debug("*********************Rpt Running*****************\n");
+                    cusValueLog.Debug("组装查询时间 Run耗时:" + ts.Milliseconds + "毫秒\n");
+                    cusValueLog.Debug("***********************************************\n");
                 }
                 #endregion
                 #region 查询客户历史数据
-                if (aaa.IsDebugEnabled)
+                if (cusValueLog.IsDebugEnabled)
                 {
-                    aaa.Debug("*********************查询客户历史数据 begin *****************\n");
+                    cusValueLog.Debug("*********************查询客户历史数据 begin *****************\n");
                     dt1 = DateTime.Now;
                 }
 
                 CusValueViewData[] cusValueViewDatas = this.queryCusValueHistory(cusCode, cusValueModelID, time,  TimeType);
-                if (aaa.IsDebugEnabled)
+                if (cusValueLog.IsDebugEnabled)
                 {
                     System.DateTime dt2 = DateTime.Now;
                     TimeSpan ts = dt2.Subtract(dt1);
-                    aaa.Debug("*********************Rpt Running*****************\n");
-                    aaa.Debug("查询客户历史数据 Run耗时:" + ts.Milliseconds + "毫秒\n");
-                    aaa.Debug("***********************************************\n");
+                    cusValueLog.Debug("*********************Rpt Running*****************\n");
+                    cusValueLog.Debug("查询客户历史数据 Run耗时:" + ts.Milliseconds + "毫秒\n");
+                    cusValueLog.Debug("***********************************************\n");
                 }
                 #endregion
                 #region 查询最大层数
-                if (aaa.IsDebugEnabled)
+                if (cusValueLog.IsDebugEnabled)
                 {
-                    aaa.Debug("*********************查询最大层数 begin *****************\n");
+                    cusValueLog.Debug("*********************查询最大层数 begin *****************\n");
                     dt1 = DateTime.Now;
                 }
 
                 CusModelSubData[] cusModelSubDatas = this.queryCusModelSub(cusValueModelID);
                 int layers = cusModelSubDatas.Length;
 
-                if (aaa.IsDebugEnabled)
+                if (cusValueLog.IsDebugEnabled)
                 {
                     System.DateTime dt2 = DateTime.Now;
                     TimeSpan ts = dt2.Subtract(dt1);
-                    aaa.Debug("*********************Rpt Running*****************\n");
-                    aaa.Debug("查询最大层数 Run耗时:" + ts.Milliseconds + "毫秒\n");
-                    aaa.Debug("***********************************************\n");
+                    cusValueLog.Debug("*********************Rpt Running*****************\n");
+                    cusValueLog.Debug("查询最大层数 Run耗时:" + ts.Milliseconds + "毫秒\n");
+                    cusValueLog.Debug("***********************************************\n");
                 }
                 #endregion
                 #region 创建趋势xml数据
-                if (aaa.IsDebugEnabled)
+                if (cusValueLog.IsDebugEnabled)
                 {
-                    aaa.Debug("*********************调用创建趋势金字塔XML数据 begin *****************\n");
+                    cusValueLog.Debug("*********************调用创建趋势金字塔XML数据 begin *****************\n");
                     dt1 = DateTime.Now;
                 }
                 if (cusValueViewDatas != null && cusValueViewDatas.Length == 0)
@@ -1128,13 +1128,13 @@ namespace SelsaRo.U8.CRM.BO.CusValue
                 }
                 string xml = GetMutiPyramidXml(cusValueViewDatas, TimeType, layers + "");
 
-                if (aaa.IsDebugEnabled)
+                if (cusValueLog.IsDebugEnabled)
                 {
                     System.DateTime dt2 = DateTime.Now;
                     TimeSpan ts = dt2.Subtract(dt1);
-                    aaa.Debug("*********************Rpt Running*****************\n");
-                    aaa.Debug("调用创建趋势金字塔XML数据 Run耗时:" + ts.Milliseconds + "毫秒\n");
-                    aaa.Debug("***********************************************\n");
+                    cusValueLog.Debug("*********************Rpt Running*****************\n");
+                    cusValueLog.Debug("调用创建趋势金字塔XML数据 Run耗时:" + ts.Milliseconds + "毫秒\n");
+                    cusValueLog.Debug("***********************************************\n");
                 }
                 return xml;
 
