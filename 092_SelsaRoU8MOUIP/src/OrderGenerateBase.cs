@@ -105,7 +105,7 @@ namespace SelsaRo.U8.MO.UIP
             {
                 tmp_SupplyType.Add(i, _GetDisplayValue((EnumMoComponentSupplyType)i));
             }
-            tmp_SupplyType.Add(5, _GetDisplayValue((EnumMoComponentSupplyType)5));
+            tmp_SupplyType.Add(5, _GetDisplayValue(EnumMoComponentSupplyType.EumSupplyWarehouse));
             __enmu.Add("SupplyType", tmp_SupplyType);
             Dictionary<int, string> tmp_OpCheduleType = new Dictionary<int, string>();
             for (int i = 1; i <= 3; i++)
