@@ -12,7 +12,7 @@ using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.DTF.DataSchema;
 using SelsaRo.U8.WELNOREN.DTF.Biz;
 using SelsaRo.U8.WELNOREN.DTF.Exceptions;
-using zkz = SelsaRo.U8.MO.UIP;
+using MOUIP = SelsaRo.U8.MO.UIP;
 //------------------------------------------------------
 //=====   描述：EnumBillType.MOrder2UIP ================
 //= 入口函数：bool _ExecuteImport(int topTableRowNo)
@@ -68,9 +68,9 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                 SelsaRo.U8.WELNOREN.DTF.DataSchema.MOrderDS.MOrderDetailRow topTableDetailRow;
                 SelsaRo.U8.WELNOREN.DTF.DataSchema.MOrderDS.AllocateRow Row1;
                 SelsaRo.U8.WELNOREN.DTF.DataSchema.MOrderDS.AllocateSubRow Row2;
-                zkz.MO02001 mOrder2UFKz1 = new zkz.MO02001(); //暂定义成zkz1
+                MOUIP.MO02001 mOrder2UFKz1 = new MOUIP.MO02001(); //暂定义成zkz1
 
-                ((zkz.MOrderUIPBase)mOrder2UFKz1).New();
+                ((MOUIP.MOrderUIPBase)mOrder2UFKz1).New();
                 SelsaRo.U8.WELNOREN.DP.IBill mOrder2UFBill1 = mOrder2UFKz1;
                 // MoCode is assigned on the UI object unconditionally, and is also pushed as a
                 // head property only when the XML row carries one.
@@ -248,7 +248,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                         hasMoAllocate = true;
                         //发料单表体信息
                         Object dataEntry1 = mOrder2UFKz1.GetEntryData("Allocate", j);
-                        zkz.MO02001_MoAllocate moAllocate = new zkz.MO02001_MoAllocate();
+                        MOUIP.MO02001_MoAllocate moAllocate = new MOUIP.MO02001_MoAllocate();
                         IBill mO21_AllocateBill = moAllocate;
                         moAllocate.InitEntryData(dataEntry1);
                         for (int k = 0; k < AllocateData.Length; k++)
@@ -322,7 +322,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                             if (entry4.Length > 0)
                             {
                                 Object dataEntry4 = moAllocate.GetEntryData("SubPart", k);
-                                zkz.MOrder_MoAllocate_SubPart mOrderDet_SubPart = new zkz.MOrder_MoAllocate_SubPart();
+                                MOUIP.MOrder_MoAllocate_SubPart mOrderDet_SubPart = new MOUIP.MOrder_MoAllocate_SubPart();
                                 IBill entry4Bill = mOrderDet_SubPart;
                                 mOrderDet_SubPart.InitEntryData(dataEntry4);
                                 for (int m = 0; m < entry4.Length; m++)
@@ -362,7 +362,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                     }
                     else
                     {
-                        ((zkz.MOrderUIPBase)mOrder2UFKz1).Save();
+                        ((MOUIP.MOrderUIPBase)mOrder2UFKz1).Save();
                     }
 
                 }

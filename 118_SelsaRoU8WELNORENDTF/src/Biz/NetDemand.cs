@@ -9,7 +9,7 @@ using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.DTF.DataSchema;
 using SelsaRo.U8.WELNOREN.DTF.Biz;
-using ufsk = SelsaRo.U8.MPS.UIP;
+using MPSUIP = SelsaRo.U8.MPS.UIP;
 //------------------------------------------------------
 //=====   描述：EnumBillType.NetDemand
 //= 入口函数：bool _ExecuteImport(int topTableRowNo)
@@ -87,7 +87,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
             SelsaRo.U8.WELNOREN.DTF.DataSchema.NetDemandDS.HeaderRow topTableRow;
             IBill mBill;    //声明对象             
 
-            ufsk.MP04005 mp04005UFKz1 = null;
+            MPSUIP.MP04005 mp04005UFKz1 = null;
             try
             {
                 #region   具体制单
@@ -97,12 +97,12 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                 SelsaRo.U8.BAS.BE.PlanCodeRefItem planCodeRefItem = SelsaRo.U8.BAS.BE.PlanCodeRef.Instance[topTableRow.PlanCode];
                 if (!SelsaRo.U8.BAS.BE.BASBEValidater.IsValidPlanCode(planCodeRefItem))
                 {
-                    mp04005UFKz1 = new ufsk.MP04005();
+                    mp04005UFKz1 = new MPSUIP.MP04005();
                 }
                 else
                 {
                     //获取执行的时候需要多参数
-                    mp04005UFKz1 = new ufsk.MP04005(planCodeRefItem.PlanType.ToString());
+                    mp04005UFKz1 = new MPSUIP.MP04005(planCodeRefItem.PlanType.ToString());
 
                 }
 

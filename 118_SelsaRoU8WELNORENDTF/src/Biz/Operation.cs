@@ -9,7 +9,7 @@ using SelsaRo.U8.WELNOREN.Common;
 using SelsaRo.U8.WELNOREN.BE;
 using SelsaRo.U8.WELNOREN.DTF.DataSchema;
 using SelsaRo.U8.WELNOREN.DTF.Biz;
-using qwe = SelsaRo.U8.SF.UIP;
+using SFUIP = SelsaRo.U8.SF.UIP;
 //------------------------------------------------------
 //= 描述：EnumBillType.OperationUIP ================
 //= 入口函数：bool _ExecuteImport(int topTableRowNo)
@@ -83,7 +83,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                 SelsaRo.U8.WELNOREN.DTF.DataSchema.OperationDS.OperationResRow RowOperationRes;
 
                 #region  表头
-                qwe.FC01005 fc01005UFKz1 = new qwe.FC01005();
+                SFUIP.FC01005 fc01005UFKz1 = new SFUIP.FC01005();
 
                 fc01005UFKz1.New();
                 SelsaRo.U8.WELNOREN.DP.IBill mOperation2UFBill1 = fc01005UFKz1;
