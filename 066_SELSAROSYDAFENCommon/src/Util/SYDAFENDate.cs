@@ -119,12 +119,12 @@ namespace SELSARO.SYDAFEN.Common.Util
 				string strfirstday = "";
 				// Period type may be given in Chinese or as a single letter. Any other value
 				// leaves the result as "" rather than null.
-				if(strPeriodType.Equals("年")||strPeriodType.Equals("Y"))
+				if(strPeriodType.Equals(YEAR_PERIOD)||strPeriodType.Equals("Y"))
 				{
 					// For example, 2003-03-03 gives 2003-01-01 for a year, 2003-01-01 for a half
 					// year, 2003-01-01 for a quarter and 2003-03-01 for a month.
 					strfirstday = dt.ToString("yyyy") + "-01-01" ;
-				}else if(strPeriodType.Equals("半年")||strPeriodType.Equals("H"))
+				}else if(strPeriodType.Equals(HALFYEAR_PERIOD)||strPeriodType.Equals("H"))
 				{
 					switch(dt.Month)
 					{
@@ -145,7 +145,7 @@ namespace SELSARO.SYDAFEN.Common.Util
 							strfirstday = dt.ToString("yyyy") + "-07-01" ;
 							break;
 					}
-				}else if(strPeriodType.Equals("季")||strPeriodType.Equals("S"))
+				}else if(strPeriodType.Equals(SEASON_PERIOD)||strPeriodType.Equals("S"))
 				{
 					switch(dt.Month)
 					{
@@ -170,10 +170,10 @@ namespace SELSARO.SYDAFEN.Common.Util
 							strfirstday = dt.ToString("yyyy") + "-10-01" ;
 							break;
 					}
-				}else if(strPeriodType.Equals("月")||strPeriodType.Equals("M"))
+				}else if(strPeriodType.Equals(MONTH_PERIOD)||strPeriodType.Equals("M"))
 				{
 					strfirstday = dt.ToString("yyyy-MM") + "-01" ;
-				}else if(strPeriodType.Equals("旬"))
+				}else if(strPeriodType.Equals(TENDAYS_PERIOD))
 				{ 
 					// Ten-day periods start on days 1, 11 and 21. For example, the 15th maps to
 					// yyyy-MM-11, and days 21 to 31 map to yyyy-MM-21.
@@ -190,7 +190,7 @@ namespace SELSARO.SYDAFEN.Common.Util
 					{
 						strfirstday = dt.ToString("yyyy-MM") + "-21" ;
 					}
-				}else if(strPeriodType.Equals("日")||strPeriodType.Equals("D"))
+				}else if(strPeriodType.Equals(DAY_PERIOD)||strPeriodType.Equals("D"))
 				{
 					strfirstday = dt.ToString("yyyy-MM-dd") ;
 				}
@@ -234,7 +234,7 @@ namespace SELSARO.SYDAFEN.Common.Util
 			string strPeriodSecond = arrPeriod[1] ;
 			string strPeriodThird = arrPeriod[2] ;
 
-			if(sampleType.Equals("Y")|| sampleType.Equals("年")|| sampleType.Equals("年报"))
+			if(sampleType.Equals("Y")|| sampleType.Equals(YEAR_PERIOD)|| sampleType.Equals("年报"))
 				return strPeriodFirst + YEAR_PERIOD;
 			else if(sampleType.Equals("H")|| sampleType.Equals(HALFYEAR_PERIOD)|| sampleType.Equals("半年报"))
 			{
@@ -276,7 +276,7 @@ namespace SELSARO.SYDAFEN.Common.Util
 			// Unlike GetPeriodFirstDay, this builds the date from separate parts without parsing,
 			// so a month outside 1 to 12 gives "" for half-year and quarter types.
 			string strFirstDay = "";
-			if (strPeriodType.Equals("年") ||strPeriodType.Equals("年报")|| strPeriodType.Equals("Y"))
+			if (strPeriodType.Equals(YEAR_PERIOD) ||strPeriodType.Equals("年报")|| strPeriodType.Equals("Y"))
 			{
 				strFirstDay= strYear +"-01-01";
 			}else if (strPeriodType.Equals(HALFYEAR_PERIOD) ||strPeriodType.Equals("半年报")||strPeriodType.Equals("H"))
@@ -300,7 +300,7 @@ namespace SELSARO.SYDAFEN.Common.Util
 						strFirstDay = strYear + "-07-01" ;
 						break;
 				}
-			}else if (strPeriodType.Equals("季")||strPeriodType.Equals("季报")||strPeriodType.Equals("S"))
+			}else if (strPeriodType.Equals(SEASON_PERIOD)||strPeriodType.Equals("季报")||strPeriodType.Equals("S"))
 			{
 				switch(SYDAFENString.ToInt(strMonth))
 				{
@@ -325,7 +325,7 @@ namespace SELSARO.SYDAFEN.Common.Util
 						strFirstDay = strYear + "-10-01" ;
 						break;
 					}
-			}else if (strPeriodType.Equals("月")||strPeriodType.Equals("月报")||strPeriodType.Equals("M"))
+			}else if (strPeriodType.Equals(MONTH_PERIOD)||strPeriodType.Equals("月报")||strPeriodType.Equals("M"))
 			{
 				// strMonth is copied as given, so "3" gives yyyy-3-01 and not yyyy-03-01.
 				strFirstDay = strYear +"-"+ strMonth + "-01";
