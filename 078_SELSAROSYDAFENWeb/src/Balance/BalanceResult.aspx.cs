@@ -140,11 +140,11 @@ namespace SELSARO.SYDAFEN.Web.Balance
 
             if (strSampType.Equals("Y"))
             {
-                sPeriodName = PeriodInfo[0] + "年";
+                sPeriodName = PeriodInfo[0] + YEAR;
             }
             else if (strSampType.Equals("H"))
             {
-                sPeriodName = PeriodInfo[0] + "年";
+                sPeriodName = PeriodInfo[0] + YEAR;
                 if (PeriodInfo[1].Equals("01"))
                 {
                     sPeriodName = sPeriodName + TOP_HALFYEAR;
@@ -157,7 +157,7 @@ namespace SELSARO.SYDAFEN.Web.Balance
 
             else if (strSampType.Equals("S"))
             {
-                sPeriodName = PeriodInfo[0] + "年";
+                sPeriodName = PeriodInfo[0] + YEAR;
                 if (PeriodInfo[1].Equals("01"))
                 {
                     sPeriodName = sPeriodName + QUARTER1;
@@ -177,11 +177,11 @@ namespace SELSARO.SYDAFEN.Web.Balance
             }
             else if (strSampType.Equals("M"))
             {
-                sPeriodName = PeriodInfo[0] + "年" + PeriodInfo[1] + "月";
+                sPeriodName = PeriodInfo[0] + YEAR + PeriodInfo[1] + MONTH;
             }
             else if (strSampType.Equals("D"))
             {
-                sPeriodName = PeriodInfo[0] + "年" + PeriodInfo[1] + "月" + PeriodInfo[2] + "日";
+                sPeriodName = PeriodInfo[0] + YEAR + PeriodInfo[1] + MONTH + PeriodInfo[2] + DAY;
             }
 
             return sPeriodName;

@@ -379,7 +379,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 
 
             //填报公司
-            TemplateColumn templateHyper = this.UC_ReportStateList.AddHyperLinkDataColumn("填报公司", "../../aspx/Report/ReportListToAnalyse.aspx");
+            TemplateColumn templateHyper = this.UC_ReportStateList.AddHyperLinkDataColumn(REPORTFIMR, "../../aspx/Report/ReportListToAnalyse.aspx");
             ((HyperLinkDataColumnTemplate)templateHyper.ItemTemplate).BindColumnCaption = "ReportFirmName";
             ((HyperLinkDataColumnTemplate)templateHyper.ItemTemplate).IdentityColumnCaptions = new string[2] { "ReportFirmCode", "TypeValue" };
             ((HyperLinkDataColumnTemplate)templateHyper.ItemTemplate).AppendArgument = "SampleID=" + sampleId
@@ -394,31 +394,31 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
             s[0] = "0";
             // The array holds code and text pairs: an even index is the stored code, and the next
             // odd index is the text shown. ItemCommand compares the label's displayed text with
-            // these strings and with the constants above, so the two must stay identical.
-            s[1] = "未填报";
+            // the same state constants, so the texts shown and the texts compared are one.
+            s[1] = IS_ASSIGN;
             //已填报
             s[2] = "1";
-            s[3] = "已填报";
+            s[3] = REPORT;
             //审核未通过
             s[4] = "2";
-            s[5] = "审核未通过";
+            s[5] = NO_PASS;
             //已上报
             s[6] = "3";
-            s[7] = "已上报";
+            s[7] = PASS;
             //取消上报
             s[8] = "4";
-            s[9] = "取消上报";
+            s[9] = CANCEL;
             //强制上报
             s[10] = "5";
-            s[11] = "强制上报";
+            s[11] = FORCE;
             //申请取消上报
             s[12] = "6";
-            s[13] = "申请取消上报";
+            s[13] = APPLYCANCEL;
             //已封账
             s[14] = "7";
-            s[15] = "已封账";
+            s[15] = NOTMOVE;
 
-            TemplateColumn templateDataColumn = this.UC_ReportStateList.AddDataColumn("状态", s);
+            TemplateColumn templateDataColumn = this.UC_ReportStateList.AddDataColumn(STATE, s);
             ((DataColumnTemplate)templateDataColumn.ItemTemplate).BindColumnCaption = "State";
 
             //隐藏的时间戳列
@@ -456,7 +456,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
                 // This server-side repeat of the client-side block matters because a direct
                 // postback skips the script. The check uses display text, so it depends on the
                 // texts in InitializeTable.
-                if(state.Equals("未填报")||state.Equals("已封账")){
+                if(state.Equals(IS_ASSIGN)||state.Equals(NOTMOVE)){
                     GetInitializeData(periodCtrl.ReturnPeriod);
                     return;
                 }
