@@ -249,7 +249,7 @@ namespace SELSARO.U8.Budget.Facade
 								// A parent left with no children becomes a leaf, so the next pass
 								// tests it like any other leaf; this cast assumes every Sort
 								// element carries a bEnd attribute.
-								XmlAttribute endAttr = (XmlAttribute)parentNode.Attributes["bEnd"];
+								XmlAttribute endAttr = parentNode.Attributes["bEnd"];
 								endAttr.Value = "True";
 								XmlAttribute attr = doc.CreateAttribute("caliberTypes",null);
 								// The marker "?" never equals a type from the comma list, so an
@@ -351,7 +351,7 @@ namespace SELSARO.U8.Budget.Facade
 							//如果过滤后没有子节点，则自己设置为叶子
 							if(!parentNode.HasChildNodes)
 							{
-								XmlAttribute endAttr = (XmlAttribute)parentNode.Attributes["bEnd"];
+								XmlAttribute endAttr = parentNode.Attributes["bEnd"];
 								endAttr.Value = "True";
 							}
 							bFinish = false;//还需继续循环过滤
