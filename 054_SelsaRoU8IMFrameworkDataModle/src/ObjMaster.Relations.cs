@@ -1,2 +1,0 @@
-namespace SelsaRo.U8.IM.Framework.DataModle {
-}
