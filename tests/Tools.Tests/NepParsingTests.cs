@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tools.Tests
 {
-    public class NepMendTests
+    public class NepParsingTests
     {
         private static string Joined(string text)
         {

@@ -9,8 +9,8 @@ using Xunit;
 
 namespace CRM.Tests
 {
-    /// <summary>Issue 44: the data view's numeric sort, the opportunity's price edit.</summary>
-    public class Issue44G2Tests
+    /// <summary>The data view's numeric sort, the opportunity's price edit.</summary>
+    public class DataSortAndOpportunityPriceTests
     {
         private static object[] Sorted(System.Type type, params object[] values)
         {

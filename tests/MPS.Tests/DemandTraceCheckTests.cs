@@ -4,8 +4,8 @@ using Xunit;
 
 namespace MPS.Tests
 {
-    /// <summary>Issue 44: the demand-trace check of the MPS business entities (117).</summary>
-    public class Issue44MendTests
+    /// <summary>The demand-trace check of the MPS business entities (117).</summary>
+    public class DemandTraceCheckTests
     {
         [Fact]
         public void DemandTraceCheckRunsItsRule()

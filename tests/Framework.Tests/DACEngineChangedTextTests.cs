@@ -6,16 +6,16 @@ using Xunit;
 namespace Framework.Tests
 {
     /// <summary>Issue 44: SQL frameworks of the DAC engine (part 124) whose template text changed.</summary>
-    public class Issue44DACEngineTests
+    public class DACEngineChangedTextTests
     {
-        public Issue44DACEngineTests()
+        public DACEngineChangedTextTests()
         {
             InstallPath.Use();
         }
 
         private static string Evolve(SQLUnit unit)
         {
-            SQLFramework framework = new QuerySQLFramework(unit, "SelsaRo.U8.Framework.DAC.Issue44", FrameworkUnitType.QUERY);
+            SQLFramework framework = new QuerySQLFramework(unit, "SelsaRo.U8.Framework.DAC.ChangedText", FrameworkUnitType.QUERY);
             DACController.EvolveSQLFramework(ref framework);
             return ((QuerySQLFramework)framework).QuerySQLUnit.SQLText.Trim();
         }
@@ -23,11 +23,11 @@ namespace Framework.Tests
         [Fact]
         public void ChangedTextOfAnSqlIdIsWhatGetsRendered()
         {
-            File.Delete(Path.Combine(InstallPath.Bin, "Bin", "CodeSmith", "Issue44ChangedText.cst"));
+            File.Delete(Path.Combine(InstallPath.Bin, "Bin", "CodeSmith", "ChangedText.cst"));
             string run = Guid.NewGuid().ToString("N");
-            Evolve(new SQLUnit("Issue44ChangedText", SQLUnitType.SELECT, "SELECT 1 /*" + run + "*/", new SQLUnitSchema(), "", true));
+            Evolve(new SQLUnit("ChangedText", SQLUnitType.SELECT, "SELECT 1 /*" + run + "*/", new SQLUnitSchema(), "", true));
             Assert.Equal("SELECT 2 /*" + run + "*/",
-                Evolve(new SQLUnit("Issue44ChangedText", SQLUnitType.SELECT, "SELECT 2 /*" + run + "*/", new SQLUnitSchema(), "", true)));
+                Evolve(new SQLUnit("ChangedText", SQLUnitType.SELECT, "SELECT 2 /*" + run + "*/", new SQLUnitSchema(), "", true)));
         }
     }
 }

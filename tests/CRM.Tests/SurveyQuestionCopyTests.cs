@@ -4,7 +4,7 @@ using Xunit;
 namespace CRM.Tests
 {
     /// <summary>Part 104: questions the option editor copies.</summary>
-    public class ViewDataMendTests
+    public class SurveyQuestionCopyTests
     {
         [Fact]
         public void ACopiedQuestionKeepsItsOptionsLinks()

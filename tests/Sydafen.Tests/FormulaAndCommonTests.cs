@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Sydafen.Tests
 {
-	public class FormulaAndCommonMendTests
+	public class FormulaAndCommonTests
 	{
 		[Fact]
 		public void RepeatedFormulaDoesNotStopTheOthers()

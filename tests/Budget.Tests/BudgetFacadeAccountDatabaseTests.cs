@@ -5,7 +5,7 @@ using Xunit;
 namespace Budget.Tests
 {
     // Facade jobs that go on to the account database (on this machine, where no SQL Server runs).
-    public class BudgetFacadeMendTests
+    public class BudgetFacadeAccountDatabaseTests
     {
         [Fact]
         public void GroupHypothesisValuesWithoutCalibersAreLookedUpInTheAccountDatabase()

@@ -7,7 +7,7 @@ using Xunit;
 namespace Report.Tests
 {
 	/// <summary>105: a layout element that has no control of its own.</summary>
-	public class VoucherControlsMendTests
+	public class VoucherImageElementTests
 	{
 		[Fact]
 		public void AnImageOnTheVoucherLeavesTheControlsFindableByName()

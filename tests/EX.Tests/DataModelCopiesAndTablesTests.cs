@@ -5,7 +5,7 @@ using Xunit;
 namespace EX.Tests
 {
     /// <summary>Copies, changed cells, views and the table list of the EX data model (093).</summary>
-    public class DataModelMendTests
+    public class DataModelCopiesAndTablesTests
     {
         // a voucher whose detail table comes before its head table, the two joined by a relation
         private static UFDataSet DetailFirst()

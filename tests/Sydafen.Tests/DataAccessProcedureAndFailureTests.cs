@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Sydafen.Tests
 {
-	public class DataAccessMendTests
+	public class DataAccessProcedureAndFailureTests
 	{
 		// Nothing listens on port 1, so every connection fails at once.
 		private const string NoServer = "Data Source=127.0.0.1,1;Initial Catalog=UFDATA_001_2024;User ID=sa;Password=x;Connect Timeout=2";

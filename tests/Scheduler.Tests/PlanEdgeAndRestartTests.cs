@@ -5,7 +5,7 @@ using Xunit;
 namespace Scheduler.Tests
 {
     /// <summary>Next run times at month and week edges, and an engine started again after a stop.</summary>
-    public class MendedPlanTests
+    public class PlanEdgeAndRestartTests
     {
         const string At0800 = "<daily-frequency type=\"exe-sequence\"><exe-sequence><time-point occur-at=\"08:00\" /></exe-sequence></daily-frequency>";
 
