@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Budget.Tests
 {
-    // What the budget objects write out, or look up, is what they were given (issue 42).
+    // What the budget objects write out, or look up, is what they were given.
     public class BudgetObjectsReadBackTests
     {
         [Fact]
