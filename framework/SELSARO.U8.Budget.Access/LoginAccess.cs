@@ -11,7 +11,7 @@ namespace SELSARO.U8.Budget.Access
 		private readonly LoginData mData;
 
 		public LoginAccess()
-			: base((LoginData)null, null)
+			: base(null, null)
 		{
 			mData = new LoginData();
 		}

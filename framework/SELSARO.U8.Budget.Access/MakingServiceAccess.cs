@@ -124,7 +124,7 @@ namespace SELSARO.U8.Budget.Access
 				+ " and isnull(cCaliberKey1,'')=@p3 and isnull(cCaliberCode1,'')=@p4 and isnull(cCaliberKey2,'')=@p5 and isnull(cCaliberCode2,'')=@p6"
 				+ " and isnull(cCaliberKey3,'')=@p7 and isnull(cCaliberCode3,'')=@p8", versionCode, bills.ItemCode, bills.TargetCode, bills.CaliberKey1 ?? "",
 				bills.CaliberCode1 ?? "", bills.CaliberKey2 ?? "", bills.CaliberCode2 ?? "", bills.CaliberKey3 ?? "", bills.CaliberCode3 ?? "");
-			return value == null || value == DBNull.Value ? (decimal)0 : Convert.ToDecimal(value);
+			return value == null || value == DBNull.Value ? 0 : Convert.ToDecimal(value);
 		}
 
 		/// <summary>

@@ -204,7 +204,7 @@ namespace SELSARO.U8.Budget.Access
 		public int GetBillState(string strBillCode)
 		{
 			object value = Scalar("select iState from BG_RegulateBill where cBillCode=@p0", strBillCode);
-			return value == null || value == DBNull.Value ? (int)0 : Convert.ToInt32(value);
+			return value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value);
 		}
 
 		/// <summary>
