@@ -125,7 +125,7 @@ namespace MPSUI.Tests
         {
             // what MP01006's OpenEntryForm leaves for the entry screen: the rule of the chosen row, then the task recorder's id
             ATPRule rules = new ATPRule(new ATPRuleDs());
-            ATPRuleItem rule = (ATPRuleItem)rules.ATPRuleItems.Insert(0);
+            ATPRuleItem rule = rules.ATPRuleItems.Insert(0);
             rule.ATPCode = "R1";
             Hashtable entry = new Hashtable();
             entry["ATPRuleItem"] = rule;

@@ -54,7 +54,7 @@ namespace Manufacturing.Tests
             ds.MOrderDetails[0].Qty = 8m;
 
             // the order save copies the data set before saving and compares against the copy
-            IOrderDs saveDs = ((DataSet)ds).Copy() as IOrderDs;
+            IOrderDs saveDs = ds.Copy() as IOrderDs;
             Assert.NotNull(saveDs);
             IOrderDetailsRow dr = saveDs.OrderDetails[0];
             Assert.Equal(DataRowState.Modified, dr.RowState);

@@ -34,14 +34,14 @@ namespace Manufacturing.Tests
             RefreshDomainObserver.Instance.Attach("test.second", second);
             try
             {
-                ((IRefreshDomain)RefreshDomainObserver.Instance).RefreshUserContext();
+                RefreshDomainObserver.Instance.RefreshUserContext();
                 RefreshDomainObserver.Instance.Detach("test.second");
                 RefreshDomainObserver.Instance.ClearData();
 
                 Assert.Equal(1, first.Reloads);
                 Assert.Equal(1, first.Clears);
                 Assert.Equal(0, second.Clears);
-                Assert.Null(((IRefreshDomainService)RefreshDomainObserver.Instance).GetDomain("test.second"));
+                Assert.Null(RefreshDomainObserver.Instance.GetDomain("test.second"));
             }
             finally
             {
