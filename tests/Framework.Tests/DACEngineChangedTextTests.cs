@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Framework.Tests
 {
-    /// <summary>Issue 44: SQL frameworks of the DAC engine (part 124) whose template text changed.</summary>
+    /// <summary>SQL frameworks of the DAC engine (part 124) whose template text changed.</summary>
     public class DACEngineChangedTextTests
     {
         public DACEngineChangedTextTests()
