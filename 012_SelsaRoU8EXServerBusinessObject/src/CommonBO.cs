@@ -35,8 +35,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
 
             Boolean isitem = false;
             // Project pairing is checked only when the table has both citemcode and citem_class.
-            if ((Container.InnerTable as System.Data.DataTable).Columns.Contains("citemcode")
-            && (Container.InnerTable as System.Data.DataTable).Columns.Contains("citem_class")
+            if (Container.InnerTable.Columns.Contains("citemcode")
+            && Container.InnerTable.Columns.Contains("citem_class")
             )
                 isitem = true;
             foreach (UFDataRowView r in Container.PrimaryView)

@@ -633,7 +633,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             DataSet marks = new DataSet();
             foreach (string name in new string[] { "FaceMark", "SideMark" })
             {
-                DataTable table = (DataTable)_consignment.Tables[name].InnerTable;
+                DataTable table = _consignment.Tables[name].InnerTable;
                 _consignment.Tables.Remove(name);
                 marks.Tables.Add(table);
             }

@@ -1190,7 +1190,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 exception.AddException("", "SelsaRo.U8.EX.Common.HaveNoDetails");
             }
             bool hasCordercodeColumn = false;
-            if ((credit.creditDetail.InnerTable as DataTable).Columns.Contains("cordercode"))
+            if (credit.creditDetail.InnerTable.Columns.Contains("cordercode"))
                 hasCordercodeColumn = true;
             foreach (UFDataRowView rv in credit.creditDetail.PrimaryView)
             {

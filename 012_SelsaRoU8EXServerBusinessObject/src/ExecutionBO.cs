@@ -185,7 +185,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             // other case nothing is checked.
             if (objectid == "EX23" || objectid == "EX24" || objectid == "EX28")
             {
-                if ((header.InnerTable as System.Data.DataTable).Columns.Contains("iversion"))
+                if (header.InnerTable.Columns.Contains("iversion"))
                 {
                     if (int.Parse(header.PrimaryView[0]["iversion"].ToString()) > 1)
                     {

@@ -158,7 +158,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                             if (row["objectid_source"].ToString().ToUpper() != "EX22")
                             {
                                 //检查是否有irowno字段
-                                if (((DataTable)table.InnerTable).Columns.Contains("cordercode") && ((DataTable)table.InnerTable).Columns.Contains("irowno"))
+                                if (table.InnerTable.Columns.Contains("cordercode") && table.InnerTable.Columns.Contains("irowno"))
                                 {
                                     // The order resource must be obtained before saving rows that
                                     // reference an order code.
@@ -288,7 +288,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                     opertion = "保存发票";
                     // An invoice whose header has icompensate equal to 1 uses subject 28. Without
                     // that column or value it uses 4.
-                    if ((header.InnerTable as DataTable).Columns.Contains("icompensate") && header.PrimaryView[0]["icompensate"].ToString() == "1")
+                    if (header.InnerTable.Columns.Contains("icompensate") && header.PrimaryView[0]["icompensate"].ToString() == "1")
                         tCompensate = 28;
                     else
                         tCompensate = 4;
@@ -1463,7 +1463,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             // Only EX26 with icompensate equal to 1 switches to 28. All other invoice rules use 4.
             int tCompensate = 4;
             //发票 
-            if (_objectid == "EX26" && (header.InnerTable as DataTable).Columns.Contains("icompensate") && header.PrimaryView[0]["icompensate"].ToString() == "1")
+            if (_objectid == "EX26" && header.InnerTable.Columns.Contains("icompensate") && header.PrimaryView[0]["icompensate"].ToString() == "1")
                 tCompensate = 28;
             ArrayList returnRules = new ArrayList();
             switch (operation)
@@ -1740,7 +1740,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
 
         public static bool HasField(UFDataTable t, string FieldStr)
         {
-            if ((t.InnerTable as DataTable).Columns.Contains(FieldStr))
+            if (t.InnerTable.Columns.Contains(FieldStr))
             {
                 return true;
             }

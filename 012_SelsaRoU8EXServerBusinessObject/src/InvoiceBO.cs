@@ -965,7 +965,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         /// </summary>
         private bool HaveAudited()
         {
-            foreach (DataRow row in ((System.Data.DataTable)detail.InnerTable).Rows)
+            foreach (DataRow row in detail.InnerTable.Rows)
             {
                 if (row["cbaccounter"] != System.DBNull.Value && row["cbaccounter"].ToString().Length > 0)
                 {
@@ -1346,8 +1346,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
 
             // The detached tables are moved into a new DataSet. They must already be removed from
             // the invoice, because a DataTable can belong to only one DataSet.
-            ds.Tables.Add(faceMark.InnerTable as DataTable);
-            ds.Tables.Add(sideMark.InnerTable as DataTable);
+            ds.Tables.Add(faceMark.InnerTable);
+            ds.Tables.Add(sideMark.InnerTable);
             return new DataModels.Mark(ds);
         }
         /// <summary>

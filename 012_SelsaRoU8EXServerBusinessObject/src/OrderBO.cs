@@ -647,7 +647,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         {
             // An empty filter with DataViewRowState.Deleted returns only rows marked deleted.
             // Their values can only be read through DataRowVersion.Original.
-            DataRow[] drs = (data.Tables[OrderConst.OrderDetail].InnerTable as DataTable).Select("", "", DataViewRowState.Deleted);
+            DataRow[] drs = data.Tables[OrderConst.OrderDetail].InnerTable.Select("", "", DataViewRowState.Deleted);
 
             foreach (DataRow r in drs)
             {
@@ -2515,7 +2515,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 // so that the deletion is persisted.
                 if (detail.PrimaryView[row].Row.RowState == UFDataRowState.Added)
                 {
-                    ((DataTable)detail.InnerTable).Rows.Remove(detail.PrimaryView[row].Row.InnerRow as DataRow);
+                    detail.InnerTable.Rows.Remove(detail.PrimaryView[row].Row.InnerRow as DataRow);
                 }
                 else
                 {
@@ -2703,9 +2703,9 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             // the order holds no profit tables until SetProfitIntoOrder runs.
             DataSet ds = new DataSet();
             //tableclone(import UFDataSet)语法错误无法使用
-            ds.Tables.Add(profitMain.InnerTable as DataTable);
-            ds.Tables.Add(foreignProfit.InnerTable as DataTable);
-            ds.Tables.Add(localProfit.InnerTable as DataTable);
+            ds.Tables.Add(profitMain.InnerTable);
+            ds.Tables.Add(foreignProfit.InnerTable);
+            ds.Tables.Add(localProfit.InnerTable);
             return new Profit(ds);
         }
 
@@ -3242,8 +3242,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             // must be returned through SetMarkIntoOrder. Every mark operation calls that in a
             // finally block for this reason.
             DataSet ds = new DataSet();
-            ds.Tables.Add(f.InnerTable as DataTable);
-            ds.Tables.Add(s.InnerTable as DataTable);
+            ds.Tables.Add(f.InnerTable);
+            ds.Tables.Add(s.InnerTable);
             return new Mark(ds);
         }
 

@@ -1273,8 +1273,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             FaceMark faceMark = GetDetachedFaceMark();
             SideMark sideMark = GetDetachedSideMark();
             DataSet dataSet = new DataSet();
-            dataSet.Tables.Add(faceMark.InnerTable as DataTable);
-            dataSet.Tables.Add(sideMark.InnerTable as DataTable);
+            dataSet.Tables.Add(faceMark.InnerTable);
+            dataSet.Tables.Add(sideMark.InnerTable);
             return new Mark(dataSet);
         }
 
@@ -1288,9 +1288,9 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             // puts them back, the quotation has no ProfitMain, ForeignProfit or LocalProfit table.
             LocalProfit localProfit = GetDetachtedLocalProfit();
             DataSet dataSet = new DataSet();
-            dataSet.Tables.Add(profitMain.InnerTable as DataTable );
-            dataSet.Tables.Add(foreignProfit.InnerTable as DataTable);
-            dataSet.Tables.Add(localProfit.InnerTable as DataTable);
+            dataSet.Tables.Add(profitMain.InnerTable );
+            dataSet.Tables.Add(foreignProfit.InnerTable);
+            dataSet.Tables.Add(localProfit.InnerTable);
             return new Profit(dataSet);
         }
         /// <summary>

@@ -309,7 +309,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
 
             DataTable tempdetail = persist.GetTempStockupFromConsignment(id, stockupId);
 
-            DataTable stockupdetail = sd.InnerTable as DataTable;
+            DataTable stockupdetail = sd.InnerTable;
 
             for (int i = 0; i < tempdetail.Rows.Count; i++)
             {

@@ -870,7 +870,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject {
         }
         private bool HaveAudited() {
             // A notice counts as accounted when any detail row has a non-empty cbaccounter.
-            foreach (DataRow row in (detail.InnerTable as DataTable).Rows) {
+            foreach (DataRow row in detail.InnerTable.Rows) {
                 if (row["cbaccounter"] != DBNull.Value && row["cbaccounter"].ToString().Length > 0)
                     return true;
             }
@@ -1267,8 +1267,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject {
             FaceMark faceMark = GetDetachedFaceMark();
             SideMark sideMark = GetDetachedSideMark();
             DataSet ds = new DataSet();
-            ds.Tables.Add(faceMark.InnerTable as DataTable);
-            ds.Tables.Add(sideMark.InnerTable as DataTable);
+            ds.Tables.Add(faceMark.InnerTable);
+            ds.Tables.Add(sideMark.InnerTable);
             return new Mark(ds);
         }
 

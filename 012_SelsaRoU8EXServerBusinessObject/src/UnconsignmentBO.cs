@@ -1990,8 +1990,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             FaceMark fm  = GetDetachedFaceMark();
             SideMark sm = GetDetachedSideMark();
             DataSet ds = new DataSet();
-            ds.Tables.Add(fm.InnerTable as DataTable);
-            ds.Tables.Add(sm.InnerTable as DataTable);
+            ds.Tables.Add(fm.InnerTable);
+            ds.Tables.Add(sm.InnerTable);
             return new Mark(ds);
         }
         /// <summary>

@@ -1017,7 +1017,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             GetInventory(cinvcode);
 
             UFDataRowView currentDetailRow = this._detail.PrimaryView[this._row];
-            if ((this._detail.InnerTable as DataTable).Columns.Contains(_igrouptype))
+            if (this._detail.InnerTable.Columns.Contains(_igrouptype))
             {
                 // Group type null or 0 means no auxiliary unit, so the unit, conversion rate and
                 // auxiliary quantity are locked. Group type 1 has a fixed rate, so the rate is
@@ -1025,19 +1025,19 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 // rate, so the rate is required and the unit name is locked.
                 if (igrouptype == UFNull.IntValue || igrouptype == 0)
                 {
-                    if ((this._detail.InnerTable as DataTable).Columns.Contains(_fchangrate))
+                    if (this._detail.InnerTable.Columns.Contains(_fchangrate))
                     {
                         currentDetailRow.SetCellEditState(_fchangrate, CellEditState.Readonly);
                     }
-                    if ((this._detail.InnerTable as DataTable).Columns.Contains(_csacomunitcode))
+                    if (this._detail.InnerTable.Columns.Contains(_csacomunitcode))
                     {
                         currentDetailRow.SetCellEditState(_csacomunitcode, CellEditState.Readonly);
                     }
-                    if ((this._detail.InnerTable as DataTable).Columns.Contains(_csacomunitname))
+                    if (this._detail.InnerTable.Columns.Contains(_csacomunitname))
                     {
                         currentDetailRow.SetCellEditState(_csacomunitname, CellEditState.Readonly);
                     }
-                    if ((this._detail.InnerTable as DataTable).Columns.Contains(_fnum))
+                    if (this._detail.InnerTable.Columns.Contains(_fnum))
                     {
                         currentDetailRow.SetCellEditState(_fnum, CellEditState.Readonly);
                     }
@@ -1051,30 +1051,30 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 }
                 else if (igrouptype == 1)
                 {
-                    if ((this._detail.InnerTable as DataTable).Columns.Contains(_fchangrate))
+                    if (this._detail.InnerTable.Columns.Contains(_fchangrate))
                     {
                         currentDetailRow.SetCellEditState(_fchangrate, CellEditState.Readonly);
                     }
-                    if ((this._detail.InnerTable as DataTable).Columns.Contains(_csacomunitname))
+                    if (this._detail.InnerTable.Columns.Contains(_csacomunitname))
                     {
                         currentDetailRow.SetCellEditState(_csacomunitname, CellEditState.Required);
                     }
-                    if ((this._detail.InnerTable as DataTable).Columns.Contains(_fnum))
+                    if (this._detail.InnerTable.Columns.Contains(_fnum))
                     {
                         currentDetailRow.SetCellEditState(_fnum, CellEditState.Required);
                     }
                 }
                 else
                 {
-                    if ((this._detail.InnerTable as DataTable).Columns.Contains(_fchangrate))
+                    if (this._detail.InnerTable.Columns.Contains(_fchangrate))
                     {
                         currentDetailRow.SetCellEditState(_fchangrate, CellEditState.Required);
                     }
-                    if ((this._detail.InnerTable as DataTable).Columns.Contains(_csacomunitname))
+                    if (this._detail.InnerTable.Columns.Contains(_csacomunitname))
                     {
                         currentDetailRow.SetCellEditState(_csacomunitname, CellEditState.Readonly);
                     }
-                    if ((this._detail.InnerTable as DataTable).Columns.Contains(_fnum))
+                    if (this._detail.InnerTable.Columns.Contains(_fnum))
                     {
                         currentDetailRow.SetCellEditState(_fnum, CellEditState.Required);
                     }
@@ -1083,7 +1083,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
 
             SetDiscountInvEditState(currentDetailRow);
 
-            if ((this._detail.InnerTable as DataTable).Columns.Contains(_dprodate))
+            if (this._detail.InnerTable.Columns.Contains(_dprodate))
             {
                 if (binvquality == UFNull.BoolValue)
                 {
@@ -1131,7 +1131,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             {
                 isConfigFree = false;
             }
-            if ((this._detail.InnerTable as DataTable).Columns.Contains(_cincode))
+            if (this._detail.InnerTable.Columns.Contains(_cincode))
             {
                 if (binvtrack == UFNull.BoolValue)
                 {
@@ -1156,7 +1156,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
 
                 }
             }
-            if ((this._detail.InnerTable as DataTable).Columns.Contains(_cbatch))
+            if (this._detail.InnerTable.Columns.Contains(_cbatch))
             {
                 // A filled inbound tracking code locks the batch and, in modify mode, clears it.
                 // That is why the tracking code is handled before the batch here.
@@ -1182,7 +1182,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             }
 
 
-            if ((this._detail.InnerTable as DataTable).Columns.Contains(_cfree1))
+            if (this._detail.InnerTable.Columns.Contains(_cfree1))
             {
 
                 if (bfree1 == UFNull.BoolValue)
@@ -1323,7 +1323,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 this._detail.UnBindEvents();
                 for (i = 0; i < columns.Length; i++)
                 {
-                    if ((this._detail.InnerTable as DataTable).Columns.Contains(columns[i]))
+                    if (this._detail.InnerTable.Columns.Contains(columns[i]))
                     {
                         thisRow[columns[i]] = DBNull.Value;
                         thisRow.SetCellEditState(columns[i], CellEditState.Readonly);
@@ -1336,44 +1336,44 @@ namespace SelsaRo.U8.EX.Framework.Rule
                 // When binvtype is false, quantity becomes required and prices become editable.
                 // Note that _fchangrate and _fnum are not changed here, so the unit group rules
                 // above keep their states.
-                if ((this._detail.InnerTable as DataTable).Columns.Contains(_fquantity))
+                if (this._detail.InnerTable.Columns.Contains(_fquantity))
                 {
                     thisRow.SetCellEditState(_fquantity, CellEditState.Required);
                 }
-                if ((this._detail.InnerTable as DataTable).Columns.Contains(_foverflowrange))
+                if (this._detail.InnerTable.Columns.Contains(_foverflowrange))
                 {
                     thisRow.SetCellEditState(_foverflowrange, CellEditState.CanModify);
                 }
-                if ((this._detail.InnerTable as DataTable).Columns.Contains("fpackqty"))
+                if (this._detail.InnerTable.Columns.Contains("fpackqty"))
                 {
                     thisRow.SetCellEditState("fpackqty", CellEditState.CanModify);
                 }
 
 
-                if ((this._detail.InnerTable as DataTable).Columns.Contains(_fquotedprice))
+                if (this._detail.InnerTable.Columns.Contains(_fquotedprice))
                 {
                     thisRow.SetCellEditState(_fquotedprice, CellEditState.CanModify);
 
                 }
-                if ((this._detail.InnerTable as DataTable).Columns.Contains(_fquotedprice))
+                if (this._detail.InnerTable.Columns.Contains(_fquotedprice))
                 {
                     thisRow.SetCellEditState(_fquotedprice, CellEditState.CanModify);
                 }
-                if ((this._detail.InnerTable as DataTable).Columns.Contains(_fnattaxprice))
+                if (this._detail.InnerTable.Columns.Contains(_fnattaxprice))
                 {
                     thisRow.SetCellEditState(_fnattaxprice, CellEditState.CanModify);
 
                 }
-                if ((this._detail.InnerTable as DataTable).Columns.Contains(_fquotedprice))
+                if (this._detail.InnerTable.Columns.Contains(_fquotedprice))
                 {
                     thisRow.SetCellEditState(_fquotedprice, CellEditState.CanModify);
                 }
-                if ((this._detail.InnerTable as DataTable).Columns.Contains(_fprice))
+                if (this._detail.InnerTable.Columns.Contains(_fprice))
                 {
                     thisRow.SetCellEditState(_fprice, CellEditState.CanModify);
 
                 }
-                if ((this._detail.InnerTable as DataTable).Columns.Contains(_ftaxprice))
+                if (this._detail.InnerTable.Columns.Contains(_ftaxprice))
                 {
                     thisRow.SetCellEditState(_ftaxprice, CellEditState.CanModify);
 
@@ -1405,7 +1405,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             LogInfo.Log("计量单位Begin" + DateTime.Now);
             // StockupDetail uses fstnum in place of fnum for the auxiliary quantity. The clearing
             // in modify mode still writes fnum, so StockupDetail must also have that column.
-            if ((this._detail.InnerTable as DataTable).Columns.Contains(_igrouptype))
+            if (this._detail.InnerTable.Columns.Contains(_igrouptype))
             {
                 if (igrouptype == UFNull.IntValue || igrouptype == 0)
                 {
@@ -1464,7 +1464,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             // Without shelf life management, the dates, the shelf life and its unit are cleared in
             // modify mode and then locked. Here the dates are set directly, with no check that the
             // columns exist, apart from the dprodate test.
-            if ((this._detail.InnerTable as DataTable).Columns.Contains(_dprodate))
+            if (this._detail.InnerTable.Columns.Contains(_dprodate))
             {
                 if (binvquality == UFNull.BoolValue)
                 {
@@ -1486,7 +1486,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             }
             LogInfo.Log("有效期End" + DateTime.Now);
             LogInfo.Log("批次Begin" + DateTime.Now);
-            if ((this._detail.InnerTable as DataTable).Columns.Contains(_cbatch))
+            if (this._detail.InnerTable.Columns.Contains(_cbatch))
             {
                 if (binvbatch == UFNull.BoolValue)
                 {
@@ -1513,7 +1513,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             LogInfo.Log("批次End" + DateTime.Now);
             LogInfo.Log("出库跟踪入库Begin" + DateTime.Now);
 
-            if ((this._detail.InnerTable as DataTable).Columns.Contains(_cincode))
+            if (this._detail.InnerTable.Columns.Contains(_cincode))
             {
                 if (binvtrack == UFNull.BoolValue)
                 {
@@ -1681,7 +1681,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             {
                 return;
             }
-            if (!(this._header.InnerTable as DataTable).Columns.Contains("cvouchtype"))
+            if (!this._header.InnerTable.Columns.Contains("cvouchtype"))
             {
                 return;
             }
@@ -1740,7 +1740,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
         /// </summary>
         private CellEditState _getFreeEditState(CellEditState state, int number)
         {
-            if ((_detail.InnerTable as DataTable).Columns.Contains("guid_source")
+            if (_detail.InnerTable.Columns.Contains("guid_source")
                     && _header.PrimaryView[0]["cvouchtype"].ToString().ToUpper() != "EX23")
             {
                 string guid = _detail.PrimaryView[_row]["guid_source"].ToString();

@@ -1326,7 +1326,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
 
         public static bool HasField(UFDataTable t, string FieldStr)
         {
-            return (t.InnerTable as System.Data.DataTable).Columns.Contains(FieldStr);
+            return t.InnerTable.Columns.Contains(FieldStr);
         }
 
         /// <summary>

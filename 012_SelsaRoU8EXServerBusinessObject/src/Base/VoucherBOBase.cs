@@ -177,7 +177,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         {
             try
             {
-                DataRow row = ((DataTable)header.InnerTable).Rows[0];
+                DataRow row = header.InnerTable.Rows[0];
                 if (row["ccode"] != DBNull.Value && row["ccode"].ToString().Trim().Length > 0)
                 {
                     return true;

@@ -61,7 +61,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.Common
             PersistHelper helper = new PersistHelper(this.login);
             Hashtable ht = new Hashtable();
             DataTable costTable;
-            DataTable table = data.Tables[tableName].InnerTable as DataTable;
+            DataTable table = data.Tables[tableName].InnerTable;
             string invcode = GetInvCodeCollections(table);
             string viewname = GetViewName();
             ht.Add("@invs", invcode);
@@ -237,7 +237,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.Common
             PersistHelper helper = new PersistHelper(this.login);
             Hashtable ht = new Hashtable();
             DataTable costTable;
-            DataTable table = data.Tables[tableName].InnerTable as DataTable;
+            DataTable table = data.Tables[tableName].InnerTable;
             string invcode = GetInvCodeCollections(table);
             ht.Add("@invs", invcode);
             ht.Add("@iyear", this.login.UserInfo.iYear);

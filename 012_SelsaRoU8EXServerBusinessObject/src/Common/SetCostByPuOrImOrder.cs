@@ -54,7 +54,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.Common
             PersistHelper helper = new PersistHelper(this.login);
             Hashtable ht = new Hashtable();
             DataTable costTable;
-            DataTable table = data.Tables[tableName].InnerTable as DataTable;
+            DataTable table = data.Tables[tableName].InnerTable;
             string autoId = GetAutoIdCollections(table);
             ht.Add("@autoids", autoId);
             costTable = helper.QueryDataTable(_QueryPuOrImOrder, ht);

@@ -198,7 +198,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.MakeVouch
             ele.setAttribute("dVouchDate", login.UserInfo.operDate);
             ele.setAttribute("cCoVouchType", "EX29");//EX加版本订货单
 
-            DataTable dtBody = (fare.fareDetail.InnerTable as DataTable);
+            DataTable dtBody = fare.fareDetail.InnerTable;
             Decimal dchinafare = 0, dUSfare = 0;
             // Header totals are the sums of the detail lines; DBNull amounts count as zero.
             foreach (DataRow dr in dtBody.Rows)

@@ -414,7 +414,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.MakeVouch
                 CopyRuleCommon.Copy(((SelsaRo.U8.Framework.DataModel.UFDataTable)fareBill.fareHeader).Rows[0].InnerRow as DataRow, invoice.Tables[0].Rows[0].InnerRow as DataRow, GetHeaderMapping());
 
                 int newrowid = -1;
-                DataTable detailData = invoice.Tables[1].InnerTable as DataTable;
+                DataTable detailData = invoice.Tables[1].InnerTable;
                 for (int i = 0; i < detailData.Rows.Count; i++)
                 {
                     // Only detail lines carrying a commission amount produce voucher lines, so a
@@ -503,7 +503,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.MakeVouch
                 CopyRuleCommon.Copy(((SelsaRo.U8.Framework.DataModel.UFDataTable)fareBill.fareHeader).Rows[0].InnerRow as DataRow, invoice.Tables[0].Rows[0].InnerRow as DataRow, GetHeaderMapping());
 
                 int newrowid = -1;
-                DataTable detailData = invoice.Tables[1].InnerTable as DataTable;
+                DataTable detailData = invoice.Tables[1].InnerTable;
                 for (int i = 0; i < detailData.Rows.Count; i++)
                 {
                     if (ToDecimal(detailData.Rows[i]["ffreight"]) == 0)
@@ -587,7 +587,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.MakeVouch
                 CopyRuleCommon.Copy(((SelsaRo.U8.Framework.DataModel.UFDataTable)fareBill.fareHeader).Rows[0].InnerRow as DataRow, invoice.Tables[0].Rows[0].InnerRow as DataRow, GetHeaderMapping());
 
                 int newrowid = -1;
-                DataTable detailData = invoice.Tables[1].InnerTable as DataTable;
+                DataTable detailData = invoice.Tables[1].InnerTable;
                 for (int i = 0; i < detailData.Rows.Count; i++)
                 {
                     if (ToDecimal(detailData.Rows[i]["finsurance"]) == 0)

@@ -164,7 +164,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Archives
                     CreateBF().AddDetail(ref ufds);
                     mdoel = ufds as SelsaRo.U8.EX.Framework.DataModel.Archives.ArcMark;
                     DataRow rd = (mdoel.arcMarkDetail[0] as UFDataRowView).Row.InnerRow as DataRow;
-                    DataTable dtable = (mdoel as UFDataSet).Tables["ArcMarkDetail"].InnerTable as DataTable;
+                    DataTable dtable = (mdoel as UFDataSet).Tables["ArcMarkDetail"].InnerTable;
                     int rowno = 1;
                     // With 3 imported rows, 2 copies are added, numbered irowno 2 and 3, each with
                     // a new guids value, giving rows 1 to 3.

@@ -147,7 +147,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
                     CreateBF().AddDetail(ref ufds);
                     order = ufds as Order;
                     DataRow row = (order.orderDetail[0] as UFDataRowView).Row.InnerRow as DataRow;
-                    DataTable tb = ufds.Tables["OrderDetail"].InnerTable as DataTable;
+                    DataTable tb = ufds.Tables["OrderDetail"].InnerTable;
 
                     int rowno = 1;
                     for (int i=0; i < cnt-1; i++)

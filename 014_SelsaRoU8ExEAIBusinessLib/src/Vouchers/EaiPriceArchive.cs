@@ -131,7 +131,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
                     CreateBF().AddDetail(ref ufds);
                     priceArchive = ufds as PriceArchive;
                     DataRow row = (priceArchive.priceArchiveDetail[0] as UFDataRowView).Row.InnerRow as DataRow;
-                    DataTable tb = ufds.Tables["PriceArchiveDetail"].InnerTable as DataTable;
+                    DataTable tb = ufds.Tables["PriceArchiveDetail"].InnerTable;
 
                     for (int i = 0; i < cnt - 1; i++)
                     {

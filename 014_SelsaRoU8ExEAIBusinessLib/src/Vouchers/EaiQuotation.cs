@@ -136,7 +136,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
                     CreateBF().AddDetail(ref ufds);
                     quotation = ufds as Quotation;
                     DataRow row = (quotation.quotationDetail[0] as UFDataRowView).Row.InnerRow as DataRow;
-                    DataTable tb = ufds.Tables["QuotationDetail"].InnerTable as DataTable;
+                    DataTable tb = ufds.Tables["QuotationDetail"].InnerTable;
 
                     int rowno = 1;
                     for (int i = 0; i < cnt - 1; i++)
