@@ -316,9 +316,9 @@ namespace SELSARO.U8.Budget.Common.Data
                         }
                         dr.Close();
 
-                        foreach (System.Data.DataRow YourValue in objDataSet.Tables[0].Rows)
+                        foreach (System.Data.DataRow row in objDataSet.Tables[0].Rows)
                         {
-                            string strCode = (string)YourValue["code"].ToString();
+                            string strCode = (string)row["code"].ToString();
                             string[] codes = rules.GetAncestorCodes(strKeyName, strCode);
                             strSql += "select " + sCodeField + " As code,"
                             + sNameField + " As name,"
