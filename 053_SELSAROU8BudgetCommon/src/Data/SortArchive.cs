@@ -318,7 +318,7 @@ namespace SELSARO.U8.Budget.Common.Data
 
                         foreach (System.Data.DataRow row in objDataSet.Tables[0].Rows)
                         {
-                            string strCode = (string)row["code"].ToString();
+                            string strCode = row["code"].ToString();
                             string[] codes = rules.GetAncestorCodes(strKeyName, strCode);
                             strSql += "select " + sCodeField + " As code,"
                             + sNameField + " As name,"
