@@ -21,8 +21,7 @@ namespace SelsaRo.U8.MPS.UIP
         protected override DataSet LoadListData()
         {
             Hashtable paraHt = GetParasHt();
-            DataSet ds = MPSExecutor.BFMps_MP04011MOSupply(paraHt, this);
-            return ds;
+            return MPSExecutor.BFMps_MP04011MOSupply(paraHt, this);
         }
 
 	}

@@ -629,8 +629,7 @@ namespace SelsaRo.U8.MPS.UIP.ScheduleQuery
 		/// <returns></returns>
 		private bool IsDBNull(string CurrentColumnName)
 		{
-			bool isNull = _dsRow.IsNull(CurrentColumnName);
-			return isNull;
+			return _dsRow.IsNull(CurrentColumnName);
 		}
 		#endregion
 	}
