@@ -868,8 +868,7 @@ namespace SelsaRo.U8.Report.Designer
 
 		private static string GetQueryCode(string  code)
 		{
-			string queryCode = IBaseSerialize.GetQueryCode(code, IDataDictionary.ConnString);
-			return queryCode;
+			return IBaseSerialize.GetQueryCode(code, IDataDictionary.ConnString);
 		}
 
 		private static void Report_ReportFilter(string  sName,ReportFilterArgs e)
