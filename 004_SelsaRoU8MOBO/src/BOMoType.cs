@@ -83,8 +83,7 @@ namespace SelsaRo.U8.MO.BO
         {
             DACMoType dac = new DACMoType();
             UserContextHelper.TransUserContext(this, dac);
-            int id = dac.GetIdByCode(code);
-            return id;
+            return dac.GetIdByCode(code);
         }
 
         /// <summary>
