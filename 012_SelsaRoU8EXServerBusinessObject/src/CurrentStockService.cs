@@ -44,8 +44,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         /// <returns></returns>
         internal bool STStart(CalledContext context)
         {
-            bool bSTStart = SystemOption.OptionRepManager.Option(context).bSTStart;
-            return bSTStart;
+            return SystemOption.OptionRepManager.Option(context).bSTStart;
         }
         /// <summary>
         /// 是否进行库存检查

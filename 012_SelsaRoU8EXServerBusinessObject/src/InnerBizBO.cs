@@ -385,8 +385,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             try
             {
                 LogInfo.Log("efficiency test-InnerBizBO.GetExecuteStatus begin");
-                Hashtable ht = persist.QueryExecuteStatus(objectid, guid);
-                return ht;
+                return persist.QueryExecuteStatus(objectid, guid);
             }
             finally
             {

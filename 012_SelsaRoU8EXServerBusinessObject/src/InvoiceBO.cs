@@ -1215,8 +1215,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             try
             {
                  markBO = GetNewMarkBO();
-                int index= markBO.AddFaceMarkDetail();
-                return index;
+                return markBO.AddFaceMarkDetail();
             }
             catch (AD.UFBizException e)
             {
@@ -1243,8 +1242,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             try
             {
                 markBO = GetNewMarkBO();
-                int index = markBO.AddSideMarkDetail();
-                return index;
+                return markBO.AddSideMarkDetail();
             }
             catch (AD.UFBizException e)
             {

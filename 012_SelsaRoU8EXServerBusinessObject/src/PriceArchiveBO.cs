@@ -375,8 +375,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         private ArcIncoterms GetFirstArcIncoterms()
         {
             IHaveDefault incotermBo = new ArcIncotermsEditBO(login);
-            ArcIncoterms firstArc = incotermBo.GetDefault() as ArcIncoterms;
-            return firstArc;
+            return incotermBo.GetDefault() as ArcIncoterms;
         }
 
         /// <summary>

@@ -1103,8 +1103,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject {
                 // A new MarkBO is built on every mark edit. That detaches the current mark tables
                 // from the notice, which the finally block then reattaches.
                 this.markBO = GetNewMarkBO();
-                int idx = markBO.AddFaceMarkDetail();
-                return idx;
+                return markBO.AddFaceMarkDetail();
             }
             catch (UFBizException bizEx)
             {
@@ -1137,8 +1136,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject {
             try
             {
                 this.markBO = GetNewMarkBO();
-                int idx = markBO.AddSideMarkDetail();
-                return idx;
+                return markBO.AddSideMarkDetail();
             }
             catch (UFBizException bizEx)
             {

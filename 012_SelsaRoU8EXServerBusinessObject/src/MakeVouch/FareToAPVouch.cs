@@ -41,8 +41,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.MakeVouch
 
         public static U8Login.clsLogin GetLogin(LoginService login)
         {
-            U8Login.clsLogin lgn = (U8Login.clsLogin)SelsaRo.U8.EX.Common.StaticService.VBLoginService.GetVBLogin(login.Context);
-            return lgn;
+            return (U8Login.clsLogin)SelsaRo.U8.EX.Common.StaticService.VBLoginService.GetVBLogin(login.Context);
         }
 
         public static Connection GetConnection(LoginService login)
