@@ -231,8 +231,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib
         /// <returns></returns>
         private string GetVoucherTypeByEaiID(string type)
         {
-            string returnType = type.Substring(7, type.Length -7);
-            return returnType;
+            return type.Substring(7, type.Length -7);
         }
 
         /// <summary>

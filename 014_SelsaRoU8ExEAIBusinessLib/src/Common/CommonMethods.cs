@@ -107,8 +107,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Common
             {
                 foreach (string strKey in ufe.Errors.Errors.Keys)
                 {//在获取ufe.Errors.Errors第一个键值后立即返回					
-                    UFException ex = ufe.Errors.Errors[strKey] as UFException;
-                    return ex;
+                    return ufe.Errors.Errors[strKey] as UFException;
                 }
             }
             //如果ufe.Errors中没有错误信息，则遍历内嵌异常
@@ -123,15 +122,13 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Common
                     {
                         foreach (string strKey in uufe.Errors.Errors.Keys)
                         {
-                            UFException ex = uufe.Errors.Errors[strKey] as UFException;
-                            return ex;
+                            return uufe.Errors.Errors[strKey] as UFException;
                         }
                     }
                     //如果uufe.Errors中没有错误信息，则递归调用GetFirstError取inner的异常
                     else if (uufe.InnerUFBizExceptions.Count > 0)
                     {
-                        UFException ex = GetFirstError(uufe);
-                        return ex;
+                        return GetFirstError(uufe);
                     }
                     else
                     {
@@ -154,8 +151,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Common
         {
             SelsaRo.U8.EX.Framework.CommonArchives.BF.EnumDataqueryBF dbBussiness = new SelsaRo.U8.EX.Framework.CommonArchives.BF.EnumDataqueryBF();
             LoginProductContext.SetContext(dbBussiness);
-            IEnumDataQueryBF eqbf = dbBussiness;
-            return eqbf;
+            return dbBussiness;
         }
       
         #region 枚举数据流管理
@@ -166,8 +162,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Common
             {
                 // Each access creates a new EnumData backed by a new query BF bound to the current
                 // login context. Nothing is cached between calls.
-                SelsaRo.U8.EX.Framework.Rule.EnumData ed = new SelsaRo.U8.EX.Framework.Rule.EnumData(LoginProductContext.calledContext, GetEnumQueryIBF());
-                return ed;
+                return new SelsaRo.U8.EX.Framework.Rule.EnumData(LoginProductContext.calledContext, GetEnumQueryIBF());
             }
         }
 
