@@ -314,8 +314,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         private IMUser GetUser()
         {
             IMUserRule userRule = new IMUserRule(login);
-            IMUser user = userRule.GetArchive(login.UserInfo.UserId) as IMUser;
-            return user;
+            return userRule.GetArchive(login.UserInfo.UserId) as IMUser;
         }
     }
 }

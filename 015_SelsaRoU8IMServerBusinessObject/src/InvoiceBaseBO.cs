@@ -628,8 +628,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
 
 
             IArchiveDAC DAC = DACFactory.CreateArchiveDAC("inventory");
-            Inventorys info = DAC.GetArchive(values) as Inventorys;
-            return info;
+            return DAC.GetArchive(values) as Inventorys;
         }
 
         protected string GetDefaultVtid(string objectId)
@@ -1020,8 +1019,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         protected IMUser GetUser()
         {            
             IMUserRule rule = new IMUserRule(login);
-            IMUser user = rule.GetArchive(login.UserInfo.UserId) as IMUser;
-            return user;
+            return rule.GetArchive(login.UserInfo.UserId) as IMUser;
         }
 
         #endregion

@@ -119,8 +119,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         private IMUser GetUser()
         {
             IMUserRule imuserRule = new IMUserRule(login);
-            IMUser user = imuserRule.GetArchive(login.UserInfo.UserId) as IMUser;
-            return user;
+            return imuserRule.GetArchive(login.UserInfo.UserId) as IMUser;
         }
 
         public virtual void Save(DataSet ds)

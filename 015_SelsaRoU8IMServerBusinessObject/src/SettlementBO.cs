@@ -1113,8 +1113,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         public DataSet BackToSettle(string rdAutoid, string invoiceAutoid)
         {
             SettlementDAC settlementDAC = new SettlementDAC(login);
-            DataSet ds = settlementDAC.BackToSettle(rdAutoid, invoiceAutoid);
-            return ds;
+            return settlementDAC.BackToSettle(rdAutoid, invoiceAutoid);
         }
 
 
