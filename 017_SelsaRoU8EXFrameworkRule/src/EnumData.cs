@@ -65,8 +65,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
             EnumDataqueryBF eqbf = new EnumDataqueryBF();
             eqbf.context = new SelsaRo.U8.Framework.BizBase.Context();
             eqbf.context.calledContext = calledcontext;
-            IEnumDataQueryBF ibf = eqbf;
-            return ibf;
+            return eqbf;
         }
 
 
@@ -379,8 +378,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
         public UFDataSet GetEnumDataSet(string enumTable)
         {
             // Bypasses the cache and fetches at most 30 rows each time.
-            UFDataSet ds = _ibf.GetEnumData(30, enumTable);
-            return ds;
+            return _ibf.GetEnumData(30, enumTable);
         }
         /// <summary>
         /// 获取公用选择项的集合，用于下拉框的值

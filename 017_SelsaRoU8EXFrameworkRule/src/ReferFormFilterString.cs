@@ -77,8 +77,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
         {
             // Uses the three-argument overload, without the static-or-dynamic choice, and does not
             // wrap the result in parentheses.
-            string strResult = DataAuthManager.GetAuthString(login, "EX29", this.OperationType);
-            return strResult;
+            return DataAuthManager.GetAuthString(login, "EX29", this.OperationType);
 
         }
 
