@@ -178,8 +178,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
 			try
 			{
 				// The result is the company's report data, offered for download.
-				DataSet ds =  new AnalyseFirm(GetAccConnStr()).GetFirmResDetails(firmCode);
-				return ds;
+				return new AnalyseFirm(GetAccConnStr()).GetFirmResDetails(firmCode);
 			}
 			catch(Exception e)
 			{

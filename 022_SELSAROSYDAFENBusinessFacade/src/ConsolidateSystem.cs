@@ -197,8 +197,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
             {
                 // The data set is returned from inside the using block. The access object is
                 // disposed after the return value has been taken.
-                DataSet myDataSet = myConsolidateAccess.GetConsolidateSheetIDBySampleID(sampleID);
-                return myDataSet;
+                return myConsolidateAccess.GetConsolidateSheetIDBySampleID(sampleID);
             }
         }
 

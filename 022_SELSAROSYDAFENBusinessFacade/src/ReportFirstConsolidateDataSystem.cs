@@ -142,8 +142,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
             SheetAttribIDs = SheetAttribIDs.Remove(SheetAttribIDs.Length - 1, 1);
 
             //<方案></方案>
-            string[] sheetIDArray = SheetAttribIDs.Split(System.Convert.ToChar(","));
-            return sheetIDArray;
+            return SheetAttribIDs.Split(System.Convert.ToChar(","));
         }
 
     }

@@ -118,8 +118,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
             StringDictionary totalData = GetExactTotalData(period, sampleID, firmCodeList, "");
 
             //将StringDictionary转化为XML字符串
-            string returnData = StringDictionaryToAttrXml(totalData);
-            return returnData;
+            return StringDictionaryToAttrXml(totalData);
         }
 
         /// <summary>
@@ -177,8 +176,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
             }
             try
             {
-                StringDictionary returnData = GetUpdateDataFromFormulaCalculas(originalDataHash, formulaData, sampleID, firmList, period);               
-                return returnData;
+                return GetUpdateDataFromFormulaCalculas(originalDataHash, formulaData, sampleID, firmList, period);
             }
             catch (Exception e)
             {
@@ -225,8 +223,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
 
             // Evaluates formulas recursively, so a formula may refer to aliases that other
             // formulas produce. GetReportTotalData uses the non-recursive CalcFormula instead.
-            StringDictionary returnData = Calc.CalcFormulaRecursive(originalDataHash, variableMultiply, mUserFunColl);
-            return returnData;
+            return Calc.CalcFormulaRecursive(originalDataHash, variableMultiply, mUserFunColl);
         }
 
         /// <summary>
@@ -412,8 +409,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
             // The last comma is removed before splitting. If SheetAttrib has no rows, the string
             // is empty and Remove(-1, 1) throws.
             sheetIDStrinByAComma = sheetIDStrinByAComma.Remove(sheetIDStrinByAComma.Length - 1, 1);//去掉最后那个,
-            string[] returnData = sheetIDStrinByAComma.Split(Convert.ToChar(","));
-            return returnData;
+            return sheetIDStrinByAComma.Split(Convert.ToChar(","));
         }
 	}
 }
