@@ -569,8 +569,7 @@ namespace SelsaRo.U8.BO.BE
                 //{0}不能有替代料
                 throw new CheckException(-1011015, this, CResource.CreateResource("U8.BOM.1011015", new object[] { CResource.CreateResource(state) }));
             }
-            ItemChangeEventArgs _args = new ItemChangeEventArgs("SubstitutePart");
-            return _args;
+            return new ItemChangeEventArgs("SubstitutePart");
         }
         #endregion
 
