@@ -35,8 +35,7 @@ namespace SelsaRo.U8.SF.BF
             WorkHrNote be = __CreateWorkHrNoteEntity();
             if (be == null) return "";
             __InsertDataFromDataSet(be, dv);
-            string code = __SaveWorkHrNoteEntity(be, ids, idcount);
-            return code;
+            return __SaveWorkHrNoteEntity(be, ids, idcount);
         }
 
         private WorkHrNote __CreateWorkHrNoteEntity()
@@ -44,8 +43,7 @@ namespace SelsaRo.U8.SF.BF
             WorkHrNoteDs ds = new WorkHrNoteDs();
             WorkHrNoteDs.WorkhrNoteRow Item = ds.WorkhrNote.NewWorkhrNoteRow();
             ds.WorkhrNote.AddWorkhrNoteRow(Item);
-            WorkHrNote be = new WorkHrNote(ds);
-            return be;
+            return new WorkHrNote(ds);
         }
         /// <summary>
         /// 添加明细到BE
