@@ -347,8 +347,7 @@ namespace SelsaRo.U8.Framework.Resource
 							{
 								// A missing Local for this locale throws here; the catch logs it
 								// and the search moves on to the next file.
-								string strResString = xn2.ChildNodes[0].SelectSingleNode("Local[@Id='"+localID+"']").Attributes.GetNamedItem("Value").Value;
-								return strResString;
+								return xn2.ChildNodes[0].SelectSingleNode("Local[@Id='"+localID+"']").Attributes.GetNamedItem("Value").Value;
 							}
 						}
 					}
@@ -431,8 +430,7 @@ namespace SelsaRo.U8.Framework.Resource
 		{
 			if(this.ContainsKey(index))
 			{
-				EnumItem res =this[index] as EnumItem;
-				return res;
+				return this[index] as EnumItem;
 				
 			}
 			else
