@@ -47,8 +47,7 @@ namespace SelsaRo.U8.BO.UIP
         public StandardBomDs.BomParentRow NewBomParent()
         {
             StandardBomDs aDO = new StandardBomDs();
-            StandardBomDs.BomParentRow aRow = aDO.BomParent.NewBomParentRow();
-            return aRow;
+            return aDO.BomParent.NewBomParentRow();
         }
 	}
 
