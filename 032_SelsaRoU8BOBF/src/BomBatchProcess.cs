@@ -257,8 +257,7 @@ namespace SelsaRo.U8.BO.BF
 				if (null != dsStandardBom)
 				{
 					BomBEReferenceDataUtils.LoadBOMReferenceData(dsStandardBom);
-					BomEntity bomEntity = new BomEntity(dsStandardBom);
-					return bomEntity;
+					return new BomEntity(dsStandardBom);
 				}
 			}
 			catch (UFNoDataException ex)
