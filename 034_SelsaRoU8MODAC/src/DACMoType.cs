@@ -19,8 +19,7 @@ namespace SelsaRo.U8.MO.DAC
             ExecuteParameters paramters = new ExecuteParameters();
             paramters.Add("@MoTypeCode", code);
 
-            int ret = _Fill(doObj, "MoType", "MO", "SQLCMoType", "GetMoTypeDsByCode", EnumSqlFunctionType.Select, paramters);
-            return ret;
+            return _Fill(doObj, "MoType", "MO", "SQLCMoType", "GetMoTypeDsByCode", EnumSqlFunctionType.Select, paramters);
         }
 
         /// <summary>
@@ -31,8 +30,7 @@ namespace SelsaRo.U8.MO.DAC
             ExecuteParameters paramters = new ExecuteParameters();
             paramters.Add("@MoTypeId", id);
 
-            int ret = _Fill(doObj, "MoType", "MO", "SQLCMoType", "MoType", EnumSqlFunctionType.QueryView, paramters);
-            return ret;
+            return _Fill(doObj, "MoType", "MO", "SQLCMoType", "MoType", EnumSqlFunctionType.QueryView, paramters);
         }
 
         /// <summary>
@@ -42,8 +40,7 @@ namespace SelsaRo.U8.MO.DAC
         {
             ExecuteParameters paramters = new ExecuteParameters();
 
-            int ret = _Fill(doObj, "MoType", "MO", "SQLCMoType", "SelectAll", EnumSqlFunctionType.Select, paramters);
-            return ret;
+            return _Fill(doObj, "MoType", "MO", "SQLCMoType", "SelectAll", EnumSqlFunctionType.Select, paramters);
         }
 
         /// <summary>

@@ -261,8 +261,7 @@ namespace SelsaRo.U8.MO.DAC
 			pExecutePar.Add("@v_str2",strDptAuth);
 			pExecutePar.Add("@v_Ufts",ufts);
 
-			int tmpInt = _ExecuteNonQuery("MO", "SQLCMomProcess", "MODeleteProcess",EnumSqlFunctionType.DBSP, pExecutePar);
-			return tmpInt;
+			return _ExecuteNonQuery("MO", "SQLCMomProcess", "MODeleteProcess",EnumSqlFunctionType.DBSP, pExecutePar);
 		}
 		/// <summary>
 		/// 根据生产订单主表id生成指定的明细表子表
@@ -273,8 +272,7 @@ namespace SelsaRo.U8.MO.DAC
 		{
 			ExecuteParameters pExecutePar = new ExecuteParameters();
 			pExecutePar.Add("@v_modid", moDId);
-			int tmpInt = _ExecuteNonQuery("MO", "SQLCMomProcess", "GenMoAllocate",EnumSqlFunctionType.DBSP,pExecutePar);
-			return tmpInt;
+			return _ExecuteNonQuery("MO", "SQLCMomProcess", "GenMoAllocate",EnumSqlFunctionType.DBSP,pExecutePar);
 		}
 
 		/// <summary>
@@ -286,8 +284,7 @@ namespace SelsaRo.U8.MO.DAC
 			ExecuteParameters pExecutePar = new ExecuteParameters();
 			pExecutePar.Add("@v_modid", moDId);
 			pExecutePar.Add("@v_detailcount", detailCnt);
-			int tmpInt = _ExecuteNonQuery("MO", "SQLCMomProcess", "InsMoAllocate",EnumSqlFunctionType.DBSP,pExecutePar);
-			return tmpInt;
+			return _ExecuteNonQuery("MO", "SQLCMomProcess", "InsMoAllocate",EnumSqlFunctionType.DBSP,pExecutePar);
 		}
 
 		/// <summary>
@@ -485,8 +482,7 @@ namespace SelsaRo.U8.MO.DAC
 			pExecutePar.Add("@v_accid", base._ContextHelper.UserAccountId);
 			pExecutePar.Add("@v_modid", moDId);
 			pExecutePar.Add("@v_opseq", opSeq);
-			Int32 tmpInt = _ExecuteNonQuery("MO", "SQLCMomProcess", "UpdComponentQtyBySfc",EnumSqlFunctionType.DBSP, pExecutePar);
-			return tmpInt;
+			return _ExecuteNonQuery("MO", "SQLCMomProcess", "UpdComponentQtyBySfc",EnumSqlFunctionType.DBSP, pExecutePar);
 		}
 
 		/// <summary>
@@ -602,8 +598,7 @@ namespace SelsaRo.U8.MO.DAC
 
 		public Int32 ATONetDemandSave(DataSet doObj)
 		{
-			Int32 cnt = _Persist(doObj,"NetDemand","MO","SQLCMomProcess","ATONetDemandSave",SelsaRo.U8.WELNOREN.DAC.EnumSqlFunctionType.INSERT,null);
-			return cnt;
+			return _Persist(doObj,"NetDemand","MO","SQLCMomProcess","ATONetDemandSave",SelsaRo.U8.WELNOREN.DAC.EnumSqlFunctionType.INSERT,null);
 		}
 
 		public bool UpdCrdQty(string planCode, decimal qty, string ufts)
@@ -638,16 +633,14 @@ namespace SelsaRo.U8.MO.DAC
 			ExecuteParameters pExecutePar = new ExecuteParameters();
 			pExecutePar.Add("@v_moid",moId);
 			pExecutePar.Add("@v_detailcount", detailCnt);
-			int tmpInt = _ExecuteNonQuery("MO", "SQLCMomProcess", "InsMoAllocateByAuto",EnumSqlFunctionType.DBSP,pExecutePar);
-			return tmpInt;
+			return _ExecuteNonQuery("MO", "SQLCMomProcess", "InsMoAllocateByAuto",EnumSqlFunctionType.DBSP,pExecutePar);
 		}
 
 		public int RetrieveWorkCenterById(DataSet doObj,int id)
 		{
 			ExecuteParameters prmSet = new ExecuteParameters();
 			prmSet.Add("@WcId",id);
-			int cnt = _Fill(doObj,"WorkCenter","SF","SQLCWorkCenter","WorkCenter",SelsaRo.U8.WELNOREN.DAC.EnumSqlFunctionType.RETRIEVE ,prmSet);
-			return cnt;
+			return _Fill(doObj,"WorkCenter","SF","SQLCWorkCenter","WorkCenter",SelsaRo.U8.WELNOREN.DAC.EnumSqlFunctionType.RETRIEVE ,prmSet);
 		}
 		//做页面按钮控制显示用
 		///<summary>
@@ -701,8 +694,7 @@ namespace SelsaRo.U8.MO.DAC
 			pExecutePar.Add("@v_str2",AuthDept);
 			// The raw procedure result is returned, and callers read a positive value as "the
 			// order passes the permission filter".
-			int tmpint = _ExecuteNonQuery("MO", "SQLCMomProcess", "IsMoExistsByAuth",EnumSqlFunctionType.DBSP,pExecutePar);
-			return tmpint;
+			return _ExecuteNonQuery("MO", "SQLCMomProcess", "IsMoExistsByAuth",EnumSqlFunctionType.DBSP,pExecutePar);
 		} 
 		public bool UpdateStartEndDate(int modid,DateTime start,DateTime end,string userId,DateTime  mDate, byte[] ufts)
 		{
@@ -790,8 +782,7 @@ namespace SelsaRo.U8.MO.DAC
 			ExecuteParameters pExecutePar = new ExecuteParameters();
 			pExecutePar.Add("@MoDId", modid);
 			pExecutePar.Add("@Flag", flag);
-			int tmpint  = _ExecuteNonQuery("MO", "SQLCMomProcess", "UpdQcFlag",EnumSqlFunctionType.SELECT, pExecutePar);
-			return tmpint;
+			return _ExecuteNonQuery("MO", "SQLCMomProcess", "UpdQcFlag",EnumSqlFunctionType.SELECT, pExecutePar);
 		}
 		public int SaveVariation(int moid, string MoCode,int Status,int Mode,int Detail,int Allocate)
 		{
@@ -808,8 +799,7 @@ namespace SelsaRo.U8.MO.DAC
 			// The three counts are joined into one text argument. For example, Mode 1, Detail 2
 			// and Allocate 3 give "1,2,3".
 			pExecutePar.Add("@v_Params", Mode+","+Detail+","+Allocate);
-			int tmpint  = _ExecuteNonQuery("MO", "SQLCMomProcess", "SaveVariation",EnumSqlFunctionType.DBSP, pExecutePar);
-			return tmpint;
+			return _ExecuteNonQuery("MO", "SQLCMomProcess", "SaveVariation",EnumSqlFunctionType.DBSP, pExecutePar);
 		}
         public Int32 LogClear(Hashtable args)
         {
@@ -1197,8 +1187,7 @@ namespace SelsaRo.U8.MO.DAC
 		{
 			ExecuteParameters pExecutePar = new ExecuteParameters();
 			pExecutePar.Add("@v_detailcount", detailCnt);
-            int tmpInt = _ExecuteNonQuery("MO", "SQLCMomProcess", "InsMoAllocate", EnumSqlFunctionType.DBSP, pExecutePar);
-			return tmpInt;
+            return _ExecuteNonQuery("MO", "SQLCMomProcess", "InsMoAllocate", EnumSqlFunctionType.DBSP, pExecutePar);
 		}
 
 		//重复性生产新增临时表
@@ -1229,8 +1218,7 @@ namespace SelsaRo.U8.MO.DAC
         public int DelTmpprocmo()
         {
             ExecuteParameters pExecutePar = new ExecuteParameters();
-            int RowCnt = _ExecuteNonQuery("MO", "SQLCMomProcess", "DelTmpprocmo", pExecutePar);
-            return RowCnt;
+            return _ExecuteNonQuery("MO", "SQLCMomProcess", "DelTmpprocmo", pExecutePar);
         }
 		/// <summary>
 		/// 批处理生产订单审核后的异常处理
