@@ -1257,8 +1257,7 @@ namespace SELSARO.U8.Budget.SystemFramework
             // This replaces any existing login object, so a session held by this instance is
             // dropped.
             mLogin = new SelsaRo.U8.Framework.Login.UI.clsLogin();
-            string authServer = mLogin.GetDataSource(AppServerName);
-			return authServer ;
+            return mLogin.GetDataSource(AppServerName);
 		}
 		#endregion
 	}

@@ -46,8 +46,7 @@ namespace SELSARO.U8.Budget.SystemFramework.DataExchange
         /// </summary>
         public String SystemReceivePreview(Object objID, String fileData, IDataExchangeCollection sourceList)
         {
-            String xml = (String)UndoDataProcess(Convert.FromBase64String(fileData));
-            return xml;
+            return (String)UndoDataProcess(Convert.FromBase64String(fileData));
         }
 
         /// <summary>
@@ -83,8 +82,7 @@ namespace SELSARO.U8.Budget.SystemFramework.DataExchange
             byte[] UnCompResult = Compress.UnCompByte(Content);
             byte[] decryptResult = new EnDecrypt().Decrypt(UnCompResult);
 
-            Object result = new Serialize().DeserialObj(decryptResult); 
-            return result;
+            return new Serialize().DeserialObj(decryptResult);
         }
         #endregion
     }

@@ -250,8 +250,7 @@ namespace SELSARO.U8.Budget.SystemFramework.DataExchange
 		private NetworkCredential GetCredentials (WebServiceArgs webServiceArgs)
 		{
 			//验证的凭据
-			NetworkCredential webCredentials= new NetworkCredential(webServiceArgs.User,webServiceArgs.Password,webServiceArgs.Domain);
-			return webCredentials;
+			return new NetworkCredential(webServiceArgs.User,webServiceArgs.Password,webServiceArgs.Domain);
 		}	
 		private Stream GetWsdlFromUri (WebServiceArgs webServiceArgs)
 		{

@@ -39,8 +39,7 @@ namespace SELSARO.U8.Budget.SystemFramework.U8ArchiveAdapter
             // Index 2 is the item-name caption; GetColumnNames puts the text of the citemname (or
             // inventory-name) field in that slot.
             string[] sCols = this.GetColumnNames();
-            string[] sRel = new string[2]{sCols[2],"项目分类名称"};
-            return sRel;
+            return new string[2]{sCols[2],"项目分类名称"};
 		}
 
 		/// <summary>

@@ -65,8 +65,7 @@ namespace SELSARO.U8.Budget.SystemFramework.Utility
             try
             {
                 clsZipClass zip = new clsZipClass();
-                String output = zip.CompBuffer2(content);
-                return output;
+                return zip.CompBuffer2(content);
             }
             catch
             {
@@ -82,8 +81,7 @@ namespace SELSARO.U8.Budget.SystemFramework.Utility
         {
             try
             {
-                String result = new clsZipClass().UnCompBuffer2(content).ToString();
-                return result;
+                return new clsZipClass().UnCompBuffer2(content).ToString();
             }
             catch
             {

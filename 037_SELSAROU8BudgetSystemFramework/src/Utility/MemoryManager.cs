@@ -36,8 +36,7 @@ namespace SELSARO.U8.Budget.SystemFramework.Utility
 			// values.
 			GlobalMemoryStatus ( ref meminfo );
 			// Bytes are converted to whole megabytes, e.g. 2147483648 / 1024 / 1024 = 2048.
-			int i = (int)(meminfo.dwTotalPhys/1024/1024);
-			return i;
+			return (int)(meminfo.dwTotalPhys/1024/1024);
 		}
 
 		/// <summary>
@@ -51,8 +50,7 @@ namespace SELSARO.U8.Budget.SystemFramework.Utility
 			meminfo = new MEMORY_INFO();
 			
 			GlobalMemoryStatus ( ref meminfo );
-			int i = (int)(meminfo.dwAvailPhys/1024/1024);
-			return i;
+			return (int)(meminfo.dwAvailPhys/1024/1024);
 		}
 
 

@@ -98,8 +98,7 @@ namespace SELSARO.U8.Budget.SystemFramework.Utility
         /// <returns></returns>
         public static string Base64Decode(string strBase64)
         {
-            string str = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(strBase64));
-            return str;
+            return System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(strBase64));
         }
         /// <summary>
         /// 此函数用于发送阅读任务邮件,检查 Expression 字符串中是否存在Find开始的串。
