@@ -22,8 +22,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 		}
 		protected SqlCommand _newDefaultSelectAllWarehouse()
 		{
-			SqlCommand cmd = new SqlCommand("SELECT cWhCode as WhCode,cWhName as WhName,cDepCode as DeptCode,bMRP as MRPFlag , bProxyWh as SMFlag FROM Warehouse ");
-			return cmd;
+			return new SqlCommand("SELECT cWhCode as WhCode,cWhName as WhName,cDepCode as DeptCode,bMRP as MRPFlag , bProxyWh as SMFlag FROM Warehouse ");
 		}
 		protected SqlCommand _newDefaultSelectEmployee()
 		{
@@ -204,8 +203,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 			}
 			ids=ids.Substring(0,ids.Length-2);
 			sql=sql.Replace("@@BomIds",ids);
-			SqlCommand cmd=new SqlCommand(sql);
-			return cmd;
+			return new SqlCommand(sql);
 		}
 		
 		protected SqlCommand _newDefaultSelectRouting()
@@ -233,8 +231,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 			}
 			ids=ids.Substring(0,ids.Length-2);
 			sql=sql.Replace("@@PRoutingIds",ids);
-			SqlCommand cmd=new SqlCommand(sql);
-			return cmd;
+			return new SqlCommand(sql);
 		}
 		protected SqlCommand _newIsHYStart()
 		{

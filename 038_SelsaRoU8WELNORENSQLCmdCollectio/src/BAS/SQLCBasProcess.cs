@@ -133,8 +133,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
         /// </summary>
         protected System.Data.SqlClient.SqlCommand _newAccuLeadTimeProcess()
         {
-            System.Data.SqlClient.SqlCommand command1 = new System.Data.SqlClient.SqlCommand("exec Usp_MP_CalLeadTime");
-            return command1;
+            return new System.Data.SqlClient.SqlCommand("exec Usp_MP_CalLeadTime");
         }
 
 

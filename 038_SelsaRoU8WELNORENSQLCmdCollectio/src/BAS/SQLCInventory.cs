@@ -79,8 +79,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 			// 'B'.
 			invCodes = invCodes.Substring(0, invCodes.Length - 3) ;
 			strsql = strsql.Replace("@@InvCodes", invCodes);
-			SqlCommand command = new SqlCommand (strsql); 		
-			return command;
+			return new SqlCommand (strsql);
 		}
 		/// <summary>
 		/// 新建通过Part id集合的查询命令对象。
@@ -103,8 +102,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
 			// negative and throws.
 			invCodes = invCodes.Substring(0, invCodes.Length - 3) ;
 			strsql = strsql.Replace("@@PartIds", invCodes);
-			SqlCommand command = new SqlCommand (strsql); 		
-			return command;
+			return new SqlCommand (strsql);
 		}
 		/// <summary>
 		/// 根据Bomid 查询母件

@@ -81,8 +81,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BAS
             // length or the cast yields null, so callers must pass at least one id.
             strIdsIn = strIdsIn.Substring(0, strIdsIn.Length - 3);
             SQL = SQL.Replace("@@PartIds", strIdsIn);
-            SqlCommand cmd = new SqlCommand(SQL);
-            return cmd;
+            return new SqlCommand(SQL);
         }
 
         protected SqlCommand _newRetrieveByInvCodes(System.Collections.Hashtable param)

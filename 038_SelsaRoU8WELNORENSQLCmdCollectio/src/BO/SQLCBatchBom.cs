@@ -34,8 +34,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BO{
 			// Left joins keep BOMs that have no engineering change reference. ApplyId, ApplySeq
 			// and ApplyCode are then NULL.
 			strSQLBuilder.Append("left join ecn_ecnapplydetail e on ( e.ApplyDId = aa.ApplyDId )  left join ecn_ecnapply f on ( e.ApplyId = f.ApplyId ) ");
-			SqlCommand _cmd = new SqlCommand(strSQLBuilder.ToString());
-			return _cmd;
+			return new SqlCommand(strSQLBuilder.ToString());
 		}
 		protected SqlCommand _newRetrieve(Hashtable controlParams) {
 			#region SQLString

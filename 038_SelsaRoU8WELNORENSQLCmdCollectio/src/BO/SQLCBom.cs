@@ -669,8 +669,7 @@ where h.BomId = @BomId and h.SharingPartId = 0");
         /// First step of single-parent explosion. The procedure takes no arguments here.
         /// </summary>
         protected SqlCommand _newExpandBomBySglParent_Parent() {
-            SqlCommand cmd = new SqlCommand("Exec Usp_BO_ExpandBySglParent_Parent");
-            return cmd;
+            return new SqlCommand("Exec Usp_BO_ExpandBySglParent_Parent");
         }
 
 		protected SqlCommand _newExpandBomBySglParent() {
@@ -689,8 +688,7 @@ where h.BomId = @BomId and h.SharingPartId = 0");
 		/// First step of single-component explosion. It takes no arguments here.
 		/// </summary>
 		protected SqlCommand _newExpandBomBySglComponent_Parent() {
-			SqlCommand cmd = new SqlCommand("Exec Usp_BO_ExpandBySglComp_Parent");
-			return cmd;
+			return new SqlCommand("Exec Usp_BO_ExpandBySglComp_Parent");
 		}
 
 		protected SqlCommand _newExpandBomBySglComponent() {
@@ -798,8 +796,7 @@ where h.BomId = @BomId and h.SharingPartId = 0");
         /// Setup step for the parent range explosion. It takes no arguments here.
         /// </summary>
         protected SqlCommand _newExpandBomByParent_Parent() {
-            SqlCommand cmd = new SqlCommand("Exec Usp_BO_ExpandByParent_Parent ");
-            return cmd;
+            return new SqlCommand("Exec Usp_BO_ExpandByParent_Parent ");
         }
 
 		/// <summary>
@@ -881,8 +878,7 @@ where h.BomId = @BomId and h.SharingPartId = 0");
 		}
 
 		protected SqlCommand _newExpandBomByComp_Parent() {
-			SqlCommand cmd = new SqlCommand("Exec Usp_ExpandByComp_Parent");
-			return cmd;
+			return new SqlCommand("Exec Usp_ExpandByComp_Parent");
 		}
 		
 		/// <summary>

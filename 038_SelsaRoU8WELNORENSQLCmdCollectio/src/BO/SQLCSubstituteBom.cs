@@ -105,8 +105,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BO
 		/// </summary>
 		protected SqlCommand _newFirstBomId()
 		{
-			SqlCommand _cmd = new SqlCommand("SELECT min(BomId) FROM bom_bom");
-			return _cmd;
+			return new SqlCommand("SELECT min(BomId) FROM bom_bom");
 		}
 
 		/// <summary>
@@ -128,8 +127,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.BO
 
 		protected SqlCommand _newLastBomId()
 		{
-			SqlCommand _cmd = new SqlCommand("SELECT max(BomId) FROM bom_bom");
-		    return _cmd;
+			return new SqlCommand("SELECT max(BomId) FROM bom_bom");
         }
 
 

@@ -273,8 +273,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.ECN
 		/// <returns>The SQL command object.</returns>
 		protected SqlCommand _newFirstApplyId()
 		{
-			SqlCommand cmd = new SqlCommand("SELECT top 1 applyid FROM ecn_ecnapply order by doccode asc");
-			return cmd;
+			return new SqlCommand("SELECT top 1 applyid FROM ecn_ecnapply order by doccode asc");
 		}
 		#endregion _newFirstApplyId
 
@@ -311,8 +310,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.ECN
 		/// <returns>The SQL command object.</returns>
 		protected SqlCommand _newLastApplyId()
 		{
-			SqlCommand cmd = new SqlCommand("SELECT top 1 applyid FROM ecn_ecnapply order by doccode desc");
-			return cmd;
+			return new SqlCommand("SELECT top 1 applyid FROM ecn_ecnapply order by doccode desc");
 		}
 		#endregion _newLastApplyId
 

@@ -436,8 +436,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.ECN
         {
             // Min over an empty table gives one row holding NULL, not an empty result, so the
             // caller must check for DBNull.
-            SqlCommand command = new SqlCommand("SELECT min(EcnRoutingId) FROM ecn_prouting", null);
-            return command;
+            return new SqlCommand("SELECT min(EcnRoutingId) FROM ecn_prouting", null);
         }
 
         protected SqlCommand _newPrevRoutingId()
@@ -460,8 +459,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.ECN
         protected SqlCommand _newLastRoutingId()
         {
             // Max over an empty table gives NULL, not zero.
-            SqlCommand command = new SqlCommand("SELECT max(EcnRoutingId) FROM ecn_prouting", null);
-            return command;
+            return new SqlCommand("SELECT max(EcnRoutingId) FROM ecn_prouting", null);
         }
         protected SqlCommand _newIsValidPartVersion()
         {

@@ -217,8 +217,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.ECN
         {
             // Navigation orders by DocCode, so the first, previous, next and last notes follow
             // document-number order, not NoteId order.
-            SqlCommand _myCommmand = new SqlCommand("SELECT top 1 noteid FROM ecn_ecnnote order by doccode asc ");
-            return _myCommmand;
+            return new SqlCommand("SELECT top 1 noteid FROM ecn_ecnnote order by doccode asc ");
         }
 
         //根据分页拿前一张ecn变更单

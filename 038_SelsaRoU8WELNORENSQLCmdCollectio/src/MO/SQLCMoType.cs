@@ -93,8 +93,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
         protected SqlCommand _newSelectAll()
         {
             // Ordered by id so that repeated loads list types in a stable order.
-            SqlCommand cmd = new SqlCommand("select MoTypeId,MotypeCode,Description,Ufts from mom_motype order by MoTypeId");
-            return cmd;
+            return new SqlCommand("select MoTypeId,MotypeCode,Description,Ufts from mom_motype order by MoTypeId");
         }
 
         #endregion

@@ -303,8 +303,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
 		}
 		protected SqlCommand _newCreatetmptable()
 		{
-			SqlCommand sp = new SqlCommand(@"select MoDId into #tmp_mom from mom_orderdetail where 1 = 2");
-			return sp;
+			return new SqlCommand(@"select MoDId into #tmp_mom from mom_orderdetail where 1 = 2");
 		}
 		protected SqlCommand _newInstmptable()
 		{

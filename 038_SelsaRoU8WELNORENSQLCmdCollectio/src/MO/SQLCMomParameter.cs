@@ -17,8 +17,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
         {
             // Same column list as the single-row select, but without a filter, so every
             // mom_parameter row is returned.
-            System.Data.SqlClient.SqlCommand __cmd = new System.Data.SqlClient.SqlCommand(@"SELECT Id AS Id, MoDefaultStatus AS MoDefaultStatus, OpScheduleFlag AS OpScheduleFlag, OpScheduleType AS OpScheduleType, UpdMoDateFlag AS UpdMoDateFlag, OverDrawFlag AS OverDrawFlag, OverInFlag AS OverInFlag,OpSeqIncrement As OpSeqIncrement,VersionIncrement AS VersionIncrement,DefaultVersionDate AS DefaultVersionDate ,LevelNo AS LevelNo,ChgBenchmark AS ChgBenchmark, Ufts AS Ufts,MoSysClosedFlag AS MoSysClosedFlag, BomDefaultStatus AS BomDefaultStatus, PRoutingDefaultStatus AS PRoutingDefaultStatus, MoUseBomStatus AS MoUseBomStatus, MoUseProutingStatus AS MoUseProutingStatus, ATPId AS ATPId, ResponsesSoFlag, MoLogStatus, MoWarnStatus,StartLeadDays,DueLeadDays,OverDueDays,OverPercent,OverQty,OpReportFlag,ReferenceChkFlag,BoLogStatus,DeclaredSource  FROM mom_parameter Parameter");
-            return __cmd;
+            return new System.Data.SqlClient.SqlCommand(@"SELECT Id AS Id, MoDefaultStatus AS MoDefaultStatus, OpScheduleFlag AS OpScheduleFlag, OpScheduleType AS OpScheduleType, UpdMoDateFlag AS UpdMoDateFlag, OverDrawFlag AS OverDrawFlag, OverInFlag AS OverInFlag,OpSeqIncrement As OpSeqIncrement,VersionIncrement AS VersionIncrement,DefaultVersionDate AS DefaultVersionDate ,LevelNo AS LevelNo,ChgBenchmark AS ChgBenchmark, Ufts AS Ufts,MoSysClosedFlag AS MoSysClosedFlag, BomDefaultStatus AS BomDefaultStatus, PRoutingDefaultStatus AS PRoutingDefaultStatus, MoUseBomStatus AS MoUseBomStatus, MoUseProutingStatus AS MoUseProutingStatus, ATPId AS ATPId, ResponsesSoFlag, MoLogStatus, MoWarnStatus,StartLeadDays,DueLeadDays,OverDueDays,OverPercent,OverQty,OpReportFlag,ReferenceChkFlag,BoLogStatus,DeclaredSource  FROM mom_parameter Parameter");
         }
 
         protected System.Data.SqlClient.SqlCommand _newDefaultInsertParameter()
@@ -90,8 +89,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
         {
             // Reads the MO module's iReferLikeMode setting. The system ID and name are fixed
             // literals, so this query only ever touches that one setting.
-            System.Data.SqlClient.SqlCommand __cmd = new System.Data.SqlClient.SqlCommand(@"select cValue from accinformation where cSysID = 'MO' and cName = 'iReferLikeMode'");
-            return __cmd;
+            return new System.Data.SqlClient.SqlCommand(@"select cValue from accinformation where cSysID = 'MO' and cName = 'iReferLikeMode'");
         }
 
         protected System.Data.SqlClient.SqlCommand _newUpdAccValue()
@@ -120,8 +118,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
             // '0' where the name is absent. A module with no rows at all produces no row. This
             // fallback relies on a stored value sorting at or above the default under the column's
             // collation.
-            System.Data.SqlClient.SqlCommand __cmd = new System.Data.SqlClient.SqlCommand(@"select SysID = csysid,CheckMakerAuth = max(case when cname ='bCheckMakerAuth' then cvalue else 'False' end),CheckDepartAuth = max(case when cname ='bCheckDepartAuth' then cvalue else 'False' end),ReferLikeMode = max(case when cname ='iReferLikeMode' then cvalue else '0' end),InvRefMultiSelect = max(case when cname ='bInvRefMultiSelect' then cvalue else 'False' end) from accinformation as CheckAuthFlag where cSysID in ('BO','EC','MO','MP','MQ','CP','FC') group by csysid");
-            return __cmd;
+            return new System.Data.SqlClient.SqlCommand(@"select SysID = csysid,CheckMakerAuth = max(case when cname ='bCheckMakerAuth' then cvalue else 'False' end),CheckDepartAuth = max(case when cname ='bCheckDepartAuth' then cvalue else 'False' end),ReferLikeMode = max(case when cname ='iReferLikeMode' then cvalue else '0' end),InvRefMultiSelect = max(case when cname ='bInvRefMultiSelect' then cvalue else 'False' end) from accinformation as CheckAuthFlag where cSysID in ('BO','EC','MO','MP','MQ','CP','FC') group by csysid");
         }
 
         protected System.Data.SqlClient.SqlCommand _newUpdCheckAuthFlag()
@@ -149,8 +146,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
         protected virtual System.Data.SqlClient.SqlCommand _newSelecthyparameter_All()
         {
             // Returns all industry parameter rows with no filter.
-            System.Data.SqlClient.SqlCommand __cmd = new System.Data.SqlClient.SqlCommand(@"SELECT d.Id AS Id, d.TaxFlag AS TaxFlag, d.LineAllow AS LineAllow, d.TotAllow AS TotAllow, d.SalesFlag AS SalesFlag, d.VendorFlag AS VendorFlag, d.InventoryFlag AS InventoryFlag, d.DeptFlag AS DeptFlag, d.PersonFlag AS PersonFlag,d.SubOrderFlag AS SubOrderFlag FROM  hy_parameter d  ");
-            return __cmd;
+            return new System.Data.SqlClient.SqlCommand(@"SELECT d.Id AS Id, d.TaxFlag AS TaxFlag, d.LineAllow AS LineAllow, d.TotAllow AS TotAllow, d.SalesFlag AS SalesFlag, d.VendorFlag AS VendorFlag, d.InventoryFlag AS InventoryFlag, d.DeptFlag AS DeptFlag, d.PersonFlag AS PersonFlag,d.SubOrderFlag AS SubOrderFlag FROM  hy_parameter d  ");
         }
 
         protected virtual System.Data.SqlClient.SqlCommand _newDefaultInserthyparameter()

@@ -113,8 +113,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
             // Paging walks records in item code order, not id order, so first means the row whose
             // linked item has the smallest InvCode. Headers whose item is missing from bas_part
             // are skipped.
-            SqlCommand cmd = new SqlCommand("SELECT top 1 m.PartProLineId FROM mom_partproline m,bas_part b where m.PartId = b.PartId Order by b.InvCode ASC");
-            return cmd;
+            return new SqlCommand("SELECT top 1 m.PartProLineId FROM mom_partproline m,bas_part b where m.PartId = b.PartId Order by b.InvCode ASC");
         }
 
         protected SqlCommand _newPrevId()
@@ -138,8 +137,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
 
         protected SqlCommand _newLastId()
         {
-            SqlCommand cmd = new SqlCommand("SELECT top 1 m.PartProLineId FROM mom_partproline m,bas_part b where m.PartId = b.PartId Order by b.InvCode DESC");
-            return cmd;
+            return new SqlCommand("SELECT top 1 m.PartProLineId FROM mom_partproline m,bas_part b where m.PartId = b.PartId Order by b.InvCode DESC");
         }
 
 

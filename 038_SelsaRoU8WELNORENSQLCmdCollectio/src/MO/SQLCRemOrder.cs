@@ -285,8 +285,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
             // Each record-navigation query joins header, detail and mom_remorder. Orders whose
             // lines lack a mom_remorder row are skipped. When no order qualifies, min and max
             // return a single NULL row, not an empty result.
-            SqlCommand cmd = new SqlCommand("SELECT min(h.MoId) FROM mom_order h,mom_orderdetail d,mom_remorder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId");
-            return cmd;
+            return new SqlCommand("SELECT min(h.MoId) FROM mom_order h,mom_orderdetail d,mom_remorder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId");
         }
 
         /// <summary>
@@ -321,8 +320,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
         /// <returns>SqlCommand</returns>
         protected SqlCommand _newLastMoId()
         {
-            SqlCommand cmd = new SqlCommand("SELECT max(h.MoId) FROM mom_order h,mom_orderdetail d,mom_remorder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId ");
-            return cmd;
+            return new SqlCommand("SELECT max(h.MoId) FROM mom_order h,mom_orderdetail d,mom_remorder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId ");
         }
 
         /// <summary>
@@ -333,8 +331,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
         {
             // These four Audit variants differ from the plain ones only by d.Status = 3. An order
             // qualifies if any one of its lines has that status.
-            SqlCommand cmd = new SqlCommand("SELECT min(h.MoId) FROM mom_order h,mom_orderdetail d,mom_remorder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId  and d.Status = 3");
-            return cmd;
+            return new SqlCommand("SELECT min(h.MoId) FROM mom_order h,mom_orderdetail d,mom_remorder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId  and d.Status = 3");
         }
 
         /// <summary>
@@ -365,8 +362,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
         /// <returns>SqlCommand</returns>
         protected SqlCommand _newAuditLastMoId()
         {
-            SqlCommand cmd = new SqlCommand("SELECT max(h.MoId) FROM mom_order h,mom_orderdetail d,mom_remorder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId and d.Status = 3");
-            return cmd;
+            return new SqlCommand("SELECT max(h.MoId) FROM mom_order h,mom_orderdetail d,mom_remorder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId and d.Status = 3");
         }
         /// <summary>
         /// 生成重新计算计划订单到货日期语句对象
@@ -459,8 +455,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
             // Navigation by code uses TOP 1 with ORDER BY MoCode. Unlike the min/max forms, an
             // empty result here yields no row at all rather than NULL. Codes compare as strings,
             // so "MO10" sorts before "MO9".
-            SqlCommand cmd = new SqlCommand("SELECT top 1 h.MoId FROM mom_order h,mom_orderdetail d,mom_remorder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId order by h.MoCode ASC");
-            return cmd;
+            return new SqlCommand("SELECT top 1 h.MoId FROM mom_order h,mom_orderdetail d,mom_remorder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId order by h.MoCode ASC");
         }
 
         /// <summary>
@@ -494,8 +489,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
         /// <returns>SqlCommand</returns>
         protected SqlCommand _newLastMoIdByMoCode()
         {
-            SqlCommand cmd = new SqlCommand("SELECT top 1 h.MoId FROM mom_order h,mom_orderdetail d,mom_remorder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId order by h.MoCode DESC");
-            return cmd;
+            return new SqlCommand("SELECT top 1 h.MoId FROM mom_order h,mom_orderdetail d,mom_remorder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId order by h.MoCode DESC");
         }
 
         /// <summary>
@@ -506,8 +500,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
         {
             // The audited code navigation applies the same Status = 3 line filter as the id-based
             // Audit queries.
-            SqlCommand cmd = new SqlCommand("SELECT top 1 h.MoId FROM mom_order h,mom_orderdetail d,mom_remorder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId  and d.Status = 3 order by h.MoCode ASC");
-            return cmd;
+            return new SqlCommand("SELECT top 1 h.MoId FROM mom_order h,mom_orderdetail d,mom_remorder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId  and d.Status = 3 order by h.MoCode ASC");
         }
 
         /// <summary>
@@ -538,8 +531,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
         /// <returns>SqlCommand</returns>
         protected SqlCommand _newAuditLastMoIdByMoCode()
         {
-            SqlCommand cmd = new SqlCommand("SELECT top 1 h.MoId FROM mom_order h,mom_orderdetail d,mom_remorder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId and d.Status = 3 order by h.MoCode DESC");
-            return cmd;
+            return new SqlCommand("SELECT top 1 h.MoId FROM mom_order h,mom_orderdetail d,mom_remorder d1 where h.MoId = d.MoId and d.MoDId = d1.MoDId and d.Status = 3 order by h.MoCode DESC");
         }
         #endregion
     }

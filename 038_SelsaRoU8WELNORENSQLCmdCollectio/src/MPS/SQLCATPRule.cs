@@ -122,8 +122,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
         {
             // Has no parameters and no WHERE clause, so it returns every rule sorted by code. An
             // empty table gives an empty result, not an error.
-            SqlCommand cmd = new SqlCommand(@"SELECT ATPId AS ATPId, ATPCode AS ATPCode, Description AS Description, OverDemandDays AS OverDemandDays, OverSupplyDays AS OverSupplyDays, InfiniteSupplyDays AS InfiniteSupplyDays, DemandFlag AS DemandFlag, SupplyFlag AS SupplyFlag , CreateDate AS CreateDate, CreateTime AS CreateTime, CreateUser AS CreateUser, ModifyDate AS ModifyDate, ModifyTime AS ModifyTime, ModifyUser AS ModifyUser, UpdCount AS UpdCount, Ufts AS Ufts  FROM mps_atp ATPRule  ORDER BY ATPCode");
-            return cmd;
+            return new SqlCommand(@"SELECT ATPId AS ATPId, ATPCode AS ATPCode, Description AS Description, OverDemandDays AS OverDemandDays, OverSupplyDays AS OverSupplyDays, InfiniteSupplyDays AS InfiniteSupplyDays, DemandFlag AS DemandFlag, SupplyFlag AS SupplyFlag , CreateDate AS CreateDate, CreateTime AS CreateTime, CreateUser AS CreateUser, ModifyDate AS ModifyDate, ModifyTime AS ModifyTime, ModifyUser AS ModifyUser, UpdCount AS UpdCount, Ufts AS Ufts  FROM mps_atp ATPRule  ORDER BY ATPCode");
         }
     }
 }

@@ -522,8 +522,7 @@ result.Parameters.Add(new SqlParameter("@ReasonCode", SqlDbType.NVarChar,10, Par
 		{
 			// First and last are picked by FoCode order, while previous and next below step by
 			// ForecastId, so the two can disagree when codes were not issued in id order.
-			SqlCommand result = new SqlCommand("SELECT Top 1 ForecastId FROM mps_forecast Order by FoCode");
-			return result;
+			return new SqlCommand("SELECT Top 1 ForecastId FROM mps_forecast Order by FoCode");
 		}
 		#endregion _newFirstId 根据查询条件构建SqlCommand对象
 
@@ -565,8 +564,7 @@ result.Parameters.Add(new SqlParameter("@ReasonCode", SqlDbType.NVarChar,10, Par
 		protected SqlCommand _newLastId()
 		{
 			// Descending FoCode order makes this the mirror of the first-document query above.
-			SqlCommand result = new SqlCommand("SELECT Top 1 ForecastId FROM mps_forecast Order by FoCode Desc");
-			return result;
+			return new SqlCommand("SELECT Top 1 ForecastId FROM mps_forecast Order by FoCode Desc");
 		}
 		#endregion _newLastId 根据查询条件构建SqlCommand对象
 

@@ -130,8 +130,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MPS
 		protected SqlCommand _newRetrieveAll()
 		{
 			// Column list matches the single-row select so both fill the same table shape.
-			SqlCommand _cmd = new SqlCommand("SELECT PlanCodeId AS PlanCodeId, PlanCode AS PlanCode, Description AS Description, PlanType AS PlanType,DefPlanFlag AS DefPlanFlag , CreateDate AS CreateDate, CreateTime AS CreateTime, CreateUser AS CreateUser, ModifyDate AS ModifyDate, ModifyTime AS ModifyTime, ModifyUser AS ModifyUser, UpdCount AS UpdCount, Ufts AS Ufts  FROM mps_plancode PlanCode  ORDER BY PlanCode");
-			return _cmd;
+			return new SqlCommand("SELECT PlanCodeId AS PlanCodeId, PlanCode AS PlanCode, Description AS Description, PlanType AS PlanType,DefPlanFlag AS DefPlanFlag , CreateDate AS CreateDate, CreateTime AS CreateTime, CreateUser AS CreateUser, ModifyDate AS ModifyDate, ModifyTime AS ModifyTime, ModifyUser AS ModifyUser, UpdCount AS UpdCount, Ufts AS Ufts  FROM mps_plancode PlanCode  ORDER BY PlanCode");
 		}
 		
 		protected SqlCommand _newGetCodeById()

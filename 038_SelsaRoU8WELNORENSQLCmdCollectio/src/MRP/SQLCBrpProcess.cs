@@ -17,8 +17,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MRP{
         /// </summary>
         protected SqlCommand _newMQ04003GetSO()
         {
-            SqlCommand command = new SqlCommand("SELECT distinct coalesce(SO_SOMain.cSOCode,'') as SoCode, Customer.cCusCode as CustCode, Customer.cCusAbbName as CustAbbName 	from mps_netdemand inner JOIN SO_SODetails 	ON SO_SODetails.isosid  = mps_netdemand.SoDId inner join SO_SOMain ON SO_SOMain.ID = SO_SODetails.ID  	left outer JOIN Customer ON Customer.cCusCode = SO_SOMain.cCusCode  where mps_netdemand.SoType = 1 order by 2 ");
-            return command;
+            return new SqlCommand("SELECT distinct coalesce(SO_SOMain.cSOCode,'') as SoCode, Customer.cCusCode as CustCode, Customer.cCusAbbName as CustAbbName 	from mps_netdemand inner JOIN SO_SODetails 	ON SO_SODetails.isosid  = mps_netdemand.SoDId inner join SO_SOMain ON SO_SOMain.ID = SO_SODetails.ID  	left outer JOIN Customer ON Customer.cCusCode = SO_SOMain.cCusCode  where mps_netdemand.SoType = 1 order by 2 ");
         }
 
         protected SqlCommand _newIsExistMPSInInventory()

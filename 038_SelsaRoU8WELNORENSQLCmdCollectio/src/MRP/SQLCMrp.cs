@@ -15,8 +15,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MRP
         /// </summary>
         protected SqlCommand _newRefreshOnlineOrder()
         {
-            SqlCommand cmd = new System.Data.SqlClient.SqlCommand("Exec Usp_MP_RefreshOnlineOrder");
-            return cmd;
+            return new System.Data.SqlClient.SqlCommand("Exec Usp_MP_RefreshOnlineOrder");
         }
         /// <summary>
         /// Builds the demand query without running it. A line qualifies only when its header is

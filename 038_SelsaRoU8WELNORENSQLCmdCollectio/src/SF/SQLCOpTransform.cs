@@ -210,8 +210,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.SF
         {
             // DocCode ordering is string ordering, so "10" sorts before "9" unless codes are
             // zero-padded.
-            SqlCommand cmd = new SqlCommand("SELECT top 1 sfc_optransform.TransformId FROM sfc_optransform,mom_orderdetail where mom_orderdetail.MoDId = sfc_optransform.MoDId  order by sfc_optransform.doccode");
-            return cmd;
+            return new SqlCommand("SELECT top 1 sfc_optransform.TransformId FROM sfc_optransform,mom_orderdetail where mom_orderdetail.MoDId = sfc_optransform.MoDId  order by sfc_optransform.doccode");
 
         }
 
@@ -234,8 +233,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.SF
         {
             // Last document by DocCode order, with the same order-detail join as the first-record
             // query.
-            SqlCommand cmd = new SqlCommand("SELECT top 1 sfc_optransform.TransformId FROM sfc_optransform,mom_orderdetail where mom_orderdetail.MoDId = sfc_optransform.MoDId  order by sfc_optransform.doccode desc");
-            return cmd;
+            return new SqlCommand("SELECT top 1 sfc_optransform.TransformId FROM sfc_optransform,mom_orderdetail where mom_orderdetail.MoDId = sfc_optransform.MoDId  order by sfc_optransform.doccode desc");
 
         }
 

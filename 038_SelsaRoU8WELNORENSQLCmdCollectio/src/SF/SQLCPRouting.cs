@@ -202,8 +202,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.SF
         protected System.Data.SqlClient.SqlCommand _newFirstId()
         {
             // min over an empty table returns one row holding NULL, not zero rows.
-            System.Data.SqlClient.SqlCommand lstrCmd = new SqlCommand("SELECT min(PRoutingId) FROM sfc_prouting ");
-            return lstrCmd;
+            return new SqlCommand("SELECT min(PRoutingId) FROM sfc_prouting ");
         }
 		
         /// <returns>
@@ -237,8 +236,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.SF
         {
             // Like the first-record query, this yields NULL rather than no row when the table is
             // empty.
-            System.Data.SqlClient.SqlCommand lstrCmd = new SqlCommand("SELECT max(PRoutingId) FROM sfc_prouting  ");
-            return lstrCmd;
+            return new SqlCommand("SELECT max(PRoutingId) FROM sfc_prouting  ");
         }
 		
         /// <summary>

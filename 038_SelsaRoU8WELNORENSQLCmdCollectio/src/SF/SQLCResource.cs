@@ -260,8 +260,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.SF
         /// </summary>
         protected SqlCommand _newFirstResId()
         {
-            SqlCommand cmd = new SqlCommand("SELECT min(ResId) FROM sfc_resource");
-            return cmd;
+            return new SqlCommand("SELECT min(ResId) FROM sfc_resource");
         }
 
         protected SqlCommand _newPrevResId()
@@ -286,8 +285,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.SF
 
         protected SqlCommand _newLastResId()
         {
-            SqlCommand cmd = new SqlCommand("SELECT max(ResId) FROM sfc_resource ");
-            return cmd;
+            return new SqlCommand("SELECT max(ResId) FROM sfc_resource ");
         }
 
         protected SqlCommand _newGetIdByCode()

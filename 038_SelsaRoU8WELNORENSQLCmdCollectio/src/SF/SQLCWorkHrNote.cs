@@ -296,8 +296,7 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.SF
 		
 		protected SqlCommand _newLastId()
 		{
-            SqlCommand cmd = new SqlCommand("SELECT top 1 sfc_workhrnote.WorkHrId FROM sfc_workhrnote,mom_orderdetail where mom_orderdetail.MoDId = sfc_workhrnote.MoDId order by sfc_workhrnote.doccode desc");
-            return cmd;
+            return new SqlCommand("SELECT top 1 sfc_workhrnote.WorkHrId FROM sfc_workhrnote,mom_orderdetail where mom_orderdetail.MoDId = sfc_workhrnote.MoDId order by sfc_workhrnote.doccode desc");
         }
 
         protected SqlCommand _newGetIdByCode()
