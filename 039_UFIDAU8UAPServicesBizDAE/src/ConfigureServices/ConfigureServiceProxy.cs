@@ -388,8 +388,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.ConfigureServices
 		/// </summary>
 		/// <returns>返回Entity</returns>
 		public Entity GetEntity(string metaId){
-			Entity entity = this.GetRemotingConfigureService().GetEntity(metaId, GetInvokeExtensionInfo());
-			return entity;
+			return this.GetRemotingConfigureService().GetEntity(metaId, GetInvokeExtensionInfo());
 		}
 
 		/// <summary>
