@@ -25,8 +25,7 @@ namespace SelsaRo.U8.BO.BO
 			// The context transfer must come before the query; without it the data layer would run
 			// without the caller's user context.
 			UserContextHelper.TransUserContext(this, bom);
-			int bomId = bom.GetBomIdByOpComponentId(opComponentId );
-			return bomId;
+			return bom.GetBomIdByOpComponentId(opComponentId );
 		}
 
 		/// <summary>
@@ -38,8 +37,7 @@ namespace SelsaRo.U8.BO.BO
 		{
 			DACBom bom = new DACBom() ;
 			UserContextHelper.TransUserContext(this, bom);
-			int bomType =  bom.GetBomTypeByBomId(bomid);
-			return bomType;
+			return bom.GetBomTypeByBomId(bomid);
 		}
 
         /// <summary>
@@ -51,8 +49,7 @@ namespace SelsaRo.U8.BO.BO
         {
             DACBom bom = new DACBom();
             UserContextHelper.TransUserContext(this, bom);
-            int[] bomParentIds = bom.GetCmnBomParentIdBySharingId(partId);
-            return bomParentIds;
+            return bom.GetCmnBomParentIdBySharingId(partId);
         }
 
         /// <summary>
@@ -65,8 +62,7 @@ namespace SelsaRo.U8.BO.BO
         {
             DACBom bom = new DACBom();
             UserContextHelper.TransUserContext(this, bom);
-            int[] bomIds = bom.GetBomIdsByPartId(partId, bomtype);
-            return bomIds;
+            return bom.GetBomIdsByPartId(partId, bomtype);
         }       
 
         /// <summary>
@@ -241,8 +237,7 @@ namespace SelsaRo.U8.BO.BO
             UserContextHelper.TransUserContext(this, bom);
             // The returned id comes straight from the data layer; this layer adds no not-found
             // check or default.
-            int cbomId = bom.GetCBomIdByCode(parentId, code);
-            return cbomId;
+            return bom.GetCBomIdByCode(parentId, code);
         }
 
         /// <summary>
@@ -562,8 +557,7 @@ namespace SelsaRo.U8.BO.BO
             UserContextHelper.TransUserContext(this, bom);
             // The array is returned as the data layer gives it; whether an empty array or null
             // means no match is up to the data layer.
-            int[] bomIds = bom.GetBomIdsByPartIdStatus(partId, status, bomtype);
-            return bomIds;            
+            return bom.GetBomIdsByPartIdStatus(partId, status, bomtype);
         }
 
         /// <summary>
@@ -589,8 +583,7 @@ namespace SelsaRo.U8.BO.BO
             DACBom bom = new DACBom();
             UserContextHelper.TransUserContext(this, bom);
             // The count is returned as is, with no null conversion, unlike the DataSet methods.
-            int count = bom.GetBomCountByPartId(partId, bomType);
-            return count;
+            return bom.GetBomCountByPartId(partId, bomType);
         }
 	}
 }

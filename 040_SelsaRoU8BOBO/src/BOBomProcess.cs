@@ -34,8 +34,7 @@ namespace SelsaRo.U8.BO.BO
 		{
 			DACBomProcess dac = new DACBomProcess();
 			UserContextHelper.TransUserContext(this, dac);
-			int result = dac.AddCommonBom(partId, sharingPartId, bomId);
-			return result;
+			return dac.AddCommonBom(partId, sharingPartId, bomId);
 		}
 
 		/// <summary>
@@ -47,8 +46,7 @@ namespace SelsaRo.U8.BO.BO
 		{
 			DACBomProcess dac = new DACBomProcess();
 			UserContextHelper.TransUserContext(this, dac);
-			int result = dac.AddSharingBom(bomId);
-			return result;
+			return dac.AddSharingBom(bomId);
 		}
 
         /// <summary>
@@ -64,8 +62,7 @@ namespace SelsaRo.U8.BO.BO
         {
             DACBomProcess dac = new DACBomProcess();
             UserContextHelper.TransUserContext(this, dac);
-            DataSet ds = dac.BomComponentReplace(oId, nId, bomType, sinvcode, einvcode);
-            return ds;
+            return dac.BomComponentReplace(oId, nId, bomType, sinvcode, einvcode);
         }
 
         /// <summary>
@@ -105,8 +102,7 @@ namespace SelsaRo.U8.BO.BO
 		{
             DACBomProcess dac = new DACBomProcess();
 			UserContextHelper.TransUserContext(this, dac);
-			DataSet ds = dac.BomPartDelete(partId);
-			return ds;
+			return dac.BomPartDelete(partId);
 		}
 
 		/// <summary>
@@ -116,8 +112,7 @@ namespace SelsaRo.U8.BO.BO
 		{
 			DACBomProcess dac = new DACBomProcess();
 			UserContextHelper.TransUserContext(this, dac);
-			DataSet ds = dac.CheckBomLogic();
-			return ds;
+			return dac.CheckBomLogic();
 		}
 
 		/// <summary>
@@ -343,8 +338,7 @@ namespace SelsaRo.U8.BO.BO
 		{
 			DACBomProcess dac = new DACBomProcess();
 			UserContextHelper.TransUserContext(this, dac);
-			DataSet ds = dac.CalLowLevelCode(errFlag);
-			return ds;
+			return dac.CalLowLevelCode(errFlag);
 		}
 
         /// <summary>
@@ -403,8 +397,7 @@ namespace SelsaRo.U8.BO.BO
         {
             DACBomProcess dac = new DACBomProcess();
             UserContextHelper.TransUserContext(this, dac);
-            DataSet ds = dac.LogicCheckForComponentSub(totLevel);
-            return ds;
+            return dac.LogicCheckForComponentSub(totLevel);
         }
 
         /// <summary>
@@ -427,16 +420,14 @@ namespace SelsaRo.U8.BO.BO
         {
             DACBomProcess dac = new DACBomProcess();
             UserContextHelper.TransUserContext(this, dac);
-            int result = dac.SaveVariation(bomId, status, mode);
-            return result;
+            return dac.SaveVariation(bomId, status, mode);
         }
 
         public int LogClear(System.Collections.Hashtable args)
         {
             DACBomProcess dac = new DACBomProcess();
             UserContextHelper.TransUserContext(this, dac);
-            int result = dac.LogClear(args);
-            return result;
+            return dac.LogClear(args);
         }
     }
 }

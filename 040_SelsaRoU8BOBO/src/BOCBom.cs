@@ -20,8 +20,7 @@ namespace SelsaRo.U8.BO.BO
 		{
 			DACCBom dac = new DACCBom();
             UserContextHelper.TransUserContext(this, dac);
-			int[] result = dac.GetCBomIdsByParentId(partId);
-			return result;
+			return dac.GetCBomIdsByParentId(partId);
 		}
 
 		/// <summary>
@@ -52,8 +51,7 @@ namespace SelsaRo.U8.BO.BO
         {
             DACCBom dac = new DACCBom();
             UserContextHelper.TransUserContext(this, dac);
-            bool result = dac.IsCodeExist(code);
-            return result;
+            return dac.IsCodeExist(code);
         }
 	}
 }

@@ -167,8 +167,7 @@ namespace SelsaRo.U8.BO.BO
 		{
 			DACStandardBom dac = new DACStandardBom();
 		    UserContextHelper.TransUserContext(this, dac);            
-			int bomId = dac.GetIdByParentVersion(parentId, version);
-			return bomId;
+			return dac.GetIdByParentVersion(parentId, version);
 		}
 
         /// <summary>
@@ -181,8 +180,7 @@ namespace SelsaRo.U8.BO.BO
         {
             DACStandardBom dac = new DACStandardBom();
             UserContextHelper.TransUserContext(this, dac);
-            int bomId = dac.GetIdByParentVersionDate(parentId, versionDate);
-            return bomId;
+            return dac.GetIdByParentVersionDate(parentId, versionDate);
         }
 
 		/// <summary>
@@ -194,8 +192,7 @@ namespace SelsaRo.U8.BO.BO
 		{
 			DACStandardBom dac = new DACStandardBom();
 			UserContextHelper.TransUserContext(this, dac);
-			bool result = dac.IsStdBomExist(parentId);
-			return result;
+			return dac.IsStdBomExist(parentId);
 		}
 
 		/// <summary>
@@ -219,8 +216,7 @@ namespace SelsaRo.U8.BO.BO
 		{
 			DACStandardBom dac = new DACStandardBom();
 			UserContextHelper.TransUserContext(this, dac);
-			int bomId = dac.GetIdByParentDate(parentId, date);
-			return bomId;
+			return dac.GetIdByParentDate(parentId, date);
 		}
 
 		/// <summary>
@@ -231,8 +227,7 @@ namespace SelsaRo.U8.BO.BO
 		{
 			DACStandardBom dac = new DACStandardBom();
 			UserContextHelper.TransUserContext(this, dac);
-			int bomId = dac.GetIdByParentVersion_Lock(parentId, version);
-			return bomId;
+			return dac.GetIdByParentVersion_Lock(parentId, version);
 		}
 
 		/// <summary>
@@ -243,8 +238,7 @@ namespace SelsaRo.U8.BO.BO
 		{
 			DACStandardBom dac = new DACStandardBom();
 			UserContextHelper.TransUserContext(this, dac);
-			int bomId = dac.GetIdByParentDate_Lock(parentId, date);
-			return bomId;
+			return dac.GetIdByParentDate_Lock(parentId, date);
 		}
 
 		/// <summary>
@@ -255,8 +249,7 @@ namespace SelsaRo.U8.BO.BO
 		{
 			DACStandardBom dac = new DACStandardBom();
 			UserContextHelper.TransUserContext(this, dac);
-			int bomId = dac.GetIdByParentVersionDate_Lock(parentId,versionDate);
-			return bomId;
+			return dac.GetIdByParentVersionDate_Lock(parentId,versionDate);
 		}
 
 		/// <summary>
@@ -267,8 +260,7 @@ namespace SelsaRo.U8.BO.BO
 		{
 			DACStandardBom dac = new DACStandardBom();
 			UserContextHelper.TransUserContext(this, dac);
-			int bomId = dac.GetIdByParentVersionStatus(parentId, version, status);
-			return bomId;
+			return dac.GetIdByParentVersionStatus(parentId, version, status);
 		}
 
 		/// <summary>
@@ -279,8 +271,7 @@ namespace SelsaRo.U8.BO.BO
 		{
 			DACStandardBom dac = new DACStandardBom();
 			UserContextHelper.TransUserContext(this, dac);
-			int bomId = dac.GetIdByParentDateStatus(parentId, date, status);
-			return bomId;
+			return dac.GetIdByParentDateStatus(parentId, date, status);
 		}
 	}
 }

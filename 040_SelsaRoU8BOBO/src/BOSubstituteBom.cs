@@ -24,8 +24,7 @@ namespace SelsaRo.U8.BO.BO
         {
             DACSubstituteBom dac = new DACSubstituteBom();
             UserContextHelper.TransUserContext(this, dac);
-            int getByParentIdent = dac.GetIdByParentIdent(parentId, identCode);
-            return getByParentIdent;
+            return dac.GetIdByParentIdent(parentId, identCode);
         }
         /// <summary>
         /// 保存的业务对象
@@ -96,8 +95,7 @@ namespace SelsaRo.U8.BO.BO
             DACSubstituteBom dac = new DACSubstituteBom();
             UserContextHelper.TransUserContext(this, dac);
             // Per the doc comment, zero or no id means the lock could not be taken.
-            int getByParentIdent = dac.GetIdByParentIdent_Lock(parentId, identCode);
-            return getByParentIdent;
+            return dac.GetIdByParentIdent_Lock(parentId, identCode);
         }
 
 
@@ -111,8 +109,7 @@ namespace SelsaRo.U8.BO.BO
         {
             DACSubstituteBom dac = new DACSubstituteBom();
             UserContextHelper.TransUserContext(this, dac);
-            int getByParentIdentStatus = dac.GetIdByParentIdentStatus(parentId, identCode, status);
-            return getByParentIdentStatus;
+            return dac.GetIdByParentIdentStatus(parentId, identCode, status);
         }
 
     }
