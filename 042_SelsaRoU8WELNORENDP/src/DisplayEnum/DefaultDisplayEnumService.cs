@@ -400,8 +400,7 @@ namespace SelsaRo.U8.WELNOREN.DP.DisplayEnum
 				__loadDisplayDataFromResource (type);
 
 			IDisplayEnumService service = this;
-			EnumListData listData = new EnumListData (service.GetDisplayDataList (type), service.GetValueDataList (type), service.GetKeyDataList (type));
-			return listData;
+			return new EnumListData (service.GetDisplayDataList (type), service.GetValueDataList (type), service.GetKeyDataList (type));
 		}
 
 		/// <summary>

@@ -68,8 +68,7 @@ namespace SelsaRo.U8.WELNOREN.DP.ToADO
         /// <returns></returns>
         public static string BytesToString(byte[] bytes)
         {
-            string XmlStr = "";
-            return XmlStr;
+            return "";
         }
 
         /// <summary>

@@ -97,8 +97,7 @@ namespace SelsaRo.U8.WELNOREN.DP.VoucherService
             get
             {
                 if (__formula == null) return null;
-                string[] fields = (string[])__formula["Field"];
-                return fields;
+                return (string[])__formula["Field"];
             }
         }
     }
