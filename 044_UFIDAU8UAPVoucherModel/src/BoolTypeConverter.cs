@@ -53,8 +53,7 @@ namespace UFIDA.U8.UAP.Voucher.Model
 		public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
 		{
 			bool[] Vals={true,false};
-			StandardValuesCollection col = new StandardValuesCollection(Vals);
-			return col;
+			return new StandardValuesCollection(Vals);
 		}
 	}
 }
