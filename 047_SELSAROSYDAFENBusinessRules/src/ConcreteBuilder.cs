@@ -365,8 +365,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
 						commonException.ErrorResolve="先填报个别报表数据!";
 						throw commonException;
 					}
-					DataSet dsEndResult =  access.GetTotalData(args.FisPeriod,args.SampleID.ToString(),new string[]{args.DealFirmCode});
-					return dsEndResult;
+					return access.GetTotalData(args.FisPeriod,args.SampleID.ToString(),new string[]{args.DealFirmCode});
 				}
 			}
 			catch(Exception ex)

@@ -148,8 +148,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
 
 		private ConsolidateArguments BuildArgsForConsolidateReport(string categoryID, string sampleID)
 		{
-			ConsolidateArguments args = new ConsolidateArguments();
-			return args;
+			return new ConsolidateArguments();
 		}
 	}
 }
