@@ -156,8 +156,7 @@ namespace SelsaRo.U8.SF.BO
             DACMoRouting dac = new DACMoRouting();
             UserContextHelper.TransUserContext(this, dac);
 
-            int[] MoRoutingDId = dac.GetIdByMoDId(MoDId);
-            return MoRoutingDId;
+            return dac.GetIdByMoDId(MoDId);
         }
 
         public int GetShiftId(int MoRoutingDId, int WorkShiftId)
@@ -239,8 +238,7 @@ namespace SelsaRo.U8.SF.BO
             DACMoRouting dac = new DACMoRouting();
             UserContextHelper.TransUserContext(this, dac);
 
-            DataSet ds = dac.GetOpTransFormDataByMoDId(id);
-            return ds;
+            return dac.GetOpTransFormDataByMoDId(id);
         }
 
 
@@ -249,8 +247,7 @@ namespace SelsaRo.U8.SF.BO
             DACMoRouting dac = new DACMoRouting();
             UserContextHelper.TransUserContext(this, dac);
 
-            DataSet ds = dac.GetOpTransFormDataByMoRoutingDId(id);
-            return ds;
+            return dac.GetOpTransFormDataByMoRoutingDId(id);
         }
 
         public DataSet GetWorkHrNoteDataByMoDId(int id)
@@ -258,8 +255,7 @@ namespace SelsaRo.U8.SF.BO
             DACMoRouting dac = new DACMoRouting();
             UserContextHelper.TransUserContext(this, dac);
 
-            DataSet ds = dac.GetWorkHrNoteDataByMoDId(id);
-            return ds;
+            return dac.GetWorkHrNoteDataByMoDId(id);
         }
 
         /// <summary>

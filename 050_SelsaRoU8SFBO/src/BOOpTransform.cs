@@ -211,16 +211,14 @@ namespace SelsaRo.U8.SF.BO
         {
             DACOpTransForm dac = new DACOpTransForm();
             UserContextHelper.TransUserContext(this, dac);
-            DataSet ds = dac.GetOpTransFormDataByWorkHrId(id);
-            return ds;
+            return dac.GetOpTransFormDataByWorkHrId(id);
         }
 
         public int GetCntByCheckId(int CheckId,int QcType)
         {
             DACOpTransForm dac = new DACOpTransForm();
             UserContextHelper.TransUserContext(this, dac);
-            int cnt= dac.GetCntByCheckId(CheckId, QcType);
-            return cnt;
+            return dac.GetCntByCheckId(CheckId, QcType);
         }
         /// <summary>
         /// 更新请求来源单据单号

@@ -41,8 +41,7 @@ namespace SelsaRo.U8.SF.BO
 		public PRoutingDs.ProutingPartRow NewProutingPart()
 		{
 			PRoutingDs ds = new PRoutingDs();
-			PRoutingDs.ProutingPartRow proutingPartRow = ds.ProutingPart.NewProutingPartRow();
-			return proutingPartRow;
+			return ds.ProutingPart.NewProutingPartRow();
 		}
 
 		#endregion
@@ -212,8 +211,7 @@ namespace SelsaRo.U8.SF.BO
 		{
 			DACPRouting dac = new DACPRouting();
 			UserContextHelper.TransUserContext( this, dac );
-			string[] opseq = dac.GetOpSeqsByPRoutingId(pRoutingId);
-			return opseq;
+			return dac.GetOpSeqsByPRoutingId(pRoutingId);
 		}
 		#endregion
 	}

@@ -205,8 +205,7 @@ namespace SelsaRo.U8.SF.BO
 		{
 			DACResource dac = new DACResource();
 			UserContextHelper.TransUserContext( this, dac );
-			decimal dMHour = dac.GetMaxWorkHourByWcId(wcId,sdate,edate);
-			return dMHour;
+			return dac.GetMaxWorkHourByWcId(wcId,sdate,edate);
 		}
 
 		/// <summary>
@@ -220,8 +219,7 @@ namespace SelsaRo.U8.SF.BO
 		{
 			DACResource dac = new DACResource();
 			UserContextHelper.TransUserContext( this, dac );
-			decimal dMHour = dac.GetMinWorkHourByWcId(wcId,sdate,edate);
-			return dMHour;
+			return dac.GetMinWorkHourByWcId(wcId,sdate,edate);
 		}
 
 		#endregion

@@ -28,8 +28,7 @@ namespace SelsaRo.U8.SF.BO
             // Must run before the DAC call so the query executes under this object's user context;
             // dropping it would run the lookup without the caller's context.
             UserContextHelper.TransUserContext(this, dac);
-            int[] ids = dac.GetCmnPRoutingPartIdBySharingId(partId);
-            return ids;
+            return dac.GetCmnPRoutingPartIdBySharingId(partId);
         }
 
         /// <summary>
@@ -40,8 +39,7 @@ namespace SelsaRo.U8.SF.BO
         {
             DACSfc dac = new DACSfc();
             UserContextHelper.TransUserContext(this, dac);
-            int[] ids = dac.GetCmnPRoutingPartIdBySharingIdForDisuse(partId);
-            return ids;
+            return dac.GetCmnPRoutingPartIdBySharingIdForDisuse(partId);
         }
 
         /// <summary>
@@ -53,8 +51,7 @@ namespace SelsaRo.U8.SF.BO
         {
             DACSfc dac = new DACSfc();
             UserContextHelper.TransUserContext(this, dac);
-            int[] ids = dac.GetPRoutingIdsByInvCode(invCode);
-            return ids;
+            return dac.GetPRoutingIdsByInvCode(invCode);
         }
 
         /// <summary>
@@ -171,8 +168,7 @@ namespace SelsaRo.U8.SF.BO
         {
             DACSfc dac = new DACSfc();
             UserContextHelper.TransUserContext(this, dac);
-            int[] ids = dac.GetMoroutingDIds(con);
-            return ids;
+            return dac.GetMoroutingDIds(con);
         }
 
         /// <summary>

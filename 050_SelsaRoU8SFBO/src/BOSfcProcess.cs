@@ -97,8 +97,7 @@ namespace SelsaRo.U8.SF.BO
 		{
 			DACSfcProcess dao = new DACSfcProcess();
 			UserContextHelper.TransUserContext(this, dao);
-			int result = dao.AddCommonPRouting(partId, sharingPartId, proutingid);
-			return result;
+			return dao.AddCommonPRouting(partId, sharingPartId, proutingid);
 		}
 		#endregion
 		//SF02001Process
@@ -157,8 +156,7 @@ namespace SelsaRo.U8.SF.BO
 		{
 			DACSfcProcess dao = new DACSfcProcess();
 			UserContextHelper.TransUserContext(this, dao);
-			DataSet dst = new DataSet();
-			return dst;
+			return new DataSet();
 		}
 		//UpdMoRoutingDWorkShiftQty
 		public bool UpdMoRoutingDWorkShiftQty(int MoRoutingDId, int WorkShiftId, Decimal Qty)
@@ -289,24 +287,21 @@ namespace SelsaRo.U8.SF.BO
 		{
 			DACSfcProcess dao = new DACSfcProcess();
 			UserContextHelper.TransUserContext(this, dao);
-			int result = dao.DeleteSharingPRouting(pRoutingId);
-			return result;
+			return dao.DeleteSharingPRouting(pRoutingId);
 		}
 		//DeleteCommonPRouting
 		public int DeleteCommonPRouting(int pRoutingId, int shpartid, int partid)
 		{
 			DACSfcProcess dao = new DACSfcProcess();
 			UserContextHelper.TransUserContext(this, dao);
-			int result = dao.DeleteCommonPRouting(pRoutingId, shpartid, partid);
-			return result;
+			return dao.DeleteCommonPRouting(pRoutingId, shpartid, partid);
 		}
 		//AddSharingPRouting
 		public int AddSharingPRouting(int pRoutingId)
 		{
 			DACSfcProcess dao = new DACSfcProcess();
 			UserContextHelper.TransUserContext(this, dao);
-			int result = dao.AddSharingPRouting(pRoutingId);
-			return result;
+			return dao.AddSharingPRouting(pRoutingId);
 		}
 		//CreateTmpTableSharingPRouting
 		public bool CreateTmpTableSharingPRouting()
@@ -327,40 +322,35 @@ namespace SelsaRo.U8.SF.BO
 		{
 			DACSfcProcess dao = new DACSfcProcess();
 			UserContextHelper.TransUserContext(this, dao);
-			DataSet res = dao.OpTransformDCL(Id);
-			return res;
+			return dao.OpTransformDCL(Id);
 		}
 		//GetOrderDataByMoDId
 		public DataSet GetOrderDataByMoDId(int Id)
 		{
 			DACSfcProcess dao = new DACSfcProcess();
 			UserContextHelper.TransUserContext(this, dao);
-			DataSet res = dao.GetOrderDataByMoDId(Id);
-			return res;
+			return dao.GetOrderDataByMoDId(Id);
 		}
 		//GetAuxDataByMoRoutingDId
 		public DataSet GetAuxDataByMoRoutingDId(int Id)
 		{
 			DACSfcProcess dao = new DACSfcProcess();
 			UserContextHelper.TransUserContext(this, dao);
-			DataSet res = dao.GetAuxDataByMoRoutingDId(Id);
-			return res;
+			return dao.GetAuxDataByMoRoutingDId(Id);
 		}
 		//GetDeleteFlagFromOrder
 		public DataSet GetDeleteFlagFromOrder(int Id)
 		{
 			DACSfcProcess dao = new DACSfcProcess();
 			UserContextHelper.TransUserContext(this, dao);
-			DataSet res = dao.GetDeleteFlagFromOrder(Id);
-			return res;
+			return dao.GetDeleteFlagFromOrder(Id);
 		}
 		//GetApplyDataByApplyDId
 		public DataSet GetApplyDataByApplyDId(int Id)
 		{
 			DACSfcProcess dao = new DACSfcProcess();
 			UserContextHelper.TransUserContext(this, dao);
-			DataSet res = dao.GetApplyDataByApplyDId(Id);
-			return res;
+			return dao.GetApplyDataByApplyDId(Id);
 		}
 		//CanDeleteByOrder
 		public bool CanDeleteByOrder(int moDId, string opSeq)
@@ -462,16 +452,14 @@ namespace SelsaRo.U8.SF.BO
         {
             DACSfcProcess dao = new DACSfcProcess();
             UserContextHelper.TransUserContext(this, dao);
-            bool result = dao.IsMoExistsByAuthForSF(modid);
-            return result;
+            return dao.IsMoExistsByAuthForSF(modid);
         }
         //IsMoRoutingIdExistsByAuth
         public bool IsMoRoutingIdExistsByAuth(int moroutingid)
         {
             DACMoRouting dao = new DACMoRouting();
             UserContextHelper.TransUserContext(this, dao);
-            bool result = dao.IsIdExistByAuth(moroutingid);
-            return result;
+            return dao.IsIdExistByAuth(moroutingid);
         }
         #endregion
         public bool CanDeleteByHYOrder(int moRDId)
@@ -492,16 +480,14 @@ namespace SelsaRo.U8.SF.BO
         {
             DACSfcProcess dao = new DACSfcProcess();
             UserContextHelper.TransUserContext(this, dao);
-            DataSet ds = dao.GetWorkHrNoteIdsByMoRoutingId(Id);
-            return ds;
+            return dao.GetWorkHrNoteIdsByMoRoutingId(Id);
         }
         //GetTransformIdsByMoRoutingId
         public DataSet GetTransformIdsByMoRoutingId(int Id)
         {
             DACSfcProcess dao = new DACSfcProcess();
             UserContextHelper.TransUserContext(this, dao);
-            DataSet ds = dao.GetTransformIdsByMoRoutingId(Id);
-            return ds;
+            return dao.GetTransformIdsByMoRoutingId(Id);
         }
 	}
 }

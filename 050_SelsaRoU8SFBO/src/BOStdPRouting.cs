@@ -85,8 +85,7 @@ namespace SelsaRo.U8.SF.BO
         {
             DACStdPRouting intance = new DACStdPRouting();
             UserContextHelper.TransUserContext(this, intance);
-            int id = intance.GetIdByDate(partId, versionDate);
-            return id;
+            return intance.GetIdByDate(partId, versionDate);
         }
         /// <summary>
         /// 根据物料标识+版本生效日期获取内码
@@ -98,8 +97,7 @@ namespace SelsaRo.U8.SF.BO
         {
             DACStdPRouting intance = new DACStdPRouting();
             UserContextHelper.TransUserContext(this, intance);
-            int id = intance.GetIdByEffDate(partId, versionDate);
-            return id;
+            return intance.GetIdByEffDate(partId, versionDate);
         }
         #endregion
         #region 取版本
@@ -113,8 +111,7 @@ namespace SelsaRo.U8.SF.BO
         {
             DACStdPRouting intance = new DACStdPRouting();
             UserContextHelper.TransUserContext(this, intance);
-            int id = intance.GetIdByVersion(partId, version);
-            return id;
+            return intance.GetIdByVersion(partId, version);
         }
         #endregion
 
@@ -128,8 +125,7 @@ namespace SelsaRo.U8.SF.BO
         {
             DACStdPRouting intance = new DACStdPRouting();
             UserContextHelper.TransUserContext(this, intance);
-            int count = intance.GetStdProutingCntByPartId(partId);
-            return count;
+            return intance.GetStdProutingCntByPartId(partId);
         }
         /// <summary>		
         /// 根据物料标识获取标准工艺路线数量
@@ -140,8 +136,7 @@ namespace SelsaRo.U8.SF.BO
         {
             DACStdPRouting intance = new DACStdPRouting();
             UserContextHelper.TransUserContext(this, intance);
-            int count = intance.GetStdProutingCntByPartIdForDisuse(partId);
-            return count;
+            return intance.GetStdProutingCntByPartIdForDisuse(partId);
         }
         #endregion
 
@@ -394,8 +389,7 @@ namespace SelsaRo.U8.SF.BO
         {
             DACStdPRouting intance = new DACStdPRouting();
             UserContextHelper.TransUserContext(this, intance);
-            int id = intance.GetIdByVersion_Lock(partId, version);
-            return id;
+            return intance.GetIdByVersion_Lock(partId, version);
         }
 
         /// <summary>
@@ -408,8 +402,7 @@ namespace SelsaRo.U8.SF.BO
         {
             DACStdPRouting intance = new DACStdPRouting();
             UserContextHelper.TransUserContext(this, intance);
-            int id = intance.GetIdByEffDate_Lock(partId, versionDate);
-            return id;
+            return intance.GetIdByEffDate_Lock(partId, versionDate);
         }
 
         /// <summary>
@@ -423,8 +416,7 @@ namespace SelsaRo.U8.SF.BO
         {
             DACStdPRouting intance = new DACStdPRouting();
             UserContextHelper.TransUserContext(this, intance);
-            int id = intance.GetIdByVersionStatus(partId, version, status);
-            return id;
+            return intance.GetIdByVersionStatus(partId, version, status);
         }
 
         /// <summary>
@@ -438,8 +430,7 @@ namespace SelsaRo.U8.SF.BO
         {
             DACStdPRouting intance = new DACStdPRouting();
             UserContextHelper.TransUserContext(this, intance);
-            int id = intance.GetIdByDateStatus(partId, versionDate, status);
-            return id;
+            return intance.GetIdByDateStatus(partId, versionDate, status);
         }
     }
 }

@@ -134,8 +134,7 @@ namespace SelsaRo.U8.SF.BO
         {
             DACSubPRouting intance = new DACSubPRouting();
             UserContextHelper.TransUserContext(this, intance);
-            int id = intance.GetIdByIdentCode(partId, identCode);
-            return id;
+            return intance.GetIdByIdentCode(partId, identCode);
         }
 
         /// <summary>
@@ -147,8 +146,7 @@ namespace SelsaRo.U8.SF.BO
         {
             DACSubPRouting intance = new DACSubPRouting();
             UserContextHelper.TransUserContext(this, intance);
-            int count = intance.GetSubProutingCntByPartId(partId);
-            return count;
+            return intance.GetSubProutingCntByPartId(partId);
         }
 
         /// <summary>
@@ -160,8 +158,7 @@ namespace SelsaRo.U8.SF.BO
         {
             DACSubPRouting intance = new DACSubPRouting();
             UserContextHelper.TransUserContext(this, intance);
-            int count = intance.GetSubProutingCntByPartIdForDisuse(partId);
-            return count;
+            return intance.GetSubProutingCntByPartIdForDisuse(partId);
         }
 
         /// <summary>
@@ -174,8 +171,7 @@ namespace SelsaRo.U8.SF.BO
         {
             DACSubPRouting intance = new DACSubPRouting();
             UserContextHelper.TransUserContext(this, intance);
-            int id = intance.GetIdByIdentCode_Lock(partId, identCode);
-            return id;
+            return intance.GetIdByIdentCode_Lock(partId, identCode);
         }
 
         /// <summary>
@@ -189,8 +185,7 @@ namespace SelsaRo.U8.SF.BO
         {
             DACSubPRouting intance = new DACSubPRouting();
             UserContextHelper.TransUserContext(this, intance);
-            int id = intance.GetIdByIdentCodeStatus(partId, identCode, status);
-            return id;
+            return intance.GetIdByIdentCodeStatus(partId, identCode, status);
         }
     }
 }

@@ -82,8 +82,7 @@ namespace SelsaRo.U8.SF.BO
             DACWorkCenter DACWIntance = new DACWorkCenter();
             UserContextHelper.TransUserContext(this, DACWIntance);
 
-            int id = DACWIntance.GetIdByCode(wcCode);
-            return id;
+            return DACWIntance.GetIdByCode(wcCode);
         }
         #endregion
 

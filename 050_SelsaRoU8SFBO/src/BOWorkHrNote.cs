@@ -164,8 +164,7 @@ namespace SelsaRo.U8.SF.BO
         {
              DACWorkHrNote dac = new DACWorkHrNote();
             UserContextHelper.TransUserContext(this, dac);
-            int moRoutingShiftId = dac.AddMoRoutingShift(ht);
-            return moRoutingShiftId;
+            return dac.AddMoRoutingShift(ht);
         }
 
         public int GetMoRoutingShiftIdByCode(Hashtable ht)
