@@ -25,8 +25,7 @@ namespace SelsaRo.U8.SF.DAC
             param.Add("@PRoutingId", proutingId);
             // Returns the number of affected rows as reported by the command, which may be 0 when
             // nothing matched.
-            int rows = _ExecuteNonQuery("SF", "SQLCPRouting", "DeleteCommonPRoutingById", param);
-            return rows;
+            return _ExecuteNonQuery("SF", "SQLCPRouting", "DeleteCommonPRoutingById", param);
         }
         /// <summary>
         /// 按指定标准id取得工艺路线的类型

@@ -69,8 +69,7 @@ namespace SelsaRo.U8.SF.DAC
             paras.Add("@StatusNA", Status[0]);
             paras.Add("@StatusOP", Status[1]);
             paras.Add("@StatusCL", Status[2]);
-            int rcc = this._Fill(ds, "Data", "SF", "SQLCRoutingBatch", "GetPRoutings", EnumSqlFunctionType.SQLStatement, paras);          
-            return rcc;
+            return this._Fill(ds, "Data", "SF", "SQLCRoutingBatch", "GetPRoutings", EnumSqlFunctionType.SQLStatement, paras);
         }
 
         /// <summary>

@@ -389,8 +389,7 @@ namespace SelsaRo.U8.SF.DAC
             paras.Add("@SInvCode", con["SInvCode"]);
             paras.Add("@EInvCode", con["EInvCode"]);
 
-            int rcc = this._Fill(ds, "PartRouting", "SF", "SQLCSfc", "GetPartsWithNoRouting", EnumSqlFunctionType.SQLStatement, paras);
-            return rcc;
+            return this._Fill(ds, "PartRouting", "SF", "SQLCSfc", "GetPartsWithNoRouting", EnumSqlFunctionType.SQLStatement, paras);
         }
 
         /// <summary>
