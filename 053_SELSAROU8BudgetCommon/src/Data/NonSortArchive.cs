@@ -44,8 +44,7 @@ public class NonSortArchive : Archive
         string strConn = m_strConn.Substring(anchor1, anchor2 - anchor1);
         // The account id is the first three characters after the prefix. In the example above it
         // is "123".
-        string strAccID = strConn.Substring(0, 3);
-        return strAccID;
+        return strConn.Substring(0, 3);
     }
     #endregion
 
