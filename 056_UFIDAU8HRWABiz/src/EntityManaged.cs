@@ -88,8 +88,7 @@ namespace UFIDA.U8.HR.WA.Biz
             
             DataTable dt = MySession.GetSimpleDbSession().GetDataTable( sqlStr );
             //填入集合
-            Entities entities = FillEntities( dt , view );
-            return entities;
+            return FillEntities( dt , view );
         }
 
         /// <summary>
