@@ -330,15 +330,13 @@ namespace SelsaRo.U8.IM.Client.Controllers
         protected virtual ImAuditArgs[] GetAuditArgs()
         {
             ImAuditArgsList idList = (task.GetProperty("IDS") as ImAuditArgsList);
-            ImAuditArgs[] ids = idList.ImToArray() as ImAuditArgs[];
-            return ids;
+            return idList.ImToArray() as ImAuditArgs[];
         }
 
         protected virtual ImLockArgs[] GetLockArgs()
         {
             ImLockArgsList idList = (task.GetProperty("IDS") as ImLockArgsList);
-            ImLockArgs[] ids = idList.ImToArray() as ImLockArgs[];
-            return ids;
+            return idList.ImToArray() as ImLockArgs[];
         }
 
         protected virtual CloseArgs[] GetCloseArgs()
@@ -347,8 +345,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
 
 
             CloseArgsList idList = (task.GetProperty("IDS") as CloseArgsList);
-            CloseArgs[] ids = idList.ToArray() as CloseArgs[];
-            return ids;
+            return idList.ToArray() as CloseArgs[];
         }
 
         protected virtual void SetCloseReturnArgToResult(CloseArgs[] args)

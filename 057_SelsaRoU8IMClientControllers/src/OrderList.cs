@@ -464,15 +464,13 @@ namespace SelsaRo.U8.IM.Client.Controllers
         protected virtual ImAuditArgs[] GetAuditArgs()
         {
             ImAuditArgsList idsList = task.GetProperty("IDS") as ImAuditArgsList;
-            ImAuditArgs[] trArgs = idsList.ImToArray();
-            return trArgs;
+            return idsList.ImToArray();
         }
 
         protected virtual ImLockArgs[] GetLockArgs()
         {
             ImLockArgsList idsList = task.GetProperty("IDS") as ImLockArgsList;
-            ImLockArgs[] trArgs = idsList.ImToArray();
-            return trArgs;
+            return idsList.ImToArray();
         }
 
         protected virtual SelsaRo.U8.EX.Common.Args.CloseArgs[] GetCloseArgs()
