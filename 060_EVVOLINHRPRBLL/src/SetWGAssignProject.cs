@@ -292,8 +292,7 @@ namespace EVVOLIN.HR.PR.BLL
 
         public override Result SavePRTableData()
         {
-            Result result = DASrv.SavePRData(_project);
-            return result;
+            return DASrv.SavePRData(_project);
         }
 
            
