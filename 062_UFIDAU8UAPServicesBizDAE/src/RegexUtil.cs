@@ -69,8 +69,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE
 
         private string ResultColumnMatchEvaluator(Match match)
         {
-            string content = match.Result("${Content}");
-            return content;
+            return match.Result("${Content}");
         }
 
 

@@ -288,8 +288,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.CacheServices
 			{
 				cnn.Open();
 				SqlCommand oCmd = new SqlCommand(sql,cnn);
-				int count = int.Parse(oCmd.ExecuteScalar().ToString());
-				return count;
+				return int.Parse(oCmd.ExecuteScalar().ToString());
 			}
 		}
 	

@@ -510,8 +510,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
             }
 
             // Saved lists keep insertion order, which Deserialize reproduces.
-            string sBaseSetting = string.Format("<BaseSetting><DataSources>\r\n{0}</DataSources><Relations>\r\n{1}</Relations></BaseSetting>", sdsr, srs);
-            return sBaseSetting;
+            return string.Format("<BaseSetting><DataSources>\r\n{0}</DataSources><Relations>\r\n{1}</Relations></BaseSetting>", sdsr, srs);
         }
 
 		private DataSourceRef DeserializeDSRef(XmlNode node,string xpath)
