@@ -412,32 +412,32 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.BO {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.fp != null)) {
-                    this.fp(this, new ComponentSubstitutesRowChangeEvent(((ComponentSubstitutesRow)(e.Row)), e.Action));
+                if ((this.componentSubstitutesRowChanged != null)) {
+                    this.componentSubstitutesRowChanged(this, new ComponentSubstitutesRowChangeEvent(((ComponentSubstitutesRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.fo != null)) {
-                    this.fo(this, new ComponentSubstitutesRowChangeEvent(((ComponentSubstitutesRow)(e.Row)), e.Action));
+                if ((this.componentSubstitutesRowChanging != null)) {
+                    this.componentSubstitutesRowChanging(this, new ComponentSubstitutesRowChangeEvent(((ComponentSubstitutesRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.fr != null)) {
-                    this.fr(this, new ComponentSubstitutesRowChangeEvent(((ComponentSubstitutesRow)(e.Row)), e.Action));
+                if ((this.componentSubstitutesRowDeleted != null)) {
+                    this.componentSubstitutesRowDeleted(this, new ComponentSubstitutesRowChangeEvent(((ComponentSubstitutesRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.fq != null)) {
-                    this.fq(this, new ComponentSubstitutesRowChangeEvent(((ComponentSubstitutesRow)(e.Row)), e.Action));
+                if ((this.componentSubstitutesRowDeleting != null)) {
+                    this.componentSubstitutesRowDeleting(this, new ComponentSubstitutesRowChangeEvent(((ComponentSubstitutesRow)(e.Row)), e.Action));
                 }
             }
             

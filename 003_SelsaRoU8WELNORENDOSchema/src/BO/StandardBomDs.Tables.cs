@@ -1055,55 +1055,55 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.BO {
         }
         public partial class ComponentSubstitutesDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
-            private ComponentSubstitutesRowChangeEventHandler fo;
+            private ComponentSubstitutesRowChangeEventHandler componentSubstitutesRowChanging;
 
             public event ComponentSubstitutesRowChangeEventHandler ComponentSubstitutesRowChanging {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.fo += value;
+                    this.componentSubstitutesRowChanging += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.fo -= value;
+                    this.componentSubstitutesRowChanging -= value;
                 }
             }
 
-            private ComponentSubstitutesRowChangeEventHandler fp;
+            private ComponentSubstitutesRowChangeEventHandler componentSubstitutesRowChanged;
 
             public event ComponentSubstitutesRowChangeEventHandler ComponentSubstitutesRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.fp += value;
+                    this.componentSubstitutesRowChanged += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.fp -= value;
+                    this.componentSubstitutesRowChanged -= value;
                 }
             }
 
-            private ComponentSubstitutesRowChangeEventHandler fq;
+            private ComponentSubstitutesRowChangeEventHandler componentSubstitutesRowDeleting;
 
             public event ComponentSubstitutesRowChangeEventHandler ComponentSubstitutesRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.fq += value;
+                    this.componentSubstitutesRowDeleting += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.fq -= value;
+                    this.componentSubstitutesRowDeleting -= value;
                 }
             }
 
-            private ComponentSubstitutesRowChangeEventHandler fr;
+            private ComponentSubstitutesRowChangeEventHandler componentSubstitutesRowDeleted;
 
             public event ComponentSubstitutesRowChangeEventHandler ComponentSubstitutesRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.fr += value;
+                    this.componentSubstitutesRowDeleted += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.fr -= value;
+                    this.componentSubstitutesRowDeleted -= value;
                 }
             }
             private global::System.Data.DataColumn columnComponentSubId;

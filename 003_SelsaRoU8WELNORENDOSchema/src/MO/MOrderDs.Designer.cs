@@ -131,32 +131,32 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.qx != null)) {
-                    this.qx(this, new OrderRowChangeEvent(((OrderRow)(e.Row)), e.Action));
+                if ((this.orderRowChanged != null)) {
+                    this.orderRowChanged(this, new OrderRowChangeEvent(((OrderRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.qw != null)) {
-                    this.qw(this, new OrderRowChangeEvent(((OrderRow)(e.Row)), e.Action));
+                if ((this.orderRowChanging != null)) {
+                    this.orderRowChanging(this, new OrderRowChangeEvent(((OrderRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.qz != null)) {
-                    this.qz(this, new OrderRowChangeEvent(((OrderRow)(e.Row)), e.Action));
+                if ((this.orderRowDeleted != null)) {
+                    this.orderRowDeleted(this, new OrderRowChangeEvent(((OrderRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.qy != null)) {
-                    this.qy(this, new OrderRowChangeEvent(((OrderRow)(e.Row)), e.Action));
+                if ((this.orderRowDeleting != null)) {
+                    this.orderRowDeleting(this, new OrderRowChangeEvent(((OrderRow)(e.Row)), e.Action));
                 }
             }
             

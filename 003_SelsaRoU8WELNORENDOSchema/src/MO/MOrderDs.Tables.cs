@@ -131,55 +131,55 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
         }
         public partial class OrderDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
-            private OrderRowChangeEventHandler qw;
+            private OrderRowChangeEventHandler orderRowChanging;
 
             public event OrderRowChangeEventHandler OrderRowChanging {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.qw += value;
+                    this.orderRowChanging += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.qw -= value;
+                    this.orderRowChanging -= value;
                 }
             }
 
-            private OrderRowChangeEventHandler qx;
+            private OrderRowChangeEventHandler orderRowChanged;
 
             public event OrderRowChangeEventHandler OrderRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.qx += value;
+                    this.orderRowChanged += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.qx -= value;
+                    this.orderRowChanged -= value;
                 }
             }
 
-            private OrderRowChangeEventHandler qy;
+            private OrderRowChangeEventHandler orderRowDeleting;
 
             public event OrderRowChangeEventHandler OrderRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.qy += value;
+                    this.orderRowDeleting += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.qy -= value;
+                    this.orderRowDeleting -= value;
                 }
             }
 
-            private OrderRowChangeEventHandler qz;
+            private OrderRowChangeEventHandler orderRowDeleted;
 
             public event OrderRowChangeEventHandler OrderRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.qz += value;
+                    this.orderRowDeleted += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.qz -= value;
+                    this.orderRowDeleted -= value;
                 }
             }
             private global::System.Data.DataColumn columnMoId;

@@ -131,55 +131,55 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
         }
         public partial class OrderDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
-            private OrderRowChangeEventHandler se;
+            private OrderRowChangeEventHandler orderRowChanging;
 
             public event OrderRowChangeEventHandler OrderRowChanging {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.se += value;
+                    this.orderRowChanging += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.se -= value;
+                    this.orderRowChanging -= value;
                 }
             }
 
-            private OrderRowChangeEventHandler sf;
+            private OrderRowChangeEventHandler orderRowChanged;
 
             public event OrderRowChangeEventHandler OrderRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.sf += value;
+                    this.orderRowChanged += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.sf -= value;
+                    this.orderRowChanged -= value;
                 }
             }
 
-            private OrderRowChangeEventHandler sg;
+            private OrderRowChangeEventHandler orderRowDeleting;
 
             public event OrderRowChangeEventHandler OrderRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.sg += value;
+                    this.orderRowDeleting += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.sg -= value;
+                    this.orderRowDeleting -= value;
                 }
             }
 
-            private OrderRowChangeEventHandler sh;
+            private OrderRowChangeEventHandler orderRowDeleted;
 
             public event OrderRowChangeEventHandler OrderRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.sh += value;
+                    this.orderRowDeleted += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.sh -= value;
+                    this.orderRowDeleted -= value;
                 }
             }
             private global::System.Data.DataColumn columnMoId;

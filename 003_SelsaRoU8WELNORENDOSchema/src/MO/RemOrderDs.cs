@@ -172,8 +172,8 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
                 base.OnRowChanged(e);
                 // Nothing is allocated when no typed handler is attached. The cast to OrderRow
                 // holds because every row in this table is created through NewRowFromBuilder.
-                if ((this.sf != null)) {
-                    this.sf(this, new OrderRowChangeEvent(((OrderRow)(e.Row)), e.Action));
+                if ((this.orderRowChanged != null)) {
+                    this.orderRowChanged(this, new OrderRowChangeEvent(((OrderRow)(e.Row)), e.Action));
                 }
             }
             
@@ -184,8 +184,8 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.se != null)) {
-                    this.se(this, new OrderRowChangeEvent(((OrderRow)(e.Row)), e.Action));
+                if ((this.orderRowChanging != null)) {
+                    this.orderRowChanging(this, new OrderRowChangeEvent(((OrderRow)(e.Row)), e.Action));
                 }
             }
             
@@ -196,8 +196,8 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.sh != null)) {
-                    this.sh(this, new OrderRowChangeEvent(((OrderRow)(e.Row)), e.Action));
+                if ((this.orderRowDeleted != null)) {
+                    this.orderRowDeleted(this, new OrderRowChangeEvent(((OrderRow)(e.Row)), e.Action));
                 }
             }
             
@@ -208,8 +208,8 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.sg != null)) {
-                    this.sg(this, new OrderRowChangeEvent(((OrderRow)(e.Row)), e.Action));
+                if ((this.orderRowDeleting != null)) {
+                    this.orderRowDeleting(this, new OrderRowChangeEvent(((OrderRow)(e.Row)), e.Action));
                 }
             }
             
@@ -566,8 +566,10 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             private global::System.Data.DataColumn columniVerifyState;
             
             /// <summary>
-            /// These four handlers back the typed row events of the details table, in the same way
-            /// sf, se, sh and sg back the row events of the order table.
+            /// Nothing reads or sets these four handlers: the typed row events of the details table
+            /// (RemOrderDetailsRowChanging and the others) are plain events of their own, unlike the
+            /// order table's, which orderRowChanging, orderRowChanged, orderRowDeleting and
+            /// orderRowDeleted back.
             /// </summary>
             private RemOrderDetailsRowChangeEventHandler si;
             

@@ -194,32 +194,32 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.SF {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.wb != null)) {
-                    this.wb(this, new MoroutingRowChangeEvent(((MoroutingRow)(e.Row)), e.Action));
+                if ((this.moroutingRowChanged != null)) {
+                    this.moroutingRowChanged(this, new MoroutingRowChangeEvent(((MoroutingRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.wa != null)) {
-                    this.wa(this, new MoroutingRowChangeEvent(((MoroutingRow)(e.Row)), e.Action));
+                if ((this.moroutingRowChanging != null)) {
+                    this.moroutingRowChanging(this, new MoroutingRowChangeEvent(((MoroutingRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.wd != null)) {
-                    this.wd(this, new MoroutingRowChangeEvent(((MoroutingRow)(e.Row)), e.Action));
+                if ((this.moroutingRowDeleted != null)) {
+                    this.moroutingRowDeleted(this, new MoroutingRowChangeEvent(((MoroutingRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.wc != null)) {
-                    this.wc(this, new MoroutingRowChangeEvent(((MoroutingRow)(e.Row)), e.Action));
+                if ((this.moroutingRowDeleting != null)) {
+                    this.moroutingRowDeleting(this, new MoroutingRowChangeEvent(((MoroutingRow)(e.Row)), e.Action));
                 }
             }
             

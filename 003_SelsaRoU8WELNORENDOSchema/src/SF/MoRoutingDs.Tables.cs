@@ -158,55 +158,55 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.SF {
         }
         public partial class MoroutingDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
-            private MoroutingRowChangeEventHandler wa;
+            private MoroutingRowChangeEventHandler moroutingRowChanging;
 
             public event MoroutingRowChangeEventHandler MoroutingRowChanging {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.wa += value;
+                    this.moroutingRowChanging += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.wa -= value;
+                    this.moroutingRowChanging -= value;
                 }
             }
 
-            private MoroutingRowChangeEventHandler wb;
+            private MoroutingRowChangeEventHandler moroutingRowChanged;
 
             public event MoroutingRowChangeEventHandler MoroutingRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.wb += value;
+                    this.moroutingRowChanged += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.wb -= value;
+                    this.moroutingRowChanged -= value;
                 }
             }
 
-            private MoroutingRowChangeEventHandler wc;
+            private MoroutingRowChangeEventHandler moroutingRowDeleting;
 
             public event MoroutingRowChangeEventHandler MoroutingRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.wc += value;
+                    this.moroutingRowDeleting += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.wc -= value;
+                    this.moroutingRowDeleting -= value;
                 }
             }
 
-            private MoroutingRowChangeEventHandler wd;
+            private MoroutingRowChangeEventHandler moroutingRowDeleted;
 
             public event MoroutingRowChangeEventHandler MoroutingRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.wd += value;
+                    this.moroutingRowDeleted += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.wd -= value;
+                    this.moroutingRowDeleted -= value;
                 }
             }
             private global::System.Data.DataColumn columnMoRoutingId;

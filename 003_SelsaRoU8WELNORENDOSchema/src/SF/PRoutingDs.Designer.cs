@@ -14,22 +14,22 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.SF {
             public event ProutingRowChangeEventHandler ProutingRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.xm += value;
+                    this.proutingRowDeletingHandler += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.xm -= value;
+                    this.proutingRowDeletingHandler -= value;
                 }
             }
 
             public event ProutingRowChangeEventHandler ProutingRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.xn += value;
+                    this.proutingRowDeletedHandler += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.xn -= value;
+                    this.proutingRowDeletedHandler -= value;
                 }
             }
 
@@ -281,32 +281,32 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.SF {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.xl != null)) {
-                    this.xl(this, new ProutingRowChangeEvent(((ProutingRow)(e.Row)), e.Action));
+                if ((this.proutingRowChangedHandler != null)) {
+                    this.proutingRowChangedHandler(this, new ProutingRowChangeEvent(((ProutingRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.xk != null)) {
-                    this.xk(this, new ProutingRowChangeEvent(((ProutingRow)(e.Row)), e.Action));
+                if ((this.proutingRowChangingHandler != null)) {
+                    this.proutingRowChangingHandler(this, new ProutingRowChangeEvent(((ProutingRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.xn != null)) {
-                    this.xn(this, new ProutingRowChangeEvent(((ProutingRow)(e.Row)), e.Action));
+                if ((this.proutingRowDeletedHandler != null)) {
+                    this.proutingRowDeletedHandler(this, new ProutingRowChangeEvent(((ProutingRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.xm != null)) {
-                    this.xm(this, new ProutingRowChangeEvent(((ProutingRow)(e.Row)), e.Action));
+                if ((this.proutingRowDeletingHandler != null)) {
+                    this.proutingRowDeletingHandler(this, new ProutingRowChangeEvent(((ProutingRow)(e.Row)), e.Action));
                 }
             }
 

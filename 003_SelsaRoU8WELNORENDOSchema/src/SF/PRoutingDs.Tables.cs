@@ -126,35 +126,35 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.SF {
         }
         public partial class ProutingDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
-            private ProutingRowChangeEventHandler xk;
+            private ProutingRowChangeEventHandler proutingRowChangingHandler;
 
             public event ProutingRowChangeEventHandler ProutingRowChanging {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.xk += value;
+                    this.proutingRowChangingHandler += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.xk -= value;
+                    this.proutingRowChangingHandler -= value;
                 }
             }
 
-            private ProutingRowChangeEventHandler xl;
+            private ProutingRowChangeEventHandler proutingRowChangedHandler;
 
             public event ProutingRowChangeEventHandler ProutingRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.xl += value;
+                    this.proutingRowChangedHandler += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.xl -= value;
+                    this.proutingRowChangedHandler -= value;
                 }
             }
 
-            private ProutingRowChangeEventHandler xm;
+            private ProutingRowChangeEventHandler proutingRowDeletingHandler;
 
-            private ProutingRowChangeEventHandler xn;
+            private ProutingRowChangeEventHandler proutingRowDeletedHandler;
             private global::System.Data.DataColumn columnPRoutingId;
             private global::System.Data.DataColumn columnRountingType;
             private global::System.Data.DataColumn columnVersion;
