@@ -342,29 +342,29 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             
             protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.t != null)) {
-                    this.t(this, new CreditHeaderRowChangeEvent(((CreditHeaderRow)(e.Row)), e.Action));
+                if ((this.creditHeaderRowChanged != null)) {
+                    this.creditHeaderRowChanged(this, new CreditHeaderRowChangeEvent(((CreditHeaderRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.u != null)) {
-                    this.u(this, new CreditHeaderRowChangeEvent(((CreditHeaderRow)(e.Row)), e.Action));
+                if ((this.creditHeaderRowChanging != null)) {
+                    this.creditHeaderRowChanging(this, new CreditHeaderRowChangeEvent(((CreditHeaderRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.v != null)) {
-                    this.v(this, new CreditHeaderRowChangeEvent(((CreditHeaderRow)(e.Row)), e.Action));
+                if ((this.creditHeaderRowDeleted != null)) {
+                    this.creditHeaderRowDeleted(this, new CreditHeaderRowChangeEvent(((CreditHeaderRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.w != null)) {
-                    this.w(this, new CreditHeaderRowChangeEvent(((CreditHeaderRow)(e.Row)), e.Action));
+                if ((this.creditHeaderRowDeleting != null)) {
+                    this.creditHeaderRowDeleting(this, new CreditHeaderRowChangeEvent(((CreditHeaderRow)(e.Row)), e.Action));
                 }
             }
             

@@ -1162,13 +1162,13 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             
             private global::System.Data.DataColumn columndmodifysystime;
             
-            private CreditHeaderRowChangeEventHandler t;
+            private CreditHeaderRowChangeEventHandler creditHeaderRowChanged;
             
-            private CreditHeaderRowChangeEventHandler u;
+            private CreditHeaderRowChangeEventHandler creditHeaderRowChanging;
             
-            private CreditHeaderRowChangeEventHandler v;
+            private CreditHeaderRowChangeEventHandler creditHeaderRowDeleted;
             
-            private CreditHeaderRowChangeEventHandler w;
+            private CreditHeaderRowChangeEventHandler creditHeaderRowDeleting;
             
             public CreditHeaderDataTable() {
                 this.TableName = "CreditHeader";

@@ -62,11 +62,11 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
                 add {
                     // Adding the same handler twice makes it run twice for each event; removing it
                     // takes away one copy.
-                    this.t += value;
+                    this.creditHeaderRowChanged += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.t -= value;
+                    this.creditHeaderRowChanged -= value;
                 }
             }
             
@@ -77,11 +77,11 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             public event CreditHeaderRowChangeEventHandler CreditHeaderRowChanging {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.u += value;
+                    this.creditHeaderRowChanging += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.u -= value;
+                    this.creditHeaderRowChanging -= value;
                 }
             }
             
@@ -92,11 +92,11 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             public event CreditHeaderRowChangeEventHandler CreditHeaderRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.v += value;
+                    this.creditHeaderRowDeleted += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.v -= value;
+                    this.creditHeaderRowDeleted -= value;
                 }
             }
             
@@ -107,11 +107,11 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             public event CreditHeaderRowChangeEventHandler CreditHeaderRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.w += value;
+                    this.creditHeaderRowDeleting += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.w -= value;
+                    this.creditHeaderRowDeleting -= value;
                 }
             }
             

@@ -12,29 +12,29 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             
 			protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.bc != null)) {
-                    this.bc(this, new UnFeeInvoiceHeaderRowChangeEvent(((UnFeeInvoiceHeaderRow)(e.Row)), e.Action));
+                if ((this.unFeeInvoiceHeaderRowChanged != null)) {
+                    this.unFeeInvoiceHeaderRowChanged(this, new UnFeeInvoiceHeaderRowChangeEvent(((UnFeeInvoiceHeaderRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.bd != null)) {
-                    this.bd(this, new UnFeeInvoiceHeaderRowChangeEvent(((UnFeeInvoiceHeaderRow)(e.Row)), e.Action));
+                if ((this.unFeeInvoiceHeaderRowChanging != null)) {
+                    this.unFeeInvoiceHeaderRowChanging(this, new UnFeeInvoiceHeaderRowChangeEvent(((UnFeeInvoiceHeaderRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.be != null)) {
-                    this.be(this, new UnFeeInvoiceHeaderRowChangeEvent(((UnFeeInvoiceHeaderRow)(e.Row)), e.Action));
+                if ((this.unFeeInvoiceHeaderRowDeleted != null)) {
+                    this.unFeeInvoiceHeaderRowDeleted(this, new UnFeeInvoiceHeaderRowChangeEvent(((UnFeeInvoiceHeaderRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.bf != null)) {
-                    this.bf(this, new UnFeeInvoiceHeaderRowChangeEvent(((UnFeeInvoiceHeaderRow)(e.Row)), e.Action));
+                if ((this.unFeeInvoiceHeaderRowDeleting != null)) {
+                    this.unFeeInvoiceHeaderRowDeleting(this, new UnFeeInvoiceHeaderRowChangeEvent(((UnFeeInvoiceHeaderRow)(e.Row)), e.Action));
                 }
             }
             

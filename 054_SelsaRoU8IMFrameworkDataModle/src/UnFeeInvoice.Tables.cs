@@ -1070,55 +1070,55 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             
             private global::System.Data.DataColumn columndmodifysystime;
             
-            private UnFeeInvoiceHeaderRowChangeEventHandler bd;
+            private UnFeeInvoiceHeaderRowChangeEventHandler unFeeInvoiceHeaderRowChanging;
             
             public event UnFeeInvoiceHeaderRowChangeEventHandler UnFeeInvoiceHeaderRowChanging {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.bd += value;
+                    this.unFeeInvoiceHeaderRowChanging += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.bd -= value;
+                    this.unFeeInvoiceHeaderRowChanging -= value;
                 }
             }
             
-            private UnFeeInvoiceHeaderRowChangeEventHandler bc;
+            private UnFeeInvoiceHeaderRowChangeEventHandler unFeeInvoiceHeaderRowChanged;
             
             public event UnFeeInvoiceHeaderRowChangeEventHandler UnFeeInvoiceHeaderRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.bc += value;
+                    this.unFeeInvoiceHeaderRowChanged += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.bc -= value;
+                    this.unFeeInvoiceHeaderRowChanged -= value;
                 }
             }
             
-            private UnFeeInvoiceHeaderRowChangeEventHandler bf;
+            private UnFeeInvoiceHeaderRowChangeEventHandler unFeeInvoiceHeaderRowDeleting;
             
             public event UnFeeInvoiceHeaderRowChangeEventHandler UnFeeInvoiceHeaderRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.bf += value;
+                    this.unFeeInvoiceHeaderRowDeleting += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.bf -= value;
+                    this.unFeeInvoiceHeaderRowDeleting -= value;
                 }
             }
             
-            private UnFeeInvoiceHeaderRowChangeEventHandler be;
+            private UnFeeInvoiceHeaderRowChangeEventHandler unFeeInvoiceHeaderRowDeleted;
             
             public event UnFeeInvoiceHeaderRowChangeEventHandler UnFeeInvoiceHeaderRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.be += value;
+                    this.unFeeInvoiceHeaderRowDeleted += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.be -= value;
+                    this.unFeeInvoiceHeaderRowDeleted -= value;
                 }
             }
             

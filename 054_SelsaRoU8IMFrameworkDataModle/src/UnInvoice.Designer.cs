@@ -24,29 +24,29 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
 
             protected override void OnRowChanged(System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.bk != null)) {
-                    this.bk(this, new UnInvoiceHeaderRowChangeEvent(((UnInvoiceHeaderRow)(e.Row)), e.Action));
+                if ((this.unInvoiceHeaderRowChanged != null)) {
+                    this.unInvoiceHeaderRowChanged(this, new UnInvoiceHeaderRowChangeEvent(((UnInvoiceHeaderRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowChanging(System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.bl != null)) {
-                    this.bl(this, new UnInvoiceHeaderRowChangeEvent(((UnInvoiceHeaderRow)(e.Row)), e.Action));
+                if ((this.unInvoiceHeaderRowChanging != null)) {
+                    this.unInvoiceHeaderRowChanging(this, new UnInvoiceHeaderRowChangeEvent(((UnInvoiceHeaderRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowDeleted(System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.bm != null)) {
-                    this.bm(this, new UnInvoiceHeaderRowChangeEvent(((UnInvoiceHeaderRow)(e.Row)), e.Action));
+                if ((this.unInvoiceHeaderRowDeleted != null)) {
+                    this.unInvoiceHeaderRowDeleted(this, new UnInvoiceHeaderRowChangeEvent(((UnInvoiceHeaderRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowDeleting(System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.bn != null)) {
-                    this.bn(this, new UnInvoiceHeaderRowChangeEvent(((UnInvoiceHeaderRow)(e.Row)), e.Action));
+                if ((this.unInvoiceHeaderRowDeleting != null)) {
+                    this.unInvoiceHeaderRowDeleting(this, new UnInvoiceHeaderRowChangeEvent(((UnInvoiceHeaderRow)(e.Row)), e.Action));
                 }
             }
             

@@ -1080,55 +1080,55 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             
             private global::System.Data.DataColumn columndmodifysystime;
             
-            private UnInvoiceHeaderRowChangeEventHandler bl;
+            private UnInvoiceHeaderRowChangeEventHandler unInvoiceHeaderRowChanging;
             
             public event UnInvoiceHeaderRowChangeEventHandler UnInvoiceHeaderRowChanging {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.bl += value;
+                    this.unInvoiceHeaderRowChanging += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.bl -= value;
+                    this.unInvoiceHeaderRowChanging -= value;
                 }
             }
             
-            private UnInvoiceHeaderRowChangeEventHandler bk;
+            private UnInvoiceHeaderRowChangeEventHandler unInvoiceHeaderRowChanged;
             
             public event UnInvoiceHeaderRowChangeEventHandler UnInvoiceHeaderRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.bk += value;
+                    this.unInvoiceHeaderRowChanged += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.bk -= value;
+                    this.unInvoiceHeaderRowChanged -= value;
                 }
             }
             
-            private UnInvoiceHeaderRowChangeEventHandler bn;
+            private UnInvoiceHeaderRowChangeEventHandler unInvoiceHeaderRowDeleting;
             
             public event UnInvoiceHeaderRowChangeEventHandler UnInvoiceHeaderRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.bn += value;
+                    this.unInvoiceHeaderRowDeleting += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.bn -= value;
+                    this.unInvoiceHeaderRowDeleting -= value;
                 }
             }
             
-            private UnInvoiceHeaderRowChangeEventHandler bm;
+            private UnInvoiceHeaderRowChangeEventHandler unInvoiceHeaderRowDeleted;
             
             public event UnInvoiceHeaderRowChangeEventHandler UnInvoiceHeaderRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.bm += value;
+                    this.unInvoiceHeaderRowDeleted += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.bm -= value;
+                    this.unInvoiceHeaderRowDeleted -= value;
                 }
             }
             
