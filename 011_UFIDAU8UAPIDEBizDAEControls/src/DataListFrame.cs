@@ -63,7 +63,7 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 		/// Backing delegate for ItemsVScroll. Adding and removing handlers is synchronized on the
 		/// instance.
 		/// </summary>
-		private ScrollEventHandler h;
+		private ScrollEventHandler itemsVScroll;
 
         /// <summary>
         /// 返回指定项在屏幕中的位置
@@ -83,9 +83,9 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 		public event ScrollEventHandler ItemsVScroll
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-			add	{h+=value;}
+			add	{itemsVScroll+=value;}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-			remove	{h-=value;}
+			remove	{itemsVScroll-=value;}
 		}
 
         /// <summary>
@@ -94,9 +94,9 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
         /// <param name="e"></param>
 		protected virtual void OnItemsVScroll(ScrollEventArgs e)
 		{
-			if (h != null) 
+			if (itemsVScroll != null) 
 			{
-				h(this, e);
+				itemsVScroll(this, e);
 			}
 		}
 		#endregion
