@@ -549,13 +549,13 @@ namespace SelsaRo.U8.Report.Designer
 				{
 					callback.StepTo(i);
 				}
-				DataSet dt = new DataSet();
-				dt.ReadXml(filename ,XmlReadMode.ReadSchema);
+				DataSet ds = new DataSet();
+				ds.ReadXml(filename ,XmlReadMode.ReadSchema);
 				for(i =30;i< 70;i++)	//进度控制
 				{
 					callback.StepTo(i);
 				}
-				Report RR = new Report(htSub, dt, o.graghics, null, -1);
+				Report RR = new Report(htSub, ds, o.graghics, null, -1);
 				o.Result = new object[]{ RR};
 				for(i =70;i<=100;i++)	//进度控制
 				{
