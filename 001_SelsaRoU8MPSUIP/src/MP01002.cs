@@ -178,7 +178,7 @@ namespace SelsaRo.U8.MPS.UIP
         {
             get
             {
-                return __temp.IsPropertyNull("DemOrgType") || __temp.DemOrgType == EnumDemOrgType.Undefined ? string.Empty : _GetDisplayValue((System.Enum)__temp.DemOrgType);
+                return __temp.IsPropertyNull("DemOrgType") || __temp.DemOrgType == EnumDemOrgType.Undefined ? string.Empty : _GetDisplayValue(__temp.DemOrgType);
             }
             set
             {

@@ -183,10 +183,10 @@ namespace SelsaRo.U8.MPS.UIP
                 // 保存表身行存储的数据
                 if (__plancode.PlanCodeItems.Count > 0)
                 {
-                    ((BusinessItem)__plancode).CheckStructureIntegrity();
+                    __plancode.CheckStructureIntegrity();
                     //DataObject与视图实体保持一致
 
-                    ((BusinessItem)__plancode).Pack();
+                    __plancode.Pack();
                 }
 
                 // Saves the whole dataset, including deleted rows, in one call.

@@ -618,7 +618,7 @@ namespace SelsaRo.U8.MPS.UIP
         {
             get
             {
-                return _GetDisplayValue((Enum)
+                return _GetDisplayValue(
                     __project.TFPrioty);
                 
             }
@@ -637,7 +637,7 @@ namespace SelsaRo.U8.MPS.UIP
         {
             get
             {
-                return _GetDisplayValue((Enum)
+                return _GetDisplayValue(
                     __project.OpeningStock);
             }
             set

@@ -52,7 +52,7 @@ namespace SelsaRo.U8.MPS.UIP
 		{
 			get
             {
-                return _GetDisplayValue((Enum)__mpsFlag);
+                return _GetDisplayValue(__mpsFlag);
             }
             set
             {
@@ -122,7 +122,7 @@ namespace SelsaRo.U8.MPS.UIP
 		{
             get
             {
-                return _GetDisplayValue((Enum)__selType);
+                return _GetDisplayValue(__selType);
             }
             set
             {
@@ -198,7 +198,7 @@ namespace SelsaRo.U8.MPS.UIP
                         item = EnumMPSoType._MRPo;
                         break;
                 }
-                return _GetDisplayValue((Enum)item);
+                return _GetDisplayValue(item);
          }
             set
             {
@@ -230,7 +230,7 @@ namespace SelsaRo.U8.MPS.UIP
                 {
                     _version = EnumScheduleVersion._Input;
                 }
-                return _GetDisplayValue((Enum)_version);
+                return _GetDisplayValue(_version);
             }
             set
             {

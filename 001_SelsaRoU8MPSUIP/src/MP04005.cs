@@ -277,7 +277,7 @@ namespace SelsaRo.U8.MPS.UIP
             }
 
             // 获取当前激活状态的计划单或物料需求计划 主键DefProjectId
-            __defProjectId = (int)MPSExecutor.BFPlanProject_GetIdByActiveFlag(__pType, this);
+            __defProjectId = MPSExecutor.BFPlanProject_GetIdByActiveFlag(__pType, this);
         }
 
         #region 表头属性
@@ -319,7 +319,7 @@ namespace SelsaRo.U8.MPS.UIP
                     throw new UFBusinessException(CResource.CreateResource
                         ("U8.MPS.1015081"));
 
-                int ProjectId = (int)MPSExecutor.BFPlanProject_GetIdByPlanCodeId(oPlanCode.PlanCodeId, this);
+                int ProjectId = MPSExecutor.BFPlanProject_GetIdByPlanCodeId(oPlanCode.PlanCodeId, this);
                 // A warning is raised when editing and the code already has a stored project,
                 // because that project is loaded in place of the current one.
                 if(_BillEditingMode != EnumBillEditingMode.Browse && ProjectId > 0)
@@ -897,7 +897,7 @@ namespace SelsaRo.U8.MPS.UIP
                 if(_DDemand.IsPropertyNull("PartId"))
                     return String.Empty;
 
-                DataSet PlannerDs = (DataSet)MPSExecutor.BFNetDemand_GetPlanner((int)_DDemand.PartId, this);
+                DataSet PlannerDs = MPSExecutor.BFNetDemand_GetPlanner(_DDemand.PartId, this);
                 if(PlannerDs == null || PlannerDs.Tables.Count <= 0 || PlannerDs.Tables[0].Rows.Count <= 0)
                 {
                     __sPlannerCode = String.Empty;
@@ -1163,7 +1163,7 @@ namespace SelsaRo.U8.MPS.UIP
             if(__condition[("IsNew")].ToString() == "0")
             {
                 String PlanCode = (string)__condition["PlanCode"];
-                int ProjectId = (int)MPSExecutor.BFPlanProject_GetIdByPlanCode(PlanCode, this);
+                int ProjectId = MPSExecutor.BFPlanProject_GetIdByPlanCode(PlanCode, this);
                 __CreateProjectBE(ProjectId);
                 // When no project exists yet, the new empty project is linked to the typed plan
                 // code, so that a save can create it.
@@ -1231,7 +1231,7 @@ namespace SelsaRo.U8.MPS.UIP
                 PlanProjectDs dsPlanProject = (PlanProjectDs)objPlanProject.DataObject;
                 MPSExecutor.BFPlanProject_Save(dsPlanProject, this);
                 int AddId = dsPlanProject.PlanProject[0].PlanCodeId;
-                AddId = (int)MPSExecutor.BFPlanProject_GetIdByPlanCodeId(AddId, this);
+                AddId = MPSExecutor.BFPlanProject_GetIdByPlanCodeId(AddId, this);
                 dsPlanProject.PlanProject[0].ProjectId = AddId;
             }
         }

@@ -678,7 +678,7 @@ namespace SelsaRo.U8.MPS.UIP.ProjectQuery
             set
             {
                 // The cast adds nothing, because value is already an int.
-                __currentId = (int)value;
+                __currentId = value;
             }
         }
 

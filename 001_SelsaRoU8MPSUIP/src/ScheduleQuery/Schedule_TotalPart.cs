@@ -104,7 +104,7 @@ namespace SelsaRo.U8.MPS.UIP.ScheduleQuery
 		{
 			get
 			{
-                return this._GetDisplayValue((Enum)(EnumPartType)this.HeadRow["InvAttr"]);
+                return this._GetDisplayValue((EnumPartType)this.HeadRow["InvAttr"]);
 			}
 		}
 
@@ -206,7 +206,7 @@ namespace SelsaRo.U8.MPS.UIP.ScheduleQuery
 			{
 				// SoType is stored as a byte and reads as 0 when null. The byte unboxing requires
 				// the column type to be exactly byte.
-				int soType = this.HeadRow.IsNull("SoType") ? 0 : (int)((byte)this.HeadRow["SoType"]);
+				int soType = this.HeadRow.IsNull("SoType") ? 0 : (byte)this.HeadRow["SoType"];
 				return (EnumSoType)soType;
 			}
 		}

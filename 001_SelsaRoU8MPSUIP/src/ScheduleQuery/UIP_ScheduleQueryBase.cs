@@ -126,7 +126,7 @@ namespace SelsaRo.U8.MPS.UIP.ScheduleQuery
             }
             set
             {
-                __currentId = (int)value;
+                __currentId = value;
             }
         }
 
