@@ -64,7 +64,7 @@ namespace SelsaRo.U8.Report.Designer
 
                 // Expects the view arguments to be an object array whose first element is the
                 // VoucherSource.
-                VoucherSource vs = ((object[])_viewArgs)[0] as VoucherSource;
+                VoucherSource vs = _viewArgs[0] as VoucherSource;
 
                 #region 构造延时
                 for (int i = 15; i < 60; i++)

@@ -954,7 +954,7 @@ namespace SelsaRo.U8.Report.Designer
                 }
                 foreach (Content c in dockManager.Documents)
                 {
-                    (c as System.Windows.Forms.Form).Close();
+                    c.Close();
                 }
             }
             catch (Exception ex)
@@ -1082,7 +1082,7 @@ namespace SelsaRo.U8.Report.Designer
 
                     if (med.templateProperty == null)
                     {
-                        ((Form)canvas).Close();
+                        canvas.Close();
                     }
                 }
                 else if (e.Button == tlbPreview)  //预览模版
@@ -1664,7 +1664,7 @@ namespace SelsaRo.U8.Report.Designer
         protected void OnChildSelect(object sender, EventArgs e)
         {
             SelsaRo.U8.Report.Menu.MenuCommand mc = sender as SelsaRo.U8.Report.Menu.MenuCommand;
-            string str = mc.Text as string;
+            string str = mc.Text;
             SelsaRo.U8.Report.WindowFrameWork.Content[] list = dockManager.Documents;
             foreach (SelsaRo.U8.Report.WindowFrameWork.Content c in list)
             {
@@ -1691,7 +1691,7 @@ namespace SelsaRo.U8.Report.Designer
                 Content[] list = dockManager.Documents;
                 foreach (Content c in list)
                 {
-                    (c as Form).Close();
+                    c.Close();
                 }
             }
             catch (Exception ex)
@@ -2046,7 +2046,7 @@ namespace SelsaRo.U8.Report.Designer
                     if (!med.HasTemplate)
                     {
                         this.m_bMoveToParent = false;
-                        ((Form)canvas).Close();
+                        canvas.Close();
                     }
                 }
             }

@@ -49,8 +49,8 @@ namespace SelsaRo.U8.Report.Designer
         protected override void setTypedModelReference()
         {
             // _models is expected to hold categories at index 0 and reports at index 1.
-            this.reports = ((object[])_models)[1] as DataView;
-            this.categorys = ((object[])_models)[0] as DataView;
+            this.reports = _models[1] as DataView;
+            this.categorys = _models[0] as DataView;
         }
 
         protected override void setTypedViewReference()

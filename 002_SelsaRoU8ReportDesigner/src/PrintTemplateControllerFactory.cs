@@ -29,7 +29,7 @@ namespace SelsaRo.U8.Report.Designer
             f.ShowDialog();
             // Null when the query failed or the worker thread was aborted or interrupted, since
             // Result is only set after both tables load.
-            return (object[])arg.Result;
+            return arg.Result;
         }
 
         private void getModel(object state)

@@ -456,7 +456,7 @@ namespace SelsaRo.U8.Report.Designer
                 {
                     for (int i = 0; i < this._columnview.Count; i++)
                     {
-                        DataRow ndr = ((DataRowView)this._columnview[i]).Row;
+                        DataRow ndr = this._columnview[i].Row;
                         string columnName = ndr["ColName"].ToString();
                         if (!hide.Contains(columnName) && !hide1.Contains(columnName)
                              && columnName != "cordercode"
@@ -530,7 +530,7 @@ namespace SelsaRo.U8.Report.Designer
             //修改列
             for (Int32 i = 0; i < this._columnview.Count; i++)
             {
-                DataRow ndr = ((DataRowView)this._columnview[i]).Row;
+                DataRow ndr = this._columnview[i].Row;
                 string columnName = ndr["ColName"].ToString();
 
                 VersionDefManager vs = new VersionDefManager();
@@ -650,7 +650,7 @@ namespace SelsaRo.U8.Report.Designer
                 {
                     for (int i = 0; i < this._columnview.Count; i++)
                     {
-                        DataRow ndr = ((DataRowView)this._columnview[i]).Row;
+                        DataRow ndr = this._columnview[i].Row;
                         string columnName = ndr["ColName"].ToString();
                         int op = 0;
                         // A list-based sub-source always inserts every column. Only table columns

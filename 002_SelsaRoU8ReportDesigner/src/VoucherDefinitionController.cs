@@ -123,7 +123,7 @@ namespace SelsaRo.U8.Report.Designer
         /// </summary>
         protected override void setTypedModelReference()
         {
-            reports = ((object[])_models)[0] as DataView;
+            reports = _models[0] as DataView;
             reports.Table.RowChanged += new DataRowChangeEventHandler(Table_RowChanged);
         }
 
@@ -243,7 +243,7 @@ namespace SelsaRo.U8.Report.Designer
             txtUserID.ReadOnly = true;
             txtCreateDate.ReadOnly = true;
             //第二个数据包类别包含类别ID和种类名称
-            InitCategory(((object[])_models)[1] as DataView);
+            InitCategory(_models[1] as DataView);
 
             grid.Enter += new EventHandler(grid_Enter);
             cmbQuery.Enter += new EventHandler(cmbQuery_Enter);
@@ -1253,8 +1253,8 @@ namespace SelsaRo.U8.Report.Designer
                 SqlDataAdapter apt = new SqlDataAdapter(comm);
                 apt.Fill(ds);
                 ds.Tables[0].TableName = "Reports";
-                ((object[])_models)[0] = ds.Tables[0].DefaultView;
-                ((object[])_models)[1] = ds.Tables[1].DefaultView;
+                _models[0] = ds.Tables[0].DefaultView;
+                _models[1] = ds.Tables[1].DefaultView;
                 // The model array is replaced and the references and bindings are rebuilt in this
                 // order, so later code sees the new DataViews. setTypedModelReference hooks
                 // RowChanged on the new table.
@@ -1402,7 +1402,7 @@ namespace SelsaRo.U8.Report.Designer
             childForm = null;
             //重新绑定视图数据
             BindData();
-            (sourceForm as Form).Activate();
+            sourceForm.Activate();
         }
 
         #endregion
@@ -1623,7 +1623,7 @@ namespace SelsaRo.U8.Report.Designer
                 grid.Select(grid.CurrentRowIndex);
                 grid.UnSelect(grid.CurrentRowIndex);
             }
-            (sourceForm as Control).BindingContext[grid.DataSource].EndCurrentEdit();
+            sourceForm.BindingContext[grid.DataSource].EndCurrentEdit();
         }
         #endregion
 
