@@ -598,7 +598,7 @@ namespace SelsaRo.U8.MO.BO
                     if (sMoCode.Length == 0)
                     {
                         tableName.Add("CreateDate", this._ContextHelper.OperDate);
-                        sMoCode = vh.GetVoucherIDUsingBillField("MO21", (string)null, tableName, true);
+                        sMoCode = vh.GetVoucherIDUsingBillField("MO21", null, tableName, true);
                         sSubChildId = sMoCode;
                         issued = true;
                     }

@@ -849,14 +849,14 @@ namespace SelsaRo.U8.MO.BO{
                                     WorkCenterDs wcds;
                                     // Work centers are cached by id so that each is loaded only
                                     // once per call. A missing id is cached as 0.
-                                    if (iHash.Contains((object)iWc))
+                                    if (iHash.Contains(iWc))
                                     {
-                                        wcds = (WorkCenterDs)(iHash[(object)iWc]);
+                                        wcds = (WorkCenterDs)(iHash[iWc]);
                                     }
                                     else
                                     {
                                         wcds = LoadWorkCenterById(iWc);
-                                        iHash.Add((object)iWc, (object)wcds);
+                                        iHash.Add(iWc, wcds);
                                     }
                                     string ss1 = null;
                                     if (wcds != null && !wcds.Tables[0].Rows[0].IsNull("DeptCode"))
