@@ -532,7 +532,7 @@ namespace SELSARO.SYDAFEN.WebControls
 
                       if (host1 != null)
                       {
-						IDesigner cc = (IDesigner) host1.GetDesigner(component);
+						IDesigner cc = host1.GetDesigner(component);
 						if (cc is IDataSourceProvider)
 						{
 							object dataSource = ((IDataSourceProvider)cc).GetSelectedDataSource();
