@@ -42,7 +42,7 @@ namespace SelsaRo.U8.WELNOREN.UIP.PropertyProxy
                     }
                     else
                     {
-                        __commonItem = new EntityCommonItemProxy((EntityCommonItem)null);
+                        __commonItem = new EntityCommonItemProxy(null);
                     }
                 }
                 return __commonItem;

@@ -42,7 +42,7 @@ namespace SelsaRo.U8.WELNOREN.UIP.PropertyProxy
                 {
                     // Only a component row is expected two levels above the substitute. If that
                     // owner is not a BusinessItem, item is null and the next line throws.
-                    BusinessItem item = __sub.Owner.Owner as BusinessItem;//仅判断拥有者是否为物料清单行记录
+                    BusinessItem item = __sub.Owner.Owner;//仅判断拥有者是否为物料清单行记录
                     // A null start date is filled in from the owning component's start date, or
                     // else from the earliest system date. Reading the value writes it into the
                     // substitute.

@@ -142,7 +142,7 @@ namespace SelsaRo.U8.WELNOREN.UIP.PropertyProxy
 		public override bool SameTargetInstance(object aTarget)
 		{
 			// Reference comparison against the wrapped item, not value equality.
-			return ((object)this.__commontItem) == aTarget;
+			return this.__commontItem == aTarget;
 		}
 	}
 }
