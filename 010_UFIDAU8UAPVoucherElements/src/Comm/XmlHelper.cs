@@ -360,7 +360,7 @@ namespace UFIDA.U8.UAP.Voucher.Elements.Comm
             Console.WriteLine("ms.CanRead= " + ms.CanRead.ToString());
             Console.WriteLine("ms.CanWrite= " + ms.CanWrite.ToString());
 
-            using (StreamWriter sr = new StreamWriter((Stream)ms, tempEncoding))
+            using (StreamWriter sr = new StreamWriter(ms, tempEncoding))
             {
                 // The text is read back straight after Serialize, before the writer is flushed, so
                 // any bytes still held in its buffer are not in the returned string.
