@@ -311,11 +311,11 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 			Entity entity=null;
 			if(_htEntity.Contains(entityId))
 			{
-				entity = BizDAEContext.Current.ConfigProxy.GetEntity(entityId) as Entity;
+				entity = BizDAEContext.Current.ConfigProxy.GetEntity(entityId);
 			}
 			else
 			{
-				entity = BizDAEContext.Current.ConfigProxy.GetEntity(entityId) as Entity;
+				entity = BizDAEContext.Current.ConfigProxy.GetEntity(entityId);
 				 _htEntity[entityId] = entity;		
 			}
 			DataTable	 dtProperties=new DataTable("Groups");

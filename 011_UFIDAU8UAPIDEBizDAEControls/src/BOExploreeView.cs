@@ -120,10 +120,10 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 			// tree.
 			foreach(FunctionTreeNode node in this.ExploreeTree.TopNode.Nodes)
 			{
-				System.Windows.Forms.ListViewItem item = new ListViewItem(((Function)node.Function).Name);
-				item.SubItems.Add(((Function)node.Function).DescriptionCN);
-				item.SubItems.Add(((Function)node.Function).DescriptionTW);
-				item.SubItems.Add(((Function)node.Function).DescriptionUS);
+				System.Windows.Forms.ListViewItem item = new ListViewItem(node.Function.Name);
+				item.SubItems.Add(node.Function.DescriptionCN);
+				item.SubItems.Add(node.Function.DescriptionTW);
+				item.SubItems.Add(node.Function.DescriptionUS);
 				item.Tag = node;
 				Items.Add(item);
 			}
