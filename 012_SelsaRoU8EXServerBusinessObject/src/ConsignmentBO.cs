@@ -243,7 +243,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         /// <summary>Writes the voucher with the links of its lines to their sources (the operation says how).</summary>
         private void InnerSave(Operation operation)
         {
-            UFDataView saved = (UFDataView)_consignment.Tables[HeaderTableName].OriginalView;
+            UFDataView saved = _consignment.Tables[HeaderTableName].OriginalView;
             if (saved.Count > 0 && saved[0]["bdraft"] != DBNull.Value && bool.Parse(saved[0]["bdraft"].ToString()))
             {
                 persist.DeleteDraftErr(header.id);

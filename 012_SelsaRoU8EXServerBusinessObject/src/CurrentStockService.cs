@@ -464,7 +464,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 // Only rows deleted from the detail table are picked up. Their values can be read
                 // only through DataRowVersion.Original, because the current version of a deleted
                 // row throws.
-                DataRow[] drs = ((UFDataTable)data.orderDetail).InnerTable.Select("", "", DataViewRowState.Deleted);
+                DataRow[] drs = data.orderDetail.InnerTable.Select("", "", DataViewRowState.Deleted);
                 foreach (DataRow row in drs)
                 {
                     // Deleted lines whose original reserved quantity is null or zero had no

@@ -288,7 +288,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 }
 
                 //处理系统信息
-                UFDataSet dsTemp = ((PersistBase)persist).GetData(-1);
+                UFDataSet dsTemp = persist.GetData(-1);
                 // The row is built on an empty dataset from GetData(-1) only to carry the values.
                 // The records are written through InsertProcessExecution, not by persisting this
                 // dataset.

@@ -394,7 +394,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
 
             IU8EASServer OEASServer = new EXExamineAndApprove(login);
             string strMsg = string.Empty;
-            if (!OEASServer.CanModify(GetObjectID(), (UFDataSet)Fare, ref strMsg))
+            if (!OEASServer.CanModify(GetObjectID(), Fare, ref strMsg))
             {
                 throw new UFBizException("SelsaRo.U8.EX.CommonErrNameRes", "", strMsg);
             }
@@ -755,7 +755,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 // The approval service is told about the voucher last, after the voucher itself
                 // has been stored.
                 IU8EASServer OEASServer = new EXExamineAndApprove(login);
-                OEASServer.Save(GetObjectID(), (UFDataSet)Fare);
+                OEASServer.Save(GetObjectID(), Fare);
             }
             catch (UFBizException ufe)
             {
@@ -900,7 +900,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             {
                 Persist.Delete(this.ID, this.ufts);
                 IU8EASServer OEASServer = new EXExamineAndApprove(login);
-                OEASServer.Delete(GetObjectID(), (UFDataSet)Fare);
+                OEASServer.Delete(GetObjectID(), Fare);
                 base.Delete();
             }
             catch (UFBizException e)
@@ -1007,7 +1007,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             }
 
             Persist.Audit(arg);
-            UFDataSet ufds = (UFDataSet)data;
+            UFDataSet ufds = data;
 
             Fare fare = (Fare)ufds;
             // Vouchers with ctowhich "AR" create a receivable voucher when audited, and UnAudit
@@ -1101,7 +1101,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             if (Fare.fareHeader.ctowhich == "AR")
             {
                 FareToAPVouch fareto = new FareToAPVouch(login);
-                fareto.UnMakeVouch((Fare)Fare);
+                fareto.UnMakeVouch(Fare);
             }
             arg.ufts = QueryUfts(GetObjectID(), arg.ID);
             arg.bSuccessed = true;
@@ -1181,7 +1181,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 if (Fare.fareHeader.ctowhich == "AR")
                 {
                     FareToAPVouch fareto = new FareToAPVouch(login);
-                    fareto.UnMakeVouch((Fare)Fare);
+                    fareto.UnMakeVouch(Fare);
                 }
                 arg.bSuccessed = true;
             }

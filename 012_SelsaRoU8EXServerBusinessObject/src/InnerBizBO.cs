@@ -1185,7 +1185,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 if (objectid == "EX22" || objectid == "EX23" || objectid == "EX24" || objectid == "EX25"
                     || objectid == "EX26" || objectid == "EX27" || objectid == "EX30")
                 {
-                    dr["foverflow"] = rv["foverflowrange"] == DBNull.Value ? (object)0 : rv["foverflowrange"];
+                    dr["foverflow"] = rv["foverflowrange"] == DBNull.Value ? 0 : rv["foverflowrange"];
                 }
 
                 decimal NewQty = 0;
@@ -1274,7 +1274,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                                 {
                                     // Queued quantities may already be negated, so the absolute
                                     // value is subtracted.
-                                    decimal countQty = getfieldvalue((UFDataRowView)diffView[i], "fqty");
+                                    decimal countQty = getfieldvalue(diffView[i], "fqty");
                                     if (countQty < 0)
                                     {
                                         countQty = -countQty;

@@ -320,7 +320,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                     // table after the loop. The approving user is taken from the first argument
                     // only, so every argument is expected to share one user.
                     base.Audit(tablename, false);
-                    Persist.BatchAudit(tablename, ((EArgs.AuditArgs)args[0]).UserName);
+                    Persist.BatchAudit(tablename, args[0].UserName);
                 }
             }
             catch (AD.UFBizException ufe)
@@ -656,7 +656,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
 
 
                 LogInfo.Log("SaveTest Invoice.SaveInnerData Begin");
-                innerbo.SaveInnerData((UFDataTable)header, (UFDataTable)detail);
+                innerbo.SaveInnerData(header, detail);
                 LogInfo.Log("SaveTest Invoice.SaveInnerData Begin");
                 LogInfo.Log("SaveTest Invoice.SaveReceiptCode Begin");
                 string strConn = login.UserInfo.ConnString;

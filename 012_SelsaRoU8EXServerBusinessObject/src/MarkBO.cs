@@ -364,11 +364,11 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             {
                 // The source lines are read by source ID and document type and then appended after
                 // any lines already in the target.
-                FaceMark faceMark = this.markPersist.GetFaceMarkData(sourceId, ObjectID) as FaceMark;
+                FaceMark faceMark = this.markPersist.GetFaceMarkData(sourceId, ObjectID);
 
                 CopyFaceMark(this.marks.faceMark, faceMark);
 
-                SideMark sideMark = this.markPersist.GetSideMarkData(sourceId, ObjectID) as SideMark;
+                SideMark sideMark = this.markPersist.GetSideMarkData(sourceId, ObjectID);
 
                 CopySideMark(this.marks.sideMark, sideMark);
             }

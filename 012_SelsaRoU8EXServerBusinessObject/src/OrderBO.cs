@@ -837,7 +837,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
 
                 if (blnCurrentStockCheck && csService.NeedStockCheck(errState, this.login.Context, "EX23"))
                 {
-                    csService.StockCheck((UFDataSet)_data, login, "EX23");
+                    csService.StockCheck(_data, login, "EX23");
                     // err was already confirmed empty above and StockCheck does not add to it, so
                     // this throw can only repeat the earlier state. StockCheck reports its own
                     // failures by throwing.
@@ -2448,7 +2448,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             col.addversion = header.iversion;
             col.iversion = header.iversion;
 
-            ClearExecuteInfo(((OrderDetailItem)col).Row.InnerRow as DataRow);
+            ClearExecuteInfo(col.Row.InnerRow as DataRow);
 
             // The index of the new row is Count - 1, which relies on Colone appending the clone at
             // the end.
@@ -3462,7 +3462,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             {
                 // The indexer wraps the row in a new object on every access, so it is read once
                 // for each iteration.
-                OrderDetailItem doi = (OrderDetailItem)detail[i];   //效率实在太低，每次都用索引器新建实体
+                OrderDetailItem doi = detail[i];   //效率实在太低，每次都用索引器新建实体
                 doi.autoid = 0;
                 doi.iversion = header.iversion;
                 doi.addversion = header.iversion;

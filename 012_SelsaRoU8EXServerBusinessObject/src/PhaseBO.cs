@@ -242,8 +242,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             {  
                 for (int i = 0; i < detail.Count; i++)
                 {
-                    string cphasecode = ((PhaseParentItem)detail[i]).cphasecode;
-                    if (((PhaseParentItem)detail[i]).Row.RowState == UFDataRowState.Added)
+                    string cphasecode = detail[i].cphasecode;
+                    if (detail[i].Row.RowState == UFDataRowState.Added)
                     {
                         // Only added rows are checked for a duplicate code. Deleted rows must not
                         // be in use, and modified rows are not checked here.
@@ -253,10 +253,10 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                                                         new string[] { "n1", cphasecode }, "Phase", "cphasecode", i);
                         }
                     }
-                    else if(((PhaseParentItem)detail[i]).Row.RowState != UFDataRowState.Unchanged)
+                    else if(detail[i].Row.RowState != UFDataRowState.Unchanged)
                     {
                         //删除行判断是否可删除
-                        if (((PhaseParentItem)detail[i]).Row.RowState == UFDataRowState.Deleted  && !persist.CheckCanDelete(cphasecode))
+                        if (detail[i].Row.RowState == UFDataRowState.Deleted  && !persist.CheckCanDelete(cphasecode))
                         {
                             throw new UFBizException("", "", "SelsaRo.U8.EX.Process.PhaseInUsed",
                                                         new string[] { "n1", cphasecode }, "Phase", "cphasecode", i);

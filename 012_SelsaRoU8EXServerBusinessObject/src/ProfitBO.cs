@@ -253,7 +253,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             {
                 IExp foreignProfitItem = _profit.foreignProfit[i];
                 //检查是否和后面的冲突。
-                CheckEachExp(i, foreignProfitItem, _profit.foreignProfit as IExpList, ufe);
+                CheckEachExp(i, foreignProfitItem, _profit.foreignProfit, ufe);
             }
             if (ufe.Errors.Count > 0)
             {
@@ -308,7 +308,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             {
                 IExp localProfitItem = _profit.localProfit[i];
                 //检查是否和后面的冲突。
-                CheckEachExp(i, localProfitItem, _profit.localProfit as IExpList, ufe);
+                CheckEachExp(i, localProfitItem, _profit.localProfit, ufe);
             }
             if (ufe.Errors.Count > 0)
             {

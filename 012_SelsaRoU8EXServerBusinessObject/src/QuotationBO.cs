@@ -382,7 +382,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             // This value is overwritten further down by the enum value for verify state 0.
             quotationHeader.iverifystate = 0;
 
-            IHaveDefault itm = new ArcTradeModeEditBO(login) as IHaveDefault;
+            IHaveDefault itm = new ArcTradeModeEditBO(login);
             ArcTradeMode arcTradeMode = itm.GetDefault() as ArcTradeMode;
 
             if (arcTradeMode != null && arcTradeMode.arcTradeModeHeader.itmid != UFNull.IntValue)
@@ -396,7 +396,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                 quotationHeader.cstname = arcTradeMode.arcTradeModeHeader.cstname;
             }
 
-            IHaveDefault iah = new ArcIncotermsEditBO(login) as IHaveDefault;
+            IHaveDefault iah = new ArcIncotermsEditBO(login);
             ArcIncoterms ai = iah.GetDefault() as ArcIncoterms;
 
             if (ai != null && ai.arcIncotermsHeader.iincotermid != UFNull.IntValue)
@@ -407,7 +407,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             }
 
 
-            IHaveDefault ihd = new ForeignCurrencyBO(login) as IHaveDefault;
+            IHaveDefault ihd = new ForeignCurrencyBO(login);
             ForeignCurrencyItem fci = ihd.GetDefault() as ForeignCurrencyItem;
 
             // When no default currency exists, the currency, decimal places and exchange rate stay
@@ -764,7 +764,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
 
             //客户检查
             vd = header.ddate;
-            ivp = new CustomerBO(login) as IPeriodValidate;
+            ivp = new CustomerBO(login);
 
             if (header.ccuscode != UFNull.StringEmptyValue)
             {
@@ -788,7 +788,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             //部门检查
             if (header.cdepcode != UFNull.StringEmptyValue)
             {
-                ivp = new DepartmentBO(login) as IPeriodValidate;
+                ivp = new DepartmentBO(login);
                 ArciveCheckResult result = ivp.InPeriodValidity(new ArchivePeriodCheckItem(header.cdepcode, vd));
                 if (result == ArciveCheckResult.UnExist)
                 {
@@ -809,7 +809,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             //人员检查
             if (header.cpersoncode != UFNull.StringEmptyValue)
             {
-                ivp = new PersonBO(login) as IPeriodValidate;
+                ivp = new PersonBO(login);
                 ArciveCheckResult result = ivp.InPeriodValidity(new ArchivePeriodCheckItem(header.cpersoncode, vd));
                 if (result == ArciveCheckResult.UnExist)
                 {
@@ -933,7 +933,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
 
                 // The header row is deleted together with its ufts, which lets the persist layer
                 // detect a concurrent change.
-                this.Persist.Delete((int)ID, (string)ufts);
+                this.Persist.Delete(ID, ufts);
 
                 // The marks are deleted after the header. GetNewMarkBO detaches them from the
                 // quotation and they are not reattached, because the quotation is being deleted.

@@ -485,12 +485,12 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             try
             {
                 //设置客户端回传的表头单据是否是工作流控制
-                _unconsignment.unconsignmentHeader.iswfcontrolled = (bool)IsWfControlled();
+                _unconsignment.unconsignmentHeader.iswfcontrolled = IsWfControlled();
 
 
                 // Source vouchers are locked before the write-back that happens in the save.
                 innerbo.LockSourceVoucher(data.Tables["UnconsignmentDetail"]); //增加回写保存        
-                UFDataView headview = (UFDataView)(((UFDataSet)_unconsignment).Tables["UnconsignmentHeader"]).OriginalView; //取得数据集表头行                              
+                UFDataView headview = (_unconsignment.Tables["UnconsignmentHeader"]).OriginalView; //取得数据集表头行                              
                 // An empty original view means the header row has never been saved, so this is a
                 // new voucher.
                 if (headview.Count == 0) //如果是新增
@@ -749,7 +749,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
                         if ((item["coutwhcode"] == DBNull.Value || item.coutwhcode.ToString() == String.Empty))
                         {
                             aException.AddException("", "SelsaRo.U8.EX.QuotationDetail.NotNullCheckFail",
-                                                    ((UFDataRowView)item).DataView.DataTable.TableName, "coutwhcode", detailRowIndex);
+                                                    item.DataView.DataTable.TableName, "coutwhcode", detailRowIndex);
                         }
                         detailRowIndex++;
                     }
@@ -1814,9 +1814,9 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         {
             // An existing FaceMark table is removed first, because a dataset cannot hold two
             // tables with the same name.
-            if (((UFDataSet)unconsignment).Tables.Contains("FaceMark"))
-                ((UFDataSet)unconsignment).Tables.Remove("FaceMark");
-            ((UFDataSet)unconsignment).Tables.Add(faceMark);
+            if (unconsignment.Tables.Contains("FaceMark"))
+                unconsignment.Tables.Remove("FaceMark");
+            unconsignment.Tables.Add(faceMark);
         }
         /// <summary>
         /// 将正面标记从数据集中移除并返回移除的DataTable
@@ -1826,21 +1826,21 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             // The table is removed from the voucher's dataset as well as returned. Callers must
             // put a mark table back through SetFaceMark, or the voucher has none.
             FaceMark faceMark = this.unconsignment.FaceMark;
-            ((UFDataSet)unconsignment).Tables.Remove("FaceMark");
+            unconsignment.Tables.Remove("FaceMark");
             return faceMark;
         }
         public void SetSideMark(SideMark sideMark)
         {
             // An existing SideMark table is removed first, because a dataset cannot hold two
             // tables with the same name.
-            if (((UFDataSet)unconsignment).Tables.Contains("SideMark"))
-                ((UFDataSet)unconsignment).Tables.Remove("SideMark");
-            ((UFDataSet)unconsignment).Tables.Add(sideMark);
+            if (unconsignment.Tables.Contains("SideMark"))
+                unconsignment.Tables.Remove("SideMark");
+            unconsignment.Tables.Add(sideMark);
         }
         public SideMark GetDetachedSideMark()
         {
             SideMark sideMark = this.unconsignment.SideMark;
-            ((UFDataSet)unconsignment).Tables.Remove("SideMark");
+            unconsignment.Tables.Remove("SideMark");
             return sideMark;
         }
         /// <summary>

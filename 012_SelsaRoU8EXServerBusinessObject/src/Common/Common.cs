@@ -15,7 +15,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.Common
 
         static public object ZeroToNull(decimal v)
         {
-            if (v != (decimal)0)
+            if (v != 0)
             {
                 return v;
             }

@@ -41,7 +41,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.MakeVouch
 
         public static U8Login.clsLogin GetLogin(LoginService login)
         {
-            return (U8Login.clsLogin)SelsaRo.U8.EX.Common.StaticService.VBLoginService.GetVBLogin(login.Context);
+            return SelsaRo.U8.EX.Common.StaticService.VBLoginService.GetVBLogin(login.Context);
         }
 
         public static Connection GetConnection(LoginService login)

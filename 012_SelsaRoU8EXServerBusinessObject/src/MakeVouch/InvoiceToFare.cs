@@ -411,7 +411,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.MakeVouch
 
                 // Runs after the explicit header assignments, so it overwrites csourcecode with
                 // the invoice ccode again.
-                CopyRuleCommon.Copy(((SelsaRo.U8.Framework.DataModel.UFDataTable)fareBill.fareHeader).Rows[0].InnerRow as DataRow, invoice.Tables[0].Rows[0].InnerRow as DataRow, GetHeaderMapping());
+                CopyRuleCommon.Copy(fareBill.fareHeader.Rows[0].InnerRow as DataRow, invoice.Tables[0].Rows[0].InnerRow as DataRow, GetHeaderMapping());
 
                 int newrowid = -1;
                 DataTable detailData = invoice.Tables[1].InnerTable;
@@ -424,8 +424,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.MakeVouch
                     newrowid = fareBO.AddDetail();
                     // The mapped columns are copied first; the expense item and amounts set below
                     // therefore win over any mapped value.
-                    CopyRuleCommon.Copy(((SelsaRo.U8.Framework.DataModel.UFDataTable)fareBill.fareDetail).Rows[newrowid].InnerRow as DataRow, detailData.Rows[i], GetDetailMapping());
-                    SelsaRo.U8.EX.Framework.DataModel.FareDetailItem current = (SelsaRo.U8.EX.Framework.DataModel.FareDetailItem)((SelsaRo.U8.Framework.DataModel.UFDataTable)fareBill.fareDetail).PrimaryView[newrowid];
+                    CopyRuleCommon.Copy(fareBill.fareDetail.Rows[newrowid].InnerRow as DataRow, detailData.Rows[i], GetDetailMapping());
+                    SelsaRo.U8.EX.Framework.DataModel.FareDetailItem current = (SelsaRo.U8.EX.Framework.DataModel.FareDetailItem)fareBill.fareDetail.PrimaryView[newrowid];
                     //表体特殊控制
                     current.ccitemclass = row["cexpccode"].ToString();
                     current.ccitem = row["cexpcode"].ToString();
@@ -500,7 +500,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.MakeVouch
                 fareBill.fareHeader.ctowhich = "AR";
                 fareBill.fareHeader.cvencode = csvencode;
                 fareBill.fareHeader.cvenname = csvenname;
-                CopyRuleCommon.Copy(((SelsaRo.U8.Framework.DataModel.UFDataTable)fareBill.fareHeader).Rows[0].InnerRow as DataRow, invoice.Tables[0].Rows[0].InnerRow as DataRow, GetHeaderMapping());
+                CopyRuleCommon.Copy(fareBill.fareHeader.Rows[0].InnerRow as DataRow, invoice.Tables[0].Rows[0].InnerRow as DataRow, GetHeaderMapping());
 
                 int newrowid = -1;
                 DataTable detailData = invoice.Tables[1].InnerTable;
@@ -509,8 +509,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.MakeVouch
                     if (ToDecimal(detailData.Rows[i]["ffreight"]) == 0)
                         continue;
                     newrowid = fareBO.AddDetail();
-                    CopyRuleCommon.Copy(((SelsaRo.U8.Framework.DataModel.UFDataTable)fareBill.fareDetail).Rows[newrowid].InnerRow as DataRow, detailData.Rows[i], GetDetailMapping());
-                    SelsaRo.U8.EX.Framework.DataModel.FareDetailItem current = (SelsaRo.U8.EX.Framework.DataModel.FareDetailItem)((SelsaRo.U8.Framework.DataModel.UFDataTable)fareBill.fareDetail).PrimaryView[newrowid];
+                    CopyRuleCommon.Copy(fareBill.fareDetail.Rows[newrowid].InnerRow as DataRow, detailData.Rows[i], GetDetailMapping());
+                    SelsaRo.U8.EX.Framework.DataModel.FareDetailItem current = (SelsaRo.U8.EX.Framework.DataModel.FareDetailItem)fareBill.fareDetail.PrimaryView[newrowid];
                     //表体特殊控制
                     current.ccitemclass = row["cexpccode"].ToString();
                     current.ccitem = row["cexpcode"].ToString();
@@ -584,7 +584,7 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.MakeVouch
                 fareBill.fareHeader.ctowhich = "AR";
                 fareBill.fareHeader.cvencode = cinsurancevencode;
                 fareBill.fareHeader.cvenname = cinsurancevenname;
-                CopyRuleCommon.Copy(((SelsaRo.U8.Framework.DataModel.UFDataTable)fareBill.fareHeader).Rows[0].InnerRow as DataRow, invoice.Tables[0].Rows[0].InnerRow as DataRow, GetHeaderMapping());
+                CopyRuleCommon.Copy(fareBill.fareHeader.Rows[0].InnerRow as DataRow, invoice.Tables[0].Rows[0].InnerRow as DataRow, GetHeaderMapping());
 
                 int newrowid = -1;
                 DataTable detailData = invoice.Tables[1].InnerTable;
@@ -593,8 +593,8 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.MakeVouch
                     if (ToDecimal(detailData.Rows[i]["finsurance"]) == 0)
                         continue;
                     newrowid = fareBO.AddDetail();
-                    CopyRuleCommon.Copy(((SelsaRo.U8.Framework.DataModel.UFDataTable)fareBill.fareDetail).Rows[newrowid].InnerRow as DataRow, detailData.Rows[i], GetDetailMapping());
-                    SelsaRo.U8.EX.Framework.DataModel.FareDetailItem current = (SelsaRo.U8.EX.Framework.DataModel.FareDetailItem)((SelsaRo.U8.Framework.DataModel.UFDataTable)fareBill.fareDetail).PrimaryView[newrowid];
+                    CopyRuleCommon.Copy(fareBill.fareDetail.Rows[newrowid].InnerRow as DataRow, detailData.Rows[i], GetDetailMapping());
+                    SelsaRo.U8.EX.Framework.DataModel.FareDetailItem current = (SelsaRo.U8.EX.Framework.DataModel.FareDetailItem)fareBill.fareDetail.PrimaryView[newrowid];
                     //表体特殊控制
                     current.ccitemclass = row["cexpccode"].ToString();
                     current.ccitem = row["cexpcode"].ToString();
