@@ -163,8 +163,8 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Archives
                     // holds as many rows as were imported.
                     CreateBF().AddDetail(ref ufds);
                     mdoel = ufds as SelsaRo.U8.EX.Framework.DataModel.Archives.ArcMark;
-                    DataRow rd = (mdoel.arcMarkDetail[0] as UFDataRowView).Row.InnerRow as DataRow;
-                    DataTable dtable = (mdoel as UFDataSet).Tables["ArcMarkDetail"].InnerTable;
+                    DataRow rd = mdoel.arcMarkDetail[0].Row.InnerRow as DataRow;
+                    DataTable dtable = mdoel.Tables["ArcMarkDetail"].InnerTable;
                     int rowno = 1;
                     // With 3 imported rows, 2 copies are added, numbered irowno 2 and 3, each with
                     // a new guids value, giving rows 1 to 3.
@@ -292,7 +292,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Archives
                 throw ufe;
             }
             //判断表体行是否为空
-            if (((UFDataTable)CArc.arcMarkDetail).PrimaryView.Count < 1)
+            if (CArc.arcMarkDetail.PrimaryView.Count < 1)
             {
                 ufe.AddException("", "SelsaRo.U8.EX.ArcMark_DetailCannotNull");
                 checkFail = true;
@@ -300,7 +300,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Archives
             }
             #region 判断唛头表体内容
 
-            for (int rowCount = 0; rowCount < ((UFDataTable)CArc.arcMarkDetail).PrimaryView.Count; rowCount++)
+            for (int rowCount = 0; rowCount < CArc.arcMarkDetail.PrimaryView.Count; rowCount++)
             {
                 if (CArc.arcMarkDetail[rowCount].context.Trim().Length > 255)
                 {

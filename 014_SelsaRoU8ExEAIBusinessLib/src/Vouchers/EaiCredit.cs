@@ -131,8 +131,8 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
                 {
                     CreateBF().AddDetail(ref ufds);
                     Credit = ufds as Credit;
-                    DataRow newrow = ((UFDataRowView)Credit.creditDetail[0]).Row.InnerRow as DataRow;//实例化一个新的字表
-                    DataTable detail = ((UFDataSet)Credit).Tables["CreditDetail"].InnerTable;
+                    DataRow newrow = Credit.creditDetail[0].Row.InnerRow as DataRow;//实例化一个新的字表
+                    DataTable detail = Credit.Tables["CreditDetail"].InnerTable;
                     int row_no = 1;
                     for (int j = 0; j < RowCount - 1; j++)
                     {

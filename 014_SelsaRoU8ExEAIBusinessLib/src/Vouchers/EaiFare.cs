@@ -132,8 +132,8 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
                 {
                     CreateBF().AddDetail(ref ufds);
                     Fare = ufds as Fare;
-                    DataRow newrow = ((UFDataRowView)Fare.fareDetail[0]).Row.InnerRow as DataRow;//实例化一个新的字表
-                    DataTable detail = ((UFDataSet)Fare).Tables["FareDetail"].InnerTable;
+                    DataRow newrow = Fare.fareDetail[0].Row.InnerRow as DataRow;//实例化一个新的字表
+                    DataTable detail = Fare.Tables["FareDetail"].InnerTable;
                     int row_no = 1;
                     for (int j = 0; j < RowCount - 1; j++)
                     {

@@ -146,7 +146,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
                     // times so the detail table holds exactly cnt rows, one for each imported row.
                     CreateBF().AddDetail(ref ufds);
                     order = ufds as Order;
-                    DataRow row = (order.orderDetail[0] as UFDataRowView).Row.InnerRow as DataRow;
+                    DataRow row = order.orderDetail[0].Row.InnerRow as DataRow;
                     DataTable tb = ufds.Tables["OrderDetail"].InnerTable;
 
                     int rowno = 1;

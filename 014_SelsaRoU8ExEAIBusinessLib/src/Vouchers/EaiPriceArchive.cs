@@ -130,7 +130,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
                     // rows to overwrite by position.
                     CreateBF().AddDetail(ref ufds);
                     priceArchive = ufds as PriceArchive;
-                    DataRow row = (priceArchive.priceArchiveDetail[0] as UFDataRowView).Row.InnerRow as DataRow;
+                    DataRow row = priceArchive.priceArchiveDetail[0].Row.InnerRow as DataRow;
                     DataTable tb = ufds.Tables["PriceArchiveDetail"].InnerTable;
 
                     for (int i = 0; i < cnt - 1; i++)

@@ -135,7 +135,7 @@ namespace SelsaRo.U8.Ex.EAI.BusinessLib.Vouchers
                     // count up to cnt.
                     CreateBF().AddDetail(ref ufds);
                     quotation = ufds as Quotation;
-                    DataRow row = (quotation.quotationDetail[0] as UFDataRowView).Row.InnerRow as DataRow;
+                    DataRow row = quotation.quotationDetail[0].Row.InnerRow as DataRow;
                     DataTable tb = ufds.Tables["QuotationDetail"].InnerTable;
 
                     int rowno = 1;
