@@ -350,7 +350,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
             this.arrival = ds as Arrival;
             this.arrival.ArrivalHeader[0].SetccloserNull();
             this.arrival.ArrivalHeader[0].SetdclosedateNull();
-            foreach (DataRowView view in ((DataTable) this.arrival.ArrivalDetail).DefaultView)
+            foreach (DataRowView view in this.arrival.ArrivalDetail.DefaultView)
             {
                 Arrival.ArrivalDetailRow item = view.Row as Arrival.ArrivalDetailRow;
                 item.SetclinecloserNull();
@@ -381,7 +381,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
             IMUser user = un.GetArchive(this.login.UserInfo.UserId) as IMUser;
             this.arrival.ArrivalHeader[0].ccloser = user.name;
             this.arrival.ArrivalHeader[0].dclosedate = Convert.ToDateTime(this.login.UserInfo.operDate);
-            foreach (DataRowView view in ((DataTable) this.arrival.ArrivalDetail).DefaultView)
+            foreach (DataRowView view in this.arrival.ArrivalDetail.DefaultView)
             {
                 Arrival.ArrivalDetailRow item = view.Row as Arrival.ArrivalDetailRow;
                 item.clinecloser = user.name;
@@ -408,7 +408,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         {
             Arrival arrival = ds as Arrival;
             string autoids = "(";
-            foreach (DataRowView view in ((DataTable) arrival.ArrivalDetail).DefaultView)
+            foreach (DataRowView view in arrival.ArrivalDetail.DefaultView)
             {
                 Arrival.ArrivalDetailRow item = view.Row as Arrival.ArrivalDetailRow;
                 autoids = autoids + item.autoid + ",";
@@ -431,7 +431,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         private int GetNewIrowNo(Arrival arrival)
         {
             int irowno = 1;
-            DataRow[] rows = ((DataTable)arrival.ArrivalDetail).Select("1=1", "irowno", DataViewRowState.CurrentRows);
+            DataRow[] rows = arrival.ArrivalDetail.Select("1=1", "irowno", DataViewRowState.CurrentRows);
             if (rows.Length > 0)
             {
                 rows.GetValue(rows.Length - 1);
@@ -489,7 +489,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         private void InventoryValidCheck(DataSet ds, UFBizException ufe)
         {
             ArchiveItemCollection collection = BOService.GetInventoryItemsCollection(this.GetObjectID(), ds, "cinvcode", "cinvname", false);
-            InventoryRule IMinventoryRule = new InventoryRule((DataSet) null);
+            InventoryRule IMinventoryRule = new InventoryRule(null);
             IMinventoryRule.ArchiveValidCheck(this.login, collection);
             BOService.InventoryArchivePeriodValidCheck(ufe, collection);
         }
@@ -637,7 +637,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         public void RomoveDetail(DataSet data, int index)
         {
             Arrival arrival = data as Arrival;
-            ((DataTable) arrival.ArrivalDetail).DefaultView[index].Row.Delete();
+            arrival.ArrivalDetail.DefaultView[index].Row.Delete();
         }
 
         public System.Data.DataSet GetListData(string filter, OperationType operation)

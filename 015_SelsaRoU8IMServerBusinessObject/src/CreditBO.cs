@@ -494,11 +494,11 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
             ZeroCheckInfo zci;
             Hashtable ht = new Hashtable();
             RuleService.SetHeaderZeroCheckFields("IM28", ht);
-            Credit.CreditHeaderRow row = (Credit.CreditHeaderRow)((DataTable)credit.CreditHeader).DefaultView[0].Row;
+            Credit.CreditHeaderRow row = (Credit.CreditHeaderRow)credit.CreditHeader.DefaultView[0].Row;
             foreach (string s in ht.Keys)
             {
                 zci = ht[s] as ZeroCheckInfo;
-                if (((DataTable)credit.CreditHeader).Columns.Contains(s) && (!(row[s] is System.DBNull)) && row[s].ToString().Trim() != "")
+                if (credit.CreditHeader.Columns.Contains(s) && (!(row[s] is System.DBNull)) && row[s].ToString().Trim() != "")
                 {
                     if ((zci.CheckAttr == zeroCheckEnum.MustBigZero && Convert.ToDecimal(row[s].ToString()) <= 0)
                         ||
@@ -512,7 +512,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                         )
                     {
                         ufe.AddException("", (ht[s] as ZeroCheckInfo).ErrString,
-                            ((DataTable)credit.CreditHeader).TableName, s
+                            credit.CreditHeader.TableName, s
                             );
                     }
 
@@ -523,9 +523,9 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
 
             Hashtable htable = new Hashtable();
             RuleService.SetDetailZeroCheckFields("IM28", htable);
-            for (int i = 0; i < ((DataTable)credit.CreditDetail).DefaultView.Count; i++)
+            for (int i = 0; i < credit.CreditDetail.DefaultView.Count; i++)
             {
-                Credit.CreditDetailRow drow = (Credit.CreditDetailRow)((DataTable)credit.CreditDetail).DefaultView[i].Row;
+                Credit.CreditDetailRow drow = (Credit.CreditDetailRow)credit.CreditDetail.DefaultView[i].Row;
 
                 if (htable.Contains("ftaxmoney"))
                     htable.Remove("ftaxmoney");
@@ -534,7 +534,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                 foreach (string s in htable.Keys)
                 {
                     zci = htable[s] as ZeroCheckInfo;
-                    if (((DataTable)credit.CreditDetail).Columns.Contains(s) && (!(drow[s] is System.DBNull)) && drow[s].ToString().Trim() != "")
+                    if (credit.CreditDetail.Columns.Contains(s) && (!(drow[s] is System.DBNull)) && drow[s].ToString().Trim() != "")
                     {
                         if ((zci.CheckAttr == zeroCheckEnum.MustBigZero && Convert.ToDecimal(drow[s].ToString()) <= 0)
                             ||
@@ -548,14 +548,14 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                             )
                         {
                             ufe.AddException("", (htable[s] as ZeroCheckInfo).ErrString,
-                                ((DataTable)credit.CreditDetail).TableName, s, i
+                                credit.CreditDetail.TableName, s, i
                                 );
                         }
 
 
                     }
 
-                    if (((DataTable)credit.CreditDetail).Columns.Contains(s) && (!(drow[s] is System.DBNull)) && drow[s].ToString().Trim() != "" && zci.CheckAttr == zeroCheckEnum.SpecifyRange)
+                    if (credit.CreditDetail.Columns.Contains(s) && (!(drow[s] is System.DBNull)) && drow[s].ToString().Trim() != "" && zci.CheckAttr == zeroCheckEnum.SpecifyRange)
                     {
                         if (Convert.ToDecimal(drow[s]) < zci.Low || Convert.ToDecimal(drow[s]) > zci.High)
                         {
@@ -583,7 +583,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
             RuleService.SetHeaderNullCheckFields("IM28", ht);
             foreach (string s in ht.Keys)
             {
-                if (((System.Data.DataTable)credit.CreditHeader).Columns.Contains(s))
+                if (credit.CreditHeader.Columns.Contains(s))
                 {
                     if (credit.CreditHeader[0][s] is System.DBNull
                         ||
@@ -591,16 +591,16 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                     )
                     {
                         ufe.AddException("", ht[s].ToString(),
-                            ((System.Data.DataTable)credit.CreditHeader).TableName, s
+                            credit.CreditHeader.TableName, s
                             );
                     }
                 }
             }
 
-            for (int i = 0; i < ((System.Data.DataTable)credit.CreditDetail).DefaultView.Count; i++)
+            for (int i = 0; i < credit.CreditDetail.DefaultView.Count; i++)
             {
                 Hashtable httable = new Hashtable();
-                System.Data.DataRowView dv = ((System.Data.DataTable)credit.CreditDetail).DefaultView[i];
+                System.Data.DataRowView dv = credit.CreditDetail.DefaultView[i];
                 Credit.CreditDetailRow drow = (Credit.CreditDetailRow)dv.Row;
                 ISetNullCheckFields r = new InventoryRule(inventorys);
                 r.SetNullCheckFields(drow.cinvcode,httable);
@@ -609,7 +609,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                 RuleService.SetDetailNullCheckFields("IM28", httable);
                 foreach (string s in httable.Keys)
                 {
-                    if (((System.Data.DataTable)credit.CreditDetail).Columns.Contains(s))
+                    if (credit.CreditDetail.Columns.Contains(s))
                     {
                         if (drow[s] is System.DBNull
                         ||
@@ -617,7 +617,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
                     )
                         {
                             ufe.AddException("", httable[s].ToString(),
-                                ((System.Data.DataTable)credit.CreditDetail).TableName, s, i
+                                credit.CreditDetail.TableName, s, i
                                 );
                         }
                     }
@@ -630,7 +630,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         private Inventorys GetInventoryData(Credit c)
         {
             System.Collections.Specialized.StringCollection sc = new StringCollection();
-            foreach (DataRowView drv in ((DataSet)c).Tables[1].DefaultView)
+            foreach (DataRowView drv in c.Tables[1].DefaultView)
             {
                 sc.Add(drv.Row["cinvcode"].ToString());
             }

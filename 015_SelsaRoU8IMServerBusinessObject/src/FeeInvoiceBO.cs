@@ -138,7 +138,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
             // sort and filter. Delete on an added row removes it outright; on a loaded row it
             // marks it for deletion on save.
             FeeInvoice fee = ds as FeeInvoice;
-            ((DataTable)fee.FeeInvoiceDetail).DefaultView[index].Row.Delete();
+            fee.FeeInvoiceDetail.DefaultView[index].Row.Delete();
         }
         #endregion
 
@@ -211,7 +211,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         {
             // rownum indexes the detail DefaultView, the same way RomoveDetail uses its index.
             DataRow dr = ds.Tables[this.GetDSDetailName()].DefaultView[rownum].Row;
-            ISetZeroCheckFields sets = new InventoryRule((DataSet)GetInventoryData(ds));
+            ISetZeroCheckFields sets = new InventoryRule(GetInventoryData(ds));
             sets.SetZeroCheckFields(dr["cinvcode"].ToString(), ht);
         }
 

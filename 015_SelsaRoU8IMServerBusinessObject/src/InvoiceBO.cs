@@ -96,7 +96,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         {
             // index is a DefaultView position, so it follows the view's current sort and filter.
             Invoice invoice = ds as Invoice;
-            ((DataTable) invoice.InvoiceDetail).DefaultView[index].Row.Delete();
+            invoice.InvoiceDetail.DefaultView[index].Row.Delete();
         }
         #endregion
 
@@ -171,7 +171,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         {
             // rownum indexes the detail DefaultView, not the table.
             DataRow dr = ds.Tables[this.GetDSDetailName()].DefaultView[rownum].Row;
-            ISetZeroCheckFields sets = new InventoryRule((DataSet)GetInventoryData(ds));
+            ISetZeroCheckFields sets = new InventoryRule(GetInventoryData(ds));
             sets.SetZeroCheckFields(dr["cinvcode"].ToString(), ht);
         }
 

@@ -420,7 +420,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
             if (order.OrderHeader[0].iswfcontrolled)
             {
                 SelsaRo.U8.Framework.LoginContext._AuditorContext auditor = BOService.GetWorkFlowAuditor(login.Context.token);
-                if ((object)auditor == null)
+                if (auditor == null)
                 {
                     order.OrderHeader[0].cverifier = GetUser().name;
                 }
@@ -665,7 +665,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         private void InventoryValidCheck(DataSet ds, UFBizException ufe)
         {
             ArchiveItemCollection Items = BOService.GetInventoryItemsCollection("IM23", ds, "cinvcode", "cinvname", false);
-            InventoryRule Rule = new InventoryRule((DataSet)null);
+            InventoryRule Rule = new InventoryRule(null);
             Rule.ArchiveValidCheck(login, Items);
 
             BOService.InventoryArchivePeriodValidCheck(ufe, Items);
@@ -691,7 +691,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
 
             Hashtable detailNullCheckFiles = new Hashtable();
             RuleService.SetDetailNullCheckFields("IM23", detailNullCheckFiles);
-            ISetNullCheckFields inventoryNullCheckSetter = new InventoryRule((DataSet)this.GetInventoryData(order));
+            ISetNullCheckFields inventoryNullCheckSetter = new InventoryRule(this.GetInventoryData(order));
 
             for (int i = 0; i < order.OrderDetails.DefaultView.Count; i++)
             {
@@ -761,7 +761,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
             Hashtable detailZeroCheckFields = new Hashtable();
             RuleService.SetDetailZeroCheckFields("IM23", detailZeroCheckFields);
             ISetZeroCheckFields inventoryZeroCheckSetter =
-                 new InventoryRule((DataSet)this.GetInventoryData(this.order));
+                 new InventoryRule(this.GetInventoryData(this.order));
 
             for (int i = 0; i < order.OrderDetails.DefaultView.Count; i++)
             {
