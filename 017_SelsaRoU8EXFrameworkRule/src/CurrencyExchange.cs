@@ -121,7 +121,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
         /// Defaults to 0 rather than null, so an argument built without a rate still counts as
         /// valid.
         /// </summary>
-        private object _fexchrate = (object)(decimal)0;
+        private object _fexchrate = (decimal)0;
 
         public decimal fExchRate
         {
@@ -144,17 +144,17 @@ namespace SelsaRo.U8.EX.Framework.Rule
         {
             if (val == DBNull.Value)
             {
-                return (decimal)0;
+                return 0;
             }
             try
             {
-                decimal tmp = (decimal)0;
+                decimal tmp = 0;
                 tmp = Convert.ToDecimal(val);
                 return tmp;
             }
             catch (Exception)
             {
-                return (decimal)0;
+                return 0;
             }
         }
 
