@@ -775,7 +775,7 @@ namespace SelsaRo.U8.MRP.UIP
             PlanProjectDs emptyDs = MPSExecutor.BFPlanProject_NewEmpty(this);
             PlanProject project = new PlanProject(emptyDs, item.PlanType);
             project.SetPlanCodeId(item.PlanCode);
-            PlanProjectDs projectDs = ((BusinessEntity)project).DataObject as PlanProjectDs;
+            PlanProjectDs projectDs = project.DataObject as PlanProjectDs;
             MPSExecutor.BFPlanProject_Save(projectDs, this);
             // The id is looked up again from the plan code after saving, because Save returns
             // nothing.
