@@ -129,7 +129,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
             FirmSortSystem firmSys = new FirmSortSystem(GetAccConnStr());
             // The 0 argument and firmCode select the branch under this firm at the given hierarchy
             // level.
-            firmData = (FirmSortData)firmSys.GetBranchNodes(firmSortID, 0, firmCode);
+            firmData = firmSys.GetBranchNodes(firmSortID, 0, firmCode);
             intCount = firmData.Tables["FirmSort"].Rows.Count;
             if (intCount > 0)
             {
@@ -176,7 +176,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
             FirmSortData firmData = new FirmSortData();
             int intCount = 0;
             FirmSortSystem firmSys = new FirmSortSystem(GetAccConnStr());
-            firmData = (FirmSortData)firmSys.GetBranchNodes(firmSortID, 0, firmCode);
+            firmData = firmSys.GetBranchNodes(firmSortID, 0, firmCode);
             intCount = firmData.Tables["FirmSort"].Rows.Count;
             if (intCount > 0)
             {

@@ -112,7 +112,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
 
             // Each branch node's NodeCode is matched against the FirmCode column of the
             // consolidation entries.
-            DataRowCollection drcFirmSortList = ((DataSet)tmpFirmSortData).Tables["FirmSort"].Rows;
+            DataRowCollection drcFirmSortList = tmpFirmSortData.Tables["FirmSort"].Rows;
             
             if (drcFirmSortList.Count > 0)
             {
@@ -134,14 +134,14 @@ namespace SELSARO.SYDAFEN.BusinessFacade
 
             // The view filters a copy of the loaded table in memory; no database call happens from
             // here on.
-            DataView dataViewConsolidateSortList = new DataView(((DataSet)tmpConsolidateSortData).Tables["ConsolidateSort"]);
+            DataView dataViewConsolidateSortList = new DataView(tmpConsolidateSortData.Tables["ConsolidateSort"]);
             dataViewConsolidateSortList.RowFilter = strObjFirmCodeSelect;
 
             //从合并排序表中抽出需要数据
             foreach (DataRowView drvConsolidateSortRow in dataViewConsolidateSortList)
             {
                 //导入行到篮子
-                ((DataSet)consolidateSortData).Tables["ConsolidateSort"].ImportRow(drvConsolidateSortRow.Row);
+                consolidateSortData.Tables["ConsolidateSort"].ImportRow(drvConsolidateSortRow.Row);
             }
 
             // If nothing matches, the result is an empty ConsolidateSortData, not null.
@@ -177,7 +177,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
 
             // Companies are matched by their cComCode column against FirmCode of the consolidation
             // entries.
-            DataRowCollection drcFirmSortList = ((DataSet)tmpFirmData).Tables["Company"].Rows;
+            DataRowCollection drcFirmSortList = tmpFirmData.Tables["Company"].Rows;
 
             if (drcFirmSortList.Count > 0)
             {
@@ -195,14 +195,14 @@ namespace SELSARO.SYDAFEN.BusinessFacade
 
             strObjFirmCodeSelect = "FirmCode in " + strObjFirmCodeSelect;
 
-            DataView dataViewConsolidateSortList = new DataView(((DataSet)tmpConsolidateSortData).Tables["ConsolidateSort"]);
+            DataView dataViewConsolidateSortList = new DataView(tmpConsolidateSortData.Tables["ConsolidateSort"]);
             dataViewConsolidateSortList.RowFilter = strObjFirmCodeSelect;
 
             //从合并排序表中抽出需要数据
             foreach (DataRowView drvConsolidateSortRow in dataViewConsolidateSortList)
             {
                 //导入行到篮子
-                ((DataSet)consolidateSortData).Tables["ConsolidateSort"].ImportRow(drvConsolidateSortRow.Row);
+                consolidateSortData.Tables["ConsolidateSort"].ImportRow(drvConsolidateSortRow.Row);
             }
 
             return consolidateSortData;

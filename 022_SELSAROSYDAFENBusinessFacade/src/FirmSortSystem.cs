@@ -470,7 +470,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
             string[] strNodeDataColumn = { "NodeCode", "NodeName", "NodeProperty", "Stamp" , "SortID", "VersionID", "Status", "CompanyName" };
             // The cast to DataSet only selects the FirmSort table; the tree nodes are built from
             // its NodeID/FatherID links.
-            builder.DT = ((DataSet)fsData).Tables["FirmSort"];
+            builder.DT = fsData.Tables["FirmSort"];
             builder.NodeIdColumn = "NodeID";
             builder.ParentNodeIdColumn = "FatherID";
             // With a null RootTag no synthetic root is added, so every top-level node comes
@@ -495,7 +495,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
             string[] strNodeTextColumn = { "NodeName", "NodeCode", "CompanyName" };
             string[] strNodeDataColumn = { "NodeCode", "NodeName", "NodeProperty", "Stamp", "SortID", "VersionID", "Status", "CompanyName" };   
             //构建(建立) 不同id方式的（平面）DataTable 
-            builder.DT = ((DataSet)fsData).Tables["FirmSort"];
+            builder.DT = fsData.Tables["FirmSort"];
             builder.NodeIdColumn = "NodeID";
             builder.ParentNodeIdColumn = "FatherID";
             builder.NodeImageColumn = "NodeProperty";        
