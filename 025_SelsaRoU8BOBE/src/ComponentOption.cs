@@ -105,7 +105,7 @@ namespace SelsaRo.U8.BO.BE
                 _SetProperty("OptionalFlag", value);
                 // Clearing OptionalFlag also sets MutexRule to 2 directly, without its change
                 // check.
-                if (!(bool)value)
+                if (!value)
                 {
                     _SetPropertyValue("MutexRule", (byte)2);
                 }

@@ -44,7 +44,7 @@ namespace SelsaRo.U8.BO.BE
             get
             {
                 // A null component scrap counts as 0 rather than failing the quantity calculation.
-                if ((Owner as BusinessItem).IsPropertyNull("CompScrap"))
+                if (Owner.IsPropertyNull("CompScrap"))
                 {
                     return 0;
                 }
@@ -58,7 +58,7 @@ namespace SelsaRo.U8.BO.BE
             {
                 // With no component part chosen there is no inventory, so null is returned before
                 // ComponentPart is touched.
-                if ((this.Owner as BusinessItem).IsPropertyNull("ComponentId"))
+                if (this.Owner.IsPropertyNull("ComponentId"))
                 {
                     return null;
                 }

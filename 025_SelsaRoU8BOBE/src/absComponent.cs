@@ -28,7 +28,7 @@ namespace SelsaRo.U8.BO.BE
 			}
 			// _Init is virtual and runs inside the base constructor. Overrides such as
 			// AddComponentDefine's run before any field of the derived class is set.
-			_Init((DataRow)aData.BomComponents[0]);
+			_Init(aData.BomComponents[0]);
 		}
 
 		protected BatchComponentDs.BomComponentsRow _DataRow
