@@ -256,7 +256,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
             B.Z_Order = this.Z_Order;
             B.MultiLine = MultiLine;
             B.FixHeight = FixHeight;
-            return (Drawing)B;
+            return B;
         }
         [Browsable(false)]
         public int Orderid

@@ -69,7 +69,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
             ControlPaint.DrawBorder(g, new Rectangle(this.x + 1, this.y + 1, this.w - 1, this.h - 1), SystemColors.Control, thickness, ButtonBorderStyle.Inset, SystemColors.Control, thickness, ButtonBorderStyle.Inset, SystemColors.Control, thickness, ButtonBorderStyle.Inset, SystemColors.Control, thickness, ButtonBorderStyle.Inset);
             SolidBrush brush = new SolidBrush(Color.White);
             SolidBrush brush2 = new SolidBrush(this._ForeColor);
-            g.FillRectangle(brush, (float) (this.x + thickness), (float) (this.y + thickness), (float) (this.w - 4), (float) (this.h - 4));
+            g.FillRectangle(brush, (this.x + thickness), (this.y + thickness), (this.w - 4), (this.h - 4));
             g.DrawString(this._Text, this._Font, brush2, new Rectangle(this.x + 1, this.y + 1, this.w - 1, this.h - 1), format);
             // The 16-pixel button sits flush against the right border and is centered vertically.
             // With h=21, it starts 2 pixels above y + h/2 - 8.

@@ -111,7 +111,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
 			}
 			catch(Exception e1)
 			{
-				return (int)h;
+				return h;
 			}
 			
 		}

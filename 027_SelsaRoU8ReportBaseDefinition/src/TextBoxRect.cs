@@ -180,7 +180,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
             SolidBrush brush2 = new SolidBrush(this._ForeColor);
             // Fills white inside the 2-pixel inset border. For example, at x=10 and w=100, the
             // fill starts at 12 and is 95 wide.
-            g.FillRectangle(brush, (float) (this.x + thickness), (float) (this.y + thickness), (float) (this.w - 5), (float) (this.h - 5));
+            g.FillRectangle(brush, (this.x + thickness), (this.y + thickness), (this.w - 5), (this.h - 5));
             g.DrawString(this._Text, this._Font, brush2, new Rectangle(this.x + 1, this.y + 1, this.w - 1, this.h - 1), format);
         }
 
