@@ -22,7 +22,7 @@ namespace SelsaRo.U8.SF.BF
 	{
 		public IServiceReturn LoadData(IQueryParameterBase param)
 		{
-			this._UnWrapObject((IParameterBase)param);
+			this._UnWrapObject(param);
 
 			BOOpTransForm boOpTransForm = new BOOpTransForm();
 			UserContextHelper.TransUserContext(this, boOpTransForm);
@@ -76,7 +76,7 @@ namespace SelsaRo.U8.SF.BF
 			BOOpTransForm boOpTransForm = new BOOpTransForm();
 			UserContextHelper.TransUserContext(this, boOpTransForm);
 			int result = boOpTransForm.GetIdByCode(Code);
-			retValue.Datas.DataObject = (int)result;
+			retValue.Datas.DataObject = result;
 			return this._WrapObject(param, retValue);
 		}
 
@@ -139,7 +139,7 @@ namespace SelsaRo.U8.SF.BF
 		/// </summary>
 		public IServiceReturn GetOpTransFormDataByWorkHrId(IQueryParameterBase param)
 		{
-			this._UnWrapObject((IParameterBase)param);
+			this._UnWrapObject(param);
 			int workHrId = (int)param["WorkHrId"];
 			IServiceReturn retValue = new ServiceReturn();
 			BOOpTransForm bo = new BOOpTransForm();

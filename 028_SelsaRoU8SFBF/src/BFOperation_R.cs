@@ -23,7 +23,7 @@ namespace SelsaRo.U8.SF.BF
 
         public IServiceReturn GetIdByCode(IQueryParameterBase param)
         {
-            this._UnWrapObject((IParameterBase)param);
+            this._UnWrapObject(param);
             string Code = (string)param["OpCode"];
 
             IServiceReturn retValue = new ServiceReturn();
@@ -32,24 +32,24 @@ namespace SelsaRo.U8.SF.BF
             // The id is returned as found; this method does not check whether the code exists.
             int result = boOperation.GetIdByCode(Code);
             retValue.Datas.DataObject = result;
-            return this._WrapObject((IParameterBase)param, retValue);
+            return this._WrapObject(param, retValue);
         }
 
         public IServiceReturn IsIdExist(IQueryParameterBase param)
         {
-            this._UnWrapObject((IParameterBase)param);
+            this._UnWrapObject(param);
             int Id = (int)param["Id"];
 
             IServiceReturn retValue = new ServiceReturn();
             SelsaRo.U8.SF.BO.BOOperation boOperation = new SelsaRo.U8.SF.BO.BOOperation();
             SelsaRo.U8.WELNOREN.Common.UserContextHelper.TransUserContext(this, boOperation);
             retValue.Datas.DataObject = boOperation.IsIdExist(Id);
-            return this._WrapObject((IParameterBase)param, retValue);
+            return this._WrapObject(param, retValue);
         }
 
         public IServiceReturn GetByCode(IQueryParameterBase param)
         {
-            this._UnWrapObject((IParameterBase)param);
+            this._UnWrapObject(param);
             string OpCode = (string)param["OpCode"];
 
             IServiceReturn retValue = new ServiceReturn();
@@ -62,7 +62,7 @@ namespace SelsaRo.U8.SF.BF
             SelsaRo.U8.WELNOREN.DOSchema.SF.OperationDs doOperation = boOperation.LoadByID(locOpId);
 
             retValue.Datas.DataObject = doOperation;
-            return this._WrapObject((IParameterBase)param, retValue);
+            return this._WrapObject(param, retValue);
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace SelsaRo.U8.SF.BF
         /// <returns>DataSet of 工序,工序委外加工,加工小时-加工费用</returns>
         public IServiceReturn GetProcListByBomID(IQueryParameterBase param)
         {
-            this._UnWrapObject((IParameterBase)param);
+            this._UnWrapObject(param);
             int BomId = (int)param["BomId"];
             DataSet bomDs = SelsaRo.U8.WELNOREN.BFDispatcher.BOMExecutor.BFBom_GetBomDsByBomIdInterface(BomId, this);
             // Only the first row of the BOM table is read; a BOM id that returns no rows throws
@@ -115,14 +115,14 @@ namespace SelsaRo.U8.SF.BF
             DataSet ds = boOperation.GetLaborHrbyId(locRoutingID);
 
             retValue.Datas.DataObject = ds;
-            return this._WrapObject((IParameterBase)param, retValue);
+            return this._WrapObject(param, retValue);
 
           
         }
 
         public IServiceReturn LoadData(IQueryParameterBase param)
         {
-            this._UnWrapObject((IParameterBase)param);
+            this._UnWrapObject(param);
 
             SelsaRo.U8.SF.BO.BOOperation boOperation = new SelsaRo.U8.SF.BO.BOOperation();
             SelsaRo.U8.WELNOREN.Common.UserContextHelper.TransUserContext(this, boOperation);
@@ -157,12 +157,12 @@ namespace SelsaRo.U8.SF.BF
 
             IServiceReturn retValue = new ServiceReturn();
             retValue.Datas.DataObject = doOperation;
-            return this._WrapObject((IParameterBase)param, retValue);
+            return this._WrapObject(param, retValue);
         }
 
         public IServiceReturn Save(IPersistParameterBase param)
         {
-            this._UnWrapObject((IParameterBase)param);
+            this._UnWrapObject(param);
             SelsaRo.U8.WELNOREN.DOSchema.SF.OperationDs doOperation = (SelsaRo.U8.WELNOREN.DOSchema.SF.OperationDs)param.DataObject;
 
             //Id of deleted operation
@@ -188,7 +188,7 @@ namespace SelsaRo.U8.SF.BF
             // The caller gets the id of the affected operation, or -1 if the row was neither
             // deleted nor yields an id.
             retValue.Datas.DataObject = locOpId;
-            return this._WrapObject((IParameterBase)param, retValue);
+            return this._WrapObject(param, retValue);
         }
 	}
 }

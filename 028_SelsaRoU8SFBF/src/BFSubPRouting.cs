@@ -57,7 +57,7 @@ namespace SelsaRo.U8.SF.BF
 				case "LoadById":
 					id = (int)param["Id"];
 					// LoadById is called through the BOPRouting type.
-					ds = ((BOPRouting)bo).LoadById(id);
+					ds = bo.LoadById(id);
 					break;
 			}
 			IServiceReturn ret = new ServiceReturn();

@@ -54,7 +54,7 @@ namespace SelsaRo.U8.SF.BF
 					break;
 				case "LoadById":
 					id = (int)param["Id"];
-					ds = ((BOPRouting)bo).LoadById(id);
+					ds = bo.LoadById(id);
 					break;
 			}
 			IServiceReturn ret = new ServiceReturn();
