@@ -454,7 +454,7 @@ namespace SelsaRo.U8.Framework.Resource
 				{
 					if(item.Number==number)
 					{
-						return (EnumItem)item;
+						return item;
 					}
 				}
 			}
@@ -477,7 +477,7 @@ namespace SelsaRo.U8.Framework.Resource
 				{
 					if(item.ResString==rsString)
 					{
-						return (EnumItem)item;
+						return item;
 					}
 				}
 			}			
