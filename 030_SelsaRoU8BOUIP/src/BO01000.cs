@@ -57,7 +57,7 @@ namespace SelsaRo.U8.BO.UIP
         /// <summary>
         /// 当前业务实体主键值
         /// </summary>
-        private Int32 __currentId = (Int32)(-1);
+        private Int32 __currentId = (-1);
 
         /// <summary>
         /// 工艺路线主键值

@@ -227,7 +227,7 @@ namespace SelsaRo.U8.BO.UIP
             // With no BOM loaded, the quantity shown in the header goes back to 1, while the
             // ParentScrap, Version, Status and Define fields are written out empty.
             if (null == __bomDS)
-                __parentUseQty = (decimal)1;
+                __parentUseQty = 1;
             partRefItem = PartRef.Instance[this.__partId];
             if (PartRef.Instance.IsInvalidRefItem(partRefItem))
                 return string.Empty;

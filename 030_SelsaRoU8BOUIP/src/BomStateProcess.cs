@@ -16,7 +16,7 @@ namespace SelsaRo.U8.BO.UIP
 			SelsaRo.U8.WELNOREN.BFDispatcher.BOMExecutor.BFBomStateProcess_ChangeState(
 				aBom.BomId,
 				aProcessType,
-				((aBom.InstanceBom.DataObject as SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs).StandardBom[0] as SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs.StandardBomRow).Ufts, aCaller);
+				((aBom.InstanceBom.DataObject as SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs).StandardBom[0]).Ufts, aCaller);
 		}
 
 		public static void StateAuditing(BomEntity aBom, IContextContainer aCaller)
