@@ -212,7 +212,7 @@ namespace SelsaRo.U8.BO.BF
                 // The item-code result is returned as a warning under "ItemCodeWarning" and does
                 // not fail the save.
                 CResource ret2 = bomItemCode.InsertItemCode(BomId);
-                ((U8NameValueCollection)(ret.Datas)).Add("ItemCodeWarning", ret2);
+                ret.Datas.Add("ItemCodeWarning", ret2);
             }
 
             return _WrapObject(param, ret);

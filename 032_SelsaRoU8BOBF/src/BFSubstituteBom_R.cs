@@ -117,7 +117,7 @@ namespace SelsaRo.U8.BO.BF {
                 // Item codes are generated only for new bills, and any warning goes back to the
                 // caller under "ItemCodeWarning" instead of failing the save.
                 CResource res = bi.InsertItemCode(_BomId);
-                ((U8NameValueCollection)_1.Datas).Add("ItemCodeWarning", res);  // 将警告通过返回参数返回前台
+                _1.Datas.Add("ItemCodeWarning", res);  // 将警告通过返回参数返回前台
             }
 
             return base._WrapObject(param, _1);
