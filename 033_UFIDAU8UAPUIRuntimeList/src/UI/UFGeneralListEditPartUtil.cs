@@ -37,8 +37,8 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.UI
                 UFGeneralListService listService = new UFGeneralListService(listID);
                 // Both the managed login and its interop counterpart are copied from the part's
                 // site before Initialize builds the filter.
-                listService.Login = ((IPart)part).Site.Advisor.Login.LoginObject;
-                listService.VbLogin = ((IPart)part).Site.Advisor.Login.InteropLoginObject;
+                listService.Login = part.Site.Advisor.Login.LoginObject;
+                listService.VbLogin = part.Site.Advisor.Login.InteropLoginObject;
                 listService._listPortalPart = (AbstractPart)(object)part;
 
                 //构建过滤器
@@ -55,7 +55,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.UI
                 // with the same Id cannot both be added.
                 foreach (ListAction al in la.ActionList)
                 {
-                    ((NetFormInput)(object)input).Actions.Add(((AbstractAction)al).Id, (IAction)al);
+                    ((NetFormInput)(object)input).Actions.Add(al.Id, al);
                 }
 
                 //填充列表数据
@@ -112,7 +112,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.UI
                 la.ListService = listService;
                 foreach (ListAction al in la.ActionList)
                 {
-                    ((NetFormInput)(object)input).Actions.Add(((AbstractAction)al).Id, (IAction)al);
+                    ((NetFormInput)(object)input).Actions.Add(al.Id, al);
                 }
 
                 //动态获得列表配置

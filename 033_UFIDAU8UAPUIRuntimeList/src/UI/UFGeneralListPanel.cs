@@ -350,7 +350,7 @@ namespace UFIDA.U8.UAP.UI.Runtime.List.UI
             // OR-ing them gives a Keys value. For example, Ctrl+S is 0x53 | 0x20000 = 0x20053.
             // ShortCutKeys must be keyed the same way, and it must be assigned before any key
             // arrives, because ContainsKey is called on it directly.
-            int keyValue = ((int)e.KeyValue) | ((int)e.Modifiers);
+            int keyValue = e.KeyValue | ((int)e.Modifiers);
             if (_shortCutKey.ContainsKey(keyValue))
             {
                 ListAction action = _shortCutKey[keyValue];
