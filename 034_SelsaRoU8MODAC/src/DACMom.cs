@@ -150,7 +150,7 @@ namespace SelsaRo.U8.MO.DAC
             {
                 // -1 marks "no order line found" and cannot be told apart from a stored quantity
                 // of -1.
-                return (decimal)(-1);
+                return (-1);
             }
             return Convert.ToDecimal(retValue);
         }

@@ -158,7 +158,7 @@ namespace SelsaRo.U8.MO.DAC
                 ExecuteParameters Parameters = new ExecuteParameters();
                 Parameters.Add("@Value", (string)(ds.Tables[0].Rows[j][i]));
                 Parameters.Add("@SysID", (string)(ds.Tables[0].Rows[j][0]));
-                Parameters.Add("@Name", (string)(__GetName(i)));
+                Parameters.Add("@Name", __GetName(i));
                 int result = _ExecuteNonQuery("MO", "SQLCMomParameter",
                    "UpdCheckAuthFlag", Parameters);
                 // Stops at the first update that touches no row and returns false. Updates already
