@@ -515,7 +515,7 @@ namespace SELSARO.U8.Budget.SystemFramework.Utility
 			for (int rowInd = 0; rowInd < crossRows; rowInd++)
 			{
 				System.Data.DataRow drow = dataTable.Rows[rowInd];
-				System.Xml.XmlElement xeChild = (System.Xml.XmlElement)(XmlFunction.XmlAppendChild(xd, xeRoot, item, ""));
+				System.Xml.XmlElement xeChild = XmlFunction.XmlAppendChild(xd, xeRoot, item, "");
 
 				for (int colInd = 0; colInd < crossColumns; colInd++)
 				{
@@ -568,7 +568,7 @@ namespace SELSARO.U8.Budget.SystemFramework.Utility
 			for (int rowInd = 0; rowInd < crossRows; rowInd++)
 			{
 				System.Data.DataRow drow = dataTable.Rows[rowInd];
-				xeChild = (System.Xml.XmlElement)(XmlFunction.XmlAppendChild(xd, xeRoot, item, ""));
+				xeChild = XmlFunction.XmlAppendChild(xd, xeRoot, item, "");
 
 				for (int colInd = 0; colInd < crossColumns; colInd++)
 				{
