@@ -274,7 +274,7 @@ namespace SelsaRo.U8.WELNOREN.DP
             set
             {
                 __currentDetailPropertyRow = value;
-                ((IDataSorterOfDPManager)__dataSortMgr).SortMap.GetSortedKeyValueByDataRowNo(__currentDetailPropertyRow);
+                __dataSortMgr.SortMap.GetSortedKeyValueByDataRowNo(__currentDetailPropertyRow);
             }
         }
 

@@ -342,7 +342,7 @@ namespace SelsaRo.U8.WELNOREN.DP
 
             // Null properties skip reflection, so Date gives "", Num gives "0.00" and String gives
             // "".
-            bool nullFlag = ((BusinessItem)item).IsPropertyNull(col);
+            bool nullFlag = item.IsPropertyNull(col);
             if (!nullFlag)
             {
                 //值

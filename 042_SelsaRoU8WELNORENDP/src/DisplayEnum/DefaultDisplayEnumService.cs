@@ -76,7 +76,7 @@ namespace SelsaRo.U8.WELNOREN.DP.DisplayEnum
 			get 
 			{ 
 				//注册刷新
-				((IRefreshDomainService)RefreshDomainObserver.Instance).Attach(DefaultDisplayEnumService.refreshDomainKey, (IRefreshDomain)(object)__service);
+				RefreshDomainObserver.Instance.Attach(DefaultDisplayEnumService.refreshDomainKey, (IRefreshDomain)(object)__service);
 
 				return __service;
 			}
@@ -248,7 +248,7 @@ namespace SelsaRo.U8.WELNOREN.DP.DisplayEnum
 				if (! __tblDisplayDataList.ContainsKey (type))
 					__loadDisplayDataFromResource (type);
 
-				return (DisplayEnumDs.DisplayEnumResDataTable) __tblDisplayDataList[type];
+				return __tblDisplayDataList[type];
 			}
 		}
 

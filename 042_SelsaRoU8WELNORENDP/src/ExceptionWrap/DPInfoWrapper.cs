@@ -160,7 +160,7 @@ namespace SelsaRo.U8.WELNOREN.DP.ExceptionWrap
 
         private static bool __ProcessUIPTaskMessage(IDPInfoGetter dp, TaskResult result, EnumDPInfoType messType, string resourceID)
         {
-            IDPInfoGetter dpGetter = (dp as IDPInfoGetter);
+            IDPInfoGetter dpGetter = dp;
             CResource errTitle;
             WELNORENInfoObjectCollection errColl = dpGetter.GetDPInfos(messType, out errTitle);
             // An empty or missing collection returns false, and nothing is added to result.
