@@ -93,11 +93,11 @@ namespace SelsaRo.U8.SF.BE {
 				// Each row is checked in turn, so the first failing row stops the loop with its
 				// exception.
 				while (enumerator.MoveNext()) {
-					CommonPRouting item = (CommonPRouting) enumerator.Current;
+					CommonPRouting item = enumerator.Current;
 					item.CheckCoherence();
 				}
 			} finally {
-				IDisposable disposable = enumerator as IDisposable;
+				IDisposable disposable = enumerator;
 				if (disposable != null)
 					disposable.Dispose();
 			}

@@ -82,7 +82,7 @@ namespace SelsaRo.U8.SF.BE {
                 return;
             }
             for (int i = 0; i < c; ++i) {
-                MoRoutingDRes dr = (MoRoutingDRes)this[i];
+                MoRoutingDRes dr = this[i];
                 if (dr.IsPropertyNull("ResSeq")) {
                     continue;
                 }
@@ -130,7 +130,7 @@ namespace SelsaRo.U8.SF.BE {
                 return false;
             }
             for (int i = 0; i < c; ++i) {
-                MoRoutingDRes dr = (MoRoutingDRes)this[i];
+                MoRoutingDRes dr = this[i];
                 if (dr.IsPropertyNull("ResId") || dr.IsPropertyNull("BaseType")) {
                     continue;
                 }

@@ -366,7 +366,7 @@ namespace SelsaRo.U8.SF.BE {
                 return;
             }
             for (int i = 0; i < c; ++i) {
-                MoRoutingDShift dr = (MoRoutingDShift)this[i];
+                MoRoutingDShift dr = this[i];
                 if (dr.IsPropertyNull("WorkShiftId")) {
                     continue;
                 }
@@ -409,7 +409,7 @@ namespace SelsaRo.U8.SF.BE {
             
             for (int i = 0; i < c; ++i)
             {
-                MoRoutingDShift dr = (MoRoutingDShift)this[i];
+                MoRoutingDShift dr = this[i];
                 if (dr.IsPropertyNull("Qty") || dr.Qty == new decimal(0))
                 {
                     continue;

@@ -253,7 +253,7 @@ namespace SelsaRo.U8.SF.BE
         {
             objName = "MoRoutingDInsp";
 
-            DataTable table = ((DataRow)this.__dataSource).Table.DataSet.Tables["MoroutingInsp"];
+            DataTable table = this.__dataSource.Table.DataSet.Tables["MoroutingInsp"];
             MoRoutingDs.MoroutingInspRow rowData;
 
             // When no inspection row is linked yet, a new one is added to the MoroutingInsp table

@@ -316,7 +316,7 @@ namespace SelsaRo.U8.SF.BE {
 			objName = "PRoutingDInsp";
 			// The inspection row lives in the ProutingDInsp table of the same DataSet as this row,
 			// and the two are joined through PRoutinginspId.
-			DataTable dt = ((DataRow)(__dataSource)).Table.DataSet.Tables["ProutingDInsp"];
+			DataTable dt = __dataSource.Table.DataSet.Tables["ProutingDInsp"];
 			ProutingDInspRow drRow;
 			// With no inspection id yet, a new inspection row is added first and its generated id
 			// is written back onto this row, so later calls find it through the select below.

@@ -475,7 +475,7 @@ namespace SelsaRo.U8.SF.BE
             get
             {
                 ResQtyCollection c = (ResQtyCollection)_coll;
-                return (ResQty)c[this._nIndex];
+                return c[this._nIndex];
             }
         }
 

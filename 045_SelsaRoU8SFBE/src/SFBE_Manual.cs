@@ -101,7 +101,7 @@ namespace SelsaRo.U8.SF.BE {
 			// Rows with a null OpSeq are skipped. The previous search starts from "", so any
 			// non-empty lower OpSeq can win.
 			for(int i = 0;i < iCount; i++){
-				MoRoutingDetail refObj = (MoRoutingDetail)this[i];
+				MoRoutingDetail refObj = this[i];
                 if (refObj.IsPropertyNull("OpSeq")) continue;
 
 				if(refObj.OpSeq.CompareTo(sOpSeq) < 0 ){
@@ -125,13 +125,13 @@ namespace SelsaRo.U8.SF.BE {
 				}
 			}
 
-			if (iPreIndex >= 0 && obj.LtRate < ((MoRoutingDetail)this[iPreIndex]).LtRate)
+			if (iPreIndex >= 0 && obj.LtRate < this[iPreIndex].LtRate)
 			{//互斥时间					
 				throw new CheckException(-1014018, this,
 					CResource.CreateResource("U8.SFC.1014018"));
 			}
 
-			if (iNextIndex >= 0 && obj.LtRate > ((MoRoutingDetail)this[iNextIndex]).LtRate)
+			if (iNextIndex >= 0 && obj.LtRate > this[iNextIndex].LtRate)
 			{//互斥时间
 				throw new CheckException(-1014054, this,
 					CResource.CreateResource("U8.SFC.1014054"));
@@ -167,7 +167,7 @@ namespace SelsaRo.U8.SF.BE {
 
 			System.Diagnostics.Debug.Assert(iCount >= 2);
 			for(int i = 0;i < iCount; i++){
-				MoRoutingDetail refObj = (MoRoutingDetail)this[i];
+				MoRoutingDetail refObj = this[i];
 				if (refObj.IsPropertyNull("OpSeq")) continue;
 
 				if(refObj.OpSeq.CompareTo(sOpSeq) < 0 ){
@@ -230,7 +230,7 @@ namespace SelsaRo.U8.SF.BE {
 
 			for (int i = 0; i < iCount; i++)
 			{
-				MoRoutingDetail refObj = (MoRoutingDetail)this[i];
+				MoRoutingDetail refObj = this[i];
 				if (refObj.IsPropertyNull("OpSeq")) continue;
 
 				if (refObj.OpSeq.CompareTo(opSeq) < 0)
@@ -245,7 +245,7 @@ namespace SelsaRo.U8.SF.BE {
 			}
 
 			if (iPreIndex == -1) return 0;
-			else return ((MoRoutingDetail)this[iPreIndex]).LtRate;
+			else return this[iPreIndex].LtRate;
 		}
 
 		//取出工序号的最小值
@@ -256,10 +256,10 @@ namespace SelsaRo.U8.SF.BE {
 			// skipped, so they never become the minimum unless they are at row 0.
 			if (iCount == 1) return this[0].OpSeq;
 
-			string sMinOpSeq = ((MoRoutingDetail)this[0]).OpSeq;
+			string sMinOpSeq = this[0].OpSeq;
 			for (int i = 0; i < iCount; i++)
 			{
-				MoRoutingDetail refObj = (MoRoutingDetail)this[i];
+				MoRoutingDetail refObj = this[i];
 				if (refObj.IsPropertyNull("OpSeq")) continue;
 
 				if (refObj.OpSeq.CompareTo(sMinOpSeq) < 0)
@@ -326,21 +326,21 @@ namespace SelsaRo.U8.SF.BE {
 
 			// The search starts from row 0's OpSeq. If row 0's OpSeq is null, that start value is
 			// never compared against, so row 0 keeps the flags unless another row beats it.
-			string	sLastOpSeq	= ((MoRoutingDetail)this[0]).OpSeq;
-			string	sFirstOpSeq	= ((MoRoutingDetail)this[0]).OpSeq;
+			string	sLastOpSeq	= this[0].OpSeq;
+			string	sFirstOpSeq	= this[0].OpSeq;
 			int		iLastIndex	= 0;
 			int		iFirstIndex	= 0;
 			// The first operation's start date and the last operation's due date are tracked along
 			// with the search for the lowest and highest OpSeq. After the loop they are compared:
 			// if the first operation starts later than the last one is due, the routing is
 			// rejected.
-			System.DateTime	__FirstDate	= ((MoRoutingDetail)this[0]).StartDate;
-			System.DateTime	__LastDate	= ((MoRoutingDetail)this[0]).DueDate;
+			System.DateTime	__FirstDate	= this[0].StartDate;
+			System.DateTime	__LastDate	= this[0].DueDate;
 
 
 			for (int i = 0; i < iCount; i++)
 			{
-				MoRoutingDetail obj = (MoRoutingDetail)this[i];
+				MoRoutingDetail obj = this[i];
 				if (obj.IsPropertyNull("OpSeq")) continue;
 				if (obj.OpSeq.CompareTo(sLastOpSeq) > 0)
 				{
@@ -403,11 +403,11 @@ namespace SelsaRo.U8.SF.BE {
 
 			MoRoutingDetail obj;
 			//2:
-			string sFirstOpSeq = ((MoRoutingDetail)this[0]).OpSeq;
+			string sFirstOpSeq = this[0].OpSeq;
 			int iFirstIndex = 0;
 			for (int i = 0; i < iCount; i++)
 			{
-				obj = (MoRoutingDetail)this[i];
+				obj = this[i];
 				if (obj.IsPropertyNull("OpSeq")) continue;
 				if (obj.OpSeq.CompareTo(sFirstOpSeq) < 0)
 				{
@@ -434,7 +434,7 @@ namespace SelsaRo.U8.SF.BE {
 					this[iFirstIndex].BalMachiningQty = moqty;
 				for (int i = 0; i < iCount; i++)
 				{
-					obj = (MoRoutingDetail)this[i];
+					obj = this[i];
 					if (obj.IsPropertyNull("OpSeq")) continue;
 					if (obj.OpSeq.CompareTo(this[iFirstIndex].OpSeq) > 0 && obj.BalMachiningQty != 0)
 					{
@@ -468,7 +468,7 @@ namespace SelsaRo.U8.SF.BE {
 		public new MoRoutingDetail Current {
 			get {
 				MoRoutingDetailCollection coll = (MoRoutingDetailCollection)this._coll;
-				return (MoRoutingDetail)coll[_nIndex];
+				return coll[_nIndex];
 			}
 		}
 
