@@ -122,7 +122,7 @@ namespace SelsaRo.U8.MO.BF
 
 
                             //保存订单
-                            if ((object)AutoDocNoRegistInfoParam != null && AutoDocNoRegistInfoParam.NeedAutoDocNo)
+                            if (AutoDocNoRegistInfoParam != null && AutoDocNoRegistInfoParam.NeedAutoDocNo)
                             {
                                 Ds[i].Tables["Order"].Rows[0]["MoCode"] = Guid.NewGuid().ToString().Substring(0, 30);
                             }
@@ -215,7 +215,7 @@ namespace SelsaRo.U8.MO.BF
                                     throw new Exception("1015055");
                                 }
 
-                                if (iErr == 0 && (object)AutoDocNoRegistInfoParam != null && AutoDocNoRegistInfoParam.NeedAutoDocNo)
+                                if (iErr == 0 && AutoDocNoRegistInfoParam != null && AutoDocNoRegistInfoParam.NeedAutoDocNo)
                                 {
                                     AutoDocNoRegistInfoParam.DocId = ((MOrderDs)Ds[i]).Order[0].MoId;
                                     AutoDocNoRegistInfoParam.DocNo = ((MOrderDs)Ds[i]).Order[0].MoCode;
@@ -361,7 +361,7 @@ namespace SelsaRo.U8.MO.BF
 
                             DataSet temp = Ds[i].Copy();
 
-                            if ((object)AutoDocNoRegistInfoParam != null && AutoDocNoRegistInfoParam.NeedAutoDocNo)
+                            if (AutoDocNoRegistInfoParam != null && AutoDocNoRegistInfoParam.NeedAutoDocNo)
                             {
                                 Ds[i].Tables["Order"].Rows[0]["MoCode"] = Guid.NewGuid().ToString().Substring(0, 30);
                             }
@@ -448,7 +448,7 @@ namespace SelsaRo.U8.MO.BF
 
                                     MoId = ((RemOrderDs)Ds[i]).Order[0].MoId;
                                     remOrder.UpdRemOrderCalByMoId(MoId);
-                                    if (iErr == 0 && (object)AutoDocNoRegistInfoParam != null && AutoDocNoRegistInfoParam.NeedAutoDocNo)
+                                    if (iErr == 0 && AutoDocNoRegistInfoParam != null && AutoDocNoRegistInfoParam.NeedAutoDocNo)
                                     {
                                         AutoDocNoRegistInfoParam.DocId = ((RemOrderDs)Ds[i]).Order[0].MoId;
                                         AutoDocNoRegistInfoParam.DocNo = ((RemOrderDs)Ds[i]).Order[0].MoCode;

@@ -298,7 +298,7 @@ namespace SelsaRo.U8.MO.BF {
             if (object.Equals(DemandIdList, null))
             {
                 result.Datas.DataObject = null;
-                ((U8NameValueCollection)result.Datas).Add("XmlDs", null);
+                result.Datas.Add("XmlDs", null);
                 return _WrapObject(param, result);
             }
            
@@ -310,7 +310,7 @@ namespace SelsaRo.U8.MO.BF {
             MOrderDs[] MoDss = (MOrderDs[])obj.AMOProcess(out XmlDs, DemandIdList, IsSub, IsRem, IsMerge, IsSp, movdprev);
           
             result.Datas.DataObject = MoDss;
-            ((U8NameValueCollection)result.Datas).Add("XmlDs", XmlDs);
+            result.Datas.Add("XmlDs", XmlDs);
             return _WrapObject(param, result);
         }
 

@@ -573,7 +573,7 @@ namespace SelsaRo.U8.MO.BF
                 //若无材料修改龙一个判断标。避免变更时更新工序累积
                 if (type == 2 && !blUpdData)
                 {
-                    foreach (DataRow drChild in ((dr as RemOrderDs.RemOrderDetailsRow) as DataRow).GetChildRows("OrderDetailMoallocate"))
+                    foreach (DataRow drChild in ((dr as RemOrderDs.RemOrderDetailsRow)).GetChildRows("OrderDetailMoallocate"))
                     {
                         RemOrderDs.MoAllocatesRow drr = (RemOrderDs.MoAllocatesRow)drChild;
                         DataRowState childState = drr.RowState;
