@@ -68,7 +68,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
         /// <returns></returns>
         public bool JudgeInstanceOnly(string firmCode, ConsolidateInstanceData instanceData)
         {
-            System.Data.DataTable temp = ((System.Data.DataSet)instanceData).Tables["ConsolidateInstance"];
+            System.Data.DataTable temp = instanceData.Tables["ConsolidateInstance"];
             string sampleId = SYDAFENString.ToString(temp.Rows[0]["SampleID"]);
             string sortId = SYDAFENString.ToString(temp.Rows[0]["SortID"]);
             string strPeriod = SYDAFENString.ToString(temp.Rows[0]["During"]);
@@ -76,8 +76,8 @@ namespace SELSARO.SYDAFEN.BusinessRules
             {
                 // An instance is unique when no existing instance with the same sample and sort
                 // shares its During value. For example, "2023-12" twice gives false.
-                ConsolidateInstanceData changeData = (ConsolidateInstanceData)access.GetConsolidateInstanceListBySortID(sampleId, sortId);
-                System.Data.DataTable tempTable = ((System.Data.DataSet)changeData).Tables["ConsolidateInstance"];
+                ConsolidateInstanceData changeData = access.GetConsolidateInstanceListBySortID(sampleId, sortId);
+                System.Data.DataTable tempTable = changeData.Tables["ConsolidateInstance"];
                 if (tempTable.Rows.Count == 0)
                 {
                     return true;

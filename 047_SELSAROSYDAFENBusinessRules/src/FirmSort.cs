@@ -34,7 +34,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
 		{
 			// Filters the table in place, so the caller's FirmSortData is changed and returned
 			// itself.
-			int rowLength=((DataSet)fsData).Tables[0].Rows.Count;
+			int rowLength=fsData.Tables[0].Rows.Count;
 			int firmLength=firmData.Tables[0].Rows.Count;
 			StringCollection firmList=new StringCollection();
 			for(int i=0;i<firmLength;i++)
@@ -49,7 +49,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
 			{
 				// Rows are walked from the end so RemoveAt does not shift rows still to be
 				// visited. An empty firm list removes every node.
-				if(!firmList.Contains(((DataSet)fsData).Tables[0].Rows[i]["NodeCode"].ToString().ToLower()))((DataSet)fsData).Tables[0].Rows.RemoveAt(i);
+				if(!firmList.Contains(fsData.Tables[0].Rows[i]["NodeCode"].ToString().ToLower()))fsData.Tables[0].Rows.RemoveAt(i);
 			}
 			return fsData;
 		}

@@ -172,7 +172,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
             // {"A+B","C"} gives {"A","B","C"}. An empty array yields one empty string.
             allFirmCodeArray = allFirmCodeString.Split("+".ToCharArray());
 
-            totalString = GetTotalXmlWhenSearchesByIndex(data, SYDAFENString.ToString((object)para.SampleID), para.IndexSearchesType, MultiIndexAndExpression,
+            totalString = GetTotalXmlWhenSearchesByIndex(data, SYDAFENString.ToString(para.SampleID), para.IndexSearchesType, MultiIndexAndExpression,
                 aliasName, indexType, isTotal, periodArray, allFirmCodeArray, totalFirmCodeArray, para.XAxesIsTotal, para.YAxesIsTotal);
 
             // Only formulas collected earlier are recalculated; otherwise the raw query result is
@@ -182,7 +182,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
                 string[] indexExpression = new string[1];
                 indexExpression[0] = MultiIndexAndExpression[aliasName];
                 data = GetFinalRightAliasValueAfterCalculateWhenSearchesByIndex(data,
-                    SYDAFENString.ToString((object)para.SampleID), indexExpression);
+                    SYDAFENString.ToString(para.SampleID), indexExpression);
             }
 
             return data;
@@ -338,7 +338,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
             // One calculation context covers all firms of the search at the first selected time;
             // it is used only for the totals.
             ICalc UserFuncCalcTotal = new UserFuncCalcTotal
-                (GetAccConnStr(), SYDAFENString.ToString((object)para.SampleID), singleFirmCodeArray
+                (GetAccConnStr(), SYDAFENString.ToString(para.SampleID), singleFirmCodeArray
                  , para.TimeArray[0, 0]);
 
             UserFuncCollection funcs = new UserFuncCollection();
@@ -513,7 +513,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
 
             //生成动态变量得构造
             ICalc UserFuncCalcTotal = new UserFuncCalcTotal
-                (GetAccConnStr(), SYDAFENString.ToString((object)para.SampleID)
+                (GetAccConnStr(), SYDAFENString.ToString(para.SampleID)
                 , singleFirmCodeArray, periodArray);
 
             UserFuncCollection funcs = new UserFuncCollection();
@@ -587,7 +587,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
 
                 //根据满足的Formula计算
                 strCheckFirmCode = SYDAFENString.ToString(resultRow[0]).Split("+".ToCharArray());
-                ICalc userFuncCalcTotal = new UserFuncCalcTotal(GetAccConnStr(), SYDAFENString.ToString((object)para.SampleID), strCheckFirmCode, SYDAFENString.ToString(newRow[2]));
+                ICalc userFuncCalcTotal = new UserFuncCalcTotal(GetAccConnStr(), SYDAFENString.ToString(para.SampleID), strCheckFirmCode, SYDAFENString.ToString(newRow[2]));
                 UserFuncCollection funcs = new UserFuncCollection();
                 funcs.Add(new UserFuncSelect(userFuncCalcTotal, true));
                 indexCalcedValue = Calc.CalcFormula(indexValue, MultiIndexAndExpression, funcs);
@@ -690,7 +690,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
             string[] aliasArrayValue = new string[table.Columns.Count - 3];
             for (int i = 0; i < aliasArrayValue.Length; i++)
             {
-                aliasArrayValue[i] = SYDAFENString.ToString((object)table.Columns[3 + i].ColumnName);
+                aliasArrayValue[i] = SYDAFENString.ToString(table.Columns[3 + i].ColumnName);
                 indexValue.Add(aliasArrayValue[i], "");
             }
 
@@ -699,7 +699,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
             DataView dv = table.DefaultView;
             for (int i = 0; i < firmCodeArray.GetLength(0); i++)
             {
-                strFirmCode = SYDAFENString.ToString((object)firmCodeArray[i, 0]);
+                strFirmCode = SYDAFENString.ToString(firmCodeArray[i, 0]);
 
                 // Sorting must be set before FindRows, which searches on the sort key; the key is
                 // the full group string, so rows must carry the same "+"-joined code.
@@ -719,7 +719,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
                             // cells go through GetDecimal.
                             sum = sum + SYDAFENString.GetDecimal(SYDAFENString.ToString(dr1[k].Row[3 + j]));
                         }
-                        indexValue[aliasArrayValue[j]] = SYDAFENString.ToString((object)sum);
+                        indexValue[aliasArrayValue[j]] = SYDAFENString.ToString(sum);
                     }
 
                     //计算公式并发送至XML
@@ -747,7 +747,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
             string[] aliasArrayValue = new string[table.Columns.Count - 3];
             for (int i = 0; i < aliasArrayValue.Length; i++)
             {
-                aliasArrayValue[i] = SYDAFENString.ToString((object)table.Columns[3 + i].ColumnName);
+                aliasArrayValue[i] = SYDAFENString.ToString(table.Columns[3 + i].ColumnName);
                 indexValue.Add(aliasArrayValue[i], "");
             }
             StringDictionary indexCalcedValue = new StringDictionary();
@@ -770,7 +770,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
                     {
                         sum = sum + SYDAFENString.GetDecimal(SYDAFENString.ToString(dr1[k].Row[3 + j]));
                     }
-                    indexValue[aliasArrayValue[j]] = SYDAFENString.ToString((object)sum);
+                    indexValue[aliasArrayValue[j]] = SYDAFENString.ToString(sum);
                 }
 
                 //计算公式并发送至XML
@@ -835,7 +835,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
             // value per indicator.
             for (int i = 3; i < table.Columns.Count; i++)
             {
-                aliasName = SYDAFENString.ToString((object)table.Columns[i].ColumnName);
+                aliasName = SYDAFENString.ToString(table.Columns[i].ColumnName);
                 sum = 0;
                 for (int j = 0; j < table.Rows.Count; j++)
                 {
@@ -917,7 +917,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
             StringDictionary indexValue = new StringDictionary();
             for (int i = 3; i < table.Columns.Count; i++)
             {
-                aliasName = SYDAFENString.ToString((object)table.Columns[i].ColumnName);
+                aliasName = SYDAFENString.ToString(table.Columns[i].ColumnName);
                 sum = 0;
                 for (int j = 0; j < table.Rows.Count; j++)
                 {
@@ -1003,8 +1003,8 @@ namespace SELSARO.SYDAFEN.BusinessRules
                                         // first member firm initialises the sum; e.g. members with
                                         // 5 and 7 give 12.
                                         sum = SYDAFENString.GetDecimal(SYDAFENString.ToString(newRow[3 + l]));
-                                        sum = sum + SYDAFENString.GetDecimal(SYDAFENString.ToString((object)tempValue[l]));
-                                        newRow[3 + l] = SYDAFENString.ToString((object)sum);
+                                        sum = sum + SYDAFENString.GetDecimal(SYDAFENString.ToString(tempValue[l]));
+                                        newRow[3 + l] = SYDAFENString.ToString(sum);
                                     }
                                 }
                             }
@@ -1119,7 +1119,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
 
             using(DefineFormulaAccess dfa = new DefineFormulaAccess(GetAccConnStr()))
             {
-                sampleFormulaData = dfa.GetFormulaBySampleID_Alias(SYDAFENString.ToString((object)para.SampleID));
+                sampleFormulaData = dfa.GetFormulaBySampleID_Alias(SYDAFENString.ToString(para.SampleID));
             }
             FormulaAnalyseEx fa = new FormulaAnalyseEx(analyseAliasArray, sampleFormulaData.Tables["SampleFormula"], "Content");
             String[] variableArray = fa.GetVariable();
@@ -1441,7 +1441,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
             int[] sortIDArray = new int[para.SortIDArray.GetLength(0)];
             for (int i = 0; i < sortIDArray.Length; i++)
             {
-                sortIDArray[i] = SYDAFENString.ToInt((object)para.SortIDArray[i, 0]);
+                sortIDArray[i] = SYDAFENString.ToInt(para.SortIDArray[i, 0]);
             }
 
             if (resultData.Tables[0].Rows.Count > 0)
@@ -1510,7 +1510,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
 
             using(DefineFormulaAccess dfa = new DefineFormulaAccess(GetAccConnStr()))
             {
-                sampleFormulaData = dfa.GetFormulaBySampleID_Alias(SYDAFENString.ToString((object)para.SampleID));
+                sampleFormulaData = dfa.GetFormulaBySampleID_Alias(SYDAFENString.ToString(para.SampleID));
             }
             FormulaAnalyseEx fa = new FormulaAnalyseEx(analyseAliasArray, sampleFormulaData.Tables["SampleFormula"], "Content");
             String[] variableArray = fa.GetVariable();
@@ -1578,7 +1578,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
             // 2 up to the next-to-last column, with the period key in column 0.
             for (int i = 2; i < table.Columns.Count - 1; i++)
             {
-                aliasName = SYDAFENString.ToString((object)table.Columns[i].ColumnName);
+                aliasName = SYDAFENString.ToString(table.Columns[i].ColumnName);
                 sum = 0;
                 for (int j = 0; j < table.Rows.Count; j++)
                 {
@@ -1598,7 +1598,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
             {
                 tempPerArr[i] = SYDAFENString.ToString(table.Rows[i][0]);
             }
-            ICalc userFuncCalcTotal = new UserFuncCalcConsolidation(GetAccConnStr(), SYDAFENString.ToString((object)sampleID)
+            ICalc userFuncCalcTotal = new UserFuncCalcConsolidation(GetAccConnStr(), SYDAFENString.ToString(sampleID)
                 , sortIDArray, tempPerArr, VersionEnum.Consolidation);
             UserFuncCollection funcs = new UserFuncCollection();
             funcs.Add(new UserFuncSelect(userFuncCalcTotal, true));

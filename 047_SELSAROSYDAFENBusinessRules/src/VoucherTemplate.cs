@@ -130,7 +130,7 @@ namespace SELSARO.SYDAFEN.BusinessRules
 
             string topVchCode = "";
             int endVouchID = 0;
-            DataTable dt = data.Tables["EliminationVoucher"] as DataTable;
+            DataTable dt = data.Tables["EliminationVoucher"];
 
             // The sample ID, not the firm code, picks which consolidation item list is checked
             // before any voucher is numbered.
