@@ -27,7 +27,7 @@ namespace SelsaRo.U8.BAS.UIP
             // The user context is refreshed first so the Relogin event handlers read the new
             // context.
             ClientUserContext.Instance.RefreshContext();
-            ((IRefreshDomain)RefreshDomainObserver.Instance).RefreshUserContext();
+            RefreshDomainObserver.Instance.RefreshUserContext();
             //通知UI代理刷新
             SelsaRo.U8.WELNOREN.WELNORENApp.Instance.AppEvents.FireEvent("Relogin");
             Trace.WriteLine("ReferenceObjectUIP.RefreshContext End.");
