@@ -306,7 +306,7 @@ namespace SelsaRo.U8.SF.DAC
             ExecuteParameters paras = new ExecuteParameters();
             paras.Add("@ResId", resid);
             Hashtable TempTable = new Hashtable();
-            TempTable["Ids"] = (int[])ids;
+            TempTable["Ids"] = ids;
             try
             {
                 rcc = this._Fill(ds, "Detail", "SF", "SQLCSfc", "FC02005List", EnumSqlFunctionType.SQLStatement, paras, TempTable);
