@@ -91,7 +91,7 @@ namespace SELSARO.U8.Budget.Common
         {
             if ((Node).HasChildNodes)
             {
-                for (int i = 0; i <= ((XmlNode)Node).ChildNodes.Count - 1; i++)
+                for (int i = 0; i <= Node.ChildNodes.Count - 1; i++)
                 {
                     // Only the first match is reported. Callers get its index among all child
                     // nodes, text nodes included.

@@ -295,8 +295,8 @@ namespace SELSARO.U8.Budget.Common.Data
                 {
                     string cCaption=(string)dr["cCaption"];
                     string cFld =(string) dr["cFld"];
-                    string cQryField =  ((object)dr["cQryField"]) == System.DBNull.Value ? null : (string)dr["cQryField"];
-                    bool bMustSel = ((object)dr["bMustSel"]) != System.DBNull.Value && (bool)dr["bMustSel"];
+                    string cQryField =  dr["cQryField"] == System.DBNull.Value ? null : (string)dr["cQryField"];
+                    bool bMustSel = dr["bMustSel"] != System.DBNull.Value && (bool)dr["bMustSel"];
                     al.Add(new ArchiveColumn(cCaption,cFld,cQryField,bMustSel));
                 }
                 dr.Close();
