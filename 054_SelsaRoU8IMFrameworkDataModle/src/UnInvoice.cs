@@ -58,7 +58,7 @@ namespace SelsaRo.U8.IM.Framework.DataModle
 			    // name. There are 118 values for 118 columns, and adding a column means adding its
 			    // parameter and its array entry at the same position.
 			    UnInvoiceHeaderRow rowUnInvoiceHeaderRow = ((UnInvoiceHeaderRow)(this.NewRow()));
-			    ((UnInvoiceHeaderRow)(rowUnInvoiceHeaderRow)).ItemArray = new object[] {
+			    rowUnInvoiceHeaderRow.ItemArray = new object[] {
 			                id,
 			                guid,
 			                ccode,
