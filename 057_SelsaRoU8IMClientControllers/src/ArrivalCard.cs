@@ -214,7 +214,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
                         #region 检查授权情况
                         bool bretauth;
                         SelsaRo.U8.IM.Server.BusinessFacade.Service.VoucherServiceBF bf = new SelsaRo.U8.IM.Server.BusinessFacade.Service.VoucherServiceBF();
-                        LoginProductContext.SetContext((SelsaRo.U8.Framework.BizBase.IContextContainer)bf);
+                        LoginProductContext.SetContext(bf);
                         bretauth = bf.CheckAuth(sid, m_objectid, UFBizOperationTypeEnum.Browse);
                         if (!bretauth)
                         {
@@ -825,7 +825,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
                 }
                 if (IsTrigerEvent(changedProperty))
                 {
-                    SelsaRo.U8.IM.Framework.DataModle.Arrival.ArrivalDetailRow row = (((DataTable)data.ArrivalDetail).DefaultView[changedProperty.Row].Row) as SelsaRo.U8.IM.Framework.DataModle.Arrival.ArrivalDetailRow;
+                    SelsaRo.U8.IM.Framework.DataModle.Arrival.ArrivalDetailRow row = (data.ArrivalDetail.DefaultView[changedProperty.Row].Row) as SelsaRo.U8.IM.Framework.DataModle.Arrival.ArrivalDetailRow;
                     //枚举设置id，回显表格时会触发plPropertySetting - > case 'tabEditEvent'，表格中会变成null
                     //一定要在这里重新设置
                     if (IsEnumField(changedProperty))
@@ -861,7 +861,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
                 //由于改变源不是发生在DataSet，仍然需要对自己进行undo，仅在涉及编码的操作中才需要，否则会产生NPE
                 if (changedProperty.FieldName != "cwhname")
                 {
-                    ((IMDataSet)data).Undo();
+                    data.Undo();
                 }
                 base.TaskResult.AddError(TransferedErrName, e_.Message);
                 return "OK";
@@ -870,7 +870,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
             {
                 if (changedProperty.FieldName != "cwhname")
                 {
-                    ((IMDataSet)data).Undo();
+                    data.Undo();
                 }
                 e = new UFBizException("", "", "SelsaRo.U8.IM.Common.ChangeFail", ex);
                 base.TaskResult.AddError(TransferedErrName, e.Message);
@@ -968,7 +968,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
         private void NotifyCellChange()
         {
             FieldInfoList list = new FieldInfoList();
-            foreach (FieldInfo field in ((IMDataSet)arrival).GetChangeFields())
+            foreach (FieldInfo field in arrival.GetChangeFields())
             {
                 list.Add(field);
             }

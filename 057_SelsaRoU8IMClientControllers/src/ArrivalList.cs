@@ -141,7 +141,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
             {
                 // closeArgs is filled in by reference and then written to the result.
                 CloseArgs[] closeArgs = GetCloseArgs();
-                bool showSumType = (bool)((NamedValue)Task).GetProperty("SHOWSUMTYPE");
+                bool showSumType = (bool)Task.GetProperty("SHOWSUMTYPE");
                 NoTransBF.CloseCheck(ref closeArgs, showSumType);
                 SetCloseReturnArgToResult(closeArgs);
                 return "OK";
@@ -257,7 +257,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
         /// <returns></returns>
         protected virtual CloseArgs[] GetCloseArgs()
         {
-            CloseArgsList closeArgsList = ((NamedValue)task).GetProperty("IDS") as CloseArgsList;
+            CloseArgsList closeArgsList = task.GetProperty("IDS") as CloseArgsList;
 
             CloseArgs[] closeArgss = closeArgsList.ToArray();
             // The first argument's first param picks which facades BF and NoTransBF build. The
@@ -272,12 +272,12 @@ namespace SelsaRo.U8.IM.Client.Controllers
         /// <param name="args"></param>
         protected virtual void SetCloseReturnArgToResult(CloseArgs[] args)
         {
-            if (((NamedValue)taskResult).Contains("CloseArgs"))
-                ((NamedValue)taskResult).Remove("CloseArgs");
+            if (taskResult.Contains("CloseArgs"))
+                taskResult.Remove("CloseArgs");
 
             CloseArgsList result = new CloseArgsList();
             result.AddRange(args);
-            ((NamedValue)TaskResult).Add("CloseArgs", result);
+            TaskResult.Add("CloseArgs", result);
         }
 
        #region 处理菜单
@@ -288,10 +288,10 @@ namespace SelsaRo.U8.IM.Client.Controllers
         [TaskAttribute("Voucher")]
         public virtual string Voucher()
         {
-            int id = Convert.ToInt32(((NamedValue)Task).GetProperty("id"));
+            int id = Convert.ToInt32(Task.GetProperty("id"));
             //功能Id
-            string cVouchType = ((NamedValue)task).GetProperty("CVouchType").ToString();
-            string filter = ((NamedValue)Task).GetProperty("FILTERSTRING").ToString();
+            string cVouchType = task.GetProperty("CVouchType").ToString();
+            string filter = Task.GetProperty("FILTERSTRING").ToString();
 
             // Single quotes are doubled because the voucher type is embedded in a quoted filter
             // literal.
@@ -302,9 +302,9 @@ namespace SelsaRo.U8.IM.Client.Controllers
                 filter = filter+" cVouchtype='" + safeVouchType + @"'";
             else
                 filter = filter + " and cVouchtype='" + safeVouchType + @"'";
-            ((NamedValue)TaskResult).Add("ID", id);
-            ((NamedValue)TaskResult).Add("FILTERSTRING", filter);
-            ((NamedValue)taskResult).Add("ObjectId", cVouchType);
+            TaskResult.Add("ID", id);
+            TaskResult.Add("FILTERSTRING", filter);
+            taskResult.Add("ObjectId", cVouchType);
 
             // The returned value picks the next task by name, which has to be upper case.
             return cVouchType.ToUpper();//动态获取方法请必须用大写
@@ -314,9 +314,9 @@ namespace SelsaRo.U8.IM.Client.Controllers
         private void AddToResult(TaskResult result, string k, object val)
         {
             // Add would fail on a duplicate key, so any existing entry is removed first.
-            if (((NamedValue)result).Contains(k))
-                ((NamedValue)result).Remove(k);
-            ((NamedValue)result).Add(k, val);
+            if (result.Contains(k))
+                result.Remove(k);
+            result.Add(k, val);
         }
 
         /// <summary>
@@ -334,7 +334,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
                 System.Data.DataSet sourceSet = VoucherService.GetTempletItems("IM25", false);
                 Recordset targetSet = UFVoucherListDisplayConvertor.GetVoucherListRecordSet(sourceSet, "table");
                 //返回结果集
-                ((NamedValue)TaskResult).Add("ITEMS", targetSet);
+                TaskResult.Add("ITEMS", targetSet);
                 return "OK";
             }
             catch (UFBizException uEx)
@@ -358,16 +358,16 @@ namespace SelsaRo.U8.IM.Client.Controllers
         public virtual string GetListFilter()
         {
             string filterString = string.Empty;
-            if (((NamedValue)Task).Contains("FilterString"))
+            if (Task.Contains("FilterString"))
             {
-                filterString = ((NamedValue)Task).GetProperty("FilterString").ToString();
+                filterString = Task.GetProperty("FilterString").ToString();
             }
             // The data-permission filter is combined with the user's filter, so the list shows
             // only rows that both allow.
             string riskFilter = IMDataAuthManager.GetAuthString(LoginProductContext.Login, "IM25", new SelsaRo.U8.IM.Common.OperationType.QueryList());
 
             string newFilterString = MakeFilterString(filterString, riskFilter);
-            ((NamedValue)TaskResult).Add("FilterString", newFilterString);
+            TaskResult.Add("FilterString", newFilterString);
             
             return "OK";
         }

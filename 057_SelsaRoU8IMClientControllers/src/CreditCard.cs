@@ -1652,7 +1652,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
 			if(ds.Tables["CreditDetail"].DefaultView.Count<row)
 				return null;
 
-			return ds.Tables["CreditDetail"].DefaultView[(int)row].Row as Credit.CreditDetailRow;
+			return ds.Tables["CreditDetail"].DefaultView[row].Row as Credit.CreditDetailRow;
 		}
 		private Credit.CreditHeaderRow HeaderRow(DataRow row)
 		{

@@ -330,13 +330,13 @@ namespace SelsaRo.U8.IM.Client.Controllers
         protected virtual ImAuditArgs[] GetAuditArgs()
         {
             ImAuditArgsList idList = (task.GetProperty("IDS") as ImAuditArgsList);
-            return idList.ImToArray() as ImAuditArgs[];
+            return idList.ImToArray();
         }
 
         protected virtual ImLockArgs[] GetLockArgs()
         {
             ImLockArgsList idList = (task.GetProperty("IDS") as ImLockArgsList);
-            return idList.ImToArray() as ImLockArgs[];
+            return idList.ImToArray();
         }
 
         protected virtual CloseArgs[] GetCloseArgs()
@@ -345,7 +345,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
 
 
             CloseArgsList idList = (task.GetProperty("IDS") as CloseArgsList);
-            return idList.ToArray() as CloseArgs[];
+            return idList.ToArray();
         }
 
         protected virtual void SetCloseReturnArgToResult(CloseArgs[] args)

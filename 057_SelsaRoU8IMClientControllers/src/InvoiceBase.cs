@@ -143,7 +143,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
                     else if (result.Contains("ID"))
                     {
                         int id = Convert.ToInt32(result.GetProperty("ID"));
-                        ds = (DataSet)BF.GetData(id);
+                        ds = BF.GetData(id);
                     }
                     else
                     {
@@ -153,7 +153,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
                         // and opening blank.
                         if (iSysInfo.EnterVoucherMode.ToLower() == "thelast")
                         {
-                            ds = (DataSet)(BF.GetLast("", new OperationType.Browse()));
+                            ds = (BF.GetLast("", new OperationType.Browse()));
                         }
                         else
                         {
@@ -206,7 +206,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
 
                 SetDataToResult(data);
 
-                ((NamedValue)base.TaskResult).Add("CCODESETXML", CCodeSetUpXml);
+                base.TaskResult.Add("CCODESETXML", CCodeSetUpXml);
                 
             }
             catch (Exception e)
@@ -998,11 +998,11 @@ namespace SelsaRo.U8.IM.Client.Controllers
         {
             // CHANGEDEDITITEMS is replaced, not appended, so each notification carries only the
             // latest list.
-            if (((NamedValue)base.TaskResult).Contains("CHANGEDEDITITEMS"))
+            if (base.TaskResult.Contains("CHANGEDEDITITEMS"))
             {
-                ((NamedValue)base.TaskResult).Remove("CHANGEDEDITITEMS");
+                base.TaskResult.Remove("CHANGEDEDITITEMS");
             }
-            ((NamedValue)base.TaskResult).Add("CHANGEDEDITITEMS", fieldEditInfoList);
+            base.TaskResult.Add("CHANGEDEDITITEMS", fieldEditInfoList);
             OnNotify(base.TaskResult);
         }
         /// <summary>
@@ -1632,7 +1632,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
         }
         private void SetVoucherCodeState(TaskResult result)
         {
-            ((NamedValue)result).Add("VOUCHERCODECANMODIFY", CcodeCanModify);
+            result.Add("VOUCHERCODECANMODIFY", CcodeCanModify);
         }
 
         protected bool CcodeCanModify

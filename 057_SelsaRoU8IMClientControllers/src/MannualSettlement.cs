@@ -38,7 +38,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
 			get
 			{
 				SelsaRo.U8.IM.Server.BusinessFacade.SettlementBF ibf = new SelsaRo.U8.IM.Server.BusinessFacade.SettlementBF();
-				LoginProductContext.SetContext(ibf as IContextContainer);
+				LoginProductContext.SetContext(ibf);
 				return ibf;
 			}
 		}

@@ -744,7 +744,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
         {
             // "header" in any case selects the header. Anything else is treated as details and
             // needs ROW boxed as int.
-            string section = ((object)task.GetProperty("SECTION")).ToString();
+            string section = task.GetProperty("SECTION").ToString();
             int row = -1;
 
             if (section.ToLower() == "header")
@@ -773,7 +773,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
             {
                 if (task.Contains("xmlData"))
                 {
-                    string xmlstr = ((object)task.GetProperty("xmlData")).ToString();
+                    string xmlstr = task.GetProperty("xmlData").ToString();
                     //先删除
                     int iCount = order.OrderDetails.DefaultView.Count;
                     // Deletes from the last view index down, because each Delete can drop a row
@@ -910,7 +910,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
             {
                 if (task.Contains("xmlData"))
                 {
-                    string xmlstr = ((object)task.GetProperty("xmlData")).ToString();
+                    string xmlstr = task.GetProperty("xmlData").ToString();
                     //增行写入order
                     System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
                     xmlDoc.LoadXml(xmlstr);
@@ -1719,7 +1719,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
         {
             //判断有无其他单据生成源单据的数据信息被传过来.
             System.Array array = this.task.GetProperty("SOURCEDATA") as System.Array;
-            string key = ((object)task.GetProperty("MCKEY")).ToString();
+            string key = task.GetProperty("MCKEY").ToString();
             if (array == null)
             {
                 throw new System.ApplicationException();
@@ -2262,7 +2262,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
                 return ;
             }
             
-            SelsaRo.U8.IM.Framework.DataModle.Order order = (header as SelsaRo.U8.IM.Framework.DataModle.Order.OrderHeaderDataTable).DataSet as SelsaRo.U8.IM.Framework.DataModle.Order;
+            SelsaRo.U8.IM.Framework.DataModle.Order order = header.DataSet as SelsaRo.U8.IM.Framework.DataModle.Order;
 
             if (!header[0].IscvennameNull() && !header[0].IscincotermcodeNull() && !header[0].IsddateNull())
             {

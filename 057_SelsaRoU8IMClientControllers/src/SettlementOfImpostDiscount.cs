@@ -471,9 +471,9 @@ namespace SelsaRo.U8.IM.Client.Controllers
 
             try
             {
-                TaskResult.Add("coldata", ((NamedValue)State).GetProperty("simin"));
-                TaskResult.Add("feedata", ((NamedValue)State).GetProperty("simfee"));
-                TaskResult.Add("recordCount", ((NamedValue)State).GetProperty("recordCount"));
+                TaskResult.Add("coldata", State.GetProperty("simin"));
+                TaskResult.Add("feedata", State.GetProperty("simfee"));
+                TaskResult.Add("recordCount", State.GetProperty("recordCount"));
                 return "OK";
             }
 

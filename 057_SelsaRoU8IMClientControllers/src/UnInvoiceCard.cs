@@ -214,9 +214,9 @@ namespace SelsaRo.U8.IM.Client.Controllers
         [TaskAttribute("FillTargetData")]
         public virtual string FillTargetData()
         {
-            Array source = ((NamedValue)Task).GetProperty("SOURCEDATA") as Array;
+            Array source = Task.GetProperty("SOURCEDATA") as Array;
 
-            string mckey = ((NamedValue)Task).GetProperty("MCKEY").ToString();
+            string mckey = Task.GetProperty("MCKEY").ToString();
             // The task must carry SOURCEDATA as an array; anything else is rejected before the
             // detail table is cleared.
             if (source == null)
@@ -257,7 +257,7 @@ namespace SelsaRo.U8.IM.Client.Controllers
             //清除MEMOTO 项
             data.tearDownMemoto();
 
-            table = ((DataSet)data).Tables["UnInvoiceDetail"];
+            table = data.Tables["UnInvoiceDetail"];
             // This needs the one detail row that AddDetail has just created; it is then copied
             // until the table has rowCount rows, so two source rows give one copy.
             DataRow source_row = table.DefaultView[0].Row;
@@ -276,8 +276,8 @@ namespace SelsaRo.U8.IM.Client.Controllers
         private void AfterFillData(DataSet data)
         {
             UnInvoice inv = data as UnInvoice;
-            PriceCalculate pCaculator = new PriceCalculate(((DataSet)this.data).Tables[GetDSHeaderName()], ((DataSet)this.data).Tables[GetDSDetailName()], InvoiceObjectId);
-            QuantityCaculate calculator = new QuantityCaculate(((DataSet)this.data).Tables[GetDSHeaderName()], ((DataSet)this.data).Tables[GetDSDetailName()], InvoiceObjectId, OptionRepManager.Option(LoginProductContext.Login.Context));
+            PriceCalculate pCaculator = new PriceCalculate(this.data.Tables[GetDSHeaderName()], this.data.Tables[GetDSDetailName()], InvoiceObjectId);
+            QuantityCaculate calculator = new QuantityCaculate(this.data.Tables[GetDSHeaderName()], this.data.Tables[GetDSDetailName()], InvoiceObjectId, OptionRepManager.Option(LoginProductContext.Login.Context));
             foreach (DataRowView source_row in data.Tables[GetDSDetailName()].DefaultView)
             {
                 UnInvoice.UnInvoiceDetailRow row = source_row.Row as UnInvoice.UnInvoiceDetailRow;

@@ -59,18 +59,18 @@ namespace SelsaRo.U8.IM.Client.Controllers.ReferForms
         public override string Generate()
         {
             //传入的单据格式
-            string mckey = ((NamedValue)task).GetProperty("MCKEY").ToString();
+            string mckey = task.GetProperty("MCKEY").ToString();
 
             //获取单据头
-            int id = (int)((NamedValue)Task).GetProperty("ID");
+            int id = (int)Task.GetProperty("ID");
 
             //参照生单 传入的AUTOIDS
-            string autoids = ((NamedValue)Task).GetProperty("AUTOIDS").ToString();
+            string autoids = Task.GetProperty("AUTOIDS").ToString();
             // AUTOIDS is appended to "autoid in " as it stands, so it must carry its own brackets,
             // for example "(3,7)"; ids not present in the loaded table are simply not selected.
             DataRow[] sourceDatas = data.Tables[0].Select(@"autoid in " + autoids);
-            ((NamedValue)TaskResult).Add("SOURCEDATA", sourceDatas);
-            ((NamedValue)TaskResult).Add("MCKEY", getMckey());
+            TaskResult.Add("SOURCEDATA", sourceDatas);
+            TaskResult.Add("MCKEY", getMckey());
             return "OK";
         }
 

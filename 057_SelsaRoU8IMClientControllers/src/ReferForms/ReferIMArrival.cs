@@ -76,19 +76,19 @@ namespace SelsaRo.U8.IM.Client.Controllers.ReferForms
         public override string Generate()
         {
             //传入的单据格式
-            string mckey = ((NamedValue)task).GetProperty("MCKEY").ToString();
+            string mckey = task.GetProperty("MCKEY").ToString();
 
             //获取单据头
-            int id = (int)((NamedValue)Task).GetProperty("ID");
+            int id = (int)Task.GetProperty("ID");
 
             //参照生单 传入的AUTOIDS
-            string autoids = ((NamedValue)Task).GetProperty("AUTOIDS").ToString();
+            string autoids = Task.GetProperty("AUTOIDS").ToString();
             // The AUTOIDS value is spliced unchanged after "autoid in", so it must already be a
             // parenthesised list such as "(12,15)"; an empty or unbracketed value makes Select
             // throw.
             DataRow[] sourceDatas = data.Tables[0].Select(@"autoid in " + autoids);
-            ((NamedValue)TaskResult).Add("SOURCEDATA", sourceDatas);
-            ((NamedValue)TaskResult).Add("MCKEY", mckey);
+            TaskResult.Add("SOURCEDATA", sourceDatas);
+            TaskResult.Add("MCKEY", mckey);
             // Only the rows picked from the loaded source table are passed on, together with the
             // template key read from the task.
             return "OK";

@@ -45,7 +45,7 @@ namespace SelsaRo.U8.IM.Client.Controllers.Service
                 int i2 = 0;
                 foreach (object key in htshow.Keys)
                 {
-                    object val = (object)key;
+                    object val = key;
                     if (val.ToString() == "def_id")
                     {
                         result.Add("def_id",htshow[val].ToString());
@@ -60,7 +60,7 @@ namespace SelsaRo.U8.IM.Client.Controllers.Service
                 i2 = 0;
                 foreach (object key in htprn.Keys)
                 {
-                    object val = (object)key;
+                    object val = key;
                     if (val.ToString() == "def_id")
                     {
                         result.Add("def_id_prn", htprn[val].ToString());
@@ -78,7 +78,7 @@ namespace SelsaRo.U8.IM.Client.Controllers.Service
             int i = 0;
             foreach (object key in htVtid.Keys)
             {
-                object val = (object)key;
+                object val = key;
                 if (val.ToString() == "def_id")
                 {
                     result.Add("def_id", htVtid[val].ToString());

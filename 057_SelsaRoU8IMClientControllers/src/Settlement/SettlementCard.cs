@@ -103,7 +103,7 @@ namespace SelsaRo.U8.IM.Client.Controllers.Settlement
             get
             {
                 SelsaRo.U8.IM.Server.BusinessFacade.SettlementBF ibf = new SelsaRo.U8.IM.Server.BusinessFacade.SettlementBF();
-                LoginProductContext.SetContext(ibf as IContextContainer);
+                LoginProductContext.SetContext(ibf);
                 return ibf;
             }
         }
