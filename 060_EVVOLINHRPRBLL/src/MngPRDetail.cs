@@ -657,30 +657,30 @@ namespace EVVOLIN.HR.PR.BLL
             MSXML2.DOMDocument xmlDoc = new DOMDocument();
             xmlDoc.resolveExternals = false;
             xmlDoc.loadXML(param);
-            MSXML2.IXMLDOMNode attInfo = xmlDoc.documentElement.selectSingleNode(((object)xmlDoc.documentElement.getAttribute("roottag")).ToString());
+            MSXML2.IXMLDOMNode attInfo = xmlDoc.documentElement.selectSingleNode(xmlDoc.documentElement.getAttribute("roottag").ToString());
                                                     //从制造系统过滤器中提取到的数据;
             System.Collections.IEnumerator ien = attInfo.childNodes.GetEnumerator();
             while (ien.MoveNext())
             {
-                switch(((object)((MSXML2.IXMLDOMElement)ien.Current).getAttribute("Code")).ToString().ToLower())
+                switch((((MSXML2.IXMLDOMElement)ien.Current).getAttribute("Code")).ToString().ToLower())
                 {
                     case "startprdate" :
-                        if (((object)(((MSXML2.IXMLDOMElement)ien.Current).getAttribute("Value"))).ToString() == "")
+                        if (((((MSXML2.IXMLDOMElement)ien.Current).getAttribute("Value"))).ToString() == "")
                             mStartDate = Convert.ToDateTime("1900-01-01");
                         else
-                            mStartDate = Convert.ToDateTime(((object)(((MSXML2.IXMLDOMElement)ien.Current).getAttribute("Value"))).ToString());
+                            mStartDate = Convert.ToDateTime(((((MSXML2.IXMLDOMElement)ien.Current).getAttribute("Value"))).ToString());
                         break;
                     case "endprdate":
-                        if (((object)(((MSXML2.IXMLDOMElement)ien.Current).getAttribute("Value"))).ToString() == "")
+                        if (((((MSXML2.IXMLDOMElement)ien.Current).getAttribute("Value"))).ToString() == "")
                             mEndDate = Convert.ToDateTime("2099-12-31");
                         else 
-                            mEndDate = Convert.ToDateTime(((object)(((MSXML2.IXMLDOMElement)ien.Current).getAttribute("Value"))).ToString());
+                            mEndDate = Convert.ToDateTime(((((MSXML2.IXMLDOMElement)ien.Current).getAttribute("Value"))).ToString());
                         break;
                     case "startmocode":
-                        mStartMoCode = ((object)(((MSXML2.IXMLDOMElement)ien.Current).getAttribute("Value"))).ToString();
+                        mStartMoCode = ((((MSXML2.IXMLDOMElement)ien.Current).getAttribute("Value"))).ToString();
                         break;
                     case "endmocode":
-                        mEndMoCode = ((object)(((MSXML2.IXMLDOMElement)ien.Current).getAttribute("Value"))).ToString();
+                        mEndMoCode = ((((MSXML2.IXMLDOMElement)ien.Current).getAttribute("Value"))).ToString();
                         break;
                     default:
                         break;
@@ -786,39 +786,39 @@ namespace EVVOLIN.HR.PR.BLL
                 ((Hashtable)rd)["iyear"] = sYear;
                 ((Hashtable)rd)["imonth"] = sMonth;
 
-                ((Hashtable)rd)["cpsn_num"] = ((object)rs.Fields["cpsn_num"].Value).ToString();
+                ((Hashtable)rd)["cpsn_num"] = rs.Fields["cpsn_num"].Value.ToString();
                 PRValue aPre = (PRValue)((Hashtable)rd)["cpsn_name"];
-                aPre.Value = ((object)rs.Fields["cpsn_num"].Value).ToString();
-                aPre.Display = ((object)rs.Fields["cpsn_name"].Value).ToString();
-                ((Hashtable)rd)["cprdate"] = Convert.ToDateTime(((object)rs.Fields["cprdate"].Value).ToString()).Year + "-" + Convert.ToDateTime(((object)rs.Fields["cprdate"].Value).ToString()).Month + "-" + Convert.ToDateTime(((object)rs.Fields["cprdate"].Value).ToString()).Day;
+                aPre.Value = rs.Fields["cpsn_num"].Value.ToString();
+                aPre.Display = rs.Fields["cpsn_name"].Value.ToString();
+                ((Hashtable)rd)["cprdate"] = Convert.ToDateTime(rs.Fields["cprdate"].Value.ToString()).Year + "-" + Convert.ToDateTime(rs.Fields["cprdate"].Value.ToString()).Month + "-" + Convert.ToDateTime(rs.Fields["cprdate"].Value.ToString()).Day;
                 aPre = (PRValue)((Hashtable)rd)["cdeptcode"];
-                aPre.Value = ((object)rs.Fields["cdeptcode_code"].Value).ToString();
-                aPre.Display = ((object)rs.Fields["cdeptcode"].Value).ToString();
+                aPre.Value = rs.Fields["cdeptcode_code"].Value.ToString();
+                aPre.Display = rs.Fields["cdeptcode"].Value.ToString();
 
-                ((Hashtable)rd)["cpoid"] = ((object)rs.Fields["cpoid"].Value).ToString();
-                ((Hashtable)rd)["iporowid"] = ((object)rs.Fields["iporowid"].Value).ToString();
-                ((Hashtable)rd)["iwpid"] = ((object)rs.Fields["iwpid"].Value).ToString();
+                ((Hashtable)rd)["cpoid"] = rs.Fields["cpoid"].Value.ToString();
+                ((Hashtable)rd)["iporowid"] = rs.Fields["iporowid"].Value.ToString();
+                ((Hashtable)rd)["iwpid"] = rs.Fields["iwpid"].Value.ToString();
 
                 foreach (PRField fld in _prFields)
                 {
-                    if (((PRFieldBaseClass)fld).EleType == 3 && (fld.Manufacture != "" || fld.ManufactureFld != ""))
+                    if (fld.EleType == 3 && (fld.Manufacture != "" || fld.ManufactureFld != ""))
                     {
-                        if (((PRFieldBaseClass)fld).DataType == 3)
-                            ((Hashtable)rd)[((PRFieldBaseClass)fld).Code] = Convert.ToInt64(((object)rs.Fields[((PRFieldBaseClass)fld).Code].Value).ToString());
+                        if (fld.DataType == 3)
+                            ((Hashtable)rd)[fld.Code] = Convert.ToInt64(rs.Fields[fld.Code].Value.ToString());
                         else
-                            if (((PRFieldBaseClass)fld).DataType == 4)
-                                ((Hashtable)rd)[((PRFieldBaseClass)fld).Code] = Convert.ToDecimal(((object)rs.Fields[((PRFieldBaseClass)fld).Code].Value).ToString());
+                            if (fld.DataType == 4)
+                                ((Hashtable)rd)[fld.Code] = Convert.ToDecimal(rs.Fields[fld.Code].Value.ToString());
                     }
                     else
                     {
-                        if (((PRFieldBaseClass)fld).Code == "ceqcode" ||
-                            ((PRFieldBaseClass)fld).Code == "cinvcode" ||
-                            ((PRFieldBaseClass)fld).Code == "cprocedureid"
+                        if (fld.Code == "ceqcode" ||
+                            fld.Code == "cinvcode" ||
+                            fld.Code == "cprocedureid"
                             )
                         {
-                            aPre = (PRValue)((Hashtable)rd)[((PRFieldBaseClass)fld).Code];
-                            aPre.Value = ((object)rs.Fields[((PRFieldBaseClass)fld).Code + "_code"].Value).ToString();
-                            aPre.Display = ((object)rs.Fields[((PRFieldBaseClass)fld).Code].Value).ToString();
+                            aPre = (PRValue)((Hashtable)rd)[fld.Code];
+                            aPre.Value = rs.Fields[fld.Code + "_code"].Value.ToString();
+                            aPre.Display = rs.Fields[fld.Code].Value.ToString();
                           
                         }
                     }

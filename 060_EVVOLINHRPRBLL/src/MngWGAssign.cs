@@ -337,7 +337,7 @@ namespace EVVOLIN.HR.PR.BLL
           if (result.Success)
           {
               //查询当前记录返回到界面
-              result=((DAWGAssign)(DASrv)).GetPRData(ref td, " " + DASrv.PRTableCode + "." + DASrv.KeyCode + " = '" + rd["ckey"].ToString().Replace("'", "''") + "' ", "", -1, -1);
+              result=DASrv.GetPRData(ref td, " " + DASrv.PRTableCode + "." + DASrv.KeyCode + " = '" + rd["ckey"].ToString().Replace("'", "''") + "' ", "", -1, -1);
               if (td.Count >= 1)
                   rd = (PRRowData)td[0];
           }

@@ -604,14 +604,14 @@ namespace EVVOLIN.HR.PR.BLL
                 {
                     return;                    
                 }
-                if (((object)arr.Text).ToString() == "")
+                if (arr.Text.ToString() == "")
                 {
                     return;
                 }
                 rd = new PRRowData();
                 rd.Key = col;
                 rd.Add("excelcol", col);
-                rd.Add("value", ((object)arr.Text).ToString());
+                rd.Add("value", arr.Text.ToString());
                 td.Add(rd);
                 col = this.PlusExcelCol(col);
             }
@@ -666,7 +666,7 @@ namespace EVVOLIN.HR.PR.BLL
             if (fld.ExcelCol.Length == 0)
                 cell_value = fld.DefaultValue;
             else
-                cell_value = (((object)((Excel.Range)sheet.Cells[i, fld.ExcelCol.ToUpper()]).Text)).ToString();
+                cell_value = ((((Excel.Range)sheet.Cells[i, fld.ExcelCol.ToUpper()]).Text)).ToString();
 
             switch (fld.DataType)
             { 
@@ -824,18 +824,18 @@ namespace EVVOLIN.HR.PR.BLL
                     else
                         col = this.PlusExcelCol(col);
                     if (fld.DataType != (int)DataType.PRRef)
-                        ((Excel.Range)sheet.Cells[row, col]).Value2 = rd[((PRFieldBaseClass)fld).Code].ToString();
+                        ((Excel.Range)sheet.Cells[row, col]).Value2 = rd[fld.Code].ToString();
                     else
-                        ((Excel.Range)sheet.Cells[row, col]).Value2 = ((PRValue)rd[((PRFieldBaseClass)fld).Code]).Display;                                    
+                        ((Excel.Range)sheet.Cells[row, col]).Value2 = ((PRValue)rd[fld.Code]).Display;                                    
                 }
                 else
                 {
                     if (fld.ExcelCol != "")
                     {
                         if (fld.DataType != (int)DataType.PRRef)
-                            ((Excel.Range)sheet.Cells[row, this.PlusExcelCol(fld.ExcelCol)]).Value2 = rd[((PRFieldBaseClass)fld).Code].ToString();
+                            ((Excel.Range)sheet.Cells[row, this.PlusExcelCol(fld.ExcelCol)]).Value2 = rd[fld.Code].ToString();
                         else
-                            ((Excel.Range)sheet.Cells[row, this.PlusExcelCol(fld.ExcelCol)]).Value2 = ((PRValue)rd[((PRFieldBaseClass)fld).Code]).Display;                        
+                            ((Excel.Range)sheet.Cells[row, this.PlusExcelCol(fld.ExcelCol)]).Value2 = ((PRValue)rd[fld.Code]).Display;                        
                     }
                 }
             }

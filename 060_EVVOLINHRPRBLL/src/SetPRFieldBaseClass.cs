@@ -62,7 +62,7 @@ namespace EVVOLIN.HR.PR.BLL
             PRFieldBaseClass tmpField;
             foreach (PRFieldBaseClass prField in this._prFields)
             {
-                tmpField = prField as PRFieldBaseClass;
+                tmpField = prField;
                 if (tmpField.Code == codePostfix)   //如果存在，则返回true
                 {
                     return true;

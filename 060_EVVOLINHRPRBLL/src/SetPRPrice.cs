@@ -416,7 +416,7 @@ namespace EVVOLIN.HR.PR.BLL
             while (index <= 65536)
             {
                 Range cellTmp = (Range)sheet.Cells[index, "A"];
-                if (((System.Object)cellTmp.Text).ToString() != "")
+                if (cellTmp.Text.ToString() != "")
                 {
                     this.GetNewPRRowData(out rd);
                     foreach (PRField fld in flds)

@@ -79,7 +79,7 @@ namespace EVVOLIN.HR.PR.BLL
 
                 // Item names are compared exactly, with case and spaces kept, unlike the work
                 // group code checks. Deleted steps are skipped.
-                if(rrd.Key!=((PRRowData)step).Key && ((WGAssignStep)rrd).cItemName.Value==step.cItemName.Value)
+                if(rrd.Key!=step.Key && ((WGAssignStep)rrd).cItemName.Value==step.cItemName.Value)
                 {
                     result.Success=false;
                     result.ErrMsg =MngMultiLan.LoadID("EVVOLIN.HR.WA.Bll.SetWGAssignProject.00149");
