@@ -260,7 +260,7 @@ namespace EVVOLIN.HR.PR.Reflection
 
         public object GetProperty(String propertyName)
         {
-            return GetProperty(propertyName, (object[])null);
+            return GetProperty(propertyName, null);
         }
 
         public object GetProperty(String propertyName, object param)
