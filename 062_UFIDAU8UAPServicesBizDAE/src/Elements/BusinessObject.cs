@@ -367,7 +367,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
                     break;
             }
             
-            SecDevUtil.Deserialize((IXmlFormatter)function, this, xpath, node);
+            SecDevUtil.Deserialize(function, this, xpath, node);
             return function;
         }
         #endregion

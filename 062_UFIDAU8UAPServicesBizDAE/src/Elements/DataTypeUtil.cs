@@ -86,7 +86,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
                     return Convert.ToInt16(value);
                 case DataTypeEnum.Int32:
                     if (value == null || (value is string && (string)value == ""))
-                        return (int)0;
+                        return 0;
                     return Convert.ToInt32(value);
                 case DataTypeEnum.Int64:
                     if (value == null || (value is string && (string)value == ""))
@@ -161,7 +161,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
                 case DataTypeEnum.Int16:
                     return (Int16)0;
                 case DataTypeEnum.Int32:
-                    return (int)0;
+                    return 0;
                 case DataTypeEnum.Int64:
                     return (Int64)0;
                 case DataTypeEnum.Single:

@@ -235,7 +235,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 				}
 				if(childQuery!=null)
 				{
-					SecDevUtil.Deserialize((IXmlFormatter)childQuery,this,childQueryXPath,xmldoc.DocumentElement);
+					SecDevUtil.Deserialize(childQuery,this,childQueryXPath,xmldoc.DocumentElement);
 					this.ChildQueries.Add((QuerySetting)childQuery,secDevItem.ProjectNo);
 				}
 			}
@@ -423,7 +423,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
                 }
                 if (childQuery != null)
 				{//反序列化当前节点为子查询
-					SecDevUtil.Deserialize((IXmlFormatter)childQuery,this,xpath,chNode);
+					SecDevUtil.Deserialize(childQuery,this,xpath,chNode);
 					this.ChildQueries.Add(childQuery);
 				}
 			}

@@ -270,7 +270,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
         /// <param name="node">描述实体元素的xml节点</param>
 		public void Deserialize(XmlNode node)
 		{
-			IXmlFormatter self=(IXmlFormatter)this;
+			IXmlFormatter self=this;
 			// Secondary-development items are loaded before the child nodes because rows and
 			// properties copy this list while they deserialize.
 			self.SecDevItems=SecDevUtil.GetSecDevItemFromXml(node);
@@ -407,7 +407,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
         /// <returns>实体对象的xml形式</returns>
 		public string Serialize()
 		{
-			IXmlFormatter thiz=(IXmlFormatter)this;
+			IXmlFormatter thiz=this;
 			// The list is cleared because SecDevUtil.Serialize refills it during this call.
 			thiz.SecDevItems.Clear();
 

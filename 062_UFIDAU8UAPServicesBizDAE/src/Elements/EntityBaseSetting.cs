@@ -481,7 +481,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 		/// </summary>
 		public void Deserialize(XmlNode node)
 		{
-			IXmlFormatter mySelf = this as IXmlFormatter;
+			IXmlFormatter mySelf = this;
 			string currentTableXpath = this.GetTableRefXPath();
 			string currentRelationXpath = this.GetRelationXPath();
 			//xpath性反序列化
@@ -500,7 +500,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 								continue;
 							}
 							PhysicsTableRef table = new PhysicsTableRef();
-							IXmlFormatter item = table as IXmlFormatter;
+							IXmlFormatter item = table;
 							SecDevUtil.Deserialize(item, mySelf, currentTableXpath, TablesNode);
 							// Base tables are added with an empty project number, clearing any
 							// inherited one, so they count as base content.
@@ -516,7 +516,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 								continue;
 							}
 							PhysicsTableRelation relation = new PhysicsTableRelation();
-							IXmlFormatter item = relation as IXmlFormatter;
+							IXmlFormatter item = relation;
 							SecDevUtil.Deserialize(item, mySelf, currentRelationXpath, RelationsNode);
 							this.AddRelation(relation);
 						}
@@ -531,7 +531,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 			foreach (SecDevItem secDevItem in secDevItems)
 			{
 				PhysicsTableRef table = new PhysicsTableRef();
-				IXmlFormatter item = table as IXmlFormatter;
+				IXmlFormatter item = table;
 				SecDevUtil.Deserialize(item, mySelf, currentTableXpath, secDevItem.ContentXml);
 				this.AddTable(table, secDevItem.ProjectNo);
 			}
@@ -540,7 +540,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 			foreach (SecDevItem secDevItem in secDevItems)
 			{
 				PhysicsTableRelation relation = new PhysicsTableRelation();
-				IXmlFormatter item = relation as IXmlFormatter;
+				IXmlFormatter item = relation;
 				SecDevUtil.Deserialize(item, mySelf, currentRelationXpath, secDevItem.ContentXml);
 				this.AddRelation(relation, secDevItem.ProjectNo);
 			}
@@ -552,14 +552,14 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 		/// </summary>
 		public string Serialize()
 		{
-			IXmlFormatter mySelf = this as IXmlFormatter;
+			IXmlFormatter mySelf = this;
 			string tables = "";
 			bool changed;
 			string currentXpath;
 			currentXpath = this.GetTableRefXPath();
 			foreach(PhysicsTableRef curTable in this._alTables)
 			{
-				IXmlFormatter item = curTable as IXmlFormatter;
+				IXmlFormatter item = curTable;
 				changed = false;
 				string c = SecDevUtil.Serialize(item, mySelf, currentXpath, ref changed);
 				if ((changed && mySelf.IncludeSecDevInfo) || !changed)
@@ -571,7 +571,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 			currentXpath = this.GetRelationXPath();
 			foreach(PhysicsTableRelation relation in this._alRelations)
 			{				
-				IXmlFormatter item = relation as IXmlFormatter;
+				IXmlFormatter item = relation;
 				changed = false;
 				string r = SecDevUtil.Serialize(item, mySelf, currentXpath, ref changed);
 				if ((changed && mySelf.IncludeSecDevInfo) || !changed)

@@ -82,7 +82,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 			}
 			// The project number is stored only when it differs from the owner's, so functions
 			// matching their owner inherit rather than duplicate it.
-			if(curProjectNo != null && !SecDevUtil.BeSameProjectNo((IXmlFormatter)this._owner,curProjectNo))
+			if(curProjectNo != null && !SecDevUtil.BeSameProjectNo(this._owner,curProjectNo))
             {
                 ((IXmlFormatter)function).SecDevProjectNo = curProjectNo;
             }

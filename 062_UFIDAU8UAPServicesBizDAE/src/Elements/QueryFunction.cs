@@ -188,7 +188,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 @"<Function type=""Query"" name=""{0}"" description=""{1}"" descriptionCN=""{2}"" descriptionTW=""{3}"" descriptionUS=""{4}"">
 {5}{6}{7}</Function>";
 
-			IXmlFormatter owner = this as IXmlFormatter;
+			IXmlFormatter owner = this;
 			string strParams = "";
 			//SecDev
 			string paramXPath = this.GetParamXPath();

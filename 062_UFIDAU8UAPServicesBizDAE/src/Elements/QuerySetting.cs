@@ -276,7 +276,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 
 		public virtual void Deserialize(XmlNode node)
 		{
-            IXmlFormatter owner = (IXmlFormatter)this;
+            IXmlFormatter owner = this;
             // The paths depend on Name and XPath as they were before this node's attributes were
             // read. If the name attribute differs, extension items are looked up under the old
             // name.
@@ -356,7 +356,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 			foreach(SecDevItem item in tmps)
 			{
 				Parameter tmpParameter = new Parameter();
-				IXmlFormatter owner1 = (IXmlFormatter)tmpParameter;
+				IXmlFormatter owner1 = tmpParameter;
 				SecDevUtil.Deserialize(owner1,owner,paramsxpath,item.ContentXml);
 				this.Parameters.Add(tmpParameter,item.ProjectNo);
 			}
@@ -365,7 +365,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
         public virtual string Serialize()
         {
             string resultValue = "";
-            IXmlFormatter owner = (IXmlFormatter)this;
+            IXmlFormatter owner = this;
             string tablexpath = this.GetTableXPath();
             string paramsxpath = this.GetParamXPath();
             string filterxpath = this.GetFilterXPath();

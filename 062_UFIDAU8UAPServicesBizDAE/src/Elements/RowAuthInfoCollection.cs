@@ -144,7 +144,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
         /// <param name="index"></param>
         public void RemoveAt(int index)
         {
-            RowAuthInfo authInfo = this[index] as RowAuthInfo;
+            RowAuthInfo authInfo = this[index];
             this.Remove(authInfo);
         }
         /// <summary>

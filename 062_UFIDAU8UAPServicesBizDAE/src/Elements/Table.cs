@@ -164,14 +164,14 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 			}
 
 			#region Xpath性反序列化
-			IXmlFormatter mySelf = this as IXmlFormatter;
+			IXmlFormatter mySelf = this;
 			#region Column的反序列化
 			foreach(XmlNode curNode in node.ChildNodes)
 			{
 				if(curNode is XmlElement && curNode.Name == "Column")
 				{
 					TableColumn column = this.GetNewColumn();
-					IXmlFormatter item = column as IXmlFormatter;
+					IXmlFormatter item = column;
 					SecDevUtil.Deserialize(item, mySelf, GetColumnXPath(), curNode);
 					this.Columns.Add(column);
 				}
@@ -184,7 +184,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 			foreach (SecDevItem secDevItem in secDevItems)
 			{
 				TableColumn column = this.GetNewColumn();
-				IXmlFormatter item = column as IXmlFormatter;
+				IXmlFormatter item = column;
 				SecDevUtil.Deserialize(item, mySelf, GetColumnXPath(), secDevItem.ContentXml);
 				this.Columns.Add(column,secDevItem.ProjectNo);
 			}
@@ -198,11 +198,11 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 			// The customisation item list is replaced with an empty one before writing, so items
 			// loaded earlier are dropped by the time SerializeOther runs.
 			this._secDevItems = new ArrayList();
-            IXmlFormatter mySelf = this as IXmlFormatter;
+            IXmlFormatter mySelf = this;
 			#region Column的序列化
 			foreach(TableColumn curColumn in this.Columns)
 			{
-                IXmlFormatter item = curColumn as IXmlFormatter;
+                IXmlFormatter item = curColumn;
 				bool changed = false;
                 string i = SecDevUtil.Serialize(item, mySelf, GetColumnXPath(), ref changed);
                 // Same rule as elsewhere: changed columns are written only when customisation info
