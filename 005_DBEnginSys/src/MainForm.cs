@@ -3,8 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using System.Data.SqlClient.SqlBase;
-using System.Data.SqlClient.SqlExecute;
 
 namespace DBEnginSys
 {
