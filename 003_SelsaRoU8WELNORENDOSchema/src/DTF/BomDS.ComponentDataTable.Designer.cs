@@ -19,32 +19,32 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.DTF {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.gv != null)) {
-                    this.gv(this, new ParentRowChangeEvent(((ParentRow)(e.Row)), e.Action));
+                if ((this.parentRowChanged != null)) {
+                    this.parentRowChanged(this, new ParentRowChangeEvent(((ParentRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.gu != null)) {
-                    this.gu(this, new ParentRowChangeEvent(((ParentRow)(e.Row)), e.Action));
+                if ((this.parentRowChanging != null)) {
+                    this.parentRowChanging(this, new ParentRowChangeEvent(((ParentRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.gx != null)) {
-                    this.gx(this, new ParentRowChangeEvent(((ParentRow)(e.Row)), e.Action));
+                if ((this.parentRowDeleted != null)) {
+                    this.parentRowDeleted(this, new ParentRowChangeEvent(((ParentRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.gw != null)) {
-                    this.gw(this, new ParentRowChangeEvent(((ParentRow)(e.Row)), e.Action));
+                if ((this.parentRowDeleting != null)) {
+                    this.parentRowDeleting(this, new ParentRowChangeEvent(((ParentRow)(e.Row)), e.Action));
                 }
             }
             

@@ -520,13 +520,13 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.DTF {
         }
         public partial class ParentDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
-            private ParentRowChangeEventHandler gu;
+            private ParentRowChangeEventHandler parentRowChanging;
 
-            private ParentRowChangeEventHandler gv;
+            private ParentRowChangeEventHandler parentRowChanged;
 
-            private ParentRowChangeEventHandler gw;
+            private ParentRowChangeEventHandler parentRowDeleting;
 
-            private ParentRowChangeEventHandler gx;
+            private ParentRowChangeEventHandler parentRowDeleted;
         }
 
         public delegate void ComponentRowChangeEventHandler(object sender, ComponentRowChangeEvent e);
@@ -711,13 +711,13 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.DTF {
         }
         public partial class ComponentOptDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
-            private ComponentOptRowChangeEventHandler hk;
+            private ComponentOptRowChangeEventHandler componentOptRowChanging;
 
-            private ComponentOptRowChangeEventHandler hl;
+            private ComponentOptRowChangeEventHandler componentOptRowChanged;
 
-            private ComponentOptRowChangeEventHandler hm;
+            private ComponentOptRowChangeEventHandler componentOptRowDeleting;
 
-            private ComponentOptRowChangeEventHandler hn;
+            private ComponentOptRowChangeEventHandler componentOptRowDeleted;
         }
 
         public delegate void ComponentSubRowChangeEventHandler(object sender, ComponentSubRowChangeEvent e);

@@ -117,41 +117,41 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.DTF {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 // The base handler runs first so the untyped RowChanged event fires before the
-                // typed one. The typed event is raised only when hl is non-null.
+                // typed one. The typed event is raised only when componentOptRowChanged is non-null.
                 base.OnRowChanged(e);
-                if ((this.hl != null)) {
-                    this.hl(this, new ComponentOptRowChangeEvent(((ComponentOptRow)(e.Row)), e.Action));
+                if ((this.componentOptRowChanged != null)) {
+                    this.componentOptRowChanged(this, new ComponentOptRowChangeEvent(((ComponentOptRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 // The Changing notification fires before the change is committed. An exception
-                // thrown by a handler reached through hk therefore cancels the change.
+                // thrown by a handler reached through componentOptRowChanging therefore cancels the change.
                 base.OnRowChanging(e);
-                if ((this.hk != null)) {
-                    this.hk(this, new ComponentOptRowChangeEvent(((ComponentOptRow)(e.Row)), e.Action));
+                if ((this.componentOptRowChanging != null)) {
+                    this.componentOptRowChanging(this, new ComponentOptRowChangeEvent(((ComponentOptRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
-                // After deletion the row is in the Deleted state. Handlers reached through hn can
+                // After deletion the row is in the Deleted state. Handlers reached through componentOptRowDeleted can
                 // still get the row object, but reading its current values throws
                 // DeletedRowInaccessibleException.
                 base.OnRowDeleted(e);
-                if ((this.hn != null)) {
-                    this.hn(this, new ComponentOptRowChangeEvent(((ComponentOptRow)(e.Row)), e.Action));
+                if ((this.componentOptRowDeleted != null)) {
+                    this.componentOptRowDeleted(this, new ComponentOptRowChangeEvent(((ComponentOptRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 // Raised before deletion while the row values are still readable. A handler
-                // reached through hm that throws stops the delete.
+                // reached through componentOptRowDeleting that throws stops the delete.
                 base.OnRowDeleting(e);
-                if ((this.hm != null)) {
-                    this.hm(this, new ComponentOptRowChangeEvent(((ComponentOptRow)(e.Row)), e.Action));
+                if ((this.componentOptRowDeleting != null)) {
+                    this.componentOptRowDeleting(this, new ComponentOptRowChangeEvent(((ComponentOptRow)(e.Row)), e.Action));
                 }
             }
             

@@ -555,44 +555,44 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             public event MODCLDataRowChangeEventHandler MODCLDataRowChanging {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.qg += value;
+                    this.modclDataRowChanging += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.qg -= value;
+                    this.modclDataRowChanging -= value;
                 }
             }
             
             public event MODCLDataRowChangeEventHandler MODCLDataRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.qh += value;
+                    this.modclDataRowChanged += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.qh -= value;
+                    this.modclDataRowChanged -= value;
                 }
             }
             
             public event MODCLDataRowChangeEventHandler MODCLDataRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.qi += value;
+                    this.modclDataRowDeleting += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.qi -= value;
+                    this.modclDataRowDeleting -= value;
                 }
             }
             
             public event MODCLDataRowChangeEventHandler MODCLDataRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.qj += value;
+                    this.modclDataRowDeleted += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.qj -= value;
+                    this.modclDataRowDeleted -= value;
                 }
             }
 

@@ -356,8 +356,8 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.qh != null)) {
-                    this.qh(this, new MODCLDataRowChangeEvent(((MODCLDataRow)(e.Row)), e.Action));
+                if ((this.modclDataRowChanged != null)) {
+                    this.modclDataRowChanged(this, new MODCLDataRowChangeEvent(((MODCLDataRow)(e.Row)), e.Action));
                 }
             }
             
@@ -365,8 +365,8 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.qg != null)) {
-                    this.qg(this, new MODCLDataRowChangeEvent(((MODCLDataRow)(e.Row)), e.Action));
+                if ((this.modclDataRowChanging != null)) {
+                    this.modclDataRowChanging(this, new MODCLDataRowChangeEvent(((MODCLDataRow)(e.Row)), e.Action));
                 }
             }
             
@@ -374,8 +374,8 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.qj != null)) {
-                    this.qj(this, new MODCLDataRowChangeEvent(((MODCLDataRow)(e.Row)), e.Action));
+                if ((this.modclDataRowDeleted != null)) {
+                    this.modclDataRowDeleted(this, new MODCLDataRowChangeEvent(((MODCLDataRow)(e.Row)), e.Action));
                 }
             }
             
@@ -383,8 +383,8 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.qi != null)) {
-                    this.qi(this, new MODCLDataRowChangeEvent(((MODCLDataRow)(e.Row)), e.Action));
+                if ((this.modclDataRowDeleting != null)) {
+                    this.modclDataRowDeleting(this, new MODCLDataRowChangeEvent(((MODCLDataRow)(e.Row)), e.Action));
                 }
             }
 

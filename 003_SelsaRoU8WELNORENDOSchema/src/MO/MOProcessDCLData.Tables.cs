@@ -50,13 +50,13 @@ namespace SelsaRo.U8.WELNOREN.DOSchema.MO {
         }
         public partial class MODCLDataDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
-            private MODCLDataRowChangeEventHandler qg;
+            private MODCLDataRowChangeEventHandler modclDataRowChanging;
 
-            private MODCLDataRowChangeEventHandler qh;
+            private MODCLDataRowChangeEventHandler modclDataRowChanged;
 
-            private MODCLDataRowChangeEventHandler qi;
+            private MODCLDataRowChangeEventHandler modclDataRowDeleting;
 
-            private MODCLDataRowChangeEventHandler qj;
+            private MODCLDataRowChangeEventHandler modclDataRowDeleted;
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public MODCLDataDataTable() {
