@@ -22,29 +22,29 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.al != null)) {
-                    this.al(this, new FeeInvoiceHeaderRowChangeEvent(((FeeInvoiceHeaderRow)(e.Row)), e.Action));
+                if ((this.feeInvoiceHeaderRowChanged != null)) {
+                    this.feeInvoiceHeaderRowChanged(this, new FeeInvoiceHeaderRowChangeEvent(((FeeInvoiceHeaderRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.am != null)) {
-                    this.am(this, new FeeInvoiceHeaderRowChangeEvent(((FeeInvoiceHeaderRow)(e.Row)), e.Action));
+                if ((this.feeInvoiceHeaderRowChanging != null)) {
+                    this.feeInvoiceHeaderRowChanging(this, new FeeInvoiceHeaderRowChangeEvent(((FeeInvoiceHeaderRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.an != null)) {
-                    this.an(this, new FeeInvoiceHeaderRowChangeEvent(((FeeInvoiceHeaderRow)(e.Row)), e.Action));
+                if ((this.feeInvoiceHeaderRowDeleted != null)) {
+                    this.feeInvoiceHeaderRowDeleted(this, new FeeInvoiceHeaderRowChangeEvent(((FeeInvoiceHeaderRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.ao != null)) {
-                    this.ao(this, new FeeInvoiceHeaderRowChangeEvent(((FeeInvoiceHeaderRow)(e.Row)), e.Action));
+                if ((this.feeInvoiceHeaderRowDeleting != null)) {
+                    this.feeInvoiceHeaderRowDeleting(this, new FeeInvoiceHeaderRowChangeEvent(((FeeInvoiceHeaderRow)(e.Row)), e.Action));
                 }
             }
 

@@ -286,55 +286,55 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             
             private global::System.Data.DataColumn columndmodifysystime;
             
-            private FeeInvoiceHeaderRowChangeEventHandler am;
+            private FeeInvoiceHeaderRowChangeEventHandler feeInvoiceHeaderRowChanging;
             
             public event FeeInvoiceHeaderRowChangeEventHandler FeeInvoiceHeaderRowChanging {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.am += value;
+                    this.feeInvoiceHeaderRowChanging += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.am -= value;
+                    this.feeInvoiceHeaderRowChanging -= value;
                 }
             }
             
-            private FeeInvoiceHeaderRowChangeEventHandler al;
+            private FeeInvoiceHeaderRowChangeEventHandler feeInvoiceHeaderRowChanged;
             
             public event FeeInvoiceHeaderRowChangeEventHandler FeeInvoiceHeaderRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.al += value;
+                    this.feeInvoiceHeaderRowChanged += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.al -= value;
+                    this.feeInvoiceHeaderRowChanged -= value;
                 }
             }
             
-            private FeeInvoiceHeaderRowChangeEventHandler ao;
+            private FeeInvoiceHeaderRowChangeEventHandler feeInvoiceHeaderRowDeleting;
             
             public event FeeInvoiceHeaderRowChangeEventHandler FeeInvoiceHeaderRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.ao += value;
+                    this.feeInvoiceHeaderRowDeleting += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.ao -= value;
+                    this.feeInvoiceHeaderRowDeleting -= value;
                 }
             }
             
-            private FeeInvoiceHeaderRowChangeEventHandler an;
+            private FeeInvoiceHeaderRowChangeEventHandler feeInvoiceHeaderRowDeleted;
             
             public event FeeInvoiceHeaderRowChangeEventHandler FeeInvoiceHeaderRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.an += value;
+                    this.feeInvoiceHeaderRowDeleted += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.an -= value;
+                    this.feeInvoiceHeaderRowDeleted -= value;
                 }
             }
             

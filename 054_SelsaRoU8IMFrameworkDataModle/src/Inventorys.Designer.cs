@@ -492,37 +492,37 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             
             public event InventoryRowChangeEventHandler InventoryRowChanged {
                 add {
-                    this.ah = ((InventoryRowChangeEventHandler)(global::System.Delegate.Combine(this.ah, value)));
+                    this.inventoryRowChanged = ((InventoryRowChangeEventHandler)(global::System.Delegate.Combine(this.inventoryRowChanged, value)));
                 }
                 remove {
-                    this.ah = ((InventoryRowChangeEventHandler)(global::System.Delegate.Remove(this.ah, value)));
+                    this.inventoryRowChanged = ((InventoryRowChangeEventHandler)(global::System.Delegate.Remove(this.inventoryRowChanged, value)));
                 }
             }
             
             public event InventoryRowChangeEventHandler InventoryRowChanging {
                 add {
-                    this.ai = ((InventoryRowChangeEventHandler)(global::System.Delegate.Combine(this.ai, value)));
+                    this.inventoryRowChanging = ((InventoryRowChangeEventHandler)(global::System.Delegate.Combine(this.inventoryRowChanging, value)));
                 }
                 remove {
-                    this.ai = ((InventoryRowChangeEventHandler)(global::System.Delegate.Remove(this.ai, value)));
+                    this.inventoryRowChanging = ((InventoryRowChangeEventHandler)(global::System.Delegate.Remove(this.inventoryRowChanging, value)));
                 }
             }
             
             public event InventoryRowChangeEventHandler InventoryRowDeleted {
                 add {
-                    this.aj = ((InventoryRowChangeEventHandler)(global::System.Delegate.Combine(this.aj, value)));
+                    this.inventoryRowDeleted = ((InventoryRowChangeEventHandler)(global::System.Delegate.Combine(this.inventoryRowDeleted, value)));
                 }
                 remove {
-                    this.aj = ((InventoryRowChangeEventHandler)(global::System.Delegate.Remove(this.aj, value)));
+                    this.inventoryRowDeleted = ((InventoryRowChangeEventHandler)(global::System.Delegate.Remove(this.inventoryRowDeleted, value)));
                 }
             }
             
             public event InventoryRowChangeEventHandler InventoryRowDeleting {
                 add {
-                    this.ak = ((InventoryRowChangeEventHandler)(global::System.Delegate.Combine(this.ak, value)));
+                    this.inventoryRowDeleting = ((InventoryRowChangeEventHandler)(global::System.Delegate.Combine(this.inventoryRowDeleting, value)));
                 }
                 remove {
-                    this.ak = ((InventoryRowChangeEventHandler)(global::System.Delegate.Remove(this.ak, value)));
+                    this.inventoryRowDeleting = ((InventoryRowChangeEventHandler)(global::System.Delegate.Remove(this.inventoryRowDeleting, value)));
                 }
             }
             

@@ -477,13 +477,13 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             
             private global::System.Data.DataColumn columnbKCCutMantissa;
             
-            private InventoryRowChangeEventHandler ah;
+            private InventoryRowChangeEventHandler inventoryRowChanged;
             
-            private InventoryRowChangeEventHandler ai;
+            private InventoryRowChangeEventHandler inventoryRowChanging;
             
-            private InventoryRowChangeEventHandler aj;
+            private InventoryRowChangeEventHandler inventoryRowDeleted;
             
-            private InventoryRowChangeEventHandler ak;
+            private InventoryRowChangeEventHandler inventoryRowDeleting;
             
             public InventoryDataTable() {
                 this.TableName = "Inventory";

@@ -293,9 +293,9 @@ namespace SelsaRo.U8.IM.Framework.DataModle
                 base.OnRowChanged(e);
                 // The typed event is raised only when it has subscribers. With none, no event
                 // object is allocated.
-                if ((this.bg != null))
+                if ((this.unFeeInvoiceDetailRowChanged != null))
                 {
-                    this.bg(this, new UnFeeInvoiceDetailRowChangeEvent(((UnFeeInvoiceDetailRow)(e.Row)), e.Action));
+                    this.unFeeInvoiceDetailRowChanged(this, new UnFeeInvoiceDetailRowChangeEvent(((UnFeeInvoiceDetailRow)(e.Row)), e.Action));
                 }
             }
 
@@ -306,9 +306,9 @@ namespace SelsaRo.U8.IM.Framework.DataModle
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e)
             {
                 base.OnRowChanging(e);
-                if ((this.bh != null))
+                if ((this.unFeeInvoiceDetailRowChanging != null))
                 {
-                    this.bh(this, new UnFeeInvoiceDetailRowChangeEvent(((UnFeeInvoiceDetailRow)(e.Row)), e.Action));
+                    this.unFeeInvoiceDetailRowChanging(this, new UnFeeInvoiceDetailRowChangeEvent(((UnFeeInvoiceDetailRow)(e.Row)), e.Action));
                 }
             }
 
@@ -320,9 +320,9 @@ namespace SelsaRo.U8.IM.Framework.DataModle
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e)
             {
                 base.OnRowDeleted(e);
-                if ((this.bi != null))
+                if ((this.unFeeInvoiceDetailRowDeleted != null))
                 {
-                    this.bi(this, new UnFeeInvoiceDetailRowChangeEvent(((UnFeeInvoiceDetailRow)(e.Row)), e.Action));
+                    this.unFeeInvoiceDetailRowDeleted(this, new UnFeeInvoiceDetailRowChangeEvent(((UnFeeInvoiceDetailRow)(e.Row)), e.Action));
                 }
             }
 
@@ -332,9 +332,9 @@ namespace SelsaRo.U8.IM.Framework.DataModle
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e)
             {
                 base.OnRowDeleting(e);
-                if ((this.bj != null))
+                if ((this.unFeeInvoiceDetailRowDeleting != null))
                 {
-                    this.bj(this, new UnFeeInvoiceDetailRowChangeEvent(((UnFeeInvoiceDetailRow)(e.Row)), e.Action));
+                    this.unFeeInvoiceDetailRowDeleting(this, new UnFeeInvoiceDetailRowChangeEvent(((UnFeeInvoiceDetailRow)(e.Row)), e.Action));
                 }
             }
 

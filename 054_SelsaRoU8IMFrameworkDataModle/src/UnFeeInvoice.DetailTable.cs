@@ -61,9 +61,9 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             /// </summary>
             public event UnFeeInvoiceDetailRowChangeEventHandler UnFeeInvoiceDetailRowChanged {
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add { this.bg += value; }
+                add { this.unFeeInvoiceDetailRowChanged += value; }
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove { this.bg -= value; }
+                remove { this.unFeeInvoiceDetailRowChanged -= value; }
             }
             
             /// <summary>
@@ -72,9 +72,9 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             /// </summary>
             public event UnFeeInvoiceDetailRowChangeEventHandler UnFeeInvoiceDetailRowChanging {
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add { this.bh += value; }
+                add { this.unFeeInvoiceDetailRowChanging += value; }
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove { this.bh -= value; }
+                remove { this.unFeeInvoiceDetailRowChanging -= value; }
             }
             
             /// <summary>
@@ -83,9 +83,9 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             /// </summary>
             public event UnFeeInvoiceDetailRowChangeEventHandler UnFeeInvoiceDetailRowDeleted {
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add { this.bi += value; }
+                add { this.unFeeInvoiceDetailRowDeleted += value; }
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove { this.bi -= value; }
+                remove { this.unFeeInvoiceDetailRowDeleted -= value; }
             }
             
             /// <summary>
@@ -93,9 +93,9 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             /// </summary>
             public event UnFeeInvoiceDetailRowChangeEventHandler UnFeeInvoiceDetailRowDeleting {
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add { this.bj += value; }
+                add { this.unFeeInvoiceDetailRowDeleting += value; }
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove { this.bj -= value; }
+                remove { this.unFeeInvoiceDetailRowDeleting -= value; }
             }
             
             /// <summary>

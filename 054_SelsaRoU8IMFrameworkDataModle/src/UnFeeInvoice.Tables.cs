@@ -264,13 +264,13 @@ namespace SelsaRo.U8.IM.Framework.DataModle {
             
             private global::System.Data.DataColumn columncExpEnName;
             
-            private UnFeeInvoiceDetailRowChangeEventHandler bg;
+            private UnFeeInvoiceDetailRowChangeEventHandler unFeeInvoiceDetailRowChanged;
             
-            private UnFeeInvoiceDetailRowChangeEventHandler bh;
+            private UnFeeInvoiceDetailRowChangeEventHandler unFeeInvoiceDetailRowChanging;
             
-            private UnFeeInvoiceDetailRowChangeEventHandler bi;
+            private UnFeeInvoiceDetailRowChangeEventHandler unFeeInvoiceDetailRowDeleted;
             
-            private UnFeeInvoiceDetailRowChangeEventHandler bj;
+            private UnFeeInvoiceDetailRowChangeEventHandler unFeeInvoiceDetailRowDeleting;
             
             public UnFeeInvoiceDetailDataTable() {
                 this.TableName = "UnFeeInvoiceDetail";
