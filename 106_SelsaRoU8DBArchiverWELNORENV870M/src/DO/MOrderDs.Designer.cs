@@ -15,16 +15,16 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.i != null)) {
-                    this.i(this, new mom_orderRowChangeEvent(((mom_orderRow)(e.Row)), e.Action));
+                if ((this.mom_orderRowDeletedHandler != null)) {
+                    this.mom_orderRowDeletedHandler(this, new mom_orderRowChangeEvent(((mom_orderRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.h != null)) {
-                    this.h(this, new mom_orderRowChangeEvent(((mom_orderRow)(e.Row)), e.Action));
+                if ((this.mom_orderRowDeletingHandler != null)) {
+                    this.mom_orderRowDeletingHandler(this, new mom_orderRowChangeEvent(((mom_orderRow)(e.Row)), e.Action));
                 }
             }
             

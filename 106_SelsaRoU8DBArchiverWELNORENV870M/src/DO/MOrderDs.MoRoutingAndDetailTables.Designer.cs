@@ -86,32 +86,32 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.ae != null)) {
-                    this.ae(this, new sfc_moroutingRowChangeEvent(((sfc_moroutingRow)(e.Row)), e.Action));
+                if ((this.sfc_moroutingRowChangedHandler != null)) {
+                    this.sfc_moroutingRowChangedHandler(this, new sfc_moroutingRowChangeEvent(((sfc_moroutingRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.ad != null)) {
-                    this.ad(this, new sfc_moroutingRowChangeEvent(((sfc_moroutingRow)(e.Row)), e.Action));
+                if ((this.sfc_moroutingRowChangingHandler != null)) {
+                    this.sfc_moroutingRowChangingHandler(this, new sfc_moroutingRowChangeEvent(((sfc_moroutingRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.ag != null)) {
-                    this.ag(this, new sfc_moroutingRowChangeEvent(((sfc_moroutingRow)(e.Row)), e.Action));
+                if ((this.sfc_moroutingRowDeletedHandler != null)) {
+                    this.sfc_moroutingRowDeletedHandler(this, new sfc_moroutingRowChangeEvent(((sfc_moroutingRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.af != null)) {
-                    this.af(this, new sfc_moroutingRowChangeEvent(((sfc_moroutingRow)(e.Row)), e.Action));
+                if ((this.sfc_moroutingRowDeletingHandler != null)) {
+                    this.sfc_moroutingRowDeletingHandler(this, new sfc_moroutingRowChangeEvent(((sfc_moroutingRow)(e.Row)), e.Action));
                 }
             }
             

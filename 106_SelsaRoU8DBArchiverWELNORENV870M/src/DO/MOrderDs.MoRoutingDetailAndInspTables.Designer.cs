@@ -172,32 +172,32 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.ai != null)) {
-                    this.ai(this, new sfc_moroutingdetailRowChangeEvent(((sfc_moroutingdetailRow)(e.Row)), e.Action));
+                if ((this.sfc_moroutingdetailRowChangedHandler != null)) {
+                    this.sfc_moroutingdetailRowChangedHandler(this, new sfc_moroutingdetailRowChangeEvent(((sfc_moroutingdetailRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.ah != null)) {
-                    this.ah(this, new sfc_moroutingdetailRowChangeEvent(((sfc_moroutingdetailRow)(e.Row)), e.Action));
+                if ((this.sfc_moroutingdetailRowChangingHandler != null)) {
+                    this.sfc_moroutingdetailRowChangingHandler(this, new sfc_moroutingdetailRowChangeEvent(((sfc_moroutingdetailRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.ak != null)) {
-                    this.ak(this, new sfc_moroutingdetailRowChangeEvent(((sfc_moroutingdetailRow)(e.Row)), e.Action));
+                if ((this.sfc_moroutingdetailRowDeletedHandler != null)) {
+                    this.sfc_moroutingdetailRowDeletedHandler(this, new sfc_moroutingdetailRowChangeEvent(((sfc_moroutingdetailRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.aj != null)) {
-                    this.aj(this, new sfc_moroutingdetailRowChangeEvent(((sfc_moroutingdetailRow)(e.Row)), e.Action));
+                if ((this.sfc_moroutingdetailRowDeletingHandler != null)) {
+                    this.sfc_moroutingdetailRowDeletingHandler(this, new sfc_moroutingdetailRowChangeEvent(((sfc_moroutingdetailRow)(e.Row)), e.Action));
                 }
             }
             

@@ -159,8 +159,8 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
                 // The base handler runs first, so the standard RowChanged event fires before the
                 // typed notification built from the same row and action.
                 base.OnRowChanged(e);
-                if ((this.aa != null)) {
-                    this.aa(this, new sfc_optransformRowChangeEvent(((sfc_optransformRow)(e.Row)), e.Action));
+                if ((this.sfc_optransformRowChangedHandler != null)) {
+                    this.sfc_optransformRowChangedHandler(this, new sfc_optransformRowChangeEvent(((sfc_optransformRow)(e.Row)), e.Action));
                 }
             }
 
@@ -170,8 +170,8 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
                 // RowChanging event can throw and cancel the change before the typed notification
                 // is raised.
                 base.OnRowChanging(e);
-                if ((this.z != null)) {
-                    this.z(this, new sfc_optransformRowChangeEvent(((sfc_optransformRow)(e.Row)), e.Action));
+                if ((this.sfc_optransformRowChangingHandler != null)) {
+                    this.sfc_optransformRowChangingHandler(this, new sfc_optransformRowChangeEvent(((sfc_optransformRow)(e.Row)), e.Action));
                 }
             }
 
@@ -180,8 +180,8 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
                 // After deletion the row's current values can no longer be read; only its original
                 // version remains.
                 base.OnRowDeleted(e);
-                if ((this.ac != null)) {
-                    this.ac(this, new sfc_optransformRowChangeEvent(((sfc_optransformRow)(e.Row)), e.Action));
+                if ((this.sfc_optransformRowDeletedHandler != null)) {
+                    this.sfc_optransformRowDeletedHandler(this, new sfc_optransformRowChangeEvent(((sfc_optransformRow)(e.Row)), e.Action));
                 }
             }
 
@@ -190,8 +190,8 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
                 // During deleting the row still holds its current values, so this is the last
                 // point at which they can be read.
                 base.OnRowDeleting(e);
-                if ((this.ab != null)) {
-                    this.ab(this, new sfc_optransformRowChangeEvent(((sfc_optransformRow)(e.Row)), e.Action));
+                if ((this.sfc_optransformRowDeletingHandler != null)) {
+                    this.sfc_optransformRowDeletingHandler(this, new sfc_optransformRowChangeEvent(((sfc_optransformRow)(e.Row)), e.Action));
                 }
             }
 

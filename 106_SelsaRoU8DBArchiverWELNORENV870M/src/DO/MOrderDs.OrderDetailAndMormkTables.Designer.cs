@@ -174,32 +174,32 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.k != null)) {
-                    this.k(this, new mom_orderdetailRowChangeEvent(((mom_orderdetailRow)(e.Row)), e.Action));
+                if ((this.mom_orderdetailRowChangedHandler != null)) {
+                    this.mom_orderdetailRowChangedHandler(this, new mom_orderdetailRowChangeEvent(((mom_orderdetailRow)(e.Row)), e.Action));
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.j != null)) {
-                    this.j(this, new mom_orderdetailRowChangeEvent(((mom_orderdetailRow)(e.Row)), e.Action));
+                if ((this.mom_orderdetailRowChangingHandler != null)) {
+                    this.mom_orderdetailRowChangingHandler(this, new mom_orderdetailRowChangeEvent(((mom_orderdetailRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.m != null)) {
-                    this.m(this, new mom_orderdetailRowChangeEvent(((mom_orderdetailRow)(e.Row)), e.Action));
+                if ((this.mom_orderdetailRowDeletedHandler != null)) {
+                    this.mom_orderdetailRowDeletedHandler(this, new mom_orderdetailRowChangeEvent(((mom_orderdetailRow)(e.Row)), e.Action));
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.l != null)) {
-                    this.l(this, new mom_orderdetailRowChangeEvent(((mom_orderdetailRow)(e.Row)), e.Action));
+                if ((this.mom_orderdetailRowDeletingHandler != null)) {
+                    this.mom_orderdetailRowDeletingHandler(this, new mom_orderdetailRowChangeEvent(((mom_orderdetailRow)(e.Row)), e.Action));
                 }
             }
             

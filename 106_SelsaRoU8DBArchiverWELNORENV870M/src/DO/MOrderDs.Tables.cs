@@ -1091,25 +1091,25 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
             
             public event mom_orderRowChangeEventHandler mom_orderRowChanged;
             
-            private mom_orderRowChangeEventHandler h;
+            private mom_orderRowChangeEventHandler mom_orderRowDeletingHandler;
             
             public event mom_orderRowChangeEventHandler mom_orderRowDeleting {
                 add {
-                    this.h += value;
+                    this.mom_orderRowDeletingHandler += value;
                 }
                 remove {
-                    this.h -= value;
+                    this.mom_orderRowDeletingHandler -= value;
                 }
             }
             
-            private mom_orderRowChangeEventHandler i;
+            private mom_orderRowChangeEventHandler mom_orderRowDeletedHandler;
             
             public event mom_orderRowChangeEventHandler mom_orderRowDeleted {
                 add {
-                    this.i += value;
+                    this.mom_orderRowDeletedHandler += value;
                 }
                 remove {
-                    this.i -= value;
+                    this.mom_orderRowDeletedHandler -= value;
                 }
             }
             
@@ -1501,13 +1501,13 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
         
         
         public partial class mom_orderdetailDataTable {
-            private mom_orderdetailRowChangeEventHandler j;
+            private mom_orderdetailRowChangeEventHandler mom_orderdetailRowChangingHandler;
             
-            private mom_orderdetailRowChangeEventHandler k;
+            private mom_orderdetailRowChangeEventHandler mom_orderdetailRowChangedHandler;
             
-            private mom_orderdetailRowChangeEventHandler l;
+            private mom_orderdetailRowChangeEventHandler mom_orderdetailRowDeletingHandler;
             
-            private mom_orderdetailRowChangeEventHandler m;
+            private mom_orderdetailRowChangeEventHandler mom_orderdetailRowDeletedHandler;
         }
         
         public delegate void mom_orderdetailRowChangeEventHandler(object sender, mom_orderdetailRowChangeEvent e);
@@ -2623,26 +2623,26 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
         
         
         public partial class sfc_optransformDataTable {
-            private sfc_optransformRowChangeEventHandler z;
+            private sfc_optransformRowChangeEventHandler sfc_optransformRowChangingHandler;
             
-            private sfc_optransformRowChangeEventHandler aa;
+            private sfc_optransformRowChangeEventHandler sfc_optransformRowChangedHandler;
             
-            private sfc_optransformRowChangeEventHandler ab;
+            private sfc_optransformRowChangeEventHandler sfc_optransformRowDeletingHandler;
             
-            private sfc_optransformRowChangeEventHandler ac;
+            private sfc_optransformRowChangeEventHandler sfc_optransformRowDeletedHandler;
         }
         
         public delegate void sfc_optransformRowChangeEventHandler(object sender, sfc_optransformRowChangeEvent e);
         
         
         public partial class sfc_moroutingDataTable {
-            private sfc_moroutingRowChangeEventHandler ad;
+            private sfc_moroutingRowChangeEventHandler sfc_moroutingRowChangingHandler;
             
-            private sfc_moroutingRowChangeEventHandler ae;
+            private sfc_moroutingRowChangeEventHandler sfc_moroutingRowChangedHandler;
             
-            private sfc_moroutingRowChangeEventHandler af;
+            private sfc_moroutingRowChangeEventHandler sfc_moroutingRowDeletingHandler;
             
-            private sfc_moroutingRowChangeEventHandler ag;
+            private sfc_moroutingRowChangeEventHandler sfc_moroutingRowDeletedHandler;
         }
         
         public delegate void sfc_moroutingRowChangeEventHandler(object sender, sfc_moroutingRowChangeEvent e);
@@ -2675,13 +2675,13 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
         }
         
         public partial class sfc_moroutingdetailDataTable {
-            private sfc_moroutingdetailRowChangeEventHandler ah;
+            private sfc_moroutingdetailRowChangeEventHandler sfc_moroutingdetailRowChangingHandler;
             
-            private sfc_moroutingdetailRowChangeEventHandler ai;
+            private sfc_moroutingdetailRowChangeEventHandler sfc_moroutingdetailRowChangedHandler;
             
-            private sfc_moroutingdetailRowChangeEventHandler aj;
+            private sfc_moroutingdetailRowChangeEventHandler sfc_moroutingdetailRowDeletingHandler;
             
-            private sfc_moroutingdetailRowChangeEventHandler ak;
+            private sfc_moroutingdetailRowChangeEventHandler sfc_moroutingdetailRowDeletedHandler;
         }
         
         public delegate void sfc_moroutingdetailRowChangeEventHandler(object sender, sfc_moroutingdetailRowChangeEvent e);
@@ -3850,47 +3850,47 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
                 }
             }
             
-            private sfc_workhrnoteRowChangeEventHandler ay;
+            private sfc_workhrnoteRowChangeEventHandler sfc_workhrnoteRowChangingHandler;
             
             public event sfc_workhrnoteRowChangeEventHandler sfc_workhrnoteRowChanging {
                 add {
-                    this.ay += value;
+                    this.sfc_workhrnoteRowChangingHandler += value;
                 }
                 remove {
-                    this.ay -= value;
+                    this.sfc_workhrnoteRowChangingHandler -= value;
                 }
             }
             
-            private sfc_workhrnoteRowChangeEventHandler az;
+            private sfc_workhrnoteRowChangeEventHandler sfc_workhrnoteRowChangedHandler;
             
             public event sfc_workhrnoteRowChangeEventHandler sfc_workhrnoteRowChanged {
                 add {
-                    this.az += value;
+                    this.sfc_workhrnoteRowChangedHandler += value;
                 }
                 remove {
-                    this.az -= value;
+                    this.sfc_workhrnoteRowChangedHandler -= value;
                 }
             }
             
-            private sfc_workhrnoteRowChangeEventHandler ba;
+            private sfc_workhrnoteRowChangeEventHandler sfc_workhrnoteRowDeletingHandler;
             
             public event sfc_workhrnoteRowChangeEventHandler sfc_workhrnoteRowDeleting {
                 add {
-                    this.ba += value;
+                    this.sfc_workhrnoteRowDeletingHandler += value;
                 }
                 remove {
-                    this.ba -= value;
+                    this.sfc_workhrnoteRowDeletingHandler -= value;
                 }
             }
             
-            private sfc_workhrnoteRowChangeEventHandler bb;
+            private sfc_workhrnoteRowChangeEventHandler sfc_workhrnoteRowDeletedHandler;
             
             public event sfc_workhrnoteRowChangeEventHandler sfc_workhrnoteRowDeleted {
                 add {
-                    this.bb += value;
+                    this.sfc_workhrnoteRowDeletedHandler += value;
                 }
                 remove {
-                    this.bb -= value;
+                    this.sfc_workhrnoteRowDeletedHandler -= value;
                 }
             }
             

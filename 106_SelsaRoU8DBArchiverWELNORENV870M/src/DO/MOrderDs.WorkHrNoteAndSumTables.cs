@@ -117,8 +117,8 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.az != null)) {
-                    this.az(this, new sfc_workhrnoteRowChangeEvent(((MOrderDs.sfc_workhrnoteRow)(e.Row)), e.Action));
+                if ((this.sfc_workhrnoteRowChangedHandler != null)) {
+                    this.sfc_workhrnoteRowChangedHandler(this, new sfc_workhrnoteRowChangeEvent(((MOrderDs.sfc_workhrnoteRow)(e.Row)), e.Action));
                 }
             }
             
@@ -129,16 +129,16 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.ay != null)) {
-                    this.ay(this, new sfc_workhrnoteRowChangeEvent(((MOrderDs.sfc_workhrnoteRow)(e.Row)), e.Action));
+                if ((this.sfc_workhrnoteRowChangingHandler != null)) {
+                    this.sfc_workhrnoteRowChangingHandler(this, new sfc_workhrnoteRowChangeEvent(((MOrderDs.sfc_workhrnoteRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.bb != null)) {
-                    this.bb(this, new sfc_workhrnoteRowChangeEvent(((MOrderDs.sfc_workhrnoteRow)(e.Row)), e.Action));
+                if ((this.sfc_workhrnoteRowDeletedHandler != null)) {
+                    this.sfc_workhrnoteRowDeletedHandler(this, new sfc_workhrnoteRowChangeEvent(((MOrderDs.sfc_workhrnoteRow)(e.Row)), e.Action));
                 }
             }
             
@@ -149,8 +149,8 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.ba != null)) {
-                    this.ba(this, new sfc_workhrnoteRowChangeEvent(((MOrderDs.sfc_workhrnoteRow)(e.Row)), e.Action));
+                if ((this.sfc_workhrnoteRowDeletingHandler != null)) {
+                    this.sfc_workhrnoteRowDeletingHandler(this, new sfc_workhrnoteRowChangeEvent(((MOrderDs.sfc_workhrnoteRow)(e.Row)), e.Action));
                 }
             }
             
