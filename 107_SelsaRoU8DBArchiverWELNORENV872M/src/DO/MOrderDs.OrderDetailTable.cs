@@ -15,9 +15,9 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.DO
                 // The Synchronized attribute locks on this instance for the whole accessor. This
                 // keeps the read, combine and write of the handler field atomic.
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add { this.f = (mom_orderdetailRowChangeEventHandler)System.Delegate.Combine(this.f, value); }
+                add { this.mom_orderdetailRowChangingHandler = (mom_orderdetailRowChangeEventHandler)System.Delegate.Combine(this.mom_orderdetailRowChangingHandler, value); }
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove { this.f = (mom_orderdetailRowChangeEventHandler)System.Delegate.Remove(this.f, value); }
+                remove { this.mom_orderdetailRowChangingHandler = (mom_orderdetailRowChangeEventHandler)System.Delegate.Remove(this.mom_orderdetailRowChangingHandler, value); }
             }
 
             /// <summary>
@@ -27,9 +27,9 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.DO
             public event mom_orderdetailRowChangeEventHandler mom_orderdetailRowChanged
             {
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add { this.g = (mom_orderdetailRowChangeEventHandler)System.Delegate.Combine(this.g, value); }
+                add { this.mom_orderdetailRowChangedHandler = (mom_orderdetailRowChangeEventHandler)System.Delegate.Combine(this.mom_orderdetailRowChangedHandler, value); }
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove { this.g = (mom_orderdetailRowChangeEventHandler)System.Delegate.Remove(this.g, value); }
+                remove { this.mom_orderdetailRowChangedHandler = (mom_orderdetailRowChangeEventHandler)System.Delegate.Remove(this.mom_orderdetailRowChangedHandler, value); }
             }
 
             /// <summary>
@@ -38,9 +38,9 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.DO
             public event mom_orderdetailRowChangeEventHandler mom_orderdetailRowDeleting
             {
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add { this.h = (mom_orderdetailRowChangeEventHandler)System.Delegate.Combine(this.h, value); }
+                add { this.mom_orderdetailRowDeletingHandler = (mom_orderdetailRowChangeEventHandler)System.Delegate.Combine(this.mom_orderdetailRowDeletingHandler, value); }
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove { this.h = (mom_orderdetailRowChangeEventHandler)System.Delegate.Remove(this.h, value); }
+                remove { this.mom_orderdetailRowDeletingHandler = (mom_orderdetailRowChangeEventHandler)System.Delegate.Remove(this.mom_orderdetailRowDeletingHandler, value); }
             }
 
             /// <summary>
@@ -50,9 +50,9 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.DO
             public event mom_orderdetailRowChangeEventHandler mom_orderdetailRowDeleted
             {
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                add { this.i = (mom_orderdetailRowChangeEventHandler)System.Delegate.Combine(this.i, value); }
+                add { this.mom_orderdetailRowDeletedHandler = (mom_orderdetailRowChangeEventHandler)System.Delegate.Combine(this.mom_orderdetailRowDeletedHandler, value); }
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-                remove { this.i = (mom_orderdetailRowChangeEventHandler)System.Delegate.Remove(this.i, value); }
+                remove { this.mom_orderdetailRowDeletedHandler = (mom_orderdetailRowChangeEventHandler)System.Delegate.Remove(this.mom_orderdetailRowDeletedHandler, value); }
             }
 
             /// <summary>

@@ -1376,13 +1376,13 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.DO {
         
         
         public partial class mom_orderdetailDataTable {
-            private mom_orderdetailRowChangeEventHandler f;
+            private mom_orderdetailRowChangeEventHandler mom_orderdetailRowChangingHandler;
             
-            private mom_orderdetailRowChangeEventHandler g;
+            private mom_orderdetailRowChangeEventHandler mom_orderdetailRowChangedHandler;
             
-            private mom_orderdetailRowChangeEventHandler h;
+            private mom_orderdetailRowChangeEventHandler mom_orderdetailRowDeletingHandler;
             
-            private mom_orderdetailRowChangeEventHandler i;
+            private mom_orderdetailRowChangeEventHandler mom_orderdetailRowDeletedHandler;
             
             private global::System.Data.DataColumn columnMoDId;
             
@@ -7447,47 +7447,47 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.DO {
                 }
             }
             
-            private sfc_workhrnoteRowChangeEventHandler bk;
+            private sfc_workhrnoteRowChangeEventHandler sfc_workhrnoteRowChangingHandler;
             
             public event sfc_workhrnoteRowChangeEventHandler sfc_workhrnoteRowChanging {
                 add {
-                    this.bk += value;
+                    this.sfc_workhrnoteRowChangingHandler += value;
                 }
                 remove {
-                    this.bk -= value;
+                    this.sfc_workhrnoteRowChangingHandler -= value;
                 }
             }
             
-            private sfc_workhrnoteRowChangeEventHandler bl;
+            private sfc_workhrnoteRowChangeEventHandler sfc_workhrnoteRowChangedHandler;
             
             public event sfc_workhrnoteRowChangeEventHandler sfc_workhrnoteRowChanged {
                 add {
-                    this.bl += value;
+                    this.sfc_workhrnoteRowChangedHandler += value;
                 }
                 remove {
-                    this.bl -= value;
+                    this.sfc_workhrnoteRowChangedHandler -= value;
                 }
             }
             
-            private sfc_workhrnoteRowChangeEventHandler bm;
+            private sfc_workhrnoteRowChangeEventHandler sfc_workhrnoteRowDeletingHandler;
             
             public event sfc_workhrnoteRowChangeEventHandler sfc_workhrnoteRowDeleting {
                 add {
-                    this.bm += value;
+                    this.sfc_workhrnoteRowDeletingHandler += value;
                 }
                 remove {
-                    this.bm -= value;
+                    this.sfc_workhrnoteRowDeletingHandler -= value;
                 }
             }
             
-            private sfc_workhrnoteRowChangeEventHandler bn;
+            private sfc_workhrnoteRowChangeEventHandler sfc_workhrnoteRowDeletedHandler;
             
             public event sfc_workhrnoteRowChangeEventHandler sfc_workhrnoteRowDeleted {
                 add {
-                    this.bn += value;
+                    this.sfc_workhrnoteRowDeletedHandler += value;
                 }
                 remove {
-                    this.bn -= value;
+                    this.sfc_workhrnoteRowDeletedHandler -= value;
                 }
             }
             

@@ -149,32 +149,32 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.DO {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.bl != null)) {
-                    this.bl(this, new sfc_workhrnoteRowChangeEvent(((sfc_workhrnoteRow)(e.Row)), e.Action));
+                if ((this.sfc_workhrnoteRowChangedHandler != null)) {
+                    this.sfc_workhrnoteRowChangedHandler(this, new sfc_workhrnoteRowChangeEvent(((sfc_workhrnoteRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.bk != null)) {
-                    this.bk(this, new sfc_workhrnoteRowChangeEvent(((sfc_workhrnoteRow)(e.Row)), e.Action));
+                if ((this.sfc_workhrnoteRowChangingHandler != null)) {
+                    this.sfc_workhrnoteRowChangingHandler(this, new sfc_workhrnoteRowChangeEvent(((sfc_workhrnoteRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.bn != null)) {
-                    this.bn(this, new sfc_workhrnoteRowChangeEvent(((sfc_workhrnoteRow)(e.Row)), e.Action));
+                if ((this.sfc_workhrnoteRowDeletedHandler != null)) {
+                    this.sfc_workhrnoteRowDeletedHandler(this, new sfc_workhrnoteRowChangeEvent(((sfc_workhrnoteRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.bm != null)) {
-                    this.bm(this, new sfc_workhrnoteRowChangeEvent(((sfc_workhrnoteRow)(e.Row)), e.Action));
+                if ((this.sfc_workhrnoteRowDeletingHandler != null)) {
+                    this.sfc_workhrnoteRowDeletingHandler(this, new sfc_workhrnoteRowChangeEvent(((sfc_workhrnoteRow)(e.Row)), e.Action));
                 }
             }
             

@@ -347,16 +347,15 @@ public partial class MOrderDs : global::System.Data.DataSet {
         private global::System.Data.DataColumn columnPWorkHr;
 
         /// <summary>
-        /// Backing delegates for the four typed row events. bs is Changing, bt Changed, bu Deleting
-        /// and bv Deleted.
+        /// Backing delegates for the four typed row events.
         /// </summary>
-        private sfc_workhrnotereasonRowChangeEventHandler bs;
+        private sfc_workhrnotereasonRowChangeEventHandler sfc_workhrnotereasonRowChangingHandler;
 
-        private sfc_workhrnotereasonRowChangeEventHandler bt;
+        private sfc_workhrnotereasonRowChangeEventHandler sfc_workhrnotereasonRowChangedHandler;
 
-        private sfc_workhrnotereasonRowChangeEventHandler bu;
+        private sfc_workhrnotereasonRowChangeEventHandler sfc_workhrnotereasonRowDeletingHandler;
 
-        private sfc_workhrnotereasonRowChangeEventHandler bv;
+        private sfc_workhrnotereasonRowChangeEventHandler sfc_workhrnotereasonRowDeletedHandler;
         
         /// <summary>
         /// BeginInit and EndInit wrap InitClass so that the columns are set up as one
@@ -636,37 +635,37 @@ public partial class MOrderDs : global::System.Data.DataSet {
         /// </summary>
         public event sfc_workhrnotereasonRowChangeEventHandler sfc_workhrnotereasonRowChanging {
             add {
-                this.bs += value;
+                this.sfc_workhrnotereasonRowChangingHandler += value;
             }
             remove {
-                this.bs -= value;
+                this.sfc_workhrnotereasonRowChangingHandler -= value;
             }
         }
 
         public event sfc_workhrnotereasonRowChangeEventHandler sfc_workhrnotereasonRowChanged {
             add {
-                this.bt += value;
+                this.sfc_workhrnotereasonRowChangedHandler += value;
             }
             remove {
-                this.bt -= value;
+                this.sfc_workhrnotereasonRowChangedHandler -= value;
             }
         }
 
         public event sfc_workhrnotereasonRowChangeEventHandler sfc_workhrnotereasonRowDeleting {
             add {
-                this.bu += value;
+                this.sfc_workhrnotereasonRowDeletingHandler += value;
             }
             remove {
-                this.bu -= value;
+                this.sfc_workhrnotereasonRowDeletingHandler -= value;
             }
         }
 
         public event sfc_workhrnotereasonRowChangeEventHandler sfc_workhrnotereasonRowDeleted {
             add {
-                this.bv += value;
+                this.sfc_workhrnotereasonRowDeletedHandler += value;
             }
             remove {
-                this.bv -= value;
+                this.sfc_workhrnotereasonRowDeletedHandler -= value;
             }
         }
         

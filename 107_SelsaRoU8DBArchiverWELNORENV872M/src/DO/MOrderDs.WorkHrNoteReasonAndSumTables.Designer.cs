@@ -91,32 +91,32 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.DO {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.bt != null)) {
-                    this.bt(this, new sfc_workhrnotereasonRowChangeEvent(((sfc_workhrnotereasonRow)(e.Row)), e.Action));
+                if ((this.sfc_workhrnotereasonRowChangedHandler != null)) {
+                    this.sfc_workhrnotereasonRowChangedHandler(this, new sfc_workhrnotereasonRowChangeEvent(((sfc_workhrnotereasonRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.bs != null)) {
-                    this.bs(this, new sfc_workhrnotereasonRowChangeEvent(((sfc_workhrnotereasonRow)(e.Row)), e.Action));
+                if ((this.sfc_workhrnotereasonRowChangingHandler != null)) {
+                    this.sfc_workhrnotereasonRowChangingHandler(this, new sfc_workhrnotereasonRowChangeEvent(((sfc_workhrnotereasonRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.bv != null)) {
-                    this.bv(this, new sfc_workhrnotereasonRowChangeEvent(((sfc_workhrnotereasonRow)(e.Row)), e.Action));
+                if ((this.sfc_workhrnotereasonRowDeletedHandler != null)) {
+                    this.sfc_workhrnotereasonRowDeletedHandler(this, new sfc_workhrnotereasonRowChangeEvent(((sfc_workhrnotereasonRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.bu != null)) {
-                    this.bu(this, new sfc_workhrnotereasonRowChangeEvent(((sfc_workhrnotereasonRow)(e.Row)), e.Action));
+                if ((this.sfc_workhrnotereasonRowDeletingHandler != null)) {
+                    this.sfc_workhrnotereasonRowDeletingHandler(this, new sfc_workhrnotereasonRowChangeEvent(((sfc_workhrnotereasonRow)(e.Row)), e.Action));
                 }
             }
             

@@ -302,32 +302,32 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.DO {
                 // A row can reach this point only after passing the column rules in InitClass,
                 // such as MaxLength and the unique key.
                 base.OnRowChanged(e);
-                if ((this.g != null)) {
-                    this.g(this, new mom_orderdetailRowChangeEvent(((mom_orderdetailRow)(e.Row)), e.Action));
+                if ((this.mom_orderdetailRowChangedHandler != null)) {
+                    this.mom_orderdetailRowChangedHandler(this, new mom_orderdetailRowChangeEvent(((mom_orderdetailRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.f != null)) {
-                    this.f(this, new mom_orderdetailRowChangeEvent(((mom_orderdetailRow)(e.Row)), e.Action));
+                if ((this.mom_orderdetailRowChangingHandler != null)) {
+                    this.mom_orderdetailRowChangingHandler(this, new mom_orderdetailRowChangeEvent(((mom_orderdetailRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.i != null)) {
-                    this.i(this, new mom_orderdetailRowChangeEvent(((mom_orderdetailRow)(e.Row)), e.Action));
+                if ((this.mom_orderdetailRowDeletedHandler != null)) {
+                    this.mom_orderdetailRowDeletedHandler(this, new mom_orderdetailRowChangeEvent(((mom_orderdetailRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.h != null)) {
-                    this.h(this, new mom_orderdetailRowChangeEvent(((mom_orderdetailRow)(e.Row)), e.Action));
+                if ((this.mom_orderdetailRowDeletingHandler != null)) {
+                    this.mom_orderdetailRowDeletingHandler(this, new mom_orderdetailRowChangeEvent(((mom_orderdetailRow)(e.Row)), e.Action));
                 }
             }
             
