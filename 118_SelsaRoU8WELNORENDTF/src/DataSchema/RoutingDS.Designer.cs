@@ -461,12 +461,12 @@ namespace SelsaRo.U8.WELNOREN.DTF.DataSchema {
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.el = ((RoutingDetailRowChangeEventHandler)(global::System.Delegate.Combine(this.el, value)));
+                    this.routingDetailRowChanging = ((RoutingDetailRowChangeEventHandler)(global::System.Delegate.Combine(this.routingDetailRowChanging, value)));
                 }
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.el = ((RoutingDetailRowChangeEventHandler)(global::System.Delegate.Remove(this.el, value)));
+                    this.routingDetailRowChanging = ((RoutingDetailRowChangeEventHandler)(global::System.Delegate.Remove(this.routingDetailRowChanging, value)));
                 }
             }
             
@@ -474,12 +474,12 @@ namespace SelsaRo.U8.WELNOREN.DTF.DataSchema {
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.em = ((RoutingDetailRowChangeEventHandler)(global::System.Delegate.Combine(this.em, value)));
+                    this.routingDetailRowChanged = ((RoutingDetailRowChangeEventHandler)(global::System.Delegate.Combine(this.routingDetailRowChanged, value)));
                 }
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.em = ((RoutingDetailRowChangeEventHandler)(global::System.Delegate.Remove(this.em, value)));
+                    this.routingDetailRowChanged = ((RoutingDetailRowChangeEventHandler)(global::System.Delegate.Remove(this.routingDetailRowChanged, value)));
                 }
             }
             
@@ -487,12 +487,12 @@ namespace SelsaRo.U8.WELNOREN.DTF.DataSchema {
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.en = ((RoutingDetailRowChangeEventHandler)(global::System.Delegate.Combine(this.en, value)));
+                    this.routingDetailRowDeleting = ((RoutingDetailRowChangeEventHandler)(global::System.Delegate.Combine(this.routingDetailRowDeleting, value)));
                 }
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.en = ((RoutingDetailRowChangeEventHandler)(global::System.Delegate.Remove(this.en, value)));
+                    this.routingDetailRowDeleting = ((RoutingDetailRowChangeEventHandler)(global::System.Delegate.Remove(this.routingDetailRowDeleting, value)));
                 }
             }
             
@@ -500,12 +500,12 @@ namespace SelsaRo.U8.WELNOREN.DTF.DataSchema {
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.eo = ((RoutingDetailRowChangeEventHandler)(global::System.Delegate.Combine(this.eo, value)));
+                    this.routingDetailRowDeleted = ((RoutingDetailRowChangeEventHandler)(global::System.Delegate.Combine(this.routingDetailRowDeleted, value)));
                 }
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.eo = ((RoutingDetailRowChangeEventHandler)(global::System.Delegate.Remove(this.eo, value)));
+                    this.routingDetailRowDeleted = ((RoutingDetailRowChangeEventHandler)(global::System.Delegate.Remove(this.routingDetailRowDeleted, value)));
                 }
             }
             
@@ -750,32 +750,32 @@ namespace SelsaRo.U8.WELNOREN.DTF.DataSchema {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.em != null)) {
-                    this.em(this, new RoutingDetailRowChangeEvent(((RoutingDetailRow)(e.Row)), e.Action));
+                if ((this.routingDetailRowChanged != null)) {
+                    this.routingDetailRowChanged(this, new RoutingDetailRowChangeEvent(((RoutingDetailRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.el != null)) {
-                    this.el(this, new RoutingDetailRowChangeEvent(((RoutingDetailRow)(e.Row)), e.Action));
+                if ((this.routingDetailRowChanging != null)) {
+                    this.routingDetailRowChanging(this, new RoutingDetailRowChangeEvent(((RoutingDetailRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.eo != null)) {
-                    this.eo(this, new RoutingDetailRowChangeEvent(((RoutingDetailRow)(e.Row)), e.Action));
+                if ((this.routingDetailRowDeleted != null)) {
+                    this.routingDetailRowDeleted(this, new RoutingDetailRowChangeEvent(((RoutingDetailRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.en != null)) {
-                    this.en(this, new RoutingDetailRowChangeEvent(((RoutingDetailRow)(e.Row)), e.Action));
+                if ((this.routingDetailRowDeleting != null)) {
+                    this.routingDetailRowDeleting(this, new RoutingDetailRowChangeEvent(((RoutingDetailRow)(e.Row)), e.Action));
                 }
             }
 

@@ -121,13 +121,13 @@ namespace SelsaRo.U8.WELNOREN.DTF.DataSchema
                 get { return this.columnWcCode; }
             }
 
-            private RoutingDetailRowChangeEventHandler el;
+            private RoutingDetailRowChangeEventHandler routingDetailRowChanging;
 
-            private RoutingDetailRowChangeEventHandler em;
+            private RoutingDetailRowChangeEventHandler routingDetailRowChanged;
 
-            private RoutingDetailRowChangeEventHandler en;
+            private RoutingDetailRowChangeEventHandler routingDetailRowDeleting;
 
-            private RoutingDetailRowChangeEventHandler eo;
+            private RoutingDetailRowChangeEventHandler routingDetailRowDeleted;
         }
 
         public partial class RoutingResDataTable

@@ -85,32 +85,32 @@ namespace SelsaRo.U8.WELNOREN.DTF.DataSchema {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.ab != null)) {
-                    this.ab(this, new WorkhrNoteRowChangeEvent(((WorkhrNoteRow)(e.Row)), e.Action));
+                if ((this.workhrNoteRowChangedHandler != null)) {
+                    this.workhrNoteRowChangedHandler(this, new WorkhrNoteRowChangeEvent(((WorkhrNoteRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.aa != null)) {
-                    this.aa(this, new WorkhrNoteRowChangeEvent(((WorkhrNoteRow)(e.Row)), e.Action));
+                if ((this.workhrNoteRowChangingHandler != null)) {
+                    this.workhrNoteRowChangingHandler(this, new WorkhrNoteRowChangeEvent(((WorkhrNoteRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.ad != null)) {
-                    this.ad(this, new WorkhrNoteRowChangeEvent(((WorkhrNoteRow)(e.Row)), e.Action));
+                if ((this.workhrNoteRowDeletedHandler != null)) {
+                    this.workhrNoteRowDeletedHandler(this, new WorkhrNoteRowChangeEvent(((WorkhrNoteRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.ac != null)) {
-                    this.ac(this, new WorkhrNoteRowChangeEvent(((WorkhrNoteRow)(e.Row)), e.Action));
+                if ((this.workhrNoteRowDeletingHandler != null)) {
+                    this.workhrNoteRowDeletingHandler(this, new WorkhrNoteRowChangeEvent(((WorkhrNoteRow)(e.Row)), e.Action));
                 }
             }
             

@@ -31,13 +31,13 @@ namespace SelsaRo.U8.WELNOREN.DTF.DataSchema
             private global::System.Data.DataColumn columnReasonCode;
             private global::System.Data.DataColumn columnWorkHrId;
 
-            private WorkhrNoteRowChangeEventHandler aa;
+            private WorkhrNoteRowChangeEventHandler workhrNoteRowChangingHandler;
 
-            private WorkhrNoteRowChangeEventHandler ab;
+            private WorkhrNoteRowChangeEventHandler workhrNoteRowChangedHandler;
 
-            private WorkhrNoteRowChangeEventHandler ac;
+            private WorkhrNoteRowChangeEventHandler workhrNoteRowDeletingHandler;
 
-            private WorkhrNoteRowChangeEventHandler ad;
+            private WorkhrNoteRowChangeEventHandler workhrNoteRowDeletedHandler;
         }
 
         public partial class WorkhrNoteRow
