@@ -147,37 +147,37 @@ namespace SelsaRo.U8.Variation.History.EX {
             
             public event ex_order_historyRowChangeEventHandler ex_order_historyRowChanging {
                 add {
-                    this.r += value;
+                    this.ex_order_historyRowChangingHandler += value;
                 }
                 remove {
-                    this.r -= value;
+                    this.ex_order_historyRowChangingHandler -= value;
                 }
             }
             
             public event ex_order_historyRowChangeEventHandler ex_order_historyRowChanged {
                 add {
-                    this.s += value;
+                    this.ex_order_historyRowChangedHandler += value;
                 }
                 remove {
-                    this.s -= value;
+                    this.ex_order_historyRowChangedHandler -= value;
                 }
             }
             
             public event ex_order_historyRowChangeEventHandler ex_order_historyRowDeleting {
                 add {
-                    this.t += value;
+                    this.ex_order_historyRowDeletingHandler += value;
                 }
                 remove {
-                    this.t -= value;
+                    this.ex_order_historyRowDeletingHandler -= value;
                 }
             }
             
             public event ex_order_historyRowChangeEventHandler ex_order_historyRowDeleted {
                 add {
-                    this.u += value;
+                    this.ex_order_historyRowDeletedHandler += value;
                 }
                 remove {
-                    this.u -= value;
+                    this.ex_order_historyRowDeletedHandler -= value;
                 }
             }
             

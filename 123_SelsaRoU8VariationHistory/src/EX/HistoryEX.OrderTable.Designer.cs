@@ -377,8 +377,8 @@ namespace SelsaRo.U8.Variation.History.EX {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             protected override void OnRowChanged(DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.s != null)) {
-                    this.s(this, new ex_order_historyRowChangeEvent(((ex_order_historyRow)(e.Row)), e.Action));
+                if ((this.ex_order_historyRowChangedHandler != null)) {
+                    this.ex_order_historyRowChangedHandler(this, new ex_order_historyRowChangeEvent(((ex_order_historyRow)(e.Row)), e.Action));
                 }
             }
             
@@ -386,8 +386,8 @@ namespace SelsaRo.U8.Variation.History.EX {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             protected override void OnRowChanging(DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.r != null)) {
-                    this.r(this, new ex_order_historyRowChangeEvent(((ex_order_historyRow)(e.Row)), e.Action));
+                if ((this.ex_order_historyRowChangingHandler != null)) {
+                    this.ex_order_historyRowChangingHandler(this, new ex_order_historyRowChangeEvent(((ex_order_historyRow)(e.Row)), e.Action));
                 }
             }
             
@@ -395,8 +395,8 @@ namespace SelsaRo.U8.Variation.History.EX {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             protected override void OnRowDeleted(DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.u != null)) {
-                    this.u(this, new ex_order_historyRowChangeEvent(((ex_order_historyRow)(e.Row)), e.Action));
+                if ((this.ex_order_historyRowDeletedHandler != null)) {
+                    this.ex_order_historyRowDeletedHandler(this, new ex_order_historyRowChangeEvent(((ex_order_historyRow)(e.Row)), e.Action));
                 }
             }
             
@@ -404,8 +404,8 @@ namespace SelsaRo.U8.Variation.History.EX {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             protected override void OnRowDeleting(DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.t != null)) {
-                    this.t(this, new ex_order_historyRowChangeEvent(((ex_order_historyRow)(e.Row)), e.Action));
+                if ((this.ex_order_historyRowDeletingHandler != null)) {
+                    this.ex_order_historyRowDeletingHandler(this, new ex_order_historyRowChangeEvent(((ex_order_historyRow)(e.Row)), e.Action));
                 }
             }
             

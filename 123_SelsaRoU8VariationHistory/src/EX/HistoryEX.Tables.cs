@@ -261,13 +261,13 @@ namespace SelsaRo.U8.Variation.History.EX {
         }
         
         public partial class ex_order_historyDataTable {
-            private ex_order_historyRowChangeEventHandler r;
+            private ex_order_historyRowChangeEventHandler ex_order_historyRowChangingHandler;
             
-            private ex_order_historyRowChangeEventHandler s;
+            private ex_order_historyRowChangeEventHandler ex_order_historyRowChangedHandler;
             
-            private ex_order_historyRowChangeEventHandler t;
+            private ex_order_historyRowChangeEventHandler ex_order_historyRowDeletingHandler;
             
-            private ex_order_historyRowChangeEventHandler u;
+            private ex_order_historyRowChangeEventHandler ex_order_historyRowDeletedHandler;
             
             private global::System.Data.DataColumn columnccomvencode;
             
