@@ -261,32 +261,32 @@ namespace SelsaRo.U8.Variation.History.SA {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.az != null)) {
-                    this.az(this, new SO_SODetailsHistoryRowChangeEvent(((SO_SODetailsHistoryRow)(e.Row)), e.Action));
+                if ((this.rowChangedHandler != null)) {
+                    this.rowChangedHandler(this, new SO_SODetailsHistoryRowChangeEvent(((SO_SODetailsHistoryRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.ay != null)) {
-                    this.ay(this, new SO_SODetailsHistoryRowChangeEvent(((SO_SODetailsHistoryRow)(e.Row)), e.Action));
+                if ((this.rowChangingHandler != null)) {
+                    this.rowChangingHandler(this, new SO_SODetailsHistoryRowChangeEvent(((SO_SODetailsHistoryRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.bb != null)) {
-                    this.bb(this, new SO_SODetailsHistoryRowChangeEvent(((SO_SODetailsHistoryRow)(e.Row)), e.Action));
+                if ((this.rowDeletedHandler != null)) {
+                    this.rowDeletedHandler(this, new SO_SODetailsHistoryRowChangeEvent(((SO_SODetailsHistoryRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.ba != null)) {
-                    this.ba(this, new SO_SODetailsHistoryRowChangeEvent(((SO_SODetailsHistoryRow)(e.Row)), e.Action));
+                if ((this.rowDeletingHandler != null)) {
+                    this.rowDeletingHandler(this, new SO_SODetailsHistoryRowChangeEvent(((SO_SODetailsHistoryRow)(e.Row)), e.Action));
                 }
             }
             

@@ -88,48 +88,48 @@ namespace SelsaRo.U8.Variation.History.SA {
                 // removed from several threads without losing an update to the delegate field.
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    // The field ay holds the handlers of SO_SODetailsHistoryRowChanging.
-                    this.ay += value;
+                    // The field rowChangingHandler holds the handlers of SO_SODetailsHistoryRowChanging.
+                    this.rowChangingHandler += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.ay -= value;
+                    this.rowChangingHandler -= value;
                 }
             }
             
             public event SO_SODetailsHistoryRowChangeEventHandler SO_SODetailsHistoryRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    // The field az holds the handlers of SO_SODetailsHistoryRowChanged.
-                    this.az += value;
+                    // The field rowChangedHandler holds the handlers of SO_SODetailsHistoryRowChanged.
+                    this.rowChangedHandler += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.az -= value;
+                    this.rowChangedHandler -= value;
                 }
             }
             
             public event SO_SODetailsHistoryRowChangeEventHandler SO_SODetailsHistoryRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    // The field ba holds the handlers of SO_SODetailsHistoryRowDeleting.
-                    this.ba += value;
+                    // The field rowDeletingHandler holds the handlers of SO_SODetailsHistoryRowDeleting.
+                    this.rowDeletingHandler += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.ba -= value;
+                    this.rowDeletingHandler -= value;
                 }
             }
             
             public event SO_SODetailsHistoryRowChangeEventHandler SO_SODetailsHistoryRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    // The field bb holds the handlers of SO_SODetailsHistoryRowDeleted.
-                    this.bb += value;
+                    // The field rowDeletedHandler holds the handlers of SO_SODetailsHistoryRowDeleted.
+                    this.rowDeletedHandler += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.bb -= value;
+                    this.rowDeletedHandler -= value;
                 }
             }
             
