@@ -306,13 +306,13 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
             
             private global::System.Data.DataColumn columnMoRoutingDId_0;
             
-            private sfc_moroutinginspRowChangeEventHandler sfc_moroutinginspRowChanging1;
+            private sfc_moroutinginspRowChangeEventHandler sfc_moroutinginspRowChangingHandler;
             
-            private sfc_moroutinginspRowChangeEventHandler sfc_moroutinginspRowChanged1;
+            private sfc_moroutinginspRowChangeEventHandler sfc_moroutinginspRowChangedHandler;
             
-            private sfc_moroutinginspRowChangeEventHandler sfc_moroutinginspRowDeleting1;
+            private sfc_moroutinginspRowChangeEventHandler sfc_moroutinginspRowDeletingHandler;
             
-            private sfc_moroutinginspRowChangeEventHandler sfc_moroutinginspRowDeleted1;
+            private sfc_moroutinginspRowChangeEventHandler sfc_moroutinginspRowDeletedHandler;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public sfc_moroutinginspDataTable() {
@@ -474,44 +474,44 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
             public event sfc_moroutinginspRowChangeEventHandler sfc_moroutinginspRowChanging {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.sfc_moroutinginspRowChanging1 = ((sfc_moroutinginspRowChangeEventHandler)(global::System.Delegate.Combine(this.sfc_moroutinginspRowChanging1, value)));
+                    this.sfc_moroutinginspRowChangingHandler = ((sfc_moroutinginspRowChangeEventHandler)(global::System.Delegate.Combine(this.sfc_moroutinginspRowChangingHandler, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.sfc_moroutinginspRowChanging1 = ((sfc_moroutinginspRowChangeEventHandler)(global::System.Delegate.Remove(this.sfc_moroutinginspRowChanging1, value)));
+                    this.sfc_moroutinginspRowChangingHandler = ((sfc_moroutinginspRowChangeEventHandler)(global::System.Delegate.Remove(this.sfc_moroutinginspRowChangingHandler, value)));
                 }
             }
             
             public event sfc_moroutinginspRowChangeEventHandler sfc_moroutinginspRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.sfc_moroutinginspRowChanged1 = ((sfc_moroutinginspRowChangeEventHandler)(global::System.Delegate.Combine(this.sfc_moroutinginspRowChanged1, value)));
+                    this.sfc_moroutinginspRowChangedHandler = ((sfc_moroutinginspRowChangeEventHandler)(global::System.Delegate.Combine(this.sfc_moroutinginspRowChangedHandler, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.sfc_moroutinginspRowChanged1 = ((sfc_moroutinginspRowChangeEventHandler)(global::System.Delegate.Remove(this.sfc_moroutinginspRowChanged1, value)));
+                    this.sfc_moroutinginspRowChangedHandler = ((sfc_moroutinginspRowChangeEventHandler)(global::System.Delegate.Remove(this.sfc_moroutinginspRowChangedHandler, value)));
                 }
             }
             
             public event sfc_moroutinginspRowChangeEventHandler sfc_moroutinginspRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.sfc_moroutinginspRowDeleting1 = ((sfc_moroutinginspRowChangeEventHandler)(global::System.Delegate.Combine(this.sfc_moroutinginspRowDeleting1, value)));
+                    this.sfc_moroutinginspRowDeletingHandler = ((sfc_moroutinginspRowChangeEventHandler)(global::System.Delegate.Combine(this.sfc_moroutinginspRowDeletingHandler, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.sfc_moroutinginspRowDeleting1 = ((sfc_moroutinginspRowChangeEventHandler)(global::System.Delegate.Remove(this.sfc_moroutinginspRowDeleting1, value)));
+                    this.sfc_moroutinginspRowDeletingHandler = ((sfc_moroutinginspRowChangeEventHandler)(global::System.Delegate.Remove(this.sfc_moroutinginspRowDeletingHandler, value)));
                 }
             }
             
             public event sfc_moroutinginspRowChangeEventHandler sfc_moroutinginspRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.sfc_moroutinginspRowDeleted1 = ((sfc_moroutinginspRowChangeEventHandler)(global::System.Delegate.Combine(this.sfc_moroutinginspRowDeleted1, value)));
+                    this.sfc_moroutinginspRowDeletedHandler = ((sfc_moroutinginspRowChangeEventHandler)(global::System.Delegate.Combine(this.sfc_moroutinginspRowDeletedHandler, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.sfc_moroutinginspRowDeleted1 = ((sfc_moroutinginspRowChangeEventHandler)(global::System.Delegate.Remove(this.sfc_moroutinginspRowDeleted1, value)));
+                    this.sfc_moroutinginspRowDeletedHandler = ((sfc_moroutinginspRowChangeEventHandler)(global::System.Delegate.Remove(this.sfc_moroutinginspRowDeletedHandler, value)));
                 }
             }
             

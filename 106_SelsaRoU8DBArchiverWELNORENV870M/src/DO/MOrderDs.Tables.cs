@@ -2772,32 +2772,32 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO.DO {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.sfc_moroutinginspRowChanged1 != null)) {
-                    this.sfc_moroutinginspRowChanged1(this, new sfc_moroutinginspRowChangeEvent(((sfc_moroutinginspRow)(e.Row)), e.Action));
+                if ((this.sfc_moroutinginspRowChangedHandler != null)) {
+                    this.sfc_moroutinginspRowChangedHandler(this, new sfc_moroutinginspRowChangeEvent(((sfc_moroutinginspRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.sfc_moroutinginspRowChanging1 != null)) {
-                    this.sfc_moroutinginspRowChanging1(this, new sfc_moroutinginspRowChangeEvent(((sfc_moroutinginspRow)(e.Row)), e.Action));
+                if ((this.sfc_moroutinginspRowChangingHandler != null)) {
+                    this.sfc_moroutinginspRowChangingHandler(this, new sfc_moroutinginspRowChangeEvent(((sfc_moroutinginspRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.sfc_moroutinginspRowDeleted1 != null)) {
-                    this.sfc_moroutinginspRowDeleted1(this, new sfc_moroutinginspRowChangeEvent(((sfc_moroutinginspRow)(e.Row)), e.Action));
+                if ((this.sfc_moroutinginspRowDeletedHandler != null)) {
+                    this.sfc_moroutinginspRowDeletedHandler(this, new sfc_moroutinginspRowChangeEvent(((sfc_moroutinginspRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.sfc_moroutinginspRowDeleting1 != null)) {
-                    this.sfc_moroutinginspRowDeleting1(this, new sfc_moroutinginspRowChangeEvent(((sfc_moroutinginspRow)(e.Row)), e.Action));
+                if ((this.sfc_moroutinginspRowDeletingHandler != null)) {
+                    this.sfc_moroutinginspRowDeletingHandler(this, new sfc_moroutinginspRowChangeEvent(((sfc_moroutinginspRow)(e.Row)), e.Action));
                 }
             }
             
