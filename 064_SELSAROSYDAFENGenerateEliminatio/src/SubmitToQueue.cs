@@ -14,7 +14,7 @@ namespace SELSARO.SYDAFEN.GenerateEliminationItem {
 			// The whole argument object goes in as well as its connection string, so the
 			// calculation reads every option from it.
 			EliminationArithmatic elimination
-				= new EliminationArithmatic((object)Arguments,Arguments.Cnn);
+				= new EliminationArithmatic(Arguments,Arguments.Cnn);
 			elimination.Execute();
 		}
 	}
