@@ -637,7 +637,7 @@ private const string sellInner="<Table ss:ExpandedColumnCount=\"4\" ss:ExpandedR
 					// node.
 					cloneStyleNode.Attributes[0].InnerText = style;
 					styleNodes[0].AppendChild(cloneStyleNode);
-					cloneStyleNode.InnerXml = (string)AllStyles[style];
+					cloneStyleNode.InnerXml = AllStyles[style];
 				}
 
 				isStylesAdded = true;
@@ -652,7 +652,7 @@ private const string sellInner="<Table ss:ExpandedColumnCount=\"4\" ss:ExpandedR
 					XmlNode cloneStyleNode = styleNodes[0].ChildNodes[0].Clone();
 					cloneStyleNode.Attributes[0].InnerText = style;
 					styleNodes[0].AppendChild(cloneStyleNode);
-					cloneStyleNode.InnerXml = (string)AllStyles[style];
+					cloneStyleNode.InnerXml = AllStyles[style];
 				}
 
 				isStylesAdded = true;
