@@ -354,7 +354,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             // Converts through the record's cast to UFDataSet and produces a recordset under the
             // table name "ArcIncoterms".
-            UFDataSet rs = (UFDataSet)mArc;
+            UFDataSet rs = mArc;
             return GetRecordSet(rs, "ArcIncoterms");
         }
         private Recordset GetRecordSet(UFDataSet UFDR, string TableName)

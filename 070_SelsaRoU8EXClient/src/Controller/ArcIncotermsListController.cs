@@ -148,7 +148,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             }
             catch (Exception e)
             {
-                ArchivesCommon.AddSysErrorToTaskResult((TaskResult)TaskResult, e);
+                ArchivesCommon.AddSysErrorToTaskResult(TaskResult, e);
                 return "Error";
             }
         }
@@ -206,7 +206,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             }
             catch (Exception e)
             {
-                ArchivesCommon.AddSysErrorToTaskResult((TaskResult)TaskResult, e);
+                ArchivesCommon.AddSysErrorToTaskResult(TaskResult, e);
                 return "Error";
             }
 
@@ -264,12 +264,12 @@ namespace SelsaRo.U8.EX.Client.Controller
             }
             catch (UFBizException e)
             {
-                ArchivesCommon.AddErrorToTaskResult((TaskResult)TaskResult, e);
+                ArchivesCommon.AddErrorToTaskResult(TaskResult, e);
                 return "OK";
             }
             catch (Exception e)
             {
-                ArchivesCommon.AddSysErrorToTaskResult((TaskResult)TaskResult, e);
+                ArchivesCommon.AddSysErrorToTaskResult(TaskResult, e);
                 return "OK";
             }
         }
@@ -289,7 +289,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             }
             catch (Exception e)
             {
-                ArchivesCommon.AddSysErrorToTaskResult((TaskResult)TaskResult, e);
+                ArchivesCommon.AddSysErrorToTaskResult(TaskResult, e);
                 return "OK";
             }
         }

@@ -267,10 +267,10 @@ namespace SelsaRo.U8.EX.Client.Controller
             switch (ArcID.Trim())
             {
                 case "":
-                    arc = (ArcNation)EditBF.Create();
+                    arc = EditBF.Create();
                     break;
                 case "-1":
-                    arc = (ArcNation)EditBF.GetCopyedArchive(mArc);
+                    arc = EditBF.GetCopyedArchive(mArc);
                     break;
                 default:
                     arc = QueryBF.GetArchive(ArcID);

@@ -80,15 +80,15 @@ namespace SelsaRo.U8.EX.Client.Controller
             // the same channel.
             ControlObservers.ArcPortObserver.Attach(this, "EX44");
             //取得参数
-            string SelectedArcID = ((SelsaRo.U8.Framework.UIProcess.NamedValue)result).GetProperty("SelectedArcID").ToString();
-            string SelectedArcufts = ((SelsaRo.U8.Framework.UIProcess.NamedValue)result).GetProperty("SelectedArcufts").ToString();
-            ufds = ((SelsaRo.U8.Framework.UIProcess.NamedValue)result).GetProperty("Arcufds") as SelsaRo.U8.Framework.DataModel.UFDataSet;
-            string EditType = ((SelsaRo.U8.Framework.UIProcess.NamedValue)result).GetProperty("EditType").ToString();
+            string SelectedArcID = result.GetProperty("SelectedArcID").ToString();
+            string SelectedArcufts = result.GetProperty("SelectedArcufts").ToString();
+            ufds = result.GetProperty("Arcufds") as SelsaRo.U8.Framework.DataModel.UFDataSet;
+            string EditType = result.GetProperty("EditType").ToString();
             // Only "Modify" uses the archive passed in. Every other EditType starts from a new
             // blank port.
             if (EditType == "Modify")
             {
-                CArc = (SelsaRo.U8.EX.Framework.DataModel.Archives.ArcPort)((SelsaRo.U8.Framework.UIProcess.NamedValue)result).GetProperty("ModifyArcInfo");
+                CArc = (SelsaRo.U8.EX.Framework.DataModel.Archives.ArcPort)result.GetProperty("ModifyArcInfo");
             }
             else
             {
@@ -100,11 +100,11 @@ namespace SelsaRo.U8.EX.Client.Controller
             // The old entry is removed before the new one is added, so the result holds only one
             // "EditArcInfo".
             ArchivesCommon.RemoveItemFromTaskResult(result, "EditArcInfo");
-            ((SelsaRo.U8.Framework.UIProcess.NamedValue)result).Add("EditArcInfo", rs);
+            result.Add("EditArcInfo", rs);
 
             string[] enumValue;         //取得口岸属性的枚举值
             enumValue = this.GetEnumDataArray("ex_portattr");
-            ((SelsaRo.U8.Framework.UIProcess.NamedValue)result).Add("PortAttrArray", enumValue);
+            result.Add("PortAttrArray", enumValue);
         }
         // 构造函数
         public ArcPortEditController()
@@ -120,7 +120,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 // The copy is built from the archive currently being edited.
                 CArc = GetArchive("-1", CArc);
                 ArchivesCommon.RemoveItemFromTaskResult(base.TaskResult, "EditArcInfo");
-                ((SelsaRo.U8.Framework.UIProcess.NamedValue)base.TaskResult).Add("EditArcInfo", ArchivesCommon.GetRecordSet(CArc));
+                base.TaskResult.Add("EditArcInfo", ArchivesCommon.GetRecordSet(CArc));
                 return "OK";
             }
             catch (System.Exception exp)
@@ -177,7 +177,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 }
                 // The edit form gets a fresh recordset built from the saved archive.
                 ArchivesCommon.RemoveItemFromTaskResult(taskResult, "EditArcInfo");
-                ((SelsaRo.U8.Framework.UIProcess.NamedValue)base.TaskResult).Add("EditArcInfo", ArchivesCommon.GetRecordSet(CArc));
+                base.TaskResult.Add("EditArcInfo", ArchivesCommon.GetRecordSet(CArc));
                 return "OK";
             }
             catch (System.Exception exp)
@@ -214,7 +214,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 string NextType = ((SelsaRo.U8.Framework.UIProcess.NamedValue)task)["NextType"].ToString();
                 CArc = GetNextArchive(mArcID, NextType);
                 ArchivesCommon.RemoveItemFromTaskResult(taskResult, "EditArcInfo");
-                ((SelsaRo.U8.Framework.UIProcess.NamedValue)base.TaskResult).Add("EditArcInfo", ArchivesCommon.GetRecordSet(CArc));
+                base.TaskResult.Add("EditArcInfo", ArchivesCommon.GetRecordSet(CArc));
                 return "OK";
             }
             catch (System.Exception exp)
@@ -248,7 +248,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 CArcValueChange(PName, PValue);
 
                 ArchivesCommon.RemoveItemFromTaskResult(base.TaskResult, "EditArcInfo");
-                ((SelsaRo.U8.Framework.UIProcess.NamedValue)base.TaskResult).Add("EditArcInfo", ArchivesCommon.GetRecordSet(CArc));
+                base.TaskResult.Add("EditArcInfo", ArchivesCommon.GetRecordSet(CArc));
                 return "OK";
             }
             catch (System.Exception exp)
@@ -269,7 +269,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             switch (ArcID.Trim())
             {
                 case "":            //新增返回的
-                    CArc = (SelsaRo.U8.EX.Framework.DataModel.Archives.ArcPort)this.EditBF.Create();
+                    CArc = this.EditBF.Create();
                     break;
                 case "-1":          //复制返回的
                     CArc = this.EditBF.GetCopyedArchive(mArc);
@@ -332,7 +332,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             // The row index is always between 0 and Count-1 at this point. For example, with 5
             // rows and the current port at index 4, "tonext" stays at 4 and "toprevious" moves to
             // 3.
-            return GetArchive(((object)ufdt.Rows[(int)RecNo]["iportid"]).ToString(), null);
+            return GetArchive(ufdt.Rows[(int)RecNo]["iportid"].ToString(), null);
         }
 
         private void CArcValueChange(string PName, object PValue)
@@ -358,7 +358,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     CArc.arcPortHeader.cportattr = PValue.ToString();
                     // A change to the port attribute stores both the text and its enum id from
                     // "ex_portattr", so the two stay consistent.
-                    CArc.arcPortHeader.iportattrid = (int)this.GetEnumDataID("ex_portattr", PValue.ToString());
+                    CArc.arcPortHeader.iportattrid = this.GetEnumDataID("ex_portattr", PValue.ToString());
                     break;
                 case "cportremark":
                     CArc.arcPortHeader.cportremark = (string)PValue;
@@ -549,8 +549,8 @@ namespace SelsaRo.U8.EX.Client.Controller
                
                 EXReferenceWrapper reff = new EXReferenceWrapper(login, dataSet);
                 ChangedItems changedItems = reff.EXReference(ref fieldInfo, style);
-                ((SelsaRo.U8.Framework.UIProcess.NamedValue)base.TaskResult).Add("CHANGEDITEMS", changedItems);
-                ((SelsaRo.U8.Framework.UIProcess.NamedValue)base.TaskResult).Add("RETURNVALUE", fieldInfo.FieldValue);
+                base.TaskResult.Add("CHANGEDITEMS", changedItems);
+                base.TaskResult.Add("RETURNVALUE", fieldInfo.FieldValue);
                 foreach (AChangedItem item in changedItems)
                 {
 

@@ -192,7 +192,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         /// <returns></returns>
         public static ADODB.Recordset GetRecordSet(ArcIncoterms mArc)
         {
-            UFDataSet UFDR = (UFDataSet)mArc;
+            UFDataSet UFDR = mArc;
             return GetRecordSet(UFDR, "ArcIncoterms");
         }
 
@@ -203,7 +203,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         /// <returns></returns>
         public static ADODB.Recordset GetRecordSet(ArcTradeMode mArc)
         {
-            UFDataSet UFDR = (UFDataSet)mArc;
+            UFDataSet UFDR = mArc;
             return GetRecordSet(UFDR, "ArcTradeMode");
         }
         /// <summary>
@@ -213,12 +213,12 @@ namespace SelsaRo.U8.EX.Client.Controller
         /// <returns></returns>
         public static ADODB.Recordset GetRecordSet(ArcNation mArc)
         {
-            UFDataSet UFDR = (UFDataSet)mArc;
+            UFDataSet UFDR = mArc;
             return GetRecordSet(UFDR, "ArcNation");
         }
         public static ADODB.Recordset GetRecordSet(ArcPort mArc)
         {
-            UFDataSet UFDR = (UFDataSet)mArc;
+            UFDataSet UFDR = mArc;
             return GetRecordSet(UFDR, "ArcPort");
         }
         /// <summary>

@@ -450,10 +450,10 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             try
             {
-                string dividendField = (string)((NamedValue)task).GetProperty("dividendfield");
-                string divisorField = (string)((NamedValue)task).GetProperty("divisorfield");
-                string assignedField = (string)((NamedValue)task).GetProperty("assignedfield");
-                bool bservice = (bool)((NamedValue)task).GetProperty("bservice");
+                string dividendField = (string)task.GetProperty("dividendfield");
+                string divisorField = (string)task.GetProperty("divisorfield");
+                string assignedField = (string)task.GetProperty("assignedfield");
+                bool bservice = (bool)task.GetProperty("bservice");
                 int precise = 2;
                 if (task.Contains("precise"))
                 {
@@ -466,7 +466,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     Commission derive = new Commission(headerTable, detailTable, LoginProductContext.ProductContext.calledContext);
                     for (int row = 0; row < detailTable.PrimaryView.Count; row++)
                     {
-                        detailTable.PrimaryView[row]["ccomcriterion"] = enumdata.GetEnumDataValueFromId("ccomcriterion", (short)4);
+                        detailTable.PrimaryView[row]["ccomcriterion"] = enumdata.GetEnumDataValueFromId("ccomcriterion", 4);
                         derive.NormalizeCommisionApportion(row);
                     }
                     derive.CalculateSumCommission();
@@ -1035,7 +1035,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 }
 
                 UFDataTable masterTable = _data.Tables[GetHeaderTableName()];
-                if (((DataTable)masterTable.InnerTable).Columns.Contains("ivtid") &&
+                if (masterTable.InnerTable.Columns.Contains("ivtid") &&
                     masterTable.Rows.Count > 0 &&
                     masterTable.PrimaryView[0]["ivtid"] != DBNull.Value)
                 {
@@ -1043,7 +1043,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     string vtid = masterTable.PrimaryView[0]["ivtid"].ToString();
 
                     LogInfo.Log("GetCurrentVTID 2");
-                    ((NamedValue)TaskResult).Add("VTID", vtid);
+                    TaskResult.Add("VTID", vtid);
                     LogInfo.Log("GetCurrentVTID 3");
 
                 }
@@ -1401,8 +1401,8 @@ namespace SelsaRo.U8.EX.Client.Controller
                     m_bFillHeader = false;
                 }
 
-                string SourceObjectID = ((NamedValue)task).GetProperty("SourceObjectID").ToString();
-                string DestObjectID = ((NamedValue)task).GetProperty("DestObjectID").ToString();
+                string SourceObjectID = task.GetProperty("SourceObjectID").ToString();
+                string DestObjectID = task.GetProperty("DestObjectID").ToString();
 
                 bool bcalParamenter = false;
                 if (((SourceObjectID.ToLower() == "ex23" && DestObjectID.ToLower() == "ex25")
@@ -1489,7 +1489,7 @@ namespace SelsaRo.U8.EX.Client.Controller
 
                 SetDataToResult(_data);
 
-                ((NamedValue)TaskResult).Add("VOUCHERCODE", refer.GetVoucherCode());
+                TaskResult.Add("VOUCHERCODE", refer.GetVoucherCode());
 
                 recorder.Record();
                 return "OK";
@@ -1536,9 +1536,9 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             try
             {
-                string SourceObjectID = ((NamedValue)task).GetProperty("SourceObjectID").ToString();
-                string DestObjectID = ((NamedValue)task).GetProperty("DestObjectID").ToString();
-                int rowIndex = Convert.ToInt32(((NamedValue)task).GetProperty("RowIndex"));
+                string SourceObjectID = task.GetProperty("SourceObjectID").ToString();
+                string DestObjectID = task.GetProperty("DestObjectID").ToString();
+                int rowIndex = Convert.ToInt32(task.GetProperty("RowIndex"));
 
 
                 ReferRowArgs arg = GetReferRowArgs(SourceObjectID, DestObjectID, rowIndex, this.task);
@@ -1830,7 +1830,7 @@ namespace SelsaRo.U8.EX.Client.Controller
 
             try
             {
-                int rowpos = (int)((NamedValue)this.task).GetProperty("ROW");
+                int rowpos = (int)(this.task).GetProperty("ROW");
 
                 IMarkBF bf = CreateMarkBF();
 
@@ -1881,7 +1881,7 @@ namespace SelsaRo.U8.EX.Client.Controller
 
             try
             {
-                int rowpos = (int)((NamedValue)this.task).GetProperty("ROW");
+                int rowpos = (int)(this.task).GetProperty("ROW");
 
                 IMarkBF bf = CreateMarkBF();
 
@@ -2029,7 +2029,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             //如果task中 有code这个字段，则做VoucherCode的匹配，否则，选中grid中的缺省行
             if (this.task.Contains("Code"))
             {
-                arg.SelectRow = GetSelectRowNumber(arg.SourceData, SourceObjectID, ((NamedValue)this.task).GetProperty("Code").ToString());
+                arg.SelectRow = GetSelectRowNumber(arg.SourceData, SourceObjectID, this.task.GetProperty("Code").ToString());
             }
             else
             {

@@ -33,18 +33,18 @@ namespace SelsaRo.U8.EX.Client.Controller
                 int id = (int)((NamedValue)this.Task)["id"];
                 // When an id string is passed, the list data is rebuilt from it before the change
                 // runs, so the merge into the voucher below uses the current selection.
-                if (((NamedValue)task).Contains("idstring"))
+                if (task.Contains("idstring"))
                 {
                     string strIDs = ((NamedValue)this.Task)["idstring"].ToString();
                     base.GetListDataFromString(strIDs);
                 }
-                ((NamedValue)this.TaskResult).Add("filterstring", this.strQueryFilterString);
+                this.TaskResult.Add("filterstring", this.strQueryFilterString);
                 // The change result must be merged with the list data after that data is rebuilt.
                 // Reordering these steps would merge against stale or null list data.
                 UFDataSet aDataSet = bf.Change(id);
                 //合并回填数据
                 this.SetListDataToVoucher(aDataSet);
-                ((NamedValue)this.TaskResult).Add("Operation", UFBizOperationTypeEnum.Change);
+                this.TaskResult.Add("Operation", UFBizOperationTypeEnum.Change);
                 return "OK";
             }
             catch (UFBizException bizEx)
@@ -245,7 +245,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             // The "IDS" property must be a LockArgsList. If it is missing or of another type,
             // aList is null, ToArray throws, and the lock task reports failure.
-            LockArgsList aList = ((NamedValue)this.task).GetProperty("IDS") as LockArgsList;    
+            LockArgsList aList = this.task.GetProperty("IDS") as LockArgsList;    
             LockArgs[] args = aList.ToArray();
             return args;
         }
@@ -258,14 +258,14 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             // Any earlier lock result is removed so that the result always holds exactly the
             // arguments of the latest lock or unlock call.
-            if (((NamedValue)this.taskResult).Contains("LockArgs"))
+            if (this.taskResult.Contains("LockArgs"))
             {
-                ((NamedValue)this.taskResult).Remove("LockArgs");
+                this.taskResult.Remove("LockArgs");
             }
 
             LockArgsList aList = new LockArgsList();
             aList.AddRange(args);
-            ((NamedValue)this.TaskResult).Add("LockArgs", aList);
+            this.TaskResult.Add("LockArgs", aList);
         }
 
         /// <summary>
@@ -300,7 +300,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 IQueryBF bf = this.GetQueryBF();
                 int id = (int)((NamedValue)this.Task)["ID"];
-                if (((NamedValue)this.Task).Contains("filterString"))
+                if (this.Task.Contains("filterString"))
                 {
                     _filterString = ((NamedValue)this.Task)["filterString"].ToString();
                     // A whitespace-only filter is normalized to an empty string. An absent key
@@ -311,7 +311,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                         _filterString = string.Empty;
                     }
                 }
-                if (((NamedValue)this.Task).Contains("orderString"))
+                if (this.Task.Contains("orderString"))
                 {
                     _orderbyString = ((NamedValue)this.Task)["orderString"].ToString();
                     if (_orderbyString.Trim().Length == 0)
@@ -319,7 +319,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                         _orderbyString = string.Empty;
                     }
                 }
-                if (((NamedValue)this.Task).Contains("pagesize"))
+                if (this.Task.Contains("pagesize"))
                 {
                     // int.Parse throws on a non-numeric page size. The exception is reported as a
                     // list-data failure by the catch blocks below.
@@ -329,7 +329,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 // history calls.
                 OperationType = UFBizOperationTypeEnum.QueryHistory;                
                 string strListType = string.Empty;
-                if (((NamedValue)this.Task).Contains("listType"))
+                if (this.Task.Contains("listType"))
                 {
                     // The list type is compared case-insensitively. Only "list" selects the detail
                     // history; any other value, or no value, selects the header history.
@@ -344,7 +344,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     _listdata = bf.GetHeaderListDataHistory(id, _filterString, _orderbyString, _pagesize, this.OperationType);
                 }
                 ADODB.Recordset r = ConvertDataListForDisplay(this._listdata);
-                ((NamedValue)this.TaskResult).Add("VOUCHERLISTDATA", r);
+                this.TaskResult.Add("VOUCHERLISTDATA", r);
 
                 return "OK";
             }
@@ -439,7 +439,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 // The selection is rebuilt before the history record is fetched, for the same
                 // reason as in Change. Here "id" and "iversion" are required, while
                 // "variationlogid" is optional and defaults to 0.
-                if (((NamedValue)task).Contains("idstring"))
+                if (task.Contains("idstring"))
                 {
                     string strIDs = ((NamedValue)this.Task)["idstring"].ToString();
                     this.GetListDataFromString(strIDs);
@@ -449,20 +449,20 @@ namespace SelsaRo.U8.EX.Client.Controller
                 // throws and is reported as a get-data failure.
                 int iversion = (int)((NamedValue)this.Task)["iversion"];
                 int variationlogid = 0;
-                if (((NamedValue)task).Contains("variationlogid"))
+                if (task.Contains("variationlogid"))
                 {
                     variationlogid = (int)((NamedValue)task)["variationlogid"];
                 }
                 UFDataSet aDataSet = bf.GetDataHistory(id, iversion, variationlogid);
                 //合并回填数据
                 this.SetListDataToVoucher(aDataSet);
-                ((NamedValue)this.TaskResult).Add("Operation", UFBizOperationTypeEnum.QueryHistory);
-                ((NamedValue)this.TaskResult).Add("id", id.ToString());
+                this.TaskResult.Add("Operation", UFBizOperationTypeEnum.QueryHistory);
+                this.TaskResult.Add("id", id.ToString());
                 // The selected row id is echoed back so the caller can restore its row selection
                 // after the history view loads.
-                if (((NamedValue)this.Task).Contains("SelectRowAutoId"))
+                if (this.Task.Contains("SelectRowAutoId"))
                 {
-                    ((NamedValue)this.TaskResult).Add("SelectRowAutoId", ((NamedValue)this.Task)["SelectRowAutoId"].ToString());
+                    this.TaskResult.Add("SelectRowAutoId", ((NamedValue)this.Task)["SelectRowAutoId"].ToString());
                 }
                 return "OK";
             }
@@ -492,21 +492,21 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             // Stale keys are removed before adding, because Add on an existing key may conflict or
             // leave old values. Afterwards the three values come only from the current task.
-            if (((NamedValue)this.TaskResult).Contains("id"))
+            if (this.TaskResult.Contains("id"))
             {
-                ((NamedValue)this.TaskResult).Remove("id");
+                this.TaskResult.Remove("id");
             }
-            if (((NamedValue)this.TaskResult).Contains("menuname"))
+            if (this.TaskResult.Contains("menuname"))
             {
-                ((NamedValue)this.TaskResult).Remove("menuname");
+                this.TaskResult.Remove("menuname");
             }
-            if (((NamedValue)this.TaskResult).Contains("objectId"))
+            if (this.TaskResult.Contains("objectId"))
             {
-                ((NamedValue)this.TaskResult).Remove("objectId");
+                this.TaskResult.Remove("objectId");
             }
-            ((NamedValue)this.TaskResult).Add("id", ((NamedValue)this.task).GetProperty("id"));
-            ((NamedValue)this.TaskResult).Add("objectId", ((NamedValue)this.task).GetProperty("objectId"));
-            ((NamedValue)this.TaskResult).Add("menuname", ((NamedValue)this.task).GetProperty("menuname"));
+            this.TaskResult.Add("id", this.task.GetProperty("id"));
+            this.TaskResult.Add("objectId", this.task.GetProperty("objectId"));
+            this.TaskResult.Add("menuname", this.task.GetProperty("menuname"));
             return "OK";
         }
 

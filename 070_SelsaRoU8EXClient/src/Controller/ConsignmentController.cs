@@ -1617,12 +1617,12 @@ namespace SelsaRo.U8.EX.Client.Controller
             try
             {
 
-                bool bBatch = Convert.ToBoolean(((NamedValue)this.task).GetProperty("bbatch").ToString());
-                bool bFirst = Convert.ToBoolean(((NamedValue)this.task).GetProperty("bfirst").ToString());
-                bool bEnd = Convert.ToBoolean(((NamedValue)this.task).GetProperty("bend").ToString());
+                bool bBatch = Convert.ToBoolean(this.task.GetProperty("bbatch").ToString());
+                bool bFirst = Convert.ToBoolean(this.task.GetProperty("bfirst").ToString());
+                bool bEnd = Convert.ToBoolean(this.task.GetProperty("bend").ToString());
 
-                int nCurrentlyRow = Convert.ToInt32(((NamedValue)base.Task).GetProperty("row").ToString());
-                 string sType = ((NamedValue)base.Task).GetProperty("type").ToString();
+                int nCurrentlyRow = Convert.ToInt32(base.Task.GetProperty("row").ToString());
+                 string sType = base.Task.GetProperty("type").ToString();
 
                 string orgExists = "";
                 string tempExists = "";

@@ -180,35 +180,35 @@ namespace SelsaRo.U8.EX.Client.Controller
 
                 // Remove-then-Add replaces any existing value, since adding a key that is already
                 // present is not relied on.
-                if (((NamedValue)TaskResult).Contains("ordercode"))
+                if (TaskResult.Contains("ordercode"))
                 {
-                    ((NamedValue)TaskResult).Remove("ordercode");
+                    TaskResult.Remove("ordercode");
                 }
-                ((NamedValue)TaskResult).Add("ordercode", _ordercode);
+                TaskResult.Add("ordercode", _ordercode);
 
-                if (((NamedValue)TaskResult).Contains("iexecutetime"))
+                if (TaskResult.Contains("iexecutetime"))
                 {
-                    ((NamedValue)TaskResult).Remove("iexecutetime");
+                    TaskResult.Remove("iexecutetime");
                 }
-                ((NamedValue)TaskResult).Add("iexecutetime", _iexecutetime);
+                TaskResult.Add("iexecutetime", _iexecutetime);
 
-                if (((NamedValue)TaskResult).Contains("processguid"))
+                if (TaskResult.Contains("processguid"))
                 {
-                    ((NamedValue)TaskResult).Remove("processguid");
+                    TaskResult.Remove("processguid");
                 }
-                ((NamedValue)TaskResult).Add("processguid", _processguid);
+                TaskResult.Add("processguid", _processguid);
 
-                if (((NamedValue)TaskResult).Contains("objectid"))
+                if (TaskResult.Contains("objectid"))
                 {
-                    ((NamedValue)TaskResult).Remove("objectid");
+                    TaskResult.Remove("objectid");
                 }
-                ((NamedValue)TaskResult).Add("objectid", _objectguid);
+                TaskResult.Add("objectid", _objectguid);
 
-                if (((NamedValue)TaskResult).Contains("quotationcode"))
+                if (TaskResult.Contains("quotationcode"))
                 {
-                    ((NamedValue)TaskResult).Remove("quotationcode");
+                    TaskResult.Remove("quotationcode");
                 }
-                ((NamedValue)TaskResult).Add("quotationcode", _quotationcode);
+                TaskResult.Add("quotationcode", _quotationcode);
             }
             catch (UFBizException _null)
             {
@@ -291,18 +291,18 @@ namespace SelsaRo.U8.EX.Client.Controller
 
                 // The row index comes from the task, not the result; a missing or non-numeric
                 // value ends up in the generic error branch.
-                int _rowindex = Convert.ToInt32(((NamedValue)task).GetProperty("row"));
+                int _rowindex = Convert.ToInt32(task.GetProperty("row"));
                 if (_rowindex>=detailView.Count)
                 {
-                    ((NamedValue)TaskResult).Add("voucherstate","unaudit");
+                    TaskResult.Add("voucherstate","unaudit");
                 }
                 else if (detailView[_rowindex]["cverifier"].ToString() != string.Empty)
                 {
-                    ((NamedValue)TaskResult).Add("voucherstate", "audit");
+                    TaskResult.Add("voucherstate", "audit");
                 }
                 else
                 {
-                    ((NamedValue)TaskResult).Add("voucherstate", "unaudit"); 
+                    TaskResult.Add("voucherstate", "unaudit"); 
                 }
 
                 // "OK" is returned on every path; failures travel only through the errors added to
@@ -334,7 +334,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             try
             {
                 string _ordercode = string.Empty;
-                if (((NamedValue)task).Contains("ordercode"))
+                if (task.Contains("ordercode"))
                 {
                     _ordercode = ((NamedValue)task)["ordercode"].ToString();
                 }
@@ -342,25 +342,25 @@ namespace SelsaRo.U8.EX.Client.Controller
                 // Execution time defaults to 1 when absent; when present it must already be an
                 // int, since it is cast, not converted.
                 int _iexecutetime = 1;
-                if (((NamedValue)task).Contains("iexecutetime"))
+                if (task.Contains("iexecutetime"))
                 {
                     _iexecutetime = (int)((NamedValue)task)["iexecutetime"];
                 }
 
                 string _processguid = string.Empty;
-                if (((NamedValue)task).Contains("processguid"))
+                if (task.Contains("processguid"))
                 {
                     _processguid = ((NamedValue)task)["processguid"].ToString();
                 }
 
                 string _objectguid = string.Empty;
-                if (((NamedValue)task).Contains("objectid"))
+                if (task.Contains("objectid"))
                 {
                     _objectguid = ((NamedValue)task)["objectid"].ToString();
                 }
 
                 string _quotationcode = string.Empty;
-                if (((NamedValue)task).Contains("quotationcode"))
+                if (task.Contains("quotationcode"))
                 {
                     _quotationcode = ((NamedValue)task)["quotationcode"].ToString();
                 }
@@ -801,30 +801,30 @@ namespace SelsaRo.U8.EX.Client.Controller
         /// </summary>
         private void SetResultStateToResult(IVoucherContext context)
         {
-            if (((NamedValue)TaskResult).Contains("STATE"))
+            if (TaskResult.Contains("STATE"))
             {
-                ((NamedValue)task).Remove("STATE");
+                task.Remove("STATE");
             }
-            if (((NamedValue)TaskResult).Contains("MESSAGE"))
+            if (TaskResult.Contains("MESSAGE"))
             {
-                ((NamedValue)TaskResult).Remove("MESSAGE");
+                TaskResult.Remove("MESSAGE");
             }
             // Result values not listed here add no STATE entry at all.
             switch (context.Result)
             {
                 case VoucherGenerateResult.Cancel:
-                    ((NamedValue)TaskResult).Add("STATE", "CANCEL");
+                    TaskResult.Add("STATE", "CANCEL");
                     break;
                 case VoucherGenerateResult.Success:
-                    ((NamedValue)TaskResult).Add("STATE", "SUCCESS");
+                    TaskResult.Add("STATE", "SUCCESS");
                     break;
                 case VoucherGenerateResult.NoRecord:
-                    ((NamedValue)TaskResult).Add("STATE", "NORECORD");
-                    ((NamedValue)TaskResult).Add("MESSAGE", context.Message);
+                    TaskResult.Add("STATE", "NORECORD");
+                    TaskResult.Add("MESSAGE", context.Message);
                     break;
                 case VoucherGenerateResult.Error:
-                    ((NamedValue)TaskResult).Add("STATE", "ERROR");
-                    ((NamedValue)TaskResult).Add("MESSAGE", context.Message);
+                    TaskResult.Add("STATE", "ERROR");
+                    TaskResult.Add("MESSAGE", context.Message);
                     break;
             }
         }

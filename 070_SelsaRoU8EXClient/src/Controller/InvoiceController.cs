@@ -353,7 +353,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             if ("1".Equals(headerView[0]["bcredit"].ToString()))
             {
                 headerView[0]["bcredit"] = 0;
-                headerView[0]["ccredit"] = enumdata.GetEnumDataValue("ex_boolean", ((short)0));
+                headerView[0]["ccredit"] = enumdata.GetEnumDataValue("ex_boolean", 0);
             }
             else if (headerView[0]["cgatheringplan"].ToString() != string.Empty)
             {
@@ -814,8 +814,8 @@ namespace SelsaRo.U8.EX.Client.Controller
             bool bOutQty = false;
             // bOutQty defaults to false when the task does not carry it, matching the default in
             // SetQuantifyData.
-            if (((NamedValue)task).Contains("bOutQty"))
-                bOutQty = Convert.ToBoolean(((NamedValue)task).GetProperty("bOutQty"));
+            if (task.Contains("bOutQty"))
+                bOutQty = Convert.ToBoolean(task.GetProperty("bOutQty"));
             bool bCaculateCommission = false;
             // Commission is recalculated for every bcommisiontype other than 1.
             if(((Invoice)_data).invoiceHeader.bcommisiontype != 1)
@@ -1539,8 +1539,8 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             detailGenerateFields.Add("foverflowrange", "foverflowrange");
             bool bOutQty = false;
-            if (((NamedValue)task).Contains("bOutQty"))
-                bOutQty = Convert.ToBoolean(((NamedValue)task).GetProperty("bOutQty"));
+            if (task.Contains("bOutQty"))
+                bOutQty = Convert.ToBoolean(task.GetProperty("bOutQty"));
             LogInfo.Log("bOutQty=" + bOutQty.ToString());
             // The task property chooses which source column feeds fquantity.
             if (bOutQty)
@@ -1761,7 +1761,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     // The task must carry icompensate as an integer string. A missing property or
                     // an unparsable value throws here, and the outer catch reports it as
                     // CreateFail.
-                    string p = ((object)((NamedValue)task).GetProperty("icompensate")).ToString();
+                    string p = task.GetProperty("icompensate").ToString();
                     Invoice.invoiceHeader.icompensate = int.Parse(p);
                     // ccompensate holds the display text of the ex_boolean enumeration for the
                     // same 0 or 1 value, so the two fields stay consistent.
@@ -1812,7 +1812,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     return;
 
                 //需要出现被开票单位的配置项 当为空单据且反参订单或发出仓库的情况
-                string Head_Guid=((object)Invoice.invoiceDetail.Rows[0]["guid_source"]).ToString().Replace("'", "''");
+                string Head_Guid=Invoice.invoiceDetail.Rows[0]["guid_source"].ToString().Replace("'", "''");
                 string strWhere = string.Empty;
                 // Head_Guid has its single quotes doubled before it is embedded in the literal, so
                 // a quote inside guid_source cannot end the string early. Compensate invoices
@@ -1825,9 +1825,9 @@ namespace SelsaRo.U8.EX.Client.Controller
                 // An existing filter is kept and ANDed with the customer restriction rather than
                 // replaced. Only the first detail row's source decides the allowed customers.
                 if(e.extentedFilter.Length==0)
-                    ((SetExtentedFilterArg)e).extentedFilter = strWhere;
+                    e.extentedFilter = strWhere;
                 else
-                    ((SetExtentedFilterArg)e).extentedFilter = ((SetExtentedFilterArg)e).extentedFilter + " and " + strWhere;
+                    e.extentedFilter = e.extentedFilter + " and " + strWhere;
                 #endregion
             }
         }
@@ -1892,7 +1892,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             // Without WHInfo, the call is handed to the base task unchanged. The warehouse
             // write-back below runs only when the caller supplies that property.
-            if (!((NamedValue)base.Task).Contains("WHInfo"))
+            if (!base.Task.Contains("WHInfo"))
             {
                 return base.DetailPropertyChanged();
             }
@@ -1902,12 +1902,12 @@ namespace SelsaRo.U8.EX.Client.Controller
                 // If WHInfo is not an object array, the "as" cast yields null, and obj.Length then
                 // throws inside this try. The task still returns "OK", with the error added to
                 // TaskResult.
-                object[] obj = ((NamedValue)task).GetProperty("WHInfo") as object[];
+                object[] obj = task.GetProperty("WHInfo") as object[];
                 // The loop walks table index 1 as the detail rows and matches each row on
                 // guid_source, not on the row's own key.
-                for (int i = 0; i < ((UFDataTable)_data.Tables[1]).Rows.Count; i++)
+                for (int i = 0; i < _data.Tables[1].Rows.Count; i++)
                 {
-                    string cCode = ((object)_data.Tables[1].Rows[i]["guid_source"]).ToString();
+                    string cCode = _data.Tables[1].Rows[i]["guid_source"].ToString();
                     // WHInfo is read as a flat array in which index 0 is skipped and each match is
                     // positional. When obj[j] equals the row's guid_source, obj[j+1] is taken as
                     // the warehouse code and obj[j+2] as its name. Because j steps by one, code

@@ -124,7 +124,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             // The two-step inventory lookup runs only for tasks that carry a "refer" property.
             // Other fields and tasks go to the base Reference.
-            if (((NamedValue)Task).Contains("refer"))
+            if (Task.Contains("refer"))
             {
 
                 if (f.FieldName == "cinvcode" || f.FieldName == "cinvname")
@@ -920,10 +920,10 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             try
             {
-                ((SelsaRo.U8.Framework.UIProcess.NamedValue)this.taskResult).Add("objectId", "order");
-                ((SelsaRo.U8.Framework.UIProcess.NamedValue)this.taskResult).Add("FareHeader", this.headerTable);
+                this.taskResult.Add("objectId", "order");
+                this.taskResult.Add("FareHeader", this.headerTable);
 
-                ((SelsaRo.U8.Framework.UIProcess.NamedValue)this.taskResult).Add("FareDetail", this.detailTable);
+                this.taskResult.Add("FareDetail", this.detailTable);
 
                 return "OK";
             }
@@ -964,7 +964,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             StringBuilder code = new StringBuilder();
             foreach (UFDataRowView rowview in this.detailView)
             {
-                string str = ((object)rowview["cquotationcode"]).ToString();
+                string str = rowview["cquotationcode"].ToString();
                 if (str != "" && !hash.Contains(str))
                 {
                     if (hash.Count > 0)
@@ -1622,7 +1622,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             try
             {
 
-                FieldInfo fieldInfo = ((NamedValue)this.Task).GetProperty("FIELDINFO") as FieldInfo;
+                FieldInfo fieldInfo = this.Task.GetProperty("FIELDINFO") as FieldInfo;
                 // A field listed in ReferenceFields is resolved through a reference lookup. Any
                 // other field is written straight into the local profit table.
                 if (ReferenceFields.Contains(fieldInfo))
@@ -1633,7 +1633,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 {
                     ConvertItemData.SetValue(order.localProfit, fieldInfo);
                 }
-                this.NotifyCellChange((UFDataSet)order);
+                this.NotifyCellChange(order);
                 // The state is recorded for undo only after the change succeeds. Every failure
                 // path calls Undo and still returns OK with the error in TaskResult.
                 this.recorder.Record();
@@ -1674,7 +1674,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             try
             {
-                FieldInfo fieldInfo = ((NamedValue)this.Task).GetProperty("FIELDINFO") as FieldInfo;
+                FieldInfo fieldInfo = this.Task.GetProperty("FIELDINFO") as FieldInfo;
                 if (ReferenceFields.Contains(fieldInfo))
                 {
                     this.Reference(login, this._data, fieldInfo, 1);
@@ -1683,7 +1683,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 {
                     ConvertItemData.SetValue(order.foreignProfit, fieldInfo);
                 }
-                NotifyCellChange((UFDataSet)order);
+                NotifyCellChange(order);
                 this.recorder.Record();
                 return OK;
             }
@@ -1715,10 +1715,10 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             try
             {
-                FieldInfo fieldInfo = ((NamedValue)this.Task).GetProperty("FIELDINFO") as FieldInfo;
+                FieldInfo fieldInfo = this.Task.GetProperty("FIELDINFO") as FieldInfo;
                 // Profit main fields are always set directly, with no reference lookup.
                 ConvertItemData.SetValue(order.profitMain, fieldInfo);
-                NotifyCellChange((UFDataSet)order);
+                NotifyCellChange(order);
                 this.recorder.Record();
                 return OK;
             }
@@ -1839,7 +1839,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 this.CreateProfitBF().RemoveForeignProfitLine(ref _dataSet, row);
                 // Only the foreign profit totals are recalculated after the removal.
                 this.profitHandler.CaculateTotalForeignProfit();
-                this.NotifyCellChange((UFDataSet)order);
+                this.NotifyCellChange(order);
                 this.recorder.Record();
 
                 return OK;
@@ -1875,7 +1875,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 this.CreateProfitBF().RemoveLocalProfitLine(ref _dataSet, row);
                 // Only the local profit totals are recalculated after the removal.
                 this.profitHandler.CaculateTotalLocalProfit();
-                this.NotifyCellChange((UFDataSet)order);
+                this.NotifyCellChange(order);
                 this.recorder.Record();
                 return OK;
             }

@@ -71,8 +71,8 @@ namespace SelsaRo.U8.EX.Client.Controller
         /// </summary>
         private void GetVoucherById(TaskResult result)
         {
-            string objectid = Convert.ToString(((NamedValue)result).GetProperty("objectId"));
-            int id = Convert.ToInt32(((NamedValue)result).GetProperty("ID"));
+            string objectid = Convert.ToString(result.GetProperty("objectId"));
+            int id = Convert.ToInt32(result.GetProperty("ID"));
 
             SelsaRo.U8.EX.ServerInterface.BF.IQueryBF stockupqueryBF;
             // For EX30/EX31 the stock-up or packing query runs GetData first, but its result is
@@ -90,7 +90,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             // Adds the "OuterInfo" table to the result as an ADODB recordset, alongside the
             // standard result data.
             ADODB.Recordset outerInfo = Common.UFVoucherListDisplayConvertor.GetVoucherListRecordSet(this._data, "OuterInfo");
-            ((SelsaRo.U8.Framework.UIProcess.NamedValue)base.TaskResult).Add("OuterInfo", outerInfo);
+            base.TaskResult.Add("OuterInfo", outerInfo);
         }
 
         /// <summary>

@@ -352,8 +352,8 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 detail = ConvertDataForDisplay(data.Tables[GetDetailTablename()]);
             }
-            ((NamedValue)this.TaskResult).Add("HEADERXML", header);
-            ((NamedValue)this.TaskResult).Add("DETAILXML", detail);
+            this.TaskResult.Add("HEADERXML", header);
+            this.TaskResult.Add("DETAILXML", detail);
         }
 
 

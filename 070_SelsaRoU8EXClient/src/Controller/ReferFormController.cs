@@ -140,11 +140,11 @@ namespace SelsaRo.U8.EX.Client.Controller
                 // of being thrown.
                 string filterString = ((NamedValue)task)["filterString"].ToString().Trim();
                 string orderString = string.Empty;
-                if (((NamedValue)task).Contains("orderString"))
+                if (task.Contains("orderString"))
                     orderString = ((NamedValue)task)["orderString"].ToString().Trim();
                 string objectID = ((NamedValue)task)["ObjectId"].ToString();
                 int pageSize;
-                if (((NamedValue)task).Contains("pagesize"))
+                if (task.Contains("pagesize"))
                     pageSize = Convert.ToInt32(((NamedValue)task)["pagesize"].ToString());
                 else
                     pageSize = 0;
@@ -168,12 +168,12 @@ namespace SelsaRo.U8.EX.Client.Controller
 
                 // A stale VOUCHERLISTDATA entry from an earlier call is removed first so Add does
                 // not fail on a duplicate key.
-                if (((NamedValue)TaskResult).Contains("VOUCHERLISTDATA"))
-                    ((NamedValue)TaskResult).Remove("VOUCHERLISTDATA");
-                ((NamedValue)TaskResult).Add("VOUCHERLISTDATA", data); ;
-                if (((NamedValue)TaskResult).Contains("filterstring"))
-                    ((NamedValue)TaskResult).Remove("filterstring");
-                ((NamedValue)TaskResult).Add("filterstring", filterString_temp);
+                if (TaskResult.Contains("VOUCHERLISTDATA"))
+                    TaskResult.Remove("VOUCHERLISTDATA");
+                TaskResult.Add("VOUCHERLISTDATA", data); ;
+                if (TaskResult.Contains("filterstring"))
+                    TaskResult.Remove("filterstring");
+                TaskResult.Add("filterstring", filterString_temp);
                 return "OK";
 
             }
@@ -301,12 +301,12 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             // m_ObjectId has to be set before GetObjectID is read on the next line, because
             // GetObjectID only returns this field.
-            m_ObjectId = ((NamedValue)this.task).GetProperty("objectId").ToString();
+            m_ObjectId = this.task.GetProperty("objectId").ToString();
 
             IQueryBF bf = CreateTemplateQueryBF(GetObjectID());
             UFDataSet data = bf.GetDefaultTempletItems();
             Recordset retItems = ConvertDataListForDisplay(data);
-            ((NamedValue)TaskResult).Add("ITEMS", retItems);
+            TaskResult.Add("ITEMS", retItems);
 
             return "OK";
         }
@@ -352,10 +352,10 @@ namespace SelsaRo.U8.EX.Client.Controller
                 UFDataView dataview = new UFDataView(_referSourceDs.Tables[0], " autoid in (" + id + ")"
                     , "", UFDataViewRowState.CurrentRows);
 
-                ((NamedValue)State).Add("ID", id);
-                ((NamedValue)State).Add("mark", mark);
-                ((NamedValue)State).Add("code", code);
-                ((NamedValue)State).Add("LISTDATA", dataview);
+                State.Add("ID", id);
+                State.Add("mark", mark);
+                State.Add("code", code);
+                State.Add("LISTDATA", dataview);
                 return "OK";
             }
             catch (UFBizException exp)

@@ -251,7 +251,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         protected virtual void ClientValidate()
         {
             SelsaRo.U8.EX.Framework.Rule.PriceCalculate rule = new SelsaRo.U8.EX.Framework.Rule.PriceCalculate(this.headerTable, this.detailTable, LoginProductContext.ProductContext.calledContext);
-            DataTable dt = (DataTable)headerTable.InnerTable;
+            DataTable dt = headerTable.InnerTable;
             // CFR and CIF prices include freight and CIF also includes insurance, so those totals
             // are checked only for those incoterm codes. The code is compared in upper case, and
             // only header row 0 is read.
@@ -270,7 +270,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 if (!rule.SumCheck("finsurancesum", 0))
                     throw new SelsaRo.U8.EX.Framework.ExceptionProNet.UFBizException("SelsaRo.U8.EX.CommonErrNameRes", "", "SELSARO.U8.EX.INSURANCE");
             }
-            dt = (DataTable)detailTable.InnerTable;
+            dt = detailTable.InnerTable;
             // The commission total is checked on every save of the listed voucher types.
             if (dt.Columns.Contains("fcommoney") && !rule.SumCheck("fcommoney", 0))
             {
@@ -2970,7 +2970,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             switch (strTmpField)
             {
                 case "csacomunitname":
-                    string strCCommUnitCode = ((object)_data.Tables[GetDetailTablename()].PrimaryView[e.fieldInfo.Row]["ccomunitcode"]).ToString();
+                    string strCCommUnitCode = _data.Tables[GetDetailTablename()].PrimaryView[e.fieldInfo.Row]["ccomunitcode"].ToString();
                     // Single quotes in the unit code are doubled before the code is placed in the
                     // SQL literal. This case returns early, so the unit lookup never receives the
                     // permission filter.
@@ -3094,7 +3094,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     {
                         // Unlike the customer branch, this cast has no try/catch, so a returned
                         // data set without the department column throws.
-                        string strDepCode = ((object)data.GetItem(i, "cDepCode")).ToString();
+                        string strDepCode = data.GetItem(i, "cDepCode").ToString();
                         bool bValue = true;
                         if (hashtable.Contains(strDepCode))
                         {

@@ -52,7 +52,7 @@ namespace SelsaRo.U8.EX.Client.Interface
                 Hashtable htfaremap = GetHeaderMapping();
                 // Create is expected to give a header table that already holds exactly one row.
                 // All header fields are written into row 0.
-                DataRow drHeader = ((System.Data.DataTable)fare.fareHeader.InnerTable).Rows[0];
+                DataRow drHeader = fare.fareHeader.InnerTable.Rows[0];
 
                 // Map keys are the fare column names and values are the recordset field names. For
                 // example, the fare column csourcetype is filled from the recordset field cfrom.
@@ -84,7 +84,7 @@ namespace SelsaRo.U8.EX.Client.Interface
                     // AddDetail appends one detail row and returns its index. The drHeader
                     // variable is reused here to point at that detail row.
                     int detailrowindex = bf.AddDetail(ref dsFare);
-                    drHeader = ((System.Data.DataTable)fare.fareDetail.InnerTable).Rows[detailrowindex];
+                    drHeader = fare.fareDetail.InnerTable.Rows[detailrowindex];
 
                     foreach (string str in htfaremap.Keys)
                     {
