@@ -39,7 +39,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         public static bool BFEntityRemover_CanBeEdit(SelsaRo.U8.WELNOREN.Common.EnumEntityRemoverType type, int id, SelsaRo.U8.Framework.BizBase.IContextContainer caller)
         {
             // The check runs under TransQuery, unlike Remove, which uses the default TransSave.
-            IClientActionBase client = __ConstructClientActionBase((EnterpriseServiceOption)EnterpriseServiceOption.TransQuery);
+            IClientActionBase client = __ConstructClientActionBase(EnterpriseServiceOption.TransQuery);
             IQueryParameterBase query = new QueryParameterBase();
             query.Add("Type", type);
             query.Add("Id", id);
@@ -142,7 +142,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
             // A fractional offset is pushed up by one whole day after truncation, which rounds
             // positive values up. For example, 2.3 truncates to 2 and becomes 3, while 2.0 stays
             // 2. Negative values truncate toward zero first, so -1.5 becomes -1 and then 0.
-            if ((decimal)(_offset) != offset)
+            if (_offset != offset)
             {
                 _offset = _offset + 1;
             }
@@ -201,7 +201,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
             int _leadtime = (int)(Math.Truncate(leadtime));
             // The adjustment only applies when a fractional part was dropped. For a negative value
             // such as -0.5, truncation gives 0 and the adjustment then gives 1.
-            if ((decimal)(_leadtime) != leadtime)
+            if (_leadtime != leadtime)
             {
                 _leadtime = _leadtime + 1;
             }
@@ -324,7 +324,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         public static bool BFCalendar_DeleteCalendar(int calendarId, SelsaRo.U8.Framework.BizBase.IContextContainer caller)
         {
             // Deletion runs under TransQuery rather than the default TransSave.
-            IClientActionBase client = __ConstructClientActionBase((EnterpriseServiceOption)EnterpriseServiceOption.TransQuery);
+            IClientActionBase client = __ConstructClientActionBase(EnterpriseServiceOption.TransQuery);
             IQueryParameterBase query = new QueryParameterBase();
             query.Add("CalendarId", calendarId);
             IServiceReturn sr = Execute(client, query, caller);

@@ -718,7 +718,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
             IServiceReturn serviceReturn = BFDExecutor.Execute(clientAction, parameter, caller);
             // The cast to U8NameValueCollection throws if Datas is another type. A missing or
             // non-CResource ItemCodeWarning entry yields null, so null means no warnings.
-            warnings = ((U8NameValueCollection)serviceReturn.Datas)["ItemCodeWarning"] as CResource;
+            warnings = serviceReturn.Datas["ItemCodeWarning"] as CResource;
             // The warning is read before the return value. An InvalidCastException on Datas
             // therefore prevents the ID from being read.
             return (int)serviceReturn.Datas.DataObject;
@@ -938,7 +938,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
             IServiceReturn serviceReturn = BFDExecutor.Execute(clientAction, parameter, caller);
             // If Datas is not a U8NameValueCollection, this throws before the return value is
             // read. A missing warning yields null.
-            warnings = ((U8NameValueCollection)serviceReturn.Datas)["ItemCodeWarning"] as CResource;
+            warnings = serviceReturn.Datas["ItemCodeWarning"] as CResource;
             return (int)serviceReturn.Datas.DataObject;
         }
         /// <summary>
@@ -1016,7 +1016,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
             IServiceReturn serviceReturn = BFDExecutor.Execute(clientAction, parameter, caller);
             // The result is read from the ErrorDs entry, not from DataObject. A missing entry
             // returns null, and that is how callers see "no errors".
-            return (DataSet)((U8NameValueCollection)serviceReturn.Datas)["ErrorDs"];
+            return (DataSet)(serviceReturn.Datas)["ErrorDs"];
         }
         /// <summary>
         /// $if$ ($CustomBusiness.BusinessComment$==true)
@@ -1120,7 +1120,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
             IServiceReturn serviceReturn = BFDExecutor.Execute(clientAction, parameter, caller);
             // As with the component replace, failures come back in the ErrorDs entry. Null means
             // the entry was absent.
-            return (DataSet)((U8NameValueCollection)serviceReturn.Datas)["ErrorDs"];
+            return (DataSet)(serviceReturn.Datas)["ErrorDs"];
         }
         /// <summary>
         /// $if$ ($CustomBusiness.BusinessComment$==true)
