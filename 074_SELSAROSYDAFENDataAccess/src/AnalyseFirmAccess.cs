@@ -147,8 +147,8 @@ namespace SELSARO.SYDAFEN.DataAccess
 				// FormatException on bad input, and it throws before the transaction begins.
 				cmdSaveNewTmpl.Parameters[0].Value = Convert.FromBase64String(cellData);
 				cmdSaveNewTmpl.Parameters[1].Value = Convert.FromBase64String(strConCellData);
-				cmdSaveNewTmpl.Parameters.Add(new SqlParameter("@FirmCode", (object)(AnalyseFirmCode ?? string.Empty)));
-				cmdSaveNewTmpl.Parameters.Add(new SqlParameter("@CreateTime", (object)Convert.ToString(SELSARO.SYDAFEN.Common.Util.SYDAFENDate.Now())));
+				cmdSaveNewTmpl.Parameters.Add(new SqlParameter("@FirmCode", (AnalyseFirmCode ?? string.Empty)));
+				cmdSaveNewTmpl.Parameters.Add(new SqlParameter("@CreateTime", Convert.ToString(SELSARO.SYDAFEN.Common.Util.SYDAFENDate.Now())));
 				cmdSaveNewTmpl.Connection = cmd.Connection;
 
 				int result = 0;

@@ -165,12 +165,12 @@ namespace SELSARO.SYDAFEN.DataAccess
 			// Only the first row's errors are cleared before returning false.
 			if(ciData.HasErrors)
 			{
-				((DataSet)ciData).Tables["Company"].GetErrors()[0].ClearErrors();
+				ciData.Tables["Company"].GetErrors()[0].ClearErrors();
 				return false;
 			}
 			else
 			{
-				((DataSet)ciData).AcceptChanges();
+				ciData.AcceptChanges();
 				return true;
 			}
 		}

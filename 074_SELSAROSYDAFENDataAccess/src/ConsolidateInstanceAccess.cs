@@ -335,7 +335,7 @@ namespace SELSARO.SYDAFEN.DataAccess
             {
                 // Any failure while resolving the private connection string, whatever the cause,
                 // is reported as the single ERROR_CONNECTTOPRIVATEDB code.
-                SELSARO.SYDAFEN.SystemFramework.UserException.CommonException ce = new SELSARO.SYDAFEN.SystemFramework.UserException.CommonException((long)ERROR_CONNECTTOPRIVATEDB);
+                SELSARO.SYDAFEN.SystemFramework.UserException.CommonException ce = new SELSARO.SYDAFEN.SystemFramework.UserException.CommonException(ERROR_CONNECTTOPRIVATEDB);
                 throw ce;
             }
             return conn;
@@ -354,7 +354,7 @@ namespace SELSARO.SYDAFEN.DataAccess
             }
             catch (System.Exception)
             {
-                SELSARO.SYDAFEN.SystemFramework.UserException.CommonException ce = new SELSARO.SYDAFEN.SystemFramework.UserException.CommonException((long)ERROR_CONNECTTOPRIVATEDB);
+                SELSARO.SYDAFEN.SystemFramework.UserException.CommonException ce = new SELSARO.SYDAFEN.SystemFramework.UserException.CommonException(ERROR_CONNECTTOPRIVATEDB);
                 throw ce;
             }
             return conn;
@@ -688,7 +688,7 @@ namespace SELSARO.SYDAFEN.DataAccess
             //时戳比较
             if (!JudgeTimeStamp(sampleID, instanceID, timeStamp))
             {
-                SELSARO.SYDAFEN.SystemFramework.UserException.CommonException ce = new SELSARO.SYDAFEN.SystemFramework.UserException.CommonException((long)ERROR_TIMESTAMP);
+                SELSARO.SYDAFEN.SystemFramework.UserException.CommonException ce = new SELSARO.SYDAFEN.SystemFramework.UserException.CommonException(ERROR_TIMESTAMP);
                 throw ce;
             }
 
@@ -761,7 +761,7 @@ namespace SELSARO.SYDAFEN.DataAccess
                 int recordNumber = deleteInstanceInPrivateDBCommand.ExecuteNonQuery();
                 if (recordNumber <= 0)//如果为否说明时间戳异常
                 {
-                    CommonException ce = new CommonException((long)ERROR_TIMESTAMP);
+                    CommonException ce = new CommonException(ERROR_TIMESTAMP);
                     throw ce;
                 }
 

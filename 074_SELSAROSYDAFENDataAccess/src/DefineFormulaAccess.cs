@@ -129,7 +129,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <param name="aliasAndcoorData">包括别名对应的坐标及公式内容的DataSet</param>
 		private SampleFormulaData GetAddFormulaData(string sampleID, SampleFormulaData formulas, string[] formulas_Add, DataSet aliasAndcoorData)
 		{
-			DataTable table = ((DataSet)formulas).Tables["SampleFormula"];
+			DataTable table = formulas.Tables["SampleFormula"];
 
 			for(int i=0;i<formulas_Add.Length;i++)
 			{
@@ -159,7 +159,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <param name="aliasAndcoorData">包括别名对应的坐标及公式内容的DataSet</param>
 		private SampleFormulaData GetMultiFormulaData(string sampleID, SampleFormulaData formulas, StringDictionary formulas_Multi, DataSet aliasAndcoorData)
 		{
-			DataTable table = ((DataSet)formulas).Tables["SampleFormula"];
+			DataTable table = formulas.Tables["SampleFormula"];
 
 			foreach(DictionaryEntry key in formulas_Multi)
 			{
@@ -265,7 +265,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		/// <returns></returns>
 		private string[] GetFormulasArrayByDataSet(SampleFormulaData formulasData)
 		{
-			DataTable table = ((DataSet)formulasData).Tables["SampleFormula"];
+			DataTable table = formulasData.Tables["SampleFormula"];
 			int formulaCount = table.Rows.Count;
 			string[] formulas = new string[formulaCount];
 			for(int i=0;i<formulaCount;i++)
@@ -329,7 +329,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				// The adapter only has an InsertCommand, so every row must be in the Added state;
 				// rows in other states have no command to run and make Update throw, rolling back
 				// the delete too.
-				adapter.Update((DataSet)formula, "SampleFormula");
+				adapter.Update(formula, "SampleFormula");
 				
 				transaction.Commit();
 			}
@@ -351,14 +351,14 @@ namespace SELSARO.SYDAFEN.DataAccess
 
 			// Row errors left by Update make the method report false, and only the first faulted
 			// row has its errors cleared.
-			if (((DataSet)formula).HasErrors)
+			if (formula.HasErrors)
 			{
-				(((DataSet)formula).Tables["SampleFormula"].GetErrors())[0].ClearErrors();
+				(formula.Tables["SampleFormula"].GetErrors())[0].ClearErrors();
 				return false;
 			}
 			else
 			{
-				((DataSet)formula).AcceptChanges();
+				formula.AcceptChanges();
 				return true;
 			}
 

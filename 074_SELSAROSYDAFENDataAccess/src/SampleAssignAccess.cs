@@ -75,13 +75,13 @@ namespace SELSARO.SYDAFEN.DataAccess
                 parameterCol.Add(new SqlParameter(REPORT_NOTICE, SqlDbType.NVarChar, 4000));
                 parameterCol.Add(new SqlParameter(IS_MUST_AUDITE, SqlDbType.NChar, 1));
 
-                ((SqlParameter)parameterCol[SAMPLE_OPERATE_ID]).SourceColumn = "SampleOperateID";
-                ((SqlParameter)parameterCol[SAMPLE_OPERATE_ID]).Direction = ParameterDirection.Output;
-                ((SqlParameter)parameterCol[ASSIGN_FIRM_CODE]).SourceColumn = "AssignFirmCode";
-                ((SqlParameter)parameterCol[OPERATOR_ID]).SourceColumn = "OperatorID";
-                ((SqlParameter)parameterCol[SAMPLE_ID]).SourceColumn = "SampleID";
-                ((SqlParameter)parameterCol[REPORT_NOTICE]).SourceColumn = "ReportNotice";
-                ((SqlParameter)parameterCol[IS_MUST_AUDITE]).SourceColumn = "IsMustAudite";
+                parameterCol[SAMPLE_OPERATE_ID].SourceColumn = "SampleOperateID";
+                parameterCol[SAMPLE_OPERATE_ID].Direction = ParameterDirection.Output;
+                parameterCol[ASSIGN_FIRM_CODE].SourceColumn = "AssignFirmCode";
+                parameterCol[OPERATOR_ID].SourceColumn = "OperatorID";
+                parameterCol[SAMPLE_ID].SourceColumn = "SampleID";
+                parameterCol[REPORT_NOTICE].SourceColumn = "ReportNotice";
+                parameterCol[IS_MUST_AUDITE].SourceColumn = "IsMustAudite";
             }
 
             return insertCommand;
@@ -145,12 +145,12 @@ namespace SELSARO.SYDAFEN.DataAccess
                 // procedure returns is written back into the row. This is what line 169 reads.
                 parameterCol.Add(new SqlParameter(TABLESTAMP, SqlDbType.NVarChar, 40));
 
-                ((SqlParameter)parameterCol[TABLESTAMP]).SourceColumn = "TableStamp";
-                ((SqlParameter)parameterCol[TABLESTAMP]).Direction = ParameterDirection.InputOutput;
-                ((SqlParameter)parameterCol[SAMPLE_ID]).SourceColumn = "SampleID";
-                ((SqlParameter)parameterCol[OPERATOR_ID]).SourceColumn = "OperatorID";
-                ((SqlParameter)parameterCol[REPORT_NOTICE]).SourceColumn = "ReportNotice";
-                ((SqlParameter)parameterCol[IS_MUST_AUDITE]).SourceColumn = "IsMustAudite";
+                parameterCol[TABLESTAMP].SourceColumn = "TableStamp";
+                parameterCol[TABLESTAMP].Direction = ParameterDirection.InputOutput;
+                parameterCol[SAMPLE_ID].SourceColumn = "SampleID";
+                parameterCol[OPERATOR_ID].SourceColumn = "OperatorID";
+                parameterCol[REPORT_NOTICE].SourceColumn = "ReportNotice";
+                parameterCol[IS_MUST_AUDITE].SourceColumn = "IsMustAudite";
             }
 
             return updateCommand;

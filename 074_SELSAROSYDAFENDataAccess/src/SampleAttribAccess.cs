@@ -734,7 +734,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 
 			SqlCommand cmd=GetCommand("HB_SA_LoadSampleAttribList",cnn);		
 			SqlParameterCollection parameters=cmd.Parameters;
-			parameters.Add(FIRMCODE,(object)FirmCode);
+			parameters.Add(FIRMCODE,FirmCode);
 			parameters.Add(ROWCOUNT,SqlDbType.Int);
 			parameters[ROWCOUNT].Direction=ParameterDirection.Output;
 

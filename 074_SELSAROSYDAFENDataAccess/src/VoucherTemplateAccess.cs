@@ -658,7 +658,7 @@ namespace SELSARO.SYDAFEN.DataAccess
                 deleteVoucherCommand.Transaction = trans;
                 // The header delete receives the timestamp the caller read. Any count other than
                 // exactly one row rolls back the item delete as well and is reported as 3120.
-                int rowEffect = (int)deleteVoucherCommand.ExecuteNonQuery();
+                int rowEffect = deleteVoucherCommand.ExecuteNonQuery();
                 if(rowEffect == 1)
                 {
                     trans.Commit();
