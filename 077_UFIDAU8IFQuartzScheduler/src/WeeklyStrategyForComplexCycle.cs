@@ -54,7 +54,7 @@ namespace UFIDA.U8.IF.QuartzScheduler
                     WeekPoint weekPoint;
                     foreach (int postion in this._weekPoints.Keys)
                     {
-                        weekPoint = (WeekPoint)this._weekPoints[postion];
+                        weekPoint = this._weekPoints[postion];
                         if (weekPoint.RefId >= 0
                             && _Ids.ContainsKey(weekPoint.RefId))
                         {
@@ -133,7 +133,7 @@ namespace UFIDA.U8.IF.QuartzScheduler
                         if (_weekPoints.ContainsKey(theCurrentWeek))
                         {
                             int curIndex = _weekPoints.IndexOfKey(theCurrentWeek);
-                            WeekPoint theWeekPoint = (WeekPoint)_weekPoints[theCurrentWeek];
+                            WeekPoint theWeekPoint = _weekPoints[theCurrentWeek];
 
                             // The point's window has closed, so move to the following point, or
                             // wrap to the next cycle after the last one.
@@ -188,7 +188,7 @@ namespace UFIDA.U8.IF.QuartzScheduler
                     if (_weekPoints.ContainsKey(theCurrentWeek))
                     {
                         int curIndex = _weekPoints.IndexOfKey(theCurrentWeek);
-                        WeekPoint theWeekPoint = (WeekPoint)_weekPoints[theCurrentWeek];
+                        WeekPoint theWeekPoint = _weekPoints[theCurrentWeek];
                         if (theWeekPoint.DailyFrequency.IsOvertime(_taskStateContext.CurrentDateTime))
                         {
                             if ((curIndex + 1) < _weekPoints.Count)
@@ -224,7 +224,7 @@ namespace UFIDA.U8.IF.QuartzScheduler
         private DateTime _ComputedNextTime(int nextDayOfWeek, bool nextWeek)
         {
             int daysFromNowToSpecificDay = 0;
-            WeekPoint theWeekPoint = (WeekPoint)_weekPoints[nextDayOfWeek];
+            WeekPoint theWeekPoint = _weekPoints[nextDayOfWeek];
             if (nextWeek)
             {
                 // Sunday is 0, so the subtraction below does not apply. For example, interval 2
