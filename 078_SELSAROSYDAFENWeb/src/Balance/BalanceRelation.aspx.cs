@@ -103,10 +103,10 @@ namespace SELSARO.SYDAFEN.Web.Balance
 
 		protected void Button1_Click(object sender, System.EventArgs e)
 		{
-			string sampleId = (string)Request["SampleID"];
-			string eliminationRelateId = (string)Request["EliminationRelateID"];
-			string sampleClass = (string)Request["SampleClass"];
-			string period = (string)Request["Period"];
+			string sampleId = Request["SampleID"];
+			string eliminationRelateId = Request["EliminationRelateID"];
+			string sampleClass = Request["SampleClass"];
+			string period = Request["Period"];
 			
 			//读取左右两列上用户选中的公司 - 以"," 分割
 			string strFirmCodeList = firmList.GetRightValues();

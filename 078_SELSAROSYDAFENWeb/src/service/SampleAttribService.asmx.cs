@@ -718,7 +718,7 @@ namespace SELSARO.SYDAFEN.Web.service
 				StreamWriter sw = new StreamWriter(fs);
 				for(int i = 0; i < strCell.GetLength(0); i++)
 				{
-					sw.Write((int)strCell[i]);
+					sw.Write(strCell[i]);
 				}
 				sw.Close();
 			}

@@ -119,7 +119,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.ConsolidateSort
 					// it is loaded from the template itself, and the grid is left unbound.
 					if(data.Tables["ConsolidateSort"].Rows.Count > 0)
 					{
-						DataRow arow = (DataRow)data.Tables["ConsolidateSort"].Rows[0];
+						DataRow arow = data.Tables["ConsolidateSort"].Rows[0];
 						this.txtSampleName.Text = SYDAFENString.ToString(arow["SampleName"]);
 
 						//Bind consolidate sort list.

@@ -76,7 +76,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Consolidation
 				samType="C";
 				queryType="合并报表";
 				period=SYDAFENString.ToString(Request["TypeValue"]);
-				ConsolidateInstanceData instanceData=(ConsolidateInstanceData)((new ConsolidateInstanceSystem(GetSessionStringValue(SESSION_ACCCONNSTR))).GetConsolidateInstanceByPeriod(sampleID,sortID,period));
+				ConsolidateInstanceData instanceData=((new ConsolidateInstanceSystem(GetSessionStringValue(SESSION_ACCCONNSTR))).GetConsolidateInstanceByPeriod(sampleID,sortID,period));
 				GUIDorAlias=(new ConsolidateSystem(GetSessionStringValue(SESSION_ACCCONNSTR))).GetGuidBySampleID(Convert.ToInt32(sampleID));
 				// Assumes the instance lookup returned at least one row; the first row supplies
 				// period, sort and parent firm.

@@ -48,8 +48,8 @@ namespace SELSARO.SYDAFEN.Web.aspx.EliminationRelate
             this.FunctionCode = "EliminationRelateList";
             // The firm code and connection string are read on every request, postbacks included,
             // because the paging and row-command handlers build their facade from them.
-            this.myFirmID = (string)this.GetSessionStringValue(SESSION_FIRMCODE);
-            this.ACCCONNSTR = (string)GetSessionStringValue(SESSION_ACCCONNSTR);
+            this.myFirmID = this.GetSessionStringValue(SESSION_FIRMCODE);
+            this.ACCCONNSTR = GetSessionStringValue(SESSION_ACCCONNSTR);
             if (!this.IsPostBack)
             {
                 // Page indexes passed to RetrieveEliminationRelateList start at 0, while

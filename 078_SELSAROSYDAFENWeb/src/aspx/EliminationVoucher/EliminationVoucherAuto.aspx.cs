@@ -59,9 +59,9 @@ namespace SELSARO.SYDAFEN.Web.aspx.EliminationVoucher
                 EliminationVoucherData eliminationvoucherdata = new EliminationVoucherData();
                 string SortName;
                 //获取session变量
-                string myUserCode = (string)this.GetSessionStringValue(PageBase.SESSION_USERCODE);
+                string myUserCode = this.GetSessionStringValue(PageBase.SESSION_USERCODE);
                 string FatherFirmCode, FatherFirmName;
-                string ConnStr = (string)this.GetSessionStringValue(PageBase.SESSION_ACCCONNSTR);
+                string ConnStr = this.GetSessionStringValue(PageBase.SESSION_ACCCONNSTR);
                 
                 // Returns the consolidation work-parameter rows stored for this user; the rows are
                 // read from the "ConsolidateWorkPara" table.

@@ -100,7 +100,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.EliminationVoucher
 				
 					// Takes the first SampleAttrib row without checking the count, so the template
 					// ID must match an existing row.
-					strSampleBelongFirmCode = ((System.Data.DataSet)sampleData).Tables["SampleAttrib"].Rows[0]["FirmCode"].ToString();
+					strSampleBelongFirmCode = sampleData.Tables["SampleAttrib"].Rows[0]["FirmCode"].ToString();
 					if(strSampleBelongFirmCode == ""||strSampleBelongFirmCode.Equals(null))
 					{
 						SELSARO.SYDAFEN.SystemFramework.UserException.CommonException ex = new SELSARO.SYDAFEN.SystemFramework.UserException.CommonException();

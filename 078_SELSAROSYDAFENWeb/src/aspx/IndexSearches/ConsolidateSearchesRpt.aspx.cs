@@ -95,7 +95,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 				string firmName							= GetSessionStringValue(PageBase.SESSION_FIRMNAME);
 				summaryPara.FirmName					= firmName;
 
-				if (sampleID == "" || sampleID.Equals((string) null))
+				if (sampleID == "" || sampleID.Equals(null))
 				{
 					CommonException e1 = new CommonException();
 					e1.FindErrorByNumber(ParaIsNullError);

@@ -80,7 +80,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 
 				// This check runs after the ToInt call above, so the sample ID has already been
 				// parsed. It still stops the page before any data is loaded.
-				if (sampleID == "" || sampleID.Equals((string) null))
+				if (sampleID == "" || sampleID.Equals(null))
 				{
 					CommonException e1 = new CommonException();
 					e1.ErrorCause = rm.GetString("Error.ParaIsNull");

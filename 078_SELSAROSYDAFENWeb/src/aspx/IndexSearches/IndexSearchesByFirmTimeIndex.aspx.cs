@@ -164,7 +164,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.IndexSearches
 				 }
 
 				
-				((Control)this.TreeLSIndex).DataBind();
+				this.TreeLSIndex.DataBind();
 
 			   
 				 

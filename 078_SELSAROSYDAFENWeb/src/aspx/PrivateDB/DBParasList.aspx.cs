@@ -274,7 +274,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.PrivateDB
 						case ListItemType.EditItem:
 
 							// 为每行DrbRegister的"删除"按钮添加客户端脚本
-							System.Web.UI.WebControls.TableCell btnDelete = (TableCell)e.Item.Cells[1];
+							System.Web.UI.WebControls.TableCell btnDelete = e.Item.Cells[1];
 
 							// The delete cell is empty for rows a firm is using, so there is no
 							// button to attach the confirmation to.

@@ -57,7 +57,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Regulate
 				investFirmName = SYDAFENString.ToString(Request.QueryString["InvestFirmName"]);
 				// SYDAFENString.ToString is relied on to turn a missing key into an empty string, so
 				// the equality test on "" is the check that fires.
-				if (sampleID=="" || sampleID.Equals((string)null))
+				if (sampleID=="" || sampleID.Equals(null))
 				{
 					CommonException exception = new CommonException();
 					exception.ErrorCause = rm.GetString("Error.ParaIsNull");

@@ -79,13 +79,13 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 				SampleAttribData sampleAttribData=new SampleAttribData();
 				sampleAttribData=sampleAttribSystem.GetSampleAttribByID(int.Parse(SampleID));
 								
-				string SampleGUID=SYDAFENString.ToString(((DataSet)sampleAttribData).Tables["SampleAttrib"].Rows[0]["SampleGuid"]);
-				string SampleName=SYDAFENString.ToString(((DataSet)sampleAttribData).Tables["SampleAttrib"].Rows[0]["SName"]);
+				string SampleGUID=SYDAFENString.ToString(sampleAttribData.Tables["SampleAttrib"].Rows[0]["SampleGuid"]);
+				string SampleName=SYDAFENString.ToString(sampleAttribData.Tables["SampleAttrib"].Rows[0]["SName"]);
 				string SessionFirmCode=GetSessionStringValue(SESSION_FIRMCODE);
 
 					#region 样品指派
 					SampleAssignSystem sampleAssignSystem=new SampleAssignSystem(GetSessionStringValue(SESSION_ACCCONNSTR));
-					DataRow row=((DataSet)sampleAssignSystem.RetrieveSampleAssignByID(SampleID)).Tables["SampleOperate"].Rows[0];
+					DataRow row=sampleAssignSystem.RetrieveSampleAssignByID(SampleID).Tables["SampleOperate"].Rows[0];
 					string SampleOperate=Convert.ToString(row["AssignFirmName"]);
 
 					string areaOperate=SampleOperate;	//行政区域即分析公司
@@ -129,7 +129,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 		{
 			string SampleID=Request["SampleID"];
 			SampleAttribSystem sampleAttribSystem=new SampleAttribSystem(GetSessionStringValue(SESSION_ACCCONNSTR));
-			DataRow dr=((DataSet)sampleAttribSystem.GetSampleAttribByID(int.Parse(SampleID))).Tables["SampleAttrib"].Rows[0];
+			DataRow dr=sampleAttribSystem.GetSampleAttribByID(int.Parse(SampleID)).Tables["SampleAttrib"].Rows[0];
 			string SampleGUID=SYDAFENString.ToString(dr["SampleGuid"]);
 			string SessionFirmCode=GetSessionStringValue(SESSION_FIRMCODE);
 

@@ -77,7 +77,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 				string firmcode				= SYDAFENString.Trim(Request["ReportFirmCode"]);
 				int version					= Convert.ToInt16(Request["version"]);		//决定初始化哪个函数  0：初始化期间的   1：初始化相关的
 				SampleAttribSystem sas	    = new SampleAttribSystem(GetSessionStringValue(SESSION_ACCCONNSTR));//初始化报表样式
-				string sampleName			= SYDAFENString.ToString(((DataSet)sas.GetSampleAttribByID(int.Parse(sampleID))).Tables["SampleAttrib"].Rows[0]["SName"]);
+				string sampleName			= SYDAFENString.ToString(sas.GetSampleAttribByID(int.Parse(sampleID)).Tables["SampleAttrib"].Rows[0]["SName"]);
 				string sampleclass			= SYDAFENString.Trim(Request["SampleClass"]);
 
 				string loginCode			= GetSessionStringValue(SESSION_FIRMCODE);
@@ -94,9 +94,9 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 				FirmData		 firmData = new FirmData();
 				firmData = firm.GetFirmByCode(firmcode);
 				bool isFirmDeleted = false;//此单位是否已删除
-				if(((DataSet)firmData).Tables["Company"].Rows.Count > 0)
+				if(firmData.Tables["Company"].Rows.Count > 0)
 				{
-					lblReportFirm.Text = SYDAFENString.ToString(((DataSet)firmData).Tables["Company"].Rows[0]["cComAbbName"]);
+					lblReportFirm.Text = SYDAFENString.ToString(firmData.Tables["Company"].Rows[0]["cComAbbName"]);
 				}
 				else
 				{
@@ -135,7 +135,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 
 			if(firmIsDeleted)
 			{
-				lblReportFirm.Text  = SYDAFENString.ToString(((DataSet)reportState).Tables[ReportStateData.REPORT_STATE_TABLE].Rows[0][ReportStateData.REPORT_FIRM_NAME]);
+				lblReportFirm.Text  = SYDAFENString.ToString(reportState.Tables[ReportStateData.REPORT_STATE_TABLE].Rows[0][ReportStateData.REPORT_FIRM_NAME]);
 			}
 
 			UC_ReportListToAnalyse.DataSource = reportState;
@@ -151,7 +151,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 			string firmcode				= SYDAFENString.Trim(Request["ReportFirmCode"]);
 			string sampleID				= Request["SampleID"];
 			SampleAttribSystem sas	    = new SampleAttribSystem(GetSessionStringValue(SESSION_ACCCONNSTR));
-			string sampleGuid			= SYDAFENString.ToString(((DataSet)sas.GetSampleAttribByID(int.Parse(sampleID))).Tables["SampleAttrib"].Rows[0]["SampleGuid"]);
+			string sampleGuid			= SYDAFENString.ToString(sas.GetSampleAttribByID(int.Parse(sampleID)).Tables["SampleAttrib"].Rows[0]["SampleGuid"]);
 			string firmcodeArg			= EscapeQueryValue(firmcode);
 			UC_ReportListToAnalyse.OnPagingFirstHandler += new modules.component.TableCtl.PagingFirstHandler(this.First);
 			UC_ReportListToAnalyse.OnPagingFrontHandler += new modules.component.TableCtl.PagingFrontHandler(this.Front);

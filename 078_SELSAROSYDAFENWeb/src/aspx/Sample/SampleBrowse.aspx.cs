@@ -34,7 +34,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Sample
 			// 在此处放置用户代码以初始化页面
 			if (!IsPostBack)
 			{
-				string paraSampleAttribID = SELSARO.SYDAFEN.Common.Util.SYDAFENString.ToString((object)Request.Params["SampleAttribID"]);
+				string paraSampleAttribID = SELSARO.SYDAFEN.Common.Util.SYDAFENString.ToString(Request.Params["SampleAttribID"]);
 				if (paraSampleAttribID == "" || paraSampleAttribID.Equals(null))
 				{
 					//在Sample.aspx页面必须有相关正确的传入参数，否则报错

@@ -70,12 +70,12 @@ namespace SELSARO.SYDAFEN.Web.aspx.U8Fetch
             FetchParameterSystem sysCF=new FetchParameterSystem(GetSessionStringValue(PageBase.SESSION_ACCCONNSTR));
             cfdata=sysCF.GetFetchParameterByFirmCode(firmCode);
 
-            if (((System.Data.DataSet)cfdata).Tables["FetchParameter"].Rows.Count > 0)
+            if (cfdata.Tables["FetchParameter"].Rows.Count > 0)
             {		
-                AppServerName=((System.Data.DataSet)cfdata).Tables["FetchParameter"].Rows[0]["AppServerName"].ToString();
-                DataSourceName=((System.Data.DataSet)cfdata).Tables["FetchParameter"].Rows[0]["DataSourceName"].ToString();
-                AccID=((System.Data.DataSet)cfdata).Tables["FetchParameter"].Rows[0]["AccID"].ToString();
-                AccDate=((System.Data.DataSet)cfdata).Tables["FetchParameter"].Rows[0]["AccDate"].ToString();
+                AppServerName=cfdata.Tables["FetchParameter"].Rows[0]["AppServerName"].ToString();
+                DataSourceName=cfdata.Tables["FetchParameter"].Rows[0]["DataSourceName"].ToString();
+                AccID=cfdata.Tables["FetchParameter"].Rows[0]["AccID"].ToString();
+                AccDate=cfdata.Tables["FetchParameter"].Rows[0]["AccDate"].ToString();
             }
 
             // 取得取值公式的Stamp

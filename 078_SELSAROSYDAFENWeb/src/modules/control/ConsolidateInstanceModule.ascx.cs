@@ -81,7 +81,7 @@ namespace SELSARO.SYDAFEN.Web.modules.control {
         private void FillModule_Add(string firmCode, string sampleID, string sortID, string instanceID, string period) {
             ConsolidateSortSystem consolidateSortSys = new ConsolidateSortSystem(GetSessionStringValue(SESSION_ACCCONNSTR));
             ConsolidateSortData sortData = consolidateSortSys.GetConsolidateSortByID(sampleID, sortID);
-            DataTable dtSort = ((System.Data.DataSet)sortData).Tables["ConsolidateSort"];
+            DataTable dtSort = sortData.Tables["ConsolidateSort"];
             this.txtSampleName.Text = SYDAFENString.ToString(dtSort.Rows[0]["SampleName"]);
             string sampleType = SYDAFENString.ToString(dtSort.Rows[0]["SampleType"]);
             string fatherFirmCode = SYDAFENString.ToString(dtSort.Rows[0]["FirmCode"]);
@@ -99,8 +99,8 @@ namespace SELSARO.SYDAFEN.Web.modules.control {
         private void FillModule_Modify(string firmCode, string strSortID, string sampleID, string instanceID) {
             ConsolidateInstanceSystem consolidateInstanceSys = new ConsolidateInstanceSystem(GetSessionStringValue(SESSION_ACCCONNSTR));
             ConsolidateInstanceData instanceData = consolidateInstanceSys.GetConsolidateInstanceByID(sampleID, instanceID);
-            DataTable dtInstance = ((System.Data.DataSet)instanceData).Tables["ConsolidateInstance"];
-            DataTable dtInstanceSon = ((System.Data.DataSet)instanceData).Tables["ConsolidateInstanceSon"];
+            DataTable dtInstance = instanceData.Tables["ConsolidateInstance"];
+            DataTable dtInstanceSon = instanceData.Tables["ConsolidateInstanceSon"];
             DataRow row = dtInstance.Rows[0];
             this.txtSampleName.Text = SYDAFENString.ToString(row["SampleName"]);
             string sampleType = SYDAFENString.ToString(row["SampleType"]);
@@ -108,7 +108,7 @@ namespace SELSARO.SYDAFEN.Web.modules.control {
             string fatherFirmName = SYDAFENString.ToString(row["FatherFirmName"]);
             ConsolidateSortSystem consolidateSortSys = new ConsolidateSortSystem(GetSessionStringValue(SESSION_ACCCONNSTR));
             ConsolidateSortData sortData = consolidateSortSys.GetConsolidateSortByID(sampleID, strSortID);
-            DataTable dtSort = ((System.Data.DataSet)sortData).Tables["ConsolidateSort"];
+            DataTable dtSort = sortData.Tables["ConsolidateSort"];
             this.txtFirmSortName.Text = SYDAFENString.ToString(dtSort.Rows[0]["FirmSortName"]);
             this.txtFatherName.Text = fatherFirmName;
             string timeStamp = SYDAFENString.ToString(row["InstanceStamp"]);
@@ -131,7 +131,7 @@ namespace SELSARO.SYDAFEN.Web.modules.control {
         /// Returns true when aimFirmCode appears in the ReportFirmCode column, and false otherwise.
         /// </summary>
         private bool IsNotInFirmList(ReportFirmListData firmListData, string aimFirmCode) {
-            DataTable dtFirmList = ((System.Data.DataSet)firmListData).Tables["ReportFirmList"];
+            DataTable dtFirmList = firmListData.Tables["ReportFirmList"];
             int cnt = dtFirmList.Rows.Count;
             for (int i = 0; i < cnt; i++) {
                 string firmCode = SYDAFENString.ToString(dtFirmList.Rows[i]["ReportFirmCode"]);
@@ -343,14 +343,14 @@ namespace SELSARO.SYDAFEN.Web.modules.control {
         /// firm list into ReportFirmStamp. Members not found in the list are left without a stamp.
         /// </summary>
         private ConsolidateInstanceData GetReportFirmStamp(ConsolidateInstanceData instanceData) {
-            DataTable dtInstance = ((DataSet)instanceData).Tables["ConsolidateInstance"];
-            DataTable dtInstanceSon = ((DataSet)instanceData).Tables["ConsolidateInstanceSon"];
+            DataTable dtInstance = instanceData.Tables["ConsolidateInstance"];
+            DataTable dtInstanceSon = instanceData.Tables["ConsolidateInstanceSon"];
             string sampleID = SYDAFENString.ToString(dtInstance.Rows[0]["SampleID"]);
             string period = SYDAFENString.ToString(dtInstance.Rows[0]["During"]);
             ReportStateSystem reportS = new ReportStateSystem(GetSessionStringValue(PageBase.SESSION_ACCCONNSTR));
             ReportFirmListData reportFirmList = new ReportFirmListData();
             reportFirmList = reportS.GetReportFirmList(sampleID, period);
-            DataTable dtReport = ((DataSet)reportFirmList).Tables["ReportFirmList"];
+            DataTable dtReport = reportFirmList.Tables["ReportFirmList"];
             DataView dv = new DataView(dtReport);
             string filter = "";
             for (int i = 0; i < dtInstanceSon.Rows.Count; i++) {
@@ -372,8 +372,8 @@ namespace SELSARO.SYDAFEN.Web.modules.control {
         /// </summary>
         private ConsolidateInstanceData AssembleInstanceData() {
             ConsolidateInstanceData instanceData = new ConsolidateInstanceData();
-            DataTable dtInstance = ((DataSet)instanceData).Tables["ConsolidateInstance"];
-            DataTable dtInstanceSon = ((DataSet)instanceData).Tables["ConsolidateInstanceSon"];
+            DataTable dtInstance = instanceData.Tables["ConsolidateInstance"];
+            DataTable dtInstanceSon = instanceData.Tables["ConsolidateInstanceSon"];
             string sampleID = this.ParentPage.GetAssistantData("ConsolidateInstance", "SampleID");
             int sortID = int.Parse(this.ParentPage.GetAssistantData("ConsolidateInstance", "SortID"));
             string period = this.GetPeroid();
@@ -452,7 +452,7 @@ namespace SELSARO.SYDAFEN.Web.modules.control {
         /// The saved instance stamp is kept in the assistant data for later requests on this page.
         /// </summary>
         private void DealOk(ConsolidateInstanceData instanceData) {
-            DataTable dtInstance = ((System.Data.DataSet)instanceData).Tables["ConsolidateInstance"];
+            DataTable dtInstance = instanceData.Tables["ConsolidateInstance"];
             string timeStamp = SYDAFENString.ToString(dtInstance.Rows[0]["InstanceStamp"]);
             this.ParentPage.SetAssistantData("InstanceModule", "TimeStamp", timeStamp);
         }
@@ -472,7 +472,7 @@ namespace SELSARO.SYDAFEN.Web.modules.control {
         /// 1088.
         /// </summary>
         private bool JudegeRangeFirmCount(ConsolidateInstanceData instanceData) {
-            DataTable dt = ((System.Data.DataSet)instanceData).Tables["ConsolidateInstanceSon"];
+            DataTable dt = instanceData.Tables["ConsolidateInstanceSon"];
             int cnt = dt.Rows.Count;
             if (cnt <= 1) {
                 CommonException commonEx = new CommonException(Error_RangeFirmCount);

@@ -177,7 +177,7 @@ namespace SELSARO.SYDAFEN.Web.modules.control
 				//在控件上显示明细资料
 				if(null!=this.moduleItemSet)
 				{
-					DataRow oRow=(DataRow)moduleItemSet.Tables["SampleAttrib"].Rows[0];
+					DataRow oRow=moduleItemSet.Tables["SampleAttrib"].Rows[0];
 					this.txtSampleName.Text=SYDAFENString.ToString(oRow["SName"]);
 					// If the stored type matches no list item, FindByValue returns null, IndexOf
 					// gives -1, and the list ends up with no selection.

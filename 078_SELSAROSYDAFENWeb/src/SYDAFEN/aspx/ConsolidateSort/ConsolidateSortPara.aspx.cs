@@ -62,7 +62,7 @@ namespace SELSARO.SYDAFEN.Web.SYDAFEN.aspx.ConsolidateSort
             // from the query string is marked selected.
             SampleAttribSystem mySystem = new SampleAttribSystem(GetSessionStringValue(SESSION_ACCCONNSTR));
             SampleAttribData myData = mySystem.GetAllCanConsolidationSample();
-            DataTable myDT = ((DataSet)myData).Tables["SampleAttrib"];
+            DataTable myDT = myData.Tables["SampleAttrib"];
 
 
             int count = myDT.Rows.Count;

@@ -35,7 +35,7 @@ namespace U8SYDAFEN_860.SYDAFEN.aspx.ConsolidateSort
 				// Only the first row is read. The SampleID in the query string must be numeric, or
 				// int.Parse throws above. It must also match an existing sample, or Rows[0] throws
 				// here.
-				DataTable dtSample = ((DataSet)sampleData).Tables["SampleAttrib"];
+				DataTable dtSample = sampleData.Tables["SampleAttrib"];
 				string sampleGuid=dtSample.Rows[0]["SampleGuid"].ToString();
 				string sampleName=dtSample.Rows[0]["SName"].ToString();
 				string sampleType=dtSample.Rows[0]["SType"].ToString();
@@ -45,7 +45,7 @@ namespace U8SYDAFEN_860.SYDAFEN.aspx.ConsolidateSort
 				SampleFormulaData formulaData = formulaSystem.GetCommonFormulaBySampleID_Full(sampleID);
 
 				// The full formula data set goes to the client as XML in a hidden field.
-				txtFormulaData.Value = ((System.Data.DataSet)formulaData).GetXml();
+				txtFormulaData.Value = formulaData.GetXml();
 
 				//取出别名对应的单元编码，供后台装载数据使用
 				ReportSystem rptSys = new ReportSystem(GetSessionStringValue(SESSION_ACCCONNSTR));
