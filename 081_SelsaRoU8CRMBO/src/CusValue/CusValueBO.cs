@@ -370,7 +370,7 @@ namespace SelsaRo.U8.CRM.BO.CusValue
                     //四舍五入取整，为正常的分配数
                     int difnumber = (int)Communal.Round(dimension, 0);
                     //四舍五入差额
-                    number = dimension - (decimal)difnumber;
+                    number = dimension - difnumber;
                     //循环目前父类位置以前的客户位置
                     for (int cusplots = customerplot; cusplots >= 0; cusplots--)
                     {

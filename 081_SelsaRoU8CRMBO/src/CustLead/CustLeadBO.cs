@@ -533,7 +533,7 @@ namespace SelsaRo.U8.CRM.BO.CustLead
                 if (OperData.Header.ctag != null && OperData.Header.ctag.Equals("C"))
                 {
                     //验证所指派客户
-                    if (((CustLeadPersist)Persist).ValidateExsit("Customer", "cCusCode", OperData.Header.cCusCode) == false)
+                    if (Persist.ValidateExsit("Customer", "cCusCode", OperData.Header.cCusCode) == false)
                     {
                         error = new MessageError("U8.CRM.BO.custleadbo.00241", OperData.Header.cCusCode);
                         errors.AddError("CusthadbeenDeleted", error);
@@ -564,7 +564,7 @@ namespace SelsaRo.U8.CRM.BO.CustLead
 
                     }
 
-                    if (((CustLeadPersist)Persist).ValidateExsit("Crm_Contact", "cContactCode", OperData.Header.LeadCusContactID) == false)
+                    if (Persist.ValidateExsit("Crm_Contact", "cContactCode", OperData.Header.LeadCusContactID) == false)
                     {
 
                         error = new MessageError("U8.CRM.BO.custleadbo.00247", OperData.Header.LeadCusContactID);
@@ -574,7 +574,7 @@ namespace SelsaRo.U8.CRM.BO.CustLead
                     // The contact must belong to the chosen customer; the contact code is put into
                     // the extra SQL condition with single quotes doubled so that a quote in the
                     // code cannot end the literal. The check is skipped when either code is empty.
-                    if ((OperData.Header.cCusCode != null && !OperData.Header.cCusCode.Equals("")) && (OperData.Header.LeadCusContactID != null && !OperData.Header.LeadCusContactID.Equals("")) && (((CustLeadPersist)Persist).ValidateExsit("Crm_Contact", "cCusCode", OperData.Header.cCusCode, "  cContactCode =N'" + OperData.Header.LeadCusContactID.Replace("'", "''") + "'") == false))
+                    if ((OperData.Header.cCusCode != null && !OperData.Header.cCusCode.Equals("")) && (OperData.Header.LeadCusContactID != null && !OperData.Header.LeadCusContactID.Equals("")) && (Persist.ValidateExsit("Crm_Contact", "cCusCode", OperData.Header.cCusCode, "  cContactCode =N'" + OperData.Header.LeadCusContactID.Replace("'", "''") + "'") == false))
                     {
                         error = new MessageError("U8.CRM.BO.custleadbo.00249", OperData.Header.LeadCusContactID);
                         errors.AddError("NotCustContactMan", error);
@@ -582,19 +582,19 @@ namespace SelsaRo.U8.CRM.BO.CustLead
                 }
                 else
                 {
-                    if (((CustLeadPersist)Persist).ValidateExsit("crm_leadcustomer", "cLeadCusCode", OperData.Header.cCusCode) == false)
+                    if (Persist.ValidateExsit("crm_leadcustomer", "cLeadCusCode", OperData.Header.cCusCode) == false)
                     {
                         error = new MessageError("U8.CRM.BO.custleadbo.00251", OperData.Header.cCusCode);
                         errors.AddError("LeadCustomerBeenDelete", error);
                     }
 
-                    if (((CustLeadPersist)Persist).ValidateExsit("Crm_LeadCusContact", "cLeadCusContactCode", OperData.Header.LeadCusContactID) == false)
+                    if (Persist.ValidateExsit("Crm_LeadCusContact", "cLeadCusContactCode", OperData.Header.LeadCusContactID) == false)
                     {
                         error = new MessageError("U8.CRM.BO.custleadbo.00247", OperData.Header.LeadCusContactID);
                         errors.AddError("ChargerhadbeenDeleted", error);
                     }
 
-                    if ((OperData.Header.cCusCode != null && !OperData.Header.cCusCode.Equals("")) && (OperData.Header.LeadCusContactID != null && !OperData.Header.LeadCusContactID.Equals("")) && (((CustLeadPersist)Persist).ValidateExsit("Crm_LeadCusContact", "LeadCusCode", OperData.Header.cCusCode, "  cLeadCusContactCode =N'" + OperData.Header.LeadCusContactID.Replace("'", "''") + "'") == false))
+                    if ((OperData.Header.cCusCode != null && !OperData.Header.cCusCode.Equals("")) && (OperData.Header.LeadCusContactID != null && !OperData.Header.LeadCusContactID.Equals("")) && (Persist.ValidateExsit("Crm_LeadCusContact", "LeadCusCode", OperData.Header.cCusCode, "  cLeadCusContactCode =N'" + OperData.Header.LeadCusContactID.Replace("'", "''") + "'") == false))
                     {
                         error = new MessageError("U8.CRM.BO.custleadbo.00255", OperData.Header.LeadCusContactID);
                         errors.AddError("NotCustContactMan", error);
@@ -737,7 +737,7 @@ namespace SelsaRo.U8.CRM.BO.CustLead
 
                 // ValidateIntercurrent returns true when the stored ufts for this OID differs from
                 // the one the client holds, meaning someone else saved the lead in between.
-                if (((CustLeadPersist)Persist).ValidateIntercurrent("Crm_Lead", "OID", OperData.Header.OID, OperData.Header.ufts, false) == true)
+                if (Persist.ValidateIntercurrent("Crm_Lead", "OID", OperData.Header.OID, OperData.Header.ufts, false) == true)
                 {
                     error = new MessageError("U8.CRM.BO.customerbo.00342");
                     errors.AddError("uftsUnequal", error);
@@ -782,12 +782,12 @@ namespace SelsaRo.U8.CRM.BO.CustLead
                 string extString = " OID <> N'" + ("" + OperData.Header.OID).Replace("'", "''") + "' ";
                 // A null code or subject is not checked here; Validate has already reported those
                 // as missing.
-                if (OperData.Header != null && OperData.Header.cLeadCode != null && ((CustLeadPersist)Persist).ValidateExsit("Crm_Lead", "cLeadCode", OperData.Header.cLeadCode, extString) == true)
+                if (OperData.Header != null && OperData.Header.cLeadCode != null && Persist.ValidateExsit("Crm_Lead", "cLeadCode", OperData.Header.cLeadCode, extString) == true)
                 {
                     error = new MessageError("U8.CRM.BO.custleadbo.00265", OperData.Header.cLeadCode);
                     errors.AddError("CustLeadCodeDuplicate", error);
                 }
-                if (OperData.Header != null && OperData.Header.cLeadSubject != null && ((CustLeadPersist)Persist).ValidateExsit("Crm_Lead", "cLeadSubject", OperData.Header.cLeadSubject, extString))
+                if (OperData.Header != null && OperData.Header.cLeadSubject != null && Persist.ValidateExsit("Crm_Lead", "cLeadSubject", OperData.Header.cLeadSubject, extString))
                 {
                     error = new MessageError("U8.CRM.BO.custleadbo.00267", OperData.Header.cLeadSubject);
                     errors.AddError("CustLeadNameDuplicate", error);

@@ -47,12 +47,12 @@ namespace SelsaRo.U8.CRM.BO.Observer
             // strict subclasses, never the class itself. Any other type yields an empty list.
             if (observer.IsInterface)
             {
-                return (IList)GetImplInterfaceObservers(observer);
+                return GetImplInterfaceObservers(observer);
             }
 
             else if (observer.IsClass)
             {
-                return (IList)GetImplClassObservers(observer);
+                return GetImplClassObservers(observer);
             }
 
             return new ArrayList();

@@ -167,7 +167,7 @@ namespace SelsaRo.U8.CRM.BO.SurveyAction
             this._alSurveyActionInformant = new ArrayList();
 
             this.Status = (int)CRM.DataConstant.ActionStatus.ADD;
-            surveyStatus = (int)SurveyActionStatusContent.SurveyActionType.SURVEYACTION_UNFINISH;
+            surveyStatus = SurveyActionStatusContent.SurveyActionType.SURVEYACTION_UNFINISH;
 
 
             this.context.calledContext = context;
@@ -210,7 +210,7 @@ namespace SelsaRo.U8.CRM.BO.SurveyAction
         {
             // If the informant is already in the list, it is removed from its own slot before
             // inserting, so it moves to the position instead of standing twice.
-            if ((int)this._alSurveyActionInformant.IndexOf(question) >= 0)
+            if (this._alSurveyActionInformant.IndexOf(question) >= 0)
                 this._alSurveyActionInformant.Remove(question);
             this._alSurveyActionInformant.Insert(position, question);
 
@@ -415,7 +415,7 @@ namespace SelsaRo.U8.CRM.BO.SurveyAction
         {
             // Closing only sets the status in memory. It is saved by a later modify through
             // CompleteAction.
-            UpdateStatus((int)SurveyActionStatusContent.SurveyActionType.SURVEYACTION_FINISH);
+            UpdateStatus(SurveyActionStatusContent.SurveyActionType.SURVEYACTION_FINISH);
         }
 
 
@@ -437,7 +437,7 @@ namespace SelsaRo.U8.CRM.BO.SurveyAction
         public void CheckActionStatusForFeedback()
         {
             // A finished campaign accepts no feedback.
-            if (this.surveyStatus == (int)SurveyActionStatusContent.SurveyActionType.SURVEYACTION_FINISH)
+            if (this.surveyStatus == SurveyActionStatusContent.SurveyActionType.SURVEYACTION_FINISH)
             {
                 // 问卷调查已经结束，不能提交问卷
                 throw new  BizException(ERR_KEY, "U8.CRM.BO.SurveyAcitve.surveyaction.00013");
@@ -450,7 +450,7 @@ namespace SelsaRo.U8.CRM.BO.SurveyAction
         public void CheckActionStatusForInformant()
         {
             // A finished campaign accepts no new informants.
-            if (this.surveyStatus == (int)SurveyActionStatusContent.SurveyActionType.SURVEYACTION_FINISH)
+            if (this.surveyStatus == SurveyActionStatusContent.SurveyActionType.SURVEYACTION_FINISH)
             {
                 // 调查已经结束，不能添加新的调查对象
                 throw new BizException(ERR_KEY,"U8.CRM.BO.SurveyAcitve.surveyaction.00014");

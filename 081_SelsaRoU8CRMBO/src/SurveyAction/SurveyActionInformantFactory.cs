@@ -63,7 +63,7 @@ namespace SelsaRo.U8.CRM.BO.SurveyAction
                 insObj = new InformantOfLeadCus(this.context.calledContext);
             }
             // Every new informant starts with no feedback.
-            insObj.IsFeedback = (int)SurveyActionInformantType.SURVEY_STATUS_INFORMANT_NOFEEDBACK;
+            insObj.IsFeedback = SurveyActionInformantType.SURVEY_STATUS_INFORMANT_NOFEEDBACK;
             return insObj;
         }
         /// <summary>
