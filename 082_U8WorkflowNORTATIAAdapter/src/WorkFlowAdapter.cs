@@ -145,7 +145,7 @@ namespace U8Workflow.NORTATIA.Adapter
                 AuditInfoContainer t_info = resultContainers[0];
                 AuditItemInfo info = t_info.AuditItem;
                 info.Opinion = string.Empty;
-                info.Action = (int)Action;
+                info.Action = Action;
                 info.Opinion = opinion;
 
                 AuditContext ctx = Utility.BuildContext(calledCtx);
@@ -345,7 +345,7 @@ namespace U8Workflow.NORTATIA.Adapter
         private static string AddParameter(List<SqlParameter> parameters, string value)
         {
             string name = "@p" + parameters.Count;
-            parameters.Add(new SqlParameter(name, (object)(value ?? string.Empty)));
+            parameters.Add(new SqlParameter(name, (value ?? string.Empty)));
             return name;
         }
 
