@@ -21,7 +21,7 @@ namespace SelsaRo.U8.MO.BE
         {
             // The dataset is stored before _Init, since preparing the inner items reads it.
             __dataSet = doObj;
-            _Init((DataRow)null);
+            _Init(null);
         }
         
         private MoTypeDs __dataSet;

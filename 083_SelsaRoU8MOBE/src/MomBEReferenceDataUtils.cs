@@ -53,7 +53,7 @@ namespace SelsaRo.U8.MO.BE
             {
                 // A deleted row throws on current-value access, so its id is read from the
                 // Original version; deleted rows still get their parts loaded.
-                if (((DataRow)row).RowState == DataRowState.Deleted)
+                if (row.RowState == DataRowState.Deleted)
                 {
                     num = (int)((DataRow)row)["PartId", DataRowVersion.Original];
                 }
@@ -79,7 +79,7 @@ namespace SelsaRo.U8.MO.BE
 
             foreach (MOrderDs.MoAllocatesRow row in mOrderDs.MoAllocates)
             {
-                if (((DataRow)row).RowState == DataRowState.Deleted)
+                if (row.RowState == DataRowState.Deleted)
                 {
                     num = (int)((DataRow)row)["ComponentId", DataRowVersion.Original];
                 }
@@ -121,7 +121,7 @@ namespace SelsaRo.U8.MO.BE
             int num;
             foreach (RemOrderDs.RemOrderDetailsRow row in remOrderDs.RemOrderDetails)
             {
-                if (((DataRow)row).RowState == DataRowState.Deleted)
+                if (row.RowState == DataRowState.Deleted)
                 {
                     num = (int)((DataRow)row)["PartId", DataRowVersion.Original];
                 }
@@ -146,7 +146,7 @@ namespace SelsaRo.U8.MO.BE
             // Enumerates via Rows with a cast, matching the MoAllocates loop in the MOrder loader.
             foreach (RemOrderDs.MoAllocatesRow row in remOrderDs.MoAllocates.Rows)
             {
-                if (((DataRow)row).RowState == DataRowState.Deleted)
+                if (row.RowState == DataRowState.Deleted)
                 {
                     num = (int)((DataRow)row)["ComponentId", DataRowVersion.Original];
                 }

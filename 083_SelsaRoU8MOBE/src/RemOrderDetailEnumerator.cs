@@ -25,7 +25,7 @@ namespace SelsaRo.U8.MO.BE
                 RemOrderDetailCollection coll = (RemOrderDetailCollection)(_coll);
                 // The cast assumes this enumerator was built over a RemOrderDetailCollection,
                 // which the constructor enforces.
-                return (RemOrderDetail)coll[ _nIndex ];
+                return coll[ _nIndex ];
             }
 		}
 
