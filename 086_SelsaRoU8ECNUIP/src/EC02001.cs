@@ -1272,7 +1272,7 @@ namespace SelsaRo.U8.ECN.UIP
             IBusinessRowItemContainer detailContainer = null;
             try
             {
-                detailContainer = (IBusinessRowItemContainer)__apply.ApplyDetails;
+                detailContainer = __apply.ApplyDetails;
             }
             catch (System.NullReferenceException e)
             {
@@ -1322,7 +1322,7 @@ namespace SelsaRo.U8.ECN.UIP
             get
             {
                 // The row index is set by the caller, as in the detail XML loop.
-                return (EcnApplyDetail)__apply.ApplyDetails[this._CurrentDetailPropertyRow];
+                return __apply.ApplyDetails[this._CurrentDetailPropertyRow];
             }
         }
         #endregion
@@ -1370,7 +1370,7 @@ namespace SelsaRo.U8.ECN.UIP
             }
             get
             {
-                return (object)CurrentId;
+                return CurrentId;
             }
         }
         public IDataLoad DataLoader

@@ -1059,7 +1059,7 @@ namespace SelsaRo.U8.ECN.UIP
         {
             // The dataset is read before the null checks, so a null __entity throws
             // NullReferenceException here, outside the try block.
-            PRoutingDs ds = (PRoutingDs)__entity.DataObject;
+            PRoutingDs ds = __entity.DataObject;
             try
             {
                 // Returns 0 and does nothing when the routing is blank or has no changes.

@@ -45,87 +45,87 @@ namespace SelsaRo.U8.ECN.UIP
         /// <summary>BOM类型</summary>
         public string BomType
         {
-            get { return _GetDisplayValue(((BatchBomFilter)__filter).BomTypeRange); }
+            get { return _GetDisplayValue(__filter.BomTypeRange); }
             set
             {
                 // An empty BOM type means all types.
                 if (value.Length == 0)
-                    ((BatchBomFilter)__filter).BomTypeRange = EnumBomTypeSelection.ALL;
+                    __filter.BomTypeRange = EnumBomTypeSelection.ALL;
                 else
-                    ((BatchBomFilter)__filter).BomTypeRange = (EnumBomTypeSelection)_GetEnumValueFromDisplayValue(EnumDisplayType.EnumBomTypeSelection, value);
+                    __filter.BomTypeRange = (EnumBomTypeSelection)_GetEnumValueFromDisplayValue(EnumDisplayType.EnumBomTypeSelection, value);
             }
         }
         /// <summary>起始母件2：料品编号</summary>
         public string SCode
         {
-            get { return ((BatchBomFilter)__filter).StartBom.Parent.InvCode; }
-            set { ((BatchBomFilter)__filter).StartBom.Parent.InvCode = value; }
+            get { return __filter.StartBom.Parent.InvCode; }
+            set { __filter.StartBom.Parent.InvCode = value; }
         }
         /// <summary>起始母件2：料品附加属性</summary>
         public string SAddCode
         {
-            get { return ((BatchBomFilter)__filter).StartBom.Parent.InvAddCode; }
-            set { ((BatchBomFilter)__filter).StartBom.Parent.InvAddCode = value; }
+            get { return __filter.StartBom.Parent.InvAddCode; }
+            set { __filter.StartBom.Parent.InvAddCode = value; }
         }
         /// <summary>起始母件2：设置自由项属性(value)</summary>
         /// <param name="index">自由项索引(从1开始)</param>
         /// <param name="value">属性值</param>
         public void SetSInvFreeProperty(int index, string value)
         {
-            ((BatchBomFilter)__filter).StartBom.Parent.InvFreeItems[index] = value;
+            __filter.StartBom.Parent.InvFreeItems[index] = value;
         }
         /// <summary>起始母件2：获取自由项属性(value)</summary>
         /// <param name="index">自由项索引(从1开始)</param>
         /// <returns>属性值</returns>
         public string GetSInvFreeProperty(int index)
         {
-            return ((BatchBomFilter)__filter).StartBom.Parent.InvFreeItems[index];
+            return __filter.StartBom.Parent.InvFreeItems[index];
         }
         /// <summary>起始母件2：版本</summary>
         public string SVersion
         {
-            get { return ((BatchBomFilter)__filter).StartBom.StdInfo.VersionID.ToString(); }
+            get { return __filter.StartBom.StdInfo.VersionID.ToString(); }
             set
             {
                 // An empty version is stored as 0.
                 if (value == string.Empty)
-                    ((BatchBomFilter)__filter).StartBom.StdInfo.VersionID = 0;
+                    __filter.StartBom.StdInfo.VersionID = 0;
                 else
-                    ((BatchBomFilter)__filter).StartBom.StdInfo.VersionID = DataConvertor.ToInt32(value);
+                    __filter.StartBom.StdInfo.VersionID = DataConvertor.ToInt32(value);
             }
         }
 
         public string SVersionEffDate
         {
-            get { return ((BatchBomFilter)__filter).StartBom.StdInfo.StartDate.ToString(); }
+            get { return __filter.StartBom.StdInfo.StartDate.ToString(); }
             set
             {
                 // An empty effective date becomes the system minimum date from the date settings,
                 // not DateTime.MinValue.
                 if (value == string.Empty)
-                    ((BatchBomFilter)__filter).StartBom.StdInfo.StartDate = __SystemMinDate;
+                    __filter.StartBom.StdInfo.StartDate = __SystemMinDate;
                 else
-                    ((BatchBomFilter)__filter).StartBom.StdInfo.StartDate = DataConvertor.ToDateTime(value);
+                    __filter.StartBom.StdInfo.StartDate = DataConvertor.ToDateTime(value);
             }
         }
 
         /// <summary>起始母件2：适用</summary>
         public string SIdentCode
         {
-            get { return ((BatchBomFilter)__filter).StartBom.SubInfo.SubCode; }
-            set { ((BatchBomFilter)__filter).StartBom.SubInfo.SubCode = value; }
+            get { return __filter.StartBom.SubInfo.SubCode; }
+            set { __filter.StartBom.SubInfo.SubCode = value; }
         }
         /// <summary>截至母件2：料品编号</summary>
         public string ECode
         {
-            get { return ((BatchBomFilter)__filter).EndBom.Parent.InvCode; }
-            set { ((BatchBomFilter)__filter).EndBom.Parent.InvCode = value; }
+            get { return __filter.EndBom.Parent.InvCode; }
+            set { __filter.EndBom.Parent.InvCode = value; }
         }
         /// <summary>截至母件2：料品附加属性</summary>
         public string EAddCode
         {
-            get { return ((BatchBomFilter)__filter).EndBom.Parent.InvAddCode; }
-            set { ((BatchBomFilter)__filter).EndBom.Parent.InvAddCode = value; }
+            get { return __filter.EndBom.Parent.InvAddCode; }
+            set { __filter.EndBom.Parent.InvAddCode = value; }
         }
         /// <summary>子件：根据料品编号和自由项设置物料</summary>
         /// <param name="invCode">料品编号</param>
@@ -133,7 +133,7 @@ namespace SelsaRo.U8.ECN.UIP
         public void SetComponentId(string invCode, string[] freeItem)
         {
             // the filter holds the part's id and codes; an empty code clears it
-            ComponentFilterItem component = ((BatchBomFilter)__filter).Component;
+            ComponentFilterItem component = __filter.Component;
             if (invCode.Length > 0)
             {
                 SelsaRo.U8.WELNOREN.BR.BRReferenceBEChecker.PartCheck(invCode, freeItem);
@@ -162,36 +162,36 @@ namespace SelsaRo.U8.ECN.UIP
         /// <param name="value">属性值</param>
         public void SetEInvFreeProperty(int index, string value)
         {
-            ((BatchBomFilter)__filter).EndBom.Parent.InvFreeItems[index] = value;
+            __filter.EndBom.Parent.InvFreeItems[index] = value;
         }
         /// <summary>截至母件2：获取自由项属性(value)</summary>
         /// <param name="index">自由项索引(从1开始)</param>
         /// <returns>属性值</returns>
         public string GetEInvFreeProperty(int index)
         {
-            return ((BatchBomFilter)__filter).EndBom.Parent.InvFreeItems[index];
+            return __filter.EndBom.Parent.InvFreeItems[index];
         }
         /// <summary>截至母件2：版本</summary>
         public string EVersion
         {
-            get { return ((BatchBomFilter)__filter).EndBom.StdInfo.VersionID.ToString(); }
+            get { return __filter.EndBom.StdInfo.VersionID.ToString(); }
             set
             {
                 if (value == string.Empty)
-                    ((BatchBomFilter)__filter).EndBom.StdInfo.VersionID = 0;
+                    __filter.EndBom.StdInfo.VersionID = 0;
                 else
-                    ((BatchBomFilter)__filter).EndBom.StdInfo.VersionID = DataConvertor.ToInt32(value);
+                    __filter.EndBom.StdInfo.VersionID = DataConvertor.ToInt32(value);
             }
         }
         public string EVersionEffDate
         {
-            get { return ((BatchBomFilter)__filter).EndBom.StdInfo.StartDate.ToString(); }
+            get { return __filter.EndBom.StdInfo.StartDate.ToString(); }
             set
             {
                 if (value == string.Empty)
-                    ((BatchBomFilter)__filter).EndBom.StdInfo.StartDate = __SystemMinDate;
+                    __filter.EndBom.StdInfo.StartDate = __SystemMinDate;
                 else
-                    ((BatchBomFilter)__filter).EndBom.StdInfo.StartDate = DataConvertor.ToDateTime(value);
+                    __filter.EndBom.StdInfo.StartDate = DataConvertor.ToDateTime(value);
             }
         }
 
@@ -199,8 +199,8 @@ namespace SelsaRo.U8.ECN.UIP
         /// <summary>截至母件2：适用</summary>
         public string EIdentCode
         {
-            get { return ((BatchBomFilter)__filter).EndBom.SubInfo.SubCode; }
-            set { ((BatchBomFilter)__filter).EndBom.SubInfo.SubCode = value; }
+            get { return __filter.EndBom.SubInfo.SubCode; }
+            set { __filter.EndBom.SubInfo.SubCode = value; }
         }
         /// <summary>描述变更单2：起始单号</summary>
         public string SDocCode
@@ -360,33 +360,33 @@ namespace SelsaRo.U8.ECN.UIP
         /// <summary>被替代件：料品编号</summary>
         public string CInvCode
         {
-            get { return ((BatchBomFilter)__filter).Component.InvCode; }
-            set { ((BatchBomFilter)__filter).Component.InvCode = value; }
+            get { return __filter.Component.InvCode; }
+            set { __filter.Component.InvCode = value; }
         }
         /// <summary>被替代件：料品附加属性</summary>
         public string CInvAddCode
         {
             get
             {
-                if (((BatchBomFilter)__filter).Component.InvAddCode == null)
+                if (__filter.Component.InvAddCode == null)
                     return string.Empty;
                 return __ComponentInventory.InvAddCode;
             }
-            set { ((BatchBomFilter)__filter).Component.InvAddCode = value; }
+            set { __filter.Component.InvAddCode = value; }
         }
         /// <summary>被替代件：设置自由项属性(value)</summary>
         /// <param name="index">自由项索引(从1开始)</param>
         /// <param name="value">属性值</param>
         public void SetCInvFreeProperty(int index, string value)
         {
-            ((BatchBomFilter)__filter).Component.SetInvFree(index, value);
+            __filter.Component.SetInvFree(index, value);
         }
         /// <summary>被替代件：获取自由项属性(value)</summary>
         /// <param name="index">自由项索引(从1开始)</param>
         /// <returns>属性值</returns>
         public string GetCInvFreeProperty(int index)
         {
-            return ((BatchBomFilter)__filter).Component.GetInvFree(index);
+            return __filter.Component.GetInvFree(index);
         }
         /// <summary>被替代件：料品名称</summary>
         public string InvName
@@ -530,14 +530,14 @@ namespace SelsaRo.U8.ECN.UIP
         }
         private void __PrepareComponent()
         {
-            if (string.IsNullOrEmpty(((BatchBomFilter)__filter).Component.InvCode))
+            if (string.IsNullOrEmpty(__filter.Component.InvCode))
                 return;
             try
             {
                 // If the code and free items do not resolve to a part, the error is ignored and
                 // the query runs with the component as entered. Later, __CheckComponentReady stops
                 // component operations that need a valid part.
-                SetComponentId(((BatchBomFilter)__filter).Component.InvCode, ((BatchBomFilter)__filter).Component.InvFrees);
+                SetComponentId(__filter.Component.InvCode, __filter.Component.InvFrees);
             }
             catch (Exception) { }
         }
