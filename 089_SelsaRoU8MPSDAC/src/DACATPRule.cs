@@ -27,7 +27,7 @@ namespace SelsaRo.U8.MPS.DAC
                 , "SQLCATPRule"
                 , "RetrieveAll"
                 , EnumSqlFunctionType.NonFunction
-                , (ExecuteParameters) null);
+                , null);
             return RetCode;
         }
         
@@ -48,7 +48,7 @@ namespace SelsaRo.U8.MPS.DAC
                 , "SQLCATPRule"
                 , ConstDef.DataTable_ATP
                 , EnumSqlFunctionType.Insert
-                , (ExecuteParameters)null);
+                , null);
             // Deletes run after inserts and updates, in a separate pass over the same table.
             this._Persist(doObj
                , ConstDef.DataTable_ATP
@@ -56,7 +56,7 @@ namespace SelsaRo.U8.MPS.DAC
                , "SQLCATPRule"
                , ConstDef.DataTable_ATP
                , EnumSqlFunctionType.Delete
-               , (ExecuteParameters)null);
+               , null);
         }
         /// <summary>
         /// 由ATP代号，取ATPID

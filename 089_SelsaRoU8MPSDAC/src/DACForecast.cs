@@ -60,7 +60,7 @@ namespace SelsaRo.U8.MPS.DAC
                 , "SQLCForecast"
                 , "FirstId"
                 , EnumSqlFunctionType.NonFunction
-                , (ExecuteParameters)null
+                , null
                 , hAuth);
             // -1 means no visible forecast, for example an empty table or every row filtered out
             // by data permissions.
@@ -87,7 +87,7 @@ namespace SelsaRo.U8.MPS.DAC
                 , "SQLCForecast"
                 , "LastId"
                 , EnumSqlFunctionType.NonFunction
-                , (ExecuteParameters)null
+                , null
                 , hAuth);
             if (id == null)
             {
@@ -221,28 +221,28 @@ namespace SelsaRo.U8.MPS.DAC
                 , "SQLCForecast"
                 , ConstDef.DataTable_ForecastDetail
                 , EnumSqlFunctionType.Insert
-                , (ExecuteParameters)null);
+                , null);
             this._Persist(doObj
                 , ConstDef.DataTable_Forecast
                 , "MPS"
                 , "SQLCForecast"
                 , ConstDef.DataTable_Forecast
                 , EnumSqlFunctionType.Insert
-                , (ExecuteParameters)null);
+                , null);
             this._Persist(doObj
                 , ConstDef.DataTable_Forecast
                 , "MPS"
                 , "SQLCForecast"
                 , ConstDef.DataTable_Forecast
                 , EnumSqlFunctionType.Delete
-                , (ExecuteParameters)null);
+                , null);
             this._Persist(doObj
                 , ConstDef.DataTable_ForecastDetail
                 , "MPS"
                 , "SQLCForecast"
                 , ConstDef.DataTable_ForecastDetail
                 , EnumSqlFunctionType.Delete
-                , (ExecuteParameters)null);
+                , null);
         }
 
         /// <summary>
@@ -489,7 +489,7 @@ namespace SelsaRo.U8.MPS.DAC
                 , "SQLCForecast"
                 , ConstDef.DataTable_ForecastData
                 , EnumSqlFunctionType.All
-                , (ExecuteParameters)null);
+                , null);
         }
         #endregion 需求预测数据方法
 

@@ -45,7 +45,7 @@ namespace SelsaRo.U8.MPS.DAC
                 , "SQLCForecastVsD"
                 , "RetrieveAll"
                 , EnumSqlFunctionType.NonFunction
-                , (ExecuteParameters)null);
+                , null);
             return RetCode;
         }
 
@@ -66,14 +66,14 @@ namespace SelsaRo.U8.MPS.DAC
                 , "SQLCForecastVsD"
                 , ConstDef.DataTable_ForecastVersion
                 , EnumSqlFunctionType.Insert
-                , (ExecuteParameters)null);
+                , null);
             this._Persist(doObj
                , ConstDef.DataTable_ForecastVersion
                , "MPS"
                , "SQLCForecastVsD"
                , ConstDef.DataTable_ForecastVersion
                , EnumSqlFunctionType.Delete
-               , (ExecuteParameters)null);
+               , null);
         }
 
         /// <summary>
