@@ -318,7 +318,7 @@ namespace SelsaRo.U8.SF.UIP {
             __wCenter = new WorkCenter(wcDs);
             // A copy is returned so the display columns merged below do not change the entity's
             // own dataset.
-            DataSet ur = ((BusinessEntity)__wCenter).DataObject.Copy();
+            DataSet ur = __wCenter.DataObject.Copy();
             DataTable displayTable = new DataTable(ur.Tables[0].TableName);
             displayTable.Columns.Add("WcId", typeof(int));
             displayTable.Columns.Add("DeptName", typeof(string));

@@ -121,7 +121,7 @@ namespace SelsaRo.U8.SF.UIP
 			{
 				// Only the first warning is pushed to the form, even when the entity reports
 				// several.
-				object[] warnnings = (object[])this.__op.GetCheckWarnnings(true);
+				object[] warnnings = this.__op.GetCheckWarnnings(true);
 				object[] temp = new object[]{warnnings[0]};
 						
 				_PushWarnings(temp);
@@ -1552,7 +1552,7 @@ namespace SelsaRo.U8.SF.UIP
 			if (__op.OperationRess[_CurrentDetailPropertyRow].CountOfCheckWarnnings > 0)
 			{
 				// As with the header, only the first warning of the current row is shown.
-				object[] warnnings = (object[])this.__op.OperationRess[_CurrentDetailPropertyRow].GetCheckWarnnings(true);
+				object[] warnnings = this.__op.OperationRess[_CurrentDetailPropertyRow].GetCheckWarnnings(true);
 				object[] temp = new object[]{warnnings[0]};
 						
 				_PushWarnings(temp);

@@ -1703,7 +1703,7 @@ namespace SelsaRo.U8.SF.UIP
             }
             //清除工艺参照中的缓存
 
-            ((BASReferenceObject)RoutingRef.Instance).Clear();
+            RoutingRef.Instance.Clear();
             _BillEditingMode = EnumBillEditingMode.Show;
         }
 

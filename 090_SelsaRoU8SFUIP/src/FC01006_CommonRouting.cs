@@ -505,7 +505,7 @@ namespace SelsaRo.U8.SF.UIP
         {
             get
             {
-                return (IDataLoad)this;
+                return this;
             }
         }
 

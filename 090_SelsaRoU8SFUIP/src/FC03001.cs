@@ -1359,7 +1359,7 @@ namespace SelsaRo.U8.SF.UIP
                 int moType = 0;
                 if (!this.__opTransform.IsPropertyNull("MoDId"))
                 {
-                    moType = (int)MOMExecutor.BFMom_GetMomTypeByMoDId(this.__opTransform.MoDId, this);
+                    moType = MOMExecutor.BFMom_GetMomTypeByMoDId(this.__opTransform.MoDId, this);
                 }
                 return moType.ToString();
             }

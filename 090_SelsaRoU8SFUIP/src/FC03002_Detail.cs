@@ -174,7 +174,7 @@ namespace SelsaRo.U8.SF.UIP
         {
             string result = "";
             if (BASBEValidater.IsValidPart(Part))
-                result = ((object)Part.Inventory.InvDefined[index]).ToString();
+                result = Part.Inventory.InvDefined[index].ToString();
             return result;
         }
 
@@ -772,7 +772,7 @@ namespace SelsaRo.U8.SF.UIP
         private string __GetDetailDDefineProperty(int index)
         {
             WorkHrNoteDetail detail = this.__workHrNoteSum.WorkhrNoteReasons[0].WorkHrNoteDetails[base._CurrentDetailPropertyRow];
-            return ((object)detail.UserDefinedItem[index]).ToString();
+            return detail.UserDefinedItem[index].ToString();
         }
         private void __SetDetailDDefineProperty(int index, string val)
         {

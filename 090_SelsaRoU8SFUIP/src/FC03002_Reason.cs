@@ -146,7 +146,7 @@ namespace SelsaRo.U8.SF.UIP
         {
             string refVal = "";
             if (BASBEValidater.IsValidPart(Part))
-                refVal = ((object)Part.Inventory.InvDefined[index]).ToString();
+                refVal = Part.Inventory.InvDefined[index].ToString();
             return refVal;
         }
 
@@ -617,7 +617,7 @@ namespace SelsaRo.U8.SF.UIP
         private string __GetDetailDDefineProperty(int index)
         {
             WorkhrNoteReason r = __workHrNoteSum.WorkhrNoteReasons[_CurrentDetailPropertyRow];
-            return ((object)r.UserDefinedItem[index]).ToString();
+            return r.UserDefinedItem[index].ToString();
         }
 
         /// <summary>

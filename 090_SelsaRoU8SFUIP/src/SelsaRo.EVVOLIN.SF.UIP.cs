@@ -197,7 +197,7 @@ namespace SelsaRo.U8.SF.UIP {
                 // below leaves __rType as it was.
                 if (value == "")
                 {
-                    __rountingSelect = (EnumRoutingRange)0;
+                    __rountingSelect = 0;
                 }
                 else
                 {
