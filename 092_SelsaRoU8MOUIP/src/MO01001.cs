@@ -314,7 +314,7 @@ namespace SelsaRo.U8.MO.UIP
                 // The rule is cast and read only after the validator accepts it. Otherwise the
                 // description is empty, which matches what _LoadData writes into ATPDesc.
                 if (BASBEValidater.IsValidATPRule(__MoOptions.ATP))
-                    return ((ATPRuleRefItem)__MoOptions.ATP).Description;
+                    return __MoOptions.ATP.Description;
                 else
                     return String.Empty;
             }
@@ -993,8 +993,8 @@ namespace SelsaRo.U8.MO.UIP
                 // properties agree when the rule is missing or invalid.
                 if (BASBEValidater.IsValidATPRule(__MoOptions.ATP))
                 {
-                    ds.Tables[@"Parameter"].Rows[0]["ATPCode"] = ((ATPRuleRefItem)__MoOptions.ATP).ATPCode;
-                    ds.Tables[@"Parameter"].Rows[0]["ATPDesc"] = ((ATPRuleRefItem)__MoOptions.ATP).Description;
+                    ds.Tables[@"Parameter"].Rows[0]["ATPCode"] = __MoOptions.ATP.ATPCode;
+                    ds.Tables[@"Parameter"].Rows[0]["ATPDesc"] = __MoOptions.ATP.Description;
                 }
                 else
                 {
@@ -1058,7 +1058,7 @@ namespace SelsaRo.U8.MO.UIP
             // The cache refresh comes after the save so readers pick up the stored values. The
             // sort-sequence domain is refreshed only when it is registered, and a null lookup is
             // skipped.
-            IRefreshDomain irSortSeqDomain = ((IRefreshDomainService)RefreshDomainObserver.Instance)
+            IRefreshDomain irSortSeqDomain = RefreshDomainObserver.Instance
             .GetDomain("SelsaRo.U8.WELNOREN.SortSrv.SortSeqHelper");
             if (irSortSeqDomain != null)
                 irSortSeqDomain.RefreshDataBaseData();

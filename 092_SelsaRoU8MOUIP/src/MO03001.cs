@@ -239,8 +239,8 @@ namespace SelsaRo.U8.MO.UIP
         {
             int key = 0;
             SortedList<int, int> sameMoClass = new SortedList<int, int>();
-            int currentMoClass = (int)currentRow.MoClass;
-            int currentStatus = (int)currentRow.Status;
+            int currentMoClass = currentRow.MoClass;
+            int currentStatus = currentRow.Status;
             currentKey = 0;
 
             foreach (MOProcessBaseDataDs.MOProcessBaseDataRow row in __ds.MOProcessBaseData)

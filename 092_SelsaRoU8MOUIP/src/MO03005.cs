@@ -348,7 +348,7 @@ namespace SelsaRo.U8.MO.UIP
 
             if (__ds != null)
             {
-                return (DataSet)__ds;
+                return __ds;
             }
             return new MO03005ListDs();
         }

@@ -1706,7 +1706,7 @@ namespace SelsaRo.U8.MO.UIP
 					object entryData = this.GetEntryData("Allocate", _CurrentDetailPropertyRow);
 					Order_MoAllocateBase childUIP = _MoAllocateUIPInstance;
 
-					IBill iBill = (IBill)childUIP;
+					IBill iBill = childUIP;
 					childUIP.InitEntryData(entryData);
 
 					result = iBill.HeadXml;
@@ -1736,7 +1736,7 @@ namespace SelsaRo.U8.MO.UIP
 					object entryData = this.GetEntryData("Allocate", _CurrentDetailPropertyRow);
 					Order_MoAllocateBase childUIP = _MoAllocateUIPInstance;
 
-					IBill iBill = (IBill)childUIP;
+					IBill iBill = childUIP;
 					childUIP.InitEntryData(entryData);
 
 					result = iBill.DetailXml;
