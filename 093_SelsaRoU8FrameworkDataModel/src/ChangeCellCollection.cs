@@ -40,7 +40,7 @@ namespace SelsaRo.U8.Framework.DataModel
 			_table = table;
 			_rowAdapter = rowAdapter;
 			// Walks the inner table's columns in schema order, so cells come back in column order.
-			_innerEnumerator =  ((DataTable)_table.InnerTable).Columns.GetEnumerator();
+			_innerEnumerator =  _table.InnerTable.Columns.GetEnumerator();
 		}
 
 		public void Reset()

@@ -40,7 +40,7 @@ namespace SelsaRo.U8.Framework.DataModel
 		{
 			_table = table;
 			_rowAdapter = rowAdapter;
-			_innerEnumerator =  ((DataTable)_table.InnerTable).Columns.GetEnumerator();
+			_innerEnumerator =  _table.InnerTable.Columns.GetEnumerator();
 		}
 
 		public void Reset()

@@ -230,7 +230,7 @@ namespace SelsaRo.U8.Framework.DataModel
                     {
                         if (!tableHt.Contains(tableName))
                         {
-                            Object innerTable = (Object)_dataSetAdapter.GetTable(tableName);
+                            Object innerTable = _dataSetAdapter.GetTable(tableName);
                             _tempCacheUFDataTable = _dataSet.BuildDataTable(tableName, innerTable);
                             // _baseAdd may give an unnamed table a default name, so the hashtable
                             // key is taken from TableName after the call, which may differ from
