@@ -42,7 +42,7 @@ namespace SelsaRo.U8.Ex.Filter
 		{
 			// The factory passes a one-element array whose first item is the DataView of
 			// definitions.
-			this.filterModels = ((object[])this._models)[0] as DataView;
+			this.filterModels = this._models[0] as DataView;
 		}
 
 		protected override void setTypedViewReference()

@@ -82,10 +82,10 @@ namespace SelsaRo.U8.Ex.Filter
 
 					// A non-empty second view argument limits the list to definitions whose source
 					// belongs to that subsource id.
-					if (((object[])this._viewArgs)[1].ToString() != string.Empty)
+					if (this._viewArgs[1].ToString() != string.Empty)
 					{
 						cmd.CommandText = "select Guid,Name,isnull(bSystem,0) as bSystem,Convert(money,ts) as ts from VQD_V_FilterDefinition where csystemid =@systemid and source in(select source from vqd_subsource where sourceid=@sourceid) order by Name";
-						cmd.Parameters.Add(new SqlParameter("@sourceid", ((object[])this._viewArgs)[1].ToString()));
+						cmd.Parameters.Add(new SqlParameter("@sourceid", this._viewArgs[1].ToString()));
 					}
 					else
 					{

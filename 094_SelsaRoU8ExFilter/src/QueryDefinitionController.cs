@@ -766,7 +766,7 @@ namespace SelsaRo.U8.Ex.Filter
                 parm = new SqlParameter("@FilterID", dr["FilterID"]);
                 cmd.Parameters.Add(parm);
                 
-                parm = new SqlParameter("@op", (object)op);
+                parm = new SqlParameter("@op", op);
                 cmd.Parameters.Add(parm);
                 parm = new SqlParameter("@ts", dr["ts"]);
                 cmd.Parameters.Add(parm);

@@ -477,7 +477,7 @@ namespace SelsaRo.U8.Ex.Filter
             // A failed load is thrown here on the UI thread.
             if (args.Error != null)
                 throw args.Error;
-            return ((object[])args.Result)[0] as DataTable;
+            return args.Result[0] as DataTable;
 		}
 		private void PLoadReportTable(object state)
 		{
@@ -1038,9 +1038,9 @@ namespace SelsaRo.U8.Ex.Filter
 			currentNode=tvTableView.SelectedNode;
 			setReadState();
 			EnableEdit();
-			if (((object[])args.Result)[0] != null)
+			if (args.Result[0] != null)
 			{
-				BindGrid(((object[])args.Result)[0] as DataView);
+				BindGrid(args.Result[0] as DataView);
 			}
 		}
 		private void PLoadData(object state)
