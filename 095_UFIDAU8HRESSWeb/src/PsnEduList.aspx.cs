@@ -26,15 +26,15 @@ public class _PsnEduList : UFIDA.U8.HR.WEB.Common.EditPage
             auth.UserSession = this.UserSession;
             if(!auth.HasTableAuth("hr_hi_edu"))
             {
-                TBarButton newBtn = (TBarButton)this.UltraWebToolbar1.Items[0];
+                TBarButton newBtn = this.UltraWebToolbar1.Items[0];
                 newBtn.Enabled = false;
-                TBarButton editBtn = (TBarButton)this.UltraWebToolbar1.Items[1];
+                TBarButton editBtn = this.UltraWebToolbar1.Items[1];
                 editBtn.Enabled = false;
-                TBarButton delBtn = (TBarButton)this.UltraWebToolbar1.Items[2];
+                TBarButton delBtn = this.UltraWebToolbar1.Items[2];
                 delBtn.Enabled = false;
-                TBarButton subBtn = (TBarButton)this.UltraWebToolbar1.Items[3];
+                TBarButton subBtn = this.UltraWebToolbar1.Items[3];
                 subBtn.Enabled = false;
-                TBarButton unSubBtn = (TBarButton)this.UltraWebToolbar1.Items[4];
+                TBarButton unSubBtn = this.UltraWebToolbar1.Items[4];
                 unSubBtn.Enabled = false;
             }
        }
@@ -80,7 +80,7 @@ public class _PsnEduList : UFIDA.U8.HR.WEB.Common.EditPage
     /// <param name="e"></param>
     private void VoucherList1_RowDataBound(object sender, UFIDA.U8.HR.Framework.WebControls.VoucherListRowEventArgs e)
     {
-        TBarButton btnEdit = (TBarButton)UltraWebToolbar1.Items[1];
+        TBarButton btnEdit = UltraWebToolbar1.Items[1];
         if (btnEdit.Enabled)
             e.Row.Attributes.Add("ondblclick", "edit();");
     }

@@ -30,15 +30,15 @@ public class _PsnFamilyList : UFIDA.U8.HR.WEB.Common.EditPage
 			if(!pInfo.HasTableAuth("hr_hi_family"))
 			{
 				//系统管理员不控制权限
-				Infragistics.WebUI.UltraWebToolbar.TBarButton add = (Infragistics.WebUI.UltraWebToolbar.TBarButton)UltraWebToolbar1.Items[0];
+				Infragistics.WebUI.UltraWebToolbar.TBarButton add = UltraWebToolbar1.Items[0];
 				add.Enabled = false;
-				Infragistics.WebUI.UltraWebToolbar.TBarButton edit = (Infragistics.WebUI.UltraWebToolbar.TBarButton)UltraWebToolbar1.Items[1];
+				Infragistics.WebUI.UltraWebToolbar.TBarButton edit = UltraWebToolbar1.Items[1];
 				edit.Enabled = false;
-				Infragistics.WebUI.UltraWebToolbar.TBarButton del = (Infragistics.WebUI.UltraWebToolbar.TBarButton)UltraWebToolbar1.Items[2];
+				Infragistics.WebUI.UltraWebToolbar.TBarButton del = UltraWebToolbar1.Items[2];
 				del.Enabled = false;
-				Infragistics.WebUI.UltraWebToolbar.TBarButton save = (Infragistics.WebUI.UltraWebToolbar.TBarButton)UltraWebToolbar1.Items[3];
+				Infragistics.WebUI.UltraWebToolbar.TBarButton save = UltraWebToolbar1.Items[3];
 				save.Enabled = false;
-				Infragistics.WebUI.UltraWebToolbar.TBarButton cancel = (Infragistics.WebUI.UltraWebToolbar.TBarButton)UltraWebToolbar1.Items[4];
+				Infragistics.WebUI.UltraWebToolbar.TBarButton cancel = UltraWebToolbar1.Items[4];
 				cancel.Enabled = false;
 			}
 		}
@@ -80,7 +80,7 @@ public class _PsnFamilyList : UFIDA.U8.HR.WEB.Common.EditPage
 
 	private void VoucherList1_RowDataBound(object sender, UFIDA.U8.HR.Framework.WebControls.VoucherListRowEventArgs e)
 	{
-		Infragistics.WebUI.UltraWebToolbar.TBarButton edit = (Infragistics.WebUI.UltraWebToolbar.TBarButton)UltraWebToolbar1.Items[1];				
+		Infragistics.WebUI.UltraWebToolbar.TBarButton edit = UltraWebToolbar1.Items[1];				
 		if(edit.Enabled)
 		{
 			e.Row.Attributes.Add("ondblclick","edit();");

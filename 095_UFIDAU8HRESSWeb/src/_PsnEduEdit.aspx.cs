@@ -99,8 +99,8 @@ namespace UFIDA.U8.HR.ESS.Web
 		protected override void Layout()
 		{
 			UltraWebToolbar toolbar = this.UltraWebToolbar1;
-			TBarButton add = ( TBarButton ) toolbar.Items[0];
-			TBarButton save = ( TBarButton ) toolbar.Items[1];
+			TBarButton add = toolbar.Items[0];
+			TBarButton save = toolbar.Items[1];
 
 			if ( this.Mode == "add" )
 			{

@@ -91,8 +91,8 @@ namespace UFIDA.U8.HR.ESS.Web
 
 		protected override void Layout()
 		{
-			TBarButton btnSave = (TBarButton) UltraWebToolbar1.Items[0];
-			TBarButton btnAdd = (TBarButton) UltraWebToolbar1.Items[1];
+			TBarButton btnSave = UltraWebToolbar1.Items[0];
+			TBarButton btnAdd = UltraWebToolbar1.Items[1];
 
 			if (Mode == "add")
 			{

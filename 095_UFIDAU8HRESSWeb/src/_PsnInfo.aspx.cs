@@ -36,7 +36,7 @@ namespace UFIDA.U8.HR.ESS.Web
                 // The view button at item index 1 is enabled only if the authorised items include
                 // MPICTURE, compared case-insensitively after trimming. An empty result leaves it
                 // disabled.
-                Infragistics.WebUI.UltraWebToolbar.TBarButton btnView = (Infragistics.WebUI.UltraWebToolbar.TBarButton)this.UltraWebToolbar1.Items[1];
+                Infragistics.WebUI.UltraWebToolbar.TBarButton btnView = this.UltraWebToolbar1.Items[1];
                 btnView.Enabled = false;
                 foreach (DataRow row in dt.Rows)
                 {

@@ -99,8 +99,8 @@ namespace UFIDA.U8.HR.ESS.Web
         {
             // This assumes the toolbar's first item is Save and its second is Return; reordering
             // the buttons breaks these casts.
-            TBarButton btnSave = (TBarButton)UltraWebToolbar1.Items[0];
-            TBarButton btnReturn = (TBarButton)UltraWebToolbar1.Items[1];
+            TBarButton btnSave = UltraWebToolbar1.Items[0];
+            TBarButton btnReturn = UltraWebToolbar1.Items[1];
             
             // Save is enabled in add mode too, so a new record can be saved; once it is saved, the
             // mode becomes edit.

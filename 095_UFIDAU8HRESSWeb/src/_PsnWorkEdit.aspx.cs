@@ -106,8 +106,8 @@ namespace UFIDA.U8.HR.ESS.Web
 		protected override void Layout() {
 			// These are looked up by position, so reordering the toolbar items changes which
 			// buttons this code targets.
-			TBarButton save = (TBarButton)UltraWebToolbar1.Items[0];//保存按钮
-			TBarButton add =(TBarButton)UltraWebToolbar1.Items[1];//增加按钮
+			TBarButton save = UltraWebToolbar1.Items[0];//保存按钮
+			TBarButton add =UltraWebToolbar1.Items[1];//增加按钮
 			// Save is disabled in add mode and enabled otherwise.
 			if(this.Mode == "add")
 			{

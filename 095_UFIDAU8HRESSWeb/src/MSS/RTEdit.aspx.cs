@@ -139,7 +139,7 @@ namespace UFIDA.U8.HR.ESS.Web.MSS
 		}
 		protected override void Layout()
 		{
-			Infragistics.WebUI.UltraWebToolbar.TBarButton btn =(Infragistics.WebUI.UltraWebToolbar.TBarButton) UltraWebToolbar1.Items[0];
+			Infragistics.WebUI.UltraWebToolbar.TBarButton btn =UltraWebToolbar1.Items[0];
 			if(Mode=="add")
 			{
 				btn.Enabled=false;

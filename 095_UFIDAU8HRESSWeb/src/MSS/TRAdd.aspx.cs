@@ -119,8 +119,8 @@ namespace UFIDA.U8.HR.ESS.Web.MSS {
       }
 
       protected override void Layout() {
-         TBarButton btnSave = (TBarButton)UltraWebToolbar1.Items[0];
-         TBarButton nSave = (TBarButton)UltraWebToolbar1.Items[1];
+         TBarButton btnSave = UltraWebToolbar1.Items[0];
+         TBarButton nSave = UltraWebToolbar1.Items[1];
          // In add mode the first toolbar button stays off until a save switches the page to edit.
          if (Mode == "add") {
             btnSave.Enabled = false;

@@ -134,7 +134,7 @@ namespace UFIDA.U8.HR.ESS.Web.MSS
 			e.Row.Attributes.Add("ondblclick","edit();");
 
 			hr_tr_demand  Entity = (hr_tr_demand ) e.Row.Entity ;
-			System.Web.UI.WebControls.CheckBox  chk = (CheckBox)((System.Web.UI.WebControls.TableRow)e.Row).Cells[0].Controls[0] ;
+			System.Web.UI.WebControls.CheckBox  chk = (CheckBox)(e.Row).Cells[0].Controls[0] ;
 			if(DataChecker.ToStr(Entity.rDemandType.Value) =="1" || (DataChecker.ToStr(Entity.rDemandType.Value) =="3" && DataChecker.ToStr(Entity.rfillinPsn.Value ) != this.UserSession.User ) )
 			{
 				chk.Enabled = false ;

@@ -169,7 +169,7 @@ namespace WebTest
 			
 				session = DbSessionFactory.CreateDbSession(ConnectionString, true);
 				session.Open();
-				System.Data.DataTable t = (System.Data.DataTable)session.GetDataTable("select * from ua_account");
+				System.Data.DataTable t = session.GetDataTable("select * from ua_account");
 				db.DataSource = t;
 				db.DataTextField = "cAcc_Name";
 				db.DataValueField = "cAcc_Id";

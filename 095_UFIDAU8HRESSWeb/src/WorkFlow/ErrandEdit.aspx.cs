@@ -356,11 +356,11 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
             Txt_EndDate.MaxLength = 10;
             Txt_EndTime.MaxLength = 5;
 
-            TBarButton btnNew = (TBarButton)this.UltraWebToolbar1.Items[0];
-            TBarButton btnSave = (TBarButton)this.UltraWebToolbar1.Items[1];
-            TBarButton btnSubmit = (TBarButton)this.UltraWebToolbar1.Items[2];
-            TBarButton btnPass = (TBarButton)this.UltraWebToolbar1.Items[3];
-            TBarButton btnNT = (TBarButton)this.UltraWebToolbar1.Items[4];
+            TBarButton btnNew = this.UltraWebToolbar1.Items[0];
+            TBarButton btnSave = this.UltraWebToolbar1.Items[1];
+            TBarButton btnSubmit = this.UltraWebToolbar1.Items[2];
+            TBarButton btnPass = this.UltraWebToolbar1.Items[3];
+            TBarButton btnNT = this.UltraWebToolbar1.Items[4];
 
             if (Role == "1")
             {

@@ -202,9 +202,9 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
         /// </summary>
         protected override void Layout()
         {
-            TBarButton Save = (TBarButton)UltraWebToolbar1.Items[0];
-            TBarButton New = (TBarButton)UltraWebToolbar1.Items[1];
-            TBarButton Submit = (TBarButton)UltraWebToolbar1.Items[2];
+            TBarButton Save = UltraWebToolbar1.Items[0];
+            TBarButton New = UltraWebToolbar1.Items[1];
+            TBarButton Submit = UltraWebToolbar1.Items[2];
 
             if (Entity.State == EntityState.New)
             {

@@ -349,9 +349,9 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
             Txt_EndDate.MaxLength = 10;
             Txt_EndTime.MaxLength = 5;
 
-            TBarButton Save = (TBarButton)UltraWebToolbar1.Items[0];
-            TBarButton New = (TBarButton)UltraWebToolbar1.Items[1];
-            TBarButton Submit = (TBarButton)UltraWebToolbar1.Items[2];
+            TBarButton Save = UltraWebToolbar1.Items[0];
+            TBarButton New = UltraWebToolbar1.Items[1];
+            TBarButton Submit = UltraWebToolbar1.Items[2];
 
             //角色类型为1时加载申请人参照
             if (_role == "1")

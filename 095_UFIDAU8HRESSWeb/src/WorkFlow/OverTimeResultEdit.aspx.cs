@@ -449,11 +449,11 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
             {
                 Lbl_TmUnit.Text = "小时";
             }
-            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnSave = (Infragistics.WebUI.UltraWebToolbar.TBarButton)(UltraWebToolbar1.Items[0]);
-            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnAdd = (Infragistics.WebUI.UltraWebToolbar.TBarButton)(UltraWebToolbar1.Items[1]);
-            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnSubmit = (Infragistics.WebUI.UltraWebToolbar.TBarButton)(UltraWebToolbar1.Items[2]);
-            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnAudit = (Infragistics.WebUI.UltraWebToolbar.TBarButton)(UltraWebToolbar1.Items[3]);
-            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnProcess = (Infragistics.WebUI.UltraWebToolbar.TBarButton)(UltraWebToolbar1.Items[4]);
+            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnSave = UltraWebToolbar1.Items[0];
+            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnAdd = UltraWebToolbar1.Items[1];
+            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnSubmit = UltraWebToolbar1.Items[2];
+            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnAudit = UltraWebToolbar1.Items[3];
+            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnProcess = UltraWebToolbar1.Items[4];
 
             if (Role == "1")
             {

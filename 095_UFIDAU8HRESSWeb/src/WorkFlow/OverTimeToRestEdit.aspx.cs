@@ -368,11 +368,11 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
             this.Txt_EndTime.MaxLength = 5;
 
 
-            Infragistics.WebUI.UltraWebToolbar.TBarButton Btn_New = (Infragistics.WebUI.UltraWebToolbar.TBarButton)UltraWebToolbar1.Items[0];
-            Infragistics.WebUI.UltraWebToolbar.TBarButton Btn_Save = (Infragistics.WebUI.UltraWebToolbar.TBarButton)UltraWebToolbar1.Items[1];
-            Infragistics.WebUI.UltraWebToolbar.TBarButton Btn_Submit = (Infragistics.WebUI.UltraWebToolbar.TBarButton)UltraWebToolbar1.Items[2];
-            Infragistics.WebUI.UltraWebToolbar.TBarButton Btn_Approve = (Infragistics.WebUI.UltraWebToolbar.TBarButton)UltraWebToolbar1.Items[3];
-            Infragistics.WebUI.UltraWebToolbar.TBarButton Btn_Deny = (Infragistics.WebUI.UltraWebToolbar.TBarButton)UltraWebToolbar1.Items[4];
+            Infragistics.WebUI.UltraWebToolbar.TBarButton Btn_New = UltraWebToolbar1.Items[0];
+            Infragistics.WebUI.UltraWebToolbar.TBarButton Btn_Save = UltraWebToolbar1.Items[1];
+            Infragistics.WebUI.UltraWebToolbar.TBarButton Btn_Submit = UltraWebToolbar1.Items[2];
+            Infragistics.WebUI.UltraWebToolbar.TBarButton Btn_Approve = UltraWebToolbar1.Items[3];
+            Infragistics.WebUI.UltraWebToolbar.TBarButton Btn_Deny = UltraWebToolbar1.Items[4];
 
 
             //如果代理申请人

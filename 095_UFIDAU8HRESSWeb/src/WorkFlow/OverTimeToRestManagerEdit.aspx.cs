@@ -188,9 +188,9 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
 		protected override void Layout()
 		{
 			int index = 0;
-			Infragistics.WebUI.UltraWebToolbar.TBarButton btnNew = (Infragistics.WebUI.UltraWebToolbar.TBarButton)UltraWebToolbar1.Items[index++];
-			Infragistics.WebUI.UltraWebToolbar.TBarButton btnSave = (Infragistics.WebUI.UltraWebToolbar.TBarButton)UltraWebToolbar1.Items[index++];
-			Infragistics.WebUI.UltraWebToolbar.TBarButton btnSubmit = (Infragistics.WebUI.UltraWebToolbar.TBarButton)UltraWebToolbar1.Items[index++];
+			Infragistics.WebUI.UltraWebToolbar.TBarButton btnNew = UltraWebToolbar1.Items[index++];
+			Infragistics.WebUI.UltraWebToolbar.TBarButton btnSave = UltraWebToolbar1.Items[index++];
+			Infragistics.WebUI.UltraWebToolbar.TBarButton btnSubmit = UltraWebToolbar1.Items[index++];
 
 			if (this.Mode == "add")
 			{
@@ -289,16 +289,16 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
 		/// </summary>
 		private void Submit()
 		{
-			_OverTimeToRest.Submit2(((object)Entity.VoucherId.Value).ToString());
+			_OverTimeToRest.Submit2(Entity.VoucherId.Value.ToString());
 			Mode = "submit";
-			ID = ((object)Entity.VoucherId.Value).ToString();
+			ID = Entity.VoucherId.Value.ToString();
 			SetContext();
 		}
 
 		private void AuditProcess()
 		{
 			Response.Write("<script language=javascript>");
-			Response.Write(" var url = 'Common/AuditProcess.aspx?voucherId=" + ((object)Entity.VoucherId.Value).ToString() + "&voucherType=HR.OverTimeToRest&voucherCode=TM003';");
+			Response.Write(" var url = 'Common/AuditProcess.aspx?voucherId=" + Entity.VoucherId.Value.ToString() + "&voucherType=HR.OverTimeToRest&voucherCode=TM003';");
 			Response.Write("window.showModalDialog(url,'','dialogHeight:300px; dialogWidth: 500px; status:no; scroll:no; help:no;'); ");
 
 			Response.Write("</script>");

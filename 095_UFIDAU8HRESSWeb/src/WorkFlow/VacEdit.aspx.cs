@@ -418,11 +418,11 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
             this.Txt_BeginTime.MaxLength = 5;
             this.Txt_EndDate.MaxLength = 10;
             this.Txt_EndTime.MaxLength = 5;
-            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnNew = (Infragistics.WebUI.UltraWebToolbar.TBarButton)this.UltraWebToolbar1.Items[0];
-            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnSave = (Infragistics.WebUI.UltraWebToolbar.TBarButton)this.UltraWebToolbar1.Items[1];
-            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnSubmit = (Infragistics.WebUI.UltraWebToolbar.TBarButton)this.UltraWebToolbar1.Items[2];
-            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnAppInfo = (Infragistics.WebUI.UltraWebToolbar.TBarButton)this.UltraWebToolbar1.Items[3];
-            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnAuditProcess = (Infragistics.WebUI.UltraWebToolbar.TBarButton)this.UltraWebToolbar1.Items[4];
+            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnNew = this.UltraWebToolbar1.Items[0];
+            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnSave = this.UltraWebToolbar1.Items[1];
+            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnSubmit = this.UltraWebToolbar1.Items[2];
+            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnAppInfo = this.UltraWebToolbar1.Items[3];
+            Infragistics.WebUI.UltraWebToolbar.TBarButton BtnAuditProcess = this.UltraWebToolbar1.Items[4];
             if (Role == "1")
             {
                 this.Panel2.Visible = true;
