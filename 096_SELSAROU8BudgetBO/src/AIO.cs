@@ -138,29 +138,29 @@ namespace SELSARO.U8.Budget.BO
             foreach (XmlNode temp in root.ChildNodes)
             {
                 obj = new SchemeFormula();
-                obj.PKID = Convert.ToString(((XmlNode)(temp.SelectSingleNode("PKID"))).InnerText);
-                obj.SchemeCode = Convert.ToString(((XmlNode)(temp.SelectSingleNode("SchemeCode"))).InnerText);
-                obj.SchemeType = Convert.ToString(((XmlNode)(temp.SelectSingleNode("SchemeType"))).InnerText);
-                obj.ItemCode = Convert.ToString(((XmlNode)(temp.SelectSingleNode("ItemCode"))).InnerText);
-                obj.ItemName = Convert.ToString(((XmlNode)(temp.SelectSingleNode("ItemName"))).InnerText);
-                obj.TargetCode = Convert.ToString(((XmlNode)(temp.SelectSingleNode("TargetCode"))).InnerText);
-                obj.TargetName = Convert.ToString(((XmlNode)(temp.SelectSingleNode("TargetName"))).InnerText);
-                obj.CaliberKey1 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("CaliberKey1"))).InnerText);
-                obj.CaliberKeyName1 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("CaliberKeyName1"))).InnerText);
-                obj.CaliberCode1 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("CaliberCode1"))).InnerText);
-                obj.CaliberName1 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("CaliberName1"))).InnerText);
-                obj.CaliberKey2 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("CaliberKey2"))).InnerText);
-                obj.CaliberKeyName2 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("CaliberKeyName2"))).InnerText);
-                obj.CaliberCode2 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("CaliberCode2"))).InnerText);
-                obj.CaliberName2 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("CaliberName2"))).InnerText);
-                obj.CaliberKey3 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("CaliberKey3"))).InnerText);
-                obj.CaliberKeyName3 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("CaliberKeyName3"))).InnerText);
-                obj.CaliberCode3 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("CaliberCode3"))).InnerText);
-                obj.CaliberName3 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("CaliberName3"))).InnerText);
-                obj.Period = Convert.ToString(((XmlNode)(temp.SelectSingleNode("Period"))).InnerText);
-                obj.PeriodType = Convert.ToString(((XmlNode)(temp.SelectSingleNode("PeriodType"))).InnerText);
-                obj.DownValue = Convert.ToString(((XmlNode)(temp.SelectSingleNode("DownValue"))).InnerText);
-                obj.UpValue = Convert.ToString(((XmlNode)(temp.SelectSingleNode("UpValue"))).InnerText);
+                obj.PKID = Convert.ToString(temp.SelectSingleNode("PKID").InnerText);
+                obj.SchemeCode = Convert.ToString(temp.SelectSingleNode("SchemeCode").InnerText);
+                obj.SchemeType = Convert.ToString(temp.SelectSingleNode("SchemeType").InnerText);
+                obj.ItemCode = Convert.ToString(temp.SelectSingleNode("ItemCode").InnerText);
+                obj.ItemName = Convert.ToString(temp.SelectSingleNode("ItemName").InnerText);
+                obj.TargetCode = Convert.ToString(temp.SelectSingleNode("TargetCode").InnerText);
+                obj.TargetName = Convert.ToString(temp.SelectSingleNode("TargetName").InnerText);
+                obj.CaliberKey1 = Convert.ToString(temp.SelectSingleNode("CaliberKey1").InnerText);
+                obj.CaliberKeyName1 = Convert.ToString(temp.SelectSingleNode("CaliberKeyName1").InnerText);
+                obj.CaliberCode1 = Convert.ToString(temp.SelectSingleNode("CaliberCode1").InnerText);
+                obj.CaliberName1 = Convert.ToString(temp.SelectSingleNode("CaliberName1").InnerText);
+                obj.CaliberKey2 = Convert.ToString(temp.SelectSingleNode("CaliberKey2").InnerText);
+                obj.CaliberKeyName2 = Convert.ToString(temp.SelectSingleNode("CaliberKeyName2").InnerText);
+                obj.CaliberCode2 = Convert.ToString(temp.SelectSingleNode("CaliberCode2").InnerText);
+                obj.CaliberName2 = Convert.ToString(temp.SelectSingleNode("CaliberName2").InnerText);
+                obj.CaliberKey3 = Convert.ToString(temp.SelectSingleNode("CaliberKey3").InnerText);
+                obj.CaliberKeyName3 = Convert.ToString(temp.SelectSingleNode("CaliberKeyName3").InnerText);
+                obj.CaliberCode3 = Convert.ToString(temp.SelectSingleNode("CaliberCode3").InnerText);
+                obj.CaliberName3 = Convert.ToString(temp.SelectSingleNode("CaliberName3").InnerText);
+                obj.Period = Convert.ToString(temp.SelectSingleNode("Period").InnerText);
+                obj.PeriodType = Convert.ToString(temp.SelectSingleNode("PeriodType").InnerText);
+                obj.DownValue = Convert.ToString(temp.SelectSingleNode("DownValue").InnerText);
+                obj.UpValue = Convert.ToString(temp.SelectSingleNode("UpValue").InnerText);
                 // A repeated PKID in the input throws on Add, leaving the formulas read so far in
                 // the collection.
                 this.Add(obj);
@@ -813,17 +813,17 @@ namespace SELSARO.U8.Budget.BO
             foreach (XmlNode temp in root.ChildNodes)
             {
                 obj = new SubjectContradistinguishPacket();
-                obj.AccountID = Convert.ToString(((XmlNode)(temp.SelectSingleNode("AccountID"))).InnerText);
-                obj.ItemCode = Convert.ToString(((XmlNode)(temp.SelectSingleNode("ItemCode"))).InnerText);
-                obj.TargetGroup = Convert.ToString(((XmlNode)(temp.SelectSingleNode("TargetGroup"))).InnerText);
+                obj.AccountID = Convert.ToString(temp.SelectSingleNode("AccountID").InnerText);
+                obj.ItemCode = Convert.ToString(temp.SelectSingleNode("ItemCode").InnerText);
+                obj.TargetGroup = Convert.ToString(temp.SelectSingleNode("TargetGroup").InnerText);
                 // An empty Content element means the packet has no nested collection; ReadXml is
                 // skipped because loading an empty string as XML would throw. A missing Content
                 // element throws a null reference here instead.
-                if (((XmlNode)(temp.SelectSingleNode("Content"))).InnerXml != "")
+                if (temp.SelectSingleNode("Content").InnerXml != "")
                 {
                     // InnerXml is the serialized nested collection including its own root element,
                     // matching what GetXml writes into Content below.
-                    obj.SubjectContradistinguishCollection.ReadXml(Convert.ToString(((XmlNode)(temp.SelectSingleNode("Content"))).InnerXml));
+                    obj.SubjectContradistinguishCollection.ReadXml(Convert.ToString(temp.SelectSingleNode("Content").InnerXml));
                 }                
                 this.Add(obj);
                 obj = null;
@@ -1005,8 +1005,8 @@ namespace SELSARO.U8.Budget.BO
                 obj = new CtrlVersion();
                 // A repeated version code throws on Add, leaving versions read so far in the
                 // collection.
-                obj.VersionCode = Convert.ToString(((XmlNode)(temp.SelectSingleNode("VersionCode"))).InnerText);
-                obj.Stamp = Convert.ToString(((XmlNode)(temp.SelectSingleNode("Stamp"))).InnerText);
+                obj.VersionCode = Convert.ToString(temp.SelectSingleNode("VersionCode").InnerText);
+                obj.Stamp = Convert.ToString(temp.SelectSingleNode("Stamp").InnerText);
                 this.Add(obj);
                 obj = null;
             }
@@ -1405,25 +1405,25 @@ namespace SELSARO.U8.Budget.BO
             foreach (XmlNode temp in root.ChildNodes)
             {
                 obj = new WF_Entity();
-                obj.PKID = Convert.ToString(((XmlNode)(temp.SelectSingleNode("PKID"))).InnerText);
-                obj.DataKey = Convert.ToString(((XmlNode)(temp.SelectSingleNode("DataKey"))).InnerText);
+                obj.PKID = Convert.ToString(temp.SelectSingleNode("PKID").InnerText);
+                obj.DataKey = Convert.ToString(temp.SelectSingleNode("DataKey").InnerText);
                 // IsJoin must be "True" or "False" in any letter case, as written by bool.ToString
                 // in GetXml; other text throws a format error.
-                obj.IsJoin = Convert.ToBoolean(((XmlNode)(temp.SelectSingleNode("IsJoin"))).InnerText);
-                obj.CurActPKID = Convert.ToString(((XmlNode)(temp.SelectSingleNode("CurActPKID"))).InnerText);
-                obj.CurUserID = Convert.ToString(((XmlNode)(temp.SelectSingleNode("CurUserID"))).InnerText);
-                obj.Key1 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("Key1"))).InnerText);
-                obj.Code1 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("Code1"))).InnerText);
-                obj.Key2 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("Key2"))).InnerText);
-                obj.Code2 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("Code2"))).InnerText);
-                obj.Key3 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("Key3"))).InnerText);
-                obj.Code3 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("Code3"))).InnerText);
-                obj.Key4 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("Key4"))).InnerText);
-                obj.Code4 = Convert.ToString(((XmlNode)(temp.SelectSingleNode("Code4"))).InnerText);
+                obj.IsJoin = Convert.ToBoolean(temp.SelectSingleNode("IsJoin").InnerText);
+                obj.CurActPKID = Convert.ToString(temp.SelectSingleNode("CurActPKID").InnerText);
+                obj.CurUserID = Convert.ToString(temp.SelectSingleNode("CurUserID").InnerText);
+                obj.Key1 = Convert.ToString(temp.SelectSingleNode("Key1").InnerText);
+                obj.Code1 = Convert.ToString(temp.SelectSingleNode("Code1").InnerText);
+                obj.Key2 = Convert.ToString(temp.SelectSingleNode("Key2").InnerText);
+                obj.Code2 = Convert.ToString(temp.SelectSingleNode("Code2").InnerText);
+                obj.Key3 = Convert.ToString(temp.SelectSingleNode("Key3").InnerText);
+                obj.Code3 = Convert.ToString(temp.SelectSingleNode("Code3").InnerText);
+                obj.Key4 = Convert.ToString(temp.SelectSingleNode("Key4").InnerText);
+                obj.Code4 = Convert.ToString(temp.SelectSingleNode("Code4").InnerText);
                 // State is parsed as a 16-bit integer; text outside -32768 to 32767 overflows and
                 // non-numeric text throws.
-                obj.State = Convert.ToInt16(((XmlNode)(temp.SelectSingleNode("State"))).InnerText);
-                obj.Stamp = Convert.ToString(((XmlNode)(temp.SelectSingleNode("Stamp"))).InnerText);
+                obj.State = Convert.ToInt16(temp.SelectSingleNode("State").InnerText);
+                obj.Stamp = Convert.ToString(temp.SelectSingleNode("Stamp").InnerText);
                 this.Add(obj);
                 obj = null;
             }
@@ -1708,12 +1708,12 @@ namespace SELSARO.U8.Budget.BO
             foreach (XmlNode temp in root.ChildNodes)
             {
                 obj = new WF_Activity();
-                obj.ActPKID = Convert.ToString(((XmlNode)(temp.SelectSingleNode("ActPKID"))).InnerText);
-                obj.TaskID = Convert.ToString(((XmlNode)(temp.SelectSingleNode("TaskID"))).InnerText);
+                obj.ActPKID = Convert.ToString(temp.SelectSingleNode("ActPKID").InnerText);
+                obj.TaskID = Convert.ToString(temp.SelectSingleNode("TaskID").InnerText);
                 // ProIndex must be integer text within the 32-bit range or the read throws.
-                obj.ProIndex = Convert.ToInt32(((XmlNode)(temp.SelectSingleNode("ProIndex"))).InnerText);
-                obj.ProName = Convert.ToString(((XmlNode)(temp.SelectSingleNode("ProName"))).InnerText);
-                obj.Stamp = Convert.ToString(((XmlNode)(temp.SelectSingleNode("Stamp"))).InnerText);
+                obj.ProIndex = Convert.ToInt32(temp.SelectSingleNode("ProIndex").InnerText);
+                obj.ProName = Convert.ToString(temp.SelectSingleNode("ProName").InnerText);
+                obj.Stamp = Convert.ToString(temp.SelectSingleNode("Stamp").InnerText);
                 this.Add(obj);
                 obj = null;
             }

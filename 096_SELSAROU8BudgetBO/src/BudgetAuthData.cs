@@ -166,7 +166,7 @@ namespace SELSARO.U8.Budget.BO
         /// </summary>
         public IAuthData Copy()
         {
-            return (IAuthData)(BudgetAuthData)this.MemberwiseClone();
+            return (BudgetAuthData)this.MemberwiseClone();
         }
 
         public ArrayList Auths

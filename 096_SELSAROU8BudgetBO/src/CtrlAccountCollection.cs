@@ -99,7 +99,7 @@ namespace SELSARO.U8.Budget.BO
 
         public IEnumerator GetEnumerator()
         {
-            return (IEnumerator)Values.GetEnumerator();
+            return Values.GetEnumerator();
         }
         /// <summary>
         /// 读取Xml

@@ -51,7 +51,7 @@ namespace SELSARO.U8.Budget.BO
 			//构造xml文档
 			System.Xml.XmlDocument oXmlDoc = new System.Xml.XmlDocument();
 			oXmlDoc.LoadXml("<CtrlReportTargetGroup></CtrlReportTargetGroup>");
-			System.Xml.XmlElement oXmlElem = (System.Xml.XmlElement)oXmlDoc.DocumentElement;
+			System.Xml.XmlElement oXmlElem = oXmlDoc.DocumentElement;
 			System.Xml.XmlNode childNode;
 			for(int i=1;i<4;i++)
 			{
@@ -153,7 +153,7 @@ namespace SELSARO.U8.Budget.BO
 			//构造xml文档
 			System.Xml.XmlDocument oXmlDoc = new System.Xml.XmlDocument();
 			oXmlDoc.LoadXml("<CtrlReport></CtrlReport>");
-			System.Xml.XmlElement oXmlElem = (System.Xml.XmlElement)oXmlDoc.DocumentElement;
+			System.Xml.XmlElement oXmlElem = oXmlDoc.DocumentElement;
 			System.Xml.XmlNode childNode;
 			childNode = oXmlDoc.CreateElement("dBudgetValue");
 			// Without budget permission, the element is still written, but empty.

@@ -222,7 +222,7 @@ namespace SELSARO.U8.Budget.BO
             //构造xml文档
             System.Xml.XmlDocument oXmlDoc = new System.Xml.XmlDocument();
             oXmlDoc.LoadXml("<Forms></Forms>");
-            System.Xml.XmlElement oXmlElem = (System.Xml.XmlElement)oXmlDoc.DocumentElement;
+            System.Xml.XmlElement oXmlElem = oXmlDoc.DocumentElement;
             System.Xml.XmlElement root;
             System.Xml.XmlNode childNode;
 

@@ -104,7 +104,7 @@ namespace SELSARO.U8.Budget.BO
         {
             // Enumerates the ordered list rather than the dictionary, so items come back in the
             // order they were added.
-            return (System.Collections.IEnumerator)Values.GetEnumerator();
+            return Values.GetEnumerator();
         }
 
         public void ReadXml(string strXml)

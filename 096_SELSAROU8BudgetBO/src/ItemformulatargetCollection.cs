@@ -157,7 +157,7 @@ namespace SELSARO.U8.Budget.BO
 			System.Xml.XmlDocument oXmlDoc = new System.Xml.XmlDocument();
 			oXmlDoc.XmlResolver = null;
 			oXmlDoc.LoadXml(strXml);
-			System.Xml.XmlElement oXmlElem = (System.Xml.XmlElement)oXmlDoc.DocumentElement;
+			System.Xml.XmlElement oXmlElem = oXmlDoc.DocumentElement;
 			// Each child of the root element becomes one mapping. Missing UID, Name, ItemCode,
 			// TargetCode or Stamp nodes make SelectSingleNode return null and fail.
 			foreach(System.Xml.XmlNode xmlnode in oXmlElem.ChildNodes)
@@ -183,7 +183,7 @@ namespace SELSARO.U8.Budget.BO
 			//构造xml文档
   			System.Xml.XmlDocument oXmlDoc = new System.Xml.XmlDocument();
 			oXmlDoc.LoadXml("<Itemformulatargets></Itemformulatargets>");
-			System.Xml.XmlElement oXmlElem = (System.Xml.XmlElement)oXmlDoc.DocumentElement;
+			System.Xml.XmlElement oXmlElem = oXmlDoc.DocumentElement;
 			System.Xml.XmlElement root;
 			System.Xml.XmlNode childNode;
 

@@ -841,7 +841,7 @@ namespace SELSARO.U8.Budget.BO
                 // new one.
                 Dictionary.Remove(((Item)Values[index]).ItemCode);
                 Values[index] = value;
-                Dictionary[((Item)value).ItemCode] = (Item)value;
+                Dictionary[value.ItemCode] = value;
             }
         }
 
@@ -1269,7 +1269,7 @@ namespace SELSARO.U8.Budget.BO
             {
                 Dictionary.Remove(((Code)Values[index]).ccode);
                 Values[index] = value;
-                Dictionary[((Code)value).ccode] = (Code)value;
+                Dictionary[value.ccode] = value;
             }
         }
 

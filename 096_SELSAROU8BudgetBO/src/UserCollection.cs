@@ -134,7 +134,7 @@ namespace SELSARO.U8.Budget.BO
 			System.Xml.XmlDocument oXmlDoc = new System.Xml.XmlDocument();
 			oXmlDoc.XmlResolver = null;
 			oXmlDoc.LoadXml(strXml);
-			System.Xml.XmlElement oXmlElem = (System.Xml.XmlElement)oXmlDoc.DocumentElement;
+			System.Xml.XmlElement oXmlElem = oXmlDoc.DocumentElement;
 			// Each child of the root element becomes one user. A child without a UserID, UserName
 			// or AuthID node fails, because SelectSingleNode then returns null.
 			foreach(System.Xml.XmlNode xmlnode in oXmlElem.ChildNodes)
@@ -152,7 +152,7 @@ namespace SELSARO.U8.Budget.BO
 			//构造xml文档
   			System.Xml.XmlDocument oXmlDoc = new System.Xml.XmlDocument();
 			oXmlDoc.LoadXml("<Users></Users>");
-			System.Xml.XmlElement oXmlElem = (System.Xml.XmlElement)oXmlDoc.DocumentElement;
+			System.Xml.XmlElement oXmlElem = oXmlDoc.DocumentElement;
 			System.Xml.XmlElement root;
 			System.Xml.XmlNode childNode;
 

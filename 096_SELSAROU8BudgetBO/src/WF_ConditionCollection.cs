@@ -158,7 +158,7 @@ namespace SELSARO.U8.Budget.BO
             XmlDocument oXmlDoc = new XmlDocument();
             oXmlDoc.XmlResolver = null;
             oXmlDoc.LoadXml(strXml);
-            System.Xml.XmlElement oXmlElem = (System.Xml.XmlElement)oXmlDoc.DocumentElement;
+            System.Xml.XmlElement oXmlElem = oXmlDoc.DocumentElement;
             // Each child of the root becomes one condition. All six child nodes must be present,
             // or SelectSingleNode returns null and the read fails.
             foreach (XmlNode xmlnode in oXmlElem.ChildNodes)
@@ -181,7 +181,7 @@ namespace SELSARO.U8.Budget.BO
             //构造xml文档
             XmlDocument oXmlDoc = new XmlDocument();
             oXmlDoc.LoadXml("<WF_Conditions></WF_Conditions>");
-            XmlElement oXmlElem = (XmlElement)oXmlDoc.DocumentElement;
+            XmlElement oXmlElem = oXmlDoc.DocumentElement;
 
             XmlElement root;
             XmlNode childNode;

@@ -166,7 +166,7 @@ namespace SELSARO.U8.Budget.BO
             XmlDocument oXmlDoc = new XmlDocument();
             oXmlDoc.XmlResolver = null;
             oXmlDoc.LoadXml(strXml);
-            System.Xml.XmlElement oXmlElem = (System.Xml.XmlElement)oXmlDoc.DocumentElement;
+            System.Xml.XmlElement oXmlElem = oXmlDoc.DocumentElement;
             // Each child of the root becomes one key. Missing ObjID, Key or Stamp nodes make
             // SelectSingleNode return null and fail.
             foreach (XmlNode xmlnode in oXmlElem.ChildNodes)
@@ -186,7 +186,7 @@ namespace SELSARO.U8.Budget.BO
             //构造xml文档
             XmlDocument oXmlDoc = new XmlDocument();
             oXmlDoc.LoadXml("<WF_ObjectKeys></WF_ObjectKeys>");
-            XmlElement oXmlElem = (XmlElement)oXmlDoc.DocumentElement;
+            XmlElement oXmlElem = oXmlDoc.DocumentElement;
 
             XmlElement root;
             XmlNode childNode;

@@ -111,7 +111,7 @@ namespace SELSARO.U8.Budget.BO.CheckData
 
         public IEnumerator GetEnumerator()
         {
-            return (IEnumerator)Values.GetEnumerator();
+            return Values.GetEnumerator();
         }
 
         public string GetXml()
