@@ -637,7 +637,7 @@ namespace SELSARO.U8.Budget.Facade
             // before the lookup.
             GetRules().AuthControlType = AuthType.BudgetForm;
             IAuthControlApp authControlApp = new AuthControlApp();
-            ((IDictionary)authControlApp).Add("AuthType", AuthType.BudgetForm);
+            authControlApp.Add("AuthType", AuthType.BudgetForm);
             return this.GetRules().GetModuleAuth(relAuthsC, authControlApp);
         }
 

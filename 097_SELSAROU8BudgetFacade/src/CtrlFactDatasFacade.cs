@@ -204,7 +204,7 @@ namespace SELSARO.U8.Budget.Facade
 				ctfCollection.ReadXml(FactDatasXML);
 				if (ctfCollection.Count>0)
 				{
-					string strTargetCode=((CtrlFactDatas)ctfCollection[0]).TargetCode.Substring(5,3);     //截取指标类型
+					string strTargetCode=ctfCollection[0].TargetCode.Substring(5,3);     //截取指标类型
 					
 					CtrlFactDatasRules ctfRules=new CtrlFactDatasRules(this.GetLoginData());
 					ctfRules.SaveFactDatas(cItemCode,strTargetCode,ctfCollection);

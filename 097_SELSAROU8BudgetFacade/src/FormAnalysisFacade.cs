@@ -47,7 +47,7 @@ namespace SELSARO.U8.Budget.Facade
             AnalysisFormContent formContent = new AnalysisFormContent();
             formContent.ReadXml(xmlFormContent);
             AnalysisFormRules rules = new AnalysisFormRules(GetLoginData(), null);
-            rules.SaveFormContent((FormContent)formContent, true);
+            rules.SaveFormContent(formContent, true);
         }
         /// <summary>
         /// 删除明细表窗口内容

@@ -358,7 +358,7 @@ namespace SELSARO.U8.Budget.Facade
         public bool IsGroupAuditAuth()
         {
             OptionAccess _opAccess = new OptionAccess(AccountSqlConnectionString);
-            if ((int)_opAccess.GetAuditAuth() == 0) return false;
+            if (_opAccess.GetAuditAuth() == 0) return false;
             return true;
         }
 
