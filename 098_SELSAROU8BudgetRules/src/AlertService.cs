@@ -350,7 +350,7 @@ namespace SELSARO.U8.Budget.Rules
 						}
 						arcAccess = caliberAccessFactory.GetCaliberAccessInstance(cCaliberKey);
 						
-						string cCaliberName = ((Archive)archs[cCaliberKey]).Name;
+						string cCaliberName = archs[cCaliberKey].Name;
 						//采用对象访问
 						CaliberItem objCaliberItem = this.arcAccess.GetCaliberItem(cCaliberKey,cCaliberCode);
 						sb.Append("<tr>");
@@ -516,7 +516,7 @@ namespace SELSARO.U8.Budget.Rules
 						}
 						arcAccess = caliberAccessFactory.GetCaliberAccessInstance(cCaliberKey);
 						
-						string cCaliberName = ((Archive)archs[cCaliberKey]).Name;
+						string cCaliberName = archs[cCaliberKey].Name;
 						//采用对象访问
 						CaliberItem objCaliberItem = this.arcAccess.GetCaliberItem(cCaliberKey,cCaliberCode);
 						sb.Append(cCaliberName + ":");

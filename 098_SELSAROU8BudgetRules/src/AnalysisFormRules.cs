@@ -359,7 +359,7 @@ namespace SELSARO.U8.Budget.Rules
 
                 LogFile.WriteLog("转化为CELL对象" + i);
 
-                cellArray.Add((CellClass)CellFunction.GetCellFromStream(Convert.FromBase64String(strCellList[i].ToString())));
+                cellArray.Add(CellFunction.GetCellFromStream(Convert.FromBase64String(strCellList[i].ToString())));
             }
 
             string[] title = titleNames.Split(',');//标题名称,分割

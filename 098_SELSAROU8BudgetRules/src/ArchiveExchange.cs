@@ -193,7 +193,7 @@ namespace SELSARO.U8.Budget.Rules
                         ArrayList removeDr = new ArrayList();
                         if (arcContent.Archive.HasSortArchive)
                         { 
-                            foreach (ColumnDataRow dr in ((DataTable)arcContent.ColumnData).Rows)
+                            foreach (ColumnDataRow dr in arcContent.ColumnData.Rows)
                             {
                                 // Column 5 is compared by substring against the local unit code,
                                 // so only rows whose unit code appears inside the owner's code are

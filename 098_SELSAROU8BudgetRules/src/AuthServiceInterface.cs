@@ -71,7 +71,7 @@ namespace SELSARO.U8.Budget.Rules
         public bool IsExistUser(string userID)
         {
             UserAccess access = new UserAccess(login,null);
-            User user = (User)access.GetUsers()[userID];
+            User user = access.GetUsers()[userID];
             if (user == null)
                 return false;
             else

@@ -408,7 +408,7 @@ namespace SELSARO.U8.Budget.Rules
 				args.LoginDatas = Trnsaction.GetLoginData();
 				args.TransactionWrappers = Trnsaction.Transaction;
 
-				((IDictionary)args.AuthControl).Add("AuthType", authype);
+				args.AuthControl.Add("AuthType", authype);
 				return args;
 			}
 			catch (Exception ex)
@@ -431,7 +431,7 @@ namespace SELSARO.U8.Budget.Rules
 				// Without a transaction the rules read through their own access objects.
 				args.TransactionWrappers = null;
 
-				((IDictionary)args.AuthControl).Add("AuthType", authype);
+				args.AuthControl.Add("AuthType", authype);
 				return args;
 			}
 			catch (Exception ex)

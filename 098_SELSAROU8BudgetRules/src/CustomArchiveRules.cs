@@ -738,9 +738,9 @@ public void DeleteArchive (string cKey)
 		/// </summary>
 		protected virtual void AdjustColumnsInColumnData ()
 		{
-			((System.Data.DataTable)content.ColumnData).Columns.RemoveAt(0);
-			((System.Data.DataTable)content.ColumnData).Columns[1].ColumnName = "OrganCode" + System.Guid.NewGuid().ToString();
-			foreach (DataRow row in ((System.Data.DataTable)content.ColumnData).Rows)
+			content.ColumnData.Columns.RemoveAt(0);
+			content.ColumnData.Columns[1].ColumnName = "OrganCode" + System.Guid.NewGuid().ToString();
+			foreach (DataRow row in content.ColumnData.Rows)
 			{
 				row[1] = "";
 			}
@@ -762,7 +762,7 @@ public void DeleteArchive (string cKey)
 		protected virtual void CreateSavingItems()
 		{
 			ArchiveItemCollection items = new ArchiveItemCollection ();
-			foreach (ColumnDataRow row in ((System.Data.DataTable)content.ColumnData).Rows)
+			foreach (ColumnDataRow row in content.ColumnData.Rows)
 			{
 				ArchiveItem item = new ArchiveItem();
 				item.IsOwnerOrgan = row .IsOwnerOrgan ;

@@ -88,7 +88,7 @@ namespace SELSARO.U8.Budget.Rules
 			{
 				DataTable table = new DataTable();
 				table.Columns.Add(item.Archive.Key, typeof(string));
-				foreach (DataRow row in ((DataTable)item.ColumnData).Rows)
+				foreach (DataRow row in item.ColumnData.Rows)
 				{
 					DataRow newRow = table.NewRow();
 					newRow[0] = row[0];
@@ -373,7 +373,7 @@ namespace SELSARO.U8.Budget.Rules
 				{
 					GroupFormAccess groupFormAccess = new GroupFormAccess(this.GetLoginData(), this.Transaction);
 
-					((FormAccess)groupFormAccess).Delete(formCode);
+					groupFormAccess.Delete(formCode);
 				}
 
 				ControlRuleCheckRules controlRuleCheckRule =

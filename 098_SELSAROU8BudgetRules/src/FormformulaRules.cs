@@ -77,10 +77,10 @@ namespace SELSARO.U8.Budget.Rules
             // cellContent must be Base64 sheet bytes; invalid input throws FormatException.
             byte[] cellBytes = Convert.FromBase64String(cellContent);
             FormFormulaCompute fc = new FormFormulaCompute(formulas,cellBytes,base.GetLoginData());
-            new CellOperation((CellOperator)fc).Operate();
+            new CellOperation(fc).Operate();
 
             // Result is an XML document of ErrorCell nodes, empty root when all formulas pass.
-            return (string)fc.Result;
+            return fc.Result;
         }
         private class FormulaCell
         {
@@ -317,10 +317,10 @@ namespace SELSARO.U8.Budget.Rules
         {
             var = var.ToLower();
             // Letters map one-based: a is 1, z is 26, and two letters aa give 27, ab 28.
-            int ret = (int)var[0] - (int)'a' + 1;
+            int ret = var[0] - (int)'a' + 1;
             if (var[1] >= 'a' && var[1] <= 'z')
             {
-                ret = ret * 26 + (int)var[1] - (int)'a' + 1;
+                ret = ret * 26 + var[1] - (int)'a' + 1;
             }
             return ret;
         }

@@ -436,7 +436,7 @@ namespace SELSARO.U8.Budget.Rules
                 {
                     // The citem here still carries its quotes, which makes it valid inside "in
                     // (...)".
-                    DataRow[] lstrow = ((DataSet)tempbasic).Tables[0].Select("cSourceItem in (" + citem + ")");
+                    DataRow[] lstrow = tempbasic.Tables[0].Select("cSourceItem in (" + citem + ")");
                     //1. 取主题来源
                     strrelavant = "";
                     foreach (DataRow drv in lstrow)
@@ -513,7 +513,7 @@ namespace SELSARO.U8.Budget.Rules
                     items = strrelavant.Split(',');
                     foreach (string citem in items)
                     {
-                        DataRow[] lstrow = ((DataSet)tempbasic).Tables[0].Select("cSourceItem in (" + citem + ")");
+                        DataRow[] lstrow = tempbasic.Tables[0].Select("cSourceItem in (" + citem + ")");
                         strrelavant = "";
                         foreach (DataRow drv in lstrow)
                         {
@@ -562,10 +562,10 @@ namespace SELSARO.U8.Budget.Rules
 
                 // isnull maps both null and 0 to 0, so a line going from null to 0 also counts as
                 // unchanged and is removed.
-                DataRow[] eliminarelation = ((DataSet)tmardata).Tables[1].Select("isnull(fOldValue,0)=isnull(fNewValue,0)");
+                DataRow[] eliminarelation = tmardata.Tables[1].Select("isnull(fOldValue,0)=isnull(fNewValue,0)");
                 foreach (DataRow dre in eliminarelation)
                 {
-                    ((DataSet)tmardata).Tables[1].Rows.Remove(dre);
+                    tmardata.Tables[1].Rows.Remove(dre);
                 }
                 return tmardata;
             }

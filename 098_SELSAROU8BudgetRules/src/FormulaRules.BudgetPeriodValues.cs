@@ -368,7 +368,7 @@ namespace SELSARO.U8.Budget.Rules
                 string itemlist = "";
                 string itemsql = "";
                 string itemselectSql = "";
-                if (!BindQueryString(((DataSet)data).Tables[0], ref itemlist, ref itemsql))//获取查询条件
+                if (!BindQueryString(data.Tables[0], ref itemlist, ref itemsql))//获取查询条件
                 {
                     return false;
                 }
@@ -384,7 +384,7 @@ namespace SELSARO.U8.Budget.Rules
                     GetSourceList(itemcode, relationdata, ref sourceproject);
                 }
 
-                string sNewVer = ((DataSet)data).Tables[0].Rows[0]["cVersionCode"].ToString();
+                string sNewVer = data.Tables[0].Rows[0]["cVersionCode"].ToString();
                 foreach (string item in itemarray)
                 {
                     FormulaData formuladata = mFormulaAccess.GetBgFormulaDataByItemList("'" + item + "'");
@@ -398,7 +398,7 @@ namespace SELSARO.U8.Budget.Rules
                 //1.计算行业项目对应的地方（1对1）
                 foreach (string item in itemarray)
                 {
-                    DataRow[] bgrelationrows = ((DataSet)relationdata).Tables[0].Select("cSourceItem in (" + item + ")");
+                    DataRow[] bgrelationrows = relationdata.Tables[0].Select("cSourceItem in (" + item + ")");
                     itemselectSql = "";
                     //对应的地方项目集合
                     foreach (DataRow bgrelationrow in bgrelationrows)//查询预算小结数据
@@ -453,7 +453,7 @@ namespace SELSARO.U8.Budget.Rules
                     sourceproject = sourceproject.Remove(sourceproject.Length - 1, 1);
                     relationdata = mFormulaAccess.GetProjectRelationDataBySourceProjectID(sourceproject);
                     itemselectSql = "";
-                    foreach (DataRow row in ((DataSet)relationdata).Tables[0].Rows)
+                    foreach (DataRow row in relationdata.Tables[0].Rows)
                     {
                         if (itemselectSql.IndexOf("'" + row["cSourceItem"].ToString() + "',") <= -1)
                         {
@@ -464,7 +464,7 @@ namespace SELSARO.U8.Budget.Rules
                     itemarray = itemselectSql.Split(',');
                     foreach (string item in itemarray)
                     {
-                        DataRow[] bgrelationrows = ((DataSet)relationdata).Tables[0].Select("cSourceItem in (" + item + ")");
+                        DataRow[] bgrelationrows = relationdata.Tables[0].Select("cSourceItem in (" + item + ")");
                         itemselectSql = "";
                         //对应的地方项目集合
                         foreach (DataRow bgrelationrow in bgrelationrows)//查询预算小结数据

@@ -304,7 +304,7 @@ namespace SELSARO.U8.Budget.Rules
 		{
 			string sExpression="";
 			int iRetType=0;
-			foreach(DataRow row in ((DataSet)data).Tables[0].Rows)
+			foreach(DataRow row in data.Tables[0].Rows)
 			{
 				//校验公式是否有效
 				iRetType=0;
@@ -400,7 +400,7 @@ namespace SELSARO.U8.Budget.Rules
 					temp.Tables[0].Rows.Remove(row);
 				}
 
-				foreach(DataRow row in ((DataSet)data).Tables[0].Rows)
+				foreach(DataRow row in data.Tables[0].Rows)
 				{
 					string sourceitemcode = row["cItemCode"].ToString();
 					string targetcode = row["cTargetCode"].ToString();

@@ -107,13 +107,13 @@ namespace SELSARO.U8.Budget.Rules
 
             string strfilter = "";
             string strfilter1 = "";
-            BindQueryString1(((DataSet)data).Tables[1], ref strfilter, ref strfilter1, sItemCode);
+            BindQueryString1(data.Tables[1], ref strfilter, ref strfilter1, sItemCode);
             // Only targets starting with "11" and not ending with "5" are loaded, further narrowed
             // by the filter built from the adjustment table.
             DataTable sourcedt = this.GetBgFormAccess().GetFormsProjectGroupData("'" + sItemCode + "'", " and (cTargetCode like '11%'  and cTargetCode not like '%5')" + strfilter1);
             // The version is read from the first row of Tables[0], so that table must not be
             // empty.
-            string version = ((DataSet)data).Tables[0].Rows[0]["cVersionCode"].ToString();
+            string version = data.Tables[0].Rows[0]["cVersionCode"].ToString();
             olddata = this.GetMakingAccess().GetBudgetDataByItemList("'" + sItemCode + "'", version, strfilter1);
             // Cleared so the period data is read again for this item.
             this.mitemperioddata = null;
@@ -209,8 +209,8 @@ namespace SELSARO.U8.Budget.Rules
                                 // whole stored row, and the period is picked later as an fPeriodN
                                 // column.
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode4, TargetCode4, i - 1, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 fValue = 0;
                                 fNewValue = 0;
                                 CalcDefaultTargetValueForRg(ref fNewValue, ref fValue, rows, oldrows, i - 1, strForPrdType);
@@ -225,14 +225,14 @@ namespace SELSARO.U8.Budget.Rules
                             {
                                 newrow = CreateNewRowForRg(dtCalc, row, i, strForPrdType, version, TargetCode4);
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode1, TargetCode1, i, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 fValue = 0;
                                 fNewValue = 0;
                                 CalcDefaultTargetValueForRg(ref fNewValue, ref fValue, rows, oldrows, i, strForPrdType);
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode2, TargetCode2, i, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 CalcDefaultTargetValueForRg(ref fNewValue, ref fValue, rows, oldrows, i, strForPrdType);
 
                                 newrow[Value_Field] = fValue;
@@ -273,8 +273,8 @@ namespace SELSARO.U8.Budget.Rules
                                 fValue = 0;
                                 fNewValue = 0;
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode4, TargetCode4, i - 1, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 fValue = 0;
                                 fNewValue = 0;
                                 CalcDefaultTargetValueForRg(ref fNewValue, ref fValue, rows, oldrows, i - 1, strForPrdType);
@@ -288,14 +288,14 @@ namespace SELSARO.U8.Budget.Rules
                                 row["iColPos"] = -1;
                                 newrow = CreateNewRowForRg(dtCalc, row, i, strForPrdType, version, TargetCode4);
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode1, TargetCode1, i, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 fValue = 0;
                                 fNewValue = 0;
                                 CalcDefaultTargetValueForRg(ref fNewValue, ref fValue, rows, oldrows, i, strForPrdType);
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode2, TargetCode2, i, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 CalcDefaultTargetValueForRg(ref fNewValue, ref fValue, rows, oldrows, i, strForPrdType);
 
                                 newrow[NewValue_Field] = fNewValue;
@@ -335,8 +335,8 @@ namespace SELSARO.U8.Budget.Rules
                                 fValue = 0;
                                 fNewValue = 0;
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode4, TargetCode4, i - 1, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 fValue = 0;
                                 fNewValue = 0;
                                 CalcDefaultTargetValueForRg(ref fNewValue, ref fValue, rows, oldrows, i - 1, strForPrdType);
@@ -352,14 +352,14 @@ namespace SELSARO.U8.Budget.Rules
                                 // row, so it inherits that row's caliber and period.
                                 newrow = CreateNewRowForRg(dtCalc, row, i, strForPrdType, version, TargetCode2);
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode4, TargetCode4, i, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 fValue = 0;
                                 fNewValue = 0;
                                 CalcDefaultTargetValueForRg(ref fNewValue, ref fValue, rows, oldrows, i, strForPrdType);
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode1, TargetCode1, i, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 a = 0;
                                 b = 0;
                                 CalcDefaultTargetValueForRg(ref a, ref b, rows, oldrows, i, strForPrdType);
@@ -412,8 +412,8 @@ namespace SELSARO.U8.Budget.Rules
                                     fValue = 0;
                                     fNewValue = 0;
                                     GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode4, TargetCode4, i - 1, version, row);
-                                    rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                    oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                    rows = data.Tables[1].Select(strCmd.ToString());
+                                    oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                     fValue = 0;
                                     fNewValue = 0;
                                     CalcDefaultTargetValueForRg(ref fNewValue, ref fValue, rows, oldrows, i - 1, strForPrdType);
@@ -426,14 +426,14 @@ namespace SELSARO.U8.Budget.Rules
                                 {
                                     newrow = CreateNewRowForRg(dtCalc, row, i, strForPrdType, version, TargetCode4);
                                     GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode1, TargetCode1, i, version, row);
-                                    rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                    oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                    rows = data.Tables[1].Select(strCmd.ToString());
+                                    oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                     fValue = 0;
                                     fNewValue = 0;
                                     CalcDefaultTargetValueForRg(ref fNewValue, ref fValue, rows, oldrows, i, strForPrdType);
                                     GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode2, TargetCode2, i, version, row);
-                                    rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                    oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                    rows = data.Tables[1].Select(strCmd.ToString());
+                                    oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                     CalcDefaultTargetValueForRg(ref fNewValue, ref fValue, rows, oldrows, i, strForPrdType);
 
                                     newrow[NewValue_Field] = fNewValue;
@@ -447,14 +447,14 @@ namespace SELSARO.U8.Budget.Rules
                                 row["iColPos"] = -1;
                                 newrow = CreateNewRowForRg(dtCalc, row, i, strForPrdType, version, TargetCode1);
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode4, TargetCode4, i, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 fValue = 0;
                                 fNewValue = 0;
                                 CalcDefaultTargetValueForRg(ref fNewValue, ref fValue, rows, oldrows, i, strForPrdType);
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode2, TargetCode2, i, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 m = 0;
                                 n = 0;
                                 CalcDefaultTargetValueForRg(ref m, ref n, rows, oldrows, i, strForPrdType);
@@ -501,8 +501,8 @@ namespace SELSARO.U8.Budget.Rules
                                 fValue = 0;
                                 fNewValue = 0;
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode4, TargetCode4, i - 1, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 fValue = 0;
                                 fNewValue = 0;
                                 CalcDefaultTargetValueForRg(ref fNewValue, ref fValue, rows, oldrows, i - 1, strForPrdType);
@@ -516,14 +516,14 @@ namespace SELSARO.U8.Budget.Rules
                                 row["iColPos"] = -1;
                                 newrow = CreateNewRowForRg(dtCalc, row, i, strForPrdType, version, TargetCode4);
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode1, TargetCode1, i, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 fValue = 0;
                                 fNewValue = 0;
                                 CalcDefaultTargetValueForRg(ref fNewValue, ref fValue, rows, oldrows, i, strForPrdType);
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode2, TargetCode2, i, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 CalcDefaultTargetValueForRg(ref fNewValue, ref fValue, rows, oldrows, i, strForPrdType);
                                 newrow[NewValue_Field] = fNewValue;
                                 newrow[Value_Field] = fValue;
@@ -567,8 +567,8 @@ namespace SELSARO.U8.Budget.Rules
                                 // then adds nothing for a stored value beyond 4 quarters or 12
                                 // months, so only an entered row can supply it.
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode1, TargetCode1, i + 1, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 fValue = 0;
                                 fNewValue = 0;
                                 CalcDefaultTargetValueForRg(ref fNewValue, ref fValue, rows, oldrows, i + 1, strForPrdType);
@@ -582,14 +582,14 @@ namespace SELSARO.U8.Budget.Rules
                                 row["iColPos"] = -1;
                                 newrow = CreateNewRowForRg(dtCalc, row, i, strForPrdType, version, TargetCode2);
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode4, TargetCode4, i, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 fValue = 0;
                                 fNewValue = 0;
                                 CalcDefaultTargetValueForRg(ref fNewValue, ref fValue, rows, oldrows, i, strForPrdType);
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode1, TargetCode1, i, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 c = 0;
                                 d = 0;
                                 CalcDefaultTargetValueForRg(ref c, ref d, rows, oldrows, i, strForPrdType);
@@ -633,8 +633,8 @@ namespace SELSARO.U8.Budget.Rules
                                 row["iColPos"] = -1;
                                 newrow = CreateNewRowForRg(dtCalc, row, i, strForPrdType, version, TargetCode1);
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode4, TargetCode4, i - 1, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 fValue = 0;
                                 fNewValue = 0;
                                 CalcDefaultTargetValueForRg(ref fNewValue, ref fValue, rows, oldrows, i - 1, strForPrdType);
@@ -649,14 +649,14 @@ namespace SELSARO.U8.Budget.Rules
                                 row["iColPos"] = -1;
                                 newrow = CreateNewRowForRg(dtCalc, row, i, strForPrdType, version, TargetCode2);
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode4, TargetCode4, i, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 fValue = 0;
                                 fNewValue = 0;
                                 CalcDefaultTargetValueForRg(ref fNewValue, ref fValue, rows, oldrows, i, strForPrdType);
                                 GetQueryStringForRgDefaultFormula(ref strCmd, ref strCmd1, sItemCode, TargetCode1, TargetCode1, i, version, row);
-                                rows = ((DataSet)data).Tables[1].Select(strCmd.ToString());
-                                oldrows = ((DataSet)olddata).Tables[0].Select(strCmd1.ToString());
+                                rows = data.Tables[1].Select(strCmd.ToString());
+                                oldrows = olddata.Tables[0].Select(strCmd1.ToString());
                                 p = 0;
                                 q = 0;
                                 CalcDefaultTargetValueForRg(ref p, ref q, rows, oldrows, i, strForPrdType);

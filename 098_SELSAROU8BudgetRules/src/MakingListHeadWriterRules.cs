@@ -35,7 +35,7 @@ namespace SELSARO.U8.Budget.Rules
             }
             else if (targetCode.Substring(3, 1) == "4")
             {
-                perison = Convert.ToInt32(precHt[(int)0]);
+                perison = Convert.ToInt32(precHt[0]);
             }
             return perison;
         }

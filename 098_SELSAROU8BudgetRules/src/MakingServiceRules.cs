@@ -137,7 +137,7 @@ namespace SELSARO.U8.Budget.Rules
                     dsBGFormData = (BudgetData)mExecBudgetDataUpAccess.GroupBudgetDataUp("", "", versionCode, BudgetDataType.Number, tableName, (short)BudgetEnum.FormType.Exec);
                     if (dsBGFormData != null)
                     {
-                        XmlFunction.XmlAppendChild(bgXmlDoc, bgXmlDoc.DocumentElement, "BG_FormBGDatas", ((DataSet)dsBGFormData).GetXml());
+                        XmlFunction.XmlAppendChild(bgXmlDoc, bgXmlDoc.DocumentElement, "BG_FormBGDatas", dsBGFormData.GetXml());
                     }
 
                     tableName = "BG_FormFactTextDatas";

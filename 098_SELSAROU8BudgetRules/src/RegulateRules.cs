@@ -370,7 +370,7 @@ namespace SELSARO.U8.Budget.Rules
                         xmlDoc.LoadXml(sRefInfo);
                         System.Xml.XmlNode xmlNode = xmlDoc.DocumentElement;
                         System.Xml.XmlElement xmlElement = xmlDoc.CreateElement("task");
-                        System.Xml.XmlNode XmlNodeA = xmlNode.AppendChild((System.Xml.XmlNode)xmlElement);
+                        System.Xml.XmlNode XmlNodeA = xmlNode.AppendChild(xmlElement);
                         System.Xml.XmlAttribute nAttr = xmlDoc.CreateAttribute("EAAID");
                         nAttr.Value = EAAID;
                         XmlNodeA.Attributes.Append(nAttr);

@@ -513,7 +513,7 @@ out BudgetDataText budgetDataText)
                 period = period * 3 - 2;
             }
 
-            row["fPeriod" + period.ToString()] = (object)obj.DNewValue;
+            row["fPeriod" + period.ToString()] = obj.DNewValue;
 
             return row;
         }
@@ -540,7 +540,7 @@ out BudgetDataText budgetDataText)
             {
                 period = period * 3 - 2;
             }
-            row["fPeriod" + period.ToString()] = (object)obj.SNewValue;
+            row["fPeriod" + period.ToString()] = obj.SNewValue;
             return row;
         }
 
@@ -564,7 +564,7 @@ out BudgetDataText budgetDataText)
                 Form form = fAccess.GetForm(bill.FormCode);
 
                 // A non-zero source on the form or the version means the data is saved.
-                if ((int)form.Source != 0 || (int)versionSource != 0)
+                if (form.Source != 0 || versionSource != 0)
                     needSaveBudget = true;
                 else
                 {
@@ -1126,7 +1126,7 @@ out BudgetDataText budgetDataText)
             // happens before the filtering.
             if (mDataAuthHandler != null)
             {
-                BudgetCollectionDataAuthArgs args = (BudgetCollectionDataAuthArgs)BudegetDataAuthFactory.getEventArgs((ITransaction)this, "BudgetCollectionDataAuthArgs", AuthControlType);
+                BudgetCollectionDataAuthArgs args = (BudgetCollectionDataAuthArgs)BudegetDataAuthFactory.getEventArgs(this, "BudgetCollectionDataAuthArgs", AuthControlType);
                 args.DataCollection = ds;
                 mDataAuthHandler(this, args);
             }
@@ -1860,7 +1860,7 @@ out BudgetDataText budgetDataText)
             RegulatebillsCollection filterReCol = new RegulatebillsCollection();
             for (int i = 0; i < billsCollection.Count; i++)
             {
-                Regulatebills bills = (Regulatebills)billsCollection[i];
+                Regulatebills bills = billsCollection[i];
                 //根据构成进行筛选
                 if (routeFilterList.Count > 0)
                 {
@@ -2040,18 +2040,18 @@ out BudgetDataText budgetDataText)
             {
                 System.Data.DataRow dr = bdt.Tables[0].NewRow();
                 dr["cFormCode"] = "";
-                dr["cItemCode"] = (object)execList[i].ItemCode;
+                dr["cItemCode"] = execList[i].ItemCode;
                 // The budget target is mapped to its actual-data counterpart. FillBudgetData then
                 // returns the actual values for the same cells.
                 dr["cTargetCode"] = SELSARO.U8.Budget.BO.BudgetTarget.ConvertToFact(execList[i].TargetCode);
-                dr["cCaliberKey1"] = (object)execList[i].CaliberKey1;
-                dr["cCaliberKey2"] = (object)execList[i].CaliberKey2;
-                dr["cCaliberKey3"] = (object)execList[i].CaliberKey3;
-                dr["cCaliberCode1"] = (object)execList[i].CaliberCode1;
-                dr["cCaliberCode2"] = (object)execList[i].CaliberCode2;
-                dr["cCaliberCode3"] = (object)execList[i].CaliberCode3;
-                dr["iPeriodType"] = (object)execList[i].PeriodType;
-                dr["iPeriod"] = (object)execList[i].Period;
+                dr["cCaliberKey1"] = execList[i].CaliberKey1;
+                dr["cCaliberKey2"] = execList[i].CaliberKey2;
+                dr["cCaliberKey3"] = execList[i].CaliberKey3;
+                dr["cCaliberCode1"] = execList[i].CaliberCode1;
+                dr["cCaliberCode2"] = execList[i].CaliberCode2;
+                dr["cCaliberCode3"] = execList[i].CaliberCode3;
+                dr["iPeriodType"] = execList[i].PeriodType;
+                dr["iPeriod"] = execList[i].Period;
 
                 bdt.Tables[0].Rows.Add(dr);
             }

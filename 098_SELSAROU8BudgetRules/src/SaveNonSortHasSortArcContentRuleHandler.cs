@@ -24,7 +24,7 @@ namespace SELSARO.U8.Budget.Rules
 		{
 			ArchiveItemCollection savingItems = new ArchiveItemCollection();
 
-			foreach (ColumnDataRow row in ((DataTable)this.content.ColumnData).Rows)
+			foreach (ColumnDataRow row in this.content.ColumnData.Rows)
 			{
 				ArchiveItem item = new ArchiveItem();
 				item.ItemCode = row.ItemArray[1].ToString();
@@ -58,15 +58,15 @@ namespace SELSARO.U8.Budget.Rules
 
 		protected override void AdjustColumnsInColumnData()
 		{
-			((DataTable)this.content.ColumnData).Columns.RemoveAt(0);
+			this.content.ColumnData.Columns.RemoveAt(0);
 
-			((DataTable)this.content.ColumnData).Columns.Remove(
+			this.content.ColumnData.Columns.Remove(
 				this.content.Archive.Columns.GetColumnByType(BGEnum.ColumnType.Code).ColumnName);
-			((DataTable)this.content.ColumnData).Columns.Remove(
+			this.content.ColumnData.Columns.Remove(
 				this.content.Archive.Columns.GetColumnByType(BGEnum.ColumnType.Name).ColumnName);
-			((DataTable)this.content.ColumnData).Columns.Remove(
+			this.content.ColumnData.Columns.Remove(
 				this.content.Archive.Columns.GetColumnByType(BGEnum.ColumnType.SortCode).ColumnName);
-			((DataTable)this.content.ColumnData).Columns.Remove(
+			this.content.ColumnData.Columns.Remove(
 				this.content.Archive.Columns.GetColumnByType(BGEnum.ColumnType.OrganCode).ColumnName);
 		}
 
@@ -85,18 +85,18 @@ namespace SELSARO.U8.Budget.Rules
 		{
 			string key = content.Archive.Key;
 			ArrayList itemCodes = new ArrayList();
-			for (int i = 0; i < ((DataTable)content.ColumnData).Rows.Count; i++)
+			for (int i = 0; i < content.ColumnData.Rows.Count; i++)
 			{
-				if (((DataTable)content.ColumnData).Rows[i].RowState == DataRowState.Modified)
+				if (content.ColumnData.Rows[i].RowState == DataRowState.Modified)
 				{
-					string originalSortCode = ((DataTable)content.ColumnData).Rows[i][3
+					string originalSortCode = content.ColumnData.Rows[i][3
 						,DataRowVersion.Original].ToString();
-					string currentSortCode=((DataTable)content.ColumnData).Rows[i][3].ToString();
-					if (((DataTable)content.ColumnData).Rows[i].RowState == DataRowState.Modified
+					string currentSortCode=content.ColumnData.Rows[i][3].ToString();
+					if (content.ColumnData.Rows[i].RowState == DataRowState.Modified
 						&& originalSortCode != currentSortCode)
 					{
-						string itemCode = ((DataTable)content.ColumnData).Rows[i][1].ToString();
-						string organCode = ((DataTable)content.ColumnData).Rows[i][5].ToString();
+						string itemCode = content.ColumnData.Rows[i][1].ToString();
+						string organCode = content.ColumnData.Rows[i][5].ToString();
 						string strWhere = originalSortCode + "'" + itemCode + "'" + organCode;
 						itemCodes.Add(strWhere);
 					}

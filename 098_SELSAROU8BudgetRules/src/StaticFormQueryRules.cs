@@ -870,7 +870,7 @@ namespace SELSARO.U8.Budget.Rules
             {
                 // Edits the loaded BG_FormBGDatas rows in place, which requires objData to be a
                 // BudgetDataAntetype, before the tree is built from it.
-                foreach (DataRow row in ((BudgetDataAntetype)objData).BG_FormBGDatas.Rows)
+                foreach (DataRow row in objData.BG_FormBGDatas.Rows)
                 {
                     for (int j = 1; j <= 12; j++)
                     {

@@ -50,7 +50,7 @@ namespace SELSARO.U8.Budget.Rules
                 // A new group gets an empty stamp.
                 if (currentTargetGroups.Contains(targetGroup.Code))
                 {
-                    targetGroup.Stamp = ((TargetGroup)currentTargetGroups[targetGroup.Code]).Stamp;
+                    targetGroup.Stamp = currentTargetGroups[targetGroup.Code].Stamp;
                 }
                 else
                 {

@@ -182,7 +182,7 @@ namespace SELSARO.U8.Budget.Rules
             SqlCommand cmd = Transaction.NewCommand();
             VersionData vd = new VersionData();
             StringReader sr = new StringReader(versions);
-            ((DataSet)vd).ReadXml(sr);
+            vd.ReadXml(sr);
             access.ReceiveDownVersionData(cmd, vd);
         }
 

@@ -1684,7 +1684,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
                         }
                     }
 
-                    string rowKey = DataTypeConvert.GetRowKey(row, (string[])null);
+                    string rowKey = DataTypeConvert.GetRowKey(row, null);
                     if (rowKeys.ContainsKey(rowKey))
                     {
                         if (Convert.ToInt32(rowKeys[rowKey]) != itemIndex)
@@ -1837,7 +1837,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
                             row[col] = voucher.Attributes[attrName].Value;
                     }
 
-                    string rowKey = DataTypeConvert.GetRowKey(row, (string[])null);
+                    string rowKey = DataTypeConvert.GetRowKey(row, null);
                     if (rowKeys.ContainsKey(rowKey))
                     {
                         if (Convert.ToInt32(rowKeys[rowKey]) != itemIndex)

@@ -74,7 +74,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
 		private  void GetItemParms( string itemCode , CalcParmCollection objs )
 		{
 			
-			CodeRule rule = (CodeRule)mConvTool.GetCodeRules()[ "Item" ];
+			CodeRule rule = mConvTool.GetCodeRules()[ "Item" ];
 			
 			// Adds one parameter per code grade, from the top-level code down to the full item
 			// code, matching the item levels of the tree.

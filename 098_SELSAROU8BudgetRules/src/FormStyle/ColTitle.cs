@@ -90,7 +90,7 @@ namespace SELSARO.U8.Budget.Rules.FormStyle
 		protected override void MergeCells( CellClass styleCell, int layer, int index1, int index2 )
 		{
 			int col1 = StartCellCol + index1;
-			int row1 = ((Structure)Structures[layer]).StartCellRow;
+			int row1 = Structures[layer].StartCellRow;
 			int col2 = StartCellCol + index2;
 			int row2 = row1;
 			styleCell.SetCellAlign( col1, row1, 0, 36 );

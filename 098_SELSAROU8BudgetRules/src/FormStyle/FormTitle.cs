@@ -1570,7 +1570,7 @@ namespace SELSARO.U8.Budget.Rules.FormStyle
                         {
                             foreach (string itemNum in childCodes)
                             {
-                                string strItemNum = (string)itemNum;
+                                string strItemNum = itemNum;
                                 // An item code that is a string prefix of another child code is
                                 // itself a parent, so it is skipped. Only leaf children are
                                 // summed, which avoids counting a value twice.
@@ -1590,7 +1590,7 @@ namespace SELSARO.U8.Budget.Rules.FormStyle
                             {
                                 foreach (string organNum in childCodes)
                                 {
-                                    string strOrganNum = (string)organNum;
+                                    string strOrganNum = organNum;
                                     if (strOrganNum.IndexOf(code) == 0 && strOrganNum != code)
                                     {
                                         isDel = true;
@@ -1610,7 +1610,7 @@ namespace SELSARO.U8.Budget.Rules.FormStyle
                                     {
                                         foreach (string archiveNum in childCodes)
                                         {
-                                            string strArchiveNum = (string)archiveNum;
+                                            string strArchiveNum = archiveNum;
                                             if (strArchiveNum.IndexOf(code) == 0 && strArchiveNum != code)
                                             {
                                                 isDel = true;
@@ -1627,7 +1627,7 @@ namespace SELSARO.U8.Budget.Rules.FormStyle
                                         {
                                             foreach (string archiveNum in childCodes)
                                             {
-                                                string strArchiveNum = (string)archiveNum;
+                                                string strArchiveNum = archiveNum;
                                                 // For archives with a sort archive, a parent is
                                                 // matched only when another child code starts with
                                                 // this code followed by a quote.
