@@ -70,7 +70,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             }
             catch (BizException ex)
             {
-                ResourceConvert.Converse((BizException)ex, TaskResult, "");
+                ResourceConvert.Converse(ex, TaskResult, "");
             }
             catch (Exception ex)
             {
@@ -98,7 +98,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             }
             catch (BizException ex)
             {
-                ResourceConvert.Converse((BizException)ex, TaskResult, "");
+                ResourceConvert.Converse(ex, TaskResult, "");
             }
             catch (Exception ex)
             {
@@ -127,7 +127,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             }
             catch (BizException ex)
             {
-                ResourceConvert.Converse((BizException)ex, TaskResult, "");
+                ResourceConvert.Converse(ex, TaskResult, "");
             }
             catch (Exception ex)
             {
@@ -152,7 +152,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             }
             catch (BizException ex)
             {
-                ResourceConvert.Converse((BizException)ex, TaskResult, "");
+                ResourceConvert.Converse(ex, TaskResult, "");
             }
             catch (Exception ex)
             {
@@ -187,7 +187,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             }
             catch (BizException ex)
             {
-                ResourceConvert.Converse((BizException)ex, TaskResult, "");
+                ResourceConvert.Converse(ex, TaskResult, "");
             }
             catch (Exception ex)
             {
@@ -267,7 +267,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             }
             catch (BizException ex)
             {
-                ResourceConvert.Converse((BizException)ex, t, "");
+                ResourceConvert.Converse(ex, t, "");
                 OnNotify(t);
             }
             catch (Exception ex)
@@ -308,7 +308,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             }
             catch (BizException ex)
             {
-                ResourceConvert.Converse((BizException)ex, TaskResult, "");
+                ResourceConvert.Converse(ex, TaskResult, "");
             }
             catch (Exception ex)
             {

@@ -56,7 +56,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 LoginProductContext.SetContext(actQuery);
                 // A missing or empty ID opens the latest record for the given cSource instead of a
                 // specific one.
-                if (((NamedValue)task).Contains("ID") && !((string)((NamedValue)task)["ID"]).Equals(""))
+                if (task.Contains("ID") && !((string)((NamedValue)task)["ID"]).Equals(""))
                 {
                     string id = (string)((NamedValue)task)["ID"];
                     string cSource = (string)((NamedValue)task)["cSource"];//得到单据类型
@@ -89,7 +89,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 // VoucherSchema reads headSchemXml, so GetSchema must run before it in every task
                 // that builds the view.
                 VoucherSchema();
-                ((NamedValue)base.TaskResult).Add("DataView", view);
+                base.TaskResult.Add("DataView", view);
             }
             catch (BizException bize)
             {
@@ -134,7 +134,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 view.AddStructure("HeadData", headData);
                 VoucherSchema();
 
-                ((NamedValue)base.TaskResult).Add("DataView", view);
+                base.TaskResult.Add("DataView", view);
             }
             catch (BizException bize)
             {
@@ -155,7 +155,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 // editing.
                 string[] unEditedItems = new string[] { };
                 string cSource = (string)((NamedValue)task)["cSource"];//得到单据类型
-                ((NamedValue)base.TaskResult).Add("UnEditedItems", unEditedItems);
+                base.TaskResult.Add("UnEditedItems", unEditedItems);
                 ActiveBF actBF = new ActiveBF();
                 LoginProductContext.SetContext(actBF);
                 log.Debug(">>>>OID Before:" + actViewData.Header.OID);
@@ -198,7 +198,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                     ResourceConvert.Converse((CRM.Common.BizException)actBf.context.warnings[0], base.TaskResult, "");
                 }
                 VoucherSchema();
-                ((NamedValue)base.TaskResult).Add("DataView", view);
+                base.TaskResult.Add("DataView", view);
             }
             catch (BizException bize)
             {
@@ -240,8 +240,8 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 // The view is rebuilt from the record the business layer returned, so generated
                 // keys and defaults show after saving.
                 VoucherSchema();
-                ((NamedValue)base.TaskResult).Add("OID", actViewData.Header.OID);
-                ((NamedValue)base.TaskResult).Add("DataView", view);
+                base.TaskResult.Add("OID", actViewData.Header.OID);
+                base.TaskResult.Add("DataView", view);
             }
             catch (BizException bize)
             {
@@ -563,12 +563,12 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 if (actViewData == null || actViewData.Header == null || actViewData.Header.OID == null)
                 {
                     actViewData = current;
-                    ((NamedValue)base.TaskResult).Add("DataView", view);
+                    base.TaskResult.Add("DataView", view);
                 }
                 else
                 {
                     VoucherSchema();
-                    ((NamedValue)base.TaskResult).Add("DataView", view);
+                    base.TaskResult.Add("DataView", view);
                 }
             }
             catch (BizException bize)
@@ -614,7 +614,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 ResourceConvert.Converse((CRM.Common.BizException)actBF.context.warnings[0], base.TaskResult, "");
             }
             VoucherSchema();
-            ((NamedValue)base.TaskResult).Add("DataView", view);
+            base.TaskResult.Add("DataView", view);
 
             return "OK";
         }
@@ -651,7 +651,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 EntityTable detailData = new EntityTable(data.Details, typeof(PersonAuthDetailViewData));
                 view.AddStructure("AuthHead", headData);
                 view.AddTable("AuthTable", detailData);
-                ((NamedValue)base.TaskResult).Add("DataView", view);
+                base.TaskResult.Add("DataView", view);
             }
             catch (BizException bize)
             {

@@ -70,7 +70,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 EntityStructure headData = new EntityStructure(_Question.Subject);
                 headData.PropertyChanging += new PropertyChangingEventHandler(headData_PropertyChanging);
                 view.AddStructure("HeadData", headData);
-                ((NamedValue)base.TaskResult).Add("DataView", view);
+                base.TaskResult.Add("DataView", view);
             }
             catch (BizException bize)
             {

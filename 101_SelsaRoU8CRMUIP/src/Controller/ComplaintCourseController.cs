@@ -95,7 +95,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 // The handler is attached before the structure goes into the view, so every field
                 // edit reaches ComplaintCourseInfo_PropertyChanging.
                 DataView.EntityStructure myCourseEntity = new DataView.EntityStructure(complaintCourseViewData);
-                ((EntityBase)myCourseEntity).PropertyChanging += new PropertyChangingEventHandler(ComplaintCourseInfo_PropertyChanging);
+                myCourseEntity.PropertyChanging += new PropertyChangingEventHandler(ComplaintCourseInfo_PropertyChanging);
                 view.AddStructure(ComplaintCourse_TABLE, myCourseEntity);
                 TaskResult.Add("DataView", view);
             }
@@ -180,11 +180,11 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 // other value loads that step for editing.
                 if (ComplCourseID == null || ComplCourseID.Trim().Length == 0)
                 {
-                    complaintCourseViewData = (ComplaintCourseViewData)myComplaintBF.CreateCourse(CourseType, ComplID);
+                    complaintCourseViewData = myComplaintBF.CreateCourse(CourseType, ComplID);
                 }
                 else
                 {
-                    complaintCourseViewData = (ComplaintCourseViewData)myComplaintBF.ModifyCourse(ComplCourseID);
+                    complaintCourseViewData = myComplaintBF.ModifyCourse(ComplCourseID);
                 }
                 if (myComplaintBF.context.warnings.Count > 0)
                 {
@@ -194,7 +194,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                     return "Error";
                 }
                 DataView.EntityStructure myCourseEntity = new DataView.EntityStructure(complaintCourseViewData);
-                ((EntityBase)myCourseEntity).PropertyChanging += new PropertyChangingEventHandler(ComplaintCourseInfo_PropertyChanging);
+                myCourseEntity.PropertyChanging += new PropertyChangingEventHandler(ComplaintCourseInfo_PropertyChanging);
                 view.AddStructure(ComplaintCourse_TABLE, myCourseEntity);
                 TaskResult.Add("DataView", view);
             }
@@ -240,7 +240,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                     case "cDepName":
                         // The typed text is matched to a department. Name and code are written
                         // back together so the stored code agrees with the shown name.
-                        DepartmentRefViewData department = (DepartmentRefViewData)myComplaintBF.GetMatchDepartment((String)e.NewValue);
+                        DepartmentRefViewData department = myComplaintBF.GetMatchDepartment((String)e.NewValue);
                         if (myComplaintBF.context.warnings.Count > 0)
                         {
                             ResourceConvert.Converse((BizException)myComplaintBF.context.warnings[0], result,"");
@@ -254,7 +254,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                     case "cComplaintPrincipalName":
                         // The first argument is an empty string, and the match uses the typed name
                         // only.
-                        PersonViewData person = (PersonViewData)myComplaintBF.GetMatchPerson("", (String)e.NewValue);
+                        PersonViewData person = myComplaintBF.GetMatchPerson("", (String)e.NewValue);
                         if (myComplaintBF.context.warnings.Count > 0)
                         {
                             ResourceConvert.Converse((BizException)myComplaintBF.context.warnings[0], result,"");

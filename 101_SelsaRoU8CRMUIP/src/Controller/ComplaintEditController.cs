@@ -589,7 +589,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
 
             // Each row of the body table is a ComplaintCourseViewData, one for each assignment,
             // handling or review step of the complaint.
-            EntityTable bodyDetails = new EntityTable((IList)complViewData.Details,
+            EntityTable bodyDetails = new EntityTable(complViewData.Details,
               typeof(SelsaRo.U8.CRM.ViewDO.Complaint.ComplaintCourseViewData));
             view.AddStructure("HeadData", headStructure);
             view.AddTable("BodyData", bodyDetails);
@@ -793,7 +793,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 // The rights header and detail rows are added as "AuthHead" and "AuthTable" next
                 // to the complaint parts of the same view.
                 var authStructure = new EntityStructure(personInfo.Header);
-                EntityTable authDetails = new EntityTable((IList)personInfo.Details, typeof(PersonAuthDetailViewData));
+                EntityTable authDetails = new EntityTable(personInfo.Details, typeof(PersonAuthDetailViewData));
 
                 view.AddStructure("AuthHead", authStructure);
                 view.AddTable("AuthTable", authDetails);

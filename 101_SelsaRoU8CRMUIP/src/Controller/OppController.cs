@@ -609,7 +609,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                         // typed.
                         e.NewValue = ((object)((exch_refData.cexch_name != null) ? exch_refData.cexch_name : ""));
                         headItem.Add("FEXCHRATE", (exch_refData.nflat != 0) ? exch_refData.nflat.ToString() : "");
-                        headItem.Add("MULDIV", (object)exch_refData.bcal);
+                        headItem.Add("MULDIV", exch_refData.bcal);
                         // bMul is updated before AllRowChange and the header recalculation so that
                         // they use the new currency's direction.
                         this.bMul = exch_refData.bcal;

@@ -140,7 +140,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                     case RowActionEnum.NewRow:
                         // The new row's entity is replaced with a document created on the server
                         // for this opportunity.
-                        e.Entity = (object)docbf.CreateDocument(1, OppID);
+                        e.Entity = docbf.CreateDocument(1, OppID);
                         if (docbf.context.warnings.Count > 0)
                         {
                             ResourceConvert.Converse((BizException)docbf.context.warnings[0], this.TaskResult, "");

@@ -173,13 +173,13 @@ namespace SelsaRo.U8.CRM.UIP.Controller
         {
             try
             {
-                ((ArrayList)this._Question.Options).Clear();
+                this._Question.Options.Clear();
                 // Options deleted during editing are tracked in RemovedOptions. Putting back the
                 // snapshot's set undoes those deletions too.
                 this._Question.Options.RemovedOptions.Clear();
                 foreach (OptionViewData option in (ArrayList)_TransQuestion.Options)
                 {
-                    ((ArrayList)this._Question.Options).Add(option);
+                    this._Question.Options.Add(option);
                 }
                 foreach (OptionViewData option in _TransQuestion.Options.RemovedOptions)
                 {

@@ -66,7 +66,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 // up to DataView.
                 view.AddTable("QuestionTable", HeadTable);
                 view.AddTable("bodyData", BodyTable1);
-                ((NamedValue)TaskResult).Add("DataView", view);
+                TaskResult.Add("DataView", view);
             }
             catch (SelsaRo.U8.CRM.Common.BizException ex)
             {
@@ -143,7 +143,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 EntityTable BodyTable1 = new EntityTable(_Question.Options, typeof(OptionViewData));
                 view.AddTable("QuestionTable", HeadTable);
                 view.AddTable("bodyData", BodyTable1);
-                ((NamedValue)TaskResult).Add("DataView", view);
+                TaskResult.Add("DataView", view);
             }
             catch (SelsaRo.U8.CRM.Common.BizException ex)
             {
@@ -181,7 +181,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 EntityTable BodyTable1 = new EntityTable(_Question.Options, typeof(OptionViewData));
                 view.AddTable("QuestionTable", HeadTable);
                 view.AddTable("bodyData", BodyTable1);
-                ((NamedValue)TaskResult).Add("DataView", view);
+                TaskResult.Add("DataView", view);
             }
             catch (SelsaRo.U8.CRM.Common.BizException ex)
             {
@@ -216,7 +216,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 EntityTable BodyTable1 = new EntityTable(_Question.Options, typeof(OptionViewData));
                 view.AddTable("QuestionTable", HeadTable);
                 view.AddTable("bodyData", BodyTable1);
-                ((NamedValue)TaskResult).Add("DataView", view);
+                TaskResult.Add("DataView", view);
             }
             catch (SelsaRo.U8.CRM.Common.BizException ex)
             {
@@ -252,7 +252,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 view.AddTable("QuestionTable", HeadTable);
                 view.AddTable("bodyData", BodyTable1);
                     
-                ((NamedValue)TaskResult).Add("DataView", view);
+                TaskResult.Add("DataView", view);
             }
             catch (SelsaRo.U8.CRM.Common.BizException ex)
             {
@@ -284,7 +284,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 //第一个body
                 EntityTable BodyTable1 = new EntityTable(_Question.Options, typeof(OptionViewData));
                 view.AddTable("bodyData", BodyTable1);
-                ((NamedValue)TaskResult).Add("DataView", view);
+                TaskResult.Add("DataView", view);
             }
             catch (SelsaRo.U8.CRM.Common.BizException ex)
             {

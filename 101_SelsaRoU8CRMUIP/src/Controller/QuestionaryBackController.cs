@@ -61,7 +61,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 // Body rows are SurveyObjectViewData, the same type the answer controller reads
                 // from "TransQuestionary".
                 view.AddTable("bodyData", BodyTable1);
-                ((NamedValue)TaskResult).Add("DataView", view);
+                TaskResult.Add("DataView", view);
             }
             catch (SelsaRo.U8.CRM.Common.BizException ex)
             {
@@ -91,7 +91,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             try
             {
                 //生成新的行
-                string ID=((object)((NamedValue)task)["OID"]).ToString();
+                string ID=((NamedValue)task)["OID"].ToString();
                 SurveyActionQueryBF qbf = new SurveyActionQueryBF();
                 LoginProductContext.SetContext(qbf);
                 //生成新对象行
@@ -99,7 +99,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 // The facade's result replaces the object created just above, so that earlier
                 // instance is never used.
                 _Object = qbf.CreateSurveyObject(ID);
-                ((NamedValue)TaskResult).Add("ObjectQues", _Object);
+                TaskResult.Add("ObjectQues", _Object);
              
             }
             catch (SelsaRo.U8.CRM.Common.BizException ex)
@@ -138,7 +138,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 // The stored instance itself is passed on, not a copy, so edits made by the
                 // receiving screen act on this list's entry.
                 _Object = (SurveyObjectViewData)_QuestionaryObject[row];
-                ((NamedValue)TaskResult).Add("ObjectQues", _Object);
+                TaskResult.Add("ObjectQues", _Object);
             }
             catch (SelsaRo.U8.CRM.Common.BizException ex)
             {

@@ -64,12 +64,12 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 if (type == "Preview")
                 {
                     //查看
-                    rd.PrintFile(path, (QuestionnaireViewData)_Object, Const.PAPER_STATE_RESULT);
+                    rd.PrintFile(path, _Object, Const.PAPER_STATE_RESULT);
                 }
                 else
                 {
                     //另存为
-                    rd.GenerateFile(path, (QuestionnaireViewData)_Object, Const.PAPER_STATE_RESULT);
+                    rd.GenerateFile(path, _Object, Const.PAPER_STATE_RESULT);
                 }
             }
             catch (BizException bizEx)
@@ -107,12 +107,12 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 // Questions. A row outside 0..Count-1 throws ArgumentOutOfRangeException, and text
                 // that is not an integer throws FormatException; both are reported through the
                 // generic handler.
-                _Question = (QuestionViewData)((System.Collections.ArrayList)((QuestionnaireViewData)_Object).Questions)[row];
+                _Question = (QuestionViewData)((System.Collections.ArrayList)_Object.Questions)[row];
                 // Only the option table is replaced. The head structures and the question list
                 // already in the shared view stay as they are.
                 DataView.EntityTable bodyData = new DataView.EntityTable(_Question.Options, typeof(OptionViewData));
                 view.AddTable("bodyData", bodyData);
-                ((NamedValue)TaskResult).Add("DataView", view);
+                TaskResult.Add("DataView", view);
 
 
 
@@ -170,7 +170,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 // from different members.
                 string fileName = ((NamedValue)Task)["FileName"].ToString();
                 Render rd = new Render();
-                rd.OutputFile(path, (QuestionnaireViewData)_Object, Const.PAPER_STATE_RESULT, fileName);
+                rd.OutputFile(path, _Object, Const.PAPER_STATE_RESULT, fileName);
             }
             catch (BizException bizEx)
             {
@@ -392,7 +392,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
         {
             try
             {
-                ((NamedValue)TaskResult).Add("TransQuestionary", _Object);
+                TaskResult.Add("TransQuestionary", _Object);
             }
             catch (BizException bizEx)
             {
@@ -428,9 +428,9 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             // Questions is cast to ArrayList on every pass. Each subject is collected in question
             // order, so row N of QuestionTable matches index N of Questions, which ReLoad relies
             // on.
-            for (int i = 0; i < ((System.Collections.ArrayList)((QuestionnaireViewData)_Object).Questions).Count; i++)
+            for (int i = 0; i < _Object.Questions.Count; i++)
             {
-                _Question = (QuestionViewData)((System.Collections.ArrayList)((QuestionnaireViewData)_Object).Questions)[i];
+                _Question = (QuestionViewData)((System.Collections.ArrayList)_Object.Questions)[i];
                 quesStruArray.Add(_Question.Subject);
 
             }
@@ -439,7 +439,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             IStructure headData = new DataView.EntityStructure(_Object);
             ((DataView.EntityBase)headData).PropertyChanging += new DataView.PropertyChangingEventHandler(headData_PropertyChanging);
 
-            IStructure headData_ques = new DataView.EntityStructure(((QuestionnaireViewData)_Object).Summary);
+            IStructure headData_ques = new DataView.EntityStructure(_Object.Summary);
 
 
             DataView.EntityTable questionTable = new DataView.EntityTable(quesStruArray, typeof(QuestionSubjectViewData));
@@ -447,7 +447,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             // Index 0 is read without a count check, so a questionnaire with no questions throws
             // ArgumentOutOfRangeException here. Load, Save and Move then report it through their
             // generic exception handler.
-            _Question = (QuestionViewData)((System.Collections.ArrayList)((QuestionnaireViewData)_Object).Questions)[0];
+            _Question = (QuestionViewData)((System.Collections.ArrayList)_Object.Questions)[0];
             DataView.EntityTable bodyData = new DataView.EntityTable(_Question.Options, typeof(OptionViewData));
 
             view.AddTable("bodyData", bodyData);
@@ -456,7 +456,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             view.AddStructure("HeadDataQues", headData_ques);
             view.AddTable("QuestionTable", questionTable);
 
-            ((NamedValue)TaskResult).Add("DataView", view);
+            TaskResult.Add("DataView", view);
         }
 
 

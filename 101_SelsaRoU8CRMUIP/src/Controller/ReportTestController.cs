@@ -103,7 +103,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 report.Variables.Add("report_title", "前台实现报表名称XX");
                 report.CreateDocument();
                 SelsaRo.U8.CRM.Reports.VBUI.Document doc = new SelsaRo.U8.CRM.Reports.VBUI.Document(report);
-                ((SelsaRo.U8.Framework.UIProcess.NamedValue)taskResult).Add("document", doc);
+                taskResult.Add("document", doc);
             }
             catch (SelsaRo.U8.CRM.Common.BizException ex)
             {

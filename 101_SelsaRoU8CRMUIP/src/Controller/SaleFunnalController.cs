@@ -61,7 +61,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 // DataView from the second call is used.
                 TaskResult result = rptCtrl.Execute(task, "SetReport");
                 result = rptCtrl.Execute(task, "SetReport");
-                SelsaRo.U8.Framework.UIP.Model.DataView viewTemp = (SelsaRo.U8.Framework.UIP.Model.DataView)((NamedValue)result).GetProperty("DataView");
+                SelsaRo.U8.Framework.UIP.Model.DataView viewTemp = (SelsaRo.U8.Framework.UIP.Model.DataView)result.GetProperty("DataView");
 
                 //获取查询条件的默认设置
                 SelsaRo.U8.CRM.BF.Query.PipeLineQuery plBF = new SelsaRo.U8.CRM.BF.Query.PipeLineQuery();
@@ -78,7 +78,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 view.AddTable("ReportItem",viewTemp.GetTable("ReportItem"));
                 view.AddTable("ReportFlag", viewTemp.GetTable("ReportFlag"));
                 view.AddStructure("condViewData", es);
-                ((NamedValue)base.TaskResult).Add("DataView", view);
+                base.TaskResult.Add("DataView", view);
             }
             catch (BizException e)
             {
@@ -136,7 +136,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                     // is still returned along with the method's "OK".
                     ResourceConvert.Converse((BizException)plBF.context.warnings[0], TaskResult, "");
                 }
-                ((NamedValue)base.TaskResult).Add("DataView", view);
+                base.TaskResult.Add("DataView", view);
 
 			}
 			catch(BizException e)
@@ -181,7 +181,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                     decimal perfectSaleroom = pvd.PerfectSaleroom;
                     // Comparing a decimal with a null decimal? is greater than zero for any value,
                     // so in practice only the > 0 test decides the result.
-                    if (perfectSaleroom.CompareTo((decimal?)null) > 0 && perfectSaleroom.CompareTo(new decimal(0)) > 0)
+                    if (perfectSaleroom.CompareTo(null) > 0 && perfectSaleroom.CompareTo(new decimal(0)) > 0)
                     {
                         allZero = true;
                         break;
@@ -222,7 +222,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                         decimal intendNatSaleroom = pvd.IntendNatSaleroom;
                         //如果分母为0，则百分比为0
                         decimal quota = new decimal(0);
-                        if (perfectSaleroom.CompareTo((decimal?)null) > 0 && perfectSaleroom.CompareTo(new decimal(0)) > 0)
+                        if (perfectSaleroom.CompareTo(null) > 0 && perfectSaleroom.CompareTo(new decimal(0)) > 0)
                         {
                             // This is a percentage of the target rounded to 2 places. For example,
                             // intend 35 against perfect 50 gives 35/50*100 = 70.00.
@@ -313,7 +313,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             //获取默认报表配置
             if (view.GetTable("ReportFlag") == null)
             {
-                view = (SelsaRo.U8.Framework.UIP.Model.DataView)((NamedValue)base.TaskResult).GetProperty("view");
+                view = (SelsaRo.U8.Framework.UIP.Model.DataView)(base.TaskResult).GetProperty("view");
             }
             string reportType = (string)((NamedValue)task)["reportType"];
 
@@ -353,15 +353,15 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             {
                 log.Debug("获取报表1时间:" + span.Milliseconds);
             }
-            object document_d = ((NamedValue)taskResult).GetProperty("document");
-            ((NamedValue)taskResult).Remove("document");
+            object document_d = taskResult.GetProperty("document");
+            taskResult.Remove("document");
 
 
             ((EntityTable)view.GetTable("ReportFlag")).SetProperty(0, "Value", "G"); //以金额为条件
 
             startTime = System.DateTime.Now;
             taskResult = rptCtrl.Execute(task, "RunReport");
-            object document_g = ((NamedValue)taskResult).GetProperty("document");
+            object document_g = taskResult.GetProperty("document");
             endTime = System.DateTime.Now;
             if (log.IsDebugEnabled)
             {
@@ -369,8 +369,8 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 log.Debug("获取报表2时间:" + span.Milliseconds);
             }
 
-            ((NamedValue)base.TaskResult).Add("document_d", document_d);
-            ((NamedValue)base.TaskResult).Add("document_g", document_g);
+            base.TaskResult.Add("document_d", document_d);
+            base.TaskResult.Add("document_g", document_g);
             return "OK";
         }
 	}

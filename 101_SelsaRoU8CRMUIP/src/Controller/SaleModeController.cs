@@ -74,7 +74,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 view.AddTable("HeadData", et1);
                 view.AddTable("BodyData", et2);
 
-                ((NamedValue)base.TaskResult).Add("DataView", view);
+                base.TaskResult.Add("DataView", view);
             }
             catch (BizException e)
             {
@@ -132,7 +132,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 saleModeViewData.Header = headerViewData;
                 saleModeViewData.Details = detailsViewData;
                 VoucherSchema();
-                ((NamedValue)base.TaskResult).Add("DataView", view);
+                base.TaskResult.Add("DataView", view);
             }
             catch(BizException e)
             {
@@ -169,7 +169,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 if(queryBF.context.warnings.Count>0)
 					throw (BizException)queryBF.context.warnings[0];
                 VoucherSchema();
-                ((NamedValue)base.TaskResult).Add("DataView", view);
+                base.TaskResult.Add("DataView", view);
             }
             catch (BizException e)
             {

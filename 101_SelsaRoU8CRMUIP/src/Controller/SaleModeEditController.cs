@@ -56,7 +56,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
 				EntityStructure headData=new EntityStructure(saleModeViewData.Header);
 				EntityTable bodyData=new EntityTable(saleModeViewData.Details,typeof(SalesPhaseViewData));
 				VoucherSchema();
-				((NamedValue)TaskResult).Add("DataView",view);
+				TaskResult.Add("DataView",view);
                 
 				log.Debug("Modify finish!");
 
@@ -127,7 +127,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
 				log.Debug("cSaleModeCode"+headData.cSalModeCode);
 				saleModeViewData.Details = bodyData;
 				VoucherSchema();
-				((NamedValue)TaskResult).Add("DataView",view);
+				TaskResult.Add("DataView",view);
 			}
 			catch(Exception exp)
 			{
@@ -160,7 +160,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
 
 				VoucherSchema();
 
-				((NamedValue)TaskResult).Add("DataView",view);
+				TaskResult.Add("DataView",view);
 				log.Debug("Modify finish!");
 
 			}
@@ -405,7 +405,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 saleModeViewData.AddPhase(saleModeViewData.Header.OID);
                 LogViewData();
                 VoucherSchema();
-                ((NamedValue)TaskResult).Add("DataView", view);
+                TaskResult.Add("DataView", view);
             }
             catch (BizException exp)
             {
@@ -445,7 +445,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 // opened directly through Add leaves it null.
                 saleModeViewData.PluginPhase(salemodeID, index);
                 VoucherSchema();
-                ((NamedValue)TaskResult).Add("DataView", view);
+                TaskResult.Add("DataView", view);
             }
             catch (BizException exp)
             {
@@ -472,7 +472,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 int index = int.Parse(((NamedValue)task)["ROW"].ToString());
                 saleModeViewData.RemovePhase(index);
                 VoucherSchema();
-                ((NamedValue)TaskResult).Add("DataView", view);
+                TaskResult.Add("DataView", view);
             }
             catch (BizException exp)
             {

@@ -210,7 +210,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 }
 
                 view.AddStructure("HeadData", entity);
-                ((NamedValue)this.TaskResult).Add("DataView", view);
+                this.TaskResult.Add("DataView", view);
             }
             catch (BizException e)
             {
@@ -534,9 +534,9 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                         // raised.
                         EntityStructure entity = new EntityStructure(opptCourseViewData);
                         view.AddStructure("HeadData", entity);
-                        ((NamedValue)this.TaskResult).Add("opptCourseViewData", opptCourseViewData);
-                        ((NamedValue)this.TaskResult).Add("ID", OppID);
-                        ((NamedValue)this.TaskResult).Add("sType", sType);
+                        this.TaskResult.Add("opptCourseViewData", opptCourseViewData);
+                        this.TaskResult.Add("ID", OppID);
+                        this.TaskResult.Add("sType", sType);
                         return "OK";
                     }
                 }

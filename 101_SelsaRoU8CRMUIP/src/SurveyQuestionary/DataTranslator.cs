@@ -69,7 +69,7 @@ namespace SelsaRo.U8.CRM.UIP.SurveyQuestionary
 			QuestionCollectionViewData qs=quesViewData.Questions;
 			if(qs!=null && qs.Count>0)
 			{
-				int size=((ArrayList)qs).Count;
+				int size=qs.Count;
 				for(int i=0;i<size;i++)
 				{
 					QuestionViewData questionViewData=(QuestionViewData)(((ArrayList)qs)[i]);
@@ -88,7 +88,7 @@ namespace SelsaRo.U8.CRM.UIP.SurveyQuestionary
 						OptionCollectionViewData optionCollection=questionViewData.Options;
 
 						SelectItemList slist=new SelectItemList();
-						int optionSize=((ArrayList)optionCollection).Count;
+						int optionSize=optionCollection.Count;
 						for(int j=0;j<optionSize;j++)
 						{
 							Item item=new Item();

@@ -473,7 +473,7 @@ namespace SelsaRo.U8.CRM.UIP.SurveyQuestionary
         {
             try
             {
-                ((_Document)PrimaryPage).PrintPreview();
+                PrimaryPage.PrintPreview();
                 PrimaryPage.Application.Visible = true;
                 
             }
@@ -489,7 +489,7 @@ namespace SelsaRo.U8.CRM.UIP.SurveyQuestionary
             object missing = System.Type.Missing;
             try
             {
-                ((_Document)PrimaryPage).SaveAs(ref outputFilename, 
+                PrimaryPage.SaveAs(ref outputFilename, 
                     ref missing, ref missing, ref missing, ref missing, 
                     ref missing, ref missing, ref missing, ref missing, 
                     ref missing, ref missing);
@@ -565,7 +565,7 @@ namespace SelsaRo.U8.CRM.UIP.SurveyQuestionary
                 this.InitRender(priDoc);
                                 
                 Rend(templates,source);
-                ((_Document)doc).Close(ref missing, ref missing, ref missing);
+                doc.Close(ref missing, ref missing, ref missing);
                 // Marked unsaved so that closing Word prompts the user.
                 app.ActiveDocument.Saved = false;
             }
@@ -640,7 +640,7 @@ namespace SelsaRo.U8.CRM.UIP.SurveyQuestionary
                 // hidden instance is left behind.
                 if (app.Documents.Count>0)
                 {
-                    ((_Document)app.ActiveDocument).Close(ref oFalse, ref oMissing, ref oMissing);
+                    app.ActiveDocument.Close(ref oFalse, ref oMissing, ref oMissing);
                 }
                 app.Quit(ref oFalse,ref oMissing,ref oMissing);
                 throw ex;
@@ -703,7 +703,7 @@ namespace SelsaRo.U8.CRM.UIP.SurveyQuestionary
                 object oMissing = System.Type.Missing;	
                 if (app.Documents.Count>0)
                 {
-                    ((_Document)app.ActiveDocument).Close(ref oFalse, ref oMissing, ref oMissing);
+                    app.ActiveDocument.Close(ref oFalse, ref oMissing, ref oMissing);
                 }
                 app.Quit(ref oFalse,ref oMissing,ref oMissing);
                 throw ex;
@@ -808,7 +808,7 @@ namespace SelsaRo.U8.CRM.UIP.SurveyQuestionary
                 object oMissing = System.Type.Missing;	
                 if (app.Documents.Count>0)
                 {
-                    ((_Document)app.ActiveDocument).Close(ref oFalse, ref oMissing, ref oMissing);
+                    app.ActiveDocument.Close(ref oFalse, ref oMissing, ref oMissing);
                 }
                 app.Quit(ref oFalse,ref oMissing,ref oMissing);
             }
@@ -845,7 +845,7 @@ namespace SelsaRo.U8.CRM.UIP.SurveyQuestionary
                 object oMissing = System.Type.Missing;	
                 if (app.Documents.Count>0)
                 {
-                    ((_Document)app.ActiveDocument).Close(ref oFalse, ref oMissing, ref oMissing);
+                    app.ActiveDocument.Close(ref oFalse, ref oMissing, ref oMissing);
                 }
                 app.Quit(ref oFalse,ref oMissing,ref oMissing);
             }

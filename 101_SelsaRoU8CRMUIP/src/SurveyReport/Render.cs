@@ -663,9 +663,9 @@ namespace SelsaRo.U8.CRM.UIP.SurveyReport
 				{
 					try
 					{
-					if (((System.Diagnostics.Process)item).ProcessName.ToUpper().Equals("EXCEL") && ((System.Diagnostics.Process)item).MainWindowTitle.IndexOf("SurveyRptDisplay")>0)
+					if (item.ProcessName.ToUpper().Equals("EXCEL") && item.MainWindowTitle.IndexOf("SurveyRptDisplay")>0)
 					{
-						((System.Diagnostics.Process)item).Kill();
+						item.Kill();
 					}
 					}
 					catch(Exception )
