@@ -389,7 +389,7 @@ namespace SelsaRo.U8.Framework.NEP
             // Hashtable.Add.
             if (m_functiontable.ContainsKey(name))
             {
-                m_functiontable[name] = (IPostfixMathCommand)(f);
+                m_functiontable[name] = f;
             }
             else
             {

@@ -133,7 +133,7 @@ namespace SelsaRo.U8.Framework.NEP {
 		    // evaluating it calls into the bound object.
 		    BinderInvok bindf = (BinderInvok)pelnelinFunction.m_pfmc;
 		    bindf.SetBinder(binderObject);
-            bindf.SetName((string)pelnelinFunction.m_name);
+            bindf.SetName(pelnelinFunction.m_name);
 
             object result = m_children[1].GetValue();
             return result;        

@@ -117,7 +117,7 @@ namespace SelsaRo.U8.Framework.NEP
     "\".\"",
   };
 
-  public const int NOMATCHEDKIND = (int)0x7fffffff;
+  public const int NOMATCHEDKIND = 0x7fffffff;
 
 	public const int  NOTDEFINED = -1;
  }

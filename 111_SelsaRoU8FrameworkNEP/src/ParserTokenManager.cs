@@ -505,7 +505,7 @@ private static ulong[] BITVECTOR = { 0x0L, 0x0L, 0xffffffffffffffffL, 0xffffffff
    };
 
   private static long[] jjtoSkip = {
-	(long)0x2L,
+	0x2L,
   };
 
   /** Constructor. */

@@ -27,7 +27,7 @@ namespace SelsaRo.U8.Framework.NEP.Functions{
             object param1;
             //取栈的参数
             param1 = inStack.Pop();
-            inStack.Push(Evaluate((object)param1));
+            inStack.Push(Evaluate(param1));
 		}
 
         protected object Evaluate( object param ){

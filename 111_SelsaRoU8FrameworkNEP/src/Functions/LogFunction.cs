@@ -27,7 +27,7 @@ namespace SelsaRo.U8.Framework.NEP.Functions {
 		    CheckStack(inStack);
             object param1;
             param1 = inStack.Pop();
-            inStack.Push(Evaluate((object)param1));
+            inStack.Push(Evaluate(param1));
 
 		}
         protected object Evaluate( object param ){

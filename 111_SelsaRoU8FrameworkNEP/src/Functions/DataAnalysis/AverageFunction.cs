@@ -46,7 +46,7 @@ namespace SelsaRo.U8.Framework.NEP.Functions.DataAnalysis{
 
                 // With no operands, count is 0 and the division throws. The catch below reports
                 // that as a ParseException. Example: 2, 4, 9 gives 15 / 3 = 5.
-                inStack.Push(sum/(decimal)count);
+                inStack.Push(sum/count);
             }
             catch (System.Exception e)
             {
