@@ -172,7 +172,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			// take the table's default field values.
 			for(int i=0;i<oRI.GetFieldNameList().Count;i++)
 			{
-				string sTemp = ((string)oRI.GetFieldNameList()[i]).ToUpper().Trim();
+				string sTemp = oRI.GetFieldNameList()[i].ToUpper().Trim();
 				if((sTemp == "pk_hr_pf_ReadSchema".ToUpper().Trim()))
 				{
 					guidEX.Value = System.Guid.NewGuid().ToString();
@@ -268,7 +268,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				}
 			}
 
-			return (BaseBussinessItem)oItem;
+			return oItem;
 
 		}
 		///@}

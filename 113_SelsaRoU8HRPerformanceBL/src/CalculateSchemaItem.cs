@@ -185,12 +185,12 @@ namespace SelsaRo.U8.HR.Performance.BL
                     // itself.
                     if (objItem.ObjectGUID != null) 
 					{
-						((ExtendDataType)this.ObjectGUID).Value=((ExtendDataType)(objItem.ObjectGUID)).Value;
+						this.ObjectGUID.Value=objItem.ObjectGUID.Value;
 					}
           
 					if (objItem.CalSchemaGUID != null) 
 					{
-						((ExtendDataType)this.CalSchemaGUID).Value=((ExtendDataType)(objItem.CalSchemaGUID)).Value;
+						this.CalSchemaGUID.Value=objItem.CalSchemaGUID.Value;
 					}
                     
 					if (objItem.vItemName != null) 
@@ -231,7 +231,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                     
 					if (objItem.TimeFlag != null) 
 					{
-						((ExtendDataType)this.TimeFlag).Value= ((ExtendDataType)(objItem.TimeFlag)).Value;
+						this.TimeFlag.Value= objItem.TimeFlag.Value;
 					}
                     #endregion;
 
@@ -369,20 +369,20 @@ namespace SelsaRo.U8.HR.Performance.BL
 
 				// Each count is checked for null or empty text before any parsing, and the first
 				// failure returns immediately with its own message.
-				if(((ExtendDataType)this.iCompareItemNum).IsNull||((ExtendDataType)this.iCompareItemNum).Value=="")
+				if(this.iCompareItemNum.IsNull||this.iCompareItemNum.Value=="")
 				{
 					objReturn.ISSuccess=false;
                     objReturn.ErrorMessage = "比较项不能为空!";
                     return objReturn;
 				}
 
-				if(((ExtendDataType)this.iCancelMostPointNum).IsNull||((ExtendDataType)this.iCancelMostPointNum).Value=="")
+				if(this.iCancelMostPointNum.IsNull||this.iCancelMostPointNum.Value=="")
 				{
 					objReturn.ISSuccess=false;
                     objReturn.ErrorMessage = "去掉最高分不能为空!";
                     return objReturn;
 				}
-				if(((ExtendDataType)this.iCancelLowestPointNum).IsNull||((ExtendDataType)this.iCancelLowestPointNum).Value=="")
+				if(this.iCancelLowestPointNum.IsNull||this.iCancelLowestPointNum.Value=="")
 				{
 					objReturn.ISSuccess=false;
                     objReturn.ErrorMessage = "去掉最低分不能为空!";
@@ -392,13 +392,13 @@ namespace SelsaRo.U8.HR.Performance.BL
 				// This runs only after the empty checks above, so the value is present here. A
 				// non-numeric value still makes long.Parse throw FormatException rather than
 				// return a failed result.
-				if(long.Parse(((ExtendDataType)this.iCancelMostPointNum).Value)<0)
+				if(long.Parse(this.iCancelMostPointNum.Value)<0)
 				{
 					objReturn.ISSuccess=false;
                     objReturn.ErrorMessage = "去掉最高分不能为负值!";
                     return objReturn;
 				}
-				if(long.Parse(((ExtendDataType)this.iCancelLowestPointNum).Value)<0)
+				if(long.Parse(this.iCancelLowestPointNum.Value)<0)
 				{
 					objReturn.ISSuccess=false;
                     objReturn.ErrorMessage = "去掉最低分不能为负值!";
@@ -408,7 +408,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				// At least one score must remain after dropping. For example, 5 compared with 1
 				// highest and 2 lowest dropped passes (5 > 3), while 3 compared with the same
 				// drops fails (3 <= 3).
-				if(long.Parse(((ExtendDataType)this.iCompareItemNum).Value) <= long.Parse(((ExtendDataType)this.iCancelMostPointNum).Value)+long.Parse(((ExtendDataType)this.iCancelLowestPointNum).Value))
+				if(long.Parse(this.iCompareItemNum.Value) <= long.Parse(this.iCancelMostPointNum.Value)+long.Parse(this.iCancelLowestPointNum.Value))
 				{
 					objReturn.ISSuccess=false;
                     objReturn.ErrorMessage = "比较项个数必须大于去掉最高分和去掉最低分个数之和!";

@@ -224,7 +224,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 					// The copy list is filled only by GetDataListFromDB and RefreshDataList, so it
 					// holds the items as last read or saved, which is how the stored rows of this
 					// scheme are found.
-					lSql = "delete from hr_pf_CalSchemaItems where fk_pk_hr_pf_CalSchema='" + (((ExtendDataType)pCalSchema.CalSchemaGUID).Value + "").Replace("'", "''") + "';";
+					lSql = "delete from hr_pf_CalSchemaItems where fk_pk_hr_pf_CalSchema='" + (pCalSchema.CalSchemaGUID.Value + "").Replace("'", "''") + "';";
 				}
 			}
 			return lSql;
@@ -496,7 +496,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				if (pCalSchemaItem!=null)
 				{
 					//将所有状态的对象拷贝至DataListCopy中
-					m_pDataListCopy.Add(((ExtendDataType)pCalSchemaItemCopy.GetAttrib("hr_pf_CalSchemaItems" + "-" + "Pk_hr_pf_CalSchemaItems")).Value.ToUpper().ToString(),pCalSchemaItemCopy);
+					m_pDataListCopy.Add(pCalSchemaItemCopy.GetAttrib("hr_pf_CalSchemaItems" + "-" + "Pk_hr_pf_CalSchemaItems").Value.ToUpper().ToString(),pCalSchemaItemCopy);
 				}
 			}
 		}
@@ -579,9 +579,9 @@ namespace SelsaRo.U8.HR.Performance.BL
 						}
 						// Both lists are keyed by the upper-cased primary key, and the copy is a
 						// separate object so later edits to the working list do not change it.
-						m_pDataList.Add(((ExtendDataType)pCalSchema.GetAttrib("hr_pf_CalSchemaItems" +"-" + "Pk_hr_pf_CalSchemaItems")).Value.ToUpper().ToString(),pCalSchema);
+						m_pDataList.Add(pCalSchema.GetAttrib("hr_pf_CalSchemaItems" +"-" + "Pk_hr_pf_CalSchemaItems").Value.ToUpper().ToString(),pCalSchema);
                         CalculateSchemaItem pCalSchemaCopy = new CalculateSchemaItem(pCalSchema);
-						m_pDataListCopy.Add(((ExtendDataType)pCalSchemaCopy.GetAttrib("hr_pf_CalSchemaItems" + "-" + "Pk_hr_pf_CalSchemaItems")).Value.ToUpper().ToString(),pCalSchemaCopy);
+						m_pDataListCopy.Add(pCalSchemaCopy.GetAttrib("hr_pf_CalSchemaItems" + "-" + "Pk_hr_pf_CalSchemaItems").Value.ToUpper().ToString(),pCalSchemaCopy);
 						oRecordSet.MoveNext();
 
 					}
@@ -821,7 +821,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                 // numbers are then compared as strings, so "1" and "01" count as different.
                 if (pCalcItem != null && pCalcSchemaItem != pCalcItem)
                 {
-                    if (((ExtendDataType)pCalcSchemaItem.iCompareItemNum).Value.ToString() == ((ExtendDataType)pCalcItem.iCompareItemNum).Value.ToString())
+                    if (pCalcSchemaItem.iCompareItemNum.Value.ToString() == pCalcItem.iCompareItemNum.Value.ToString())
                     {
                         TempResult.ISSuccess = false;
                         break;

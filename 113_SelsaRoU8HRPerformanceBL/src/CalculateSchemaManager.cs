@@ -529,7 +529,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
             try
             {
-                BaseRecordItem record = TableRecordAccesser.GetRecordItem("hr_pf_CalSchema", ((BaseBL)ModifyedObject).ObjectGUID);
+                BaseRecordItem record = TableRecordAccesser.GetRecordItem("hr_pf_CalSchema", ModifyedObject.ObjectGUID);
                 // When no stored record is found nothing is written and the result stays
                 // successful.
                 if (record != null)

@@ -94,7 +94,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                 if (u == "pk_hr_pf_CustomizeData".ToUpper().Trim())
                 {
                     objPK.Value = System.Guid.NewGuid().ToString();
-                    objItem.SetAttrib("hr_pf_CustomizeData-" + u, (object)objPK);
+                    objItem.SetAttrib("hr_pf_CustomizeData-" + u, objPK);
                 }
                 else
                 {
@@ -278,7 +278,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                 objRS = db.Query(sql);
                 while (!objRS.EOF)
                 {
-                    vScoreFormula = ((object)objRS.Fields["vScoreFormula"].Value).ToString().ToLower();
+                    vScoreFormula = objRS.Fields["vScoreFormula"].Value.ToString().ToLower();
                     if (vScoreFormula.Contains(vRefCode.ToLower()))
                     {
                         objResultInfo.ErrorMessage = vRefCode;
@@ -286,7 +286,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                         break;
                     }
 
-                    vDependFormula = ((object)objRS.Fields["vDependFormula"].Value).ToString().ToLower();
+                    vDependFormula = objRS.Fields["vDependFormula"].Value.ToString().ToLower();
                     if (vDependFormula.Contains(vRefCode.ToLower()))
                     {
                         objResultInfo.ErrorMessage = vRefCode;

@@ -39,7 +39,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			}
 			// A new GUID is made only when the item has none. Otherwise the existing key is copied
 			// into new GuidEX objects, so the record does not share them with the item.
-			if (object.Equals(((BaseBL)NewObject).ObjectGUID,null))
+			if (object.Equals(NewObject.ObjectGUID,null))
 			{
 				string tmpGuid="";
 				tmpGuid = System.Guid.NewGuid().ToString();
@@ -48,8 +48,8 @@ namespace SelsaRo.U8.HR.Performance.BL
 			}
 			else
 			{
-				tmpRecordItem.SetFieldValue("PK_hr_pf_EvaluateTime",new GuidEX(((GuidEX)((BaseBL)NewObject).ObjectGUID).Value));
-				tmpRecordItem.GUID = new GuidEX(((GuidEX)((BaseBL)NewObject).ObjectGUID).Value);
+				tmpRecordItem.SetFieldValue("PK_hr_pf_EvaluateTime",new GuidEX(NewObject.ObjectGUID.Value));
+				tmpRecordItem.GUID = new GuidEX(NewObject.ObjectGUID.Value);
 			}
 
 			//把记录模型存储到数据库中
@@ -158,7 +158,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		}
 		public override ResultInfo Remove(BaseBussinessItem NewObject)
 		{
-			return this.Remove(((GuidEX)((BaseBL)NewObject).ObjectGUID).Value);
+			return this.Remove(NewObject.ObjectGUID.Value);
 		}
 		public override ResultInfo Update(BaseBussinessItem ModifyedObject)
 		{
@@ -167,7 +167,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			ExtendFieldName tmpExtendFieldName = null;
 			ExtendDataType tmpExtendDataType = null ;
 			PersistBroker tmpPersistBroker  = new PersistBroker();
-			BaseRecordItem tmpRecordItem = TableRecordAccesser.GetRecordItem("hr_pf_EvaluateTime",((BaseBL)ModifyedObject).ObjectGUID);
+			BaseRecordItem tmpRecordItem = TableRecordAccesser.GetRecordItem("hr_pf_EvaluateTime",ModifyedObject.ObjectGUID);
 			// A record missing from the database is reported as a success, and nothing is written.
 			if (object.Equals(tmpRecordItem,null))
 			{
@@ -180,7 +180,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				tmpExtendDataType = ModifyedObject.GetAttrib(tmpExtendFieldName.FieldCode);
 				tmpRecordItem.SetFieldValue(tmpExtendFieldName.FieldCode,tmpExtendDataType);
 			}
-                        tmpRecordItem.GUID = ((BaseBL)ModifyedObject).ObjectGUID;
+                        tmpRecordItem.GUID = ModifyedObject.ObjectGUID;
                         // TimeFlag is carried from the item, so the update works against the row
                         // version read at load time.
                         tmpRecordItem.TimeFlag = ModifyedObject.TimeFlag;
@@ -469,9 +469,9 @@ namespace SelsaRo.U8.HR.Performance.BL
 			EvaluateTimeItem tmpEvaluateTimeItem = (EvaluateTimeItem)this.GetDefaultItem();
 			// Marked new so that Save inserts the row instead of updating it.
 			tmpEvaluateTimeItem.DataType = DataExistType.DataNew;
-			((GuidEX)(tmpEvaluateTimeItem).ObjectGUID).Value = System.Guid.NewGuid().ToString();
+			tmpEvaluateTimeItem.ObjectGUID.Value = System.Guid.NewGuid().ToString();
 			// Hashtable.Add throws on a duplicate key, which a freshly made GUID avoids.
-			m_pDataList.Add(((GuidEX)(tmpEvaluateTimeItem).ObjectGUID).Value.ToUpper().ToString(),tmpEvaluateTimeItem);
+			m_pDataList.Add(tmpEvaluateTimeItem.ObjectGUID.Value.ToUpper().ToString(),tmpEvaluateTimeItem);
 			return tmpEvaluateTimeItem;
 		}
 		/// <summary>
@@ -543,7 +543,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				}
 
 				tmpArrayList.Add(tmpItem);
-				m_pDataList.Add(((GuidEX)(tmpItem).ObjectGUID).Value.ToUpper().Trim(),tmpItem);
+				m_pDataList.Add(tmpItem.ObjectGUID.Value.ToUpper().Trim(),tmpItem);
 
 				tmpObjRs.MoveNext();
 			}			
@@ -587,12 +587,12 @@ namespace SelsaRo.U8.HR.Performance.BL
 					//如果是新数据
 					if (evaluateTimeItem.DataType==DataExistType.DataNew) 
 					{
-						rnt = this.Add((BaseBussinessItem)evaluateTimeItem);
+						rnt = this.Add(evaluateTimeItem);
 					}
 						//如果是修改数据
 					else if (evaluateTimeItem.DataType==DataExistType.DataModifyed) 
 					{
-						rnt = this.Update((BaseBussinessItem)evaluateTimeItem);
+						rnt = this.Update(evaluateTimeItem);
 					}
 					//根据结果进行处理
 					if(!rnt.ISSuccess)
@@ -641,7 +641,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				foreach(System.Collections.DictionaryEntry d in pDataList)
 				{
 					tmpItem =(EvaluateTimeItem) d.Value;
-					inPKs = inPKs + ",'" + SqlText(((GuidEX) tmpItem.ObjectGUID).Value) + "'";
+					inPKs = inPKs + ",'" + SqlText(tmpItem.ObjectGUID.Value) + "'";
 				}
 				// Drops the leading comma. Example: keys A and B give "'A','B'".
 				inPKs = inPKs.Substring(1);

@@ -147,7 +147,7 @@ namespace SelsaRo.U8.HR.Performance.BL
         /// </summary>
         public override ResultInfo Remove(BaseBussinessItem NewObject)
         {
-            return Remove(((BaseBL)NewObject).ObjectGUID.Value);
+            return Remove(NewObject.ObjectGUID.Value);
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			PersistBroker pb=new PersistBroker();			
 			BaseRecordItem br;
 
-			br=TableRecordAccesser.GetRecordItem(Table.HR_PF_FEEDBACK.TableName,((BaseBL)ModifyedObject).ObjectGUID);
+			br=TableRecordAccesser.GetRecordItem(Table.HR_PF_FEEDBACK.TableName,ModifyedObject.ObjectGUID);
 			for(int i=0;i<ModifyedObject.GetAttribNameList().Count;i++)
 			{
                 fn = (ExtendFieldName)ModifyedObject.GetAttribNameList()[i];

@@ -146,7 +146,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		public override ResultInfo Remove(BaseBussinessItem NewObject)
 		{
 			// The item must derive from BaseBL, or the cast throws.
-			return Remove(((BaseBL)NewObject).ObjectGUID.Value);
+			return Remove(NewObject.ObjectGUID.Value);
 			
 		}
 

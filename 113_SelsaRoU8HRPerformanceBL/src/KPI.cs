@@ -419,7 +419,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			{
 				foreach(KPI eachItem in this._children)
 				{
-                    if (((ADOCOMMON.ExtendDataType)(eachItem).ObjectGUID).Value == ((ADOCOMMON.ExtendDataType)this.ObjectGUID).Value)
+                    if (eachItem.ObjectGUID.Value == this.ObjectGUID.Value)
                     {
 						this._children.Remove(eachItem);
 						break;
@@ -443,7 +443,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
 			//检查绩效指标是否重复
 			if( IsFieldValueRepeated(sMainTableCode,"vStandardCode",NewObject.GetAttrib("vStandardCode").Value,
-                   "PK_hr_pf_Indexes <> '"+EscapeSql(((ADOCOMMON.ExtendDataType)((BaseBL)NewObject).ObjectGUID).Value)+"'").ISSuccess)
+                   "PK_hr_pf_Indexes <> '"+EscapeSql(NewObject.ObjectGUID.Value)+"'").ISSuccess)
 			{
 				ri.ISSuccess = false;
 				ri.ErrorMessage = "指标编码重复";
@@ -452,7 +452,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
 			//检查各级指标的绩效是否重复
 			if( IsFieldValueRepeated(sMainTableCode,"vStandardName",NewObject.GetAttrib("vStandardName").Value,
-                    "PK_hr_pf_Indexes <> '" + EscapeSql(((ADOCOMMON.ExtendDataType)((BaseBL)NewObject).ObjectGUID).Value) + "'").ISSuccess)
+                    "PK_hr_pf_Indexes <> '" + EscapeSql(NewObject.ObjectGUID.Value) + "'").ISSuccess)
 			{
 				ri.ISSuccess = false;
 				ri.ErrorMessage = "指标名称重复";
@@ -462,9 +462,9 @@ namespace SelsaRo.U8.HR.Performance.BL
 			//检查指标级次
 		       PersistBroker    persistbroker = new PersistBroker(); //实例化数据解析器对象
 
-		       if(!((ADOCOMMON.ExtendDataType)theKPI.ParentKPIID).IsNull && ((ADOCOMMON.ExtendDataType)theKPI.ParentKPIID).Value != "00000000-0000-0000-0000-000000000000")
+		       if(!theKPI.ParentKPIID.IsNull && theKPI.ParentKPIID.Value != "00000000-0000-0000-0000-000000000000")
 				{
-				String strSelectString="select iStandardLevel+1 from hr_pf_Indexes where PK_hr_pf_Indexes='"+EscapeSql(((ADOCOMMON.ExtendDataType)theKPI.ParentKPIID).Value)+"'";//生成查询语句
+				String strSelectString="select iStandardLevel+1 from hr_pf_Indexes where PK_hr_pf_Indexes='"+EscapeSql(theKPI.ParentKPIID.Value)+"'";//生成查询语句
 				
 				ADODB.RecordsetClass rsTable = persistbroker.Query(strSelectString);//查询出符合条件的记录集
 
@@ -473,9 +473,9 @@ namespace SelsaRo.U8.HR.Performance.BL
 
 					if(!rsTable.EOF)
 					{
-						((ADOCOMMON.ExtendDataType)theKPI.StandardLevel).Value  = Convert.ToString(rsTable.Fields[0].Value);//查询字段的值为记录指标的级次
+						theKPI.StandardLevel.Value  = Convert.ToString(rsTable.Fields[0].Value);//查询字段的值为记录指标的级次
 						rsTable.Close();
-						if(Convert.ToInt32(((ADOCOMMON.ExtendDataType)theKPI.StandardLevel).Value)>10)// 级次不能大于10
+						if(Convert.ToInt32(theKPI.StandardLevel.Value)>10)// 级次不能大于10
 						{
 							ri.ISSuccess = false;
 							ri.ErrorMessage = "指标的级次不能大于十级";
@@ -503,7 +503,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			}
 			else
 			{
-				((ADOCOMMON.ExtendDataType)theKPI.StandardLevel).Value="1";
+				theKPI.StandardLevel.Value="1";
 			}
 
 			
@@ -628,7 +628,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			{
 				foreach(KPI eachItem in this._children)
 				{
-                    if (((ADOCOMMON.ExtendDataType)(eachItem).ObjectGUID).Value == ObjectGUID)
+                    if (eachItem.ObjectGUID.Value == ObjectGUID)
 					{
 						this._children.Remove(eachItem);
 						break;
@@ -659,7 +659,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				return ri;
 			}
 
-			return this.Remove(((ADOCOMMON.ExtendDataType)(NewObject.ObjectGUID)).Value);
+			return this.Remove(NewObject.ObjectGUID.Value);
 		}
 
 			
@@ -867,7 +867,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			{
 				while(!rsTable.EOF)
 				{
-					alGuidList.Add(((object)rsTable.Fields[sMainTablePK].Value).ToString());
+					alGuidList.Add(rsTable.Fields[sMainTablePK].Value.ToString());
 				    rsTable.MoveNext();
 			     }
 			}

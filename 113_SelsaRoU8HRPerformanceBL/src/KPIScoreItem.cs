@@ -31,7 +31,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
 			// An empty or whitespace score skips both the range check and the concurrency check,
 			// so a blank score always passes validation.
-			if (((ExtendDataType )(vGradeResult.Value)).Value.Trim() == "")
+			if (vGradeResult.Value.Value.Trim() == "")
 				return objResult;
 
 			Recordset objRecordset;
@@ -48,8 +48,8 @@ namespace SelsaRo.U8.HR.Performance.BL
 			m_Sql = "select a.nMaxValue,a.nMinValue from hr_pf_NumMode a inner join hr_pf_grademode b on a.fk_PK_hr_pf_GradeMode=b.PK_hr_pf_GradeMode where b.PK_hr_pf_GradeMode= "+
 				" (select rGradeMode from hr_pf_TableIndex " +
 				" where replace(replace(cast(fk_PK_hr_pf_PfTable as char(40)),'{',''),'}','')='"+
-				SqlEscape(((ExtendDataType) fk_PK_hr_pf_PfTable).Value) + "' and replace(replace(cast(rStandard as char(40)),'{',''),'}','')='"+
-				SqlEscape(((ExtendDataType) fk_PK_hr_pf_Indexes).Value) +"') " +
+				SqlEscape(fk_PK_hr_pf_PfTable.Value) + "' and replace(replace(cast(rStandard as char(40)),'{',''),'}','')='"+
+				SqlEscape(fk_PK_hr_pf_Indexes.Value) +"') " +
 				" and b.rGradeModeType='1'";
 
 
@@ -60,7 +60,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			{
                 //以下，主要是为了定位具体出错的指标
 
-                m_SqlTemp = "select vStandardName from hr_pf_Indexes where PK_hr_pf_Indexes='" + SqlEscape(((ExtendDataType)fk_PK_hr_pf_Indexes).Value) + "'";
+                m_SqlTemp = "select vStandardName from hr_pf_Indexes where PK_hr_pf_Indexes='" + SqlEscape(fk_PK_hr_pf_Indexes.Value) + "'";
 
                 objRecordsetIndex = pb.Query(m_SqlTemp);
 
@@ -76,14 +76,14 @@ namespace SelsaRo.U8.HR.Performance.BL
 					// concurrency check below still runs.
 					if (objRecordset.RecordCount > 0)
 					{
-						((ExtendDataType)decMaxValue).Value = objRecordset.Fields["nMaxValue"].Value.ToString();
-						((ExtendDataType)decMinValue).Value = objRecordset.Fields["nMinValue"].Value.ToString();
+						decMaxValue.Value = objRecordset.Fields["nMaxValue"].Value.ToString();
+						decMinValue.Value = objRecordset.Fields["nMinValue"].Value.ToString();
 
 						//得分不在规定范围内时
-						if (!((System.Convert.ToDouble(((ExtendDataType)vGradeResult.Value).Value)<=System.Convert.ToDouble(((ExtendDataType)decMaxValue).Value)) && (System.Convert.ToDouble(((ExtendDataType)vGradeResult.Value).Value)>=System.Convert.ToDouble(((ExtendDataType)decMinValue).Value))))
+						if (!((System.Convert.ToDouble(vGradeResult.Value.Value)<=System.Convert.ToDouble(decMaxValue.Value)) && (System.Convert.ToDouble(vGradeResult.Value.Value)>=System.Convert.ToDouble(decMinValue.Value))))
 						{
 							objResult.ISSuccess = false;
-                            objResult.ErrorMessage = "指标[" + sIndexName + "]的得分不在其使用的数值式评分方式的最小值[" + ((ExtendDataType)decMinValue).Value + "]--最大值[" + ((ExtendDataType)decMaxValue).Value + "]范围内！";
+                            objResult.ErrorMessage = "指标[" + sIndexName + "]的得分不在其使用的数值式评分方式的最小值[" + decMinValue.Value + "]--最大值[" + decMaxValue.Value + "]范围内！";
 						
 							// Returning here leaves the recordset open and skips the concurrency
 							// check.
@@ -122,7 +122,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				// TimeFlag loaded with this item. Both sides are converted through money so the
 				// stored timestamp and the string form kept in TimeFlag compare in the same text
 				// format.
-				sSql = "select 1 from hr_pf_GradeResult where PK_hr_pf_GradeResult = '"+SqlEscape(((ExtendDataType)ObjectGUID).Value)+"' and convert(char,convert(money,hrts),2) = convert(money,'"+SqlEscape(((ExtendDataType)TimeFlag).Value)+"')";
+				sSql = "select 1 from hr_pf_GradeResult where PK_hr_pf_GradeResult = '"+SqlEscape(ObjectGUID.Value)+"' and convert(char,convert(money,hrts),2) = convert(money,'"+SqlEscape(TimeFlag.Value)+"')";
 
 				try
 				{
@@ -344,7 +344,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			PersistBroker pb = new PersistBroker();
 
 			string sSql = "select rGradeModeType,PK_hr_pf_GradeMode from hr_pf_GradeMode where PK_hr_pf_GradeMode=(select rGradeMode from hr_pf_TableIndex where rStandard='"+
-				SqlEscape(((ExtendDataType)this.fk_PK_hr_pf_Indexes).Value) + "' and fk_PK_hr_pf_pftable='"+ SqlEscape(((ExtendDataType)this.fk_PK_hr_pf_PfTable).Value) + "')";
+				SqlEscape(this.fk_PK_hr_pf_Indexes.Value) + "' and fk_PK_hr_pf_pftable='"+ SqlEscape(this.fk_PK_hr_pf_PfTable.Value) + "')";
 
 			try
 			{
@@ -415,11 +415,11 @@ namespace SelsaRo.U8.HR.Performance.BL
 		{
 				// 取得分数类
 			ScoreRank objScoreRank = ScoreRankFactory.GetScoreRank(
-				((ExtendDataType)this.fk_PK_hr_pf_PfTable).Value,
+				this.fk_PK_hr_pf_PfTable.Value,
 				sTableType,
-				((ExtendDataType)this.fk_PK_hr_pf_Indexes).Value,
+				this.fk_PK_hr_pf_Indexes.Value,
 				sPsnOrDepCode,
-				((ExtendDataType)this.vGradeResult.Value).Value);
+				this.vGradeResult.Value.Value);
 			double dblResult = objScoreRank.ToPercentScore();
 			return new DoubleEx(dblResult);
 
@@ -486,10 +486,10 @@ namespace SelsaRo.U8.HR.Performance.BL
 			string sSql = "";
 			PersistBroker pb=new PersistBroker();
 			//获得部门
-			if(!((ExtendDataType)this.cPsn_Num).IsNull)
+			if(!this.cPsn_Num.IsNull)
 			{
 				// 设置部门名称
-				sSql = "select hr_hi_person.cpsn_name,department.cDepName from hr_hi_person,department where hr_hi_person.cdept_num=department.cdepcode and hr_hi_person.cpsn_num='"+SqlEscape(((ExtendDataType)this.cPsn_Num).Value)+"'";
+				sSql = "select hr_hi_person.cpsn_name,department.cDepName from hr_hi_person,department where hr_hi_person.cdept_num=department.cdepcode and hr_hi_person.cpsn_num='"+SqlEscape(this.cPsn_Num.Value)+"'";
 
 				objRecordset = pb.Query(sSql);
 				if(objRecordset.EOF)
@@ -503,7 +503,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				objRecordset.Close();
 
 				// 设置职位
-				sSql = "select hr_om_job.vjobname , hr_hi_jobinfo.cjobcode from hr_om_job, hr_hi_jobInfo where  hr_hi_jobinfo.cjobcode=hr_om_job.cjobcode  and hr_hi_jobinfo.cpsn_num='"+SqlEscape(((ExtendDataType)this.cPsn_Num).Value)+"'";
+				sSql = "select hr_om_job.vjobname , hr_hi_jobinfo.cjobcode from hr_om_job, hr_hi_jobInfo where  hr_hi_jobinfo.cjobcode=hr_om_job.cjobcode  and hr_hi_jobinfo.cpsn_num='"+SqlEscape(this.cPsn_Num.Value)+"'";
 				objRecordset = pb.Query(sSql);
 				if(objRecordset.EOF)
 				{
@@ -519,8 +519,8 @@ namespace SelsaRo.U8.HR.Performance.BL
 			sSql = "select a.nStandardPower,a.rGradeMode,a.vGradeStd,a.bBrowse,a.bDetail,a.rIndexType,a.vDependName,"+
 				"b.rTopStandard,b.nTopStardardPower,c.vStandardDef from hr_pf_tableindex as a left join hr_pf_ttopindex as b"+
 				" on a.rTopIndex=b.PK_hr_pf_TTopIndex left join hr_pf_indexes as c on a.rStandard=c.PK_hr_pf_indexes"+
-				" where  a.rStandard='"+SqlEscape(((ExtendDataType)this.fk_PK_hr_pf_Indexes).Value)+"'"+
-				" and a.fk_PK_hr_pf_pftable='"+SqlEscape(((ExtendDataType)this.fk_PK_hr_pf_PfTable).Value)+"'";
+				" where  a.rStandard='"+SqlEscape(this.fk_PK_hr_pf_Indexes.Value)+"'"+
+				" and a.fk_PK_hr_pf_pftable='"+SqlEscape(this.fk_PK_hr_pf_PfTable.Value)+"'";
 			objRecordset = pb.Query(sSql);
 			// The index details are matched by indicator and appraisal table with left joins, so
 			// top-index and definition columns may be empty even when the row exists.

@@ -304,11 +304,11 @@ namespace SelsaRo.U8.HR.Performance.BL
 			string sql="";
 			if(IsDepartment == false)
 			{
-				sql="select PK_hr_pf_GradeResult from hr_pf_GradeResult where fk_PK_hr_pf_PfTable='"+SqlValue(((ExtendDataType)_QuizzeeInProjectItem.fk_PK_hr_pf_PfTable).Value)+"' and cPsn_Num='"+SqlValue(((ExtendDataType)_QuizzeeInProjectItem.cPsn_Num).Value)+"'";
+				sql="select PK_hr_pf_GradeResult from hr_pf_GradeResult where fk_PK_hr_pf_PfTable='"+SqlValue(_QuizzeeInProjectItem.fk_PK_hr_pf_PfTable.Value)+"' and cPsn_Num='"+SqlValue(_QuizzeeInProjectItem.cPsn_Num.Value)+"'";
 			}
 			else
 			{
-				sql="select PK_hr_pf_GradeResult from hr_pf_GradeResult where fk_PK_hr_pf_PfTable='"+SqlValue(((ExtendDataType)_QuizzeeInProjectItem.fk_PK_hr_pf_PfTable).Value)+"' and cDepCode='"+SqlValue(((ExtendDataType)_QuizzeeInProjectItem.cDepCode).Value)+"'";
+				sql="select PK_hr_pf_GradeResult from hr_pf_GradeResult where fk_PK_hr_pf_PfTable='"+SqlValue(_QuizzeeInProjectItem.fk_PK_hr_pf_PfTable.Value)+"' and cDepCode='"+SqlValue(_QuizzeeInProjectItem.cDepCode.Value)+"'";
 			}
 
 			try
@@ -327,7 +327,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 							// upper-cases and trims before lookup. A duplicate key makes
 							// Hashtable.Add throw, and the catch then returns the partial
 							// collection.
-							_KPIScoreCol.Add(((ExtendDataType)item.ObjectGUID).Value.ToUpper(),item);
+							_KPIScoreCol.Add(item.ObjectGUID.Value.ToUpper(),item);
 							rs.MoveNext();
 						}
 					}
@@ -368,7 +368,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			if(ObjectID == null)
 				return null;
 
-			return (KPIScoreItem)_KPIScoreItemCol[((ExtendDataType)ObjectID).Value.ToUpper().Trim()];
+			return (KPIScoreItem)_KPIScoreItemCol[ObjectID.Value.ToUpper().Trim()];
 		}
 
 		/// <summary>
@@ -391,7 +391,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			foreach(DictionaryEntry de in _KPIScoreItemCol)
 			{
 				_KPIScoreItem=(KPIScoreItem)de.Value;
-				if(((ExtendDataType)_KPIScoreItem.fk_PK_hr_pf_Indexes).Value.ToUpper()==((ExtendDataType)ObjectID).Value.ToUpper())
+				if(_KPIScoreItem.fk_PK_hr_pf_Indexes.Value.ToUpper()==ObjectID.Value.ToUpper())
 				{
 					return _KPIScoreItem;
 				}
@@ -420,11 +420,11 @@ namespace SelsaRo.U8.HR.Performance.BL
 			Recordset rs;
 			if(IsDepartment == false)
 			{
-				sql="select PK_hr_pf_GradeResult from hr_pf_GradeResult where fk_PK_hr_pf_PfTable='"+SqlValue(((ExtendDataType)_QuizzeeInProjectItem.fk_PK_hr_pf_PfTable).Value)+"' and cPsn_Num='"+SqlValue(((ExtendDataType)_QuizzeeInProjectItem.cPsn_Num).Value)+"' and fk_PK_hr_pf_Indexes='"+SqlValue(((ExtendDataType)_IndexGuid).Value)+"'";
+				sql="select PK_hr_pf_GradeResult from hr_pf_GradeResult where fk_PK_hr_pf_PfTable='"+SqlValue(_QuizzeeInProjectItem.fk_PK_hr_pf_PfTable.Value)+"' and cPsn_Num='"+SqlValue(_QuizzeeInProjectItem.cPsn_Num.Value)+"' and fk_PK_hr_pf_Indexes='"+SqlValue(_IndexGuid.Value)+"'";
 			}
 			else
 			{
-				sql="select PK_hr_pf_GradeResult from hr_pf_GradeResult where fk_PK_hr_pf_PfTable='"+SqlValue(((ExtendDataType)_QuizzeeInProjectItem.fk_PK_hr_pf_PfTable).Value)+"' and cDepCode='"+SqlValue(((ExtendDataType)_QuizzeeInProjectItem.cDepCode).Value)+"' and fk_PK_hr_pf_Indexes='"+SqlValue(((ExtendDataType)_IndexGuid).Value)+"'";
+				sql="select PK_hr_pf_GradeResult from hr_pf_GradeResult where fk_PK_hr_pf_PfTable='"+SqlValue(_QuizzeeInProjectItem.fk_PK_hr_pf_PfTable.Value)+"' and cDepCode='"+SqlValue(_QuizzeeInProjectItem.cDepCode.Value)+"' and fk_PK_hr_pf_Indexes='"+SqlValue(_IndexGuid.Value)+"'";
 			}
 
 			try
@@ -581,7 +581,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
 			if(_fk_PK_hr_pf_PfTable!=null)
 			{
-				sqlis="Delete hr_pf_GradeResult where fk_PK_hr_pf_PfTable ='"+SqlValue(((ExtendDataType)_fk_PK_hr_pf_PfTable).Value)+"'";
+				sqlis="Delete hr_pf_GradeResult where fk_PK_hr_pf_PfTable ='"+SqlValue(_fk_PK_hr_pf_PfTable.Value)+"'";
 				// With no persons or departments given, every score of the table is deleted, and
 				// the indicator list is ignored.
 				if(_PsnOrDepCodeCol.Count>0)
@@ -596,20 +596,20 @@ namespace SelsaRo.U8.HR.Performance.BL
 					}
 					
 					// List items must be StringEX, or the cast throws.
-					sqlps="'"+SqlValue(((ExtendDataType)(StringEX)_PsnOrDepCodeCol[0]).Value)+"'";
+					sqlps="'"+SqlValue(((StringEX)_PsnOrDepCodeCol[0]).Value)+"'";
 					for(int i=1;i<_PsnOrDepCodeCol.Count;i++)
 					{
-						sqlps=sqlps+",'"+SqlValue(((ExtendDataType)(StringEX)_PsnOrDepCodeCol[i]).Value)+"'";
+						sqlps=sqlps+",'"+SqlValue(((StringEX)_PsnOrDepCodeCol[i]).Value)+"'";
 					}
 					sqlis=sqlis+sqlps+")";
 					// An empty indicator list deletes all indicators for the given persons or
 					// departments.
 					if(_IndexesCol.Count>0)//指标为空，也就是级联整个方案明细
 					{
-						sqlin=" and fk_PK_hr_pf_Indexes in ('"+SqlValue(((ExtendDataType)(GuidEX)_IndexesCol[0]).Value)+"'";
+						sqlin=" and fk_PK_hr_pf_Indexes in ('"+SqlValue(((GuidEX)_IndexesCol[0]).Value)+"'";
 						for(int i=1;i<_IndexesCol.Count;i++)
 						{
-							sqlin=sqlin+",'"+SqlValue(((ExtendDataType)(GuidEX)_IndexesCol[i]).Value)+"'";
+							sqlin=sqlin+",'"+SqlValue(((GuidEX)_IndexesCol[i]).Value)+"'";
 						}
 						sqlin=sqlin+")";
 					}
@@ -698,11 +698,11 @@ namespace SelsaRo.U8.HR.Performance.BL
 			string sql="";
 			if(IsDepartment == false)
 			{
-				sql="select * from hr_pf_GradeResult where fk_PK_hr_pf_PfTable='"+SqlValue(((ExtendDataType)_QuizzeeInProjectItem.fk_PK_hr_pf_PfTable).Value)+"' and cPsn_Num='"+SqlValue(((ExtendDataType)_QuizzeeInProjectItem.cPsn_Num).Value)+"'";
+				sql="select * from hr_pf_GradeResult where fk_PK_hr_pf_PfTable='"+SqlValue(_QuizzeeInProjectItem.fk_PK_hr_pf_PfTable.Value)+"' and cPsn_Num='"+SqlValue(_QuizzeeInProjectItem.cPsn_Num.Value)+"'";
 			}
 			else
 			{
-				sql="select * from hr_pf_GradeResult where fk_PK_hr_pf_PfTable='"+SqlValue(((ExtendDataType)_QuizzeeInProjectItem.fk_PK_hr_pf_PfTable).Value)+"' and cDepCode='"+SqlValue(((ExtendDataType)_QuizzeeInProjectItem.cDepCode).Value)+"'";
+				sql="select * from hr_pf_GradeResult where fk_PK_hr_pf_PfTable='"+SqlValue(_QuizzeeInProjectItem.fk_PK_hr_pf_PfTable.Value)+"' and cDepCode='"+SqlValue(_QuizzeeInProjectItem.cDepCode.Value)+"'";
 			}
 
 			try
@@ -774,11 +774,11 @@ namespace SelsaRo.U8.HR.Performance.BL
 			
 				if(n==0)
 				{
-					sql=sql+"'"+SqlValue(((ExtendDataType)_KPIScoreItem.fk_PK_hr_pf_Indexes).Value)+"'";
+					sql=sql+"'"+SqlValue(_KPIScoreItem.fk_PK_hr_pf_Indexes.Value)+"'";
 				}
 				else
 				{
-					sql=sql+",'"+SqlValue(((ExtendDataType)_KPIScoreItem.fk_PK_hr_pf_Indexes).Value)+"'";
+					sql=sql+",'"+SqlValue(_KPIScoreItem.fk_PK_hr_pf_Indexes.Value)+"'";
 				}
 				n++;
 			}
@@ -803,7 +803,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 							{
 								_KPIScoreItem = (KPIScoreItem)de.Value;
 								_GuidEX.Value=rst.Fields["fk_PK_hr_pf_Indexes"].Value.ToString();
-								if(((ExtendDataType)_KPIScoreItem.fk_PK_hr_pf_Indexes).Value.ToUpper() == ((ExtendDataType)_GuidEX).Value.ToUpper())
+								if(_KPIScoreItem.fk_PK_hr_pf_Indexes.Value.ToUpper() == _GuidEX.Value.ToUpper())
 								{
 									_ChildKPIScoreItem=_KPIScoreItem;
 								}
@@ -814,13 +814,13 @@ namespace SelsaRo.U8.HR.Performance.BL
 							if(rst.Fields["cTableCode"].Value.ToString()==UpdateTableCode)
 							{
 							
-									sqlupdate=sqlupdate + "," + rst.Fields["cItemCode"].Value.ToString() + "='" + SqlValue(((ExtendDataType)_ChildKPIScoreItem.vGradeResult.Value).Value) + "'";//有些默认表记录列是不可更新的		
+									sqlupdate=sqlupdate + "," + rst.Fields["cItemCode"].Value.ToString() + "='" + SqlValue(_ChildKPIScoreItem.vGradeResult.Value.Value) + "'";//有些默认表记录列是不可更新的		
 							}
 							else
 							{
 								if(sqlupdate=="")
 								{
-									sqlupdate="update " + rst.Fields["cTableCode"].Value.ToString() + " set "+rst.Fields["cItemCode"].Value.ToString()+"='" + SqlValue(((ExtendDataType)_ChildKPIScoreItem.vGradeResult.Value).Value) + "'";
+									sqlupdate="update " + rst.Fields["cTableCode"].Value.ToString() + " set "+rst.Fields["cItemCode"].Value.ToString()+"='" + SqlValue(_ChildKPIScoreItem.vGradeResult.Value.Value) + "'";
 								}
 								else
 								{
@@ -829,7 +829,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 									// its WHERE clause and starts a new one. This relies on the
 									// ORDER BY cTableCode, so rows of one table arrive together
 									// and produce exactly one UPDATE per table.
-									sqlupdate = sqlupdate + " where PK_" + UpdateTableCode + "='" + SqlValue(((ExtendDataType)_PK_hr_pf_GatherGrade).Value) + "';update " + rst.Fields["cTableCode"].Value.ToString() + " set "+rst.Fields["cItemCode"].Value.ToString()+"='" + SqlValue(((ExtendDataType)_ChildKPIScoreItem.vGradeResult.Value).Value) + "'";
+									sqlupdate = sqlupdate + " where PK_" + UpdateTableCode + "='" + SqlValue(_PK_hr_pf_GatherGrade.Value) + "';update " + rst.Fields["cTableCode"].Value.ToString() + " set "+rst.Fields["cItemCode"].Value.ToString()+"='" + SqlValue(_ChildKPIScoreItem.vGradeResult.Value.Value) + "'";
 								}
 
 							}
@@ -844,7 +844,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 					// Closes the last UPDATE, which the loop never terminates. Every statement is
 					// keyed on PK_<table> equal to the gather-grade Guid, and the whole batch runs
 					// as one ExecNoData call.
-					sqlupdate = sqlupdate + " where PK_" + UpdateTableCode + "='" + SqlValue(((ExtendDataType)_PK_hr_pf_GatherGrade).Value) + "'";
+					sqlupdate = sqlupdate + " where PK_" + UpdateTableCode + "='" + SqlValue(_PK_hr_pf_GatherGrade.Value) + "'";
 					_ResultInfo=oPersist.ExecNoData(sqlupdate);
 				}
 			}

@@ -848,7 +848,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                     //取得所要检查是否存在的实例
                     //取得sql所要执行的字符串SQL
                     //在这里为了简化SQL语句只验证了前面的主键是否存在
-                    sSql = "select PK_hr_pf_Indexes from hr_pf_Indexes where PK_hr_pf_Indexes = '" + EscapeSql((string)tmpRecodePrePKValue.Value) + "'";
+                    sSql = "select PK_hr_pf_Indexes from hr_pf_Indexes where PK_hr_pf_Indexes = '" + EscapeSql(tmpRecodePrePKValue.Value) + "'";
                     // The connection is opened only when the broker has none.
                     InitConnObject();
                     //执行当前的通用SQL
@@ -859,7 +859,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                     {
                         //设置错误状态
                         pResultInfo.ISSuccess = false;
-                        tmpMessage = TableRecordAccesser.GetRefVal("hr_pf_TableIndex", "rStandard", (string)tmpRecodePrePKValue.Value);
+                        tmpMessage = TableRecordAccesser.GetRefVal("hr_pf_TableIndex", "rStandard", tmpRecodePrePKValue.Value);
                         pResultInfo.ErrorMessage = "所选择的指标'" + tmpMessage + "'已经被删除!";
                         pResultInfo.ErrorCode = "rStandard";
                     }
@@ -899,7 +899,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                     {
                         //设置错误状态
                         pResultInfo.ISSuccess = false;
-                        tmpMessage = TableRecordAccesser.GetRefVal("hr_pf_TableIndex", "rStandard", (string)pKPIScorePercentItem.KPIGUID.Value);
+                        tmpMessage = TableRecordAccesser.GetRefVal("hr_pf_TableIndex", "rStandard", pKPIScorePercentItem.KPIGUID.Value);
                         pResultInfo.ErrorMessage = "量表中重复选择了指标'" + tmpMessage + "'!";
                         pResultInfo.ErrorCode = "rStandard";
                         break;
@@ -952,7 +952,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
             foreach (System.Collections.DictionaryEntry detemp in m_pTopKPIList)
             {
-                pTopKPIINTEMP = (TOPKPIINTEMP)((System.Collections.DictionaryEntry)detemp).Value;
+                pTopKPIINTEMP = (TOPKPIINTEMP)detemp.Value;
                 if (pTopKPIINTEMP.Equals(null) == false)
                 {
                     // The sums are reset before accumulating, because Check may run more than once
@@ -981,7 +981,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
             foreach(System.Collections.DictionaryEntry dep in m_pTopKPIList)
             {
-                pTopKPIINTEMP = (TOPKPIINTEMP)((System.Collections.DictionaryEntry)dep).Value;
+                pTopKPIINTEMP = (TOPKPIINTEMP)dep.Value;
 
 				if (pTopKPIINTEMP.Equals(null) == false)
 				{
@@ -1020,7 +1020,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                     {
                         //设置错误状态
                         pResultInfo.ISSuccess = false;
-                        tmpMessage = TableRecordAccesser.GetRefVal("hr_pf_TableIndex", "rStandard", (string)tempTableKPIScorePercentItem.KPIGUID.Value);
+                        tmpMessage = TableRecordAccesser.GetRefVal("hr_pf_TableIndex", "rStandard", tempTableKPIScorePercentItem.KPIGUID.Value);
                         pResultInfo.ErrorMessage = "所选择的指标'" + tmpMessage + "'的各关系权重之和不等于100％!";
                         break;
                     }

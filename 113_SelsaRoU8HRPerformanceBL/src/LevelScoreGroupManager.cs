@@ -180,7 +180,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
             for (int i = 0; i < pRecord.GetFieldNameList().Count; i++)
             {
-                String sColumnName = ((String)pRecord.GetFieldNameList()[i]).ToUpper().Trim();
+                String sColumnName = pRecord.GetFieldNameList()[i].ToUpper().Trim();
 
                 // The column name was upper-cased, so the literal is upper-cased as well to match.
                 if (sColumnName == "pk_hr_pf_GradeMode".ToUpper().Trim())
@@ -306,7 +306,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             pReturnInfo = RefrenceChecker.HasNoRef(sTable, "PK_hr_pf_GradeMode", new GuidEX(ObjectGUID));
             if (!pReturnInfo.ISSuccess)
             {
-                strPrefix = "评分方式[" + ((StringEX)GetLevelScoreGroupItem(ObjectGUID).vGradeModeName).Value + "]";
+                strPrefix = "评分方式[" + GetLevelScoreGroupItem(ObjectGUID).vGradeModeName.Value + "]";
                 pReturnInfo.ErrorMessage = strPrefix + "已被后续业务引用，不能删除！";
                 pReturnInfo.ISSuccess = true;
                 return pReturnInfo;
@@ -342,7 +342,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             pReturnInfo = RefrenceChecker.HasNoRef(sTable, "PK_hr_pf_GradeMode", NewObject.ObjectGUID);
             if (!pReturnInfo.ISSuccess)
             {
-                strPrefix = "评分方式[" + ((StringEX)GetLevelScoreGroupItem(NewObject.ObjectGUID.Value).vGradeModeName).Value + "]";
+                strPrefix = "评分方式[" + GetLevelScoreGroupItem(NewObject.ObjectGUID.Value).vGradeModeName.Value + "]";
                 pReturnInfo.ErrorMessage = strPrefix + "已被后续业务引用，不能删除！";
                 pReturnInfo.ISSuccess = true;
                 return pReturnInfo;

@@ -400,9 +400,9 @@ namespace SelsaRo.U8.HR.Performance.BL
 				{
 					// Each reviewer is loaded by code, one query per row.
 					p = new Person(reader["rCheckPerson"].ToString());
-					((ExtendDataType)bRlt).Value = reader["bSubmitState"].ToString();
+					bRlt.Value = reader["bSubmitState"].ToString();
 					// A NULL or false submit state counts as not submitted.
-					if(((ExtendDataType)bRlt).IsNull || ((ExtendDataType)bRlt).Value.ToUpper()=="false".ToUpper())
+					if(bRlt.IsNull || bRlt.Value.ToUpper()=="false".ToUpper())
 					{
 						strDepName = strDepName + p.Name + ",";
 					}

@@ -668,8 +668,8 @@ namespace SelsaRo.U8.HR.Performance.BL
             // The copy must carry this plan's key, so that a later save writes over this plan and
             // not over the source.
             item.ObjectGUID = new GuidEX(this.ObjectGUID.Value);
-            ((ExtendDataType)item.IsStart).Value = "False";
-            ((ExtendDataType)item.IsSeal).Value = "False";
+            item.IsStart.Value = "False";
+            item.IsSeal.Value = "False";
             item.Status = this.Status;
             item.PlanCode = new StringEX(this.PlanCode.Value);
             item.TimeFlag = new StringEX(this.TimeFlag.Value);

@@ -265,7 +265,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                 return r_Info;
             }
 
-            r_Info = TableRecordAccesser.Remove(sMainTableCode, (GuidEX)new GuidEX(ObjectGUID));
+            r_Info = TableRecordAccesser.Remove(sMainTableCode, new GuidEX(ObjectGUID));
 
             return r_Info;
 
@@ -436,7 +436,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
             try
             {
-                Recordset s_Record = (Recordset)_Broker.Query(sSql);
+                Recordset s_Record = _Broker.Query(sSql);
 
                 if (s_Record != null)
                 {
@@ -536,7 +536,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
             try
             {
-                Recordset s_Record = (Recordset)_Broker.Query(sSql);
+                Recordset s_Record = _Broker.Query(sSql);
 
                 if (s_Record != null)
                 {
@@ -588,7 +588,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
             try
             {
-                Recordset s_Record = (Recordset)_Broker.Query(sSql);
+                Recordset s_Record = _Broker.Query(sSql);
 
                 if (s_Record != null)
                 {
@@ -750,7 +750,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
                 r_Doc.LoadXml("<root></root>");
 
-                Recordset r_Record = (Recordset)_Broker.Query(sSql);
+                Recordset r_Record = _Broker.Query(sSql);
 
                 if (r_Record != null)
                 {
@@ -834,7 +834,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
                 sSql = sSql + " order by bStartup desc,vPlanName";
 
-                Recordset r_Record = (Recordset)_Broker.Query(sSql);
+                Recordset r_Record = _Broker.Query(sSql);
 
                 if (r_Record != null)
                 {
@@ -897,7 +897,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
                 r_Doc.LoadXml("<root></root>");
 
-                Recordset r_Record = (Recordset)_Broker.Query(sSql);
+                Recordset r_Record = _Broker.Query(sSql);
 
                 if (r_Record != null)
                 {
@@ -968,7 +968,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                 
                 sSql = sSql + " order by vMeasureTableName ";
 
-                Recordset r_Record = (Recordset)_Broker.Query(sSql);
+                Recordset r_Record = _Broker.Query(sSql);
 
                 if (r_Record != null)
                 {
@@ -1048,7 +1048,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
                 r_Doc.LoadXml("<root></root>");
 
-                Recordset r_Record = (Recordset)_Broker.Query(sSql);
+                Recordset r_Record = _Broker.Query(sSql);
 
                 if (r_Record != null)
                 {
@@ -1131,7 +1131,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
             try
             {
-                Recordset r_Record = (Recordset)_Broker.Query(sSql);
+                Recordset r_Record = _Broker.Query(sSql);
 
                 if (r_Record != null && !r_Record.EOF)
                 {
@@ -1224,7 +1224,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
             try
             {
-                Recordset r_Record = (Recordset)_Broker.Query(sSql);
+                Recordset r_Record = _Broker.Query(sSql);
 
                 if (r_Record != null && !r_Record.EOF)
                 {
@@ -1244,7 +1244,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
                     sSql1 = "Update hr_pf_plan set rPlanState='2' where PK_hr_pf_plan='" + sPlanID + "'";
 
-                    r_Record = (Recordset)_Broker.Query(sSql);
+                    r_Record = _Broker.Query(sSql);
 
                     if (r_Record != null && !r_Record.EOF)
                     {
@@ -1287,7 +1287,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
             try
             {
-                Recordset s_Record = (Recordset)_Broker.Query(sSql);
+                Recordset s_Record = _Broker.Query(sSql);
 
                 if (s_Record != null)
                 {

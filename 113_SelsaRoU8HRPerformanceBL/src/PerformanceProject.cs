@@ -649,7 +649,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             // distinct removes departments shared by several tables of the plan. Names are joined
             // with a full-width comma and the leading separator is cut off, so "，A，B" becomes
             // "A，B".
-            strSQL="select distinct a.cDepCode,a.cDepName from department as a,hr_pf_PfTableDpt as b,hr_pf_PfTable as c where a.cDepCode=b.cdepcode and b.fk_PK_hr_pf_PfTable=c.PK_hr_pf_PfTable and c.fk_PK_hr_pf_Plan='"+EscapeQuote(((ExtendDataType)this.PlanPK).Value)+"'";
+            strSQL="select distinct a.cDepCode,a.cDepName from department as a,hr_pf_PfTableDpt as b,hr_pf_PfTable as c where a.cDepCode=b.cdepcode and b.fk_PK_hr_pf_PfTable=c.PK_hr_pf_PfTable and c.fk_PK_hr_pf_Plan='"+EscapeQuote(this.PlanPK.Value)+"'";
             RecordsetClass rs = persist.Query(strSQL);
             if (rs != null)
             {
@@ -669,7 +669,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
             // nCheckObject on the plan becomes the vCheckObject texts of all the plan's tables,
             // joined in the same way.
-            strSQL = "select vCheckObject from hr_pf_PfTable as c where c.fk_PK_hr_pf_Plan='" + EscapeQuote(((ExtendDataType)this.PlanPK).Value) + "'";
+            strSQL = "select vCheckObject from hr_pf_PfTable as c where c.fk_PK_hr_pf_Plan='" + EscapeQuote(this.PlanPK.Value) + "'";
             rs = persist.Query(strSQL);
             if (rs != null)
             {
@@ -688,7 +688,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
 
             //-----------------------修改方案表中的部门-------------------------
-            strSQL = "update hr_pf_Plan set vDepartment='" + sDptList.Replace("'", "''") + "',nCheckObject='" + sDptObject.Replace("'", "''") + "' where PK_hr_pf_Plan='" + EscapeQuote(((ExtendDataType)this.PlanPK).Value) + "'";
+            strSQL = "update hr_pf_Plan set vDepartment='" + sDptList.Replace("'", "''") + "',nCheckObject='" + sDptObject.Replace("'", "''") + "' where PK_hr_pf_Plan='" + EscapeQuote(this.PlanPK.Value) + "'";
             info = persist.ExecNoData(strSQL);
             if (!info.ISSuccess)
             {
@@ -833,7 +833,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             // be set, and the value must convert to a Boolean.
             KPISPManager.IsGoFlow = Convert.ToBoolean(new PerformancePlanManager().GetBussinessItem(new GuidEX(this.PlanPK.Value)).GetAttrib("hr_pf_Plan-bGoFlow").Value);
             PerformanceProjectManager pBM = new PerformanceProjectManager();
-            info = KPISPManager.Check((BaseBussinessItem)this);
+            info = KPISPManager.Check(this);
             if (!info.ISSuccess)
             {
                 return info;
@@ -1099,7 +1099,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             // The temporary key comes from the code generator, not from a new GUID. Storing it in
             // TempGUID is a side effect that CopyItem, SaveTableSubsetSql, CancelTableSubsetSql
             // and ClearTableInfo all rely on later.
-            _NewGuid.Value = ((StringEX)CodeAutoGener.GenCode(new StringEX("PF0202"), new DateEX(DateTime.Today.ToString()))).Value;
+            _NewGuid.Value = CodeAutoGener.GenCode(new StringEX("PF0202"), new DateEX(DateTime.Today.ToString())).Value;
             TempGUID = _NewGuid;
             //--------------------------------------
             string sSql = "";

@@ -155,7 +155,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             if (IsFieldValueRepeated(sMainTableCode, "vMeasureTableCode",
                 NewObject.GetAttrib("vMeasureTableCode").Value,
                 sMainTablePK+ " <> '" +
-                EscapeSql(((ExtendDataType)((BaseBL)NewObject).ObjectGUID).Value) + "'").ISSuccess == true)
+                EscapeSql(NewObject.ObjectGUID.Value) + "'").ISSuccess == true)
             {
                 pInfo.ISSuccess = false;
                 pInfo.ErrorMessage = "量表编码重复";
@@ -165,8 +165,8 @@ namespace SelsaRo.U8.HR.Performance.BL
             if (IsFieldValueRepeated(sMainTableCode, "vMeasureTableName",
                 NewObject.GetAttrib("vMeasureTableName").Value,
                 sMainTablePK + " <> '" +
-                    EscapeSql(((ExtendDataType)((BaseBL)NewObject).ObjectGUID).Value) + "' and fk_pk_hr_pf_plan='" +
-                    EscapeSql(((ExtendDataType)((PerformanceProject)NewObject).PlanPK).Value) + "'").ISSuccess == true)
+                    EscapeSql(NewObject.ObjectGUID.Value) + "' and fk_pk_hr_pf_plan='" +
+                    EscapeSql(((PerformanceProject)NewObject).PlanPK.Value) + "'").ISSuccess == true)
             {
                 pInfo.ISSuccess = false;
                 pInfo.ErrorMessage = "同一计划下量表名称重复";
@@ -179,7 +179,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             try
             {
                 string sSql = "select PK_hr_pf_Plan,bSeal,rPlanState from hr_pf_Plan where PK_hr_pf_Plan='" +
-                    EscapeSql(((ExtendDataType)ojbPjt.PlanPK).Value) + "'";
+                    EscapeSql(ojbPjt.PlanPK.Value) + "'";
 
                 ADODB.RecordsetClass rs = pPersistBroker.Query(sSql);
                 if (rs != null)
@@ -410,7 +410,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             }
             // The object's key is unwrapped and passed on; the same rules as deleting by key
             // apply.
-            return Remove(((ExtendDataType)(((BaseBL)NewObject).ObjectGUID)).Value);
+            return Remove(NewObject.ObjectGUID.Value);
         }
         public override ResultInfo Update(BaseBussinessItem ModifyedObject)
         {
@@ -419,7 +419,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             // update is refused as changed or deleted by someone else.
             if (DataExistType.ExistAndNotModify !=
                 TableRecordAccesser.CheckRecordItemStatus(sMainTableCode,
-                ((BaseBL)ModifyedObject).ObjectGUID, ModifyedObject.TimeFlag))
+                ModifyedObject.ObjectGUID, ModifyedObject.TimeFlag))
             {
                 pInfo.ISSuccess = false;
                 pInfo.ErrorMessage = "数据记录已被修改或删除";

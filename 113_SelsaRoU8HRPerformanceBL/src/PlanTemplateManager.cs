@@ -163,9 +163,9 @@ namespace SelsaRo.U8.HR.Performance.BL
             {
                 // When the item has a GUID, its own row is excluded so it does not clash with
                 // itself.
-                if (((BaseBL)Item).ObjectGUID != null)
+                if (Item.ObjectGUID != null)
                 {
-                    SqlStr = "select vTempletName from hr_pf_PfTemplet " + "where PK_hr_pf_PfTemplet<>'" + EscapeSql(((BaseBL)Item).ObjectGUID.ToString()) + "'";
+                    SqlStr = "select vTempletName from hr_pf_PfTemplet " + "where PK_hr_pf_PfTemplet<>'" + EscapeSql(Item.ObjectGUID.ToString()) + "'";
                 }
                 else
                 {
@@ -278,7 +278,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                             PersistBroker pb = new PersistBroker();
                             object sHrts;
                             RecordsetClass tempRS;
-                            tempRS = (RecordsetClass)pb.Query("select convert(char,convert(money,hrts),2) as stamp from hr_pf_PfTemplet where PK_hr_pf_PfTemplet = '" + EscapeSql(ObjectID.Value.ToString()) + "'");
+                            tempRS = pb.Query("select convert(char,convert(money,hrts),2) as stamp from hr_pf_PfTemplet where PK_hr_pf_PfTemplet = '" + EscapeSql(ObjectID.Value.ToString()) + "'");
 
                             // True when the recordset has at least one row.
                             if (tempRS.EOF == false || tempRS.BOF == false)
@@ -431,7 +431,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             try
             {
                 //针对基本表的操作
-                BaseRecordItem RecordValues = TableRecordAccesser.GetRecordItem("hr_pf_PfTemplet", ((BaseBL)ModifyedObject).ObjectGUID);
+                BaseRecordItem RecordValues = TableRecordAccesser.GetRecordItem("hr_pf_PfTemplet", ModifyedObject.ObjectGUID);
                 if (RecordValues != null)
                 {
                     for (int i = 0; i < ModifyedObject.GetAttribNameList().Count; i++)

@@ -171,7 +171,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                 Result.ISSuccess = false;
                 Result.ErrorMessage = "对象无效";
             }
-            return Remove(((BaseBL)NewObject).ObjectGUID.Value);
+            return Remove(NewObject.ObjectGUID.Value);
         }
 
         /// <summary>
@@ -184,14 +184,14 @@ namespace SelsaRo.U8.HR.Performance.BL
             ResultInfo Result = new ResultInfo();
             // Optimistic concurrency: the update goes ahead only if the row still exists with the
             // same TimeFlag that was read in GetBussinessItem.
-            if (TableRecordAccesser.CheckRecordItemStatus(sMainTableCode, ((BaseBL)ModifyedObject).ObjectGUID, ModifyedObject.TimeFlag) != DataExistType.Exist)
+            if (TableRecordAccesser.CheckRecordItemStatus(sMainTableCode, ModifyedObject.ObjectGUID, ModifyedObject.TimeFlag) != DataExistType.Exist)
             {
                 Result.ISSuccess = false;
                 Result.ErrorMessage = "数据记录已被修改或删除";
                 return Result;
             }
 
-            BaseRecordItem NewRecord = TableRecordAccesser.GetRecordItem(sMainTableCode, ((BaseBL)ModifyedObject).ObjectGUID);
+            BaseRecordItem NewRecord = TableRecordAccesser.GetRecordItem(sMainTableCode, ModifyedObject.ObjectGUID);
 
             // A missing record after a passed status check is reported as success and nothing is
             // written.

@@ -54,7 +54,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                 // The form key is taken from ObjectGUID, so the settings saved are for the form
                 // given to the constructor; quotes are doubled before the key goes into the SQL
                 // text.
-                string tablePK = SqlText(((ExtendDataType)ObjectGUID).Value);
+                string tablePK = SqlText(ObjectGUID.Value);
                 string strcname = "blastflag,";
                 string strdvalue = "'" + "1" + "',";
                 string strupdate = "";
@@ -98,7 +98,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             string sql = "";
             try
             {
-                string tablePK = SqlText(((ExtendDataType)TablePK).Value);
+                string tablePK = SqlText(TablePK.Value);
                 sql = "select 1 from hr_pf_pftable where pk_hr_pf_pftable='" + tablePK + "'";
                 rc = pb.Query(sql);
                 // An unknown form is reported as success, and the fields keep their current

@@ -33,7 +33,7 @@ namespace SelsaRo.U8.HR.Performance.BL
         public override ResultInfo Check()
         {
             ResultInfo result = new ResultInfo(true);
-            if(((ExtendDataType)this.vGatherGrade.Value).Value.Trim() =="")
+            if(this.vGatherGrade.Value.Value.Trim() =="")
             {
                 return result;
             }
@@ -408,7 +408,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             for (int i = 0; i < AObj.GetAttribNameList().Count; i++)
             {
                 ExtField = (ExtendFieldName)AObj.GetAttribNameList()[i];
-                ExtendDataType AttribValue = (ExtendDataType)RecItem.GetFieldValue(ExtField.FieldCode);
+                ExtendDataType AttribValue = RecItem.GetFieldValue(ExtField.FieldCode);
                 if (AttribValue != null)
                 {
                     if (ExtField.FieldCode.ToUpper().Trim()== "hrts".ToUpper().Trim())
@@ -499,7 +499,7 @@ namespace SelsaRo.U8.HR.Performance.BL
         public ResultInfo Remove(GuidEX ObjectGUID)
         {
             ResultInfo result = new ResultInfo(true);
-            result = (ResultInfo)TableRecordAccesser.Remove("hr_pf_GatherGrade", ObjectGUID);
+            result = TableRecordAccesser.Remove("hr_pf_GatherGrade", ObjectGUID);
             return result;
         }
 
@@ -522,7 +522,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                 RecItem.SetFieldValue(((ExtendFieldName)FieldList[i]).FieldCode, AttribValue);
             }
 
-            return (ResultInfo)TableRecordAccesser.Update(RecItem);
+            return TableRecordAccesser.Update(RecItem);
         }
 
         /// <summary>
@@ -738,7 +738,7 @@ namespace SelsaRo.U8.HR.Performance.BL
             PersistBroker pb = new PersistBroker();
 
             //获取评分方式
-            RecordsetClass recordset = (RecordsetClass)pb.Query(sql);
+            RecordsetClass recordset = pb.Query(sql);
             if (!recordset.EOF)
             {
                 val = (recordset.Fields["vGatherGrade"].Value==null?"":recordset.Fields["vGatherGrade"].Value.ToString());

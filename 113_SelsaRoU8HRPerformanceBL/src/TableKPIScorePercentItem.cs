@@ -195,7 +195,7 @@ namespace SelsaRo.U8.HR.Performance.BL
                 ri.ISSuccess=false;
                 // Looks up the indicator's display value by its key so the message names the
                 // indicator instead of showing the key.
-                string ScoreName = TableRecordAccesser.GetRefVal("hr_pf_TableIndex", "rStandard", ((ExtendDataType)KPIGUID).Value);
+                string ScoreName = TableRecordAccesser.GetRefVal("hr_pf_TableIndex", "rStandard", KPIGUID.Value);
                
                 ri.ErrorMessage = "所选择的指标'" + ScoreName + "'的各关系权重之和不等于1!";
             

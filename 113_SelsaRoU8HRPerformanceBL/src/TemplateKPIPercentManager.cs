@@ -617,7 +617,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			}
 			try
 			{
-				strSql = "select * from hr_pf_TempIndex where PK_hr_pf_TempIndex = '" + EscapeSqlText( ((ExtendDataType)ObjectID).Value.ToString() ) + "'" ;
+				strSql = "select * from hr_pf_TempIndex where PK_hr_pf_TempIndex = '" + EscapeSqlText( ObjectID.Value.ToString() ) + "'" ;
 				rs = this.pPersistBroker.Query(strSql);
 				object myObj ;
 				if(!(rs.BOF &&rs.EOF))

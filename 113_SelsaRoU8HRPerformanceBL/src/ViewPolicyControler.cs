@@ -237,12 +237,12 @@ namespace SelsaRo.U8.HR.Performance.BL
 			
 				// Insert-or-update keyed on the plan id, so one row per plan is kept and saving
 				// twice overwrites it.
-				strSql="if not exists(select 1 from hr_pf_ReadPower where fk_PK_hr_pf_ReadSchema='"+((ExtendDataType)ObjectGUID).Value+"')"
+				strSql="if not exists(select 1 from hr_pf_ReadPower where fk_PK_hr_pf_ReadSchema='"+ObjectGUID.Value+"')"
 					+" begin insert hr_pf_ReadPower("+strFieldName+"fk_PK_hr_pf_ReadSchema)values("
-					+strSqlvalue+"'"+((ExtendDataType)ObjectGUID).Value+"')"
+					+strSqlvalue+"'"+ObjectGUID.Value+"')"
 					+" end "
 					+" else begin update hr_pf_ReadPower set "
-					+strSqlvaluecon+"where fk_PK_hr_pf_ReadSchema='"+((ExtendDataType)ObjectGUID).Value+"'"
+					+strSqlvaluecon+"where fk_PK_hr_pf_ReadSchema='"+ObjectGUID.Value+"'"
 					+" end";
 
 				rsInfo = sqlHelper.ExecNoData(strSql);
@@ -275,7 +275,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			
 			strSql="select iIndirectSuperiorPwoer,iSuperiorPower,iHomopolarityPower,iSelfPower,"
 				+"iJuniorPower,PK_hr_pf_ReadPower "
-				+"from "+sMainTableCode+" where fk_PK_hr_pf_ReadSchema = '"+((ExtendDataType)ObjectGUID).Value+"'";
+				+"from "+sMainTableCode+" where fk_PK_hr_pf_ReadSchema = '"+ObjectGUID.Value+"'";
 
 			try
 			{
@@ -337,7 +337,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
 			// Deletes every row for the given key. The key is passed as a parameter, not taken
 			// from ObjectGUID.
-			string strSql="delete "+sMainTableCode+" where fk_PK_hr_pf_ReadSchema='"+((ExtendDataType)PlanPK).Value+"'";
+			string strSql="delete "+sMainTableCode+" where fk_PK_hr_pf_ReadSchema='"+PlanPK.Value+"'";
 			rsInfo = sqlHelper.ExecNoData(strSql)  ;
 			return rsInfo;
 		}	

@@ -207,12 +207,12 @@ namespace SelsaRo.U8.HR.Performance.BL
 				strSqlvaluecon=strSqlvaluecon.Substring(0,strSqlvaluecon.Length-1);
 			
 				// One row per schema id: it is inserted the first time and updated afterwards.
-				strSql="if not exists(select 1 from hr_pf_RstPower where fk_PK_hr_pf_ReadSchema='"+((ExtendDataType)ObjectGUID).Value+"')"
+				strSql="if not exists(select 1 from hr_pf_RstPower where fk_PK_hr_pf_ReadSchema='"+ObjectGUID.Value+"')"
 					+" begin insert hr_pf_RstPower("+strFieldName+"fk_PK_hr_pf_ReadSchema)values("
-					+strSqlvalue+"'"+((ExtendDataType)ObjectGUID).Value+"')"
+					+strSqlvalue+"'"+ObjectGUID.Value+"')"
 					+" end "
 					+" else begin update hr_pf_RstPower set "
-					+strSqlvaluecon+"where fk_PK_hr_pf_ReadSchema='"+((ExtendDataType)ObjectGUID).Value+"'"
+					+strSqlvaluecon+"where fk_PK_hr_pf_ReadSchema='"+ObjectGUID.Value+"'"
 					+" end";
 
 				rsInfo = sqlHelper.ExecNoData(strSql);
@@ -243,7 +243,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			
 			strSql="select iGatherGradePower,iDetailPower,iInterViewPower,"
 				+"PK_hr_pf_RstPower "
-				+"from "+sMainTableCode+" where fk_PK_hr_pf_ReadSchema = '"+((ExtendDataType)ObjectGUID).Value+"'";
+				+"from "+sMainTableCode+" where fk_PK_hr_pf_ReadSchema = '"+ObjectGUID.Value+"'";
 			
 			try
 			{
@@ -299,7 +299,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			ResultInfo rsInfo=new ResultInfo();
 			PersistBroker sqlHelper=new PersistBroker();
 
-			string strSql="delete "+sMainTableCode+" where fk_PK_hr_pf_ReadSchema='"+((ExtendDataType)SchemaPK).Value+"'";
+			string strSql="delete "+sMainTableCode+" where fk_PK_hr_pf_ReadSchema='"+SchemaPK.Value+"'";
 			rsInfo = sqlHelper.ExecNoData(strSql);
 			return rsInfo;
 		}	
