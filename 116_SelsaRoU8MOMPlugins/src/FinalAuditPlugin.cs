@@ -92,7 +92,7 @@ namespace SelsaRo.U8.MOM.Plugins
                 int voucherId = int.Parse(reader1["VoucherId"]);
 
                 // The undo path is chosen from the stored workflow state, not from auditAction.
-                int curState = MOMExecutor.BFMom_GetWorkFlowState(voucherId, (IContextContainer)context);
+                int curState = MOMExecutor.BFMom_GetWorkFlowState(voucherId, context);
 
                 switch (curState)
                 {
@@ -137,7 +137,7 @@ namespace SelsaRo.U8.MOM.Plugins
                     // change.
                     DateTime dtTmp = contxt.OperDate;
                     Hashtable args = __GetArgs("RLS", dtTmp, voucherId, ufts, 2);
-                    MOMExecutor.BFMomProcess_MOStatusProcessWF(args, (IContextContainer)contxt);
+                    MOMExecutor.BFMomProcess_MOStatusProcessWF(args, contxt);
                     break;
                 default:
                     throw new ApplicationException("不支持的单据类型审批，VoucherType:" + voucherType);
@@ -151,7 +151,7 @@ namespace SelsaRo.U8.MOM.Plugins
                 case "MO21":
                     DateTime dtTmp = contxt.OperDate;
                     Hashtable args = __GetArgs("UNR", dtTmp, voucherId, ufts, -1);
-                    MOMExecutor.BFMomProcess_MOStatusProcessWF(args, (IContextContainer)contxt);
+                    MOMExecutor.BFMomProcess_MOStatusProcessWF(args, contxt);
                     break;
                 default:
                     throw new ApplicationException("不支持的单据类型弃审，VoucherType:" + voucherType);
