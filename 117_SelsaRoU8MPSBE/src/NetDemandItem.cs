@@ -115,9 +115,9 @@ namespace SelsaRo.U8.MPS.BE
                 // The variable lead time scales with quantity and rounds up to whole days. For
                 // example, PlanQty 260, VBase 100 and VLeadTime 2 give 5.2, which rounds up to 6.
                 // Adding a fixed LeadTime of 3 gives 9 days.
-                iLeadTime_t = this.PlanQty / this.Part.Inventory.VBase * (decimal)this.Part.Inventory.VLeadTime;
+                iLeadTime_t = this.PlanQty / this.Part.Inventory.VBase * this.Part.Inventory.VLeadTime;
                 iLeadTime = (int)iLeadTime_t;
-                if ((iLeadTime_t - (decimal)iLeadTime) > 0)
+                if ((iLeadTime_t - iLeadTime) > 0)
                 {
                     iLeadTime = iLeadTime + 1;
                 }
@@ -163,9 +163,9 @@ namespace SelsaRo.U8.MPS.BE
                 // The lead time is worked out the same way as in the DueDate setter: the
                 // quantity-scaled part is rounded up, and the fixed LeadTime is added. For
                 // example, 5.2 becomes 6, plus 3 gives 9.
-                iLeadTime_t = this.PlanQty / this.Part.Inventory.VBase * (decimal)this.Part.Inventory.VLeadTime;
+                iLeadTime_t = this.PlanQty / this.Part.Inventory.VBase * this.Part.Inventory.VLeadTime;
                 iLeadTime = (int)iLeadTime_t;
-                if ((iLeadTime_t-(decimal)iLeadTime) > 0)
+                if ((iLeadTime_t-iLeadTime) > 0)
                 {
                     iLeadTime = iLeadTime + 1;
                 }

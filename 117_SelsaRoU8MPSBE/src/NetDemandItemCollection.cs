@@ -142,7 +142,7 @@ namespace SelsaRo.U8.MPS.BE
                 NetDemandItemCollection coll = (NetDemandItemCollection)_coll;
                 // Reads through the collection's typed indexer, so the current position must be
                 // valid when this is read.
-                return (NetDemandItem)coll[_nIndex];
+                return coll[_nIndex];
             }
         }
 

@@ -136,7 +136,7 @@ namespace SelsaRo.U8.MPS.BE
         /// </summary>
         /// <param name="data">业务数据行对象</param>
         public PlanCodeItem(PlanCodeDs.PlanCodeRow data)
-            : base((DataRow)data)
+            : base(data)
         {
             this.__dataSource = data;
         }
@@ -390,7 +390,7 @@ namespace SelsaRo.U8.MPS.BE
             get
             {
                 PlanCodeItemCollection coll = (PlanCodeItemCollection)_coll;
-                return (PlanCodeItem)coll[_nIndex];
+                return coll[_nIndex];
             }
         }
 

@@ -237,7 +237,7 @@ namespace SelsaRo.U8.MPS.BE
             // The remover runs before the local row is deleted and saved, so a failure there
             // leaves the dataset untouched.
             BASExecutor.BFEntityRemover_Remove(EnumEntityRemoverType.TimeBucket, this.TbId, this);
-            ((DataTable)(this.__dataSet.TimeBucket)).Rows[0].Delete();
+            this.__dataSet.TimeBucket.Rows[0].Delete();
             MPSExecutor.BFTimeBucket_Save(this.__dataSet, this);
         }
         /// <summary>

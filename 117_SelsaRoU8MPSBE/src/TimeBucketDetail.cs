@@ -212,7 +212,7 @@ namespace SelsaRo.U8.MPS.BE
             // An empty collection fails even when the header's own check is skipped.
             if (this.Count < 1)
             {
-                throw new SelsaRo.U8.Framework.BE.Exceptions.CollectionStructureIntegrityException(this, (SelsaRo.U8.Framework.BE.Exceptions.StructureIntegrityException[])null);
+                throw new SelsaRo.U8.Framework.BE.Exceptions.CollectionStructureIntegrityException(this, null);
             }
         }
 

@@ -222,7 +222,7 @@ namespace SelsaRo.U8.MPS.BE
         {
             // The remover runs before the header row is deleted and the dataset saved.
             BASExecutor.BFEntityRemover_Remove(EnumEntityRemoverType.TimeFence, this.TfId, this);
-            ((DataTable)(this.__dataSet.TimeFence)).Rows[0].Delete();
+            this.__dataSet.TimeFence.Rows[0].Delete();
             MPSExecutor.BFTimeFence_Save(this.__dataSet, this);
         }
 

@@ -62,7 +62,7 @@ namespace SelsaRo.U8.MPS.BE
             // fourth row fails the check.
             if (base.Count < 1 || base.Count > 3 )
             {
-                throw new CollectionStructureIntegrityException((BusinessRowCollection)this, null);
+                throw new CollectionStructureIntegrityException(this, null);
             }
             
         }
