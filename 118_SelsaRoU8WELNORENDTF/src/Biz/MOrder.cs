@@ -70,7 +70,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                 SelsaRo.U8.WELNOREN.DTF.DataSchema.MOrderDS.AllocateSubRow Row2;
                 MOUIP.MO02001 mOrder2UFKz1 = new MOUIP.MO02001(); //暂定义成zkz1
 
-                ((MOUIP.MOrderUIPBase)mOrder2UFKz1).New();
+                mOrder2UFKz1.New();
                 SelsaRo.U8.WELNOREN.DP.IBill mOrder2UFBill1 = mOrder2UFKz1;
                 // MoCode is assigned on the UI object unconditionally, and is also pushed as a
                 // head property only when the XML row carries one.
@@ -362,7 +362,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                     }
                     else
                     {
-                        ((MOUIP.MOrderUIPBase)mOrder2UFKz1).Save();
+                        mOrder2UFKz1.Save();
                     }
 
                 }

@@ -185,7 +185,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                 DataRow[] rows2 = __workHr.WorkhrNoteDetail.Select(" WorkHrReasonDId = " + rrow.WorkHrReasonDId, " WorkHrDId ASC");
                 if (rows2.Length > 0)
                 {
-                    object detail = (object)uip.GetEntryData("Detail", k);
+                    object detail = uip.GetEntryData("Detail", k);
                     FC03002_Detail entry = new FC03002_Detail();
                     entry.InitEntryData(detail);
                     SelsaRo.U8.WELNOREN.DP.IBill detailEntry = entry;
@@ -259,7 +259,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                 }
                 else
                 {
-                    object reason = (object)uip.GetEntryData("Reason",k);
+                    object reason = uip.GetEntryData("Reason",k);
                     FC03002_Reason entry = new FC03002_Reason();
                     entry.InitEntryData(reason);
                     SelsaRo.U8.WELNOREN.DP.IBill detailEntry = entry;
