@@ -144,7 +144,7 @@ namespace SelsaRo.U8.WELNOREN.Exceptions.DAC
     public class U8MDACCmdPrepareException : U8MDACException
     {
         public U8MDACCmdPrepareException(string cmdText, object[] cmdParameterNameValues) 
-            : base(ErrorNoDef.ErrorNo_U8MDACCmdPrepareException, cmdText, (object)cmdParameterNameValues) { }
+            : base(ErrorNoDef.ErrorNo_U8MDACCmdPrepareException, cmdText, cmdParameterNameValues) { }
         /// <summary>
         /// Passes the command text as the message and the cause as the inner exception.
         /// </summary>
