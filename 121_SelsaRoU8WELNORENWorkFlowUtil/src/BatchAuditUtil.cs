@@ -326,7 +326,7 @@ namespace SelsaRo.U8.WELNOREN.WorkFlow.Util
         /// <returns>true/false</returns>
         public bool ShowAuditUI()
         {
-            short state = (short)11;
+            short state = 11;
             object[] args = new object[] { state, this.__context, this.__AuditAccessory };
             bool rs = (bool)__ShowAuditUI.Invoke(this.__AuditServiceProxy, args);
             return rs;

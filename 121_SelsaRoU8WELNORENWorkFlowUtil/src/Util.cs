@@ -401,11 +401,11 @@ namespace SelsaRo.U8.WELNOREN.WorkFlow.Util
             short state;
             if (showUnAgree)
             {
-                state = (short)11;
+                state = 11;
             }
             else
             {
-                state = (short)9;
+                state = 9;
             }
 
             object[] args = new object[] { state, this.__context, this.__AuditAccessory };
