@@ -162,7 +162,7 @@ namespace SelsaRo.U8.WELNORENCommon.DAC
             this._ExecuteNonQuery("WELNOREN", "SQLCBill", "GetRemoteID",
                 EnumSqlFunctionType.ExecuteStoreProc, executeParams);
 
-            return (string)(object)executeParams["@RemoteId"];
+            return (string)executeParams["@RemoteId"];
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace SelsaRo.U8.WELNORENCommon.DAC
             if (res == null)
                 return null;
             else
-                return (byte[])(object)res;
+                return (byte[])res;
         }
 
         /// <summary>
