@@ -29,8 +29,8 @@ namespace SelsaRo.U8.Variation.History.OM
                     _displaies = new IVariationDisplayCategory[2];
                     // Index 0 of the bill tables is taken as the header table and index 1 as the
                     // detail table; the display order follows the table order.
-                    _displaies[0] = new OMMainDisplayCategory(((VariationBillTableCollectionBase)VariationBillTables)[0]);
-                    _displaies[1] = new OMDetailsDisplayCategory(((VariationBillTableCollectionBase)VariationBillTables)[1]);
+                    _displaies[0] = new OMMainDisplayCategory(VariationBillTables[0]);
+                    _displaies[1] = new OMDetailsDisplayCategory(VariationBillTables[1]);
                 }
                 return _displaies;
             }

@@ -33,9 +33,9 @@ namespace SelsaRo.U8.Variation.History.PU {
                 if (_displaies == null) {
                     _displaies = new IVariationDisplayCategory[2];
                     //主表显示分类
-                    _displaies[0] = new PUMainDisplayCategory(((VariationBillTableCollectionBase)this.VariationBillTables)[0]);
+                    _displaies[0] = new PUMainDisplayCategory(this.VariationBillTables[0]);
                     //子表显示分类
-                    _displaies[1] = new PUDetailsDisplayCategory(((VariationBillTableCollectionBase)this.VariationBillTables)[1]);
+                    _displaies[1] = new PUDetailsDisplayCategory(this.VariationBillTables[1]);
                 }
                 return _displaies;
             }
