@@ -195,7 +195,7 @@ namespace SelsaRo.U8.Framework.DAC.Provider
         /// <returns>The DataSet component.</returns>
         public DataSet QueryDataSet(string sqlFrameworkID)
         {
-            return QueryDataSet(sqlFrameworkID, (Type)null, (string[])null);
+            return QueryDataSet(sqlFrameworkID, (Type)null, null);
         }
         /// <summary>
         /// To get DataSet for the returned query data based on a specifed query SQL framework as well as control parameter mapping.
@@ -358,7 +358,7 @@ namespace SelsaRo.U8.Framework.DAC.Provider
         /// <returns>Scalar object.</returns>
         public object QueryScalar(string sqlFrameworkID)
         {
-            return QueryDataSet(sqlFrameworkID, (Type)null, (string[])null).Tables[0].Rows[0][0];
+            return QueryDataSet(sqlFrameworkID, (Type)null, null).Tables[0].Rows[0][0];
         }
 
         /// <summary>
