@@ -709,8 +709,7 @@ private const string sellInner="<Table ss:ExpandedColumnCount=\"4\" ss:ExpandedR
 			}
 			#endregion
 
-			string refXml = TrimXml(ds.GetXml());
-			return refXml;
+			return TrimXml(ds.GetXml());
 		}
 
 		/// <summary>
@@ -747,8 +746,7 @@ private const string sellInner="<Table ss:ExpandedColumnCount=\"4\" ss:ExpandedR
 			}
 			#endregion
 
-			string refXml = TrimXml(ds.GetXml());
-			return refXml;
+			return TrimXml(ds.GetXml());
 		}
 
 		/// <summary>
@@ -781,8 +779,7 @@ private const string sellInner="<Table ss:ExpandedColumnCount=\"4\" ss:ExpandedR
 						 ValueRef});	
 				}
 			}
-			string refXml = TrimXml(ds.GetXml());
-			return refXml;						
+			return TrimXml(ds.GetXml());
 		}
 
 		/// <summary>
@@ -810,8 +807,7 @@ private const string sellInner="<Table ss:ExpandedColumnCount=\"4\" ss:ExpandedR
 						 ValueRef});	
 				}
 			}
-			string refXml = TrimXml(ds.GetXml());
-			return refXml;						
+			return TrimXml(ds.GetXml());
 		}
 		#endregion
 		#region 处理修剪产生的映射XML字符串

@@ -21,8 +21,7 @@ namespace SELSARO.SYDAFEN.Common.Util
             // The root node gets the fixed ID "1", and the complex-index root gets "2". Page code
             // can use these IDs to tell the two roots apart.
             TreeNode basicFatherNode = CreateBasicIndexFatherNode(); //建立一个父节点
-            TreeNode node = CreateBasicIndexNodes(basicFatherNode, data);
-            return node;
+            return CreateBasicIndexNodes(basicFatherNode, data);
         }
 
         /// <summary>
@@ -33,8 +32,7 @@ namespace SELSARO.SYDAFEN.Common.Util
         public static TreeNode  BuildComplexIndexNodes(IndexData data)
         {
             TreeNode complexFatherNode = CreateComplexIndexFatherNode();
-            TreeNode node = CreateComplexIndexNodes(complexFatherNode, data);
-            return node;
+            return CreateComplexIndexNodes(complexFatherNode, data);
         }
 
         /// <summary>

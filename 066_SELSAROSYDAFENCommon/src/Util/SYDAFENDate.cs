@@ -81,8 +81,7 @@ namespace SELSARO.SYDAFEN.Common.Util
 			// Parsing uses zh-CN rules with user overrides allowed, so the accepted formats follow
 			// the machine's zh-CN settings.
 			IFormatProvider format = new CultureInfo("zh-CN",true);
-			DateTime dt = Convert.ToDateTime(strDate,format);
-			return dt;
+			return Convert.ToDateTime(strDate,format);
 		}
 
 		/// <summary>

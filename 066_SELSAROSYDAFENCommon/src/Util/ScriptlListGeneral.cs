@@ -9,10 +9,9 @@ namespace SELSARO.SYDAFEN.Common.Util
 		}
 		public string GetScript()
 		{
-			string script = @"<script language='javascript'>function ls_ondbclick(){" + 
+			return @"<script language='javascript'>function ls_ondbclick(){" + 
 				          "var ls = window.document.forms(0).all.item('" + clientID + "');{window.returnValue "
 				          + " = ls(ls.selectedIndex).value+'&'+ls(ls.selectedIndex).text;window.close();}}</script>";
-			return script;
 		}
 	}
 }
