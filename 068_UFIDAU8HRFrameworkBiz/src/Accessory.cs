@@ -99,8 +99,7 @@ namespace UFIDA.U8.HR.Framework.Biz
                 session = GetDbSession();
                 session.Open();
                 string strSQL = string.Format("SELECT PK_hr_bd_affixman, vaffixfilename, vaffixfileDescrib FROM hr_bd_affixman WHERE vsub_id={0} AND vaffixfiletype={1} AND vaffixfilerescode={2}", DataChecker.QuotedStr(subId), DataChecker.QuotedStr(moduleId), DataChecker.QuotedStr(recordId));
-                DataTable dataTable = session.GetDataTable(strSQL);
-                return dataTable;
+                return session.GetDataTable(strSQL);
             }
             finally
             {

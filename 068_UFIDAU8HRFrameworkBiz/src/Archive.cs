@@ -67,8 +67,7 @@ namespace UFIDA.U8.HR.Framework.Biz
                 dbSession.Open();
                 
                 string script = string.Format("SELECT * FROM {0} WHERE ilevels = 0 AND bhideflag=0 ORDER BY ccodeid ASC",_table);
-                DataTable dt = dbSession.GetDataTable(script);
-                return dt;
+                return dbSession.GetDataTable(script);
             }
             finally
             {
@@ -109,8 +108,7 @@ namespace UFIDA.U8.HR.Framework.Biz
 
                 script = script + " ORDER BY ccodeid ASC";
 
-                DataTable dt = dbSession.GetDataTable(script);
-                return dt;
+                return dbSession.GetDataTable(script);
             }
             finally
             {

@@ -28,30 +28,26 @@ namespace UFIDA.U8.HR.Framework.Biz
         protected virtual IEntityManager GetEntityManager(IDbSession session)
         {
             CheckUserSession();
-            IEntityManager em = new HREntityManager(session);
-            return em;
+            return new HREntityManager(session);
         }
 
         protected virtual IEntityManager GetEntityManager()
         {
             CheckUserSession();
             IDbSession session = this.GetSimpleDbSession();
-            IEntityManager em = new HREntityManager(session);
-            return em;
+            return new HREntityManager(session);
         }
 
         protected virtual IDbSession GetDbSession()
         {
             CheckUserSession();
-            IDbSession session = DbSessionFactory.CreateDbSession(this.UserSession.ConnectionString, true);
-            return session;
+            return DbSessionFactory.CreateDbSession(this.UserSession.ConnectionString, true);
         }
 
         protected virtual IDbSession GetSimpleDbSession()
         {
             CheckUserSession();
-            IDbSession session = DbSessionFactory.CreateDbSession(this.UserSession.ConnectionString, false);
-            return session;
+            return DbSessionFactory.CreateDbSession(this.UserSession.ConnectionString, false);
         }
 
     }

@@ -106,8 +106,7 @@ namespace UFIDA.U8.HR.Framework.Biz
                     return null;
                 }
                 byte[] array=(byte[])o;
-                object result = Serializer.FromBytes(array);
-                return result;
+                return Serializer.FromBytes(array);
             }
             catch(Exception)
             {

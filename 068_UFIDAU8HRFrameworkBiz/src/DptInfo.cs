@@ -57,8 +57,7 @@ namespace UFIDA.U8.HR.Framework.Biz
                 s = GetDbSession();
                 s.Open();
                 string sql = string.Format("SELECT * FROM department WHERE idepgrade = 1 AND (ddependdate IS NULL OR datediff(day,ddependdate,'{0}')<0) ORDER BY cdepcode ASC", UserSession.Date);
-                DataTable dt = s.GetDataTable(sql);
-                return dt;
+                return s.GetDataTable(sql);
             }
             finally
             {
@@ -108,8 +107,7 @@ namespace UFIDA.U8.HR.Framework.Biz
                 s = GetDbSession();
                 s.Open();
                 string sql = string.Format("select * from hr_hi_person where rcheckinFlag = '1' AND cdept_num like {0} ORDER BY cpsn_num ASC", DataChecker.QuotedStr(id + "%"));
-                DataTable dt = s.GetDataTable(sql);
-                return dt;
+                return s.GetDataTable(sql);
             }
             finally
             {
@@ -137,8 +135,7 @@ namespace UFIDA.U8.HR.Framework.Biz
                     sql = string.Format("{0} AND (ddependdate IS NULL OR datediff(day,ddependdate,'{1}')<0)", sql, UserSession.Date);
                 }
                 sql += " ORDER BY cdepcode ASC";
-                DataTable dt = s.GetDataTable(sql);                
-                return dt;
+                return s.GetDataTable(sql);                
             }
             finally
             {

@@ -62,8 +62,7 @@ namespace UFIDA.U8.HR.Framework.Biz
 
                 IEntityManager em = new HREntityManager(dbSession);
                 string filter = string.Format("cJobcode = {0} OR vjobname = {0}", DataChecker.QuotedStr(idName));
-                hr_om_job job = (hr_om_job)em.GetEntity2(typeof(hr_om_job), filter);
-                return job;
+                return (hr_om_job)em.GetEntity2(typeof(hr_om_job), filter);
             }
             finally
             {
@@ -93,8 +92,7 @@ namespace UFIDA.U8.HR.Framework.Biz
                     script = string.Format("{0} AND (bisabort = '0' OR bisabort is NULL OR datediff(day,dabortdate,'{1}')<0)", script, this.UserSession.Date);
                 }
                 script += " ORDER BY cjobcode";
-                DataTable dt = dbSession.GetDataTable(script);
-                return dt;
+                return dbSession.GetDataTable(script);
             }
             finally
             {

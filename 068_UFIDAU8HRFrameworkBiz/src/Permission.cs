@@ -107,8 +107,7 @@ namespace UFIDA.U8.HR.Framework.Biz
         public string GetNormalDpt()
         {
             string dischandsdpt = "select cdepcode from department where (ddependdate<>'1900-01-01' and datediff(day,ddependdate,'" + UserSession.Date + "')>0)";
-            string normaldpt = string.Format("select cdepcode from department where cdepcode not in({0})", dischandsdpt);
-            return normaldpt;
+            return string.Format("select cdepcode from department where cdepcode not in({0})", dischandsdpt);
         }
 
 
@@ -116,8 +115,7 @@ namespace UFIDA.U8.HR.Framework.Biz
         {
             CheckUserSession();
             string dptAuth = GetDptAuthForOperate(oper, includeDischanged);
-            string sql = string.Format("SELECT cpsn_num FROM hr_hi_person WHERE rcheckinflag = 1 and cdept_num IN ({0})", dptAuth);
-            return sql;
+            return string.Format("SELECT cpsn_num FROM hr_hi_person WHERE rcheckinflag = 1 and cdept_num IN ({0})", dptAuth);
         }
 
         public string GetEmpAuthForOperate(string oper)
@@ -186,8 +184,7 @@ namespace UFIDA.U8.HR.Framework.Biz
         {
             CheckUserSession();
             string dptStr = GetDptAuth();
-            string result = string.Format("SELECT cpsn_num FROM hr_hi_person WHERE cdept_num IN ({0})", dptStr);
-            return result;
+            return string.Format("SELECT cpsn_num FROM hr_hi_person WHERE cdept_num IN ({0})", dptStr);
         }
 
         public bool CheckSubSysIsEnabled(string subId)

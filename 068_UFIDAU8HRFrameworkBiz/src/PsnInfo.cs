@@ -85,8 +85,7 @@ namespace UFIDA.U8.HR.Framework.Biz
                 session = GetDbSession();
                 session.Open();
                 string strSQL = string.Format("SELECT dbo.hr_v_personInfo.*, dbo.hr_mc_workstate.rState AS rState, dbo.HR_CT400.vsimpleName AS workState, dbo.hr_mc_workstate.cContent AS cContent FROM dbo.HR_CT400 INNER JOIN dbo.hr_mc_workstate ON dbo.HR_CT400.ccodeID = dbo.hr_mc_workstate.rState RIGHT JOIN dbo.hr_v_personInfo ON dbo.hr_mc_workstate.cPsn_num = dbo.hr_v_personInfo.cPsn_Num WHERE rcheckinFlag = '1' AND {0} ORDER BY {1}", filter, order);
-                DataTable dt = session.GetDataTable(strSQL);
-                return dt;
+                return session.GetDataTable(strSQL);
             }
             finally
             {
