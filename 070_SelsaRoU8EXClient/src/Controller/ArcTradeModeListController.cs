@@ -226,8 +226,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 DeleteRowInUFDT(strSelectedID);
 
                 //返回添加字符串，标识客户端可以执行删除成功分支函数
-                string ReturnValue = "OK";
-                return ReturnValue;
+                return "OK";
             }
             catch (UFBizException be)
             {

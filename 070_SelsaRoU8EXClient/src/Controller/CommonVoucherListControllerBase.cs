@@ -448,8 +448,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             // Expects "IDS" to hold an AuditArgsList. If the property is missing or of another
             // type, the "as" cast yields null and ToArray throws a NullReferenceException.
             AuditArgsList auditArray = task.GetProperty("IDS") as AuditArgsList;
-            AuditArgs[] args = auditArray.ToArray();
-            return args;
+            return auditArray.ToArray();
         }
 
         /// <summary>
@@ -460,8 +459,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             // Returns null when "ID" is missing or is not an AuditArgs; the null is passed to the
             // service unchecked.
-            AuditArgs arg = task.GetProperty("ID") as AuditArgs;
-            return arg;
+            return task.GetProperty("ID") as AuditArgs;
         }
 
         /// <summary>
@@ -473,8 +471,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             // Same key "IDS" as GetAuditArgs, but it must hold a CloseArgsList here, so the screen
             // has to set the list type that matches the task.
             CloseArgsList array = task.GetProperty("IDS") as CloseArgsList;
-            CloseArgs[] args = array.ToArray();
-            return args;
+            return array.ToArray();
         }
 
         /// <summary>
@@ -483,8 +480,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         /// <returns></returns>
         protected virtual CloseArgs GetCloseArg()
         {
-            CloseArgs arg = task.GetProperty("ID") as CloseArgs;
-            return arg;
+            return task.GetProperty("ID") as CloseArgs;
         }
 
         /// <summary>

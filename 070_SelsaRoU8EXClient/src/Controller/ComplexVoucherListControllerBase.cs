@@ -246,8 +246,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             // The "IDS" property must be a LockArgsList. If it is missing or of another type,
             // aList is null, ToArray throws, and the lock task reports failure.
             LockArgsList aList = this.task.GetProperty("IDS") as LockArgsList;    
-            LockArgs[] args = aList.ToArray();
-            return args;
+            return aList.ToArray();
         }
 
         /// <summary>

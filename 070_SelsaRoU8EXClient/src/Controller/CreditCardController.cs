@@ -704,8 +704,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 // Failures from the base removal are reported in the task result, and "OK" is
                 // still returned.
-                string str = base.RemoveDetail();
-                return str;
+                return base.RemoveDetail();
             }
             catch (UFBizException ufbe)
             {
@@ -1284,8 +1283,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             CustomerBF customerbf = new CustomerBF();
             LoginProductContext.SetContext(customerbf);
-            ICustomerBF customerBFObj = customerbf;
-            return customerBFObj;
+            return customerbf;
         }
         protected override void BeforeRowRefer(string SourceObjectID, string DestObjectID)
         {

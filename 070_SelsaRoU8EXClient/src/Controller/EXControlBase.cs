@@ -198,8 +198,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             {
                 // A new EnumData is built on every read of this property, so each helper call
                 // below creates its own instance and facade.
-                EnumData oenumdata = new EnumData(LoginProductContext.ProductContext.calledContext, GetEnumQueryIBF());
-                return oenumdata;
+                return new EnumData(LoginProductContext.ProductContext.calledContext, GetEnumQueryIBF());
             }
         }
         #endregion 

@@ -546,8 +546,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             // The business object needs the login context set before it is used.
             ForeignCurrencyBF BillProcessor = new ForeignCurrencyBF();
             LoginProductContext.SetContext(BillProcessor);//设置上下文
-            IForeignCurrencyBF bf = BillProcessor;
-            return bf;
+            return BillProcessor;
         }
 
         protected void ProfitHandler_LocalProfitExpccodeChanged(object sender, UFDataColumnChangeEventArgs e)

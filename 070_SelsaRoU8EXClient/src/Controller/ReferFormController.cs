@@ -45,8 +45,7 @@ namespace SelsaRo.U8.EX.Client.Controller
             if (ds == null)
                 throw new UFBizException("SelsaRo.U8.EX.CommonErrNameRes", ""
                     , "SelsaRo.U8.EX.ReferVoucher.GetReferDatasFail");
-            UFDataView dv = new UFDataView(ds.Tables[0]);
-            return dv;
+            return new UFDataView(ds.Tables[0]);
         }
 
         public Recordset GetListDataEx(string filterstring, string orderstring, string strColumnSet, string sourceobjectid, string destobjectid)
@@ -68,8 +67,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                 AppSvrDAC.DODataTypeConvert.DOCollection col = DS.ToRecordset(_listdata.InnerDataSet as DataSet);
                 // The conversion gives back a one-based collection, so item 1 is the first
                 // recordset.
-                Recordset retrs = col.Item(1) as ADODB.Recordset;
-                return retrs;
+                return col.Item(1) as ADODB.Recordset;
             }
             catch (UFBizException bizexp)
             {
@@ -319,9 +317,8 @@ namespace SelsaRo.U8.EX.Client.Controller
                 // GetListDataForVB call, so one of those has to run first. id is a comma-separated
                 // list put straight into the "in" clause, for example "12,15" keeps rows with
                 // autoid 12 or 15. The mark, ccode and strColumnSet arguments are not used.
-                UFDataView dv = new UFDataView(_referSourceDs.Tables[0], " autoid in (" + id + ")"
+                return new UFDataView(_referSourceDs.Tables[0], " autoid in (" + id + ")"
                 , "", UFDataViewRowState.CurrentRows);
-                return dv;
             }
             catch (UFBizException bizexp)
             {

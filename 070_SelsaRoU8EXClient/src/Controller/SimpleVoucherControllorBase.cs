@@ -484,20 +484,17 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             // Swapping the resource key changes the error text into prompt wording; the rest of
             // the message is kept.
-            string tempMessage = originalMessage.Replace("SelsaRo.U8.EX.PriceManagement.LowerThanLowestPrice", "SelsaRo.U8.EX.PriceManagement.LowestPricePrompt");
-            return tempMessage;
+            return originalMessage.Replace("SelsaRo.U8.EX.PriceManagement.LowerThanLowestPrice", "SelsaRo.U8.EX.PriceManagement.LowestPricePrompt");
         }
 
         protected string GetStockCheckPrompMessage(string originalMessage)
         {
-            string tempMessage = originalMessage.Replace("SelsaRo.U8.EX.CurrentStock.DetailCheck", "SelsaRo.U8.EX.CurrentStock.DetailCheckPromt");
-            return tempMessage;
+            return originalMessage.Replace("SelsaRo.U8.EX.CurrentStock.DetailCheck", "SelsaRo.U8.EX.CurrentStock.DetailCheckPromt");
         }
 
         protected string GetStockControlPrompMessage(string originalMessage)
         {
-            string tempMessage = originalMessage.Replace("SelsaRo.U8.EX.CurrentStock.SaleOverStock", "SelsaRo.U8.EX.CurrentStock.SaleOverStockPrompt");
-            return tempMessage;
+            return originalMessage.Replace("SelsaRo.U8.EX.CurrentStock.SaleOverStock", "SelsaRo.U8.EX.CurrentStock.SaleOverStockPrompt");
         }
 
         protected bool HaveStockCheckException(SelsaRo.U8.EX.Framework.ExceptionProNet.UFBizException e)
@@ -1085,8 +1082,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             //模糊匹配的记录数条件
             CalledContext calledContext = LoginProductContext.ProductContext.calledContext;
-            int priceOption = SystemOption.OptionRepManager.Option(calledContext).priceOpt.iTradeTime;
-            return priceOption;
+            return SystemOption.OptionRepManager.Option(calledContext).priceOpt.iTradeTime;
         }
 
         protected virtual void BeforeMultiReturnData(SelsaRo.U8.EX.Framework.Reference.IReturnData dataSource, UFDataSet vdo, FieldInfo f)
@@ -1215,8 +1211,7 @@ namespace SelsaRo.U8.EX.Client.Controller
 
         protected virtual string GetDraftErr()
         {
-            string sErr = string.Empty;
-            return sErr;
+            return string.Empty;
         }
 
         /// <summary>
@@ -2071,8 +2066,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         /// <returns></returns>
         protected IQueryBF GetQueryBF()
         {
-            IQueryBF bf = CreateQueryBF() as IQueryBF;
-            return bf;
+            return CreateQueryBF() as IQueryBF;
         }
 
         /// <summary>
@@ -3230,8 +3224,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             SelsaRo.U8.EX.Framework.CommonArchives.BF.InventoryBF bf = new SelsaRo.U8.EX.Framework.CommonArchives.BF.InventoryBF();
             LoginProductContext.SetContext(bf);//解决取不到DataSource的问题
-            ICommonArchiveBF cabf = bf as ICommonArchiveBF;
-            return cabf;
+            return bf as ICommonArchiveBF;
         }
         /// <summary>
         /// 取外币对象
@@ -3241,8 +3234,7 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             SelsaRo.U8.EX.Framework.CommonArchives.BF.ForeignCurrencyBF bf = new SelsaRo.U8.EX.Framework.CommonArchives.BF.ForeignCurrencyBF();
             LoginProductContext.SetContext(bf);//解决取不到DataSource的问题
-            IForeignCurrencyBF cabf = bf as IForeignCurrencyBF;
-            return cabf;
+            return bf as IForeignCurrencyBF;
         }
         #endregion
 
