@@ -590,8 +590,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
             // entries from inside it.
             parameterBase.Add("Condition", ht);
             IServiceReturn retobj = BFDExecutor.Execute(clientActionBase, parameterBase, caller);
-            NetDemandDs netDs = (NetDemandDs)retobj.Datas.DataObject;
-            return netDs;
+            return (NetDemandDs)retobj.Datas.DataObject;
         }
         /// <summary>
         /// 按需求Id数组加载
@@ -607,8 +606,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
             parameterBase.Add(@"Ids", ht);
 
             IServiceReturn retobj = BFDExecutor.Execute(clientActionBase, parameterBase, caller);
-            NetDemandDs netDs = (NetDemandDs)retobj.Datas.DataObject;
-            return netDs;
+            return (NetDemandDs)retobj.Datas.DataObject;
         }
         /// <summary>
         /// 按需求单或订单代码加载
@@ -699,8 +697,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
             parameterBase.Add("Paras", Paras);
             IServiceReturn retobj = BFDExecutor.Execute(clientActionBase, parameterBase, caller);
             // This deserializes the result the same way as BFSchedule_LoadBySoCode.
-            ScheduleDs dsSchedule = (ScheduleDs)DataSetXmlSerializer.Instance.Deserialize(retobj.Datas.DataObject, typeof(ScheduleDs));
-            return dsSchedule;
+            return (ScheduleDs)DataSetXmlSerializer.Instance.Deserialize(retobj.Datas.DataObject, typeof(ScheduleDs));
         }
         #endregion 计划单
 
@@ -737,8 +734,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
             parameterBase.Add("Paras", Paras);
             IServiceReturn retobj = BFDExecutor.Execute(clientActionBase, parameterBase, caller);
             // This deserializes the result the same way as the Schedule loaders.
-            ScheduleDs dsSchedule = (ScheduleDs)DataSetXmlSerializer.Instance.Deserialize(retobj.Datas.DataObject, typeof(ScheduleDs));
-            return dsSchedule;
+            return (ScheduleDs)DataSetXmlSerializer.Instance.Deserialize(retobj.Datas.DataObject, typeof(ScheduleDs));
         }
         #endregion 计划单TS
 
