@@ -469,8 +469,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		{
 			string connectstring=GetAccConnStr();
             
-			SqlConnection conn=new SqlConnection(connectstring);;
-			return conn;
+			return new SqlConnection(connectstring);;
 		}
 
 	}

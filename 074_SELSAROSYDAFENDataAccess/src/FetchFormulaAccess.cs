@@ -55,8 +55,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		{
 			string cnnStr;
 			cnnStr=this.GetAccConnStr();
-			SqlConnection publicDbConn=new SqlConnection(cnnStr);
-			return publicDbConn;			
+			return new SqlConnection(cnnStr);
 		}		
 
 		//获取命令对象

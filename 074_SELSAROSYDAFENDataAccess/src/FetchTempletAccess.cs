@@ -33,8 +33,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		private SqlConnection GetPublicDbConnection()
 		{
 			string connStr=GetAccConnStr();
-			SqlConnection cnn=new SqlConnection(connStr);
-			return cnn;
+			return new SqlConnection(connStr);
 		}
 
 		private SqlCommand loadCommand;

@@ -83,8 +83,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		private SqlConnection GetPublicDbConnection()
 		{
 			string strConnection = GetAccConnStr();
-			SqlConnection cnn = new SqlConnection(strConnection);
-			return cnn;
+			return new SqlConnection(strConnection);
 		}
 
 		/// <summary>

@@ -77,8 +77,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		private SqlConnection GetPublicDbConnection()
 		{
 			string cnnstr = GetAccConnStr();
-			SqlConnection cnn = new SqlConnection(cnnstr);
-			return cnn;		
+			return new SqlConnection(cnnstr);
 		}
         #endregion
 
@@ -1486,7 +1485,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 		}
 		public string GetEVCreateEliminationVoucherItemTableProcedure(int sampleID)
 		{
-				string sqlString = "if not exists (select * from dbo.sysobjects where id = object_id(N'[dbo].[EliminationVoucherItem_"+
+				return "if not exists (select * from dbo.sysobjects where id = object_id(N'[dbo].[EliminationVoucherItem_"+
 					sampleID.ToString()+
 					"]') and OBJECTPROPERTY(id, N'IsUserTable') = 1)\n BEGIN CREATE TABLE [dbo].[EliminationVoucherItem_"+sampleID.ToString()+"] (\n"+
 				"[VoucherItemID] [int] IDENTITY (1, 1) NOT NULL ,\n"+
@@ -1498,7 +1497,6 @@ namespace SELSARO.SYDAFEN.DataAccess
 				"[LenderMoney] [money] NULL ,\n"+
 				"[OtherFirmCode] [nvarchar] (20) NULL ,\n"+
 				"[OtherFirmName] [nvarchar] (20) NULL \n) ON [PRIMARY]\n END ";
-				return sqlString;
 		}
 		#endregion
 		
