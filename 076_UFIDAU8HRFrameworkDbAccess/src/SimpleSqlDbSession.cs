@@ -162,8 +162,7 @@ namespace UFIDA.U8.HR.Framework.DbAccess
 
 				if (_Transaction != null)
 					cmd.Transaction = this._Transaction;
-				IDataReader dataReader =cmd.ExecuteReader(CommandBehavior.CloseConnection);
-				return dataReader;
+				return cmd.ExecuteReader(CommandBehavior.CloseConnection);
 			}
 			catch(SqlException e) 
 			{
@@ -187,8 +186,7 @@ namespace UFIDA.U8.HR.Framework.DbAccess
 				if (_Transaction != null)
 					cmd.Transaction  = this._Transaction;
 
-				object obj = cmd.ExecuteScalar();
-				return obj;
+				return cmd.ExecuteScalar();
 			}
 			catch(SqlException e) 
 			{
@@ -231,8 +229,7 @@ namespace UFIDA.U8.HR.Framework.DbAccess
 
 				SqlDataReader mySqlDataReader = mySqlCommand.ExecuteReader(CommandBehavior.SchemaOnly | CommandBehavior.CloseConnection);
 
-				DataTable myDataTable = mySqlDataReader.GetSchemaTable();
-				return myDataTable;
+				return mySqlDataReader.GetSchemaTable();
 			}
 			catch(SqlException e) 
 			{

@@ -164,8 +164,7 @@ namespace UFIDA.U8.HR.Framework.DbAccess
 				if (_Transaction != null)
 					cmd.Transaction = this._Transaction;
 				
-				IDataReader dataReader = cmd.ExecuteReader();
-				return dataReader;
+				return cmd.ExecuteReader();
 			}
 			catch (SqlException e)
 			{
