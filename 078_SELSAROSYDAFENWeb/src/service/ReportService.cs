@@ -73,8 +73,7 @@ namespace  SELSARO.SYDAFEN.Web.service
 			}
 			else
 			{
-				string msg = new ReportSystem(strConnString).RetrieveSurfaceData(sampleID, surfaceID) + new ReportSystem(strConnString).RetrieveSampleData(surfaceID, sampleID);
-				return msg;
+				return new ReportSystem(strConnString).RetrieveSurfaceData(sampleID, surfaceID) + new ReportSystem(strConnString).RetrieveSampleData(surfaceID, sampleID);
 			}
 		}
 
@@ -110,8 +109,7 @@ namespace  SELSARO.SYDAFEN.Web.service
 			}
 			else
 			{
-				string msg = new ReportSystem(strConnString).RetrieveSampleDataXML(sampleID, retrievableFirmCode, period , version);
-				return msg;
+				return new ReportSystem(strConnString).RetrieveSampleDataXML(sampleID, retrievableFirmCode, period , version);
 			}
 		}
 
@@ -131,8 +129,7 @@ namespace  SELSARO.SYDAFEN.Web.service
 			}
 			else
 			{
-    			string msg = new ReportSystem(strConnString).RetrieveSurfaceData(sampleID, surfaceID);
-				return msg;
+    			return new ReportSystem(strConnString).RetrieveSurfaceData(sampleID, surfaceID);
 			}
 		}
 
@@ -153,8 +150,7 @@ namespace  SELSARO.SYDAFEN.Web.service
 			}
 			else
 			{
-				string msg = new ReportSystem(strConnString).RetrieveCoorAliasList(sampleID);
-				return msg;
+				return new ReportSystem(strConnString).RetrieveCoorAliasList(sampleID);
 			}
 		}
 
@@ -183,8 +179,7 @@ namespace  SELSARO.SYDAFEN.Web.service
 				data.Tables["SheetAttrib"].Columns.Remove("CaleOrder");
 
 				data.AcceptChanges();
-				string strXmlData=data.GetXml();
-				return strXmlData;
+				return data.GetXml();
 			}
 		}
 
@@ -206,8 +201,7 @@ namespace  SELSARO.SYDAFEN.Web.service
 			}
 			else
 			{
-				string msg = new ReportSystem(strConnString).RetrieveFirmList(sampleID, surfaceID, firmCode , state).GetXml();
-				return msg;
+				return new ReportSystem(strConnString).RetrieveFirmList(sampleID, surfaceID, firmCode , state).GetXml();
 			}
 		}
 
@@ -227,8 +221,7 @@ namespace  SELSARO.SYDAFEN.Web.service
 			}
 			else
 			{
-				string msg = new ReportSystem(strConnString).RetrieveConsolidateItemList(sampleID, surfaceID , state).GetXml();
-				return msg;
+				return new ReportSystem(strConnString).RetrieveConsolidateItemList(sampleID, surfaceID , state).GetXml();
 			}
 		}
 
@@ -248,8 +241,7 @@ namespace  SELSARO.SYDAFEN.Web.service
 			}
 			else
 			{
-				string msg=new ReportSystem(strConnString).CreateSampleData(xmlDataSet,sampleID,xmlSurfaceData,incidentXml);
-				return msg;
+				return new ReportSystem(strConnString).CreateSampleData(xmlDataSet,sampleID,xmlSurfaceData,incidentXml);
 			}
 		}
 
@@ -285,8 +277,7 @@ namespace  SELSARO.SYDAFEN.Web.service
 				string version = all[3];
 				//本次报表编辑来源是从上游方案,函数检查,活页夹,还是普通的报表
 				string strPageType = SYDAFENString.ToString(Session["PageType"]);
-				string strMsg = new ReportSystem(strConnString).ModifySampleData(xmlDataSet,incidentXml,isConsolidate,firmString,reportNote,aliaString,version,reportFirmName,strPageType);
-				return strMsg;
+				return new ReportSystem(strConnString).ModifySampleData(xmlDataSet,incidentXml,isConsolidate,firmString,reportNote,aliaString,version,reportFirmName,strPageType);
 			}
 		}
 

@@ -230,10 +230,9 @@ namespace SELSARO.SYDAFEN.Web.service
 								+ "\n</SampleTable>");
 			}
 			string relationDataStr = oSys.GetRelationData("");
-			string xmlDataStr = "<UFReport><RelationData>" + relationDataStr + "</RelationData>"
+			return "<UFReport><RelationData>" + relationDataStr + "</RelationData>"
 								+ retValue.ToString()
 								+ "</UFReport>";	
-			return xmlDataStr;
 		}
 		
 		//获得每期的样表样式

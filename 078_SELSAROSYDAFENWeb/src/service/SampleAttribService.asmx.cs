@@ -597,8 +597,7 @@ namespace SELSARO.SYDAFEN.Web.service
             }
             catch(CommonException ex)
             {
-                string strRet = "Exception&"+ex.ErrorTitle+ex.ErrorCause+ex.ErrorResolve;
-                return strRet;
+                return "Exception&"+ex.ErrorTitle+ex.ErrorCause+ex.ErrorResolve;
             }
             catch(Exception ex)
             {
@@ -638,8 +637,7 @@ namespace SELSARO.SYDAFEN.Web.service
 			}
 			catch(CommonException ex)
 			{
-				string strRet = "Exception&"+ex.ErrorCause+ex.ErrorResolve;
-				return strRet;
+				return "Exception&"+ex.ErrorCause+ex.ErrorResolve;
 			}
 			catch(Exception ex)
 			{
@@ -685,8 +683,7 @@ namespace SELSARO.SYDAFEN.Web.service
 				byte[] bytContent=(byte[])sampleEditData.Tables["CellContent"].Rows[0]["Content"];
 				strXml=Convert.ToBase64String(bytContent);
 
-				string strReturn = strXml + "TimeStamp" + strTimeStamp;
-				return strReturn;
+				return strXml + "TimeStamp" + strTimeStamp;
 			}
 		}
 

@@ -56,8 +56,7 @@ namespace SELSARO.SYDAFEN.Web.service
 			{
 				ConsolidateWorkParaSystem bfConsWP = new ConsolidateWorkParaSystem(AccConnStr);
 				ConsolidateWorkParaData dataConWP = bfConsWP.BuildConsolidateWorkParaByUserCode(UserCode, true);
-				string sWPStatus=dataConWP.Tables["ConsolidateWorkPara"].Rows[0]["WorkParaStatus"].ToString();
-				return sWPStatus;
+				return dataConWP.Tables["ConsolidateWorkPara"].Rows[0]["WorkParaStatus"].ToString();
 			}
 		}
 

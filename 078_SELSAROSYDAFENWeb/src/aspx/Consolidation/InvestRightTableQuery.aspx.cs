@@ -634,8 +634,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Consolidation
         private DataSet GetTwoFatherFirmAddTableValue(string sampleID,string parentFirmCode,string period)
         {
             ConsolidateSystem consolidateSys = new ConsolidateSystem(GetSessionStringValue(common.PageBase.SESSION_ACCCONNSTR));
-            DataSet dataSet = consolidateSys.GetTwoSpecailValue(sampleID,parentFirmCode,period);
-            return dataSet;
+            return consolidateSys.GetTwoSpecailValue(sampleID,parentFirmCode,period);
         }
 
         private EquivalentShareProportionData GetEquitRate(string sampleID,string period,string fatherFirmCode,string fatherFirmName,DataTable sonFirmRange)
