@@ -90,8 +90,7 @@ namespace SelsaRo.U8.Business.Interface
 			IBizAdapter adapter=regUnit.GetAdapter(adapterName);
 			if(adapter==null)
 				return null;
-			IBizAPI api=adapter.GetAPI(apiName);
-			return api;
+			return adapter.GetAPI(apiName);
 		}
 
 		/// <summary>
