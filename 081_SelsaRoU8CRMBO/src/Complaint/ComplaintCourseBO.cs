@@ -479,8 +479,7 @@ namespace SelsaRo.U8.CRM.BO.Complaint
         public MessageErrors ValidateReferenced()
         {
             // This returns null, which callers treat the same as no errors.
-            MessageErrors messageErrors = null;
-            return messageErrors;
+            return null;
         }
 
         /// <summary>

@@ -654,8 +654,7 @@ namespace SelsaRo.U8.CRM.BO.CusValue
                 Pyramid.AppendChild(xl_Layer);
             }
             #endregion
-            string reXml = rootrealValue.InnerXml;
-            return reXml;
+            return rootrealValue.InnerXml;
 
 
         }
@@ -705,8 +704,7 @@ namespace SelsaRo.U8.CRM.BO.CusValue
 
             }
 
-            string detailXml = rootrealValue.InnerXml;
-            return detailXml;
+            return rootrealValue.InnerXml;
         }
 
         /// <summary>
@@ -1214,8 +1212,7 @@ namespace SelsaRo.U8.CRM.BO.CusValue
 
             }
             #endregion
-            string reXml = rootrealValue.InnerXml;
-            return reXml;
+            return rootrealValue.InnerXml;
         }
         #endregion
 
@@ -1387,8 +1384,7 @@ namespace SelsaRo.U8.CRM.BO.CusValue
             Hashtable table = new Hashtable();
             table.Add("@queryFlag", "all");
             table.Add("@OID", "");
-            CusModelMainData[] modelMainDatas = cusValueBO.queryCusValueMainModel(CUS_VALUE_MODEL_MAIN, table);
-            return modelMainDatas;
+            return cusValueBO.queryCusValueMainModel(CUS_VALUE_MODEL_MAIN, table);
 
 
         }
@@ -1405,8 +1401,7 @@ namespace SelsaRo.U8.CRM.BO.CusValue
             Hashtable table = new Hashtable();
             table.Add("@OID", cusValueModelID);
             table.Add("@queryFlag", "single");
-            CusModelMainData[] modelMainDatas = cusValueBO.queryCusValueMainModel(CUS_VALUE_MODEL_MAIN, table);
-            return modelMainDatas;
+            return cusValueBO.queryCusValueMainModel(CUS_VALUE_MODEL_MAIN, table);
 
 
         }
@@ -1421,8 +1416,7 @@ namespace SelsaRo.U8.CRM.BO.CusValue
             cusValueBO.context = this.context;
             Hashtable table = new Hashtable();
             table.Add("@cCusValModelOID", cusValueModelMainID);
-            CusModelSubData[] modelSubDatas = cusValueBO.queryCusValueSubModel(CUS_VALUE_MODEL_SUB, table);
-            return modelSubDatas;
+            return cusValueBO.queryCusValueSubModel(CUS_VALUE_MODEL_SUB, table);
 
         }
         #endregion
@@ -1445,8 +1439,7 @@ namespace SelsaRo.U8.CRM.BO.CusValue
             table.Add("@cCusValModelOID", cusValueModelMainID);
             table.Add("@QueryFlag", TimeType);
             table.Add("@DateCondPart", time);
-            CusValueViewData[] cusValueViewDatas = cusValueBO.queryHistoryValue(CUS_VALUE_HISTORY, table);
-            return cusValueViewDatas;
+            return cusValueBO.queryHistoryValue(CUS_VALUE_HISTORY, table);
         }
         /// <summary>
         /// 添加客户价值历史数据

@@ -34,8 +34,7 @@ namespace SelsaRo.U8.CRM.BO.CusValue
 
         public CusValueViewData[] queryCusValue(string frameid, Hashtable paraHt)
         {
-            CusValueViewData[] cusValueViewData = cusValuePersist.queryCusValue(frameid, paraHt);
-            return cusValueViewData;
+            return cusValuePersist.queryCusValue(frameid, paraHt);
         }
 
         public CusValueViewData[] queryHistoryValue(string frameid, Hashtable paraHt)

@@ -191,8 +191,7 @@ namespace SelsaRo.U8.CRM.BO.SurveyAction
         {
             SurveyActionInformantFactory factory = new SurveyActionInformantFactory();
             factory.initLogin(this.context.calledContext);
-           SurveyActionInformant actionInformant = factory.CreateActionInformant(InformantType);
-           return actionInformant;
+           return factory.CreateActionInformant(InformantType);
             
         }
 

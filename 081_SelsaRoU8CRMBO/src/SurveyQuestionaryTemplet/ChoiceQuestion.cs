@@ -40,8 +40,7 @@ namespace SelsaRo.U8.CRM.BO.SurveyQuestionaryTemplet
 		public override ChoiceOption MakeNewOption(int position)
 		{
 			// The position is ignored, and the option is not added to the list.
-			ChoiceOption option = new ChoiceOption(this.context.calledContext);
-			return option;
+			return new ChoiceOption(this.context.calledContext);
 		}
 
 		/// <summary>
