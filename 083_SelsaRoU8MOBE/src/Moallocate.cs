@@ -783,8 +783,7 @@ namespace SelsaRo.U8.MO.BE
         private ItemChangeEventArgs __CheckPropertyComponentId(object oldVal, object newVal)
         {
             __CheckWIPType();
-            ItemChangeEventArgs args = __ComponentEvent("ComponentId");
-            return args;
+            return __ComponentEvent("ComponentId");
         }
         private ItemChangeEventArgs __CheckPropertyInvCode(object oldVal, object newVal)
         {
@@ -798,13 +797,11 @@ namespace SelsaRo.U8.MO.BE
             {
                 this._SetPropertyValue("WIPType", EnumWIPType.其他);
             }
-            ItemChangeEventArgs args = __ComponentEvent("OpSeq");
-            return args ;
+            return __ComponentEvent("OpSeq");
         }
         private ItemChangeEventArgs __CheckPropertyLotNo(object oldVal, object newVal)
         {
-            ItemChangeEventArgs args = __ComponentEvent("LotNo");
-            return args;
+            return __ComponentEvent("LotNo");
         }
         private ItemChangeEventArgs __CheckPropertyWhCode(object oldVal, object newVal)
         {
@@ -876,8 +873,7 @@ namespace SelsaRo.U8.MO.BE
             // 结束需求日期有效时产生事件，否则不做处理
             if (!this.IsPropertyNull("StartDemDate") && !this.IsPropertyNull("EndDemDate"))
             {
-                ItemChangeEventArgs child = new ItemChangeEventArgs("EffDate");
-                return child;
+                return new ItemChangeEventArgs("EffDate");
             }
             return null;
         }
@@ -900,8 +896,7 @@ namespace SelsaRo.U8.MO.BE
                 if (this.IsByproduct && !this.IsPropertyNull("InvCode"))
                 {
                     this.SetPropertyNull("Lotno");
-                    ItemChangeEventArgs child = new ItemChangeEventArgs("QcFlag");
-                    return child;
+                    return new ItemChangeEventArgs("QcFlag");
                 }
                 this._SetPropertyValue("IsQc", false);
                 return null;

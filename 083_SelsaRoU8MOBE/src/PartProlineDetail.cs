@@ -417,8 +417,7 @@ namespace SelsaRo.U8.MO.BE
         {
             // The search runs over the whole underlying table, not the filtered view, and returns
             // null when no row has that primary key.
-            DataRow thisRow = __dv.Table.Rows.Find(partProLineDId); 
-            return thisRow; 
+            return __dv.Table.Rows.Find(partProLineDId); 
         }
 
         public int GetIndexByid(int partProLineDId)
