@@ -791,8 +791,7 @@ namespace SelsaRo.U8.EX.Common
         private static string GetU8InstallPath()
         {
             RegistryKey regKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Selsaro\\WF\\V8.700\\Install\\CurrentInstPath");
-            string path = regKey.GetValue("").ToString();
-            return path;
+            return regKey.GetValue("").ToString();
         }
     }
 
