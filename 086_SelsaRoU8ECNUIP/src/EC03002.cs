@@ -1512,8 +1512,7 @@ namespace SelsaRo.U8.ECN.UIP
             TableName[2] = oldDs.ProutingDInsp.TableName;
             TableName[3] = oldDs.ProutingDetail.TableName;
             TableName[4] = oldDs.ProutingDRes.TableName;
-            PRoutingDs newDs = (PRoutingDs)SelsaRo.U8.WELNOREN.Common.DataObjectReBuilder.CopyAsNewState(oldDs, TableName);
-            return newDs;
+            return (PRoutingDs)SelsaRo.U8.WELNOREN.Common.DataObjectReBuilder.CopyAsNewState(oldDs, TableName);
         }
 
         protected override int _DetailCount

@@ -781,8 +781,7 @@ namespace SelsaRo.U8.ECN.UIP
         {
             // The part always comes from the routing header, not from the current line, so every
             // line shares the same part.
-            PartRefItem _part = this.__prouting.PRouting.Part;
-            return _part;            
+            return this.__prouting.PRouting.Part;
         }
 
         #endregion
