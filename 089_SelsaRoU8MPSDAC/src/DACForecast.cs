@@ -350,12 +350,11 @@ namespace SelsaRo.U8.MPS.DAC
             // reports.
             ExecuteParameters param = new ExecuteParameters();
             param.Add("@v_FoId", FoId);
-            int count = this._ExecuteNonQuery("MPS"
+            return this._ExecuteNonQuery("MPS"
                 , "SQLCForecast"
                 , "ForecastDemDateAdj"
                 , EnumSqlFunctionType.StoreProcFunction
                 , param);
-            return count;
         }
 
 
@@ -423,14 +422,13 @@ namespace SelsaRo.U8.MPS.DAC
             param.Add("@v_PartId", id);
             param.Add("@v_Date", date);
             param.Add("@v_Qty", qty);
-            int count = this._Fill(doObj
+            return this._Fill(doObj
                 , "AvgForecastWork"
                 , "MPS"
                 , "SQLCForecast"
                 , "AvgVirtualFO"
                 , EnumSqlFunctionType.StoreProcFunction
                 , param);
-            return count;
         }
 
 

@@ -158,9 +158,8 @@ namespace SelsaRo.U8.MPS.DAC
         {
             ExecuteParameters Paras = new ExecuteParameters();
             Paras.Add("@id", id);
-            int I = (int)_ExecuteScalar(EnumProduct.MPS.ToString(),
+            return (int)_ExecuteScalar(EnumProduct.MPS.ToString(),
                                       "SQLCMps", "ISFOIdBeReferenced", EnumSqlFunctionType.BatchSqlString, Paras);
-            return I;
         }
 
         /// <summary>
@@ -172,9 +171,8 @@ namespace SelsaRo.U8.MPS.DAC
         {
             ExecuteParameters Paras = new ExecuteParameters();
             Paras.Add("@id", id);
-            int I = (int)_ExecuteScalar(EnumProduct.MPS.ToString(),
+            return (int)_ExecuteScalar(EnumProduct.MPS.ToString(),
                                       "SQLCMps", "ISFODIdBeReferenced", EnumSqlFunctionType.BatchSqlString, Paras);
-            return I;
         }
 
         /// <summary>
