@@ -138,8 +138,7 @@ namespace SelsaRo.U8.SF.UIP
 	    {
 	        get
 	        {
-                string v = _GetDisplayValue ( (EnumMQSoType) Convert.ToInt32 ( this.__condition [ "SoType" ] ) );
-                return v;
+                return _GetDisplayValue ( (EnumMQSoType) Convert.ToInt32 ( this.__condition [ "SoType" ] ) );
             }
 	        set
 	        {
