@@ -61,8 +61,7 @@ namespace SelsaRo.U8.MO.UIP
                 Moallocate allocateItem = _CurrentRemOrderDetail.MoAllocates[_CurrentDetailPropertyRow];
                 // Formatted with ToString and the current culture, with no null check, unlike the
                 // head fields.
-                string temp=allocateItem.DayReqQty.ToString();
-                return temp;
+                return allocateItem.DayReqQty.ToString();
             }
         }
         protected override string __detailDStartDemDate

@@ -1275,8 +1275,7 @@ namespace SelsaRo.U8.MO.UIP
             Hashtable table = new Hashtable();
             table.Add("BizObjectId", "MO21");
             table.Add("BizEventId", "MO21.Submit");
-            bool b = BASExecutor.BFBasProcess_ControlByWF(table, this);
-            return b;
+            return BASExecutor.BFBasProcess_ControlByWF(table, this);
         }
 
         /// <summary>

@@ -1303,8 +1303,7 @@ namespace SelsaRo.U8.MO.UIP
                 CResource info = (CResource)par;
                 errinfos.Add(info);
             }
-            object[] res = errinfos.ToArray();
-            return res;
+            return errinfos.ToArray();
         }
 
         protected override void _UnDo()
