@@ -814,8 +814,7 @@ namespace SelsaRo.U8.Framework.DataModel
             // The wrapper shares the flag, so with events closed it adds no state columns to the
             // conflicting table.
             UFDataTable table = new UFDataTable(e.Table, _bCloseAllEvent);
-            UFMergeFailedEventArgs args = new UFMergeFailedEventArgs(table, e.Conflict);
-            return args;
+            return new UFMergeFailedEventArgs(table, e.Conflict);
         }
 
         #endregion

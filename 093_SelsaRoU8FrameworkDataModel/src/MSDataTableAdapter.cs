@@ -649,8 +649,7 @@ namespace SelsaRo.U8.Framework.DataModel
             UFDataRow row = new UFDataRow(e.Row);
             // The cast requires UFDataRowAction to keep the numeric values of DataRowAction.
             UFDataRowAction action = (UFDataRowAction)e.Action;
-            UFDataRowChangeEventArgs args = new UFDataRowChangeEventArgs(row, action);
-            return args;
+            return new UFDataRowChangeEventArgs(row, action);
         }
 
         #endregion

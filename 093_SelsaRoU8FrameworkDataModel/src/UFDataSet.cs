@@ -235,8 +235,7 @@ namespace SelsaRo.U8.Framework.DataModel
 			try
 			{
                 LogInfo.Log("efficiency test-UFDataSet.Colone begin");
-				UFDataSet ds = _dataSetAdapter.Clone();
-				return ds;
+				return _dataSetAdapter.Clone();
 			}
 			finally
 			{
