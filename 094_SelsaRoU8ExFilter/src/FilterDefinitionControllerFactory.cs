@@ -20,8 +20,7 @@ namespace SelsaRo.U8.Ex.Filter
 		/// </summary>
 		protected override Controller getController()
 		{
-			Controller controller = new FilterDefinitionController();
-			return controller;
+			return new FilterDefinitionController();
 		}
 
 		/// <summary>
@@ -41,8 +40,7 @@ namespace SelsaRo.U8.Ex.Filter
 			{
 				throw processArgs.Error;
 			}
-			object[] model = processArgs.Result;
-			return model;
+			return processArgs.Result;
 		}
 
 		/// <summary>

@@ -2127,16 +2127,14 @@ namespace SelsaRo.U8.Ex.Filter
         {
             get
             {
-                ArrayList col = SourceColumnUnvisibleColumn;
-                return col;
+                return SourceColumnUnvisibleColumn;
             }
         }
         public static ArrayList BodyUnvisibleColumn
         {
             get
             {
-                ArrayList col = SourceColumnUnvisibleColumn;
-                return col;
+                return SourceColumnUnvisibleColumn;
             }
         }
         /// <summary>
@@ -2161,8 +2159,7 @@ namespace SelsaRo.U8.Ex.Filter
         {
             get
             {
-                string col = "('guid','guids','id','autoid', 'Guid')";
-                return col;
+                return "('guid','guids','id','autoid', 'Guid')";
             }
         }
         /// <summary>

@@ -63,9 +63,8 @@ namespace SelsaRo.U8.Ex.Filter
         {
             // This list has fifteen entries but the caption list has thirteen, so the two cannot
             // be paired by index.
-            string retStr = DataType_Text + "," + DataType_DateTime + "," + DataType_Int + "," + DataType_Float + "," + DataType_Decimal + "," + DataType_Money + "," + DataType_GUID + "," +
+            return DataType_Text + "," + DataType_DateTime + "," + DataType_Int + "," + DataType_Float + "," + DataType_Decimal + "," + DataType_Money + "," + DataType_GUID + "," +
                DataType_Image + "," + DataType_Weight + "," + DataType_Volumn + "," + DataType_Quantity + "," + DataType_Num + "," + DataType_ExchangeRate + "," + DataType_TaxRate + "," + DataType_BillPrice;
-            return retStr;
         }
         //临时解决货币别的显示问题
         //文本,日期型,整型,数字型,货币型,图像,重量,体积,数量,片数,汇率,税率,单价
