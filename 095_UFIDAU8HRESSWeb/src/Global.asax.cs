@@ -105,8 +105,7 @@ public class Global : System.Web.HttpApplication
     {
         if (str.Length > len)
         {
-            string result = str.Substring(0, len) + "...";
-            return result;
+            return str.Substring(0, len) + "...";
         }
         return str;
     }
