@@ -60,8 +60,7 @@ namespace SELSARO.U8.Budget.Facade
 			string sNeededEndGradeCodes,string strAuthCodes)
 		{
 			ArchiveAccess arcref = new ArchiveAccess(this.AccountSqlConnectionString);
-			string strXML = arcref.GetArchiveRefernceData(strKey,strInput,sNeededEndGradeCodes,strAuthCodes);
-			return strXML;
+			return arcref.GetArchiveRefernceData(strKey,strInput,sNeededEndGradeCodes,strAuthCodes);
 		}
 
 		/// <summary>

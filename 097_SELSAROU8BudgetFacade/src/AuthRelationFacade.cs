@@ -205,8 +205,7 @@ namespace SELSARO.U8.Budget.Facade
 		/// </summary>
 		public ArrayList GetAuthRelations()
 		{
-			ArrayList authRels=GetRules().GetAuthRelations();
-			return authRels;
+			return GetRules().GetAuthRelations();
 		}
 		
 		/// <summary>
@@ -216,8 +215,7 @@ namespace SELSARO.U8.Budget.Facade
 		{
 			ArrayList authRelations=GetAuthRelations();
 			SortedList dicLevels=GetAllRelAuths();
-			string ret=new CellOperation(new RelAuthWriter(authRelations,dicLevels)).Operate();
-			return ret;
+			return new CellOperation(new RelAuthWriter(authRelations,dicLevels)).Operate();
 		}
 		#endregion
 		

@@ -417,15 +417,13 @@ namespace SELSARO.U8.Budget.Facade
         {
             BgFormAccess access=new BgFormAccess(AccountSqlConnectionString);
             // The file bytes are returned as Base64 so they fit in a string result.
-            string strResult=Convert.ToBase64String(access.BgFormFileLoad(strID));
-            return strResult;
+            return Convert.ToBase64String(access.BgFormFileLoad(strID));
         }
 
         public string BgGroupFormFileLoad(string strID)
         {
             BgFormAccess access=new BgFormAccess(AccountSqlConnectionString);
-            string strResult=Convert.ToBase64String(access.BgGroupFormFileLoad(strID));
-            return strResult;
+            return Convert.ToBase64String(access.BgGroupFormFileLoad(strID));
 
         }
 

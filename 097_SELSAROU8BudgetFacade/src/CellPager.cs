@@ -52,8 +52,7 @@ namespace SELSARO.U8.Budget.Facade
             object objBuf = null;
             oCell2.SaveToBuffer(ref objBuf);
 
-            string buf = Convert.ToBase64String((byte[])objBuf);
-           return buf;
+            return Convert.ToBase64String((byte[])objBuf);
         }
 
         /// <summary>

@@ -265,8 +265,7 @@ namespace SELSARO.U8.Budget.Facade
             {
                 CtrlContradistinguish_Master master = new CtrlContradistinguish_Master();
                 master.ReadXml(saveXML);
-                string strReturnName = new CtrlContradistinguishRules(GetLoginData(), null).SaveResult(master);
-                return strReturnName;
+                return new CtrlContradistinguishRules(GetLoginData(), null).SaveResult(master);
             }
             catch (AppException objApp)
             {
@@ -363,8 +362,7 @@ namespace SELSARO.U8.Budget.Facade
             else
             {
 
-                string strReturnName = new CtrlContradistinguishRules(GetLoginData(), null).Delete(cAccountID, CtrlArchiveCode);
-                return strReturnName;
+                return new CtrlContradistinguishRules(GetLoginData(), null).Delete(cAccountID, CtrlArchiveCode);
             }
 
         }      

@@ -124,8 +124,7 @@ namespace SELSARO.U8.Budget.Facade
 
             // In the form branch objLFforms is empty and organs is filled; in the organisation
             // branch it is the other way round.
-            string strcell = new CellOperation(new FormOrganItemDataWriter(codeType, keyCode, objLFforms, organs, itemdatas, forms)).Operate();
-            return strcell;
+            return new CellOperation(new FormOrganItemDataWriter(codeType, keyCode, objLFforms, organs, itemdatas, forms)).Operate();
             
         }
 

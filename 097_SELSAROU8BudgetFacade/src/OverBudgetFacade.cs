@@ -192,8 +192,7 @@ namespace SELSARO.U8.Budget.Facade
 
         public clsCtrlObjectsClass GetControlObjects(string cAccountID) {
 
-            clsCtrlObjectsClass ctrlObj = (clsCtrlObjectsClass)GetCtrl(cAccountID).GetCtrlObjects();
-            return ctrlObj;
+            return (clsCtrlObjectsClass)GetCtrl(cAccountID).GetCtrlObjects();
         }
     }
 }

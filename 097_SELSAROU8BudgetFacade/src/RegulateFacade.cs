@@ -56,8 +56,7 @@ namespace SELSARO.U8.Budget.Facade
 		public GenreData GetFormGenreList() 
 		{
 			GenreAccess genAccess=new GenreAccess(AccountSqlConnectionString);
-			GenreData genldata=genAccess.GenreList(); 
-			return genldata;
+			return genAccess.GenreList(); 
 		}
 
 		//得到报表是否允许下级填报
@@ -74,8 +73,7 @@ namespace SELSARO.U8.Budget.Facade
 		public string GetRegulateOrgan()
 		{
             RegulateRules regulRules = new RegulateRules(mLogin);
-            string strOrgan = regulRules.GetRegulateOrgan();
-            return strOrgan;
+            return regulRules.GetRegulateOrgan();
 		}
 
 		//生成单据编码
@@ -260,8 +258,7 @@ namespace SELSARO.U8.Budget.Facade
 		public RegulateData GetRegulateFormByCode(string strBillCode)
 		{
             RegulateRules regulRules = new RegulateRules(mLogin);
-            RegulateData ds = regulRules.GetRegulateFormByCode(strBillCode, false);
-			return ds;
+            return regulRules.GetRegulateFormByCode(strBillCode, false);
 		}
 
 		//取得ds用来上报集团
@@ -284,8 +281,7 @@ namespace SELSARO.U8.Budget.Facade
         public RegulateData GetRegulateEffectListByCodes(string strCodes)
 		{
             RegulateRules regulRules = new RegulateRules(mLogin);
-            RegulateData ds = regulRules.GetRegulateEffectByCodes(strCodes);
-			return ds;			
+            return regulRules.GetRegulateEffectByCodes(strCodes);
 		}
 		
 		//取得档案类别列表
