@@ -60,8 +60,7 @@ namespace SELSARO.U8.Budget.Rules
         public BgFormHeadData BgFormListForDownLoad()
         {
             BgFormAccess bfa = new BgFormAccess(AccountSqlConnectionString);
-            BgFormHeadData dt = bfa.BgFormList(1);
-            return dt;
+            return bfa.BgFormList(1);
         }
         /// <summary>
         /// 在下载集团预算表时根据情况更新本地预算表

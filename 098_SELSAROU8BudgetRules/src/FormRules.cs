@@ -394,8 +394,7 @@ namespace SELSARO.U8.Budget.Rules
             }
 
             // 首行编制使用对应方案主管部门过滤。
-            XmlNode firstArchiveNode = doc.DocumentElement.SelectSingleNode("ItemGroup/Archive[@Key = \"Organ\" and @Order = \"0\"]");
-            return firstArchiveNode;
+            return doc.DocumentElement.SelectSingleNode("ItemGroup/Archive[@Key = \"Organ\" and @Order = \"0\"]");
         }
 
         /// <summary>

@@ -65,8 +65,7 @@ namespace SELSARO.U8.Budget.Rules
         }
         public FormformulaCollection GetFormformulas()
         {
-             FormformulaCollection  objReturn= GetAccess().GetFormformulas();
-             return objReturn;
+             return GetAccess().GetFormformulas();
         }
         
         public string DoCompute(string cFormCode,string cellContent)
@@ -260,8 +259,7 @@ namespace SELSARO.U8.Budget.Rules
             {
                 throw new AppException("计算错误:" + loginData.GetExpr().GetErrorInfo(), 0);
             }
-            bool retVal = loginData.GetExpr ().ToBoolean();
-            return retVal;
+            return loginData.GetExpr ().ToBoolean();
         }
         /// <summary>
         /// 根据传入的行和列,从Cell中去值
@@ -353,8 +351,7 @@ namespace SELSARO.U8.Budget.Rules
             // the result is discarded by JudgeFormula.
             string strPattern = "^([a-zA-Z]{1,2})((_)|([1-9]{1}[0-9]{0,}))$";
             Regex regex = new Regex(strPattern);
-            bool isMatch = regex.IsMatch(var);
-            return isMatch;
+            return regex.IsMatch(var);
         }
         private bool HaveColVar(ArrayList varList)
         {

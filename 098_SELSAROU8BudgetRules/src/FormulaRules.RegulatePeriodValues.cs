@@ -693,8 +693,7 @@ namespace SELSARO.U8.Budget.Rules
         {
             try
             {
-                FormulaData tempdata = new FormulaData();
-                return tempdata;
+                return new FormulaData();
             }
             catch (Exception ex)
             {

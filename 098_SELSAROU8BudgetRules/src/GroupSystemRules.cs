@@ -292,8 +292,7 @@ namespace SELSARO.U8.Budget.Rules
             OptionRules opTRules = new OptionRules(this.mLogin);
             OrganData dtOrgan = opTRules.ExportOrganDataByOrganCode(OrganCode);
 
-            string context = "<Root>" + sHead + dtOrgan.GetXml() + "</Root>";
-            return context;
+            return "<Root>" + sHead + dtOrgan.GetXml() + "</Root>";
         }
 
         /// <summary>
@@ -308,8 +307,7 @@ namespace SELSARO.U8.Budget.Rules
             string sCustomFile = GetCustomFile();
             string sHead = CreateHeadDataSet(superOrganCode, OrganCode, 18, date, "");
 
-            string context = "<Root>" + sHead + sCustomFile + "</Root>";
-            return context;
+            return "<Root>" + sHead + sCustomFile + "</Root>";
         }
 
         #endregion

@@ -583,8 +583,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
 			}
 
 			//3.数据转化
-			BudgetData newData = GetBudgetData();
-			return newData;
+			return GetBudgetData();
 		}
 
 		/// <summary>

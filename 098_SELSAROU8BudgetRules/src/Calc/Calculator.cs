@@ -107,8 +107,7 @@ namespace SELSARO.U8.Budget.Rules.Calc
          /// </summary>
          public RegulatebillsCollection GetRegulateBillChilds()
          {
-             RegulatebillsCollection bills = this.GetDataConvert().ConvertCalcTreeToRegulateBillChilds(mCalcTree);
-             return bills;
+             return this.GetDataConvert().ConvertCalcTreeToRegulateBillChilds(mCalcTree);
          }
 
         /// <summary>
