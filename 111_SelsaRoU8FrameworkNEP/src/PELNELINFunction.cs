@@ -135,8 +135,7 @@ namespace SelsaRo.U8.Framework.NEP {
 		    bindf.SetBinder(binderObject);
             bindf.SetName(pelnelinFunction.m_name);
 
-            object result = m_children[1].GetValue();
-            return result;        
+            return m_children[1].GetValue();
         }
 
         /// <summary>

@@ -115,8 +115,7 @@ namespace SelsaRo.U8.Framework.NEP {
 			}
 			// The PELNELINStart root always wraps exactly one expression node, and that node is
 			// returned.
-			INode en = root.GetChild(0);
-			return en;
+			return root.GetChild(0);
 		}
 
 		private void AddToErrorList(String errorStr)
@@ -1055,8 +1054,7 @@ namespace SelsaRo.U8.Framework.NEP {
 		//  Identifier
 		private string IdentifierExpression()  {
 			Token t = ConsumeToken(IDENTIFIER);
-			string s = t.Image;
-			return s;
+			return t.Image;
 		}
 
 		//  [Expression (',' Expression)*]
