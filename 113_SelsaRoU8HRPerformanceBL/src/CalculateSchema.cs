@@ -110,8 +110,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		///@{
 		public override ResultInfo CheckCell(string CellName,object CellValue)
 		{	
-			ResultInfo ri = new ResultInfo(true);
-			return  ri;
+			return new ResultInfo(true);
 		}
 		///@}
 

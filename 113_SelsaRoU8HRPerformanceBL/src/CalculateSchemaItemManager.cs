@@ -50,8 +50,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		/// <returns>计算方案项MBO</returns>
 		public CalculateSchemaItem CreateBussinessItem()
 		{	// 创建计算方案项对象
-			CalculateSchemaItem oValue = (CalculateSchemaItem)this.GetDefaultItem();
-			return oValue;
+			return (CalculateSchemaItem)this.GetDefaultItem();
 		}
 
 		public override BaseBussinessItem GetDefaultItem()

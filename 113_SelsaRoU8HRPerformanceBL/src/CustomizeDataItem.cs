@@ -20,8 +20,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
         public override ResultInfo Check()
         {
-            ResultInfo info = new ResultInfo(true);
-            return info;
+            return new ResultInfo(true);
         }
 
         public ResultInfo SchemaFieldCheck(string TableCode, string FieldCode, ExtendDataType FieldValue)
@@ -31,8 +30,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
         public override ResultInfo CheckCell(string CellName, object CellValue)
         {
-            ResultInfo info = new ResultInfo(true);
-            return info;
+            return new ResultInfo(true);
         }
 
         public override ExtendDataType GetAttrib(string AttribName)
@@ -221,8 +219,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
         public ResultInfo CanBeModified()
         {
-            ResultInfo info = new ResultInfo(true);
-            return info;
+            return new ResultInfo(true);
         }
 
         public ResultInfo AddTableField(string vTableCode)

@@ -72,8 +72,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
         public CustomizeDataItem CreateCustomizeDataItem()
         {
-            CustomizeDataItem objItem = (CustomizeDataItem)GetDefaultItem();
-            return objItem;
+            return (CustomizeDataItem)GetDefaultItem();
         }
 
         public override Common.BussinessLayer.BaseBussinessItem GetDefaultItem()

@@ -298,8 +298,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			{
 				this.TimeFlag = (StringEX)Value;
 			}
-			Common.DataType.BoolEx objBoolEx = new Common.DataType.BoolEx(true);
-			return objBoolEx;
+			return new Common.DataType.BoolEx(true);
 		}
 	}
 }

@@ -57,8 +57,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			{
 				this.TimeFlag = (StringEX)Value;
 			}
-			BoolEx tmpBoolEx = new BoolEx(true);
-			return tmpBoolEx;
+			return new BoolEx(true);
 			
 		}
 

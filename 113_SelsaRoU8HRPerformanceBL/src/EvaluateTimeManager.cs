@@ -18,8 +18,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		}
 		public EvaluateTimeItem CreateBussinessItem()
 		{
-			EvaluateTimeItem tmpEvaluateTimeItem = (EvaluateTimeItem)this.GetDefaultItem();
-			return tmpEvaluateTimeItem;
+			return (EvaluateTimeItem)this.GetDefaultItem();
 		}
 		public override ResultInfo Add(BaseBussinessItem NewObject)
 		{

@@ -67,8 +67,7 @@ namespace SelsaRo.U8.HR.Performance.BL
         {
             get
             {
-                StringEX DepartmentID = (StringEX)GetAttrib(Table.HR_PF_FEEDBACK.RFEEDBACKDPT);
-                return DepartmentID;
+                return (StringEX)GetAttrib(Table.HR_PF_FEEDBACK.RFEEDBACKDPT);
             }
             set
             {

@@ -48,8 +48,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		public override ResultInfo Check()
 		{
 			// Returns a default ResultInfo; no field is validated.
-			ResultInfo _r=new ResultInfo();
-			return _r;
+			return new ResultInfo();
 		}
 		/// <summary>
 		/// 检查对象一个属性值的有效性
@@ -200,8 +199,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			{
 				//部门没有参照所以可以不设置在GetRefData，如果设置部门的显示没有加载，任何考评者的显示信息都不见了
 				//因为值为空，部门的采集都为空，该方法就会提前返回不在采集职务
-				StringEX _Value=(StringEX)GetAttrib("cDepCode");
-				return _Value;
+				return (StringEX)GetAttrib("cDepCode");
 			}
 			set
 			{

@@ -45,8 +45,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		/// <returns>判断的结果信息</returns>
 		public override ResultInfo Check(BaseBussinessItem NewObject)
 		{
-			ResultInfo _r=new ResultInfo(true);
-			return _r;
+			return new ResultInfo(true);
 		}
 
 		/// <summary>

@@ -120,8 +120,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		/// <returns></returns>
 		public KPIScoreItem CreateKPIScoreItem()
 		{
-           KPIScoreItem newitem = (KPIScoreItem)this.GetDefaultItem();
-			return newitem;
+           return (KPIScoreItem)this.GetDefaultItem();
 		}
 
 		/// <summary>
@@ -169,8 +168,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		/// <returns></returns>
 		public KPIScoreItem GetKPIScoreItem(GuidEX _guid)
 		{
-			KPIScoreItem newitem = (KPIScoreItem)this.GetBussinessItem(_guid);
-			return newitem;
+			return (KPIScoreItem)this.GetBussinessItem(_guid);
 		}
 		/// <summary>
 		/// 通过一个参数名得到相应的类
@@ -264,8 +262,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				ri.SetFieldValue(((ExtendFieldName)alist[i]).FieldCode,dt);
 			}
 
-			ResultInfo info=TableRecordAccesser.Update(ri);
-			return info;
+			return TableRecordAccesser.Update(ri);
 		}
 		public override int ChildCount 
 		{

@@ -47,8 +47,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		public static DataTable GetLevelDataTable(string mode)
 		{
 			string strSql = String.Format ("SELECT * FROM hr_pf_CharMode WHERE fk_PK_hr_pf_grademode={0} ORDER BY vRankCode ASC",SqlDb.QuotedStr(mode));
-			DataTable dtLevels = SqlDb.GetDataTable(strSql);
-            return dtLevels;
+			return SqlDb.GetDataTable(strSql);
 		}
 
 		/// <summary>

@@ -119,8 +119,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
 		public override ResultInfo CheckCell(string CellName, object CellValue)
 		{
-			ResultInfo pReturnInfo = new ResultInfo(true);
-			return pReturnInfo;
+			return new ResultInfo(true);
 		}
 
 

@@ -94,8 +94,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
         public override ResultInfo CheckCell(string CellName, object CellValue)
         {
-            ResultInfo result = new ResultInfo(true);
-            return result;
+            return new ResultInfo(true);
         }
 
         public bool IsDepartment

@@ -36,8 +36,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
         public override ResultInfo Check(BaseBussinessItem NewObject)
         {
-            ResultInfo info = new ResultInfo(true);
-            return info;
+            return new ResultInfo(true);
         }
 
         /// <summary>
@@ -435,8 +434,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
         public ScoreLevel GetScoreLevelItem(GuidEX ObjectID)
         {
-            ScoreLevel pItem = (ScoreLevel)this.GetBussinessItem(ObjectID);
-            return pItem;
+            return (ScoreLevel)this.GetBussinessItem(ObjectID);
         }
 
 

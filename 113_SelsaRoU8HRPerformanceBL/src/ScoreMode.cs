@@ -83,8 +83,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			ArrayList values = new ArrayList();
 
 			string strSql = "SELECT * FROM hr_pf_GradeMode";
-			DataTable dtValues = SqlDb.GetDataTable(strSql);
-            return dtValues;
+			return SqlDb.GetDataTable(strSql);
 			
 		}
 	}

@@ -60,8 +60,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				throw new Exception("计划["+plan.vPlanName+"]没有设置评分方式!");
 
 			}
-			ScoreMode mode = ScoreModeFactory.GetScoreModeByMode(plan.rGradeMode);
-            return mode;
+			return ScoreModeFactory.GetScoreModeByMode(plan.rGradeMode);
 		}
 
 		/// <summary>
@@ -115,8 +114,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			{
 				throw new Exception("量表"+tableId+"指标"+index+"的评分方式不存在!");
 			}
-			ScoreMode mode = ScoreModeFactory.GetScoreModeByMode(strPfm);
-			return mode;
+			return ScoreModeFactory.GetScoreModeByMode(strPfm);
 		}	
 		
 		public ScoreModeFactory()

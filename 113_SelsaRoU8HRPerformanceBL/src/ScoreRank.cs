@@ -55,8 +55,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			// Inverse of ToActualScore: with Min 60, Max 100 and a standard score of 90 this gives
 			// 100*30/40 = 75. Min equal to Max divides by zero; as float this gives Infinity or
 			// NaN rather than an exception.
-			float fPercent = 100 * (StandardScore - ScoreMode.Min  )/(ScoreMode.Max - ScoreMode.Min);
-			return fPercent;
+			return 100 * (StandardScore - ScoreMode.Min  )/(ScoreMode.Max - ScoreMode.Min);
 		}
 	}
 }

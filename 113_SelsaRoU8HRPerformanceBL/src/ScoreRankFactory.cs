@@ -63,8 +63,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 
 			}
 			// The plan's grade mode is used for the whole table, ignoring any per-indicator mode.
-			ScoreRank sr = ScoreRankFactory.GetScoreRankByMode(plan.rGradeMode, score);
-            return sr;
+			return ScoreRankFactory.GetScoreRankByMode(plan.rGradeMode, score);
 		}
 
 		/// <summary>
@@ -81,8 +80,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 			ScoreMode modeScore = ScoreModeFactory.GetScoreMode(tableId, tableType, index, checkee);
 			// Mode resolution runs first so the detail and indicator fallback applies to the rank
 			// as well.
-			ScoreRank sr = ScoreRankFactory.GetScoreRankByMode(modeScore.Code, score);
-            return sr;
+			return ScoreRankFactory.GetScoreRankByMode(modeScore.Code, score);
 		}	
 		
 	}

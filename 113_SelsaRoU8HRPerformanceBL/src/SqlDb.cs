@@ -127,8 +127,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				// The connection stays open after return; CloseConnection means that closing the
 				// reader also closes the connection. Callers must close the reader on every path,
 				// as the CalGrade classes do.
-				SqlDataReader dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-				return dr;
+				return cmd.ExecuteReader(CommandBehavior.CloseConnection);
 			}
 			catch(SqlException e)
 			{
@@ -152,8 +151,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				conn = new SqlConnection(conStr);
 				conn.Open();
 				cmd.Connection = conn;
-				SqlDataReader dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-				return dr;
+				return cmd.ExecuteReader(CommandBehavior.CloseConnection);
 			}
 			catch(SqlException e)
 			{
@@ -176,8 +174,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				conn.Open();
 				cmd.Connection = conn;
 				// Returns null when there are no rows, and DBNull when the first cell is NULL.
-				object obj = cmd.ExecuteScalar();
-				return obj;
+				return cmd.ExecuteScalar();
 			}
 			catch(SqlException e)
 			{
@@ -201,8 +198,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 				conn = new SqlConnection(conStr);
 				conn.Open();
 				SqlCommand cmd = new SqlCommand(sqlStr, conn);
-				object obj = cmd.ExecuteScalar();
-				return obj;
+				return cmd.ExecuteScalar();
 			}
 			catch(SqlException e)
 			{

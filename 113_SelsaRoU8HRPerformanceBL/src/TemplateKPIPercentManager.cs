@@ -557,8 +557,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		//作为继承的方法，忽略不用
 		public override ResultInfo Add(BaseBussinessItem NewObject)
 		{
-			ResultInfo Info = new ResultInfo( ) ;
-			return Info;
+			return new ResultInfo( ) ;
 		}
 
 		public override ResultInfo Check(BaseBussinessItem NewObject)

@@ -43,8 +43,7 @@ namespace SelsaRo.U8.HR.Performance.BL
         {
             // Success here does not mean any figures were loaded; colDataCollection is left
             // unchanged.
-            ResultInfo objResult = new ResultInfo(true);
-            return objResult;
+            return new ResultInfo(true);
         }
 
 		/// <summary>
@@ -73,8 +72,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		/// <returns></returns>
 		public ResultInfo GetOndutyRate(int frequency, bool IsDptData, Hashtable colPsnNum, Hashtable colDptNum)
 		{
-			ResultInfo objResult=new ResultInfo(true);
-			return objResult;
+			return new ResultInfo(true);
 		}
 
 		/// <summary>
@@ -87,8 +85,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		/// <returns></returns>
 		public ResultInfo GetOndutyDayNum(int frequency, bool IsDptData, Hashtable colPsnNum, Hashtable colDptNum)
 		{
-			ResultInfo objResult = new ResultInfo(true);
-			return objResult;
+			return new ResultInfo(true);
 		}
 
 		/// <summary>
@@ -101,8 +98,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		/// <returns></returns>
         public ResultInfo GetRealOndutyDayNum(int frequency, bool IsDptData, Hashtable colPsnNum, Hashtable colDptNum)
         {
-            ResultInfo objResult = new ResultInfo(true);
-            return objResult;
+            return new ResultInfo(true);
         }
 
         /// <summary>
@@ -115,8 +111,7 @@ namespace SelsaRo.U8.HR.Performance.BL
         /// <returns></returns>
 		public ResultInfo GetOffTime(int frequency, bool IsDptData, Hashtable colPsnNum, Hashtable colDptNum)
 		{
-			ResultInfo objResult = new ResultInfo(true);
-			return objResult;
+			return new ResultInfo(true);
 		}
 
         /// <summary>
@@ -129,8 +124,7 @@ namespace SelsaRo.U8.HR.Performance.BL
         /// <returns></returns>
 		public ResultInfo GetLateComeEarlyLeaveNum(int frequency, bool IsDptData, Hashtable colPsnNum, Hashtable colDptNum)
 		{
-			ResultInfo objResult = new ResultInfo(true);
-			return objResult;
+			return new ResultInfo(true);
 		}
 
         /// <summary>
@@ -143,8 +137,7 @@ namespace SelsaRo.U8.HR.Performance.BL
         /// <returns></returns>
 		public ResultInfo GetThingVacationTime(int frequency, bool IsDptData, Hashtable colPsnNum, Hashtable colDptNum)
 		{
-			ResultInfo objResult = new ResultInfo(true);
-			return objResult;
+			return new ResultInfo(true);
 		}
 
 
@@ -158,8 +151,7 @@ namespace SelsaRo.U8.HR.Performance.BL
         /// <returns></returns>
 		public ResultInfo GetSeekVacationTime(int frequency, bool IsDptData, Hashtable colPsnNum, Hashtable colDptNum)
 		{
-			ResultInfo objResult = new ResultInfo(true);
-			return objResult;
+			return new ResultInfo(true);
 		}
 		#endregion
 
@@ -174,8 +166,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		/// <returns></returns>
 		public ResultInfo GetSaleRationSum(int frequency, bool IsDptData, Hashtable colPsnNum, Hashtable colDptNum)
 		{
-			ResultInfo objResult=new ResultInfo(true);
-			return objResult;
+			return new ResultInfo(true);
 		}
 
 		/// <summary>
@@ -188,8 +179,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		/// <returns></returns>
 		public ResultInfo GetSalePlanSum(int frequency, bool IsDptData, Hashtable colPsnNum, Hashtable colDptNum)
 		{
-			ResultInfo objResult=new ResultInfo(true);
-			return objResult;
+			return new ResultInfo(true);
 		}
 
 		/// <summary>
@@ -202,8 +192,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		/// <returns></returns>
 		public ResultInfo GetSaleReturnSum(int frequency, bool IsDptData, Hashtable colPsnNum, Hashtable colDptNum)
 		{
-			ResultInfo objResult=new ResultInfo(true);
-			return objResult;
+			return new ResultInfo(true);
 		}
 
 		/// <summary>
@@ -216,8 +205,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		/// <returns></returns>
 		public ResultInfo GetBudgetSum(int frequency, bool IsDptData, Hashtable colPsnNum, Hashtable colDptNum)
 		{
-			ResultInfo objResult=new ResultInfo(true);
-			return objResult;
+			return new ResultInfo(true);
 		}
 
 		/// <summary>
@@ -230,8 +218,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		/// <returns></returns>
 		public ResultInfo GetActualPayoutSum(int frequency, bool IsDptData, Hashtable colPsnNum, Hashtable colDptNum)
 		{
-			ResultInfo objResult=new ResultInfo(true);
-			return objResult;
+			return new ResultInfo(true);
 		}
 		#endregion
 
@@ -247,8 +234,7 @@ namespace SelsaRo.U8.HR.Performance.BL
 		/// <returns></returns>
 		public ResultInfo GetProductStockNum(string ProductName, int frequency, bool IsDptData, Hashtable colPsnNum, Hashtable colDptNum)
 		{
-			ResultInfo objResult=new ResultInfo(true);
-			return objResult;
+			return new ResultInfo(true);
 		}
 		#endregion
 		#endregion
