@@ -29,8 +29,7 @@ namespace SelsaRo.U8.IM.WorkFlowPlugins.Common
         {
             string connStr = login.UserInfo.ConnString;
             connStr = connStr.Substring(connStr.IndexOf(";", 0) + 1);
-            SqlConnection conn = new SqlConnection(connStr);
-            return conn;
+            return new SqlConnection(connStr);
         }
         
         /// <summary>
