@@ -673,8 +673,7 @@ namespace SelsaRo.U8.MPS.BE
                 EnumMPDSType mp = EnumMPDSType.MO + byi;
                 _sAllDateSources[byi] = "DSType" + mp.ToString();
             }
-            MultiSelectedRef _DSTypeSelected = new MultiSelectedRef(_sAllDateSources, iGetDSType);
-            return _DSTypeSelected;
+            return new MultiSelectedRef(_sAllDateSources, iGetDSType);
         }
     }
 }
