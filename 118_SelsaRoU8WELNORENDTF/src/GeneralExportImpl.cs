@@ -58,8 +58,7 @@ namespace SelsaRo.U8.WELNOREN.DTF
 			// A handler class named exactly after the doc type must exist in Biz. If it does not,
 			// GetType returns null and CreateInstance throws.
 			string assemblyQualifiedName = "SelsaRo.U8.WELNOREN.DTF.Biz." + docType;
-			IDataExporter impl = (IDataExporter)Activator.CreateInstance(Assembly.GetExecutingAssembly().GetType(assemblyQualifiedName));
-			return impl;
+			return (IDataExporter)Activator.CreateInstance(Assembly.GetExecutingAssembly().GetType(assemblyQualifiedName));
 		}
 
 		string IExport.GetErrors()

@@ -73,8 +73,7 @@ namespace SelsaRo.U8.WELNOREN.DTF
 			// The handler is resolved by doc type name in Biz, using the same convention as
 			// export.
 			string assemblyQualifiedName = "SelsaRo.U8.WELNOREN.DTF.Biz." + docType;
-			IDataImporter impl = (IDataImporter)Activator.CreateInstance(Assembly.GetExecutingAssembly().GetType(assemblyQualifiedName));
-			return impl;
+			return (IDataImporter)Activator.CreateInstance(Assembly.GetExecutingAssembly().GetType(assemblyQualifiedName));
 		}
 		string IImport.GetErrors()
 		{

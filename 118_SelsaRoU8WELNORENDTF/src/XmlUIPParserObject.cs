@@ -559,9 +559,8 @@ namespace SelsaRo.U8.WELNOREN.DTF
         }
         private DataSet __GetExportData(EnumDocType docType, string whereCondition)
         {
-            DataSet oDataSet =
+            return 
                 (DataSet)WELNORENCommonExecutor.BFDTF_GetDataByCondition(docType.ToString(), whereCondition, this);
-            return oDataSet;
         }
         #endregion
 
