@@ -328,8 +328,7 @@ namespace SelsaRo.U8.WELNOREN.WorkFlow.Util
         {
             short state = 11;
             object[] args = new object[] { state, this.__context, this.__AuditAccessory };
-            bool rs = (bool)__ShowAuditUI.Invoke(this.__AuditServiceProxy, args);
-            return rs;
+            return (bool)__ShowAuditUI.Invoke(this.__AuditServiceProxy, args);
         }
 
         /// <summary>
@@ -339,8 +338,7 @@ namespace SelsaRo.U8.WELNOREN.WorkFlow.Util
         public bool ShowUnAuditUI()
         {
             object[] args = new object[] { this.__context, this.__state, this.__opopinion };
-            bool rs = (bool)__ShowUnAuditUI.Invoke(this.__AuditServiceProxy, args);
-            return rs;
+            return (bool)__ShowUnAuditUI.Invoke(this.__AuditServiceProxy, args);
         }
 
 
