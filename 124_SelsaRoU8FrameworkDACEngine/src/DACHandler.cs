@@ -459,8 +459,7 @@ namespace SelsaRo.U8.Framework.DAC.Engine
 					text2 = (Cacher.ConnectionStringCache[text] as string);
 				}
 				Trace.Assert(text2 != null || text2.Length != 0, "The formatted connection string can not be null!");
-				string result = text2;
-				return result;
+				return text2;
 			}
 			catch (Exception ex3)
 			{
