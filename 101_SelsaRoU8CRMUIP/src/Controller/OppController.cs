@@ -182,10 +182,6 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                     throw (BizException)queryBF.context.warnings[0];
                 }
                 VoucherSchema();
-
-                headerStructure = HeadStructure.Entity as OpptHeaderViewData;
-                iQuanNum = headerStructure.iQuanPrec;
-                iPricNum = headerStructure.iPricePrec;
                 TaskResult.Add("DataView", view);
             }
             catch (BizException be)
