@@ -234,7 +234,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                         string phaseOID = pvd.phaseOID;
                         allPhasesOid.Add(phaseOID);
                         // Phase names are escaped before they are put into the attribute.
-                        sb.Append(@"<phase quota=""" + quota + @""" id=""" + id + @""" description=""" + System.Security.SecurityElement.Escape(description) + @""" " + show + @"/>");
+                        sb.Append(@"<phase quota=""" + quota + @""" id=""" + id + @""" description=""" + XmlConvert.convertToXml(description) + @""" " + show + @"/>");
                     }
                     else
                     {
@@ -252,7 +252,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                         string description = pvd.phaseName;
                         string phaseOID = pvd.phaseOID;
                         allPhasesOid.Add(phaseOID);
-                        sb.Append(@"<phase quota=""" + quota + @""" id=""" + id + @""" description=""" + System.Security.SecurityElement.Escape(description) + @""" " + show + @"/>");
+                        sb.Append(@"<phase quota=""" + quota + @""" id=""" + id + @""" description=""" + XmlConvert.convertToXml(description) + @""" " + show + @"/>");
                     }
                     // The power string is overwritten for each phase, so the value from the last
                     // phase is the one kept.
@@ -287,7 +287,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
             string title4 = ResourceBroker.GetResource("U8.CRM.UIP.salefunnalcontroller.00185", null, lang);
             string title5 = ResourceBroker.GetResource("U8.CRM.UIP.salefunnalcontroller.00186", null, lang);
             string title6 = ResourceBroker.GetResource("U8.CRM.UIP.salefunnalcontroller.00187", null, lang);
-            title1 = ResourceBroker.GetResource("U8.CRM.UIP.salefunnalcontroller.00182", new object[] { System.Security.SecurityElement.Escape(title1), System.Security.SecurityElement.Escape(saleModeName) }, lang);
+            title1 = ResourceBroker.GetResource("U8.CRM.UIP.salefunnalcontroller.00182", new object[] { XmlConvert.convertToXml(title1), XmlConvert.convertToXml(saleModeName) }, lang);
             sb.Append(@"<title pos=""top"" description= """ + title1 + @""" />" +
                        @"<title pos=""left"" description=""" + title2 + @""" />" +
                        @"<title pos=""bottom"" description=""" + title3 + @""" />" +
