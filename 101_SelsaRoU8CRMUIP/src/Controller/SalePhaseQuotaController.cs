@@ -36,7 +36,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
         SalesPhaseQuotaViewData quotaViewData;
         /// <summary>
         /// Ticket value per bill taken from the matched sales mode; it feeds Calculate
-        /// together with the monthly target, and is 0 while no mode matches.
+        /// together with the monthly target; the monthly-target edit sets it to 0 when no mode matches.
         /// </summary>
         private decimal mSaleroomPerBill = 0;
 
@@ -384,10 +384,10 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                             break;
                         }
                         //添加销售模式参照编码
-                        if (newMode!=null && newMode.cSalModeCode !=null)
+                        if (newMode.cSalModeCode !=null)
                             quotaViewData.Header.SalModeCode = newMode.cSalModeCode;
                         //添加销售模式参照名称
-                        if (newMode !=null && newMode.cSalModeName!=null)
+                        if (newMode.cSalModeName!=null)
                         quotaViewData.Header.SalModeName = newMode.cSalModeName;
                         namedValueResult.Add("CSALMODENAME", ReplaceNull(newMode.cSalModeName, ""));
                         //设置销售模式id
