@@ -699,10 +699,6 @@ namespace SelsaRo.U8.Framework.NEP
                 {
                     num++;
                     pos = Expression.IndexOf(find, pos + find.Length);
-                    if (pos < 0)
-                    {
-                        break;
-                    }
                 }
                 return num;
             }
