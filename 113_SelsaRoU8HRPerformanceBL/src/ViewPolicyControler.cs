@@ -30,10 +30,9 @@ namespace SelsaRo.U8.HR.Performance.BL
 		/// </summary>
 		private int[,] _ViewPolicies;
 
-		public ViewPolicyControler(GuidEX PerformancePlanID)
+		public ViewPolicyControler(GuidEX PerformancePlanID) : this()
 		{
 			ObjectGUID=PerformancePlanID;
-			_ViewPolicies=new int[nRoles,nAuths];
 		}
 
 		public ViewPolicyControler()

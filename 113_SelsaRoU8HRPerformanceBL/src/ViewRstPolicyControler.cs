@@ -30,10 +30,9 @@ namespace SelsaRo.U8.HR.Performance.BL
 		private int[,] _ViewPolicies;
 
 
-		public ViewRstPolicyControler(GuidEX  SchemaID)
+		public ViewRstPolicyControler(GuidEX  SchemaID) : this()
 		{
 			ObjectGUID=SchemaID;
-			_ViewPolicies=new int[nRoles,nAuths];
 		}
 
 		public ViewRstPolicyControler()
