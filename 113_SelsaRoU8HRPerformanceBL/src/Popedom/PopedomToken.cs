@@ -269,9 +269,9 @@ namespace SelsaRo.U8.HR.Performance.BL.Popedom
 			while(!Rst.EOF)
 			{
 				a= Convert.ToInt16(Rst.Fields["roletype"].Value.ToString());
-				// Roletype 3 adds bit 32, 5 adds 16 and 4 adds 8; any other n adds bit 2^n. A
+				// Roletype 3 adds DirectJunior's bit, 5 Self's and 4 Homopolarity's; any other n adds bit 2^n. A
 				// non-numeric roletype throws.
-				RoleNumber=(a==3)?32:(a==5)?16:(a==4)?8:(int)Math.Pow(2,(int)a); 
+				RoleNumber=(a==3)?(int)RoleType.DirectJunior:(a==5)?(int)RoleType.Self:(a==4)?(int)RoleType.Homopolarity:(int)Math.Pow(2,(int)a); 
 				i|=RoleNumber;
 				Rst.MoveNext();
 			}
