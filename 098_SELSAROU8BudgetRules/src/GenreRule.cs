@@ -54,10 +54,8 @@ namespace SELSARO.U8.Budget.Rules
 
                     if (drvTemp.Row.RowState == DataRowState.Modified)
                     {
-                        // Accepting and then editing a row that was Modified leaves it Modified
-                        // rather than Added, so the update path treats it as an update, not an
-                        // insert.
-                        drTemp.AcceptChanges();
+                        // The row was loaded as unchanged; editing it leaves it Modified rather than
+                        // Added, so the update path treats it as an update, not an insert.
                         drTemp.BeginEdit();
                         drTemp.EndEdit();
                     }
