@@ -40,8 +40,8 @@ namespace SelsaRo.U8.WELNOREN.UIP.PropertyProxy
             {
                 if (__sub.IsPropertyNull("EffBegDate"))
                 {
-                    // Only a component row is expected two levels above the substitute. If that
-                    // owner is not a BusinessItem, item is null and the next line throws.
+                    // Only a component row is expected two levels above the substitute; with no
+                    // such owner, item is null and the next line throws.
                     BusinessItem item = __sub.Owner.Owner;//仅判断拥有者是否为物料清单行记录
                     // A null start date is filled in from the owning component's start date, or
                     // else from the earliest system date. Reading the value writes it into the

@@ -468,7 +468,7 @@ namespace SELSARO.SYDAFEN.BusinessFacade
             // The node data string packs these eight columns in this fixed order, so any consumer
             // that splits it depends on the order; insert new columns only at the end.
             string[] strNodeDataColumn = { "NodeCode", "NodeName", "NodeProperty", "Stamp" , "SortID", "VersionID", "Status", "CompanyName" };
-            // The cast to DataSet only selects the FirmSort table; the tree nodes are built from
+            // Only the FirmSort table is used; the tree nodes are built from
             // its NodeID/FatherID links.
             builder.DT = fsData.Tables["FirmSort"];
             builder.NodeIdColumn = "NodeID";

@@ -56,7 +56,7 @@ namespace SelsaRo.U8.SF.BF
 					break;
 				case "LoadById":
 					id = (int)param["Id"];
-					// LoadById is called through the BOPRouting type.
+					// BOSubPRouting inherits LoadById from BOPRouting.
 					ds = bo.LoadById(id);
 					break;
 			}

@@ -223,8 +223,7 @@ namespace SelsaRo.U8.BO.UIP
             this.__bom = (BomEntity)ht["BomEntity"];
             this.__bomId = (int)ht["BomId"];
             CommonBomDs cbDs = BOMExecutor.BFBomProcess_LoadCommonBom(__bomId,this);
-            // If the load returns null, or returns something that is not a CommonBomDs, the same
-            // business error is raised.
+            // A null load raises the business error.
             if (cbDs == null)
             {
                 throw new UFBusinessException(CResource.CreateResource("U8.BOM.1011092"));

@@ -677,7 +677,6 @@ namespace SelsaRo.U8.MPS.UIP.ProjectQuery
             }
             set
             {
-                // The cast adds nothing, because value is already an int.
                 __currentId = value;
             }
         }
