@@ -73,7 +73,7 @@ namespace SelsaRo.U8.MO.UIP
             }
             set
             {
-                int i = this._GetEnumValueFromDisplayValue(0, value);
+                int i = this._GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.Enum_BoolType, value);
                 detail.Selected = Convert.ToBoolean(i);
             }
         }
@@ -458,7 +458,7 @@ namespace SelsaRo.U8.MO.UIP
             {
                 // The display value maps to 0 or 1 and is stored as an sbyte flag. The getter
                 // treats only "1" as set.
-                int urgtent = this._GetEnumValueFromDisplayValue(0, value);
+                int urgtent = this._GetEnumValueFromDisplayValue(DisplayEnum.EnumDisplayType.Enum_BoolType, value);
                 detail.UrgentFlag = DataConvertor.ToSByte(urgtent);
             }
         }
