@@ -68,7 +68,7 @@ namespace SelsaRo.U8.WELNOREN.DTF.Biz
                 SelsaRo.U8.WELNOREN.DTF.DataSchema.MOrderDS.MOrderDetailRow topTableDetailRow;
                 SelsaRo.U8.WELNOREN.DTF.DataSchema.MOrderDS.AllocateRow Row1;
                 SelsaRo.U8.WELNOREN.DTF.DataSchema.MOrderDS.AllocateSubRow Row2;
-                MOUIP.MO02001 mOrder2UFKz1 = new MOUIP.MO02001(); //暂定义成zkz1
+                MOUIP.MO02001 mOrder2UFKz1 = new MOUIP.MO02001();
 
                 mOrder2UFKz1.New();
                 SelsaRo.U8.WELNOREN.DP.IBill mOrder2UFBill1 = mOrder2UFKz1;
