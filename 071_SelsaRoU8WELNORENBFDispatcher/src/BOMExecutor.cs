@@ -1016,7 +1016,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
             IServiceReturn serviceReturn = BFDExecutor.Execute(clientAction, parameter, caller);
             // The result is read from the ErrorDs entry, not from DataObject. A missing entry
             // returns null, and that is how callers see "no errors".
-            return (DataSet)(serviceReturn.Datas)["ErrorDs"];
+            return (DataSet)serviceReturn.Datas["ErrorDs"];
         }
         /// <summary>
         /// $if$ ($CustomBusiness.BusinessComment$==true)
@@ -1120,7 +1120,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
             IServiceReturn serviceReturn = BFDExecutor.Execute(clientAction, parameter, caller);
             // As with the component replace, failures come back in the ErrorDs entry. Null means
             // the entry was absent.
-            return (DataSet)(serviceReturn.Datas)["ErrorDs"];
+            return (DataSet)serviceReturn.Datas["ErrorDs"];
         }
         /// <summary>
         /// $if$ ($CustomBusiness.BusinessComment$==true)

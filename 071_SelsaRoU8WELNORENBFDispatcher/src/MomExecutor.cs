@@ -684,7 +684,7 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
 			// result. If Datas is of another type, this throws InvalidCastException. The out
 			// parameter is assigned here, before the return, so it is always set when the method
 			// returns normally.
-			xmlds=(DataSet)(_retVal.Datas)["XmlDs"];
+			xmlds=(DataSet)_retVal.Datas["XmlDs"];
 			return (SelsaRo.U8.WELNOREN.DOSchema.MO.MOrderDs[])_retVal.Datas.DataObject;
 		}
 		/// <summary>

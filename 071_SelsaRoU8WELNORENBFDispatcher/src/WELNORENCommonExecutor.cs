@@ -121,8 +121,8 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
             IServiceReturn aReturn = BFDExecutor.Execute(_aCA, _aPara, caller);
             // The reply must be a U8NameValueCollection holding both HeadID and DetailID as boxed
             // ints, or the casts throw.
-            headID = (int)(aReturn.Datas)["HeadID"];
-            detailID = (int)(aReturn.Datas)["DetailID"];
+            headID = (int)aReturn.Datas["HeadID"];
+            detailID = (int)aReturn.Datas["DetailID"];
         }
         #endregion
 
@@ -395,8 +395,8 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
             IServiceReturn aReturn = BFDExecutor.Execute(_aCA, _aPara, caller);
             // The reply must be a U8NameValueCollection holding IsLast and IsFirst as boxed bools,
             // or the casts throw.
-            isLast = (bool)(aReturn.Datas)["IsLast"];
-            isFirst = (bool)(aReturn.Datas)["IsFirst"];
+            isLast = (bool)aReturn.Datas["IsLast"];
+            isFirst = (bool)aReturn.Datas["IsFirst"];
         }
         #endregion
 

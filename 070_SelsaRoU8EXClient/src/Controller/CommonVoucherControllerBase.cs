@@ -1830,7 +1830,7 @@ namespace SelsaRo.U8.EX.Client.Controller
 
             try
             {
-                int rowpos = (int)(this.task).GetProperty("ROW");
+                int rowpos = (int)this.task.GetProperty("ROW");
 
                 IMarkBF bf = CreateMarkBF();
 
@@ -1881,7 +1881,7 @@ namespace SelsaRo.U8.EX.Client.Controller
 
             try
             {
-                int rowpos = (int)(this.task).GetProperty("ROW");
+                int rowpos = (int)this.task.GetProperty("ROW");
 
                 IMarkBF bf = CreateMarkBF();
 

@@ -178,7 +178,7 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
 
             // This assumes the first cell holds the row's checkbox as its first control. Otherwise
             // the cast throws.
-            CheckBox cb = (CheckBox)(e.Row).Cells[0].Controls[0];
+            CheckBox cb = (CheckBox)e.Row.Cells[0].Controls[0];
             // Only rows with status "0" can be ticked for delete or submit. Every other status
             // disables the checkbox.
             if (DataChecker.ToStr(entity.Status.Value) == "0")

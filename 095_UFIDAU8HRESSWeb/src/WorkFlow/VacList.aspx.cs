@@ -184,7 +184,7 @@ namespace UFIDA.U8.HR.ESS.Web.WorkFlow
 
 
             // The cast requires that cell 0's first control is the row checkbox.
-            CheckBox cb = (CheckBox)(e.Row).Cells[0].Controls[0];
+            CheckBox cb = (CheckBox)e.Row.Cells[0].Controls[0];
             // Only status "0" rows stay selectable for delete or submit.
             if (DataChecker.ToStr(entity.Status.Value) == "0")
             {
