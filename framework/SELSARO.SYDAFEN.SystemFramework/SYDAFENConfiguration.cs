@@ -42,5 +42,16 @@ namespace SELSARO.SYDAFEN.Common
 		{
 			get { return Setting("SystemAdministratorCode", "admin"); }
 		}
+
+		/// <summary>The account the web application signs in to the back end with.</summary>
+		public static string BackgroundLoginUser
+		{
+			get { return Setting("BackgroundLoginUser", ""); }
+		}
+
+		public static string BackgroundLoginPassword
+		{
+			get { return Setting("BackgroundLoginPassword", ""); }
+		}
 	}
 }

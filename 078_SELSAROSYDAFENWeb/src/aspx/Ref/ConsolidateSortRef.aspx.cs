@@ -10,6 +10,7 @@ using System.Resources;
 
 
 using SELSARO.SYDAFEN.BusinessFacade;
+using SELSARO.SYDAFEN.Common;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Resources;
 using SELSARO.SYDAFEN.Common.Util;
@@ -81,7 +82,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Ref
                 {
                     accDSN = accDSN + "@" + accID;
                 }
-                booLogin = clslogin.login("CR", "asuser", "asuser", server, loginDate, accDSN, U8UserLoginSerial);
+                booLogin = clslogin.login("CR", SYDAFENConfiguration.BackgroundLoginUser, SYDAFENConfiguration.BackgroundLoginPassword, server, loginDate, accDSN, U8UserLoginSerial);
             }
 			catch(System.Exception e)
 			{
