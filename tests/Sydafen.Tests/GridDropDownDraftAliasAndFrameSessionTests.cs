@@ -81,9 +81,30 @@ namespace Sydafen.Tests
 		{
 			Assert.Equal("stayed", new SessionPages().LogIn("UFDATA"));
 		}
+
+		// The client data service signs in to the back end with the account web.config names.
+		[Fact]
+		public void ClientServiceSignsInWithTheConfiguredAccount()
+		{
+			string root = Path.Combine(Path.GetTempPath(), "client-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(root);
+			File.WriteAllText(Path.Combine(root, "web.config"), "<configuration><appSettings><add key=\"SYDAFEN.BackgroundLoginUser\" value=\"cr\" /><add key=\"SYDAFEN.BackgroundLoginPassword\" value=\"pw\" /></appSettings></configuration>");
+			Process.Start("ln", "-s " + AppDomain.CurrentDomain.BaseDirectory + " " + Path.Combine(root, "bin")).WaitForExit();
+			try
+			{
+				SessionPages pages = (SessionPages)ApplicationHost.CreateApplicationHost(typeof(SessionPages), "/", root);
+				Assert.Contains("User ID=cr; Password=pw;", pages.ClientAccount());
+			}
+			finally
+			{
+				File.Delete(Path.Combine(root, "bin"));
+				File.Delete(Path.Combine(root, "web.config"));
+				Directory.Delete(root);
+			}
+		}
 	}
 
-	/// <summary>Runs the frame and login pages' handlers over a fresh session (the pages are not constructed: Page needs a web host).</summary>
+	/// <summary>Runs the frame and login pages' handlers over a fresh session (the pages are not constructed: Page needs a web host), and the client data service.</summary>
 	public class SessionPages : MarshalByRefObject
 	{
 		private static void NewSession()
@@ -109,6 +130,12 @@ namespace Sydafen.Tests
 			typeof(LoginPage).GetField("chkIsAdmin", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, new CheckBox());
 			typeof(LoginPage).GetMethod("BtnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
 			return "stayed";
+		}
+
+		/// <summary>The account connection the client data service signs in to.</summary>
+		public string ClientAccount()
+		{
+			return new SELSARO.SYDAFEN.Web.service.SYDAFENClient().GetClientAcc("<Login><FetchAppServer>127.0.0.1</FetchAppServer><OptDate>2024-03-01</OptDate><DataSourceName>(default)</DataSourceName><AccountID>001</AccountID></Login>");
 		}
 	}
 }

@@ -345,7 +345,7 @@ namespace SELSARO.SYDAFEN.Web.service
 			
 			try
 			{
-				returnFlag = loginU8.login("CR","asuser","asuser",fetchAppServer,optDate,DataSourceName+"@"+AccountID,U8.cSerial+"");	
+				returnFlag = loginU8.login("CR",SELSARO.SYDAFEN.Common.SYDAFENConfiguration.BackgroundLoginUser,SELSARO.SYDAFEN.Common.SYDAFENConfiguration.BackgroundLoginPassword,fetchAppServer,optDate,DataSourceName+"@"+AccountID,U8.cSerial+"");	
 			}
 			catch(System.Exception _e)
 			{
