@@ -82,6 +82,14 @@ namespace Sydafen.Tests
 			Assert.Equal("stayed", new SessionPages().LogIn("UFDATA"));
 		}
 
+		// Admin rights go to the administrator's code whether or not the form's admin box is ticked.
+		[Fact]
+		public void LoginGivesAdminRightsByUserCodeNotByTheBox()
+		{
+			Assert.Equal("0", WebHost.InWebDomain((SessionPages pages) => pages.LogInWithAdminBoxTicked("demo")));
+			Assert.Equal("-1", WebHost.InWebDomain((SessionPages pages) => pages.LogInWithAdminBoxTicked("admin")));
+		}
+
 		// The client data service signs in to the back end with the account web.config names.
 		[Fact]
 		public void ClientServiceSignsInWithTheConfiguredAccount()
@@ -130,6 +138,25 @@ namespace Sydafen.Tests
 			typeof(LoginPage).GetField("chkIsAdmin", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, new CheckBox());
 			typeof(LoginPage).GetMethod("BtnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
 			return "stayed";
+		}
+
+		/// <summary>Logs <paramref name="user"/> in to an account with the admin box ticked; returns the session's admin flag.</summary>
+		public string LogInWithAdminBoxTicked(string user)
+		{
+			NewSession();
+			object page = FormatterServices.GetUninitializedObject(typeof(LoginPage));
+			foreach (string box in new[] { "txtDBServer", "txtPWD", "TxtAcc", "txtUserName", "txtUserPwd" })
+				typeof(LoginPage).GetField(box, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, new TextBox { Text = box == "TxtAcc" ? "UFDATA_001_2024" : box == "txtUserName" ? user : "" });
+			typeof(LoginPage).GetField("chkIsAdmin", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, new CheckBox { Checked = true });
+			try
+			{
+				typeof(LoginPage).GetMethod("BtnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+			}
+			catch (TargetInvocationException)
+			{
+				// the transfer to the frame needs a web host; the session is filled before it
+			}
+			return (string)HttpContext.Current.Session[PageBase.SESSION_ISADMIN];
 		}
 
 		/// <summary>The account connection the client data service signs in to.</summary>

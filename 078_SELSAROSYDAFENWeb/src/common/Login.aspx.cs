@@ -71,11 +71,12 @@ namespace SELSARO.SYDAFEN.Web.common
 			Session[PageBase.SESSION_DBPWD]=txtPWD.Text.Trim();
 			string[] accParts=TxtAcc.Text.Trim().Split('_');
 			if(accParts.Length<3) return;
+			if(!new SelsaRo.U8.Framework.Login.UI.clsLogin().login("CR",txtUserName.Text,txtUserPwd.Text,txtDBServer.Text.Trim(),accParts[2]+"-01-01",accParts[1],"")) return;
 			Session[PageBase.SESSION_ACCYEAR]=accParts[2];
 			Session[PageBase.SESSION_ACCID]=accParts[1];
 			Session[PageBase.SESSION_USERCODE]=txtUserName.Text;
 			Session[PageBase.SESSION_USERNAME]=txtUserName.Text;
-			Session[PageBase.SESSION_ISADMIN]=(chkIsAdmin.Checked?"-1":"0");
+			Session[PageBase.SESSION_ISADMIN]=(CommonFunction.IsAdmin(txtUserName.Text)?"-1":"0");
 			Server.Transfer("main.aspx",true);
 		}
 	}
