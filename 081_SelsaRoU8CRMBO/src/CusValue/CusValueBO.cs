@@ -743,9 +743,9 @@ namespace SelsaRo.U8.CRM.BO.CusValue
             {
                 cusCodePermissionCondition = " inner join (" + authCustomerCode + ") authTable on authTable.cACCode = cust.iid ";
             }
-            else if (cusCodePermissionCondition.Equals(""))
+            else if (authCustomerCode.Equals("1=2"))
             {
-                cusCodePermissionCondition = "";
+                cusCodePermissionCondition = " inner join (select N'' as cACCode where 1=2) authTable on authTable.cACCode = cust.iid ";
             }
 
             Hashtable table = new Hashtable();
