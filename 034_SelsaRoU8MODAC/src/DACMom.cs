@@ -997,6 +997,7 @@ namespace SelsaRo.U8.MO.DAC
             ExecuteParameters ep = new ExecuteParameters();
             ep.Add("@moDId", moDid);
             ep.Add("@Iswfcontrolled", isWfcontrol);
+            ep.Add("@ufts", ufts);
             object retValue = _ExecuteNonQuery("MO"
                 , "SQLCMom"
                 , "Submit"

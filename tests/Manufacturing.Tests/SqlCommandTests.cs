@@ -46,6 +46,19 @@ namespace Manufacturing.Tests
         }
 
         [Fact]
+        public void OrderLineSubmitAndUnSubmitMatchTheLineTimestampTheyAreGiven()
+        {
+            // DACMom passes the line's ufts to both; a line changed since it was read then matches no row
+            foreach (string step in new string[] { "Submit", "UnSubmit" })
+            {
+                SqlCommand cmd = SqlCmdCollection.Create("MO", "SQLCMom").GetCommand(step);
+                Assert.True(cmd.Parameters.Contains("@ufts"), step);
+                Assert.Equal(SqlDbType.Timestamp, cmd.Parameters["@ufts"].SqlDbType);
+                Assert.Contains("ufts = @ufts", cmd.CommandText, StringComparison.OrdinalIgnoreCase);
+            }
+        }
+
+        [Fact]
         public void UnknownCommandOrCollectionIsRefused()
         {
             Assert.Throws<ArgumentException>(() => SqlCmdCollection.Create("WELNOREN", "SQLCSystem").GetCommand("NoSuchCommand"));

@@ -805,9 +805,10 @@ namespace SelsaRo.U8.WELNOREN.SQLCmdCollection.MO
 
 		protected SqlCommand _newSubmit()
 		{
-			SqlCommand sp = new SqlCommand(@"update mom_orderdetail set Iswfcontrolled = @Iswfcontrolled, AuditStatus = 2, iVerifyState = 1 where modid = @moDId and status in (1,2) and (AuditStatus = 1 or AuditStatus = 2 and Iswfcontrolled = 0)");
+			SqlCommand sp = new SqlCommand(@"update mom_orderdetail set Iswfcontrolled = @Iswfcontrolled, AuditStatus = 2, iVerifyState = 1 where modid = @moDId and (ufts = @ufts or @ufts is null) and status in (1,2) and (AuditStatus = 1 or AuditStatus = 2 and Iswfcontrolled = 0)");
 			sp.Parameters.Add(new SqlParameter("@Iswfcontrolled", SqlDbType.Int));//0为被作废  1未发放提交
 			sp.Parameters.Add(new SqlParameter("@moDId", SqlDbType.Int));
+			sp.Parameters.Add(new SqlParameter("@ufts", SqlDbType.Timestamp));
 			return sp;
 		}
 
