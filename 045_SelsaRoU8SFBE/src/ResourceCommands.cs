@@ -694,6 +694,7 @@ namespace SelsaRo.U8.SF.BE
             __CheckStdPRouting();
             if (this.SubstituteInfo.IsPropertyNull("IdentCode"))
             {
+                _CheckPartUnit();
                 return null;
             }
             __CheckIdentCode();
