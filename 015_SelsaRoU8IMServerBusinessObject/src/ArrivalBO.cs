@@ -1139,7 +1139,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
             string authstring = IMDataAuthManager.GetAuthString(login, objectid, operation);
             if ((filter.Trim().Length > 0) && (authstring.Trim().Length > 0))
             {
-                return filter + " and (" + authstring + ")";
+                return "(" + filter + ") and (" + authstring + ")";
             }
             if ((filter.Trim().Length == 0) && (authstring.Trim().Length > 0))
             {

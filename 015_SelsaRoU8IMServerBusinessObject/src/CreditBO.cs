@@ -1549,7 +1549,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
             string AuthFilter = IMDataAuthManager.GetAuthString(login, objectid, operation);
             if (filter.Trim().Length>0 && AuthFilter.Trim().Length>0)
             {
-                return filter + " and (" + AuthFilter + ")";
+                return "(" + filter + ") and (" + AuthFilter + ")";
             }
             else if (filter.Trim().Length==0 && AuthFilter.Trim().Length>0)
             {

@@ -981,7 +981,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
             string defaultFilter = IMDataAuthManager.GetAuthString(login, objectid, operation);
             if (filter.Trim().Length > 0 && defaultFilter.Trim().Length > 0)
             {
-                return filter + " and (" + defaultFilter + ")";
+                return "(" + filter + ") and (" + defaultFilter + ")";
             }
             else
             {

@@ -104,7 +104,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
             string strIMAuth = SelsaRo.U8.IM.Framework.Auth.IMDataAuthManager.GetAuthString(login, objectid, operation);
             if ((filter.Trim().Length > 0) && (strIMAuth.Trim().Length > 0))
             {
-                return filter + " and (" + strIMAuth + ")";
+                return "(" + filter + ") and (" + strIMAuth + ")";
             }
             else if ((filter.Trim().Length == 0) && (strIMAuth.Trim().Length > 0))
             {
