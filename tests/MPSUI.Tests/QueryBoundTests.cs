@@ -52,6 +52,54 @@ namespace MPSUI.Tests
             protected override void LoadBillData(out DataRow headRow, out DataSet bodyDs) { headRow = Item(); bodyDs = null; }
         }
 
+        private sealed class TotalSummary : Schedule_TotalSummary
+        {
+            private readonly DataRow __head;
+            private readonly DataSet __body;
+
+            public TotalSummary(DataRow head, DataSet body)
+            {
+                __head = head;
+                __body = body;
+                ParaSchema = new SelsaRo.U8.MPS.UIP.ScheduleQuery.ParaSchema.TotalQueryParaSchema { AboveDetailData = head.Table.DefaultView, AboveDetailCurrentRowIndex = 0 };
+            }
+
+            protected override void LoadBillData(out DataRow headRow, out DataSet bodyDs) { headRow = __head; bodyDs = __body; }
+        }
+
+        [Fact]
+        public void ThePartSummaryShowsTheOnHandQuantityItsBalanceStartsFrom()
+        {
+            DataTable part = new DataTable();
+            part.Columns.Add("PartId", typeof(int));
+            part.Columns.Add("SoCode", typeof(string));
+            part.Columns.Add("SoSeq", typeof(int));
+            part.Columns.Add("SoDId", typeof(int));
+            part.Columns.Add("SoType", typeof(byte));
+            part.Columns.Add("InvAttr", typeof(int));
+            part.Columns.Add("iRounded", typeof(bool));
+            part.Columns.Add("iMerge", typeof(bool));
+            part.Rows.Add(7, "SO1", 1, 11, (byte)1, 1, false, false);
+
+            DataSet body = new DataSet();
+            DataTable periods = body.Tables.Add();
+            periods.Columns.Add("SoType", typeof(byte));
+            periods.Columns.Add("SoCode", typeof(string));
+            periods.Columns.Add("SoSeq", typeof(int));
+            periods.Columns.Add("Onhand", typeof(decimal));
+            foreach (string qty in new[] { "POSupply", "SUBSupply", "MOSupply", "PlanSupply", "ReplaceQty", "SODemand", "FODemand", "DependentDemand", "CountQty" })
+            {
+                periods.Columns.Add(qty, typeof(decimal));
+            }
+            DataRow period = periods.Rows.Add((byte)1, "SO1", 1, 25m);
+            period["SODemand"] = 10m;
+
+            TotalSummary summary = new TotalSummary(part.Rows[0], body);
+            summary.LoadById(null);
+            Assert.Equal(15m, (decimal)periods.Rows[0]["CountQty"]);
+            Assert.Equal(25m, decimal.Parse(summary.OnHand));
+        }
+
         [Fact]
         public void TheForecastPreviewKeepsBothDateBoundsInAMonthFirstFormat()
         {

@@ -623,6 +623,7 @@ namespace SelsaRo.U8.MPS.UIP.ScheduleQuery
         //计算本次需求总和
         private void CalculateCountQty()
         {
+            __onHand = 0;
             if (BodyData == null) { return; }
 
             byte bSoType = 0;
@@ -640,6 +641,7 @@ namespace SelsaRo.U8.MPS.UIP.ScheduleQuery
                     sSoCode = (string)dr["SoCode"];
                     iSoSeq = (int)dr["SoSeq"];
                     decTotal = (decimal)dr["Onhand"];
+                    if (i == 0) { __onHand = decTotal; }
                 }
                 decValue = CalculateRowCountQty(dr);
                 decTotal += decValue;
