@@ -139,8 +139,8 @@ namespace SelsaRo.U8.EX.Framework.Rule
         /// </summary>
         private void SetControlType(bool bmodify)
         {
-            // No value or 0 counts as fee control off. In that case the type is required;
-            // otherwise it is disabled.
+            // No value or 0 counts as fee control off. In that case the type is read-only;
+            // otherwise it is required.
             if (ifarecontrolid == UFNull.IntValue || ifarecontrolid == 0)
             {
                 //如果编辑，则需要清空值否则不管
@@ -149,11 +149,11 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     ifarecontroltypeid = UFNull.IntValue;
                     cfarecontroltype = string.Empty;
                 }
-                _header.PrimaryView[0].SetCellEditState(_cfarecontroltype, CellEditState.Required);
+                _header.PrimaryView[0].SetCellEditState(_cfarecontroltype, CellEditState.Readonly);
             }
             else
             {
-                _header.PrimaryView[0].SetCellEditState(_cfarecontroltype, CellEditState.Readonly);
+                _header.PrimaryView[0].SetCellEditState(_cfarecontroltype, CellEditState.Required);
             }
         }
     }

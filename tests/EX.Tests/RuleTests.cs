@@ -3,6 +3,7 @@ using SelsaRo.U8.EX.Common;
 using SelsaRo.U8.EX.Framework.DataModel;
 using SelsaRo.U8.EX.Framework.ExceptionProNet;
 using SelsaRo.U8.EX.Framework.Rule;
+using SelsaRo.U8.Framework.DataModel;
 using SelsaRo.U8.Framework.LoginContext;
 using Xunit;
 
@@ -95,6 +96,29 @@ namespace EX.Tests
             {
                 System.Threading.Thread.CurrentThread.CurrentCulture = saved;
             }
+        }
+
+        private static CellEditState FareControlTypeState(object farecontrolid)
+        {
+            System.Data.DataTable table = new System.Data.DataTable("ExOrderHeader");
+            foreach (string column in new[] { "ifarecontrolid", "bfarecontrol", "ifarecontroltypeid", "cfarecontroltype" })
+            {
+                table.Columns.Add(column);
+            }
+            table.Columns.Add("cfarecontroltype" + CellStateConst.State_Filed_Postfix, typeof(short));
+            table.Rows.Add(farecontrolid, "", 1, "By total");
+            UFDataTable header = new UFDataTable(table);
+            CellEditState state = CellEditState.UnKnown;
+            new FareControl(header, new CalledContext()).GetCellEditState(0, "cfarecontroltype", ref state);
+            return state;
+        }
+
+        [Fact]
+        public void FareControl_TypeIsRequiredOnlyWhileFeesAreControlled()
+        {
+            Assert.Equal(CellEditState.Required, FareControlTypeState(1));
+            Assert.Equal(CellEditState.Readonly, FareControlTypeState(0));
+            Assert.Equal(CellEditState.Readonly, FareControlTypeState(DBNull.Value));
         }
 
         /// <summary>An order filter for a user whom no data permission restricts.</summary>
