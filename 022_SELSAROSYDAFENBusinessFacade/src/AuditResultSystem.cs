@@ -411,9 +411,8 @@ namespace SELSARO.SYDAFEN.BusinessFacade
                 if ((strTemp == null) || (strTemp.Equals("")))
                     throw new Exception("未获得相应的别名，即坐标值和别名不相符！");
                 coorAliasString = coorAliasString + strTemp + ",";//记录实际的坐标值和别名对应关系,以”，“分隔
-                // Plain string replace, so a reference that is a prefix of a longer one, such as
-                // "S!A1" within "S!A12", also changes that longer text.
-                strFormula = strFormula.Replace( Convert.ToString( aliasArray[i] ), strTemp );//真正坐标值和别名替换
+                // Only whole references are replaced, so "S!A1" leaves "S!A12" and "XS!A1" alone.
+                strFormula = Regex.Replace( strFormula, "(?<![A-Za-z0-9一-龥])" + Regex.Escape( Convert.ToString( aliasArray[i] ) ) + "(?![0-9])", m => strTemp );//真正坐标值和别名替换
             }
             
             //对于coorAliasString字符串以逗号相隔，-1表示为去掉(i.e.:coorAliasString="s1,s2,s11,".去掉后为："s1,s2,s11")

@@ -39,6 +39,22 @@ namespace Sydafen.Tests
 			Assert.Equal("((N1*N4)*N3)", new FormulaAnalyse(new string[] { "N1" }, formula).GetFormula()["N1"]);
 		}
 
+		// An audit formula's cell references are swapped for their aliases; one reference may start or end another.
+		[Fact]
+		public void AuditFormulaTakesTheAliasOfEachWholeCellReference()
+		{
+			StringDictionary aliasDic = new StringDictionary();
+			aliasDic.Add("S!A1", "s1");
+			aliasDic.Add("S!A12", "s2");
+			aliasDic.Add("XS!A1", "s3");
+			object[] args = { "S!A1+S!A12-XS!A1", aliasDic, null };
+			string formula = (string)typeof(SELSARO.SYDAFEN.BusinessFacade.AuditResultSystem)
+				.GetMethod("Coor2Alias", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+				.Invoke(new SELSARO.SYDAFEN.BusinessFacade.AuditResultSystem(""), args);
+			Assert.Equal("s1+s2-s3", formula);
+			Assert.Equal(new[] { "s1", "s2", "s3" }, (string[])args[2]);
+		}
+
 		[Fact]
 		public void ExtendedAnalysisTakesExpressionsWithSpaces()
 		{
