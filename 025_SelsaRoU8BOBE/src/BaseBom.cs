@@ -274,9 +274,8 @@ namespace SelsaRo.U8.BO.BE
         protected ItemChangeEventArgs __CheckChildFactorSubstitutePart(ItemChangeEventArgs args)
         {
             ComponentSubstitute subs = (ComponentSubstitute)args.NewData["ComponentSubstituteObject"];
-            // A part cannot substitute for the parent itself; this runs even when the parent is
-            // null.
-            if (subs.PartId == this.ParentId)
+            // A part cannot substitute for the parent itself.
+            if (!this.IsPropertyNull("ParentId") && subs.PartId == this.ParentId)
             {
                 throw new CheckException(-1011014, this, CResource.CreateResource("U8.BOM.1020017"));
             }

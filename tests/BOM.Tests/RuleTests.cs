@@ -40,6 +40,32 @@ namespace BOM.Tests
             Assert.Contains("could not open the account database of user demo", ((Exception)((DictionaryEntry)result.ErrorResult.Values[1]).Value).Message);
         }
 
+        private sealed class NewBom : SelsaRo.U8.BO.BE.BaseBom
+        {
+            public NewBom(SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs.BomParentRow row) : base(row) { }
+
+            public SelsaRo.U8.Framework.BE.ItemChangeEventArgs AddSubstitute(SelsaRo.U8.BO.BE.ComponentSubstitute substitute)
+            {
+                SelsaRo.U8.Framework.BE.ItemChangeEventArgs args = new SelsaRo.U8.Framework.BE.ItemChangeEventArgs("ComponentSubstitute");
+                args.NewData["ComponentSubstituteObject"] = substitute;
+                return __CheckChildFactorSubstitutePart(args);
+            }
+        }
+
+        [Fact]
+        public void ASubstituteIsTakenOnABomWhoseParentIsNotChosenYet()
+        {
+            SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs ds = new SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs();
+            SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs.BomParentRow parent = ds.BomParent.NewBomParentRow();
+            parent.AutoId = "1";
+            ds.BomParent.Rows.Add(parent);
+            System.Data.DataRow line = ds.ComponentSubstitutes.NewRow();
+            line["ComponentSubId"] = 1;
+            line["PartId"] = 5;
+            ds.ComponentSubstitutes.Rows.Add(line);
+            Assert.Null(new NewBom(parent).AddSubstitute(new SelsaRo.U8.BO.BE.ComponentSubstitute(line)));
+        }
+
         [Fact]
         public void EachBomFacadeIsReachedUnderItsTransactionOption()
         {
