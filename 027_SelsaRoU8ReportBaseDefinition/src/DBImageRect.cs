@@ -139,7 +139,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
 			OnPrePaint();
 			SolidBrush brBk = new SolidBrush(_BackColor);
 			SolidBrush brFont = new SolidBrush(this._ForeColor);
-			Pen pen = new Pen(brFont, this._BorderWidth);
+			Pen pen = new Pen(this._BorderColor, this._BorderWidth);
 
 			StringFormat strFmt = new StringFormat();
 			strFmt.Alignment = StringAlignment.Near;

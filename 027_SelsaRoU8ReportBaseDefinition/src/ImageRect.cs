@@ -126,7 +126,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
 			OnPrePaint();
 			SolidBrush					backBrush		=	new SolidBrush(this._BackColor);
 			SolidBrush					foreBrush		=	new SolidBrush(this._ForeColor);
-			Pen pen=new Pen(foreBrush,_BorderWidth);
+			Pen pen=new Pen(_BorderColor,_BorderWidth);
 			StringFormat format				=	new StringFormat();
 			format.Alignment				=	StringAlignment.Near;
 			switch (this._TextAlign)

@@ -141,7 +141,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
 
             SolidBrush brushBack = new SolidBrush(this._BackColor);
             SolidBrush BrushFore = new SolidBrush(this._ForeColor);
-            Pen pen = new Pen(BrushFore, this._BorderWidth);
+            Pen pen = new Pen(this._BorderColor, this._BorderWidth);
             StringFormat sf = new StringFormat();
             sf.Alignment = StringAlignment.Near; ;
             switch (this._TextAlign)

@@ -255,7 +255,7 @@ namespace SelsaRo.U8.Report.BaseDefinition
             // 文本色
             SolidBrush foreBrush	= new SolidBrush(_ForeColor);
             // 杆子宽度 杆子颜色
-            Pen foreLine			= new Pen(foreBrush, _BorderWidth);
+            Pen foreLine			= new Pen(_BorderColor, _BorderWidth);
 
             StringFormat sf =new StringFormat();
             sf.Alignment = StringAlignment.Near;
@@ -336,7 +336,6 @@ namespace SelsaRo.U8.Report.BaseDefinition
 
             g.DrawString(_Text, _Font, foreBrush, new Rectangle(x + 1, y + 1, w - 1, h - 1), sf);
 
-            // The pen is made from foreBrush, so borders take ForeColor, not _BorderColor.
             foreLine.Dispose();
             foreBrush.Dispose();
             backBrush.Dispose();
