@@ -58,21 +58,7 @@ namespace Sydafen.Tests
 		[Fact]
 		public void FrameReadsConnectionStringEndingWithoutSemicolon()
 		{
-			string root = Path.Combine(Path.GetTempPath(), "frame-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(root);
-			File.WriteAllText(Path.Combine(root, "web.config"), "<configuration><appSettings><add key=\"SYDAFEN.ConnectionString\" value=\"server=127.0.0.1; User ID=sa; Password=pw; database=UFDATA_001_2024\" /></appSettings></configuration>");
-			Process.Start("ln", "-s " + AppDomain.CurrentDomain.BaseDirectory + " " + Path.Combine(root, "bin")).WaitForExit();
-			try
-			{
-				SessionPages pages = (SessionPages)ApplicationHost.CreateApplicationHost(typeof(SessionPages), "/", root);
-				Assert.Equal("UFDATA_001_2024|pw", pages.LoadFrame());
-			}
-			finally
-			{
-				File.Delete(Path.Combine(root, "bin"));
-				File.Delete(Path.Combine(root, "web.config"));
-				Directory.Delete(root);
-			}
+			Assert.Equal("UFDATA_001_2024|pw", InAppWithSettings("<add key=\"SYDAFEN.ConnectionString\" value=\"server=127.0.0.1; User ID=sa; Password=pw; database=UFDATA_001_2024\" />", pages => pages.LoadFrame()));
 		}
 
 		// An account name without the _id_year parts leaves the login form on its page instead of failing.
@@ -94,14 +80,19 @@ namespace Sydafen.Tests
 		[Fact]
 		public void ClientServiceSignsInWithTheConfiguredAccount()
 		{
-			string root = Path.Combine(Path.GetTempPath(), "client-" + Guid.NewGuid().ToString("N"));
+			Assert.Contains("User ID=cr; Password=pw;", InAppWithSettings("<add key=\"SYDAFEN.BackgroundLoginUser\" value=\"cr\" /><add key=\"SYDAFEN.BackgroundLoginPassword\" value=\"pw\" />", pages => pages.ClientAccount()));
+		}
+
+		/// <summary>Runs <paramref name="run"/> in a web application whose web.config holds only <paramref name="appSettings"/>, the test's bin as its bin.</summary>
+		private static string InAppWithSettings(string appSettings, Func<SessionPages, string> run)
+		{
+			string root = Path.Combine(Path.GetTempPath(), "app-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(root);
-			File.WriteAllText(Path.Combine(root, "web.config"), "<configuration><appSettings><add key=\"SYDAFEN.BackgroundLoginUser\" value=\"cr\" /><add key=\"SYDAFEN.BackgroundLoginPassword\" value=\"pw\" /></appSettings></configuration>");
+			File.WriteAllText(Path.Combine(root, "web.config"), "<configuration><appSettings>" + appSettings + "</appSettings></configuration>");
 			Process.Start("ln", "-s " + AppDomain.CurrentDomain.BaseDirectory + " " + Path.Combine(root, "bin")).WaitForExit();
 			try
 			{
-				SessionPages pages = (SessionPages)ApplicationHost.CreateApplicationHost(typeof(SessionPages), "/", root);
-				Assert.Contains("User ID=cr; Password=pw;", pages.ClientAccount());
+				return run((SessionPages)ApplicationHost.CreateApplicationHost(typeof(SessionPages), "/", root));
 			}
 			finally
 			{
@@ -129,28 +120,29 @@ namespace Sydafen.Tests
 			return HttpContext.Current.Session[PageBase.SESSION_DBNAME] + "|" + HttpContext.Current.Session[PageBase.SESSION_DBPWD];
 		}
 
-		public string LogIn(string account)
+		/// <summary>Fills the login form with <paramref name="account"/> and <paramref name="user"/>, the admin box ticked, and presses OK.</summary>
+		private static void SubmitLogin(string account, string user)
 		{
 			NewSession();
 			object page = FormatterServices.GetUninitializedObject(typeof(LoginPage));
-			foreach (string box in new[] { "txtDBServer", "txtPWD", "TxtAcc", "txtUserName" })
-				typeof(LoginPage).GetField(box, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, new TextBox { Text = box == "TxtAcc" ? account : "x" });
-			typeof(LoginPage).GetField("chkIsAdmin", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, new CheckBox());
+			foreach (string box in new[] { "txtDBServer", "txtPWD", "TxtAcc", "txtUserName", "txtUserPwd" })
+				typeof(LoginPage).GetField(box, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, new TextBox { Text = box == "TxtAcc" ? account : box == "txtUserName" ? user : "x" });
+			typeof(LoginPage).GetField("chkIsAdmin", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, new CheckBox { Checked = true });
 			typeof(LoginPage).GetMethod("BtnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+		}
+
+		public string LogIn(string account)
+		{
+			SubmitLogin(account, "x");
 			return "stayed";
 		}
 
 		/// <summary>Logs <paramref name="user"/> in to an account with the admin box ticked; returns the session's admin flag.</summary>
 		public string LogInWithAdminBoxTicked(string user)
 		{
-			NewSession();
-			object page = FormatterServices.GetUninitializedObject(typeof(LoginPage));
-			foreach (string box in new[] { "txtDBServer", "txtPWD", "TxtAcc", "txtUserName", "txtUserPwd" })
-				typeof(LoginPage).GetField(box, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, new TextBox { Text = box == "TxtAcc" ? "UFDATA_001_2024" : box == "txtUserName" ? user : "" });
-			typeof(LoginPage).GetField("chkIsAdmin", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, new CheckBox { Checked = true });
 			try
 			{
-				typeof(LoginPage).GetMethod("BtnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+				SubmitLogin("UFDATA_001_2024", user);
 			}
 			catch (TargetInvocationException)
 			{
