@@ -84,7 +84,7 @@ namespace SELSARO.U8.Budget.Common
 												"\t\t\t\t\t\t\t" + "THEN  isnull(BG_MKV_QueryForm.fPeriod1,0) + isnull(BG_MKV_QueryForm.fPeriod2,0) + isnull(BG_MKV_QueryForm.fPeriod3,0) + isnull(BG_MKV_QueryForm.fPeriod4,0) + isnull(BG_MKV_QueryForm.fPeriod5,0) + isnull(BG_MKV_QueryForm.fPeriod6,0) + isnull(BG_MKV_QueryForm.fPeriod7,0) + isnull(BG_MKV_QueryForm.fPeriod8,0) + isnull(BG_MKV_QueryForm.fPeriod9,0) + isnull(BG_MKV_QueryForm.fPeriod10,0) + isnull(BG_MKV_QueryForm.fPeriod11,0) + isnull(BG_MKV_QueryForm.fPeriod12,0)  "+"\r\n"+
 												"\t\t\t\t\t\t\t" + "ELSE  isnull(BG_MKV_QueryForm.fPeriod1,0)  "+"\r\n"+
 												"\t\t\t\t\t\t\t" + "END"+"\r\n"+
-								"\t\t\t\t\t" + "WHEN '3' THEN  isnull(BG_MKV_QueryForm.fPeriod10,0) + isnull(BG_MKV_QueryForm.fPeriod11,0) + isnull(BG_MKV_QueryForm.fPeriod12,0)  "+"\r\n"+
+								"\t\t\t\t\t" + "WHEN '3' THEN  isnull(BG_MKV_QueryForm.fPeriod10,0)  "+"\r\n"+
 								"\t\t\t\t\t" + "WHEN '4' THEN  isnull(BG_MKV_QueryForm.fPeriod10,0)  "+"\r\n"+
 								"\t\t\t\t\t" + "END"+"\r\n"+
 			            "\t\t\t" + "ELSE CASE WHEN SUBSTRING(BG_MKV_QueryForm.cTargetCode,4,1)>='4' "+"\r\n"+
