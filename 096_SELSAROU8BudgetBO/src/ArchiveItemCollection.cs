@@ -213,10 +213,7 @@ namespace SELSARO.U8.Budget.BO
                 obj = new ArchiveItem();
                 obj.ItemCode = node.Attributes["ItemCode"].Value;
                 obj.ItemName = node.Attributes["ItemName"].Value;
-                // SortCode is filled from the ItemCode attribute, not from the SortCode attribute
-                // that GetXml writes, so a document written and read back gets SortCode equal to
-                // ItemCode, and its UniqueCode takes the ItemCode'OrganCode form.
-                obj.SortCode = node.Attributes["ItemCode"].Value;
+                obj.SortCode = node.Attributes["SortCode"].Value;
 
                 obj.IsOwnerOrgan = Convert.ToBoolean(node.Attributes["IsOwnerOrgan"].Value);
 

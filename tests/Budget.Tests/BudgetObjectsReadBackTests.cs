@@ -139,5 +139,15 @@ namespace Budget.Tests
             read.ReadXml(sent.GetXml());
             Assert.True(((CtrlRule_CtrlObjectDetail)read.Values[0]).IsStart);
         }
+
+        [Fact]
+        public void ArchiveItemsKeepTheirSortCodeWhenReadBack()
+        {
+            var sent = new ArchiveItemCollection();
+            sent.Add(new ArchiveItem { ItemCode = "101", ItemName = "差旅", SortCode = "A", OrganCode = "02" });
+            var read = new ArchiveItemCollection();
+            read.ReadXml(sent.GetXml());
+            Assert.Equal("A", read["101'02"].SortCode);
+        }
     }
 }
