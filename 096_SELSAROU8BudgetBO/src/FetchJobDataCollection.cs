@@ -148,6 +148,7 @@ namespace SELSARO.U8.Budget.BO
 				tempjob.UserName = SystemFramework.Utility.DataTypeConvert.ConvertToString(jobnode.SelectSingleNode("UserName").InnerText);
 				tempjob.PlanDate = SystemFramework.Utility.DataTypeConvert.ConvertToString(jobnode.SelectSingleNode("PlanDate").InnerText);
 				tempjob.Startup = SystemFramework.Utility.DataTypeConvert.ConvertToString(jobnode.SelectSingleNode("Startup").InnerText);
+				tempjob.IsStart = SystemFramework.Utility.DataTypeConvert.ConvertToBoolean(jobnode.SelectSingleNode("IsStart").InnerText);
 				tempjob.Stamp = SystemFramework.Utility.DataTypeConvert.ConvertToString(jobnode.SelectSingleNode("Stamp").InnerText);
 				tempjob.JobType = BGEnum.ToFetchJobType(jobnode.SelectSingleNode("JobType").InnerText);
 

@@ -149,5 +149,16 @@ namespace Budget.Tests
             read.ReadXml(sent.GetXml());
             Assert.Equal("A", read["101'02"].SortCode);
         }
+
+        [Fact]
+        public void StartedFetchJobStaysStartedWhenReadBack()
+        {
+            var job = new FetchJobData { JobID = "J1", PlanID = "P1", PlanName = "Plan", PlanDate = "2020-03-05", Startup = "", Stamp = "", IsStart = true };
+            var sent = new FetchJobDataCollection();
+            sent.Add(job);
+            var read = new FetchJobDataCollection();
+            read.ReadXml(sent.GetXml());
+            Assert.True(read["J1"].IsStart);
+        }
     }
 }
