@@ -167,7 +167,7 @@ namespace SELSARO.U8.Budget.BO
                 xe = null;
 
                 xe = xml.CreateElement("Stamp");
-                xe.InnerText = itemGroup.Stamp.ToString();
+                xe.InnerText = SELSARO.U8.Budget.SystemFramework.Utility.DataTypeConvert.ConvertToString(itemGroup.Stamp);
                 xe1.AppendChild(xe);
                 xe = null;
 

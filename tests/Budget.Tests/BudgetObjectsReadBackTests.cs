@@ -160,5 +160,17 @@ namespace Budget.Tests
             read.ReadXml(sent.GetXml());
             Assert.True(read["J1"].IsStart);
         }
+
+        [Fact]
+        public void NewItemGroupIsWrittenOutAndReadBack()
+        {
+            var group = new ItemGroup { ItemGroupCode = "G1", ItemGroupName = "费用" };
+            group.ItemCodes.Add("6601");
+            var sent = new ItemGroupCollection();
+            sent.Add(group);
+            var read = new ItemGroupCollection();
+            read.ReadXml(sent.GetXml());
+            Assert.Equal("费用", read["G1"].ItemGroupName);
+        }
     }
 }
