@@ -61,9 +61,8 @@ namespace SELSARO.U8.Budget.BO
         /// </summary>
         public IBudgetAuthDataTable Distinct(params string[] columns) {
             BudgetAuthTable restable = new BudgetAuthTable();
-            // MemberwiseClone copies the reference to the rows list, so removals act on this
-            // table's own list as well.
-            restable = (BudgetAuthTable)(this.MemberwiseClone());
+            // The result holds its own list of the same rows, so removals leave this table whole.
+            restable.Rows.AddRange(this.rows);
             for (int i = 0; i < restable.Rows.Count; i++) {
                 string keystr = "";
                 BudgetAuthRow row = (BudgetAuthRow)restable.Rows[i];

@@ -66,5 +66,15 @@ namespace Budget.Tests
             Assert.Equal(2, distinct.Rows.Count);
             Assert.Equal("01", distinct.Rows[0]["cAcc"]);
         }
+
+        [Fact]
+        public void AuthDataDistinctLeavesItsSourceTableWhole()
+        {
+            var table = new BudgetAuthTable();
+            table.Rows.Add(Row("01", "A"));
+            table.Rows.Add(Row("02", "A"));
+            table.Distinct("cAuthKey1");
+            Assert.Equal(2, table.Rows.Count);
+        }
     }
 }
