@@ -128,12 +128,14 @@ namespace SELSARO.U8.Budget.Rules
             //删除控制规则
             string result = GetAccess().DelCtrlRule(cItemcode,cTargetGroup,tStamp,true);
             //删除控制规则的审批数据
-            using (CtrlAuditInfoPassAccess objCtrlAuditInfoPassAccess = new CtrlAuditInfoPassAccess(GetLoginData(),Transaction))
+            if (result == "true")
             {
-                // The approval-pass data is deleted whatever string DelCtrlRule returns, so it is
-                // removed even when that result reports a timestamp conflict. The access object is
-                // disposed when the block ends.
-                objCtrlAuditInfoPassAccess.Delete(cItemcode,cTargetGroup);
+                using (CtrlAuditInfoPassAccess objCtrlAuditInfoPassAccess = new CtrlAuditInfoPassAccess(GetLoginData(),Transaction))
+                {
+                    // The approval-pass data goes only with the rule itself: a timestamp conflict
+                    // keeps both. The access object is disposed when the block ends.
+                    objCtrlAuditInfoPassAccess.Delete(cItemcode,cTargetGroup);
+                }
             }
             return result;
 
