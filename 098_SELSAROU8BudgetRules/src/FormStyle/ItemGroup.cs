@@ -493,6 +493,10 @@ namespace SELSARO.U8.Budget.Rules.FormStyle
                 throw new AppException("FormDesign.TooManyCellCols");
             }
             styleCell.InsertCol(thisCols, totalCols, 0);
+            if (thisRows < totalRows)
+            {
+                styleCell.InsertRow(styleCell.GetRows(0), totalRows - thisRows, 0);
+            }
 
             //设置新增区域的小数位数与输入属性
             int rows = styleCell.GetRows(0);
@@ -505,10 +509,6 @@ namespace SELSARO.U8.Budget.Rules.FormStyle
                     styleCell.SetCellDigital(col, row, 0, 2);
                     styleCell.SetCellInput(col, row, 0, 1);
                 }
-            }
-            if (thisRows < totalRows)
-            {
-                styleCell.InsertRow(styleCell.GetRows(0), totalRows - thisRows, 0);
             }
         }
         private void DrawStyle()
