@@ -85,35 +85,34 @@ namespace SELSARO.U8.Budget.Rules
                 }
             }
 
-            // All existing organizations are deleted before the transaction below opens, so these
-            // deletes are not rolled back if the import later fails.
-            for (int i = organCol.Count - 1; i >= 0; i--)
-            {
-                access.Delete(((Organ)organCol.Values[i]).OrganCode);
-
-            }
-
-            //重新初始化组织机构数据
-            organCol = access.GetOrgans();
-
-            //判断选择的账套是否有数据', 有数据不允许点击'是'接收
-            if (organCol.Count > 0 && codeRule.Rule != rule)
-            {
-                throw new AppException("上下级编码规则不一致，并且已经设置预算机构！", 9999);
-            }
-
-            FormAccess formAccess = new FormAccess(base.GetLoginData(), base.Transaction);
-            FormCollection formCol = formAccess.GetForms();
-
-            if (formCol.Count > 0)
-            {
-                throw new AppException("已经存在预算表，不允许接收预算机构！", 9999);
-            }
-
             base.Transaction.Open();
             try
             {
                 base.Transaction.Begin();
+                // All existing organizations are deleted inside the transaction, so the deletes are
+                // rolled back if the import is refused or fails later.
+                for (int i = organCol.Count - 1; i >= 0; i--)
+                {
+                    access.Delete(((Organ)organCol.Values[i]).OrganCode);
+
+                }
+
+                //重新初始化组织机构数据
+                organCol = access.GetOrgans();
+
+                //判断选择的账套是否有数据', 有数据不允许点击'是'接收
+                if (organCol.Count > 0 && codeRule.Rule != rule)
+                {
+                    throw new AppException("上下级编码规则不一致，并且已经设置预算机构！", 9999);
+                }
+
+                FormAccess formAccess = new FormAccess(base.GetLoginData(), base.Transaction);
+                FormCollection formCol = formAccess.GetForms();
+
+                if (formCol.Count > 0)
+                {
+                    throw new AppException("已经存在预算表，不允许接收预算机构！", 9999);
+                }
 
                 string ownerCode = "";
                 // With no organizations left, the sender's code rule is adopted. Otherwise the
