@@ -206,24 +206,23 @@ namespace SELSARO.U8.Budget.Rules
                 }
                 else
                 {
-                    // A row is zeroed only the first time its ckey is recorded. A later call with
-                    // an already recorded key falls through to the checks below, which can then
-                    // return v unchanged.
+                    // A filtered row is zeroed whether or not its ckey is already recorded; the key
+                    // is recorded once.
                     if (!overBudget && v < 0)//超支分析未选中并且金额小于0
                     {
                         if (!filtrateHt.Contains(row["ckey"].ToString()))
                         {
                             filtrateHt.Add(row["ckey"].ToString(), "0");
-                            return 0;
                         }
+                        return 0;
                     }
                     if (!shortOfBudget && v > 0)
                     {
                         if (!filtrateHt.Contains(row["ckey"].ToString()))
                         {
                             filtrateHt.Add(row["ckey"].ToString(), "0");
-                            return 0;
                         }
+                        return 0;
                     }
                     //金额过滤
                     if (overBudget && v < 0 && overBudgetType == "0")
@@ -239,8 +238,8 @@ namespace SELSARO.U8.Budget.Rules
                             if (!filtrateHt.Contains(row["ckey"].ToString()))
                             {
                                 filtrateHt.Add(row["ckey"].ToString(), "0");
-                                return 0;
                             }
+                            return 0;
                         }
                     }
                     if (shortOfBudget && v > 0 && shortOfBudgetType == "0")
@@ -254,8 +253,8 @@ namespace SELSARO.U8.Budget.Rules
                             if (!filtrateHt.Contains(row["ckey"].ToString()))
                             {
                                 filtrateHt.Add(row["ckey"].ToString(), "0");
-                                return 0;
                             }
+                            return 0;
                         }
                     }
                     // A zero is always returned as 0 here. FiltrateZero only decides whether its
@@ -355,16 +354,16 @@ namespace SELSARO.U8.Budget.Rules
                         if (!filtrateHt.Contains(row["ckey"].ToString()))
                         {
                             filtrateHt.Add(row["ckey"].ToString(), "0");
-                            return 0;
                         }
+                        return 0;
                     }
                     if (!shortOfBudget && v > 0)
                     {
                         if (!filtrateHt.Contains(row["ckey"].ToString()))
                         {
                             filtrateHt.Add(row["ckey"].ToString(), "0");
-                            return 0;
                         }
+                        return 0;
                     }
                     //金额过滤
                     if (overBudget && v < 0 && overBudgetType == "1")
@@ -378,8 +377,8 @@ namespace SELSARO.U8.Budget.Rules
                             if (!filtrateHt.Contains(row["ckey"].ToString()))
                             {
                                 filtrateHt.Add(row["ckey"].ToString(), "0");
-                                return 0;
                             }
+                            return 0;
                         }
                     }
                     if (shortOfBudget && v > 0 && shortOfBudgetType == "1")
@@ -393,8 +392,8 @@ namespace SELSARO.U8.Budget.Rules
                             if (!filtrateHt.Contains(row["ckey"].ToString()))
                             {
                                 filtrateHt.Add(row["ckey"].ToString(), "0");
-                                return 0;
                             }
+                            return 0;
                         }
                     }
 
