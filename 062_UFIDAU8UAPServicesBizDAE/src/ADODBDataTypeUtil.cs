@@ -132,13 +132,13 @@ namespace UFIDA.U8.UAP.Services.BizDAE
                    myTypeEnum =  ADODB.DataTypeEnum.adLongVarWChar;
                    break;
                case "System.UInt16":
-                   myTypeEnum = ADODB.DataTypeEnum.adUnsignedTinyInt;
-                   break;
-               case "System.UInt32":
                    myTypeEnum = ADODB.DataTypeEnum.adUnsignedSmallInt;
                    break;
-               case "System.UInt64":
+               case "System.UInt32":
                    myTypeEnum = ADODB.DataTypeEnum.adUnsignedInt;
+                   break;
+               case "System.UInt64":
+                   myTypeEnum = ADODB.DataTypeEnum.adUnsignedBigInt;
                    break;
                case "System.Byte[]":
                    myTypeEnum = ADODB.DataTypeEnum.adVarBinary;

@@ -72,6 +72,18 @@ namespace UAP.Tests
         }
 
         [Fact]
+        public void AnUnsignedShortColumnKeepsValuesAboveAByte()
+        {
+            DataTable table = new DataTable("T");
+            table.Columns.Add("iQty", typeof(ushort));
+            table.Rows.Add((ushort)300);
+            ADODB.Recordset rs = DTToRSConverter.ConvertToRS(table);
+            rs.MoveFirst();
+            Assert.Equal(ADODB.DataTypeEnum.adUnsignedSmallInt, rs.Fields["iQty"].Type);
+            Assert.Equal((ushort)300, rs.Fields["iQty"].Value);
+        }
+
+        [Fact]
         public void TopAndDistinctAreWrittenIntoTheSelect()
         {
             SQLScript script = new SQLScript(true, "SELECT a", "FROM t", "", "", "", "", 5);
