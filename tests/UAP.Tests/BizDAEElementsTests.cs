@@ -84,6 +84,23 @@ namespace UAP.Tests
         }
 
         [Fact]
+        public void AQueryReadBackKeepsTheExtensionParametersStoredUnderItsName()
+        {
+            BusinessObject bo = SaleOrderBO();
+            ((IXmlFormatter)bo).IncludeSecDevInfo = false;
+            SQLQuerySetting setting = (SQLQuerySetting)((QueryFunction)bo.Functions["List"]).QuerySettings["Orders"];
+            setting.Parameters.Add(new Parameter("@year", DataTypeEnum.Int32, "2024", ""), "P2");
+            string xml = bo.Serialize();
+            string items = SecDevUtil.ToSecDevItemXml(((IXmlFormatter)bo).SecDevItems, true);
+
+            BusinessObject copy = new BusinessObject();
+            copy.Deserialize(xml.Replace("</BusinessObject>", items + "</BusinessObject>"));
+            SQLQuerySetting read = (SQLQuerySetting)((QueryFunction)copy.Functions["List"]).QuerySettings["Orders"];
+            Assert.Equal(1, read.Parameters.Count);
+            Assert.Equal("@year", ((Parameter)read.Parameters[0]).Name);
+        }
+
+        [Fact]
         public void TopAndDistinctAreWrittenIntoTheSelect()
         {
             SQLScript script = new SQLScript(true, "SELECT a", "FROM t", "", "", "", "", 5);

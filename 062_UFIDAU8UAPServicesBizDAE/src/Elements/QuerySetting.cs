@@ -277,12 +277,6 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 		public virtual void Deserialize(XmlNode node)
 		{
             IXmlFormatter owner = this;
-            // The paths depend on Name and XPath as they were before this node's attributes were
-            // read. If the name attribute differs, extension items are looked up under the old
-            // name.
-            string tablexpath = GetTableXPath();
-            string paramsxpath = this.GetParamXPath();
-            string filterxpath = this.GetFilterXPath();
 			if(node.Attributes["name"] != null)
 			{
 				this.Name = node.Attributes["name"].Value;
@@ -311,6 +305,11 @@ namespace UFIDA.U8.UAP.Services.BizDAE.Elements
 			{
 				this.DescriptionUS = node.Attributes["descriptionUS"].Value;
 			}
+            // The paths are keyed on Name, so they are built after the name attribute is read
+            // above.
+            string tablexpath = GetTableXPath();
+            string paramsxpath = this.GetParamXPath();
+            string filterxpath = this.GetFilterXPath();
 			
 			//all child node
 			foreach(XmlNode child in node.ChildNodes)
