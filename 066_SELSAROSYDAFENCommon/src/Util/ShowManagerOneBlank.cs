@@ -15,8 +15,8 @@ namespace SELSARO.SYDAFEN.Common.Util
         }
         /// <summary>
         /// Joins the first column, then single-space separated middle columns, then the last two
-        /// columns with no space between them. Example with columns {a,b,c} gives "a b"+"c". With
-        /// one column, index size-2 is -1 and the row lookup fails.
+        /// columns with no space between them. Example with columns {a,b,c} gives "a b"+"c", and
+        /// with columns {a,b} gives "a b". With one column, that column is repeated after the blank.
         /// </summary>
         public string Show(DataRow row)
         {
@@ -34,7 +34,7 @@ namespace SELSARO.SYDAFEN.Common.Util
                 }
 
                 //倒数第二列与最后一列之间没有空格
-                text = text + " " + row[strColumns[size - 2]].ToString() + row[strColumns[size - 1]].ToString();
+                text = text + " " + (size > 2 ? row[strColumns[size - 2]].ToString() : "") + row[strColumns[size - 1]].ToString();
 
             }
             else
