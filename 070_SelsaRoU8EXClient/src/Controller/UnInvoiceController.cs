@@ -319,6 +319,10 @@ namespace SelsaRo.U8.EX.Client.Controller
                             return;
                         }
 
+                        // Any other row is left to the inventory rule, as in the group below.
+                        editState = new Rule.Inventory(this.headerTable, this.detailTable,
+                            LoginProductContext.ProductContext.calledContext,
+                            this.GetInventoryIBF());
                         break;
                     }
 
@@ -353,9 +357,8 @@ namespace SelsaRo.U8.EX.Client.Controller
                     return;
             }
 
-            // Each case except the read-only group above assigns editState before reaching this
-            // call. That group returns early for locked rows and otherwise falls through with
-            // editState still unset.
+            // Each case assigns editState before reaching this call; the read-only group above
+            // returns early for locked rows and hands the other rows to the inventory rule.
             editState.GetCellEditState(row, columnname, ref state);
         }
 

@@ -1,0 +1,45 @@
+using System;
+using SelsaRo.U8.EX.Client.Controller;
+using SelsaRo.U8.EX.Framework.DataModel;
+using SelsaRo.U8.Framework.DataModel;
+using Xunit;
+
+namespace EX.Tests
+{
+    /// <summary>
+    /// Which cells the EX voucher screens (070) let the user edit, as their controllers decide it over the
+    /// voucher's header and lines.
+    /// </summary>
+    [Collection("SignIn")]
+    public class VoucherCellEditStateTests
+    {
+        private class UnInvoiceCells : UnInvoiceController
+        {
+            public UnInvoiceCells(UnInvoice data) { _data = data; }
+
+            // no archive service here: a line without an item never asks it
+            protected override SelsaRo.U8.EX.ServerInterface.CommonBF.ICommonArchiveBF GetInventoryIBF() { return null; }
+
+            public CellEditState Of(string column, CellEditState state)
+            {
+                GetCellEditState("UnInvoiceDetail", 0, column, ref state);
+                return state;
+            }
+        }
+
+        [Fact]
+        public void TheBatchOfAnOrdinaryUninvoicedLineIsLeftToTheInventoryRule()
+        {
+            ClientJobTests.StartModule();
+            UnInvoice data = new UnInvoice();
+            data.unInvoiceHeader.ibustypeid = 1;
+            // neither a service nor a discount item
+            data.unInvoiceDetail.InnerTable.Columns.Add("bservice", typeof(bool)).DefaultValue = false;
+            data.unInvoiceDetail.InnerTable.Columns.Add("binvtype", typeof(bool)).DefaultValue = false;
+            data.unInvoiceDetail.InnerTable.Rows.Add(data.unInvoiceDetail.InnerTable.NewRow());
+
+            // a line whose item is not chosen yet: the inventory rule leaves the state as it was
+            Assert.Equal(CellEditState.CanModify, new UnInvoiceCells(data).Of("cbatch", CellEditState.CanModify));
+        }
+    }
+}
