@@ -41,5 +41,32 @@ namespace EX.Tests
             // a line whose item is not chosen yet: the inventory rule leaves the state as it was
             Assert.Equal(CellEditState.CanModify, new UnInvoiceCells(data).Of("cbatch", CellEditState.CanModify));
         }
+
+        private class UnconsignmentCells : UnconsignmentController
+        {
+            public UnconsignmentCells(Unconsignment data) { _data = data; }
+
+            public CellEditState Of(string column)
+            {
+                CellEditState state = CellEditState.UnKnown;
+                GetCellEditState("UnconsignmentHeader", 0, column, ref state);
+                return state;
+            }
+        }
+
+        [Fact]
+        public void TheCustomerOfAReturnLocksOnceALineComesFromAnOrder()
+        {
+            ClientJobTests.StartModule();
+            Unconsignment data = new Unconsignment();
+            data.unconsignmentHeader.ccuscode = "C01";
+            data.unconsignmentDetail.InnerTable.Rows.Add(data.unconsignmentDetail.InnerTable.NewRow());
+            UnconsignmentCells cells = new UnconsignmentCells(data);
+            Assert.Equal(CellEditState.CanModify, cells.Of("ccusname"));
+
+            data.unconsignmentDetail.InnerTable.Rows[0]["guid_source"] = Guid.NewGuid().ToString();
+            Assert.Equal(CellEditState.Readonly, cells.Of("ccusname"));
+            Assert.Equal(CellEditState.Readonly, cells.Of("cexch_name"));
+        }
     }
 }

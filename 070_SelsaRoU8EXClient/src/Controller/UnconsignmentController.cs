@@ -278,7 +278,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     // The result is worked out again on every call from the current detail lines.
                     // Adding or clearing a sourced line therefore changes these header fields at
                     // once.
-                    if (!this._unconsignmentIsRefer())
+                    if (this._unconsignmentIsRefer())
                         state = CellEditState.Readonly;
                     else
                         state = CellEditState.CanModify;
