@@ -14,12 +14,11 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
     public partial class WELNORENCommonExecutor : ExecutorObject
     {
         /// <summary>
-        /// These three dates are cached per process for the life of the app domain, and the caller
+        /// These two dates are cached per process for the life of the app domain, and the caller
         /// passed on the first call decides the value that every later caller sees.
         /// </summary>
         private static DateTime __minDate = DateTime.MinValue;
         private static DateTime __maxDate = DateTime.MaxValue;
-        private static DateTime __defDate = DateTime.MinValue;
 
         #region BF Voucher
         /// <summary>
@@ -169,18 +168,14 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns></returns>
         public static DateTime BFSystem_GetDefaultSystemDate(IContextContainer caller)
         {
-            // The default date is cached after its first load like the minimum date, and MinValue
-            // again means "not loaded yet".
-            if (__defDate == DateTime.MinValue)
-            {
-                //在服务端不用最头的一层Call来自Web/Win，好处是支持后台(定时任务)和前端(Web/Win).还有就是获取行业开始/结束日期，不用将这些日期传到服务端 
-                IClientActionBase _aCA = __ConstructClientActionBase(EnterpriseServiceOption.EntCommonQuery);
-                IQueryParameterBase _aPara = new QueryParameterBase();
+            // The default date is the caller's own login date, so it is asked for on every call
+            // and not kept for the process like the minimum and maximum dates.
+            //在服务端不用最头的一层Call来自Web/Win，好处是支持后台(定时任务)和前端(Web/Win).还有就是获取行业开始/结束日期，不用将这些日期传到服务端 
+            IClientActionBase _aCA = __ConstructClientActionBase(EnterpriseServiceOption.EntCommonQuery);
+            IQueryParameterBase _aPara = new QueryParameterBase();
 
-                IServiceReturn aReturn = BFDExecutor.Execute(_aCA, _aPara, caller);
-                __defDate = (DateTime)aReturn.Datas.DataObject;
-            }
-            return __defDate;
+            IServiceReturn aReturn = BFDExecutor.Execute(_aCA, _aPara, caller);
+            return (DateTime)aReturn.Datas.DataObject;
         }
 
         /// <summary>
