@@ -583,8 +583,18 @@ namespace SELSARO.SYDAFEN.DataAccess
                 deleteCommand.Transaction = trans;
                 deleteCommand.ExecuteNonQuery();
 
-                // Only item rows in the Added state reach InsertCommand. For them, @ItemID comes
-                // back as an output value.
+                // Every remaining item row is sent as an insert, since the stored items were just
+                // deleted.
+                foreach (DataRow itemRow in data.Tables["VoucherItemTemplate"].Rows)
+                {
+                    if (itemRow.RowState == DataRowState.Modified)
+                        itemRow.AcceptChanges();
+                    if (itemRow.RowState == DataRowState.Unchanged)
+                        itemRow.SetAdded();
+                }
+
+                // The item rows reach InsertCommand. For them, @ItemID comes back as an output
+                // value.
                 dsCommand.InsertCommand = insertVoucherItemCommand;
                 insertVoucherItemCommand.Transaction = trans;
                 dsCommand.Update(data,"VoucherItemTemplate");
