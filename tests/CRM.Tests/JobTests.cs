@@ -82,6 +82,20 @@ namespace CRM.Tests
             Assert.False(result.Contains("DataView"));
         }
 
+        [Fact]
+        public void TheComplaintRightsScreenReadsItsComplaintThroughTheSession()
+        {
+            Session();
+            Task task = new Task("Load");
+            task["ID"] = "compl-1";
+
+            TaskResult result = new ComplaintAuthReportController().Execute(task, "Load");
+
+            // the complaint and its supervisor's rights are read with the session, which the licence check refuses here
+            Assert.Contains("Other", Errors(result));
+            Assert.False(result.Contains("DataView"));
+        }
+
         /// <summary>What the scheduler's pyramid calculation logs (through the program's U8Log) for a user token.</summary>
         private static string[] PyramidCalculationLog(string token)
         {

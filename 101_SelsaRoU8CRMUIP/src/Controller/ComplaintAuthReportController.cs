@@ -55,6 +55,7 @@ namespace SelsaRo.U8.CRM.UIP.Controller
                 // cannot be read.
                 LoginProductContext.SetContext(myComplaintBF);
                 ComplID = (String)task["ID"];
+                personAuthViewData = myComplaintBF.ValidateAuth(myComplaintBF.GetComplaint(ComplID));
                 
                 // Only the first warning is reported, and loading still continues.
                 if (myComplaintBF.context.warnings.Count > 0)
