@@ -160,9 +160,6 @@ namespace SelsaRo.U8.CRM.BO.Complaint
 				{
 					//修改时更新修订人、修改时间
 					_complaintData.cRevisor = LoginInfo.UserName;
-					// On edit, dCreatDate is also reset to the operation date, just like
-					// dModifyDate.
-					_complaintData.dCreatDate = DateTime.Parse(LoginInfo.operDate);
 					_complaintData.dModifyDate = DateTime.Parse(LoginInfo.operDate);
 				}
 
