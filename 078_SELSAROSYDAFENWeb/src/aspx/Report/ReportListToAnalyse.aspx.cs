@@ -282,7 +282,9 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 				string firmcode				= SYDAFENString.Trim(Request["ReportFirmCode"]);
 				string sampleclass			= SYDAFENString.Trim(Request["SampleClass"]);
 				string sampleID				= GetAssistantData("ReportListToAnalyse", "SampleID");
-				ReportStateData reportState = rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, --UC_ReportListToAnalyse.CurrentPageNo - 1, ref totalRow);//初始化所有汇总表的信息
+				int version					= Convert.ToInt16(GetAssistantData("ReportListToAnalyse", "Version"));
+				ReportStateData reportState = version == 0 ? rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, --UC_ReportListToAnalyse.CurrentPageNo - 1, ref totalRow)
+					: rsSystem.RetrieveRegulateReportStateList(firmcode, sampleID, 1, sampleclass, isAnalyseFirm, --UC_ReportListToAnalyse.CurrentPageNo - 1, ref totalRow);//初始化所有汇总表的信息
 				SetPageCount(totalRow);
 
 				UC_ReportListToAnalyse.DataSource = reportState;
@@ -301,7 +303,9 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 				string firmcode				= SYDAFENString.Trim(Request["ReportFirmCode"]);
 				string sampleclass			= SYDAFENString.Trim(Request["SampleClass"]);
 				string sampleID				= GetAssistantData("ReportListToAnalyse", "SampleID");
-				ReportStateData reportState = rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, ++UC_ReportListToAnalyse.CurrentPageNo - 1, ref totalRow);//初始化所有汇总表的信息
+				int version					= Convert.ToInt16(GetAssistantData("ReportListToAnalyse", "Version"));
+				ReportStateData reportState = version == 0 ? rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, ++UC_ReportListToAnalyse.CurrentPageNo - 1, ref totalRow)
+					: rsSystem.RetrieveRegulateReportStateList(firmcode, sampleID, 1, sampleclass, isAnalyseFirm, ++UC_ReportListToAnalyse.CurrentPageNo - 1, ref totalRow);//初始化所有汇总表的信息
 				SetPageCount(totalRow);
 				UC_ReportListToAnalyse.DataSource = reportState;
 				UC_ReportListToAnalyse.DataBind();
@@ -317,7 +321,9 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 			string firmcode				= SYDAFENString.Trim(Request["ReportFirmCode"]);
 			string sampleclass			= SYDAFENString.Trim(Request["SampleClass"]);
 			string sampleID				= GetAssistantData("ReportListToAnalyse", "SampleID");
-			ReportStateData reportState = rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, UC_ReportListToAnalyse.PageCount - 1, ref totalRow);//初始化所有汇总表的信息
+			int version					= Convert.ToInt16(GetAssistantData("ReportListToAnalyse", "Version"));
+			ReportStateData reportState = version == 0 ? rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, UC_ReportListToAnalyse.PageCount - 1, ref totalRow)
+				: rsSystem.RetrieveRegulateReportStateList(firmcode, sampleID, 1, sampleclass, isAnalyseFirm, UC_ReportListToAnalyse.PageCount - 1, ref totalRow);//初始化所有汇总表的信息
 			SetPageCount(totalRow);
 			UC_ReportListToAnalyse.CurrentPageNo = UC_ReportListToAnalyse.PageCount;
 			UC_ReportListToAnalyse.DataSource = reportState;
@@ -336,11 +342,13 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 			string firmcode				= SYDAFENString.Trim(Request["ReportFirmCode"]);
 			string sampleclass			= SYDAFENString.Trim(Request["SampleClass"]);
 			string sampleID				= GetAssistantData("ReportListToAnalyse", "SampleID");
+			int version					= Convert.ToInt16(GetAssistantData("ReportListToAnalyse", "Version"));
 			if(currentIndex1 > currentIndex2)
 			{
 				if(currentIndex1 > 0 && currentIndex1 <= UC_ReportListToAnalyse.PageCount)
 				{
-					ReportStateData reportState = rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, currentIndex1 - 1, ref totalRow);//初始化所有汇总表的信息
+					ReportStateData reportState = version == 0 ? rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, currentIndex1 - 1, ref totalRow)
+						: rsSystem.RetrieveRegulateReportStateList(firmcode, sampleID, 1, sampleclass, isAnalyseFirm, currentIndex1 - 1, ref totalRow);//初始化所有汇总表的信息
 					SetPageCount(totalRow);
 					UC_ReportListToAnalyse.CurrentPageNo = currentIndex1;
 					UC_ReportListToAnalyse.DataSource = reportState;
@@ -351,7 +359,8 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 			{
 				if(currentIndex2 > 0 && currentIndex2 <= UC_ReportListToAnalyse.PageCount)
 				{
-					ReportStateData reportState = rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, currentIndex2 - 1, ref totalRow);//初始化所有汇总表的信息
+					ReportStateData reportState = version == 0 ? rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, currentIndex2 - 1, ref totalRow)
+						: rsSystem.RetrieveRegulateReportStateList(firmcode, sampleID, 1, sampleclass, isAnalyseFirm, currentIndex2 - 1, ref totalRow);//初始化所有汇总表的信息
 					SetPageCount(totalRow);
 					UC_ReportListToAnalyse.CurrentPageNo = currentIndex2;
 					UC_ReportListToAnalyse.DataSource = reportState;
