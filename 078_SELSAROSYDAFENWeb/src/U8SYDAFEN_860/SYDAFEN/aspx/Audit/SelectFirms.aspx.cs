@@ -112,8 +112,8 @@ namespace U8SYDAFEN_860.SYDAFEN.aspx.Audit
             if (null == _as.ExecAudit(sampleId, "", during, reportType, firms, "C", ""))
             {
                 SetPageTip(SYDAFENString.Trim("审核已成功，请到审核结果查询页面查看结果！"));
+                Response.Write(CommonFunction.WinAlterAndGoTo("审核已成功，请到审核结果查询页面查看结果！","ExecAudit.aspx"));
             }
-            Response.Write(CommonFunction.WinAlterAndGoTo("审核已成功，请到审核结果查询页面查看结果！","ExecAudit.aspx"));
 
         }
 
