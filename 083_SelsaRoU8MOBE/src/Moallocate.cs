@@ -1043,7 +1043,7 @@ namespace SelsaRo.U8.MO.BE
                 throw new CheckException(-1011014, this, CResource.CreateResource("U8.BOM.1011014"));
             }
             bool Result = false;
-            if (this.WIPType.Equals("Virtual"))
+            if (this.WIPType == EnumWIPType.Virtual)
             {
                 Result = true;
             }
