@@ -374,7 +374,7 @@ namespace SelsaRo.U8.SF.UIP
             get
             {
                 Decimal sum = new Decimal(0);
-                WorkHrNoteSum wrecord = __workHrNote.WorkHrNoteSumS[_CurrentDetailPropertyRow];
+                WorkHrNoteSum wrecord = __workHrNoteSum;
                 // The completed quantity is fetched from the server only when the line has a
                 // routing detail; otherwise it is 0.
                 if (!wrecord.IsPropertyNull("MoRoutingDId"))

@@ -36,7 +36,7 @@ namespace SF.Tests
             Assert.Equal(1, note.WorkHrNoteSumS[0].WorkHrSumId);
         }
 
-        private static DataRow Row(DataTable table, params object[] values)
+        internal static DataRow Row(DataTable table, params object[] values)
         {
             DataRow row = table.NewRow();
             for (int i = 0; i < values.Length; i += 2)
