@@ -826,7 +826,7 @@ namespace SelsaRo.U8.SF.UIP
             IBusinessRowItemContainer iirdc = null;
             try
             {
-                iirdc = __workHrNoteSum.WorkhrNoteReasons;
+                iirdc = __workHrNote.WorkHrNoteSumS;
             }
             catch (NullReferenceException ex)
             {

@@ -42,5 +42,32 @@ namespace SF.Tests
             Assert.Contains("AuxUnCompletedQty=\"50\"", bill.HeadXml);
             Assert.Equal(1, note.WorkHrNoteSumS.Count);
         }
+
+        [Fact]
+        public void DeleteRemovesTheOperationShownNotAReasonOfIt()
+        {
+            // a note with two operations, each with two reasons
+            WorkHrNoteDs ds = new WorkHrNoteDs();
+            ds.WorkhrNote.AddWorkhrNoteRow(ds.WorkhrNote.NewWorkhrNoteRow());
+            for (int op = 1; op <= 2; op++)
+            {
+                ds.WorkhrNoteSum.Rows.Add(WorkHourDetailCardTests.Row(ds.WorkhrNoteSum, "WorkHrId", ds.WorkhrNote[0].WorkHrId, "WorkHrSumId", op, "SortSeq", op));
+                for (int reason = 1; reason <= 2; reason++)
+                    ds.WorkhrNoteReason.Rows.Add(WorkHourDetailCardTests.Row(ds.WorkhrNoteReason, "WorkHrSumId", op, "WorkHrReasonDId", op * 10 + reason, "SortSeq", reason));
+            }
+            WorkHrNote note = new WorkHrNote(ds);
+            FC03002_Reason card = new FC03002_Reason();
+            Hashtable data = new Hashtable();
+            data["WorkHrNote"] = note;
+            data["OrderData"] = null;
+            data["MoRouting"] = null;
+            data["Row"] = 1;
+            data["EditingMode"] = EnumBillEditingMode.Editing;
+            card.InitEntryData(data);
+            card.Delete();
+            Assert.Equal(1, note.WorkHrNoteSumS.Count);
+            Assert.Equal(1, note.WorkHrNoteSumS[0].WorkHrSumId);
+            Assert.Equal(2, note.WorkHrNoteSumS[0].WorkhrNoteReasons.Count);
+        }
     }
 }
