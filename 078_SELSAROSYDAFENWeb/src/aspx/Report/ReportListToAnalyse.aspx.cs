@@ -282,9 +282,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 				string firmcode				= SYDAFENString.Trim(Request["ReportFirmCode"]);
 				string sampleclass			= SYDAFENString.Trim(Request["SampleClass"]);
 				string sampleID				= GetAssistantData("ReportListToAnalyse", "SampleID");
-				int version					= Convert.ToInt16(GetAssistantData("ReportListToAnalyse", "Version"));
-				ReportStateData reportState = version == 0 ? rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, --UC_ReportListToAnalyse.CurrentPageNo - 1, ref totalRow)
-					: rsSystem.RetrieveRegulateReportStateList(firmcode, sampleID, 1, sampleclass, isAnalyseFirm, --UC_ReportListToAnalyse.CurrentPageNo - 1, ref totalRow);//初始化所有汇总表的信息
+				ReportStateData reportState = RetrieveReportStateList(rsSystem, firmcode, sampleID, sampleclass, --UC_ReportListToAnalyse.CurrentPageNo - 1, ref totalRow);//初始化所有汇总表的信息
 				SetPageCount(totalRow);
 
 				UC_ReportListToAnalyse.DataSource = reportState;
@@ -303,9 +301,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 				string firmcode				= SYDAFENString.Trim(Request["ReportFirmCode"]);
 				string sampleclass			= SYDAFENString.Trim(Request["SampleClass"]);
 				string sampleID				= GetAssistantData("ReportListToAnalyse", "SampleID");
-				int version					= Convert.ToInt16(GetAssistantData("ReportListToAnalyse", "Version"));
-				ReportStateData reportState = version == 0 ? rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, ++UC_ReportListToAnalyse.CurrentPageNo - 1, ref totalRow)
-					: rsSystem.RetrieveRegulateReportStateList(firmcode, sampleID, 1, sampleclass, isAnalyseFirm, ++UC_ReportListToAnalyse.CurrentPageNo - 1, ref totalRow);//初始化所有汇总表的信息
+				ReportStateData reportState = RetrieveReportStateList(rsSystem, firmcode, sampleID, sampleclass, ++UC_ReportListToAnalyse.CurrentPageNo - 1, ref totalRow);//初始化所有汇总表的信息
 				SetPageCount(totalRow);
 				UC_ReportListToAnalyse.DataSource = reportState;
 				UC_ReportListToAnalyse.DataBind();
@@ -321,9 +317,7 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 			string firmcode				= SYDAFENString.Trim(Request["ReportFirmCode"]);
 			string sampleclass			= SYDAFENString.Trim(Request["SampleClass"]);
 			string sampleID				= GetAssistantData("ReportListToAnalyse", "SampleID");
-			int version					= Convert.ToInt16(GetAssistantData("ReportListToAnalyse", "Version"));
-			ReportStateData reportState = version == 0 ? rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, UC_ReportListToAnalyse.PageCount - 1, ref totalRow)
-				: rsSystem.RetrieveRegulateReportStateList(firmcode, sampleID, 1, sampleclass, isAnalyseFirm, UC_ReportListToAnalyse.PageCount - 1, ref totalRow);//初始化所有汇总表的信息
+			ReportStateData reportState = RetrieveReportStateList(rsSystem, firmcode, sampleID, sampleclass, UC_ReportListToAnalyse.PageCount - 1, ref totalRow);//初始化所有汇总表的信息
 			SetPageCount(totalRow);
 			UC_ReportListToAnalyse.CurrentPageNo = UC_ReportListToAnalyse.PageCount;
 			UC_ReportListToAnalyse.DataSource = reportState;
@@ -342,13 +336,11 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 			string firmcode				= SYDAFENString.Trim(Request["ReportFirmCode"]);
 			string sampleclass			= SYDAFENString.Trim(Request["SampleClass"]);
 			string sampleID				= GetAssistantData("ReportListToAnalyse", "SampleID");
-			int version					= Convert.ToInt16(GetAssistantData("ReportListToAnalyse", "Version"));
 			if(currentIndex1 > currentIndex2)
 			{
 				if(currentIndex1 > 0 && currentIndex1 <= UC_ReportListToAnalyse.PageCount)
 				{
-					ReportStateData reportState = version == 0 ? rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, currentIndex1 - 1, ref totalRow)
-						: rsSystem.RetrieveRegulateReportStateList(firmcode, sampleID, 1, sampleclass, isAnalyseFirm, currentIndex1 - 1, ref totalRow);//初始化所有汇总表的信息
+					ReportStateData reportState = RetrieveReportStateList(rsSystem, firmcode, sampleID, sampleclass, currentIndex1 - 1, ref totalRow);//初始化所有汇总表的信息
 					SetPageCount(totalRow);
 					UC_ReportListToAnalyse.CurrentPageNo = currentIndex1;
 					UC_ReportListToAnalyse.DataSource = reportState;
@@ -359,14 +351,22 @@ namespace SELSARO.SYDAFEN.Web.aspx.Report
 			{
 				if(currentIndex2 > 0 && currentIndex2 <= UC_ReportListToAnalyse.PageCount)
 				{
-					ReportStateData reportState = version == 0 ? rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, currentIndex2 - 1, ref totalRow)
-						: rsSystem.RetrieveRegulateReportStateList(firmcode, sampleID, 1, sampleclass, isAnalyseFirm, currentIndex2 - 1, ref totalRow);//初始化所有汇总表的信息
+					ReportStateData reportState = RetrieveReportStateList(rsSystem, firmcode, sampleID, sampleclass, currentIndex2 - 1, ref totalRow);//初始化所有汇总表的信息
 					SetPageCount(totalRow);
 					UC_ReportListToAnalyse.CurrentPageNo = currentIndex2;
 					UC_ReportListToAnalyse.DataSource = reportState;
 					UC_ReportListToAnalyse.DataBind();
 				}
 			}
+		}
+		/// <summary>
+		/// One page of the list: the version saved when the page opened picks the period list (0) or the regulated list
+		/// </summary>
+		private ReportStateData RetrieveReportStateList(ReportStateSystem rsSystem, string firmcode, string sampleID, string sampleclass, int pageIndex, ref int totalRow)
+		{
+			if(Convert.ToInt16(GetAssistantData("ReportListToAnalyse", "Version")) == 0)
+				return rsSystem.RetrievePeriodReportStateList(firmcode, sampleID, sampleclass, isAnalyseFirm, pageIndex, ref totalRow);
+			return rsSystem.RetrieveRegulateReportStateList(firmcode, sampleID, 1, sampleclass, isAnalyseFirm, pageIndex, ref totalRow);
 		}
 		/// <summary>
 		/// 初始化分页信息
