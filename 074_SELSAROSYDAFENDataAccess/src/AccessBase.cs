@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
 using System.Resources;
 using SELSARO.SYDAFEN.Common.Resources;
@@ -33,6 +34,21 @@ namespace SELSARO.SYDAFEN.DataAccess
         /// writable, so a change applies to every command created afterwards by any instance.
         /// </summary>
         public static int COMMANDTIMEOUT = 1200;
+
+        /// <summary>
+        /// Marks every row of the table that is not new or deleted as added, so that an adapter's
+        /// insert writes it again after its stored rows were deleted.
+        /// </summary>
+        protected static void MarkRowsAdded(DataTable table)
+        {
+            foreach (DataRow row in table.Rows)
+            {
+                if (row.RowState == DataRowState.Modified)
+                    row.AcceptChanges();
+                if (row.RowState == DataRowState.Unchanged)
+                    row.SetAdded();
+            }
+        }
 
         /// <summary>
         /// Holds nothing to release; derived classes that own connections declare their own

@@ -981,13 +981,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 				commandInsertSample2EliminationVoucherItemByVoucherID.ExecuteNonQuery();
 
 				// Every remaining line is sent as an insert, since the stored lines were just deleted.
-				foreach (DataRow itemRow in data.Tables["EliminationVoucherItem"].Rows)
-				{
-					if (itemRow.RowState == DataRowState.Modified)
-						itemRow.AcceptChanges();
-					if (itemRow.RowState == DataRowState.Unchanged)
-						itemRow.SetAdded();
-				}
+				MarkRowsAdded(data.Tables["EliminationVoucherItem"]);
  
 				//批量保存分录体数据
 				dsCommand.InsertCommand = insertVoucherItemCommand;

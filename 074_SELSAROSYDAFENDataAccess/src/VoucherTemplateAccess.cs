@@ -585,13 +585,7 @@ namespace SELSARO.SYDAFEN.DataAccess
 
                 // Every remaining item row is sent as an insert, since the stored items were just
                 // deleted.
-                foreach (DataRow itemRow in data.Tables["VoucherItemTemplate"].Rows)
-                {
-                    if (itemRow.RowState == DataRowState.Modified)
-                        itemRow.AcceptChanges();
-                    if (itemRow.RowState == DataRowState.Unchanged)
-                        itemRow.SetAdded();
-                }
+                MarkRowsAdded(data.Tables["VoucherItemTemplate"]);
 
                 // The item rows reach InsertCommand. For them, @ItemID comes back as an output
                 // value.
