@@ -28,16 +28,8 @@ namespace SF.Tests
                 orderLine.Columns.Add("Free" + i);
             orderLine.Rows.Add("MO0001", "1", null, "100");
 
-            FC03002_Reason card = new FC03002_Reason();
-            Hashtable data = new Hashtable();
             WorkHrNote note = new WorkHrNote(ds);
-            data["WorkHrNote"] = note;
-            data["OrderData"] = order;
-            data["MoRouting"] = null;
-            data["Row"] = 0;
-            data["EditingMode"] = EnumBillEditingMode.Editing;
-            card.InitEntryData(data);
-            IBill bill = card;
+            IBill bill = Open(note, order, 0);
             Assert.NotEqual("", bill.DetailXml);
             Assert.Contains("AuxUnCompletedQty=\"50\"", bill.HeadXml);
             Assert.Equal(1, note.WorkHrNoteSumS.Count);
@@ -56,18 +48,25 @@ namespace SF.Tests
                     ds.WorkhrNoteReason.Rows.Add(WorkHourDetailCardTests.Row(ds.WorkhrNoteReason, "WorkHrSumId", op, "WorkHrReasonDId", op * 10 + reason, "SortSeq", reason));
             }
             WorkHrNote note = new WorkHrNote(ds);
-            FC03002_Reason card = new FC03002_Reason();
-            Hashtable data = new Hashtable();
-            data["WorkHrNote"] = note;
-            data["OrderData"] = null;
-            data["MoRouting"] = null;
-            data["Row"] = 1;
-            data["EditingMode"] = EnumBillEditingMode.Editing;
-            card.InitEntryData(data);
+            FC03002_Reason card = Open(note, null, 1);
             card.Delete();
             Assert.Equal(1, note.WorkHrNoteSumS.Count);
             Assert.Equal(1, note.WorkHrNoteSumS[0].WorkHrSumId);
             Assert.Equal(2, note.WorkHrNoteSumS[0].WorkhrNoteReasons.Count);
+        }
+
+        /// <summary>Opens the reasons card on one operation of the note, as the operation card opens it.</summary>
+        private static FC03002_Reason Open(WorkHrNote note, DataSet order, int row)
+        {
+            FC03002_Reason card = new FC03002_Reason();
+            Hashtable data = new Hashtable();
+            data["WorkHrNote"] = note;
+            data["OrderData"] = order;
+            data["MoRouting"] = null;
+            data["Row"] = row;
+            data["EditingMode"] = EnumBillEditingMode.Editing;
+            card.InitEntryData(data);
+            return card;
         }
     }
 }
