@@ -142,9 +142,7 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO
 
         protected int[] GetMoDIdsByMoId(int moId)
         {
-            // This reuses the order-id filter command with only @MoId supplied, so the ids
-            // returned depend on how that command treats the missing filter parameters.
-            SqlCommand cmd = CommandProvider.Instance.MOM_MoIdsByFilter();
+            SqlCommand cmd = CommandProvider.Instance.MOM_MoDIdsByMoId();
             ExecuteParameters paras = new ExecuteParameters();
             paras.Add("@MoId", moId);
             return GetIntListBySqlCommand(cmd, paras);
