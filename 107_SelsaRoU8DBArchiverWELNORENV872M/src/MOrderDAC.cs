@@ -139,7 +139,7 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO
         /// </summary>
         protected int[] GetMoDIdsByMoId(int moId)
         {
-            SqlCommand cmd = CommandProvider.Instance.MOM_MoIdsByFilter();
+            SqlCommand cmd = CommandProvider.Instance.MOM_MoDIdsByMoId();
             SelsaRo.U8.DBArchiver.DAC.ExecuteParameters paras = new SelsaRo.U8.DBArchiver.DAC.ExecuteParameters();
             paras.Add("@MoId", moId);
             return GetIntListBySqlCommand(cmd, paras);
