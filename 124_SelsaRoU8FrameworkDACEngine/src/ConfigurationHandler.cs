@@ -292,14 +292,13 @@ namespace SelsaRo.U8.Framework.DAC.Engine
                             cntrlParaMetadata.Description = attrValue;
                             break;
                     }
-                    // Runs after each attribute, so the default is recomputed with whatever Type
-                    // and Default have been read so far.
-                    new DACHandler().FillDefaultOfControlParameterMetadata(typeName, defaultValue, cntrlParaMetadata);
-                    System.Diagnostics.Debug.Assert(cntrlParaMetadata.Name != "" && cntrlParaMetadata.Type != null, methodName, "Name and Type is indispensable for a valid ControlParameter.");
-                    // Adds a clone after every attribute. The second attribute of the same node
-                    // adds the same Name again, and Hashtable.Add throws on that duplicate key.
-                    sqlUnitSchema.ControlParameterMetadataMap.Add(cntrlParaMetadata.Name, cntrlParaMetadata.Clone() as ControlParameterMetadata);
                 }
+                // Runs once all attributes of the node are read, so the default is computed with
+                // its Type and Default.
+                new DACHandler().FillDefaultOfControlParameterMetadata(typeName, defaultValue, cntrlParaMetadata);
+                System.Diagnostics.Debug.Assert(cntrlParaMetadata.Name != "" && cntrlParaMetadata.Type != null, methodName, "Name and Type is indispensable for a valid ControlParameter.");
+                // Adds one clone per node; a Name given by two nodes throws on the duplicate key.
+                sqlUnitSchema.ControlParameterMetadataMap.Add(cntrlParaMetadata.Name, cntrlParaMetadata.Clone() as ControlParameterMetadata);
             }
         }
 
@@ -313,6 +312,7 @@ namespace SelsaRo.U8.Framework.DAC.Engine
                 if (parametersEle.LocalName == "ControlParameters")
                 {
                     XmlNodeList controlNodeList = parametersEle.ChildNodes;
+                    ProcessControlParameterElement(controlNodeList, sqlUnitSchema);
                 }
                 else if (parametersEle.LocalName == "CommandParameters")
                 {

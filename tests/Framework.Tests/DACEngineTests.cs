@@ -1,5 +1,7 @@
+using System;
 using System.Collections;
 using System.IO;
+using System.Reflection;
 using System.Data;
 using System.Data.SqlClient;
 using SelsaRo.U8.Framework.DAC.Engine;
@@ -49,6 +51,19 @@ namespace Framework.Tests
             DACController.EvolveSQLFramework(ref framework, paras);
             string sql = ((QuerySQLFramework)framework).QuerySQLUnit.SQLText.Trim();
             Assert.Equal("SELECT cInvCode, cInvName, cInvStd FROM Inventory WHERE cInvCCode = @cInvCCode ORDER BY cInvCode", sql);
+        }
+
+        [Fact]
+        public void SqlDefinitionGivesItsControlAndCommandParameters()
+        {
+            // The definition of the shipped SQL framework (bin/Framework/SQLFramework.sql).
+            string definition = "<SQLFramework FrameworkType=\"QUERY\" xmlns=\"http://tempuri.org/SQLSchema.xsd\"><SQL SQLType=\"SELECT\"><ControlParameters><ControlParameter Name=\"OnlyInUse\" Type=\"Boolean\" Default=\"true\" /></ControlParameters>"
+                + "<CommandParameters><CommandParameter Name=\"@cInvCCode\" Type=\"String\" Size=\"12\" isNullable=\"false\" /></CommandParameters></SQL></SQLFramework>";
+            Type handler = typeof(DACController).Assembly.GetType("SelsaRo.U8.Framework.DAC.Engine.ConfigurationHandler", true);
+            object parser = Activator.CreateInstance(handler, true);
+            SQLUnitSchema schema = (SQLUnitSchema)handler.GetMethod("Parse", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(parser, new object[] { definition });
+            Assert.Equal(new object[] { "OnlyInUse" }, new ArrayList(schema.ControlParameterMetadataMap.Keys).ToArray());
+            Assert.Equal(new object[] { "@cInvCCode" }, new ArrayList(schema.CommandParameterMetadataMap.Keys).ToArray());
         }
 
         [Fact]
