@@ -200,7 +200,9 @@ namespace SelsaRo.U8.Framework.DAC.Engine
 		/// </summary>
 		private void Evolve( string commandCstText, string sCommandPath, string sCommandFile, Hashtable cntrlParaFromHt, SQLUnit miscSQLUnit )
 		{
-			CodeTemplate evolvingCodeTemplate = Compile( commandCstText, sCommandPath, sCommandFile );
+			// The cached template is shared by every call with the same text, so each call renders
+			// a new instance of its compiled type, which starts from the template's own defaults.
+			CodeTemplate evolvingCodeTemplate = Activator.CreateInstance( Compile( commandCstText, sCommandPath, sCommandFile ).GetType() ) as CodeTemplate;
 
 			// When the map is empty, assignment is skipped and the template renders with its own
 			// property defaults.

@@ -54,6 +54,18 @@ namespace Framework.Tests
         }
 
         [Fact]
+        public void TemplateRenderedWithoutControlParametersUsesItsDefaultsAfterARenderWithThem()
+        {
+            Hashtable paras = new Hashtable();
+            paras["OnlyInUse"] = false;
+            SQLFramework framework = Query("InventoryTemplate", Template);
+            DACController.EvolveSQLFramework(ref framework, paras);
+            framework = Query("InventoryTemplate", Template);
+            DACController.EvolveSQLFramework(ref framework);
+            Assert.Contains("@cInvCCode AND dEDate IS NULL ORDER BY", ((QuerySQLFramework)framework).QuerySQLUnit.SQLText);
+        }
+
+        [Fact]
         public void SqlDefinitionGivesItsControlAndCommandParameters()
         {
             // The definition of the shipped SQL framework (bin/Framework/SQLFramework.sql).
