@@ -43,14 +43,13 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
 
         #region public methods
         /// <summary>
-        /// The objectId argument is not passed on; the stock service always receives the fixed
-        /// object id below.
+        /// Commits the stock changes queued for the given object id.
         /// </summary>
         public void CommitStock(string objectId, bool bcheck)
         {
             string strErrMsg = string.Empty;
             IXMLDOMDocument2 docMsg = new DOMDocumentClass();
-            string strObjectId = "56";
+            string strObjectId = objectId;
             object objInVeriContext = login.Context.TaskID;
 
             // Only opens a connection when none exists yet, so repeated commits on one wrapper
