@@ -333,6 +333,12 @@ namespace SelsaRo.U8.BO.BE
             pitem = this.Parent;
             pattrib = pitem.Inventory.InvAttr;
             
+            // Rows with no component chosen skip the type rules.
+            if (obj.IsPropertyNull("ComponentId"))
+            {
+                return;
+            }
+
             citem = obj.ComponentPart;
             // The component reference is checked before its attributes are read.
             if (PartRef.Instance.IsInvalidRefItem(citem))
@@ -344,12 +350,6 @@ namespace SelsaRo.U8.BO.BE
             if (PartRef.Instance.IsInvalidRefItem(this.Parent))
             {
                 throw new CheckException(this, CResource.CreateResource("U8.BOM.1011080"));
-            }
-
-            // Rows with no component chosen skip the type rules.
-            if (obj.IsPropertyNull("ComponentId"))
-            {
-                return;
             }
 
 

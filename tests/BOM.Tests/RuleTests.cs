@@ -67,6 +67,35 @@ namespace BOM.Tests
         }
 
         [Fact]
+        public void AParentIsTakenOnABomThatHoldsAnEmptyComponentRow()
+        {
+            // the parent part as the part and inventory archives hand it out
+            System.Data.DataTable part = new System.Data.DataTable();
+            part.Columns.Add("PartId", typeof(int));
+            part.Columns.Add("InvCode", typeof(string));
+            part.Columns.Add("BeBomParent", typeof(bool));
+            part.Rows.Add(9001, "P9001", true);
+            System.Reflection.FieldInfo items = typeof(SelsaRo.U8.BAS.BE.BASReferenceObject).GetField("__items", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            ((Hashtable)items.GetValue(SelsaRo.U8.BAS.BE.PartRef.Instance))[9001] = new SelsaRo.U8.BAS.BE.PartRefItem(part.Rows[0]);
+            ((Hashtable)items.GetValue(SelsaRo.U8.BAS.BE.InventoryRef.Instance))["P9001"] = new SelsaRo.U8.BAS.BE.InventoryRefItem(part.Rows[0]);
+
+            SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs ds = new SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs();
+            SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs.BomParentRow parent = ds.BomParent.NewBomParentRow();
+            parent.AutoId = "1";
+            parent.BomId = 1;
+            ds.BomParent.Rows.Add(parent);
+            // a component row with no component chosen yet
+            System.Data.DataRow line = ds.BomComponents.NewRow();
+            line["BomId"] = 1;
+            line["SortSeq"] = 10;
+            ds.BomComponents.Rows.Add(line);
+
+            NewBom bom = new NewBom(parent);
+            bom.ParentId = 9001;
+            Assert.Equal(9001, bom.ParentId);
+        }
+
+        [Fact]
         public void EachBomFacadeIsReachedUnderItsTransactionOption()
         {
             BO01001_Query caller = new BO01001_Query();
