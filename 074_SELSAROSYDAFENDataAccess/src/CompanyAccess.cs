@@ -138,13 +138,14 @@ namespace SELSARO.SYDAFEN.DataAccess
 				CommonException e=new CommonException();
 				throw e;
 			}
+			SqlTransaction trans=null;
 			try
 			{
 				conn.Open();
 				// The whole register is replaced. Every row is deleted and then the Added rows in
-				// ciData are inserted in one transaction. A failure before Commit leaves conn
-				// open.
-				SqlTransaction trans=conn.BeginTransaction();
+				// ciData are inserted in one transaction. A failure rolls it back and conn is
+				// closed.
+				trans=conn.BeginTransaction();
 				//设置sql语句
 				string sql="delete from company";
 				//设置sql语句种
@@ -160,7 +161,13 @@ namespace SELSARO.SYDAFEN.DataAccess
 			}
 			catch(Exception m)
 			{
+				if(trans!=null && trans.Connection!=null)
+					trans.Rollback();
 				throw m;
+			}
+			finally
+			{
+				conn.Close();
 			}
 			// Only the first row's errors are cleared before returning false.
 			if(ciData.HasErrors)
