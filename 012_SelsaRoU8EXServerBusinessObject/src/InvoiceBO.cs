@@ -121,9 +121,9 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
         #region IVoucherBO 成员
 
         /// <summary>
-        /// Batch approval step for one invoice. The state is read before the approval service runs,
-        /// and the record write happens only when that service approved it. The expense voucher is
-        /// built either way.
+        /// Batch approval step for one invoice. The state is read before the approval service runs.
+        /// The record write, the expense voucher and bSuccessed follow only when that service
+        /// approved it.
         /// </summary>
         public void DOAudit(EArgs.AuditArgs arg, string tablename)
         {
@@ -136,18 +136,16 @@ namespace SelsaRo.U8.EX.Server.BusinessObject
             if (arg.EasAuditResult == EArgs.EasAuditResultEnum.Pass)
             {
                 Persist.Audit(tablename, arg, Varify);
+
+                if (data == null)
+                {
+                    data = Persist.GetData(arg.ID);
+                }
+
+                Mv.InvoiceToFare mfBO = new Mv.InvoiceToFare(login);
+                mfBO.MakeVouch(data, arg);
+                arg.bSuccessed = true;
             }
-
-
-            if (data == null)
-            {
-                data = Persist.GetData(arg.ID);
-            }
-
-
-            Mv.InvoiceToFare mfBO = new Mv.InvoiceToFare(login);
-            mfBO.MakeVouch(data, arg);
-            arg.bSuccessed = true;
         }
 
         public override void Audit(EArgs.AuditArgs arg)
