@@ -1254,8 +1254,8 @@ namespace SelsaRo.U8.EX.Framework.Rule
             }
 
             // The header FOB total is adjusted by the difference for this row instead of being
-            // summed again. For example, going from 900 to 940 adds 40.
-            decimal decChange = dMoney - this.ffobmoney;
+            // summed again. For example, going from 900 to 940 adds 40. Empty amounts count as 0.
+            decimal decChange = dMoney - (this.ffobmoney == UFNull.DecimalValue ? 0 : this.ffobmoney);
 
             // A copied row keeps its FOB amount but still feeds the difference into the header
             // total.
@@ -1273,7 +1273,7 @@ namespace SelsaRo.U8.EX.Framework.Rule
                     this.fnatfobmoney = UFNull.DecimalValue;
                 }
             }
-            this.ffobsummoney += decChange;
+            this.ffobsummoney = (this.ffobsummoney == UFNull.DecimalValue ? 0 : this.ffobsummoney) + decChange;
             this.fnatfobsummoney = GetNat(this.ffobsummoney);
             SelsaRo.U8.EX.Common.LogInfo.Log("CalculateFobMoney end");
         }
