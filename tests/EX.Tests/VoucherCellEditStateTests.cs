@@ -42,14 +42,30 @@ namespace EX.Tests
             Assert.Equal(CellEditState.CanModify, new UnInvoiceCells(data).Of("cbatch", CellEditState.CanModify));
         }
 
+        private class NoArchive : SelsaRo.U8.EX.ServerInterface.CommonBF.ICommonArchiveBF
+        {
+            public SelsaRo.U8.Framework.BizBase.Context context { get; set; }
+            public UFDataSet GetArchive(string code) { return null; }
+        }
+
         private class UnconsignmentCells : UnconsignmentController
         {
             public UnconsignmentCells(Unconsignment data) { _data = data; }
+
+            // no archive service here: the item code asked for has no archive
+            protected override SelsaRo.U8.EX.ServerInterface.CommonBF.ICommonArchiveBF GetInventoryIBF() { return new NoArchive(); }
 
             public CellEditState Of(string column)
             {
                 CellEditState state = CellEditState.UnKnown;
                 GetCellEditState("UnconsignmentHeader", 0, column, ref state);
+                return state;
+            }
+
+            public CellEditState OfLine(string column)
+            {
+                CellEditState state = CellEditState.CanModify;
+                GetCellEditState("UnconsignmentDetail", 0, column, ref state);
                 return state;
             }
         }
@@ -67,6 +83,19 @@ namespace EX.Tests
             data.unconsignmentDetail.InnerTable.Rows[0]["guid_source"] = Guid.NewGuid().ToString();
             Assert.Equal(CellEditState.Readonly, cells.Of("ccusname"));
             Assert.Equal(CellEditState.Readonly, cells.Of("cexch_name"));
+        }
+
+        [Fact]
+        public void TheMassDateOfANewReturnLineWithoutItemOrSourceIsLeftToTheInventoryRule()
+        {
+            ClientJobTests.StartModule();
+            Unconsignment data = new Unconsignment();
+            data.unconsignmentHeader.ccuscode = "C01";
+            data.unconsignmentDetail.InnerTable.Columns.Add("imassdate_state_", typeof(short));
+            data.unconsignmentDetail.InnerTable.Rows.Add(data.unconsignmentDetail.InnerTable.NewRow());
+            data.unconsignmentDetail.PrimaryView[0].SetCellEditState("imassdate", CellEditState.Required);
+            // the inventory rule gives the line's own state back
+            Assert.Equal(CellEditState.Required, new UnconsignmentCells(data).OfLine("imassdate"));
         }
     }
 }

@@ -243,7 +243,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     // cMassUnit. A missing or empty archive leaves them to the inventory rule.
                     if (columnname == "imassdate" || columnname == "cmassunit")
                     {
-                        string cinvcode1 = ((string)detailTable.PrimaryView[row]["cinvcode"]).ToString();
+                        string cinvcode1 = detailTable.PrimaryView[row]["cinvcode"].ToString();
                         UFDataSet _invdataset1 = GetInventoryIBF().GetArchive(cinvcode1);
                         if (_invdataset1 != null && _invdataset1.Tables.Count > 0 && _invdataset1.Tables[0].Rows.Count > 0
                             && _invdataset1.Tables[0].Rows[0]["cMassUnit"] == DBNull.Value)
