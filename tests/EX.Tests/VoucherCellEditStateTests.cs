@@ -97,5 +97,24 @@ namespace EX.Tests
             // the inventory rule gives the line's own state back
             Assert.Equal(CellEditState.Required, new UnconsignmentCells(data).OfLine("imassdate"));
         }
+
+        private class ExecutionCells : ExecutionController
+        {
+            public ExecutionCells(Execution data) { _data = data; }
+
+            public CellEditState Of(int row, string column)
+            {
+                CellEditState state = CellEditState.CanModify;
+                GetCellEditState("ExecutionDetail", row, column, ref state);
+                return state;
+            }
+        }
+
+        [Fact]
+        public void AnActualDateOnARowPastThePlanExecutionLinesIsReadOnly()
+        {
+            ClientJobTests.StartModule();
+            Assert.Equal(CellEditState.Readonly, new ExecutionCells(new Execution()).Of(0, "dactualbegin"));
+        }
     }
 }

@@ -234,11 +234,11 @@ namespace SelsaRo.U8.EX.Client.Controller
         {
             if (section == "ExecutionDetail")
             {
-                // Rows past the loaded view, such as a new blank row, start read-only, but the
-                // switch below can still override this for listed columns.
+                // Rows past the loaded view, such as a new blank row, are read-only.
                 if (row >=detailView.Count)
                 {
                     state = CellEditState.Readonly;
+                    return;
                 }
                 switch (columnname)
                 {
@@ -256,7 +256,7 @@ namespace SelsaRo.U8.EX.Client.Controller
                     case "cexecutepersoncode":
                     case "cexecutepersonname":
                         // Once ivouchstate is "1" these fields lock; any other value makes them
-                        // editable, overriding the read-only default set above.
+                        // editable.
                         if (detailView[row]["ivouchstate"].ToString() == "1")
                         {
                             state = CellEditState.Readonly;
