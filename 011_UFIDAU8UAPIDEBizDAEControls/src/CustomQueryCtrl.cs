@@ -223,10 +223,10 @@ namespace UFIDA.U8.UAP.IDE.BizDAE.Controls
 			if(beChecked)
 				CheckQuery();
 
-			// The collections are emptied and rebuilt from the grids, so ShowQueryInfo must have
-			// bound both grids first; otherwise the DataView casts below fail after the clear.
+			// The columns and filters are emptied and rebuilt from the grids, so ShowQueryInfo must
+			// have bound both grids first; otherwise the DataView casts below fail after the clear.
+			// The parameters have no grid here and are kept as they are.
 			this.Query.QueryResultTable.Columns.Clear();
-			this.Query.Parameters.Clear();
 			this.Query.FilterConditions.Clear();
 			Query.Name=this.txtQueryName.Text.Trim();
 			// Description is kept equal to the simplified Chinese text.

@@ -175,6 +175,21 @@ namespace UAP.Tests
         }
 
         [Fact]
+        public void ACustomQueryKeepsItsParametersWhenItIsUpdated()
+        {
+            SignedIn("U8");
+            CustomQuerySetting query = (CustomQuerySetting)((QueryFunction)SaleOrderOf("U8").Functions["List"]).QuerySettings["Custom"];
+            query.QueryResultTable.Name = "T";
+            query.DllType = "Com";
+            query.Parameters.Add(new Parameter("@Year", DataTypeEnum.Int32, null, ""));
+            CustomQueryCtrl editor = new CustomQueryCtrl();
+            editor.Query = query;
+            editor.ShowQueryInfo();
+            editor.UpdateQueryInfo(true);
+            Assert.Equal("@Year", ((Parameter)query.Parameters[0]).Name);
+        }
+
+        [Fact]
         public void RenamingATableOfAnEntityRewritesItsFormulas()
         {
             Entity entity = new Entity("E1", "U8", "SA", "SaleOrder", "");
