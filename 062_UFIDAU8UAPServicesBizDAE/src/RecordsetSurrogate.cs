@@ -93,7 +93,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE
                 info.AddValue(string.Format(format, "DataTable.DataColumn_{0}.DefaultValue", i), _table.Columns[i].DefaultValue);
                 info.AddValue(string.Format(format, "DataTable.DataColumn_{0}.ReadOnly", i), _table.Columns[i].ReadOnly);
                 info.AddValue(string.Format(format, "DataTable.DataColumn_{0}.MaxLength", i), _table.Columns[i].MaxLength);
-                info.AddValue(string.Format(format, "DataTable.DataColumn_{0}.DataType", i), _table.Columns[i].DataType.Name);
+                info.AddValue(string.Format(format, "DataTable.DataColumn_{0}.DataType", i), _table.Columns[i].DataType.FullName);
             }
         }
 
@@ -183,7 +183,7 @@ namespace UFIDA.U8.UAP.Services.BizDAE
                 writer.WriteAttributeString("rs", "autoincrement", "urn:schemas-microsoft-com:rowset", info.GetBoolean(string.Format(format, "DataTable.DataColumn_{0}.AutoIncrement", i)).ToString());
                                             
                 writer.WriteStartElement("s", "datatype", "uuid:BDC6E3F0-6DA3-11d1-A2A3-00AA00C14882");
-                string type = info.GetString(string.Format(format, "DataTable.DataColumn_{0}.AutoIncrement", i));
+                string type = info.GetString(string.Format(format, "DataTable.DataColumn_{0}.DataType", i));
                 string dataType = ADODBDataTypeUtil.TypeToADODataType(type);
                 writer.WriteAttributeString("dt", "type", "uuid:C2F41010-65B3-11d1-A29F-00AA00C14882", dataType);
                 // Column names go into a ListDictionary in insertion order, and WriteDataRowInfo

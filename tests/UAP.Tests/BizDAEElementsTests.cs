@@ -1,4 +1,6 @@
 using System.Data;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using UFIDA.U8.UAP.Services.BizDAE;
 using UFIDA.U8.UAP.Services.BizDAE.Elements;
 using Xunit;
@@ -81,6 +83,22 @@ namespace UAP.Tests
             rs.MoveFirst();
             Assert.Equal(ADODB.DataTypeEnum.adUnsignedSmallInt, rs.Fields["iQty"].Type);
             Assert.Equal((ushort)300, rs.Fields["iQty"].Value);
+        }
+
+        [Fact]
+        public void ATableSentAsARecordsetKeepsItsColumnTypes()
+        {
+            DataTable table = new DataTable("T");
+            table.Columns.Add("iQty", typeof(int));
+            table.Rows.Add(300);
+            BinaryFormatter formatter = new BinaryFormatter();
+            MemoryStream stream = new MemoryStream();
+            formatter.Serialize(stream, new RecordsetSurrogate(table));
+            stream.Position = 0;
+            ADODB.Recordset rs = ((RecordsetSurrogate)formatter.Deserialize(stream)).GetRemotingRecordset();
+            rs.MoveFirst();
+            Assert.Equal(ADODB.DataTypeEnum.adInteger, rs.Fields["iQty"].Type);
+            Assert.Equal(300, rs.Fields["iQty"].Value);
         }
 
         [Fact]
