@@ -206,14 +206,12 @@ namespace SelsaRo.U8.Framework.DAC.Engine
 
 			// When the map is empty, assignment is skipped and the template renders with its own
 			// property defaults.
+			// The instance is this call's own, so no lock guards it.
 			string evolvedComandText;
-			lock( evolvingCodeTemplate )
-			{
-				if( cntrlParaFromHt.Count > 0 )
-					ControlParameterAssigner.ReplaceControlParameter( commandCstText, evolvingCodeTemplate, cntrlParaFromHt );
+			if( cntrlParaFromHt.Count > 0 )
+				ControlParameterAssigner.ReplaceControlParameter( commandCstText, evolvingCodeTemplate, cntrlParaFromHt );
 
-				evolvedComandText = Render( evolvingCodeTemplate );
-			}
+			evolvedComandText = Render( evolvingCodeTemplate );
 			miscSQLUnit.SQLText = evolvedComandText;
 		}
 
