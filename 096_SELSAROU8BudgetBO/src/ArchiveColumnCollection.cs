@@ -27,17 +27,17 @@ namespace SELSARO.U8.Budget.BO
 
 		public void Add(ArchiveColumn obj)
 		{
-			// The column goes into the list and the code table before the name check, so a
-			// duplicate name throws with the column already half added.
-			columns.Add(obj);
-			hashColumnsByCode.Add(obj.ColumnCode,obj);
+			// The name check and the code table come before the list, so a duplicate name or code
+			// throws with nothing added.
 			if (hashColumnsByName.ContainsKey(obj.ColumnName))
 			{
 				//自定义报表 栏目 {0} 重复
 				throw new AppException("Archive.ColumnNameRepeated",
 					new string[]{obj.ColumnName});
 			}
+			hashColumnsByCode.Add(obj.ColumnCode,obj);
 			hashColumnsByName.Add(obj.ColumnName,obj);
+			columns.Add(obj);
 		
 		}
 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using SELSARO.U8.Budget.BO;
 using SELSARO.U8.Budget.Common.Data;
 using SELSARO.U8.Budget.SystemFramework;
 using SELSARO.U8.Budget.SystemFramework.DataExchange;
@@ -89,6 +90,16 @@ namespace Budget.Tests
             Assert.DoesNotContain("old", xml);
             Assert.Contains("<MailServer>new</MailServer>", xml);
             Assert.Contains("<MailServer>second</MailServer>", xml);
+        }
+
+        [Fact]
+        public void ArchiveColumnWithARepeatedNameIsNotKept()
+        {
+            var columns = new ArchiveColumnCollection();
+            columns.Add(new SELSARO.U8.Budget.BO.ArchiveColumn { ColumnCode = "C1", ColumnName = "Amount" });
+            Assert.Throws<AppException>(() => columns.Add(new SELSARO.U8.Budget.BO.ArchiveColumn { ColumnCode = "C2", ColumnName = "Amount" }));
+            Assert.Equal(1, columns.Count);
+            Assert.False(columns.Contains("C2"));
         }
 
         [Fact]
