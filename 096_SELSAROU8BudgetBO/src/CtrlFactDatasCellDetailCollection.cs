@@ -107,13 +107,17 @@ namespace SELSARO.U8.Budget.BO
                 item.ItemCode = Convert.ToString(childElement.SelectSingleNode("ItemCode").InnerText);
                 item.CaliberKey1 = Convert.ToString(childElement.SelectSingleNode("CaliberKey1").InnerText);
                 item.CaliberCode1 = Convert.ToString(childElement.SelectSingleNode("CaliberCode1").InnerText);
+                item.CaliberCode1Name = Convert.ToString(childElement.SelectSingleNode("CaliberCode1Name").InnerText);
                 item.CaliberKey2 = Convert.ToString(childElement.SelectSingleNode("CaliberKey2").InnerText);
                 item.CaliberCode2 = Convert.ToString(childElement.SelectSingleNode("CaliberCode2").InnerText);
+                item.CaliberCode2Name = Convert.ToString(childElement.SelectSingleNode("CaliberCode2Name").InnerText);
                 item.CaliberKey3 = Convert.ToString(childElement.SelectSingleNode("CaliberKey3").InnerText);
                 item.CaliberCode3 = Convert.ToString(childElement.SelectSingleNode("CaliberCode3").InnerText);
+                item.CaliberCode3Name = Convert.ToString(childElement.SelectSingleNode("CaliberCode3Name").InnerText);
+                item.Direction = Convert.ToInt32(childElement.SelectSingleNode("Direction").InnerText);
+                item.Period = Convert.ToInt32(childElement.SelectSingleNode("Period").InnerText);
                 // Each of the twelve Period tags is read when present. GetXml writes only the start
-                // months of each block, so absent Period tags are skipped. The name-suffixed tags
-                // GetXml adds are not read back.
+                // months of each block, so absent Period tags are skipped.
                 for (int i = 1; i <= 12; i++)
                 {
                     // An absent or empty Period element skips that group and leaves the target
@@ -193,6 +197,16 @@ namespace SELSARO.U8.Budget.BO
 
                 childNode = doc.CreateElement("CaliberCode3Name");
                 childNode.InnerText = item.CaliberCode3Name.ToString();
+                childElement.AppendChild(childNode);
+                childNode = null;
+
+                childNode = doc.CreateElement("Direction");
+                childNode.InnerText = item.Direction.ToString();
+                childElement.AppendChild(childNode);
+                childNode = null;
+
+                childNode = doc.CreateElement("Period");
+                childNode.InnerText = item.Period.ToString();
                 childElement.AppendChild(childNode);
                 childNode = null;
                 

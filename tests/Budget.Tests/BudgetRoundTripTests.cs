@@ -103,6 +103,19 @@ namespace Budget.Tests
         }
 
         [Fact]
+        public void ControlFactDetailKeepsPeriodDirectionAndNames()
+        {
+            var sent = new CtrlFactDatasCellDetailCollection();
+            sent.Add(new CtrlFactDatasCellDetail { RowID = "1", ItemCode = "6601", CaliberCode1 = "D1", CaliberCode1Name = "Sales", Period = 4, Direction = 1 });
+            var read = new CtrlFactDatasCellDetailCollection();
+            read.ReadXml(sent.GetXml());
+            Assert.Equal(4, read["1"].Period);
+            Assert.Equal(1, read["1"].Direction);
+            Assert.Equal("Sales", read["1"].CaliberCode1Name);
+            Assert.Contains("<Period7>", read.GetXml());
+        }
+
+        [Fact]
         public void ServerNameComesFromGivenAccountConnectionString()
         {
             var login = new LoginData();
