@@ -86,7 +86,7 @@ namespace SELSARO.U8.Budget.BO
 		#region IXmlSerialization 成员 	
 		/// <summary>
 		/// Each child element needs Code, Name, CaliberKey1..3 and Stamp. A missing one throws
-		/// NullReferenceException.
+		/// NullReferenceException. CaliberName1..3 are read when present.
 		/// </summary>
 		public void ReadXml(string strXml)
 		{
@@ -98,14 +98,15 @@ namespace SELSARO.U8.Budget.BO
 			CtrlRulesCaliberGroup_Master obj;
 			foreach(XmlNode childNode in ele.ChildNodes)
 			{
-				// The CaliberName fields are not read here, so they keep whatever default the
-				// object gives them.
 				obj = new CtrlRulesCaliberGroup_Master();
 				obj.Code = System.Convert.ToString(childNode.SelectSingleNode("Code").InnerText);
 				obj.Name = System.Convert.ToString(childNode.SelectSingleNode("Name").InnerText);
 				obj.CaliberKey1 = System.Convert.ToString(childNode.SelectSingleNode("CaliberKey1").InnerText);
 				obj.CaliberKey2 = System.Convert.ToString(childNode.SelectSingleNode("CaliberKey2").InnerText);
 				obj.CaliberKey3 = System.Convert.ToString(childNode.SelectSingleNode("CaliberKey3").InnerText);
+				if (childNode.SelectSingleNode("CaliberName1") != null) obj.CaliberName1 = childNode.SelectSingleNode("CaliberName1").InnerText;
+				if (childNode.SelectSingleNode("CaliberName2") != null) obj.CaliberName2 = childNode.SelectSingleNode("CaliberName2").InnerText;
+				if (childNode.SelectSingleNode("CaliberName3") != null) obj.CaliberName3 = childNode.SelectSingleNode("CaliberName3").InnerText;
 				obj.Stamp = System.Convert.ToString(childNode.SelectSingleNode("Stamp").InnerText);
 				this.Add(obj);
 				obj=null;

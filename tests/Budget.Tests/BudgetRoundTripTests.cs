@@ -116,6 +116,16 @@ namespace Budget.Tests
         }
 
         [Fact]
+        public void CaliberGroupKeepsDimensionNamesWhenReadBack()
+        {
+            var sent = new CtrlRulesCaliberGroup_MasterCollection();
+            sent.Add(new CtrlRulesCaliberGroup_Master { Code = "01", Name = "Group", CaliberKey1 = "dept", CaliberName1 = "Department", Stamp = "" });
+            var read = new CtrlRulesCaliberGroup_MasterCollection();
+            read.ReadXml(sent.GetXml());
+            Assert.Equal("Department", read["01"].CaliberName1);
+        }
+
+        [Fact]
         public void ServerNameComesFromGivenAccountConnectionString()
         {
             var login = new LoginData();
