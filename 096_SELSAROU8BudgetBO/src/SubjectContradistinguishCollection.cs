@@ -86,7 +86,8 @@ namespace SELSARO.U8.Budget.BO
 		#region IXmlSerialization 成员 	
 		/// <summary>
 		/// Each child element needs every element read below. A missing one throws
-		/// NullReferenceException, and entries already read stay added.
+		/// NullReferenceException, and entries already read stay added. The name fields
+		/// (SubjectName, CaliberName1..3) are read when present.
 		/// </summary>
 		public void ReadXml(string strXml)
 		{
@@ -98,13 +99,15 @@ namespace SELSARO.U8.Budget.BO
 			SubjectContradistinguish obj;
 			foreach(XmlNode childNode in ele.ChildNodes)
 			{
-				// The name fields (SubjectName, CaliberName1..3) are not read here, so they keep
-				// their default values on load.
 				obj = new SubjectContradistinguish();
 				obj.AccountID = System.Convert.ToString(childNode.SelectSingleNode("AccountID").InnerText);
                 obj.ItemCode = System.Convert.ToString(childNode.SelectSingleNode("ItemCode").InnerText);
                 obj.ID = System.Convert.ToString(childNode.SelectSingleNode("ID").InnerText);
 				obj.SubjectCode = System.Convert.ToString(childNode.SelectSingleNode("SubjectCode").InnerText);
+				if (childNode.SelectSingleNode("SubjectName") != null) obj.SubjectName = childNode.SelectSingleNode("SubjectName").InnerText;
+				if (childNode.SelectSingleNode("CaliberName1") != null) obj.CaliberName1 = childNode.SelectSingleNode("CaliberName1").InnerText;
+				if (childNode.SelectSingleNode("CaliberName2") != null) obj.CaliberName2 = childNode.SelectSingleNode("CaliberName2").InnerText;
+				if (childNode.SelectSingleNode("CaliberName3") != null) obj.CaliberName3 = childNode.SelectSingleNode("CaliberName3").InnerText;
 				obj.CaliberType1 = System.Convert.ToString(childNode.SelectSingleNode("CaliberType1").InnerText);
 				obj.CaliberCode1 = System.Convert.ToString(childNode.SelectSingleNode("CaliberCode1").InnerText);
 				obj.CaliberType2 = System.Convert.ToString(childNode.SelectSingleNode("CaliberType2").InnerText);

@@ -126,6 +126,18 @@ namespace Budget.Tests
         }
 
         [Fact]
+        public void SubjectMappingKeepsSubjectNameWhenReadBack()
+        {
+            var sent = new SubjectContradistinguishCollection();
+            sent.Add(new SubjectContradistinguish { AccountID = "001", ItemCode = "6601", ID = "1", SubjectCode = "6601", SubjectName = "Travel",
+                CaliberType1 = "", CaliberCode1 = "", CaliberType2 = "", CaliberCode2 = "", CaliberType3 = "", CaliberCode3 = "",
+                CtrlDirection = "0", Explain = "", CalcOperator = "+", CtrlDataType = "0", Stamp = "" });
+            var read = new SubjectContradistinguishCollection();
+            read.ReadXml(sent.GetXml());
+            Assert.Equal("Travel", read["1"].SubjectName);
+        }
+
+        [Fact]
         public void ServerNameComesFromGivenAccountConnectionString()
         {
             var login = new LoginData();
