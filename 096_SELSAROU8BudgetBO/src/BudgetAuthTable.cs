@@ -31,7 +31,7 @@ namespace SELSARO.U8.Budget.BO
         public IBudgetAuthDataTable Select(string expression) {
             BudgetAuthTable temptable = new BudgetAuthTable();
 
-            string[] strs = Regex.Split(expression, "and", RegexOptions.IgnoreCase);
+            string[] strs = Regex.Split(expression, @"\band\b", RegexOptions.IgnoreCase);
             foreach (BudgetAuthRow row in this.rows) {
                 bool flag = true;
                 foreach (string s in strs) {

@@ -172,5 +172,15 @@ namespace Budget.Tests
             read.ReadXml(sent.GetXml());
             Assert.Equal("费用", read["G1"].ItemGroupName);
         }
+
+        [Fact]
+        public void PermissionFilterKeepsValuesThatContainTheLettersAnd()
+        {
+            var row = new BudgetAuthRow();
+            row["cAuthKey1"] = "Standard";
+            var table = new BudgetAuthTable();
+            table.Rows.Add(row);
+            Assert.NotNull(table.Select("1=1 and cAuthKey1=Standard"));
+        }
     }
 }
