@@ -80,7 +80,7 @@ namespace SELSARO.U8.Budget.BO
             get { return mCtrlDataType; }
             set { mCtrlDataType = value; }
         }
-        private string mCaliberType1;
+        private string mCaliberType1 = "";
         /// <summary>
         /// 方面1类型
         /// </summary>
@@ -101,7 +101,7 @@ namespace SELSARO.U8.Budget.BO
             get { return mCaliberCode1; }
             set { mCaliberCode1 = value; }
         }
-        private string mCaliberType2;
+        private string mCaliberType2 = "";
         /// <summary>
         /// 方面2类型
         /// </summary>
@@ -119,7 +119,7 @@ namespace SELSARO.U8.Budget.BO
             get { return mCaliberCode2; }
             set { mCaliberCode2 = value; }
         }
-        private string mCaliberType3;
+        private string mCaliberType3 = "";
         /// <summary>
         /// 方面3类型
         /// </summary>

@@ -182,5 +182,16 @@ namespace Budget.Tests
             table.Rows.Add(row);
             Assert.NotNull(table.Select("1=1 and cAuthKey1=Standard"));
         }
+
+        [Fact]
+        public void SubjectMapWithoutCalibersIsWrittenOutAndReadBack()
+        {
+            var sent = new SubjectContradistinguish_MasterCollection();
+            sent.Add(new SubjectContradistinguish_Master { ID = "1", AccountID = "001", ItemCode = "I1", TargetGroup = "G",
+                SubjectCode = "6601", CalcOperator = "+", Explain = "", Stamp = "" });
+            var read = new SubjectContradistinguish_MasterCollection();
+            read.ReadXml(sent.GetXml());
+            Assert.Equal("6601", ((SubjectContradistinguish_Master)read.Values[0]).SubjectCode);
+        }
     }
 }
