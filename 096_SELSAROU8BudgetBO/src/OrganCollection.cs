@@ -201,14 +201,14 @@ namespace SELSARO.U8.Budget.BO
 				XmlNode node;
 				
 				node = doc.CreateElement("OrganCode");
-				// Each string property is dereferenced with ToString, so a null property throws a
-				// NullReferenceException.
+				// OrganCode is dereferenced with ToString; the other string properties, which the
+				// stored row may leave unset, are written as empty text when null.
 				node.InnerText = item.OrganCode.ToString();
 				_xmlelement.AppendChild (node);
 				node = null;	
 				
 				node = doc.CreateElement("OrganName");
-				node.InnerText = item.OrganName.ToString();
+				node.InnerText = DataTypeConvert.ConvertToString(item.OrganName);
 				_xmlelement.AppendChild (node);
 				node = null;					
 
@@ -233,22 +233,22 @@ namespace SELSARO.U8.Budget.BO
 				node = null;					
 				
 				node = doc.CreateElement("OrganClass");
-				node.InnerText = item.OrganClass.ToString();
+				node.InnerText = DataTypeConvert.ConvertToString(item.OrganClass);
 				_xmlelement.AppendChild (node);
 				node = null;					
 				
 				node = doc.CreateElement("Server");
-				node.InnerText = item.Server.ToString();
+				node.InnerText = DataTypeConvert.ConvertToString(item.Server);
 				_xmlelement.AppendChild (node);
 				node = null;					
 				
 				node = doc.CreateElement("DataSource");
-				node.InnerText = item.DataSource.ToString();
+				node.InnerText = DataTypeConvert.ConvertToString(item.DataSource);
 				_xmlelement.AppendChild (node);
 				node = null;					
 				
 				node = doc.CreateElement("Year");
-				node.InnerText = item.Year.ToString();
+				node.InnerText = DataTypeConvert.ConvertToString(item.Year);
 				_xmlelement.AppendChild (node);
 				node = null;					
 				
@@ -258,22 +258,22 @@ namespace SELSARO.U8.Budget.BO
 				node = null;					
 				
 				node = doc.CreateElement("EMail");
-				node.InnerText = item.EMail.ToString();
+				node.InnerText = DataTypeConvert.ConvertToString(item.EMail);
 				_xmlelement.AppendChild (node);
 				node = null;					
 				
 				node = doc.CreateElement("Tel");
-				node.InnerText = item.Tel.ToString();
+				node.InnerText = DataTypeConvert.ConvertToString(item.Tel);
 				_xmlelement.AppendChild (node);
 				node = null;					
 				
 				node = doc.CreateElement("Mark");
-				node.InnerText = item.Mark.ToString();
+				node.InnerText = DataTypeConvert.ConvertToString(item.Mark);
 				_xmlelement.AppendChild (node);
 				node = null;					
 				
 				node = doc.CreateElement("Stamp");
-				node.InnerText = item.Stamp.ToString();
+				node.InnerText = DataTypeConvert.ConvertToString(item.Stamp);
 				_xmlelement.AppendChild (node);
 				node = null;					
 								

@@ -41,5 +41,15 @@ namespace Budget.Tests
             Assert.Equal("R&D <2024>", read["demo", "BG_Query"].FavouriteInfo);
             Assert.Equal("", read["demo", "BG_Empty"].FavouriteInfo);
         }
+
+        [Fact]
+        public void OrganWithoutStampOrContactsIsWrittenOutAndReadBack()
+        {
+            var sent = new OrganCollection();
+            sent.Add(new Organ { OrganCode = "01", OrganName = "总部" });
+            var read = new OrganCollection();
+            read.ReadXml(sent.GetXml());
+            Assert.Equal("", read["01"].Stamp);
+        }
     }
 }
