@@ -14,11 +14,11 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
     public partial class WELNORENCommonExecutor : ExecutorObject
     {
         /// <summary>
-        /// These two dates are cached per process for the life of the app domain, and the caller
-        /// passed on the first call decides the value that every later caller sees.
+        /// These two dates are kept for the life of the app domain by the sign-in session (token)
+        /// of the caller that asked for them, so each account, year and login date keeps its own.
         /// </summary>
-        private static DateTime __minDate = DateTime.MinValue;
-        private static DateTime __maxDate = DateTime.MaxValue;
+        private static readonly Hashtable __minDates = Hashtable.Synchronized(new Hashtable());
+        private static readonly Hashtable __maxDates = Hashtable.Synchronized(new Hashtable());
 
         #region BF Voucher
         /// <summary>
@@ -148,18 +148,17 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns></returns>
         public static DateTime BFSystem_GetMinSystemDate(IContextContainer caller)
         {
-            // MinValue doubles as the "not loaded yet" marker, so a server that really returns
-            // MinValue is asked again on every call.
-            if (__minDate == DateTime.MinValue)
+            string session = caller.context.calledContext.token ?? string.Empty;
+            if (!__minDates.ContainsKey(session))
             {
                 //在服务端不用最头的一层Call来自Web/Win，好处是支持后台(定时任务)和前端(Web/Win).还有就是获取行业开始/结束日期，不用将这些日期传到服务端 
                 IClientActionBase _aCA = __ConstructClientActionBase(EnterpriseServiceOption.EntCommonQuery);
                 IQueryParameterBase _aPara = new QueryParameterBase();
 
                 IServiceReturn aReturn = BFDExecutor.Execute(_aCA, _aPara, caller);
-                __minDate = (DateTime)aReturn.Datas.DataObject;
+                __minDates[session] = (DateTime)aReturn.Datas.DataObject;
             }
-            return __minDate;
+            return (DateTime)__minDates[session];
         }
 
         /// <summary>
@@ -184,18 +183,17 @@ namespace SelsaRo.U8.WELNOREN.BFDispatcher
         /// <returns></returns>
         public static DateTime BFSystem_GetMaxSystemDate(IContextContainer caller)
         {
-            // MaxValue is the unloaded marker here, so a server result of MaxValue is fetched
-            // again each time.
-            if (__maxDate == DateTime.MaxValue)
+            string session = caller.context.calledContext.token ?? string.Empty;
+            if (!__maxDates.ContainsKey(session))
             {
                 //在服务端不用最头的一层Call来自Web/Win，好处是支持后台(定时任务)和前端(Web/Win).还有就是获取行业开始/结束日期，不用将这些日期传到服务端 
                 IClientActionBase _aCA = __ConstructClientActionBase(EnterpriseServiceOption.EntCommonQuery);
                 IQueryParameterBase _aPara = new QueryParameterBase();
                 
                 IServiceReturn aReturn = BFDExecutor.Execute(_aCA, _aPara, caller);
-                __maxDate = (DateTime)aReturn.Datas.DataObject;
+                __maxDates[session] = (DateTime)aReturn.Datas.DataObject;
             }
-            return __maxDate;
+            return (DateTime)__maxDates[session];
         }
 
         /// <summary>

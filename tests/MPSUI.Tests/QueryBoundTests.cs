@@ -1,8 +1,10 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Globalization;
 using System.Reflection;
 using System.Threading;
+using SelsaRo.U8.Framework.ContextSrv;
 using SelsaRo.U8.MPS.UIP;
 using SelsaRo.U8.MPS.UIP.ScheduleQuery;
 using SelsaRo.U8.WELNOREN.BFDispatcher;
@@ -28,14 +30,18 @@ namespace MPSUI.Tests
 
         public void Dispose()
         {
-            SystemDates(DateTime.MinValue, DateTime.MaxValue);
+            SystemDates(null, null);
             Thread.CurrentThread.CurrentCulture = __culture;
         }
 
-        private static void SystemDates(DateTime min, DateTime max)
+        /// <summary>Keeps the range for the signed-in session, or forgets it when null.</summary>
+        private static void SystemDates(DateTime? min, DateTime? max)
         {
-            Common.GetField("__minDate", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, min);
-            Common.GetField("__maxDate", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, max);
+            string session = UserContextGetter.UserContext.calledContext.token ?? string.Empty;
+            Hashtable mins = (Hashtable)Common.GetField("__minDates", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Hashtable maxs = (Hashtable)Common.GetField("__maxDates", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            if (min == null) { mins.Remove(session); maxs.Remove(session); }
+            else { mins[session] = min.Value; maxs[session] = max.Value; }
         }
 
         private static DataRow Item()

@@ -1,3 +1,13 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using SelsaRo.U8.Framework.AssemblyAssist;
+using SelsaRo.U8.Framework.BizBase;
+using SelsaRo.U8.Framework.Common;
+using SelsaRo.U8.Framework.ContextSrv;
+using SelsaRo.U8.Framework.LoginContext;
+using SelsaRo.U8.WELNOREN.BFDispatcher;
 using SelsaRo.U8.WELNOREN.Common;
 using Xunit;
 
@@ -47,6 +57,50 @@ namespace Manufacturing.Tests
             {
                 RefreshDomainObserver.Instance.Detach("test.first");
                 RefreshDomainObserver.Instance.Detach("test.second");
+            }
+        }
+    
+
+        /// <summary>The account's date facade, answering with the period of the session that asks.</summary>
+        public class PeriodDates
+        {
+            public Context context { get; set; }
+            public IServiceReturn GetMinSystemDate(IQueryParameterBase param) { return Day(1); }
+            public IServiceReturn GetMaxSystemDate(IQueryParameterBase param) { return Day(28); }
+
+            private IServiceReturn Day(int day)
+            {
+                IServiceReturn r = new ServiceReturn();
+                r.Datas.DataObject = new DateTime(2024, context.calledContext.token == "period-1" ? 1 : 2, day);
+                return r;
+            }
+        }
+
+        private class Caller : IContextContainer
+        {
+            public Context context { get; set; }
+            public Caller(string token) { context = new Context { calledContext = new CalledContext { token = token } }; }
+        }
+
+        [Fact]
+        public void EachSignInSessionGetsTheDateRangeOfItsOwnPeriod()
+        {
+            Hashtable types = (Hashtable)typeof(ClassFactory).GetField("types", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ClassFactory.Instance);
+            const string facade = "SelsaRo.U8.WELNORENCommon.BF|SelsaRo.U8.WELNORENCommon.BF.BFSystem";
+            object real = types[facade];
+            types[facade] = typeof(PeriodDates);
+            CallContext.LogicalSetData(UserContextGetter.SlotName, new Context()); // runs on the server side
+            try
+            {
+                Assert.Equal(new DateTime(2024, 1, 1), WELNORENCommonExecutor.BFSystem_GetMinSystemDate(new Caller("period-1")));
+                Assert.Equal(new DateTime(2024, 1, 28), WELNORENCommonExecutor.BFSystem_GetMaxSystemDate(new Caller("period-1")));
+                Assert.Equal(new DateTime(2024, 2, 1), WELNORENCommonExecutor.BFSystem_GetMinSystemDate(new Caller("period-2")));
+                Assert.Equal(new DateTime(2024, 2, 28), WELNORENCommonExecutor.BFSystem_GetMaxSystemDate(new Caller("period-2")));
+            }
+            finally
+            {
+                CallContext.FreeNamedDataSlot(UserContextGetter.SlotName);
+                if (real == null) types.Remove(facade); else types[facade] = real;
             }
         }
     }
