@@ -1,10 +1,12 @@
 using System.Collections.Specialized;
+using System.Data;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using SELSARO.SYDAFEN.BusinessRules;
 using SELSARO.SYDAFEN.Common.Data;
 using SELSARO.SYDAFEN.Common.Enum;
 using SELSARO.SYDAFEN.Common.Util;
+using Microsoft.Web.UI.WebControls;
 using Xunit;
 
 namespace Sydafen.Tests
@@ -93,6 +95,23 @@ namespace Sydafen.Tests
 			ms.Position = 0;
 			DefineDraftData copy = (DefineDraftData)new BinaryFormatter().Deserialize(ms);
 			Assert.Equal("资产", copy.Tables["DraftDefine"].Rows[0]["DraftItemName"]);
+		}
+
+		[Fact]
+		public void TreeTargetSetBeforeBuildGoesToTheView()
+		{
+			DataTable dt = new DataTable();
+			dt.Columns.Add("ID");
+			dt.Columns.Add("FatherID");
+			dt.Rows.Add("1", null);
+			TreeViewBuilderByDataSet builder = new TreeViewBuilderByDataSet();
+			builder.DT = dt;
+			builder.NodeIdColumn = "ID";
+			builder.ParentNodeIdColumn = "FatherID";
+			builder.Target = "main";
+			TreeView tv = new TreeView();
+			builder.Build(tv);
+			Assert.Equal("main", tv.Target);
 		}
 	}
 }

@@ -60,11 +60,11 @@ namespace SELSARO.SYDAFEN.Common.Util
     public class TreeViewBuilderByDataSet : TreeViewBuilder
     {
         /// <summary>
-        /// Not serialized, so after deserialization the view must be passed to Build again before
-        /// Target is used.
+        /// Not serialized; Build takes the view again and gives it the Target kept here.
         /// </summary>
         [NonSerialized()]
         private TreeView tv;
+        private string target;
         [NonSerialized()]
         private DataTable dt;
         private string nodeIdColumn;
@@ -165,6 +165,8 @@ namespace SELSARO.SYDAFEN.Common.Util
                 this.Init();
             tv.Nodes.Clear();
             this.tv = tv;
+            if (null != this.target)
+                tv.Target = this.target;
 
             IEnumerator iter = this.nodeData.Nodes.GetEnumerator();
             while (iter.MoveNext())
@@ -432,8 +434,8 @@ namespace SELSARO.SYDAFEN.Common.Util
         /// <summary> 需要在哪个页面中显示 </summary>
         public string Target
         {
-            set { tv.Target = value; }
-            get { return tv.Target; }
+            set { target = value; if (null != tv) tv.Target = value; }
+            get { return target; }
         }
 
         public string NodeUrlColumn
