@@ -333,8 +333,10 @@ namespace SELSARO.SYDAFEN.DataAccess
 				firmCode="0000";
 			fd=new FirmData();
 			// Only the first '0' becomes the single-character wildcard '_'. For 1200 the pattern
-			// is 12_0, which returns 1210 to 1290 and leaves out 1200. A code without '0' gives
-			// IndexOf -1, and Replace then throws.
+			// is 12_0, which returns 1210 to 1290 and leaves out 1200. A code without '0' is a
+			// firm of the last level, which has no child firms.
+			if(firmCode.IndexOf("0",0)<0)
+				return fd;
 			sb=new StringBuilder(firmCode,4);
 			sb.Replace('0','_',firmCode.IndexOf("0",0),1);//替换为匹配的字符
 		

@@ -26,6 +26,13 @@ namespace Sydafen.Tests
 		}
 
 		[Fact]
+		public void FirmOfTheLastLevelHasNoChildFirms()
+		{
+			// codes take one digit a level, zeros fill the levels below: 1234 is at the fourth and last
+			Assert.Equal(0, new CompanyAccess(NoServer).GetChildFirm("1234").Tables["Company"].Rows.Count);
+		}
+
+		[Fact]
 		public void FailedConnectionIsReportedAsTheAccessError()
 		{
 			Assert.Throws<CommonException>(() => new DefineFormulaAccess(NoServer).UpdateFormulaData("1", new SampleFormulaData()));
