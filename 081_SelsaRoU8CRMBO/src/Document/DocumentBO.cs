@@ -151,7 +151,6 @@ namespace SelsaRo.U8.CRM.BO.Document
                 {
                     SysCommon.LoginData info = this.LoginInfo;
                     _documentData.cRevisor = LoginInfo.UserName;
-                    _documentData.dCreatDate = DateTime.Parse(LoginInfo.operDate);
                 }
                 // 校验数据库中附件是否已经被修改
                 if (this.ValidateIntercurrent())
