@@ -72,6 +72,17 @@ namespace CRM.Tests
         }
 
         [Fact]
+        public void FilteringCustomersReranksThoseKeptAndKeepsNoneWhenNoCodeMatches()
+        {
+            CusValueBO bo = new CusValueBO();
+
+            CusValueViewData[] kept = bo.selectByCusCodes(Customers(100, 90, 80), new[] { "C2", "C1" });
+
+            Assert.Equal(new[] { 1, 2 }, Array.ConvertAll(kept, c => c.iRank));
+            Assert.Empty(bo.selectByCusCodes(Customers(100, 90), new[] { "X9" }));
+        }
+
+        [Fact]
         public void AnOpportunityWithoutItsRequiredFieldsNamesEachOfThem()
         {
             OpptData data = new OpptData();

@@ -320,7 +320,7 @@ namespace SelsaRo.U8.CRM.BO.CusValue
             #endregion
             #region 组装返回数据
 
-            CusValueViewData[] arrayCustomers = null;
+            CusValueViewData[] arrayCustomers = new CusValueViewData[0];
             if (alCustomer.Count > 0)
             {
                 arrayCustomers = new CusValueViewData[alCustomer.Count];
@@ -637,7 +637,7 @@ namespace SelsaRo.U8.CRM.BO.CusValue
                 xl_number.Value = cusModelSubDatas[i].amount + "";
 
                 XmlAttribute xl_numberScale = doc.CreateAttribute("numberScale");
-                xl_numberScale.Value = Communal.Round(100 * Communal.ToDecimal(cusModelSubDatas[i].amount + "", 0) / Communal.ToDecimal(Totalamount + "", 0), 2) + "%";
+                xl_numberScale.Value = Totalamount == 0 ? "0.00" : Communal.Round(100 * Communal.ToDecimal(cusModelSubDatas[i].amount + "", 0) / Communal.ToDecimal(Totalamount + "", 0), 2) + "%";
 
                 if (isCount)
                 {
