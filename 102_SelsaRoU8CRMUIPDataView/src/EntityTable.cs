@@ -90,9 +90,10 @@ namespace SelsaRo.U8.CRM.UIP.DataView
 				if (!arg.Cancel)
 				{
 					_list.Insert(row, arg.Entity!);
-					// MarkDirty casts to IDictionary, so the entity type must implement it or the
-					// add throws after the insert.
-					MarkDirty(arg.Entity!);
+					if (EntityIsDictionary(arg.Entity))
+					{
+						MarkDirty(arg.Entity!);
+					}
 				}
 			}
 			else
@@ -123,7 +124,10 @@ namespace SelsaRo.U8.CRM.UIP.DataView
 				if (!arg.Cancel)
 				{
 					_list.Add(arg.Entity!);
-					MarkDirty(arg.Entity!);
+					if (EntityIsDictionary(arg.Entity))
+					{
+						MarkDirty(arg.Entity!);
+					}
 				}
 			}
 			else

@@ -54,6 +54,25 @@ namespace CRM.Tests
             Assert.Equal(string.Empty, table.GetPropertyAsString(0, "cInvCode"));
             Assert.Throws<InvalidOperationException>(() => new EntityTable(rows, null).AddRow());
         }
+
+        public class PlainRow
+        {
+            public string cInvCode;
+        }
+
+        [Fact]
+        public void RowsOfAPlainFieldMappedTypeAreAddedWithoutADirtyFlag()
+        {
+            ArrayList rows = new ArrayList();
+            EntityTable table = new EntityTable(rows, typeof(PlainRow));
+
+            table.AddRow();
+            table.InsertRow(0);
+            table.SetProperty(1, "cInvCode", "I1");
+
+            Assert.Equal(2, table.RowCount);
+            Assert.Equal("I1", ((PlainRow)rows[1]).cInvCode);
+        }
     }
 
     internal static class EntityBaseName
