@@ -72,6 +72,16 @@ namespace CRM.Tests
         }
 
         [Fact]
+        public void ThePercentagePyramidPutsCustomersWithoutValueInTheBaseLayer()
+        {
+            CusModelSubData[] model = { Layer(50, "top"), Layer(50, "base") };
+
+            CusValueViewData[] ranked = new CusValueBO().CusValueCalcuSingle(Customers(0, 0), model, 1);
+
+            Assert.Equal(new[] { 2, 2 }, Layers(ranked));
+        }
+
+        [Fact]
         public void FilteringCustomersReranksThoseKeptAndKeepsNoneWhenNoCodeMatches()
         {
             CusValueBO bo = new CusValueBO();

@@ -483,7 +483,7 @@ namespace SelsaRo.U8.CRM.BO.CusValue
                         keyValueLayer += Communal.ToDecimal(cusValueViewDatas[cusplots].fKeyValue, 0);
 
                         decimal layerRate = 1;
-                        layerRate = keyValueLayer / keyValueAll;
+                        layerRate = keyValueAll == 0 ? 1 : keyValueLayer / keyValueAll;
                         //如果客户价值数据=0的话，则orderplot--，直接判定为最小类数据
 
                         if (double.Parse(cusValueViewDatas[cusplots].fKeyValue.ToString()) <= 0)
