@@ -11,9 +11,9 @@ namespace SelsaRo.U8.EX.Common
 		#region DB Value To CS Value
 		public static bool getBoolValue(object o)
 		{
-			// A non-null value must read "True" or "False" in any case; anything else throws
-			// FormatException.
-			if(o == null)
+			// Null and DBNull become false; any other value must read "True" or "False" in any
+			// case, anything else throws FormatException.
+			if(o == null || o == System.DBNull.Value)
 			{
 				return false;
 			}

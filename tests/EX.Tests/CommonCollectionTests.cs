@@ -29,5 +29,11 @@ namespace EX.Tests
             Assert.True(ids.Contains(g.ToString("B").ToUpper()));
             Assert.False(ids.Contains(Guid.NewGuid().ToString()));
         }
+
+        [Fact]
+        public void GetBoolValue_DbNullBitReadsFalse()
+        {
+            Assert.False(CommonFunction.getBoolValue(DBNull.Value));
+        }
     }
 }
