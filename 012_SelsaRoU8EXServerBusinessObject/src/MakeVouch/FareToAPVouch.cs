@@ -252,12 +252,13 @@ namespace SelsaRo.U8.EX.Server.BusinessObject.MakeVouch
                     DataRow[] drs = dtExpenseItem.Select("cexpcode='" + dtBody.Rows[i]["ccitem"] + "'");
                     taxrate = drs[0]["iexptaxrate"] == DBNull.Value ? 0 : Convert.ToDecimal(drs[0]["iexptaxrate"]);
                     // Rate is a percentage, rounded to two places with halves away from zero: rate
-                    // 13 on fmoney 100.00 gives 13.00, on 0.05 gives 0.01.
-                    tax = Math.Round(taxrate / 100 * (decimal)dtBody.Rows[i]["fmoney"], 2, MidpointRounding.AwayFromZero);
+                    // 13 on fmoney 100.00 gives 13.00, on 0.05 gives 0.01. DBNull amounts count as zero.
+                    tax = Math.Round(taxrate / 100 * ToDecimal(dtBody.Rows[i]["fmoney"]), 2, MidpointRounding.AwayFromZero);
                     // nattax scales tax by the line's fnatmoney/fmoney ratio; e.g. tax 13.00 on
-                    // fmoney 100 with fnatmoney 700 gives 91.00. A zero fmoney throws here and
-                    // leaves tax set but nattax and cCode unset.
-                    nattax = Math.Round(tax * (decimal)dtBody.Rows[i]["fnatmoney"] / (decimal)dtBody.Rows[i]["fmoney"], 2, MidpointRounding.AwayFromZero);
+                    // fmoney 100 with fnatmoney 700 gives 91.00. A zero tax (as on a zero fmoney)
+                    // leaves nattax zero.
+                    if (tax != 0)
+                        nattax = Math.Round(tax * ToDecimal(dtBody.Rows[i]["fnatmoney"]) / ToDecimal(dtBody.Rows[i]["fmoney"]), 2, MidpointRounding.AwayFromZero);
                     cCode = drs[0]["ccode"].ToString();
 
                 }
