@@ -29,8 +29,9 @@ namespace SelsaRo.U8.EX.Server.DACAdapter
             // The unit cost of the purchase or import order lines made for order lines (autoids).
             queries["SelsaRo.U8.EX.ReteriveCost.PuOrImOrder"] =
                 "select sodid, fcost from v_ex_cost_puorimorder where charindex(',' + convert(nvarchar(20), sodid) + ',', ',' + @autoids + ',') > 0";
+            // Every expense item with its tax rate and subject code (read by the fare's payable voucher).
             queries["SelsaRo.U8.EX.ExpenseItem.QueryAll"] =
-                "select cexpcode, cexpname, cexpccode, iexpprofititem from expenseitem";
+                "select cexpcode, cexpname, cexpccode, iexpprofititem, iexptaxrate, ccode from expenseitem";
             queries["SelsaRo.U8.EX.ExpenseItem.QueryDefault"] =
                 "select cexpcode, cexpname, cexpccode, iexpprofititem from expenseitem where isnull(iexpprofititem, 0) in (1, 2, 3)";
             // 1 when the customer is sold to on credit terms.
