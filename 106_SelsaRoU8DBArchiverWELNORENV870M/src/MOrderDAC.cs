@@ -351,8 +351,8 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO
         }
         /// <summary>
         /// Restores an archived dataset. Orders that already exist in the database are dropped from
-        /// a merged copy of mom_order so they are not inserted twice. Child tables are still
-        /// written from the original dataset, so their rows are sent even for skipped orders.
+        /// a merged copy of mom_order so they are not inserted twice, and from the dataset itself,
+        /// whose cascading relations drop their child rows too.
         /// </summary>
         public void  Add(V870.MO.DO.MOrderDs ds)
         {
@@ -367,6 +367,7 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V870.MO
                 if (IsExistMOrder(tempMomRow.MoId) == true)
                 {
                     newDs.mom_order.Rows.Remove(tempMomRow);
+                    ds.mom_order.Rows.Remove(ds.mom_order.FindByMoId(tempMomRow.MoId));
                 }
             }
 

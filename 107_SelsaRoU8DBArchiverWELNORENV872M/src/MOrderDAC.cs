@@ -399,8 +399,8 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO
             DAC_MOrder DacMOrder = new DAC_MOrder(this.m_conn, this.m_tran);
             #region 生产订单
             #region remove help logic
-            // Header rows are copied into a separate dataset and filtered there, so the caller's
-            // ds.mom_order keeps every row and only the copy is written.
+            // Header rows are copied into a separate dataset and filtered there, and only the copy
+            // is written for headers.
             DO.MOrderDs removeDs = new SelsaRo.U8.DBArchiver.WELNOREN.V872.MO.DO.MOrderDs();
             removeDs.mom_order.Merge(ds.mom_order);
             // The loop runs backward because rows are removed while iterating; with three rows
@@ -410,14 +410,17 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO
             {
                 DO.MOrderDs.mom_orderRow MoRow = removeDs.mom_order[i];
                 // An order that the target store already holds is left out of the header insert,
-                // so the same MoId is not inserted twice; its detail and child tables are still
-                // written in full.
+                // so the same MoId is not inserted twice; its rows in ds and the rows hanging on
+                // them are dropped too, so its detail and child tables are not written again.
                 if (this.IsExistMOrder(MoRow.MoId))
+                {
                     removeDs.mom_order.Rows.Remove(MoRow);
+                    RemoveWithChildRows(ds.mom_order.FindByMoId(MoRow.MoId));
+                }
             }
             #endregion
-            // Only the filtered copy is written for headers; all other tables go straight from ds
-            // with no existence check.
+            // Only the filtered copy is written for headers; all other tables go straight from ds,
+            // which no longer holds the rows of the orders left out.
             DacMOrder.Da_Order.Update(removeDs.mom_order);
             DacMOrder.Da_OrderDetail.Update(ds.mom_orderdetail);
             DacMOrder.Da_MOrder.Update(ds.mom_morder);
@@ -449,6 +452,22 @@ namespace SelsaRo.U8.DBArchiver.WELNOREN.V872.MO
             #endregion
         }
         #endregion
+
+        /// <summary>
+        /// Drops a row from its table together with the rows under it through the dataset's
+        /// relations; a routing line also takes the inspection rows that name it.
+        /// </summary>
+        private static void RemoveWithChildRows(System.Data.DataRow row)
+        {
+            foreach (System.Data.DataRelation relation in row.Table.ChildRelations)
+                foreach (System.Data.DataRow child in row.GetChildRows(relation))
+                    RemoveWithChildRows(child);
+            DO.MOrderDs.sfc_moroutingdetailRow routingLine = row as DO.MOrderDs.sfc_moroutingdetailRow;
+            if (routingLine != null)
+                foreach (System.Data.DataRow insp in ((DO.MOrderDs)row.Table.DataSet).sfc_moroutinginsp.Select("MoRoutingDId = " + routingLine.MoRoutingDId))
+                    insp.Table.Rows.Remove(insp);
+            row.Table.Rows.Remove(row);
+        }
 
         /// <summary>
         /// 按命令查询ID列表内容
