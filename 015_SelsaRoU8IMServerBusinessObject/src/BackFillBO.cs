@@ -27,8 +27,8 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         public BackFillBO(LoginService login)
         {
             this.login = login;
-            // This sets a static DACFactory login, so every DAC created afterwards uses this login
-            // until another BO overwrites it.
+            // This sets a static DACFactory login, so every DAC the factory creates afterwards uses
+            // this login until another BO overwrites it; DoBackFill uses this BO's own login.
             DACFactory.login = login;
         }
         /// <summary>
@@ -51,7 +51,7 @@ namespace SelsaRo.U8.IM.Server.BusinessObject
         /// </summary>
         public void DoBackFill()
         {
-            IBackFillDAC dac = DACFactory.CreateBackFillDAC();
+            IBackFillDAC dac = new BackFillDAC(login);
             // All collected entities are sent in one call. Call GenerateEntityCollection first, or
             // nothing is posted.
             dac.DoFillBack(entitys);

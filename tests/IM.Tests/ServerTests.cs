@@ -153,6 +153,15 @@ namespace IM.Tests
         }
 
         [Fact]
+        public void BackFill_PostsUnderItsOwnLoginWhenAnotherRequestBuiltOneSince()
+        {
+            BackFillBO mine = new BackFillBO(Login());
+            new BackFillBO(new LoginService(null));
+            Exception e = Assert.ThrowsAny<Exception>(() => mine.DoBackFill());
+            Assert.Contains("usertoken is not valid", e.Message);
+        }
+
+        [Fact]
         public void SqlErrorText_SplitsIntoTheMessageKeyAndTheLineGuid()
         {
             string id = "", guid = "keep";
