@@ -331,7 +331,6 @@ namespace SelsaRo.U8.BO.BE
             PartAttribute cattrib = null;
 
             pitem = this.Parent;
-            pattrib = pitem.Inventory.InvAttr;
             
             // Rows with no component chosen skip the type rules.
             if (obj.IsPropertyNull("ComponentId"))
@@ -351,6 +350,7 @@ namespace SelsaRo.U8.BO.BE
             {
                 throw new CheckException(this, CResource.CreateResource("U8.BOM.1011080"));
             }
+            pattrib = pitem.Inventory.InvAttr;
 
 
             if (!citem.Inventory.PartOption.BeBomComponent)

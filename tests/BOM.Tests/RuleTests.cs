@@ -50,6 +50,13 @@ namespace BOM.Tests
                 args.NewData["ComponentSubstituteObject"] = substitute;
                 return __CheckChildFactorSubstitutePart(args);
             }
+
+            public void AddComponent(SelsaRo.U8.BO.BE.Component component)
+            {
+                SelsaRo.U8.Framework.BE.ItemChangeEventArgs args = new SelsaRo.U8.Framework.BE.ItemChangeEventArgs("ComponentPart");
+                args.NewData["ComponentObject"] = component;
+                __CheckChildFactorComponentPart(args);
+            }
         }
 
         [Fact]
@@ -93,6 +100,33 @@ namespace BOM.Tests
             NewBom bom = new NewBom(parent);
             bom.ParentId = 9001;
             Assert.Equal(9001, bom.ParentId);
+        }
+
+        [Fact]
+        public void AComponentOnABomWithoutAParentIsRefusedByTheParentCheck()
+        {
+            System.Data.DataTable part = new System.Data.DataTable();
+            part.Columns.Add("PartId", typeof(int));
+            part.Columns.Add("InvCode", typeof(string));
+            part.Rows.Add(9002, "C9002");
+            System.Reflection.FieldInfo items = typeof(SelsaRo.U8.BAS.BE.BASReferenceObject).GetField("__items", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            ((Hashtable)items.GetValue(SelsaRo.U8.BAS.BE.PartRef.Instance))[9002] = new SelsaRo.U8.BAS.BE.PartRefItem(part.Rows[0]);
+            ((Hashtable)items.GetValue(SelsaRo.U8.BAS.BE.InventoryRef.Instance))["C9002"] = new SelsaRo.U8.BAS.BE.InventoryRefItem(part.Rows[0]);
+
+            SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs ds = new SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs();
+            SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs.BomParentRow parent = ds.BomParent.NewBomParentRow();
+            parent.AutoId = "1";
+            parent.BomId = 1;
+            ds.BomParent.Rows.Add(parent);
+            System.Data.DataRow line = ds.BomComponents.NewRow();
+            line["BomId"] = 1;
+            line["SortSeq"] = 10;
+            line["ComponentId"] = 9002;
+            ds.BomComponents.Rows.Add(line);
+
+            SelsaRo.U8.Framework.BE.Exceptions.CheckException e = Assert.Throws<SelsaRo.U8.Framework.BE.Exceptions.CheckException>(
+                () => new NewBom(parent).AddComponent(new SelsaRo.U8.BO.BE.Component((SelsaRo.U8.WELNOREN.DOSchema.BO.StandardBomDs.BomComponentsRow)line)));
+            Assert.Contains("1011080", e.Message);
         }
 
         [Fact]
